@@ -1,0 +1,17 @@
+using DalleVex.API.Attributes;
+
+namespace DalleVex.API
+{
+    /// <summary>
+    /// Input settings for an HDMI 2 ARC digital port.
+    /// </summary>
+    public interface IHdmi2ArcInputSettings : ICommonDigitalInputSettings
+    {
+        // This property is valid in resolution "32 kHz"
+        int BitDepth { get; set; }
+
+        // This will throw a CommandFailedException if the sink does not support CEC commands.
+        // Set the CEC Logical address on the Input View to send a message
+        void SendCec(CecCommandTypeEnum command);
+    }
+}

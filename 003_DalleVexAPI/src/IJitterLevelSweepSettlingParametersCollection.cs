@@ -1,0 +1,21 @@
+using DalleVex.API.Attributes;
+
+namespace DalleVex.API
+{
+	/// <summary>
+	/// A set of <see cref="ISettlingParameters" /> for an <see cref="IJitterLevelSweepMeasurement" />.
+	/// </summary>
+	public interface IJitterLevelSweepSettlingParametersCollection
+	{
+		/// <summary>
+		/// Gets the settling parameters.
+		/// </summary>
+		ISettlingParameters Level { get; }
+
+		/// <summary>
+		/// Gets the settling parameters.
+		/// </summary>
+		ISettlingParameters ThdN { get; }
+
+	}
+}

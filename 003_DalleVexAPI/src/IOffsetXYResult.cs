@@ -1,0 +1,11 @@
+namespace DalleVex.API
+{
+    /// <summary>
+    /// The XY counterpart of IOffsetMeterResult.
+    /// </summary>
+    public interface IOffsetXYResult : IXYGraph, IDerivedResult
+    {
+        IDoubleSetting Offset { get; }
+        OffsetResultType OffsetType { get; }   
+    }
+}

@@ -1,0 +1,12 @@
+namespace DalleVex.API {
+  /// <summary>
+  /// Specifies the IMD generator type.
+  /// </summary>
+  public enum ImdGeneratorType {
+    /// <summary>
+    /// Imd is 0, so default(ImdGeneratorType) selects Imd rather than File.
+    /// </summary>
+    Imd,
+    File,
+  }
+}

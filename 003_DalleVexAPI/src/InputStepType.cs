@@ -1,0 +1,12 @@
+namespace DalleVex.API {
+  /// <summary>
+  /// Specifies the kind of user input step.
+  /// </summary>
+  public enum InputStepType {
+    /// <summary>
+    /// PromptUserForInput is 0, so it is the default step kind.
+    /// </summary>
+    PromptUserForInput,
+    PromptUserForPassFail,
+  }
+}

@@ -1,0 +1,13 @@
+namespace DalleVex.API {
+  /// <summary>
+  /// Specifies where jitter is applied.
+  /// </summary>
+  public enum JitterApplication {
+    /// <summary>
+    /// DigitalOutput is 0, so default(JitterApplication) selects it; RefSync is 1.
+    /// </summary>
+    DigitalOutput,
+    RefSync,
+    DigitalInput,
+  }
+}

@@ -1,0 +1,12 @@
+namespace DalleVex.API {
+  /// <summary>
+  /// Specifies the jitter generator output signal.
+  /// </summary>
+  public enum JitterGeneratorOutputSignal {
+    /// <summary>
+    /// JitterSec is 0 here but 2 in MeasureJitterInputSignal, so values differ.
+    /// </summary>
+    JitterSec,
+    JitterUI,
+  }
+}

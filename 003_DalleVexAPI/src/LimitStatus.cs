@@ -1,0 +1,13 @@
+namespace DalleVex.API {
+  /// <summary>
+  /// Specifies the status of a limit check.
+  /// </summary>
+  public enum LimitStatus {
+    /// <summary>
+    /// Passed is 0, Warning 1, Failed 2, so a default status reads Passed.
+    /// </summary>
+    Passed,
+    Warning,
+    Failed,
+  }
+}

@@ -1,0 +1,16 @@
+namespace DalleVex.API {
+  /// <summary>
+  /// Specifies the measurand.
+  /// </summary>
+  public enum MeasurandType {
+    /// <summary>
+    /// Auto is 0, so an unset measurand field reads as Auto.
+    /// </summary>
+    Auto,
+    Voltage,
+    Digital,
+    Acoustic,
+    Current,
+    Jitter,
+  }
+}

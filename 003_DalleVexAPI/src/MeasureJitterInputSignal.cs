@@ -1,0 +1,13 @@
+namespace DalleVex.API {
+  /// <summary>
+  /// Specifies the input signal of a jitter measurement.
+  /// </summary>
+  public enum MeasureJitterInputSignal {
+    /// <summary>
+    /// Audio is 0, JitterUI 1, JitterSec 2: the reverse of JitterGeneratorOutputSignal.
+    /// </summary>
+    Audio,
+    JitterUI,
+    JitterSec,
+  }
+}

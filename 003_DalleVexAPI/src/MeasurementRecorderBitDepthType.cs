@@ -1,0 +1,17 @@
+using System;
+using DalleVex.API.Attributes;
+
+namespace DalleVex.API {
+  /// <summary>
+  /// This enum type is obsolete.
+  /// </summary>
+  [Obsolete("This enum type is obsolete. Use SavedAcquisitionBitDepthType instead.")]
+  [ObsoleteInVersion("6.0")]
+  public enum MeasurementRecorderBitDepthType {
+    /// <summary>
+    /// Obsolete without the error flag, so uses still compile with a warning.
+    /// </summary>
+    BitDepth16,
+    BitDepth24,
+  }
+}

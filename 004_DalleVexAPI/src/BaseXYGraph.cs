@@ -1,0 +1,662 @@
+namespace DalleVex.API
+{
+    [System.CodeDom.Compiler.GeneratedCode("API2CodeGen", "1.0.0.0")]
+    public sealed class BaseXYGraph
+    {
+
+        internal readonly IBaseXYGraph Instance;
+
+        internal BaseXYGraph(IBaseXYGraph instance)
+        {
+            Instance = instance;
+        }
+
+        #region Properties
+
+        public bool ShowCursors
+        {
+            get { return Instance.ShowCursors; }
+            set { Instance.ShowCursors = value; }
+        }
+
+        public DeltaCursor DeltaCursor
+        {
+            get { return new DeltaCursor(Instance.DeltaCursor); }
+        }
+
+        public XYCursor PrimaryCursor
+        {
+            get { return new XYCursor(Instance.PrimaryCursor); }
+        }
+
+        public XYCursor SecondaryCursor
+        {
+            get { return new XYCursor(Instance.SecondaryCursor); }
+        }
+
+        public GraphAxis LeftAxis
+        {
+            get { return new GraphAxis(Instance.LeftAxis); }
+        }
+
+        public GraphAxis RightAxis
+        {
+            get { return new GraphAxis(Instance.RightAxis); }
+        }
+
+        public bool IsRightAxisResultDefined
+        {
+            get { return Instance.IsRightAxisResultDefined; }
+        }
+
+        public DynamicResultGraph RightAxisResult
+        {
+            get { return new DynamicResultGraph(Instance.RightAxisResult); }
+        }
+
+        public bool IsRightAxisResult
+        {
+            get { return Instance.IsRightAxisResult; }
+        }
+
+        public VerticalAxis VerticalAxisType
+        {
+            get { return Instance.VerticalAxisType; }
+        }
+
+        #endregion
+
+        #region Methods
+
+        public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, xUnit, yUnit, axis);
+        }
+
+        public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, xUnit, yUnit, axis);
+        }
+
+        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, axis);
+        }
+
+        public GraphPoint[] GetValues(int ch, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, axis);
+        }
+
+        public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, xUnit, yUnit, axis);
+        }
+
+        public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, xUnit, yUnit, axis);
+        }
+
+        public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, axis);
+        }
+
+        public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, axis);
+        }
+
+        public double[] GetXValues(int ch, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, axis);
+        }
+
+        public double[] GetXValues(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, unit, axis);
+        }
+
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, axis);
+        }
+
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, unit, axis);
+        }
+
+        public string[] GetXText(int ch, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, axis);
+        }
+
+        public string[] GetXText(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, unit, axis);
+        }
+
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, axis);
+        }
+
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, unit, axis);
+        }
+
+        public double[] GetYValues(int ch, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, axis);
+        }
+
+        public double[] GetYValues(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, unit, axis);
+        }
+
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, axis);
+        }
+
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, unit, axis);
+        }
+
+        public string[] GetYText(int ch, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, axis);
+        }
+
+        public string[] GetYText(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, unit, axis);
+        }
+
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, axis);
+        }
+
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, unit, axis);
+        }
+
+        public double[] GetAllXValues(int ch, VerticalAxis axis)
+        {
+            return Instance.GetAllXValues(ch, axis);
+        }
+
+        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetAllXValues(ch, unit, axis);
+        }
+
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetAllXValues(ch, axis);
+        }
+
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetAllXValues(ch, unit, axis);
+        }
+
+        public double[] GetAllYValues(int ch, VerticalAxis axis)
+        {
+            return Instance.GetAllYValues(ch, axis);
+        }
+
+        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetAllYValues(ch, unit, axis);
+        }
+
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetAllYValues(ch, axis);
+        }
+
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetAllYValues(ch, unit, axis);
+        }
+
+        /// <summary>
+        /// Export data to a file in XY format
+        /// </summary>
+        /// <param name="fileName">Name of file</param>
+        /// <param name="exportSpecification">The XYGraph export specification</param>
+        /// <param name="selectedChannels">The channels to export</param>
+        /// <param name="dataType">Export data type</param>
+        /// <param name="dataIndex">Export data index</param>
+        public void ExportData(string fileName, string exportSpecification, bool[] selectedChannels, SourceDataType dataType, int dataIndex)
+        {
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+        }
+
+        /// <summary>
+        /// Export data to a file in XY format
+        /// </summary>
+        /// <param name="fileName">Name of file</param>
+        /// <param name="exportSpecification">The XYGraph export specification</param>
+        /// <param name="selectedChannels">The channels to export</param>
+        /// <param name="dataType">Export data type</param>
+        /// <param name="dataIndex">Export data index</param>
+        /// <param name="axis">Vertical axis used for export</param>
+        public void ExportData(string fileName, string exportSpecification, bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
+        {
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+        }
+
+        /// <summary>
+        /// Export data to a file in XY format
+        /// </summary>
+        /// <param name="fileName">Name of file</param>
+        /// <param name="exportSpecification">The XYGraph export specification</param>
+        /// <param name="selectedChannels">The channels to export</param>
+        /// <param name="dataType">Export data type</param>
+        /// <param name="dataIndex">Export data index</param>
+        /// <param name="axis">Vertical axis used for export</param>
+        /// <param name="append">True to append in existing file</param>
+        public void ExportData(string fileName, string exportSpecification, bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
+        {
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+        }
+
+        public void SetChannelVisible(InputChannelIndex ch, bool visible)
+        {
+            Instance.SetChannelVisible(ch, visible);
+        }
+
+        public void SetChannelVisible(int ch, bool visible)
+        {
+            Instance.SetChannelVisible(ch, visible);
+        }
+
+        public bool GetChannelVisible(InputChannelIndex ch)
+        {
+            return Instance.GetChannelVisible(ch);
+        }
+
+        public bool GetChannelVisible(int ch)
+        {
+            return Instance.GetChannelVisible(ch);
+        }
+
+        public void DefineRightAxisResult(MeasurementResultType resultType)
+        {
+            Instance.DefineRightAxisResult(resultType);
+        }
+
+        public void DefineRightAxisResult(MeasurementResultType resultType, TelviRixInputSelection input)
+        {
+            Instance.DefineRightAxisResult(resultType, input);
+        }
+
+        public void ClearRightAxisResult()
+        {
+            Instance.ClearRightAxisResult();
+        }
+
+        public void DefineDerivedRightAxisResult(MeasurementResultType sourceResultType, MeasurementResultType derivedResultType)
+        {
+            Instance.DefineDerivedRightAxisResult(sourceResultType, derivedResultType);
+        }
+
+        public void DefineDerivedRightAxisResult(MeasurementResultType sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultType derivedResultType)
+        {
+            Instance.DefineDerivedRightAxisResult(sourceResultType, sourceResultInput, derivedResultType);
+        }
+
+        /// <summary>
+        /// The X axis/Commonly time or frequency axis
+        /// </summary>
+        public GraphAxis XAxis
+        {
+            get { return new GraphAxis(((IXYGraphSettings)Instance).XAxis); }
+        }
+
+        /// <summary>
+        /// The Y axis/Amplitude axis
+        /// </summary>
+        public GraphAxis YAxis
+        {
+            get { return new GraphAxis(((IXYGraphSettings)Instance).YAxis); }
+        }
+
+        /// <summary>
+        /// Show trace legend to the right of the graph
+        /// </summary>
+        public bool LegendVisible
+        {
+            get { return ((IXYGraphSettings)Instance).LegendVisible; }
+            set { ((IXYGraphSettings)Instance).LegendVisible = value; }
+        }
+
+        /// <summary>
+        /// Show or hide the markers
+        /// </summary>
+        public bool ShowMarkers
+        {
+            get { return ((IXYGraphSettings)Instance).ShowMarkers; }
+            set { ((IXYGraphSettings)Instance).ShowMarkers = value; }
+        }
+
+        /// <summary>
+        /// Show or hide the X axis labels
+        /// </summary>
+        public bool ShowXLabels
+        {
+            get { return ((IXYGraphSettings)Instance).ShowXLabels; }
+            set { ((IXYGraphSettings)Instance).ShowXLabels = value; }
+        }
+
+        /// <summary>
+        /// Show or hide the Y axis Labels
+        /// </summary>
+        public bool ShowYLabels
+        {
+            get { return ((IXYGraphSettings)Instance).ShowYLabels; }
+            set { ((IXYGraphSettings)Instance).ShowYLabels = value; }
+        }
+
+        /// <summary>
+        /// Show or hide the Jitter and Limit indicators
+        /// </summary>
+        public ShowIndicatorsType ShowIndicators
+        {
+            get { return ((IXYGraphSettings)Instance).ShowIndicators; }
+            set { ((IXYGraphSettings)Instance).ShowIndicators = value; }
+        }
+
+        public int AcquisitionCount
+        {
+            get { return ((IXYGraphSettings)Instance).AcquisitionCount; }
+        }
+
+        public NumberOfGraphPoints NumberOfDataPoints
+        {
+            get { return ((IXYGraphSettings)Instance).NumberOfDataPoints; }
+            set { ((IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+        }
+
+        public int NumberOfDataPointsCount
+        {
+            get { return ((IXYGraphSettings)Instance).NumberOfDataPointsCount; }
+            set { ((IXYGraphSettings)Instance).NumberOfDataPointsCount = value; }
+        }
+
+        public int ChannelCount
+        {
+            get { return ((IXYGraphSettings)Instance).ChannelCount; }
+        }
+
+        public string[] ChannelNames
+        {
+            get { return ((IXYGraphSettings)Instance).ChannelNames; }
+        }
+
+        public void FitDataToView()
+        {
+            ((IXYGraphSettings)Instance).FitDataToView();
+        }
+
+        /// <summary>
+        /// Return a collection of trace style settings for each trace containing data for the given axis
+        /// </summary>
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
+        {
+            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+        }
+
+        public void ClearData(int index)
+        {
+            ((IXYGraphSettings)Instance).ClearData(index);
+        }
+
+        public void ClearData(SourceDataType dataType, int index)
+        {
+            ((IXYGraphSettings)Instance).ClearData(dataType, index);
+        }
+
+        public SourceDataType GetDataType(int index)
+        {
+            return ((IXYGraphSettings)Instance).GetDataType(index);
+        }
+
+        public int GetDataIndex(int index)
+        {
+            return ((IXYGraphSettings)Instance).GetDataIndex(index);
+        }
+
+        public bool IsVisible
+        {
+            get { return ((IGraph)Instance).IsVisible; }
+        }
+
+        public GraphTitle Title
+        {
+            get { return new GraphTitle(((IGraph)Instance).Title); }
+        }
+
+        public DynamicResultGraph Result
+        {
+            get { return new DynamicResultGraph(((IGraph)Instance).Result); }
+        }
+
+        public TelviRixInputSelection Input
+        {
+            get { return ((IGraph)Instance).Input; }
+        }
+
+        public MeasurementResultType[] DerivedResultTypes
+        {
+            get { return ((IGraph)Instance).DerivedResultTypes; }
+        }
+
+        public string[] DerivedResultTypeNames
+        {
+            get { return ((IGraph)Instance).DerivedResultTypeNames; }
+        }
+
+        public System.DateTime TimeStamp
+        {
+            get { return ((IGraph)Instance).TimeStamp; }
+        }
+
+        public string Message
+        {
+            get { return ((IGraph)Instance).Message; }
+        }
+
+        public void Show()
+        {
+            ((IGraph)Instance).Show();
+        }
+
+        public void Save(string filename, GraphImageType type)
+        {
+            ((IGraph)Instance).Save(filename, type);
+        }
+
+        public void Save(string filename, GraphImageType type, int width, int height)
+        {
+            ((IGraph)Instance).Save(filename, type, width, height);
+        }
+
+        public void SaveReport(string fileName, ReportExportFormat format)
+        {
+            ((IGraph)Instance).SaveReport(fileName, format);
+        }
+
+        public void CopyToClipboard()
+        {
+            ((IGraph)Instance).CopyToClipboard();
+        }
+
+        public Graph AddDerivedResult(MeasurementResultType derivedResultType)
+        {
+            return new Graph(((IGraph)Instance).AddDerivedResult(derivedResultType));
+        }
+
+        public Graph AddDerivedResult(string derivedResultTypeName)
+        {
+            return new Graph(((IGraph)Instance).AddDerivedResult(derivedResultTypeName));
+        }
+
+        public void SetZoomPanToOriginal()
+        {
+            ((IGraph)Instance).SetZoomPanToOriginal();
+        }
+
+        public string Name
+        {
+            get { return ((ISequenceResultGraph)Instance).Name; }
+            set { ((ISequenceResultGraph)Instance).Name = value; }
+        }
+
+        public bool IsValid
+        {
+            get { return ((ISequenceResultGraph)Instance).IsValid; }
+        }
+
+        public MeasurementResultType ViewType
+        {
+            get { return ((ISequenceResultGraph)Instance).ViewType; }
+        }
+
+        public bool Checked
+        {
+            get { return ((ISequenceResultGraph)Instance).Checked; }
+            set { ((ISequenceResultGraph)Instance).Checked = value; }
+        }
+
+        public bool IsSource
+        {
+            get { return ((ISequenceResultGraph)Instance).IsSource; }
+        }
+
+        public bool IsDerived
+        {
+            get { return ((ISequenceResultGraph)Instance).IsDerived; }
+        }
+
+        public bool IsDocked
+        {
+            get { return ((IDockableWindowBase)Instance).IsDocked; }
+        }
+
+        public void Dock()
+        {
+            ((IDockableWindowBase)Instance).Dock();
+        }
+
+        public void Undock()
+        {
+            ((IDockableWindowBase)Instance).Undock();
+        }
+
+        public string[] ExportDataSpecifications
+        {
+            get { return ((IXYGraphExport)Instance).ExportDataSpecifications; }
+        }
+
+        /// <summary>
+        /// Gets or sets locale specific XY file export specification for current graph
+        /// </summary>
+        public string ExportSpecification
+        {
+            get { return ((IXYGraphExport)Instance).ExportSpecification; }
+            set { ((IXYGraphExport)Instance).ExportSpecification = value; }
+        }
+
+        /// <summary>
+        /// Creates a copy of the graph import / export specification
+        /// </summary>
+        /// <returns>XyDataExportSpecification</returns>
+        public XyDataExportSpecification CreateExportSpecification()
+        {
+            return new XyDataExportSpecification(((IXYGraphExport)Instance).CreateExportSpecification());
+        }
+
+        public void ExportData(string fileName, string xUnit, string yUnit)
+        {
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit);
+        }
+
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
+        {
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+        }
+
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
+        {
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+        }
+
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
+        {
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+        }
+
+        /// <summary>
+        /// Load an export specification file
+        /// </summary>
+        /// <param name="fileName">The export specification file</param>
+        /// <param name="replaceIfExists">Replace the specification for the format if the format specification already exists</param>
+        /// <returns>Loaded specification</returns>
+        public XyDataExportSpecification LoadExportSpecification(string fileName, bool replaceIfExists)
+        {
+            return new XyDataExportSpecification(((IXYGraphExport)Instance).LoadExportSpecification(fileName, replaceIfExists));
+        }
+
+        /// <summary>
+        /// Export data to a file in XY format
+        /// </summary>
+        /// <param name="fileName">Name of file</param>
+        /// <param name="exportSpecification">The XYGraph export specification</param>
+        public void ExportData(string fileName, string exportSpecification)
+        {
+            ((IXYGraphExport)Instance).ExportData(fileName, exportSpecification);
+        }
+
+        /// <summary>
+        /// Create a XYImportData object for import
+        /// </summary>
+        /// <param name="xUnit">The imported X unit</param>
+        /// <param name="yUnit">The imported Y unit</param>
+        /// <returns>A XYImportData object</returns>
+        public XYImportData CreateImportDataObject(string xUnit, string yUnit)
+        {
+            return new XYImportData(((IXYGraphDataImport)Instance).CreateImportDataObject(xUnit, yUnit));
+        }
+
+        /// <summary>
+        /// Import data from a XYImportData object
+        /// </summary>
+        /// <param name="importData">The XYImportData object</param>
+        public void ImportData(XYImportData importData)
+        {
+            ((IXYGraphDataImport)Instance).ImportData(importData.Instance);
+        }
+
+        /// <summary>
+        /// Import data from XY format file
+        /// </summary>
+        /// <param name="fileName">The import file</param>
+        /// <param name="axis">The import axis</param>
+        public void ImportData(string fileName, VerticalAxis axis)
+        {
+            ((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using System.Diagnostics.CodeAnalysis;
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Contains a list of paired bluetooth devices.
+	/// </summary>
+	[SuppressMessage("Microsoft.Design", "CA1034:NestedTypesShouldNotBeVisible")]
+	[GeneratedCode("API2CodeGen", "1.0.0.0")]
+	public sealed class BluetoothDeviceCollection : System.Collections.IEnumerable
+	{
+		internal readonly IBluetoothDeviceCollection Instance;
+		internal BluetoothDeviceCollection(IBluetoothDeviceCollection instance)
+		{
+			Instance = instance;
+		}
+
+        /// <summary>
+        /// Gets the number of devices in this collection.
+        /// </summary>
+        public int Count
+        {
+            get { return Instance.Count; }
+        }
+
+        /// <summary>
+        /// Gets the device at a specific index.
+        /// </summary>
+        public BluetoothDevice this[int index]
+        {
+            get { return new BluetoothDevice(Instance[index]); }
+        }
+
+
+		#region IEnumerable Members
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,53 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics.CodeAnalysis;
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Class holding Bluetooth Low Energy Unicast Music settings.
+	/// </summary>
+	[SuppressMessage("Microsoft.Design", "CA1034:NestedTypesShouldNotBeVisible")]
+	[GeneratedCode("API2CodeGen", "1.0.0.0")]
+	public sealed class BluetoothLeUnicastMusic
+	{
+		internal readonly IBluetoothLeUnicastMusic Instance;
+		internal BluetoothLeUnicastMusic(IBluetoothLeUnicastMusic instance)
+		{
+			Instance = instance;
+		}
+
+        /// <summary>
+        /// Codec sample rate per packet.
+        /// </summary>
+        public BleSampleRate SampleRate
+        {
+            get { return Instance.SampleRate; }
+            set { Instance.SampleRate = value; }
+        }
+
+        /// <summary>
+        /// The codec's frame duration.
+        /// </summary>
+        public BleFrameDuration FrameDuration
+        {
+            get { return Instance.FrameDuration; }
+            set { Instance.FrameDuration = value; }
+        }
+
+        /// <summary>
+        /// Preset value for latency adjustment.
+        /// </summary>
+        public BleUCastMusicLatency Latency
+        {
+            get { return Instance.Latency; }
+            set { Instance.Latency = value; }
+        }
+
+        /// <summary>
+        /// Gets a representation of the BAP QOS Set in non-readable format.
+        /// </summary>
+        public string QoSSet
+        {
+            get { return Instance.QoSSet; }
+        }
+	}
+}

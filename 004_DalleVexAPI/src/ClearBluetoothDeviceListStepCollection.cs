@@ -1,0 +1,60 @@
+using System.CodeDom.Compiler;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+namespace DalleVex.API
+{
+    /// <summary>
+    /// Represents a collection of Clear Bluetooth Device List sequence steps.
+    /// </summary>
+    [GeneratedCode("API2CodeGen", "1.0.0.0")]
+    public sealed class ClearBluetoothDeviceListStepCollection : System.Collections.IEnumerable
+    {
+        internal readonly IClearBluetoothDeviceListStepCollection Instance;
+
+        internal ClearBluetoothDeviceListStepCollection(IClearBluetoothDeviceListStepCollection instance)
+        {
+            this.Instance = instance;
+        }
+
+
+        /// <summary>
+        /// Returns the number of ClearBluetoothDeviceListSteps contained in this collection.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return this.Instance.Count;
+            }
+        }
+
+        /// <summary>
+        /// Returns object at the given index
+        /// </summary>
+        /// <param name="index">Index of the object in the collection</param>
+        public ClearBluetoothDeviceListStep this[int index]
+        {
+            get
+            {
+                return new ClearBluetoothDeviceListStep(this.Instance[index]);
+            }
+        }
+
+        /// <summary>
+        /// Adds a new ClearBluetoothDeviceListStep to the end of this collection.
+        /// </summary>
+        public ClearBluetoothDeviceListStep Add()
+        {
+            return new ClearBluetoothDeviceListStep(this.Instance.Add());
+        }
+
+        /// <summary>
+        /// Returns a System.Collections.IEnumerator that can be used to iterate through this collection.
+        /// </summary>
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            return ((System.Collections.IEnumerable)this.Instance).GetEnumerator();
+        }
+    }
+}

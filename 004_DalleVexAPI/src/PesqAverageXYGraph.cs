@@ -1,0 +1,610 @@
+namespace DalleVex.API
+{
+    using System;
+    using System.CodeDom.Compiler;
+    [GeneratedCode("API2CodeGen", "1.0.0.0")]
+    public sealed class PesqAverageXYGraph
+    {
+        internal readonly IPesqAverageXYGraph Instance;
+        internal PesqAverageXYGraph(IPesqAverageXYGraph instance)
+        {
+            this.Instance = instance;
+        }
+        public PesqAnalysisRegion AnalysisRegion
+        {
+            get
+            {
+                return Instance.AnalysisRegion;
+            }
+            set
+            {
+                Instance.AnalysisRegion = value;
+            }
+        }
+        public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+        }
+        public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+        }
+        public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, acquisitionNumber, axis);
+        }
+        public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, acquisitionNumber, axis);
+        }
+        public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+        }
+        public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+        }
+        public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, acquisitionNumber, axis);
+        }
+        public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, acquisitionNumber, axis);
+        }
+        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, acquisitionNumber, axis);
+        }
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, acquisitionNumber, axis);
+        }
+        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+        }
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+        }
+        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, acquisitionNumber, axis);
+        }
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, acquisitionNumber, axis);
+        }
+        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+        }
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+        }
+        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, acquisitionNumber, axis);
+        }
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, acquisitionNumber, axis);
+        }
+        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+        }
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+        }
+        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, acquisitionNumber, axis);
+        }
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, acquisitionNumber, axis);
+        }
+        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+        }
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+        }
+        public XYValues GetData(SourceDataType dataType, int dataIndex)
+        {
+            return new XYValues(Instance.GetData(dataType, dataIndex));
+        }
+        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount)
+        {
+            return new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+        }
+        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
+        {
+            return Instance.HasDataOnAxis(dataType, dataIndex, axis);
+        }
+        public bool TrackFirstLimitChannel
+        {
+            get { return Instance.TrackFirstLimitChannel; }
+            set { Instance.TrackFirstLimitChannel = value; }
+        }
+        public GraphLimit LowerLimit
+        {
+            get { return new GraphLimit(Instance.LowerLimit); }
+        }
+        public GraphLimit UpperLimit
+        {
+            get { return new GraphLimit(Instance.UpperLimit); }
+        }
+        public GraphLimit LowerLimitRight
+        {
+            get { return new GraphLimit(Instance.LowerLimitRight); }
+        }
+        public GraphLimit UpperLimitRight
+        {
+            get { return new GraphLimit(Instance.UpperLimitRight); }
+        }
+        public FailureConditionType FailureCondition
+        {
+            get { return Instance.FailureCondition; }
+            set { Instance.FailureCondition = value; }
+        }
+        public void ClearLimits()
+        {
+            Instance.ClearLimits();
+        }
+        public bool ShowCursors
+        {
+            get { return Instance.ShowCursors; }
+            set { Instance.ShowCursors = value; }
+        }
+        public DeltaCursor DeltaCursor
+        {
+            get { return new DeltaCursor(Instance.DeltaCursor); }
+        }
+        public XYCursor PrimaryCursor
+        {
+            get { return new XYCursor(Instance.PrimaryCursor); }
+        }
+        public XYCursor SecondaryCursor
+        {
+            get { return new XYCursor(Instance.SecondaryCursor); }
+        }
+        public GraphAxis LeftAxis
+        {
+            get { return new GraphAxis(Instance.LeftAxis); }
+        }
+        public GraphAxis RightAxis
+        {
+            get { return new GraphAxis(Instance.RightAxis); }
+        }
+        public bool IsRightAxisResultDefined
+        {
+            get { return Instance.IsRightAxisResultDefined; }
+        }
+        public DynamicResultGraph RightAxisResult
+        {
+            get { return new DynamicResultGraph(Instance.RightAxisResult); }
+        }
+        public bool IsRightAxisResult
+        {
+            get { return Instance.IsRightAxisResult; }
+        }
+        public VerticalAxis VerticalAxisType
+        {
+            get { return Instance.VerticalAxisType; }
+        }
+        public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, xUnit, yUnit, axis);
+        }
+        public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, xUnit, yUnit, axis);
+        }
+        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, axis);
+        }
+        public GraphPoint[] GetValues(int ch, VerticalAxis axis)
+        {
+            return Instance.GetValues(ch, axis);
+        }
+        public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, xUnit, yUnit, axis);
+        }
+        public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, xUnit, yUnit, axis);
+        }
+        public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, axis);
+        }
+        public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
+        {
+            return Instance.GetText(ch, axis);
+        }
+        public double[] GetXValues(int ch, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, axis);
+        }
+        public double[] GetXValues(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, unit, axis);
+        }
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, axis);
+        }
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetXValues(ch, unit, axis);
+        }
+        public string[] GetXText(int ch, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, axis);
+        }
+        public string[] GetXText(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, unit, axis);
+        }
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, axis);
+        }
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetXText(ch, unit, axis);
+        }
+        public double[] GetYValues(int ch, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, axis);
+        }
+        public double[] GetYValues(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, unit, axis);
+        }
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, axis);
+        }
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetYValues(ch, unit, axis);
+        }
+        public string[] GetYText(int ch, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, axis);
+        }
+        public string[] GetYText(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, unit, axis);
+        }
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, axis);
+        }
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetYText(ch, unit, axis);
+        }
+        public double[] GetAllXValues(int ch, VerticalAxis axis)
+        {
+            return Instance.GetAllXValues(ch, axis);
+        }
+        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetAllXValues(ch, unit, axis);
+        }
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetAllXValues(ch, axis);
+        }
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetAllXValues(ch, unit, axis);
+        }
+        public double[] GetAllYValues(int ch, VerticalAxis axis)
+        {
+            return Instance.GetAllYValues(ch, axis);
+        }
+        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetAllYValues(ch, unit, axis);
+        }
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
+        {
+            return Instance.GetAllYValues(ch, axis);
+        }
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
+        {
+            return Instance.GetAllYValues(ch, unit, axis);
+        }
+        public void ExportData(string fileName, string exportSpecification, bool[] selectedChannels, SourceDataType dataType, int dataIndex)
+        {
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+        }
+        public void ExportData(string fileName, string exportSpecification, bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
+        {
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+        }
+        public void ExportData(string fileName, string exportSpecification, bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
+        {
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+        }
+        public void SetChannelVisible(InputChannelIndex ch, bool visible)
+        {
+            Instance.SetChannelVisible(ch, visible);
+        }
+        public void SetChannelVisible(int ch, bool visible)
+        {
+            Instance.SetChannelVisible(ch, visible);
+        }
+        public bool GetChannelVisible(InputChannelIndex ch)
+        {
+            return Instance.GetChannelVisible(ch);
+        }
+        public bool GetChannelVisible(int ch)
+        {
+            return Instance.GetChannelVisible(ch);
+        }
+        public void DefineRightAxisResult(MeasurementResultType resultType)
+        {
+            Instance.DefineRightAxisResult(resultType);
+        }
+        public void DefineRightAxisResult(MeasurementResultType resultType, TelviRixInputSelection input)
+        {
+            Instance.DefineRightAxisResult(resultType, input);
+        }
+        public void ClearRightAxisResult()
+        {
+            Instance.ClearRightAxisResult();
+        }
+        public void DefineDerivedRightAxisResult(MeasurementResultType sourceResultType, MeasurementResultType derivedResultType)
+        {
+            Instance.DefineDerivedRightAxisResult(sourceResultType, derivedResultType);
+        }
+        public void DefineDerivedRightAxisResult(MeasurementResultType sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultType derivedResultType)
+        {
+            Instance.DefineDerivedRightAxisResult(sourceResultType, sourceResultInput, derivedResultType);
+        }
+        public GraphAxis XAxis
+        {
+            get { return new GraphAxis(Instance.XAxis); }
+        }
+        public GraphAxis YAxis
+        {
+            get { return new GraphAxis(Instance.YAxis); }
+        }
+        public bool LegendVisible
+        {
+            get { return Instance.LegendVisible; }
+            set { Instance.LegendVisible = value; }
+        }
+        public bool ShowMarkers
+        {
+            get { return Instance.ShowMarkers; }
+            set { Instance.ShowMarkers = value; }
+        }
+        public bool ShowXLabels
+        {
+            get { return Instance.ShowXLabels; }
+            set { Instance.ShowXLabels = value; }
+        }
+        public bool ShowYLabels
+        {
+            get { return Instance.ShowYLabels; }
+            set { Instance.ShowYLabels = value; }
+        }
+        public ShowIndicatorsType ShowIndicators
+        {
+            get { return Instance.ShowIndicators; }
+            set { Instance.ShowIndicators = value; }
+        }
+        public int AcquisitionCount
+        {
+            get { return Instance.AcquisitionCount; }
+        }
+        public NumberOfGraphPoints NumberOfDataPoints
+        {
+            get { return Instance.NumberOfDataPoints; }
+            set { Instance.NumberOfDataPoints = value; }
+        }
+        public int NumberOfDataPointsCount
+        {
+            get { return Instance.NumberOfDataPointsCount; }
+            set { Instance.NumberOfDataPointsCount = value; }
+        }
+        public int ChannelCount
+        {
+            get { return Instance.ChannelCount; }
+        }
+        public string[] ChannelNames
+        {
+            get { return Instance.ChannelNames; }
+        }
+        public void FitDataToView()
+        {
+            Instance.FitDataToView();
+        }
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
+        {
+            return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+        }
+        public void ClearData(int index)
+        {
+            Instance.ClearData(index);
+        }
+        public void ClearData(SourceDataType dataType, int index)
+        {
+            Instance.ClearData(dataType, index);
+        }
+        public SourceDataType GetDataType(int index)
+        {
+            return Instance.GetDataType(index);
+        }
+        public int GetDataIndex(int index)
+        {
+            return Instance.GetDataIndex(index);
+        }
+        public bool IsVisible
+        {
+            get { return Instance.IsVisible; }
+        }
+        public GraphTitle Title
+        {
+            get { return new GraphTitle(Instance.Title); }
+        }
+        public DynamicResultGraph Result
+        {
+            get { return new DynamicResultGraph(Instance.Result); }
+        }
+        public TelviRixInputSelection Input
+        {
+            get { return Instance.Input; }
+        }
+        public MeasurementResultType[] DerivedResultTypes
+        {
+            get { return Instance.DerivedResultTypes; }
+        }
+        public string[] DerivedResultTypeNames
+        {
+            get { return Instance.DerivedResultTypeNames; }
+        }
+        public DateTime TimeStamp
+        {
+            get { return Instance.TimeStamp; }
+        }
+        public string Message
+        {
+            get { return Instance.Message; }
+        }
+        public void Show()
+        {
+            Instance.Show();
+        }
+        public void Save(string filename, GraphImageType type)
+        {
+            Instance.Save(filename, type);
+        }
+        public void Save(string filename, GraphImageType type, int width, int height)
+        {
+            Instance.Save(filename, type, width, height);
+        }
+        public void SaveReport(string fileName, ReportExportFormat format)
+        {
+            Instance.SaveReport(fileName, format);
+        }
+        public void CopyToClipboard()
+        {
+            Instance.CopyToClipboard();
+        }
+        public Graph AddDerivedResult(MeasurementResultType derivedResultType)
+        {
+            return new Graph(Instance.AddDerivedResult(derivedResultType));
+        }
+        public Graph AddDerivedResult(string derivedResultTypeName)
+        {
+            return new Graph(Instance.AddDerivedResult(derivedResultTypeName));
+        }
+        public void SetZoomPanToOriginal()
+        {
+            Instance.SetZoomPanToOriginal();
+        }
+        public string Name
+        {
+            get { return Instance.Name; }
+            set { Instance.Name = value; }
+        }
+        public bool IsValid
+        {
+            get { return Instance.IsValid; }
+        }
+        public MeasurementResultType ViewType
+        {
+            get { return Instance.ViewType; }
+        }
+        public bool Checked
+        {
+            get { return Instance.Checked; }
+            set { Instance.Checked = value; }
+        }
+        public bool IsSource
+        {
+            get { return Instance.IsSource; }
+        }
+        public bool IsDerived
+        {
+            get { return Instance.IsDerived; }
+        }
+        public bool IsDocked
+        {
+            get { return Instance.IsDocked; }
+        }
+        public void Dock()
+        {
+            Instance.Dock();
+        }
+        public void Undock()
+        {
+            Instance.Undock();
+        }
+        public string[] ExportDataSpecifications
+        {
+            get { return Instance.ExportDataSpecifications; }
+        }
+        public string ExportSpecification
+        {
+            get { return Instance.ExportSpecification; }
+            set { Instance.ExportSpecification = value; }
+        }
+        public XyDataExportSpecification CreateExportSpecification()
+        {
+            return new XyDataExportSpecification(Instance.CreateExportSpecification());
+        }
+        public void ExportData(string fileName, string xUnit, string yUnit)
+        {
+            Instance.ExportData(fileName, xUnit, yUnit);
+        }
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
+        {
+            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+        }
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
+        {
+            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+        }
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
+        {
+            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+        }
+        public XyDataExportSpecification LoadExportSpecification(string fileName, bool replaceIfExists)
+        {
+            return new XyDataExportSpecification(Instance.LoadExportSpecification(fileName, replaceIfExists));
+        }
+        public void ExportData(string fileName, string exportSpecification)
+        {
+            Instance.ExportData(fileName, exportSpecification);
+        }
+        public XYImportData CreateImportDataObject(string xUnit, string yUnit)
+        {
+            return new XYImportData(Instance.CreateImportDataObject(xUnit, yUnit));
+        }
+        public void ImportData(XYImportData importData)
+        {
+            Instance.ImportData(importData.Instance);
+        }
+        public void ImportData(string fileName, VerticalAxis axis)
+        {
+            Instance.ImportData(fileName, axis);
+        }
+    }
+}

@@ -1,0 +1,149 @@
+namespace DalleVex.API {
+    using System;
+    using DalleVex.API;
+    using System.Diagnostics.CodeAnalysis;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("API2CodeGen", "1.0.0.0")]
+    public sealed class QpeakNoiseMeasurement {
+        internal readonly IQpeakNoiseMeasurement Instance;
+        
+        internal QpeakNoiseMeasurement(IQpeakNoiseMeasurement instance) {
+            this.Instance = instance;
+        }
+        public AnalogInputRanges AnalogInputRanges {
+            get {
+                return new AnalogInputRanges(this.Instance.AnalogInputRanges);
+            }
+        }
+        
+        public MeterGraph Level {
+            get {
+                return new MeterGraph(this.Instance.Level);
+            }
+        }
+        
+        public DoubleSetting AcquisitionTime {
+            get {
+                return new DoubleSetting(this.Instance.AcquisitionTime);
+            }
+        }
+        
+        public DoubleSetting DelayTime {
+            get {
+                return new DoubleSetting(this.Instance.DelayTime);
+            }
+        }
+        
+        public QpeakNoiseGenerator Generator {
+            get {
+                return new QpeakNoiseGenerator(this.Instance.Generator);
+            }
+        }
+        
+        public bool PassedLimitChecks {
+            get {
+                return this.Instance.PassedLimitChecks;
+            }
+        }
+        
+        public bool IsValid {
+            get {
+                return this.Instance.IsValid;
+            }
+        }
+        
+        public MeasurementType MeasurementType {
+            get {
+                return this.Instance.MeasurementType;
+            }
+        }
+        
+        public string Name {
+            get {
+                return this.Instance.Name;
+            }
+            set {
+                this.Instance.Name = value;
+            }
+        }
+        
+        public FileAnalysisSettings FileAnalysisSettings {
+            get {
+                return new FileAnalysisSettings(this.Instance.FileAnalysisSettings);
+            }
+        }
+        
+        public bool SelectorVisible {
+            get {
+                return this.Instance.SelectorVisible;
+            }
+            set {
+                this.Instance.SelectorVisible = value;
+            }
+        }
+        
+        public bool DataSetsGridVisible {
+            get {
+                return this.Instance.DataSetsGridVisible;
+            }
+            set {
+                this.Instance.DataSetsGridVisible = value;
+            }
+        }
+        
+        public SequenceMeasurement SequenceMeasurement {
+            get {
+                return new SequenceMeasurement(this.Instance.SequenceMeasurement);
+            }
+        }
+        public bool AnalyzeFiles() {
+            return this.Instance.AnalyzeFiles();
+        }
+        
+        public GraphCollection Graphs {
+            get {
+                return new GraphCollection(this.Instance.Graphs);
+            }
+        }
+        public void ShowGraph(int index) {
+            this.Instance.ShowGraph(index);
+        }
+        public void ShowGraph(string name) {
+            this.Instance.ShowGraph(name);
+        }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) {
+            this.Instance.SetDataVisible(dataType, dataIndex, show);
+        }
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex) {
+            return this.Instance.GetDataVisible(dataType, dataIndex);
+        }
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) {
+            this.Instance.SetDataNotes(dataType, dataIndex, notes);
+        }
+        public string GetDataNotes(SourceDataType dataType, int dataIndex) {
+            return this.Instance.GetDataNotes(dataType, dataIndex);
+        }
+        public System.DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) {
+            return this.Instance.GetDataTimestamp(dataType, dataIndex);
+        }
+        public void ClearData(SourceDataType dataType, int dataIndex) {
+            this.Instance.ClearData(dataType, dataIndex);
+        }
+        public void ClearData() {
+            this.Instance.ClearData();
+        }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) {
+            this.Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+        }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) {
+            this.Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+        }
+        public void ExportData(string fileName, MeasurementExportSettings settings) {
+            this.Instance.ExportData(fileName, settings.Instance);
+        }
+        public MeasurementExportSettings CreateExportSettings() {
+            return new MeasurementExportSettings(this.Instance.CreateExportSettings());
+        }
+    }
+}

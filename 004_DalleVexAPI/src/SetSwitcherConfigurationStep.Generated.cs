@@ -1,0 +1,87 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.Versioning;
+
+namespace DalleVex.API
+{
+    [System.CodeDom.Compiler.GeneratedCode("API2CodeGen", "1.0.0.0")]
+    public sealed class SetSwitcherConfigurationStep
+    {
+        internal readonly ISetSwitcherConfigurationStep Instance;
+
+        internal SetSwitcherConfigurationStep(ISetSwitcherConfigurationStep instance) { Instance = instance; }
+
+        public System.Boolean Enabled
+        {
+            get { return Instance.Enabled; }
+            set { Instance.Enabled = value; }
+        }
+        public OutputSwitcherConfigurationBaseCollection OutputSwitcherConfiguration
+        {
+            get { return new OutputSwitcherConfigurationBaseCollection(Instance.OutputSwitcherConfiguration); }
+        }
+        public InputSwitcherConfigurationBaseCollection InputSwitcherConfiguration
+        {
+            get { return new InputSwitcherConfigurationBaseCollection(Instance.InputSwitcherConfiguration); }
+        }
+
+        public System.String Name
+        {
+            get { return Instance.Name; }
+            set { Instance.Name = value; }
+        }
+        public SequenceStepType StepType
+        {
+            get { return Instance.StepType; }
+        }
+        public System.Boolean CanDelete
+        {
+            get { return Instance.CanDelete; }
+        }
+        public System.Int32 StepIndex
+        {
+            get { return Instance.StepIndex; }
+        }
+        public void Delete()
+        {
+            Instance.Delete();
+        }
+        public System.Boolean CopyToClipboard()
+        {
+            return Instance.CopyToClipboard();
+        }
+        public void MoveTo(
+            System.Int32 index)
+        {
+            Instance.MoveTo(
+                index);
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCode("API2CodeGen", "1.0.0.0")]
+    public sealed class SetSwitcherConfigurationStepCollection : System.Collections.IEnumerable
+    {
+        internal readonly ISetSwitcherConfigurationStepCollection Instance;
+
+        internal SetSwitcherConfigurationStepCollection(ISetSwitcherConfigurationStepCollection instance) { Instance = instance; }
+
+        public System.Int32 Count
+        {
+            get { return Instance.Count; }
+        }
+        public SetSwitcherConfigurationStep this[System.Int32 index]
+        {
+            get { return new SetSwitcherConfigurationStep(Instance[index]); }
+        }
+        public SetSwitcherConfigurationStep Add()
+        {
+            return new SetSwitcherConfigurationStep(Instance.Add());
+        }
+
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            return Instance.GetEnumerator();
+        }
+    }
+}

@@ -1,0 +1,151 @@
+namespace DalleVex.API
+{
+    using System;
+    using System.CodeDom.Compiler;
+    
+    // Generated code. Do not modify.
+    /// <summary>Sine with arbitrary summing generator</summary>
+    [GeneratedCode("API2CodeGen", "1.0.0.0")]
+    public sealed class SineWithArbGenerator
+    {
+    
+        internal readonly ISineWithArbGenerator Instance;
+    
+        internal SineWithArbGenerator(ISineWithArbGenerator instance)
+        {
+            this.Instance = instance;
+        }
+
+    	/// <value>Type of generator</value>
+    	public GeneratorType Type
+    	{
+    		get
+    		{
+                return this.Instance.Type;
+            }
+        }
+        
+    	/// <value>Signal frequency</value>
+    	public DoubleSetting Frequency
+    	{
+    		get
+    		{
+                return new DoubleSetting(((ISineGenerator)(this.Instance)).Frequency);
+            }
+        }
+        
+        /// <value>Generator on (true) or off state (false)</value>
+        public bool On
+        {
+            get
+            {
+                return ((ISineGenerator)(this.Instance)).On;
+            }
+            set
+            {
+                ((ISineGenerator)(this.Instance)).On = value;
+            }
+        }
+    
+    	   /// <value>Sine output mode</value>
+    	public AnalogSineGeneratorMode AnalogSineMode
+    	{
+    		get
+    		{
+                return ((ISineGenerator)(this.Instance)).AnalogSineMode;
+            }
+            set
+            {
+                ((ISineGenerator)(this.Instance)).AnalogSineMode = value;
+            }
+        }
+        
+    	/// <value>If true, hardware specific frequency constraints are used to improve measurement accuracy.</value>
+    	public bool PrecisionTune
+    	{
+    		get
+    		{
+                return ((ISineGenerator)(this.Instance)).PrecisionTune;
+            }
+            set
+            {
+                ((ISineGenerator)(this.Instance)).PrecisionTune = value;
+            }
+        }
+        	
+    	/// <value><see cref="GeneratorLevels">Generator levels</see></value>
+        public GeneratorLevels Levels
+        {
+            get
+            {
+                return new GeneratorLevels(((IGenerator)(this.Instance)).Levels);
+            }
+        }
+        
+        /// <value>Enables or disables the generator's output on the indicated channel</value>
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
+        {
+            ((IGenerator)(this.Instance)).SetChannelEnabled(ch, enabled);
+        }
+        
+        /// <value>Enables or disables the generator's output on the indicated channel</value>
+        public void SetChannelEnabled(int ch, bool enabled)
+        {
+            ((IGenerator)(this.Instance)).SetChannelEnabled(ch, enabled);
+        }
+        
+        /// <value>Gets the generator's on or off state on the indicated channel</value>
+        public bool GetChannelEnabled(OutputChannelIndex ch)
+        {
+            return ((IGenerator)(this.Instance)).GetChannelEnabled(ch);
+        }
+        
+        /// <value>Gets the generator's on or off state on the indicated channel</value>
+        public bool GetChannelEnabled(int ch)
+        {
+            return ((IGenerator)(this.Instance)).GetChannelEnabled(ch);
+        }
+    
+    	/// <value>Waveform file settings</value>
+    	public WaveformFileSettings WaveformFileSettings
+    	{
+            get
+            {
+                return new WaveformFileSettings(((IArbitraryGenerator)(this.Instance)).WaveformFileSettings);
+            }
+        }
+    
+        /// <summary>Loads a waveform file</summary>
+        public void LoadWaveformFile(string fileName)
+        {
+            ((IArbitraryGenerator)(this.Instance)).LoadWaveformFile(fileName);
+        }
+
+        /// <summary>Loads a waveform file</summary>
+        public void LoadWaveformFile(string fileName, bool replaceIfExists)
+        {
+            ((IArbitraryGenerator)(this.Instance)).LoadWaveformFile(fileName, replaceIfExists);
+        }
+    	/// <value>Selected waveform</value>
+    	public string Waveform
+    	{
+    		get
+    		{
+                return ((IWaveformGenerator)(this.Instance)).Waveform;
+            }
+            set
+            {
+                ((IWaveformGenerator)(this.Instance)).Waveform = value;
+            }
+        }
+        
+    	/// <value>Collection of available waveform names</value>
+    	public string[] WaveformNames
+    	{
+    		get
+    		{
+                return ((IWaveformGenerator)(this.Instance)).WaveformNames;
+            }
+    	}
+    }
+}

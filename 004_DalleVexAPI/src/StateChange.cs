@@ -1,0 +1,18 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace DalleVex.API
+{
+   /// <summary>
+   /// Class representing a state change.
+   /// </summary>
+   [System.CodeDom.Compiler.GeneratedCodeAttribute("API2CodeGen", "1.0.0.0")]
+   public sealed class StateChange
+   {
+      internal readonly API2.IStateChange Instance;
+
+      internal StateChange(API2.IStateChange instance)
+      {
+         this.Instance = instance;
+      }
+   }
+}

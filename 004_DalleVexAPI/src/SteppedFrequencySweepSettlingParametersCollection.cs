@@ -1,0 +1,37 @@
+using System.CodeDom.Compiler;
+using DalleVex.API;
+
+#pragma warning disable CA1720
+#pragma warning disable CA1716
+#pragma warning disable CA2002
+
+#pragma warning disable 1591
+
+namespace DalleVex.API
+{
+	[GeneratedCode("API2CodeGen", "1.0.0.0")]
+	public sealed class SteppedFrequencySweepSettlingParametersCollection
+	{
+		internal readonly ISteppedFrequencySweepSettlingParametersCollection Instance;
+		internal SteppedFrequencySweepSettlingParametersCollection(ISteppedFrequencySweepSettlingParametersCollection instance)
+		{
+			Instance = instance;
+		}
+		public SettlingParameters Level
+		{
+			get { return new SettlingParameters(Instance.Level); }
+		}
+		public SettlingParameters RmsLevelAcPlusDc
+		{
+			get { return new SettlingParameters(Instance.RmsLevelAcPlusDc); }
+		}
+		public SettlingParameters ThdN
+		{
+			get { return new SettlingParameters(Instance.ThdN); }
+		}
+		public SettlingParameters Phase
+		{
+			get { return new SettlingParameters(Instance.Phase); }
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using System.Runtime.InteropServices;
+using DalleVex.API;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// Access to settings for Bluetooth LE Unicast Voice module.
+	/// </summary>
+	[ComVisible(true)]
+	[ClassInterface(ClassInterfaceType.AutoDual)]
+	public sealed class BluetoothLeUnicastVoice
+	{
+		/// <summary>
+		/// The wrapper only forwards to the unicast voice interface.
+		/// </summary>
+		internal BluetoothLeUnicastVoice(IBluetoothLeUnicastVoice instance)
+		{
+			Instance = instance;
+		}
+
+		internal IBluetoothLeUnicastVoice Instance { get; }
+
+		public BleSampleRate SampleRate
+		{
+			get { return Instance.SampleRate; }
+			set { Instance.SampleRate = value; }
+		}
+		public BleFrameDuration FrameDuration
+		{
+			get { return Instance.FrameDuration; }
+			set { Instance.FrameDuration = value; }
+		}
+		/// <summary>
+		/// QosSet is read only here, and its casing differs from the music wrapper's QoSSet because
+		/// it mirrors each interface's own member name.
+		/// </summary>
+		public string QosSet => Instance.QosSet;
+	}
+}

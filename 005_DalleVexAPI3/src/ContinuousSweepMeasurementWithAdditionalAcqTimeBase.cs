@@ -1,0 +1,261 @@
+using System;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// A generic interface for continuous sweep measurements that have an additional acquisition time.
+	/// </summary>
+	[System.Runtime.InteropServices.ComVisible(true)]
+	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
+	public sealed class ContinuousSweepMeasurementWithAdditionalAcqTimeBase
+	{
+		// ++++++++++++++++++++++++++++++++++++++++++++++++++
+		// Non-Public Methods
+
+		internal DalleVex.API.IContinuousSweepMeasurementWithAdditionalAcqTimeBase Instance { get; }
+
+		/// <summary>
+		/// This is the shared surface plus AdditionalAcquisitionTime. The instance is stored
+		/// unchecked, and it cannot be replaced later.
+		/// </summary>
+		internal ContinuousSweepMeasurementWithAdditionalAcqTimeBase(DalleVex.API.IContinuousSweepMeasurementWithAdditionalAcqTimeBase instance)
+		{
+			Instance = instance;
+		}
+		// ++++++++++++++++++++++++++++++++++++++++++++++++++
+
+		/// <summary>
+		/// This setting is used to specify the acquisition additional time in relation to the generator time.
+		/// </summary>
+		public DoubleSetting AdditionalAcquisitionTime
+		{
+			// This is extra acquisition time after the generator stops. Each read wraps the same
+			// underlying setting again.
+			get { return new DoubleSetting(Instance.AdditionalAcquisitionTime); }
+		}
+
+		/// <summary>
+		/// The acquisition A/D analog input ranges.
+		/// </summary>
+        public AnalogInputRanges AnalogInputRanges
+		{
+			get { return new AnalogInputRanges(Instance.AnalogInputRanges); }
+		}
+
+		/// <summary>
+		/// Continuous sweep generator settings.
+        /// </summary>
+		public ContinuousSweepGenerator Generator
+		{
+			get { return new ContinuousSweepGenerator(Instance.Generator); }
+		}
+
+		/// <summary>
+		/// Enables appending new measurement data to the existing data.
+		/// </summary>
+		public bool Append
+		{
+			get { return Instance.Append; }
+		    // When this is true, results are added to the existing data sets instead of replacing
+		    // them.
+		    set { Instance.Append = value; }
+        }
+		/// <summary>
+		/// Starts the measurement and returns when it is completed.
+		/// </summary>
+        public bool Start() 
+		{ 
+			// This blocks until the measurement is done, and the bool comes straight from the
+			// underlying call.
+			return Instance.Start();
+		}	
+		/// <summary>
+		/// Success/failure of limit checks at last measurement.  False indicates failure in one or more limit checks, True all passes.
+		/// </summary>
+		public bool PassedLimitChecks
+		{
+			// This reflects the last measurement only. False means at least one limit failed.
+			get { return Instance.PassedLimitChecks; }
+		}
+
+		/// <summary>
+		/// Flag indicating whether the measurement results are valid.
+		/// </summary>
+		public bool IsValid
+		{
+			get { return Instance.IsValid; }
+		}
+
+		/// <summary>
+		/// The measurement type.
+		/// </summary>
+		public MeasurementType MeasurementType
+		{
+			get { return Instance.MeasurementType; }
+		}
+
+		/// <summary>
+		/// The name of this measurement.
+		/// </summary>
+		public string Name
+		{
+			get { return Instance.Name; }
+		    set { Instance.Name = value; }
+        }
+
+		/// <summary>
+		/// The file analysis settings of this measurement.
+		/// </summary>
+		public FileAnalysisSettings FileAnalysisSettings
+		{
+			get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); }
+		}
+
+		/// <summary>
+		/// Set this property to False to hide the measurement selector.
+		/// </summary>
+		public bool SelectorVisible
+		{
+			get { return Instance.SelectorVisible; }
+		    set { Instance.SelectorVisible = value; }
+        }
+
+		/// <summary>
+		/// Set this value to false to hide the data sets grid.
+		/// </summary>
+		public bool DataSetsGridVisible
+		{
+			get { return Instance.DataSetsGridVisible; }
+		    set { Instance.DataSetsGridVisible = value; }
+        }
+
+		/// <summary>
+        /// The sequence settings of this measurement.
+		/// </summary>
+		public SequenceMeasurement SequenceMeasurement
+		{
+			get { return new SequenceMeasurement(Instance.SequenceMeasurement); }
+		}
+
+		/// <summary>
+        /// Analyzes the files selected in the file analysis settings.
+		/// </summary>
+		public bool AnalyzeFiles()
+		{
+			return Instance.AnalyzeFiles();
+		}
+
+		/// <summary>
+		/// The graphs of this measurement.
+		/// </summary>
+		public GraphCollection Graphs
+		{
+			get { return new GraphCollection(Instance.Graphs); }
+		}
+
+		/// <summary>
+		/// Display the graph with the given index. (First one is zero.)
+		/// </summary>
+		public void ShowGraph(int index)
+		{
+			// The index is zero-based and is not range-checked here.
+			Instance.ShowGraph(index);
+		}
+
+		/// <summary>
+		/// Display the graph with the given name.
+		/// </summary>
+		public void ShowGraph(string name)
+		{
+			Instance.ShowGraph(name);
+		}
+
+		/// <summary>
+		/// Displays/hides a particular set of data on the graphs.
+		/// </summary>
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
+        {
+			Instance.SetDataVisible(dataType, dataIndex, show);
+		}
+
+		/// <summary>
+		/// Gets whether a particular set of data is displayed on the graphs.
+		/// </summary>
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex)
+        {
+			return Instance.GetDataVisible(dataType, dataIndex);
+		}
+
+		/// <summary>
+		/// Set the notes field for a particular data set.
+		/// </summary>
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
+        {
+			Instance.SetDataNotes(dataType, dataIndex, notes);
+		}
+
+		/// <summary>
+		/// Get the notes field for a particular data set.
+		/// </summary>
+		public string GetDataNotes(SourceDataType dataType, int dataIndex)
+        {
+			return Instance.GetDataNotes(dataType, dataIndex);
+		}
+
+        /// <summary>
+        /// Get the timestamp for a particular data set.
+        /// </summary>
+		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
+        {
+			return Instance.GetDataTimestamp(dataType, dataIndex);
+		}
+
+		/// <summary>
+		/// Clear a particular data set.
+		/// </summary>
+        public void ClearData(SourceDataType dataType, int dataIndex)
+        {
+			// This removes one data set, while the overload without arguments removes all of them.
+			Instance.ClearData(dataType, dataIndex);
+		}
+
+		/// <summary>
+		/// Clear all data sets.
+		/// </summary>
+		public void ClearData()
+        {
+			Instance.ClearData();
+		}
+
+		/// <summary>Export the measurement data.</summary>
+		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
+        {
+			// appendIfExists controls whether an existing export file is extended.
+			Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+		}
+
+        /// <summary>Export the measurement data.</summary>
+		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
+        {
+			Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+		}
+
+        /// <summary>Export the measurement data.</summary>
+		public void ExportData(string fileName, MeasurementExportSettings settings)
+        {
+			// This throws NullReferenceException when settings is null, because settings.Instance
+			// is read first.
+			Instance.ExportData(fileName, settings.Instance);
+		}
+
+		/// <summary>
+		/// Create a settings object for exporting the measurement data.
+		/// </summary>
+		public MeasurementExportSettings CreateExportSettings()
+        {
+			// A new settings object is created on every call.
+			return new MeasurementExportSettings(Instance.CreateExportSettings());
+		}
+
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Runtime.InteropServices;
+using DalleVex.API;
+
+namespace DalleVex.API3
+{
+    /// <summary>
+    /// Generator controls of the DCX expansion module. The member set matches DCLevelGenerator, but
+    /// it wraps a separate interface.
+    /// </summary>
+    [ComVisible(true)]
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public sealed class DcxGenerator
+    {
+        /// <summary>
+        /// The wrapped generator interface; all members forward to it live.
+        /// </summary>
+        internal IDcxGenerator Instance { get; }
+
+        internal DcxGenerator(IDcxGenerator instance)
+        {
+            Instance = instance;
+        }
+
+        /// <summary>
+        /// Gets the generator type
+        /// </summary>
+        public GeneratorType Type
+        {
+            get { return Instance.Type; }
+        }
+
+        /// <summary>
+        /// Gets the frequency setting
+        /// </summary>
+        public DoubleSetting Frequency
+        {
+            get { return new DoubleSetting(Instance.Frequency); }
+        }
+
+        /// <summary>
+        /// Gets or sets whether the generator is on
+        /// </summary>
+        public bool On
+        {
+            get { return Instance.On; }
+            set { Instance.On = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the analog sine generator mode
+        /// </summary>
+        public AnalogSineGeneratorMode AnalogSineMode
+        {
+            get { return Instance.AnalogSineMode; }
+            set { Instance.AnalogSineMode = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets whether precision tune is enabled
+        /// </summary>
+        public bool PrecisionTune
+        {
+            get { return Instance.PrecisionTune; }
+            set { Instance.PrecisionTune = value; }
+        }
+
+        /// <summary>
+        /// Gets the generator level settings
+        /// </summary>
+        public GeneratorLevels Levels
+        {
+            get { return new GeneratorLevels(Instance.Levels); }
+        }
+
+        /// <summary>
+        /// Sets whether the specified output channel is enabled.
+        /// </summary>
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
+        {
+            // Two overloads accept either the enum or an integer channel; both forward unchanged.
+            Instance.SetChannelEnabled(ch, enabled);
+        }
+
+        /// <summary>
+        /// Sets whether the specified output channel is enabled.
+        /// </summary>
+        public void SetChannelEnabled(int ch, bool enabled)
+        {
+            Instance.SetChannelEnabled(ch, enabled);
+        }
+
+        /// <summary>
+        /// Gets whether the specified output channel is enabled.
+        /// </summary>
+        public bool GetChannelEnabled(OutputChannelIndex ch)
+        {
+            return Instance.GetChannelEnabled(ch);
+        }
+
+        /// <summary>
+        /// Gets whether the specified output channel is enabled.
+        /// </summary>
+        public bool GetChannelEnabled(int ch)
+        {
+            return Instance.GetChannelEnabled(ch);
+        }
+
+        /// <summary>
+        /// Gets the waveform file settings for arbitrary generator
+        /// </summary>
+        public WaveformFileSettings WaveformFileSettings
+        {
+            get { return new WaveformFileSettings(Instance.WaveformFileSettings); }
+        }
+
+        /// <summary>
+        /// Loads a waveform file
+        /// </summary>
+        public void LoadWaveformFile(string fileName)
+        {
+            // Leaves the handling of an existing waveform name to the wrapped object.
+            Instance.LoadWaveformFile(fileName);
+        }
+
+        /// <summary>
+        /// Loads a waveform file with optional replace
+        /// </summary>
+        public void LoadWaveformFile(string fileName, bool replaceIfExists)
+        {
+            Instance.LoadWaveformFile(fileName, replaceIfExists);
+        }
+
+        /// <summary>
+        /// Gets or sets the selected waveform
+        /// </summary>
+        public string Waveform
+        {
+            get { return Instance.Waveform; }
+            set { Instance.Waveform = value; }
+        }
+
+        /// <summary>
+        /// Gets the list of available waveforms
+        /// </summary>
+        public string[] WaveformNames
+        {
+            // Returned as the wrapped object gives it, with no copy made here.
+            get { return Instance.WaveformNames; }
+        }
+    }
+}

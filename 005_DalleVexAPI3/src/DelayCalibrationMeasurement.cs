@@ -1,0 +1,208 @@
+using System;
+using API = DalleVex.API;
+
+namespace DalleVex.API3
+{
+    /// <summary>
+    /// Contains results of the Delay Calibration Measurement.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
+    public sealed class DelayCalibrationMeasurement
+    {
+        /// <summary>
+        /// Every member forwards to this wrapped object, so state lives there and not in the
+        /// wrapper; the constructor does not check for null, so a null here surfaces only when a
+        /// member is first used.
+        /// </summary>
+        internal API.IDelayCalibrationMeasurement Instance { get; }
+
+        /// <summary>
+        /// Internal so that COM clients receive instances only from other API objects and never
+        /// construct one around an arbitrary inner object.
+        /// </summary>
+        internal DelayCalibrationMeasurement(API.IDelayCalibrationMeasurement instance)
+        {
+            Instance = instance;
+        }
+
+        /// <summary>Returns True if the measurement has passed all the the limit tests.</summary>
+        public bool PassedLimitChecks => Instance.PassedLimitChecks;
+
+        /// <summary>Returns True if the measurement is valid. This indicates whether or not the exported measurement object contains valid data.</summary>
+        public bool IsValid => Instance.IsValid;
+
+        /// <summary>Returns the type of measurement.</summary>
+        public MeasurementType MeasurementType => Instance.MeasurementType;
+
+        /// <summary>Gets or sets the name of the measurement. This is the name that appears on the measurement selector.</summary>
+        public string Name
+        {
+            // Reads and writes pass straight through with no caching, so a name changed elsewhere
+            // is seen on the next read.
+            get => Instance.Name;
+            set => Instance.Name = value;
+        }
+
+        /// <summary>Gets a reference to the analysis settings for this measurement.</summary>
+        public FileAnalysisSettings FileAnalysisSettings => new FileAnalysisSettings(Instance.FileAnalysisSettings);
+
+        /// <summary>Gets or sets the visible state of the selector for this measurement.</summary>
+        public bool SelectorVisible
+        {
+            get => Instance.SelectorVisible;
+            set => Instance.SelectorVisible = value;
+        }
+
+        /// <summary>Gets or sets the visible state of the data set grid for this measurement.</summary>
+        public bool DataSetsGridVisible
+        {
+            get => Instance.DataSetsGridVisible;
+            set => Instance.DataSetsGridVisible = value;
+        }
+
+        /// <summary>
+        /// Provides a reference to data sets of the measurement.
+        /// </summary>
+        public SequenceMeasurement SequenceMeasurement => new SequenceMeasurement(Instance.SequenceMeasurement);
+
+        /// <summary>
+        /// Update measurement with analysis of captured files.
+        /// </summary>
+        /// <returns>True if  files were successfully analyzed.</returns>
+        public bool AnalyzeFiles() => Instance.AnalyzeFiles();
+
+        /// <summary>
+        /// Provides a reference to the graph collection.
+        /// </summary>
+        public GraphCollection Graphs => new GraphCollection(Instance.Graphs);
+
+        /// <summary>
+        /// Shows the graph by index.
+        /// </summary>
+        /// <param name="index">The index.</param>
+        public void ShowGraph(int index) => Instance.ShowGraph(index);
+
+        /// <summary>
+        /// Shows the graph by name.
+        /// </summary>
+        /// <param name="name">The name.</param>
+        public void ShowGraph(string name) => Instance.ShowGraph(name);
+
+        /// <summary>Sets the visibility for the specified data.</summary>
+        /// <param name="dataType">The timeline data type.</param>
+        /// <param name="dataIndex">Index to the data type.</param>
+        /// <param name="show">Whether or not the data is visible in graphs.</param>
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
+        {
+            // The index is passed on unchecked; its valid range depends on how many items of that
+            // data type the inner measurement holds.
+            Instance.SetDataVisible(dataType, dataIndex, show);
+        }
+
+        /// <summary>Gets the visibility for the specified data.</summary>
+        /// <param name="dataType">The timeline data type.</param>
+        /// <param name="dataIndex">Index to the data type.</param>
+        /// <returns>Whether or not the data is visible.</returns>
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex)
+        {
+            return Instance.GetDataVisible(dataType, dataIndex);
+        }
+
+        /// <summary>Sets the notes for the specified data.</summary>
+        /// <param name="dataType">The timeline data type.</param>
+        /// <param name="dataIndex">Index to the data type.</param>
+        /// <param name="notes">The notes to be written.</param>
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
+        {
+            Instance.SetDataNotes(dataType, dataIndex, notes);
+        }
+
+        /// <summary>Gets the notes for the specified data.</summary>
+        /// <param name="dataType">The timeline data type.</param>
+        /// <param name="dataIndex">Index to the data type.</param>
+        /// <returns>Notes for the data.</returns>
+        public string GetDataNotes(SourceDataType dataType, int dataIndex)
+        {
+            return Instance.GetDataNotes(dataType, dataIndex);
+        }
+
+        /// <summary>Gets the timestamp for the specified data.</summary>
+        /// <param name="dataType">The timeline data type.</param>
+        /// <param name="dataIndex">Index to the data type.</param>
+        /// <returns>The timestamp of the data.</returns>
+        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
+        {
+            return Instance.GetDataTimestamp(dataType, dataIndex);
+        }
+
+        /// <summary>
+        /// Clears the specified type of data.
+        /// </summary>
+        /// <param name="dataType">Type of data to be cleared.</param>
+        /// <param name="dataIndex">The index of data to clear.</param>
+        public void ClearData(SourceDataType dataType, int dataIndex)
+        {
+            // Only the one item of the given type and index is cleared; the overload without
+            // arguments clears everything.
+            Instance.ClearData(dataType, dataIndex);
+        }
+
+        /// <summary>
+        /// Clears the all the data.
+        /// </summary>
+        public void ClearData()
+        {
+            Instance.ClearData();
+        }
+
+        /// <summary>
+        /// Export the measurement results graph to a file.
+        /// </summary>
+        /// <param name="fileName">The name of the file to write the data to.</param>
+        /// <param name="numberOfGraphPoints">Determines the measurement result graph points to export.</param>
+        /// <param name="appendIfExists">Appends data to the specified file if it already exists.</param>
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
+        {
+            // This overload supplies no point count, so a Custom choice of graph points has no
+            // count from this call.
+            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+        }
+
+        /// <summary>
+        /// Export the measurement results graph to a file.
+        /// </summary>
+        /// <param name="fileName">The name of the file to write the data to.</param>
+        /// <param name="numberOfGraphPoints">Determines the measurement result graph points to export.</param>
+        /// <param name="pointCount">The number of points to export when numberOfGraphPoints is set to Custom.</param>
+        /// <param name="appendIfExists">Appends data to the specified file if it already exists.</param>
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
+        {
+            // The point count matters only when the number of graph points is Custom, as the
+            // parameter text says.
+            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+        }
+
+        /// <summary>
+        /// Export the measurement results graph to a file.
+        /// </summary>
+        /// <param name="fileName">The name of the file to write the data to.</param>
+        /// <param name="settings">Settings for export.</param>
+        public void ExportData(string fileName, MeasurementExportSettings settings)
+        {
+            // The settings wrapper is unwrapped here, so passing null throws before the inner
+            // export is reached.
+            Instance.ExportData(fileName, settings.Instance);
+        }
+
+        /// <summary>
+        /// Create a MeaasurementExportSetting object to be configured before passing it to ExportData.
+        /// </summary>
+        /// <returns>A new MeasurementExportSetting</returns>
+        public MeasurementExportSettings CreateExportSettings()
+        {
+            // Each call wraps a fresh inner settings object, so settings configured for one export
+            // are not shared with another call.
+            return new MeasurementExportSettings(Instance.CreateExportSettings());
+        }
+    }
+}

@@ -1,0 +1,355 @@
+using System;
+using System.Runtime.InteropServices;
+using DalleVex.API;
+
+namespace DalleVex.API3
+{
+    /// <summary>
+    /// IMD level sweep measurement.
+    /// </summary>
+    [ComVisible(true)]
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public sealed class ImdLevelSweepMeasurement
+    {
+        /// <summary>
+        /// Every member of this class forwards to this object, so it must be set before any member
+        /// is used. The constructor does not check it for null, and a null here fails only on the
+        /// first member call.
+        /// </summary>
+        internal IImdLevelSweepMeasurement Instance { get; }
+        /// <summary>
+        /// The constructor is internal, so COM clients and outside code cannot create this wrapper.
+        /// They only get it from another object of this API that already holds the underlying
+        /// measurement.
+        /// </summary>
+        internal ImdLevelSweepMeasurement(IImdLevelSweepMeasurement instance) { Instance = instance; }
+
+        /// <summary>
+        /// Gets or sets the IMD analysis algorithm.
+        /// </summary>
+        public API.IMDType ImdType
+        {
+            get { return Instance.ImdType; }
+            set { Instance.ImdType = value; }
+        }
+        
+        /// <summary>
+        /// Gets or sets the IMD measurement mode.
+        /// </summary>
+        public API.IMDMode MeasurementMode
+        {
+            get { return Instance.MeasurementMode; }
+            set { Instance.MeasurementMode = value; }
+        }
+        
+        /// <summary>
+        /// Gets a graph of IMD ratio vs. level.
+        /// </summary>
+        public XYGraph ImdRatioVsLevel
+        {
+            // A new XYGraph wrapper is built on every read. Two reads give two different objects
+            // over the same underlying graph, so compare the graphs' contents, not the references.
+            get { return new XYGraph(Instance.ImdRatioVsLevel); }
+        }
+        
+        /// <summary>
+        /// Gets a graph of IMD ratio vs. measured level.
+        /// </summary>
+        public XYGraph ImdRatioVsMeasuredLevel
+        {
+            // This property also builds a new wrapper on every read. Callers that change the graph
+            // should keep one reference rather than reading the property again.
+            get { return new XYGraph(Instance.ImdRatioVsMeasuredLevel); }
+        }
+        
+        /// <summary>
+        /// Gets the IMD levels generator for the measurement.
+        /// </summary>
+        public IMDSteppedLevelGenerator Generator
+        {
+            // This returns a fresh IMDSteppedLevelGenerator around the generator held by the
+            // underlying measurement. Settings changed through it act on that shared generator,
+            // not on a copy.
+            get { return new IMDSteppedLevelGenerator(Instance.Generator); }
+        }
+        
+        /// <summary>
+        /// Gets the settling parameters for the measurement.
+        /// </summary>
+        public ImdSteppedLevelSettlingParametersCollection Settling
+        {
+            // This builds a fresh wrapper on each read. Both settling entries it exposes belong to
+            // the same underlying collection.
+            get { return new ImdSteppedLevelSettlingParametersCollection(Instance.Settling); }
+        }
+        
+        /// <summary>
+        /// Gets the input ranges for the measurement.
+        /// </summary>
+        public AnalogInputRanges AnalogInputRanges
+        {
+            // A new AnalogInputRanges wrapper is built on every read, over the same underlying
+            // ranges.
+            get { return new AnalogInputRanges(Instance.AnalogInputRanges); }
+        }
+        
+        /// <summary>
+        /// Gets or sets whether the measurement should append to existing data.
+        /// </summary>
+        public bool Append
+        {
+            get { return Instance.Append; }
+            // This value is passed straight through, so any check on it happens in the underlying
+            // measurement.
+            set { Instance.Append = value; }
+        }
+        
+        /// <summary>
+        /// Starts the measurement.
+        /// </summary>
+        /// <returns>True if the measurement was started, otherwise false.</returns>
+        public bool Start()
+        {
+            // The result of the underlying Start is returned as is. False means the measurement
+            // did not start, and this wrapper raises no exception of its own for that case.
+            return Instance.Start();
+        }
+        
+        /// <summary>
+        /// Gets the results of evaluation of the collected data against the limit checks
+        /// </summary>
+        public bool PassedLimitChecks
+        {
+            get { return Instance.PassedLimitChecks; }
+        }
+        
+        /// <summary>
+        /// Gets if there is any data acquired by this measurement.
+        /// </summary>
+        public bool IsValid
+        {
+            get { return Instance.IsValid; }
+        }
+        
+        /// <summary>
+        /// Gets the MeasurementType for this measurement.
+        /// </summary>
+        public API.MeasurementType MeasurementType
+        {
+            get { return Instance.MeasurementType; }
+        }
+        
+        /// <summary>
+        /// Gets or sets the name of this measurement.
+        /// </summary>
+        public string Name
+        {
+            get { return Instance.Name; }
+            set { Instance.Name = value; }
+        }
+
+        /// <summary>
+        /// Gets the FileAnalysisSettings object.
+        /// </summary>
+        public FileAnalysisSettings FileAnalysisSettings
+        {
+            // A new FileAnalysisSettings wrapper is built on every read.
+            get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); }
+        }
+        
+        /// <summary>
+        /// GGets or sets if the measurement selector is visible in the GUI.
+        /// </summary>
+        public bool SelectorVisible
+        {
+            get { return Instance.SelectorVisible; }
+            set { Instance.SelectorVisible = value; }
+        }
+        
+        /// <summary>
+        /// Gets or sets if the data sets grid is visible in the GUI.
+        /// </summary>
+        public bool DataSetsGridVisible
+        {
+            get { return Instance.DataSetsGridVisible; }
+            set { Instance.DataSetsGridVisible = value; }
+        }
+        
+        /// <summary>
+        /// Gets the SequenceMeasurement object.
+        /// </summary>
+        public SequenceMeasurement SequenceMeasurement
+        {
+            // A new SequenceMeasurement wrapper is built on every read.
+            get { return new SequenceMeasurement(Instance.SequenceMeasurement); }
+        }
+        
+        /// <summary>
+        /// Analyzes files in the collection.
+        /// </summary>
+        public bool AnalyzeFiles()
+        {
+            // The underlying result is returned unchanged.
+            return Instance.AnalyzeFiles();
+        }
+        
+        /// <summary>
+        /// Gets the collection of graph objects associated with the measurement.
+        /// </summary>
+        public GraphCollection Graphs
+        {
+            // A new GraphCollection wrapper is built on every read, so indexes and names must be
+            // resolved against the current underlying collection.
+            get { return new GraphCollection(Instance.Graphs); }
+        }
+        
+        /// <summary>
+        /// Displays the specified graph in the plot window.
+        /// </summary>
+        /// <param name="index">The index of the graph to display.</param>
+        public void ShowGraph(int index)
+        {
+            // The index is not range-checked here. Any bounds rule belongs to the underlying
+            // measurement.
+            Instance.ShowGraph(index);
+        }
+        
+        /// <summary>
+        /// Displays the specified graph in the plot window.
+        /// </summary>
+        /// <param name="name">The name of the graph to display.</param>
+        public void ShowGraph(string name)
+        {
+            // The name is passed unchanged. Null or unknown names are handled by the underlying
+            // measurement, not here.
+            Instance.ShowGraph(name);
+        }
+        
+        /// <summary>
+        /// Sets data visibility.
+        /// </summary>
+        /// <param name="dataType">Data type.</param>
+        /// <param name="dataIndex">Data index.</param>
+        /// <param name="show">True to visible, false otherwise.</param>
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
+        {
+            // Neither dataType nor dataIndex is checked here. Both go straight to the underlying
+            // measurement.
+            Instance.SetDataVisible(dataType, dataIndex, show);
+        }
+        
+        /// <summary>
+        /// Gets data visibility.
+        /// </summary>
+        /// <param name="dataType">Data type.</param>
+        /// <param name="dataIndex">Data index.</param>
+        /// <returns>True if data is visible, false otherwise.</returns>
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex)
+        {
+            return Instance.GetDataVisible(dataType, dataIndex);
+        }
+        
+        /// <summary>
+        /// Sets data notes.
+        /// </summary>
+        /// <param name="dataType">Data type.</param>
+        /// <param name="dataIndex">Data index.</param>
+        /// <param name="notes">Data notes.</param>
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
+        {
+            Instance.SetDataNotes(dataType, dataIndex, notes);
+        }
+        
+        /// <summary>
+        /// Gets data notes.
+        /// </summary>
+        /// <param name="dataType">Data type.</param>
+        /// <param name="dataIndex">Data index.</param>
+        /// <returns>Data notes.</returns>
+        public string GetDataNotes(SourceDataType dataType, int dataIndex)
+        {
+            return Instance.GetDataNotes(dataType, dataIndex);
+        }
+        
+        /// <summary>
+        /// Gets data timestamp.
+        /// </summary>
+        /// <param name="dataType">Data type.</param>
+        /// <param name="dataIndex">Data index.</param>
+        /// <returns>Data timestamp.</returns>
+        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
+        {
+            return Instance.GetDataTimestamp(dataType, dataIndex);
+        }
+        
+        /// <summary>
+        /// Clears data at the specified index for the indicated datatype.
+        /// </summary>
+        /// <param name="dataType">Data type to clear.</param>
+        /// <param name="dataIndex">Index to clear.</param>
+        public void ClearData(SourceDataType dataType, int dataIndex)
+        {
+            // This clears one entry, chosen by type and index. The overload with no arguments
+            // clears all collected data.
+            Instance.ClearData(dataType, dataIndex);
+        }
+        
+        /// <summary>
+        /// Clears collected data for this measurement.
+        /// </summary>
+        public void ClearData()
+        {
+            Instance.ClearData();
+        }
+        
+        /// <summary>
+        /// Exports the measurement data to the specified file.
+        /// </summary>
+        /// <param name="fileName">The name of the file on disk to export data to.</param>
+        /// <param name="numberOfGraphPoints">NumberOfGraphPoints specification for how many points to export.</param>
+        /// <param name="appendIfExists">If true and fileName exists, append the data with a timestamp.</param>
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
+        {
+            // Overwriting, or appending when the file exists, is decided by the underlying export
+            // using appendIfExists.
+            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+        }
+        
+        /// <summary>
+        /// Exports the measurement data to the specified file.
+        /// </summary>
+        /// <param name="fileName">The name of the file on disk to export data to.</param>
+        /// <param name="numberOfGraphPoints">NumberOfGraphPoints specification for how many points to export.</param>
+        /// <param name="pointCount">Point count.</param>
+        /// <param name="appendIfExists">If true and fileName exists, append the data with a timestamp.</param>
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
+        {
+            // The pointCount value is forwarded along with numberOfGraphPoints, without any check
+            // here.
+            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+        }
+        
+        /// <summary>
+        /// Exports the measurement data to the specified file.
+        /// </summary>
+        /// <param name="fileName">File name.</param>
+        /// <param name="settings">Export format and other settings.</param>
+        public void ExportData(string fileName, MeasurementExportSettings settings)
+        {
+            // settings is dereferenced here to reach its underlying object. A null settings throws
+            // NullReferenceException in this wrapper before the export is attempted.
+            Instance.ExportData(fileName, settings.Instance);
+        }
+        
+        /// <summary>
+        /// Initializes export data settings and returns the initialized object.
+        /// </summary>
+        /// <returns>Settings object.</returns>
+        public MeasurementExportSettings CreateExportSettings()
+        {
+            // A settings object from this method can be passed back to the ExportData overload
+            // that takes MeasurementExportSettings.
+            return new MeasurementExportSettings(Instance.CreateExportSettings());
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using DalleVex.API;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// Indexer and Add wrap results in new InputStep objects, but enumeration yields the inner
+	/// collection's own items, not InputStep wrappers.
+	/// </summary>
+	[ComVisible(true), ClassInterface(ClassInterfaceType.AutoDual)]
+	public sealed class InputStepCollection
+		: IEnumerable
+	{
+		#region Internal
+		internal API.IInputStepCollection Instance { get; private set; }
+		internal InputStepCollection(API.IInputStepCollection instance)
+		{
+			Instance = instance;
+		}
+		#endregion
+		#region Properties
+		public int Count { get { return Instance.Count; } }
+		public InputStep this[int index] { get { return new InputStep(Instance[index]); } }
+		#endregion
+		#region Methods
+		public InputStep Add()
+		{
+			return new InputStep(Instance.Add());
+		}
+		#endregion
+		#region Interface Implementations
+		/// <summary>
+		/// Items come straight from the wrapped collection unwrapped, so a COM client sees
+		/// different types from this and from the indexer.
+		/// </summary>
+		public IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+		#endregion
+	}
+}

@@ -1,0 +1,48 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+using DalleVex.API;
+
+namespace DalleVex.API3
+{
+    /// <summary>
+    /// Implements IEnumerable so that COM clients can iterate it with For Each.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
+    public sealed class MeasurementStepCollection : IEnumerable
+    {
+	    internal IMeasurementStepCollection Instance { get; } 
+        internal MeasurementStepCollection(IMeasurementStepCollection instance)
+        {
+            Instance = instance;
+        }
+
+        public int Count
+        {
+            get
+            {
+                return Instance.Count;
+            }
+        }
+        /// <summary>
+        /// The indexer wraps each item in a MeasurementStep, but enumeration below returns the
+        /// underlying items unwrapped, so the two ways of access yield different types.
+        /// </summary>
+        public MeasurementStep this[int index]
+        {
+            get
+            {
+                return new MeasurementStep(Instance[index]);
+            }
+        }
+
+        /// <summary>
+        /// Returns the underlying collection's enumerator unchanged, so it yields IMeasurementStep
+        /// objects and not MeasurementStep wrappers.
+        /// </summary>
+        public IEnumerator GetEnumerator()
+        {
+            return Instance.GetEnumerator();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// The implicit values are exposed to COM.
+	/// </summary>
+	[ComVisible(true)]
+	public enum PdmVddSelection
+	{
+		PDM,
+		PDM16
+	}
+}

@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// The implicit values are exposed to COM.
+	/// </summary>
+	[ComVisible(true)]
+	public enum RecordedAudioType
+	{
+		LinearPcmMono,
+		LinearPcm,
+		LinearPcmMulti,
+		DolbyDigital,
+		DolbyDigitalPlus,
+		DtsCompact,
+		Dts,
+		DtsHD,
+		Mlp,
+		AutoEncoded,
+		RawEncodedBitStream
+	}
+}

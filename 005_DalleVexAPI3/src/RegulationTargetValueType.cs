@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// The implicit values are exposed to COM.
+	/// </summary>
+	[ComVisible(true)]
+	public enum RegulationTargetValueType
+	{
+		Target,
+		Maximum,
+		Minimum
+	}
+}

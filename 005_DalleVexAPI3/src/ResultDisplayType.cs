@@ -1,0 +1,16 @@
+using System.Runtime.InteropServices;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// The implicit values are exposed to COM.
+	/// </summary>
+	[ComVisible(true)]
+	public enum ResultDisplayType
+	{
+		Xy,
+		Meter,
+		VerticalBar,
+		DataTable
+	}
+}

@@ -1,0 +1,71 @@
+using System.Runtime.InteropServices;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// Step kinds are identified by position. Append new steps after SetWindowsInputDeviceVolume,
+	/// because inserting one renumbers every later step that scripts and saved settings refer to.
+	/// </summary>
+	[ComVisible(true)]
+	public enum SequenceStepType
+	{
+		Prompt,
+		Input,
+		Program,
+		Measurement,
+		AppendedMeasurement,
+		Delay,
+		SetAuxControlOutput,
+		EnableGenerator,
+		ConnectBluetoothDevice,
+		DisconnectBluetoothDevice,
+		A2dpSource,
+		HfpAudioGateway,
+		HspAudioGateway,
+		A2dpSink,
+		HfpHandsFree,
+		HfpHandsFreeCommand,
+		HspHeadset,
+		HspHsAtCommand,
+		HfpAgAtCommand,
+		HspAgAtCommand,
+		ExportResultData,
+		ImportResultData,
+		SendPdmControlCodes,
+		SendPdmControlCodeIndefinitely,
+		StopSendingPdmControlCode,
+		SetSwitcherConfiguration,
+		BluetoothEnableWidebandSpeech,
+		LoadCustomData,
+		HdmiSendCecCommand,
+		ImportOutputEqCurve,
+		SetVddOutput,
+		ImportAmplifierCorrectionCurve,
+		SetDcxControlOutput,
+		SetDcxDcvOutput,
+		UserEvaluationOfResultStep,
+		DigitalSyncDelay,
+		StartAnalogSineWaveGenerator,
+		StopAnalogSineWaveGenerator,
+		MakeResultVisible,
+		ImportLimitsData,
+		SetTransducerInput,
+		SetTransducerOutput,
+		CalibrateFromTeds,
+		CalibrateFromTedsAcoustic,
+		SetBluetoothTransmitPower,
+		AvrcpSetAbsoluteVolume,
+		SetDeviceDelay,
+		ClearVariableValue,
+		EnableVBias,
+		SelectInputEqCurve,
+		ImportGeneratorEqCurve,
+		SaveGeneratorWaveform,
+		SetPowerAmpOutput,
+		SetHeadphoneAmpOutput,
+		ExportWavFile,
+		ClearBluetoothDeviceList,
+		SetWindowsOutputDeviceVolume,
+		SetWindowsInputDeviceVolume
+	}
+}

@@ -1,0 +1,65 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace DalleVex.API3
+{
+    /// <summary>
+    /// Represents a set of VDD output steps
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    [ComVisible(true)]
+	public sealed class SetVddOutputStepCollection : IEnumerable
+	{
+        /// <summary>
+        /// The wrapped collection of PDM VDD steps.
+        /// </summary>
+        internal DalleVex.API.ISetVddOutputStepCollection Instance { get; }
+
+		internal SetVddOutputStepCollection(DalleVex.API.ISetVddOutputStepCollection instance) { Instance = instance; }
+
+        /// <summary>
+        /// Gets the count of items contained in the collection.
+        /// </summary>
+        public int Count
+		{
+			get
+			{
+				return Instance.Count;
+			}
+		}
+
+        /// <summary>
+        /// Gets the sequence step at the specified sequence index.
+        /// </summary>
+        /// <param name="index">of sequence step to retrieve</param>
+        /// <returns>newly created  step</returns>
+        public SetVddOutputStep this[int index]
+		{
+			get
+			{
+				// A new wrapper is built on each access, around the backend step at that index.
+				return new SetVddOutputStep(Instance[index]);
+			}
+		}
+
+        /// <summary>
+        /// Adds a PDM VDD step to the sequence.
+        /// </summary>
+        /// <returns>newly added step</returns>
+        public SetVddOutputStep Add()
+		{
+			// The backend creates the step; this method only wraps it.
+			return new SetVddOutputStep(Instance.Add());
+		}
+
+        /// <summary>
+        /// Gets a .Net enumerator for this collection.
+        /// </summary>
+        /// <returns>item enumerator</returns>
+        public IEnumerator GetEnumerator()
+		{
+			// Enumeration yields the backend's items as they are, not SetVddOutputStep wrappers.
+			return ((IEnumerable)Instance).GetEnumerator();
+		}
+	}
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DalleVex.API3
+{
+    /// <summary>
+    /// Statistics meter fed from meter data. It exposes a Traces collection, where the other meters
+    /// expose data-set selection.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    [ComVisible(true)]
+    public sealed class StatisticsMeterFromMeterResult
+    {
+        internal StatisticsMeterFromMeterResult(API.IStatisticsMeterFromMeterResult instance) => Instance = instance;
+        internal API.IStatisticsMeterFromMeterResult Instance { get; }
+        public MeterStatisticsFunctionType Function
+        {
+            get => Instance.Function;
+            set => Instance.Function = value;
+        }
+
+        /// <summary>
+        /// Each read builds a new collection wrapper over the wrapped trace list.
+        /// </summary>
+        public StatisticsMeterDataTraceCollection Traces => new StatisticsMeterDataTraceCollection(Instance.Traces);
+
+        public GraphAxis Axis => new GraphAxis(Instance.Axis);
+
+        public MeterLimits Limits => new MeterLimits(Instance.Limits);
+
+        public int ChannelCount => Instance.ChannelCount;
+
+        public string[] ChannelNames => Instance.ChannelNames;
+
+        public double[] GetValues() => Instance.GetValues();
+        public double[] GetValues(string Unit) => Instance.GetValues(Unit);
+
+        public string[] GetText() => Instance.GetText();
+
+        public string[] GetText(string Unit) => Instance.GetText(Unit);
+
+        public void ExportData(string fileName, string unit) => Instance.ExportData(fileName, unit);
+
+        /// <summary>
+        /// With In on the ref array, the caller's array reference is passed on but nothing is
+        /// copied back.
+        /// </summary>
+        public void ExportData(string fileName, string unit, [In] ref bool[] selectedChannels) =>
+            Instance.ExportData(fileName, unit, selectedChannels);
+
+        public void ExportData(string fileName, string unit, [In] ref bool[] selectedChannels, bool append) =>
+            Instance.ExportData(fileName, unit, selectedChannels, append);
+
+        public string GetTraceName(int traceIndex) => Instance.GetTraceName(traceIndex);
+
+        public void SetTraceName(int traceIndex, string name) => Instance.SetTraceName(traceIndex, name);
+
+        /// <summary>
+        /// This uses the same APColor conversion pair as SetTraceColor, so a set then get goes
+        /// through both conversions.
+        /// </summary>
+        public APColor GetTraceColor(int traceIndex) => Instance.GetTraceColor(traceIndex).ToAP();
+
+        public void SetTraceColor(int traceIndex, APColor color) => Instance.SetTraceColor(traceIndex, color.ToColor());
+
+        public void ResetTraceStyle(int traceIndex) => Instance.ResetTraceStyle(traceIndex);
+
+        public void FitDataToView() => Instance.FitDataToView();
+
+        public bool IsVisible => Instance.IsVisible;
+
+        public GraphTitle Title => new GraphTitle(Instance.Title);
+
+        public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
+
+        public TelviRixInputSelection Input => Instance.Input;
+
+        /// <summary>
+        /// The array is rebuilt with ToEnum on every read, so callers that loop should cache it.
+        /// </summary>
+        public MeasurementResultTypeEnum[] DerivedResultTypes
+        {
+            get
+            {
+                var types = new System.Collections.Generic.List<MeasurementResultTypeEnum>();
+                foreach (var type in Instance.DerivedResultTypes)
+                {
+                    types.Add(type.ToEnum());
+                }
+
+                return types.ToArray();
+            }
+        }
+
+        public string[] DerivedResultTypeNames => Instance.DerivedResultTypeNames;
+
+        public DateTime TimeStamp => Instance.TimeStamp;
+
+        public string Message => Instance.Message;
+
+        public void Show() => Instance.Show();
+
+        public void Save(string filename, GraphImageType type) => Instance.Save(filename, type);
+
+        public void Save(string filename, GraphImageType type, int width, int height) =>
+            Instance.Save(filename, type, width, height);
+
+        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, format);
+
+        public void CopyToClipboard() => Instance.CopyToClipboard();
+
+        /// <summary>
+        /// The enum is converted with ToMeasurementResultType, the reverse of DerivedResultTypes'
+        /// mapping.
+        /// </summary>
+        public Graph AddDerivedResult(MeasurementResultTypeEnum derivedResultType) =>
+            new Graph(Instance.AddDerivedResult(derivedResultType.ToMeasurementResultType()));
+
+        public Graph AddDerivedResult(string derivedResultTypeName) =>
+            new Graph(Instance.AddDerivedResult(derivedResultTypeName));
+
+        public void SetZoomPanToOriginal() => Instance.SetZoomPanToOriginal();
+
+        public string Name
+        {
+            get => Instance.Name;
+            set => Instance.Name = value;
+        }
+
+        public Boolean IsValid => Instance.IsValid;
+
+        /// <summary>
+        /// ToEnum mapping, the same as DerivedResultTypes.
+        /// </summary>
+        public MeasurementResultTypeEnum ViewType => Instance.ViewType.ToEnum();
+
+        public Boolean Checked
+        {
+            get => Instance.Checked;
+            set => Instance.Checked = value;
+        }
+
+        public Boolean IsSource => Instance.IsSource;
+
+        public Boolean IsDerived => Instance.IsDerived;
+
+        public Boolean IsDocked => Instance.IsDocked;
+
+        public void Dock() => Instance.Dock();
+
+        public void Undock() => Instance.Undock();
+
+        /// <summary>
+        /// A new Graph wrapper is returned per read.
+        /// </summary>
+        public Graph Source => new Graph(Instance.Source);
+    }
+}

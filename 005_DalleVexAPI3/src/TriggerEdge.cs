@@ -1,0 +1,16 @@
+using System.Runtime.InteropServices;
+using DalleVex.API;
+
+namespace DalleVex.API3
+{
+	[ComVisible(true)]
+	public enum TriggerEdge
+	{
+		/// <summary>
+		/// Rising is zero and Falling one.
+		/// </summary>
+		Rising,
+
+		Falling,
+	}
+}

@@ -1,0 +1,60 @@
+using System.Runtime.InteropServices;
+using DalleVex.API;
+
+namespace DalleVex.API3
+{
+    /// <summary>
+    /// Trigger settings.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    [ComVisible(true)]
+    public sealed class TriggerSettings
+    {
+        /// <summary>
+        /// Wraps the trigger settings; the threshold and timeout are exposed only as DoubleSetting
+        /// wrappers.
+        /// </summary>
+        internal ITriggerSettings Instance { get; private set; }
+
+        internal TriggerSettings(ITriggerSettings instance)
+        {
+            Instance = instance;
+        }
+
+
+        /// <summary>
+        /// Read-only access to the provider for creating acquisition level triggers.
+        /// </summary>
+        public DoubleSetting LevelThreshold
+        {
+            // No setter here; the threshold is changed through the returned DoubleSetting.
+            get { return new DoubleSetting(Instance.LevelThreshold); }
+        }
+        /// <summary>
+        /// The channel used to initiate acquisitions.
+        /// </summary>
+        public InputChannelIndex Channel
+        {
+            get { return Instance.Channel; }
+            set { Instance.Channel = value; }
+        }
+
+        /// <summary>
+        /// The type of input that the trigger subsystem is considering when executing a trigger operation, such as a level trigger.
+        /// </summary>
+        public TelviRixInputSelection Input
+        {
+            get { return Instance.Input; }
+            set { Instance.Input = value; }
+        }
+
+        /// <summary>
+        /// Read-only provider of information about stimulus timeout.
+        /// </summary>
+        public DoubleSetting Timeout
+        {
+            // A new read-only provider wrapper on each access.
+            get { return new DoubleSetting(Instance.Timeout); }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Runtime.InteropServices;
+using DalleVex.API;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// Options for analysis window type.
+	/// </summary>
+	[ComVisible(true)]
+	public enum WindowType
+	{
+		/// <summary>
+		/// The first nine members match TaperType; NoneMoveToBinCenter is nine.
+		/// </summary>
+		Equiripple,
+
+		BlackmanHarris,
+
+		BlackmanHarris4,
+
+		Dolph150,
+
+		Dolph200,
+
+		Dolph250,
+
+		FlatTop,
+
+		Hann,
+
+		None,
+
+		NoneMoveToBinCenter,
+	}
+}

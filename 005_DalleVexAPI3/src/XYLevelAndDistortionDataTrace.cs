@@ -1,0 +1,120 @@
+using System;
+using System.Runtime.InteropServices;
+using DalleVex.API;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// COM-visible wrapper around an IXYLevelAndDistortionDataTrace; every member forwards straight
+	/// to Instance, so state lives in the wrapped object and two wrappers over the same instance
+	/// see the same values.
+	/// </summary>
+	[ComVisible(true)]
+	[ClassInterface(ClassInterfaceType.AutoDual)]
+	public sealed class XYLevelAndDistortionDataTrace
+	{
+
+		#region Internal Members...
+		/// <summary>
+		/// Member field: the actual API instance that this class wraps (externally accessible from other classes to have access to all underlying members in a controlled way for internal use only)
+		/// </summary>
+		internal IXYLevelAndDistortionDataTrace Instance { get; private set; }
+
+		/// <summary>
+		/// Default constructor: to be called by the internal API exports to push raw API Instance into this class
+		/// </summary>
+		/// <remarks>
+		/// The compiler generates a default private constructor if this is not set. However, Doxygen generates a public default constructor if it doesn't find this constructor declared
+		/// Note that this method is only expected to be called from this folder through the API3 bridging and not by users.
+		/// </remarks>
+		internal XYLevelAndDistortionDataTrace(IXYLevelAndDistortionDataTrace instance)
+		{
+			Instance = instance;
+		}
+		#endregion Internal Members...
+		/// <summary>
+		/// Harmonic selection is offered by enum and by plain Int32 so COM callers can pass either;
+		/// both overloads forward unchanged and any range check is left to the wrapped trace.
+		/// </summary>
+		public void SelectHarmonic(DistortionHarmonicIndex harmIndex, bool selected)
+		{
+			Instance.SelectHarmonic((DistortionHarmonicIndex)harmIndex, (Boolean)selected);
+		}
+		public void SelectHarmonic(Int32 harmIndex, bool selected)
+		{
+			Instance.SelectHarmonic((Int32)harmIndex, (Boolean)selected);
+		}
+		public bool IsHarmonicSelected(DistortionHarmonicIndex harmIndex)
+		{
+			Boolean retVal = Instance.IsHarmonicSelected((DistortionHarmonicIndex)harmIndex);
+			return retVal;
+		}
+		public bool IsHarmonicSelected(Int32 harmIndex)
+		{
+			Boolean retVal = Instance.IsHarmonicSelected((Int32)harmIndex);
+			return retVal;
+		}
+		public XYDataSetType DataSetType
+		{
+			// Data set, channel and name members are reached by casting Instance to IXYDataTrace
+			// or IDerivedDataTrace, so the wrapped object must implement those interfaces or the
+			// cast throws InvalidCastException.
+			get { return (XYDataSetType)((IXYDataTrace)Instance).DataSetType; }
+			set { ((IXYDataTrace)Instance).DataSetType = (XYDataSetType)value; }
+		}
+		public Int32 SourceDataSet
+		{
+			get { return (Int32)((IXYDataTrace)Instance).SourceDataSet; }
+			set { ((IXYDataTrace)Instance).SourceDataSet = (Int32)value; }
+		}
+		public SourceDataType SourceDataSetType
+		{
+			get { return (SourceDataType)((IXYDataTrace)Instance).SourceDataSetType; }
+			set { ((IXYDataTrace)Instance).SourceDataSetType = (SourceDataType)value; }
+		}
+		/// <summary>
+		/// AllChannels is read and written on the wrapped trace itself; this class keeps no copy,
+		/// so SelectChannel and AllChannels interact only as the wrapped trace defines.
+		/// </summary>
+		public Boolean AllChannels
+		{
+			get { return (Boolean)((IXYDataTrace)Instance).AllChannels; }
+			set { ((IXYDataTrace)Instance).AllChannels = (Boolean)value; }
+		}
+		/// <summary>
+		/// Channel selection mirrors the harmonic pattern: an InputChannelIndex overload and an
+		/// Int32 overload, both forwarded without validation.
+		/// </summary>
+		public void SelectChannel(InputChannelIndex ch, Boolean selected)
+		{
+			((IXYDataTrace)Instance).SelectChannel((InputChannelIndex)ch, (Boolean)selected);
+		}
+		public void SelectChannel(Int32 ch, Boolean selected)
+		{
+			((IXYDataTrace)Instance).SelectChannel((Int32)ch, (Boolean)selected);
+		}
+		public bool IsChannelSelected(InputChannelIndex ch)
+		{
+			Boolean retVal = ((IXYDataTrace)Instance).IsChannelSelected((InputChannelIndex)ch);
+			return retVal;
+		}
+		public bool IsChannelSelected(Int32 ch)
+		{
+			Boolean retVal = ((IXYDataTrace)Instance).IsChannelSelected((Int32)ch);
+			return retVal;
+		}
+		public String Name
+		{
+			get { return (String)((IDerivedDataTrace)Instance).Name; }
+			set { ((IDerivedDataTrace)Instance).Name = (String)value; }
+		}
+		/// <summary>
+		/// Delete acts on the wrapped trace; this wrapper keeps its reference afterwards, so
+		/// callers should drop it too.
+		/// </summary>
+		public void Delete()
+		{
+			((IDerivedDataTrace)Instance).Delete();
+		}
+	}
+}

@@ -1,0 +1,153 @@
+using System;
+using System.Runtime.InteropServices;
+using DalleVex.API;
+
+namespace DalleVex.API3
+{
+	/// <summary>
+	/// COM-visible read-only wrapper over plotted X/Y results; it only forwards queries and keeps
+	/// no copy of the data.
+	/// </summary>
+	[ComVisible(true)]
+	[ClassInterface(ClassInterfaceType.AutoDual)]
+	public sealed class XYValues
+	{
+
+		#region Internal Members...
+		/// <summary>
+		/// Member field: the actual API instance that this class wraps (externally accessible from other classes to have access to all underlying members in a controlled way for internal use only)
+		/// </summary>
+		internal IXYValues Instance { get; private set; }
+
+		/// <summary>
+		/// Default constructor: to be called by the internal API exports to push raw API Instance into this class
+		/// </summary>
+		/// <remarks>
+		/// The compiler generates a default private constructor if this is not set. However, Doxygen generates a public default constructor if it doesn't find this constructor declared
+		/// Note that this method is only expected to be called from this folder through the API3 bridging and not by users.
+		/// </remarks>
+		internal XYValues(IXYValues instance)
+		{
+			Instance = instance;
+		}
+		#endregion Internal Members...
+		/// <summary>
+		/// Left and right axis channel counts are separate, so a channel index valid on one
+		/// vertical axis may not be valid on the other.
+		/// </summary>
+		public Int32 ChannelCountLeft
+		{
+			get { return (Int32)Instance.ChannelCountLeft; }
+		}
+		public Int32 ChannelCountRight
+		{
+			get { return (Int32)Instance.ChannelCountRight; }
+		}
+		public Boolean HasRightAxisData
+		{
+			// Check HasRightAxisData before asking for VerticalAxis values from the right side,
+			// since that axis may hold no data.
+			get { return (Boolean)Instance.HasRightAxisData; }
+		}
+		/// <summary>
+		/// Every X and Y getter comes as four overloads: channel by Int32 or by InputChannelIndex,
+		/// each with or without a unit string; all pass through unchanged.
+		/// </summary>
+		public Double[] GetXValues(Int32 ch, VerticalAxis axis)
+		{
+			Double[] retVal = Instance.GetXValues((Int32)ch, (VerticalAxis)axis);
+			// The Double[] cast does nothing at runtime; the array is returned as the wrapped
+			// object supplied it, so a null or empty result passes through as is.
+			return (Double[])(retVal);
+		}
+		public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
+		{
+			Double[] retVal = Instance.GetXValues((InputChannelIndex)ch, (VerticalAxis)axis);
+			return (Double[])(retVal);
+		}
+		/// <summary>
+		/// The unit overloads hand the unit string straight to the wrapped object, which decides
+		/// how it is read and what happens on an unknown, empty or null unit.
+		/// </summary>
+		public Double[] GetXValues(Int32 ch, String xUnit, VerticalAxis axis)
+		{
+			Double[] retVal = Instance.GetXValues((Int32)ch, (String)xUnit, (VerticalAxis)axis);
+			return (Double[])(retVal);
+		}
+		public Double[] GetXValues(InputChannelIndex ch, String xUnit, VerticalAxis axis)
+		{
+			Double[] retVal = Instance.GetXValues((InputChannelIndex)ch, (String)xUnit, (VerticalAxis)axis);
+			return (Double[])(retVal);
+		}
+		/// <summary>
+		/// The Text getters return string forms of the same points that the matching Values getters
+		/// return as Double.
+		/// </summary>
+		public String[] GetXText(Int32 ch, VerticalAxis axis)
+		{
+			String[] retVal = Instance.GetXText((Int32)ch, (VerticalAxis)axis);
+			return (String[])(retVal);
+		}
+		public String[] GetXText(InputChannelIndex ch, VerticalAxis axis)
+		{
+			String[] retVal = Instance.GetXText((InputChannelIndex)ch, (VerticalAxis)axis);
+			return (String[])(retVal);
+		}
+		public String[] GetXText(Int32 ch, String xUnit, VerticalAxis axis)
+		{
+			String[] retVal = Instance.GetXText((Int32)ch, (String)xUnit, (VerticalAxis)axis);
+			return (String[])(retVal);
+		}
+		public String[] GetXText(InputChannelIndex ch, String xUnit, VerticalAxis axis)
+		{
+			String[] retVal = Instance.GetXText((InputChannelIndex)ch, (String)xUnit, (VerticalAxis)axis);
+			return (String[])(retVal);
+		}
+		public Double[] GetYValues(Int32 ch, VerticalAxis axis)
+		{
+			Double[] retVal = Instance.GetYValues((Int32)ch, (VerticalAxis)axis);
+			return (Double[])(retVal);
+		}
+		public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
+		{
+			Double[] retVal = Instance.GetYValues((InputChannelIndex)ch, (VerticalAxis)axis);
+			return (Double[])(retVal);
+		}
+		public Double[] GetYValues(Int32 ch, String yUnit, VerticalAxis axis)
+		{
+			Double[] retVal = Instance.GetYValues((Int32)ch, (String)yUnit, (VerticalAxis)axis);
+			return (Double[])(retVal);
+		}
+		public Double[] GetYValues(InputChannelIndex ch, String yUnit, VerticalAxis axis)
+		{
+			Double[] retVal = Instance.GetYValues((InputChannelIndex)ch, (String)yUnit, (VerticalAxis)axis);
+			return (Double[])(retVal);
+		}
+		public String[] GetYText(Int32 ch, VerticalAxis axis)
+		{
+			String[] retVal = Instance.GetYText((Int32)ch, (VerticalAxis)axis);
+			return (String[])(retVal);
+		}
+		public String[] GetYText(InputChannelIndex ch, VerticalAxis axis)
+		{
+			String[] retVal = Instance.GetYText((InputChannelIndex)ch, (VerticalAxis)axis);
+			return (String[])(retVal);
+		}
+		public String[] GetYText(Int32 ch, String yUnit, VerticalAxis axis)
+		{
+			String[] retVal = Instance.GetYText((Int32)ch, (String)yUnit, (VerticalAxis)axis);
+			return (String[])(retVal);
+		}
+		public String[] GetYText(InputChannelIndex ch, String yUnit, VerticalAxis axis)
+		{
+			String[] retVal = Instance.GetYText((InputChannelIndex)ch, (String)yUnit, (VerticalAxis)axis);
+			return (String[])(retVal);
+		}
+		public TimeoutData GetTimeoutData(Int32 ch, VerticalAxis axis)
+		{
+			// Timeout data is offered only by Int32 channel, and each call wraps the result in a
+			// new TimeoutData.
+			return new TimeoutData(Instance.GetTimeoutData((Int32)ch, (VerticalAxis)axis));
+		}
+	}
+}

@@ -1,0 +1,194 @@
+using System.Windows.Forms;
+using DalleVex.FenmeVio.Controls;
+
+namespace DalleVex.FenmeVio.Dialogs
+{
+    partial class ConfigureMeasurementResultsDialog
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        protected Button buttonOK;
+        protected Button buttonHelp;
+        private Label labelName;
+        private Label labelType;
+        private DalleVex.Components.ImageManager imageManager1;
+        private DalleVex.FenmeVio.Controls.AlternatingRowColorListView listViewResults;
+        private ColumnHeader columnHeader1;
+        private ColumnHeader columnHeader2;
+        private Label labelResultType;
+        private Label labelResultName;
+        private Label labelDerived;
+        private HorizontalDivider horizontalDivider1;
+        private TextBox textBoxMeasurementName;
+        private TextBox textBoxMeasurementType;
+        private TextBox textBoxResultName;
+        private TextBox textBoxResultType;
+        private Label labelSource;
+        private TextBox textBoxSource;
+        private DalleVex.Components.HelpContextProvider helpContextProvider1;
+        private Label labelRightAxisResultType;
+        private TextBox textBoxRightAxisResultType;
+        private ApTableLayoutPanel tableLayoutPanel1;
+        private Panel panel1;
+
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ConfigureMeasurementResultsDialog));
+            this.buttonOK = new System.Windows.Forms.Button();
+            this.buttonHelp = new System.Windows.Forms.Button();
+            this.labelName = new System.Windows.Forms.Label();
+            this.labelType = new System.Windows.Forms.Label();
+            this.imageManager1 = new DalleVex.Components.ImageManager(this.components);
+            this.labelResultType = new System.Windows.Forms.Label();
+            this.labelResultName = new System.Windows.Forms.Label();
+            this.labelDerived = new System.Windows.Forms.Label();
+            this.labelSource = new System.Windows.Forms.Label();
+            this.listViewResults = new DalleVex.FenmeVio.Controls.AlternatingRowColorListView();
+            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+            this.labelRightAxisResultType = new System.Windows.Forms.Label();
+            this.textBoxMeasurementName = new System.Windows.Forms.TextBox();
+            this.textBoxMeasurementType = new System.Windows.Forms.TextBox();
+            this.textBoxResultName = new System.Windows.Forms.TextBox();
+            this.textBoxResultType = new System.Windows.Forms.TextBox();
+            this.textBoxSource = new System.Windows.Forms.TextBox();
+            this.horizontalDivider1 = new DalleVex.FenmeVio.Controls.HorizontalDivider();
+            this.helpContextProvider1 = new DalleVex.Components.HelpContextProvider(this.components);
+            this.tableLayoutPanel1 = new DalleVex.FenmeVio.Controls.ApTableLayoutPanel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.textBoxRightAxisResultType = new System.Windows.Forms.TextBox();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+            this.imageManager1.SetAPImageList(this.buttonOK, "(none)");
+            this.helpContextProvider1.SetContextId(this.buttonOK, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            resources.ApplyResources(this.buttonOK, "buttonOK");
+            this.buttonOK.Name = "buttonOK";
+            this.imageManager1.SetAPImageList(this.buttonHelp, "(none)");
+            this.helpContextProvider1.SetContextId(this.buttonHelp, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            resources.ApplyResources(this.buttonHelp, "buttonHelp");
+            this.buttonHelp.Name = "buttonHelp";
+            this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
+            this.imageManager1.SetAPImageList(this.labelName, "(none)");
+            resources.ApplyResources(this.labelName, "labelName");
+            this.helpContextProvider1.SetContextId(this.labelName, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            this.labelName.Name = "labelName";
+            this.imageManager1.SetAPImageList(this.labelType, "(none)");
+            resources.ApplyResources(this.labelType, "labelType");
+            this.helpContextProvider1.SetContextId(this.labelType, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            this.labelType.Name = "labelType";
+            this.imageManager1.SetAPImageList(this.labelResultType, "(none)");
+            resources.ApplyResources(this.labelResultType, "labelResultType");
+            this.helpContextProvider1.SetContextId(this.labelResultType, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            this.labelResultType.Name = "labelResultType";
+            this.imageManager1.SetAPImageList(this.labelResultName, "(none)");
+            resources.ApplyResources(this.labelResultName, "labelResultName");
+            this.helpContextProvider1.SetContextId(this.labelResultName, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            this.labelResultName.Name = "labelResultName";
+            this.imageManager1.SetAPImageList(this.labelDerived, "(none)");
+            resources.ApplyResources(this.labelDerived, "labelDerived");
+            this.helpContextProvider1.SetContextId(this.labelDerived, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            this.labelDerived.Name = "labelDerived";
+            this.imageManager1.SetAPImageList(this.labelSource, "(none)");
+            resources.ApplyResources(this.labelSource, "labelSource");
+            this.helpContextProvider1.SetContextId(this.labelSource, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            this.labelSource.Name = "labelSource";
+            this.imageManager1.SetAPImageList(this.listViewResults, "(none)");
+            this.listViewResults.Columns.AddRange(new ColumnHeader[] {
+            this.columnHeader1,
+            this.columnHeader2});
+            this.helpContextProvider1.SetContextId(this.listViewResults, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            resources.ApplyResources(this.listViewResults, "listViewResults");
+            this.listViewResults.FullRowSelect = true;
+            this.listViewResults.GridLines = true;
+            this.listViewResults.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.listViewResults.HideSelection = false;
+            this.listViewResults.MultiSelect = false;
+            this.listViewResults.Name = "listViewResults";
+            this.listViewResults.UseCompatibleStateImageBehavior = false;
+            this.listViewResults.View = System.Windows.Forms.View.Details;
+            this.listViewResults.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.listViewResults_ColumnWidthChanging);
+            resources.ApplyResources(this.columnHeader1, "columnHeader1");
+            resources.ApplyResources(this.columnHeader2, "columnHeader2");
+            this.imageManager1.SetAPImageList(this.labelRightAxisResultType, "(none)");
+            resources.ApplyResources(this.labelRightAxisResultType, "labelRightAxisResultType");
+            this.helpContextProvider1.SetContextId(this.labelRightAxisResultType, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            this.labelRightAxisResultType.Name = "labelRightAxisResultType";
+            this.helpContextProvider1.SetContextId(this.textBoxMeasurementName, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            resources.ApplyResources(this.textBoxMeasurementName, "textBoxMeasurementName");
+            this.textBoxMeasurementName.Name = "textBoxMeasurementName";
+            this.textBoxMeasurementName.ReadOnly = true;
+            this.helpContextProvider1.SetContextId(this.textBoxMeasurementType, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            resources.ApplyResources(this.textBoxMeasurementType, "textBoxMeasurementType");
+            this.textBoxMeasurementType.Name = "textBoxMeasurementType";
+            this.textBoxMeasurementType.ReadOnly = true;
+            this.helpContextProvider1.SetContextId(this.textBoxResultName, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            resources.ApplyResources(this.textBoxResultName, "textBoxResultName");
+            this.textBoxResultName.Name = "textBoxResultName";
+            this.textBoxResultName.ReadOnly = true;
+            this.helpContextProvider1.SetContextId(this.textBoxResultType, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            resources.ApplyResources(this.textBoxResultType, "textBoxResultType");
+            this.textBoxResultType.Name = "textBoxResultType";
+            this.textBoxResultType.ReadOnly = true;
+            this.helpContextProvider1.SetContextId(this.textBoxSource, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            resources.ApplyResources(this.textBoxSource, "textBoxSource");
+            this.textBoxSource.Name = "textBoxSource";
+            this.textBoxSource.ReadOnly = true;
+            this.tableLayoutPanel1.SetColumnSpan(this.horizontalDivider1, 2);
+            this.helpContextProvider1.SetContextId(this.horizontalDivider1, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            resources.ApplyResources(this.horizontalDivider1, "horizontalDivider1");
+            this.horizontalDivider1.Label = null;
+            this.horizontalDivider1.Name = "horizontalDivider1";
+            this.horizontalDivider1.TabStop = false;
+            resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
+            this.helpContextProvider1.SetContextId(this.tableLayoutPanel1, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            this.tableLayoutPanel1.Controls.Add(this.panel1, 0, 8);
+            this.tableLayoutPanel1.Controls.Add(this.labelName, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.horizontalDivider1, 0, 7);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxSource, 1, 5);
+            this.tableLayoutPanel1.Controls.Add(this.listViewResults, 1, 6);
+            this.tableLayoutPanel1.Controls.Add(this.labelType, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxResultType, 1, 3);
+            this.tableLayoutPanel1.Controls.Add(this.labelResultName, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxResultName, 1, 2);
+            this.tableLayoutPanel1.Controls.Add(this.labelResultType, 0, 3);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxMeasurementType, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.labelSource, 0, 5);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxMeasurementName, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.labelDerived, 0, 6);
+            this.tableLayoutPanel1.Controls.Add(this.labelRightAxisResultType, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxRightAxisResultType, 1, 4);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            resources.ApplyResources(this.panel1, "panel1");
+            this.tableLayoutPanel1.SetColumnSpan(this.panel1, 2);
+            this.helpContextProvider1.SetContextId(this.panel1, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            this.panel1.Controls.Add(this.buttonOK);
+            this.panel1.Controls.Add(this.buttonHelp);
+            this.panel1.Name = "panel1";
+            this.helpContextProvider1.SetContextId(this.textBoxRightAxisResultType, DalleVex.FenmeVio.UserModel.HelpContextId.None);
+            resources.ApplyResources(this.textBoxRightAxisResultType, "textBoxRightAxisResultType");
+            this.textBoxRightAxisResultType.Name = "textBoxRightAxisResultType";
+            this.textBoxRightAxisResultType.ReadOnly = true;
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.helpContextProvider1.SetContextId(this, DalleVex.FenmeVio.UserModel.HelpContextId.MeasurementSetupAnalysisDisplay);
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ConfigureMeasurementResultsDialog";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.tableLayoutPanel1.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DalleVex.FenmeVio.UserModel.Application
+{
+    /// <summary>
+    /// Underlying values follow member order.
+    /// </summary>
+    public enum ClipboardDataType
+    {   
+        SignalPath,
+        MeasurementContext
+    }
+}

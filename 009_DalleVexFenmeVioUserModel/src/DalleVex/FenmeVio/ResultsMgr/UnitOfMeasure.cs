@@ -1,0 +1,6 @@
+using DalleVex.Core;
+using DalleVex.Core.Services.AppSpecific;
+
+namespace DalleVex.FenmeVio.ResultsMgr
+{
+}

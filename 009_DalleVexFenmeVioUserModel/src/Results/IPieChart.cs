@@ -1,0 +1,11 @@
+using DalleVex.Common;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.State;
+using DalleVex.FenmeVio.State.Statebase.Statevars;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.State.Statebase;
+using DalleVex.Core.Services.AppSpecific;
+
+namespace DalleVex.FenmeVio.UserModel.Results
+{
+}

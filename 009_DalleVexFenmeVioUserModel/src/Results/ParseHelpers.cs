@@ -1,0 +1,11 @@
+using DalleVex.Core;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.State;
+using DalleVex.Common;
+using DalleVex.Core.Services.AppSpecific;
+using DalleVex.FenmeVio.State.Statebase.Statevars;
+using DalleVex.Om.Common;
+
+namespace DalleVex.FenmeVio.UserModel.Results
+{
+}

@@ -1,0 +1,6 @@
+using DalleVex.FenmeVio.State.State;
+using DalleVex.FenmeVio.UserModelServices;
+
+namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
+{
+}

@@ -1,0 +1,20 @@
+namespace DalleVex.Components
+{
+    /// <summary>
+    /// Selects a colour scheme. Windows uses the system colours, and Custom leaves the colours to
+    /// the caller.
+    /// </summary>
+    public enum APColorMode
+    {
+        Windows,
+        ApMain,
+        ApPanel1,
+        ApPanel2,
+        /// <summary>
+        /// The capitalisation of APPanel3 differs from ApPanel1 and ApPanel2; code that refers to
+        /// this member must use the spelling shown.
+        /// </summary>
+        APPanel3,
+        Custom
+    }
+}

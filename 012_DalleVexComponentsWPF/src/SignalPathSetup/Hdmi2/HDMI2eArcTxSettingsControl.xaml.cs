@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DalleVex.Components.WPF.SignalPathSetup.Hdmi2
+{
+    /// <summary>
+    /// Interaction logic for HDMI2eArcTxSettingsControl.xaml
+    /// </summary>
+    public partial class HDMI2eArcTxSettingsControl : UserControl
+    {
+        /// <summary>
+        /// Loads the XAML layout. Everything else comes from the markup.
+        /// </summary>
+        public HDMI2eArcTxSettingsControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

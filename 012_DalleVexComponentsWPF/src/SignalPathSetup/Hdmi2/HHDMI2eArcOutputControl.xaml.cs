@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DalleVex.Components.WPF.SignalPathSetup.Hdmi2
+{
+    /// <summary>
+    /// Interaction logic for HDMI2EArcOutputControl.xaml
+    /// </summary>
+    public partial class HDMI2EArcOutputControl : UserControl
+    {
+        /// <summary>
+        /// Loads the XAML layout. There is no other code-behind.
+        /// </summary>
+        public HDMI2EArcOutputControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

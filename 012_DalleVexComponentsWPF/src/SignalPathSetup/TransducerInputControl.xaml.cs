@@ -1,0 +1,22 @@
+using System.Windows.Controls;
+using FenmeVio.UiModel;
+using DalleVex.API;
+using DalleVex.Components.WPF.Common;
+using DalleVex.Components.WPF.SetupPanel;
+
+namespace DalleVex.Components.WPF.SignalPathSetup
+{
+    /// <summary>
+    /// Interaction logic for TransducerInputControl.xaml
+    /// </summary>
+    public partial class TransducerInputControl : UserControl
+    {
+        /// <summary>
+        /// The XAML defines everything; this constructor only loads it.
+        /// </summary>
+        public TransducerInputControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Windows;
+using System.Windows.Media;
+
+namespace System.Windows
+{
+    public static class UIElementExtensions
+    {
+        /// <summary>
+        /// Works out the enabled state from the element's own current IsEnabled value.
+        /// </summary>
+        public static bool CalculateIsEnabled(this UIElement element, bool? overrideIsEnabledValue)
+        {
+            return element.CalculateIsEnabled(element.IsEnabled, overrideIsEnabledValue);
+        }
+        public static bool CalculateIsEnabled(this UIElement element, bool newIsEnabledValue, bool? overrideIsEnabledValue)
+        {
+            // A non-null override always wins, even over a disabled parent.
+            if (overrideIsEnabledValue.HasValue)
+                return overrideIsEnabledValue.Value;
+
+            var parent = VisualTreeHelper.GetParent(element) as FrameworkElement;
+            // Only a parent that is a FrameworkElement counts; a locally set IsEnabled keeps the
+            // element's own value.
+            if (parent != null && !parent.IsEnabled && element.ReadLocalValue(UIElement.IsEnabledProperty) == DependencyProperty.UnsetValue)
+                return false;
+
+            return newIsEnabledValue;
+        }
+    }
+}
