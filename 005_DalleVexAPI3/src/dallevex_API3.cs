@@ -587,7 +587,8 @@ namespace DalleVex.API3
     }
 
     /// <summary>
-    /// Enumerates the digital error generator generation behaviors
+    /// Enumerates the digital error generator generation behaviors: the bit field types available
+    /// for digital error generation
     /// </summary>
     [ComVisible(true)]
     public enum DigitalErrorGeneratorType
