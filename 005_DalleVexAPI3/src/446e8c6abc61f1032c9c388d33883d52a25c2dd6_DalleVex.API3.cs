@@ -171,7 +171,7 @@ namespace DalleVex.API3
 
         public DalleVex.API3.SignalPathInputSettings InputSettings(DalleVex.API3.TelviRixInputSelection input)
         {
-            return new DalleVex.API3.SignalPathInputSettings(((DalleVex.API.ISignalPathSettings)this.Instance).InputSettings(input));
+            return new DalleVex.API3.SignalPathInputSettings(((DalleVex.API.ISignalPathSettings)this.Instance).InputSettings((DalleVex.API.TelviRixInputSelection)input));
         }
 
         /// <summary>
@@ -188,27 +188,27 @@ namespace DalleVex.API3
         /// ISignalPathSettings casts above, so they depend on the wrapped object implementing it as
         /// well.
         /// </summary>
-        public DalleVex.API3.TelviRixInputSelection Input { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).Input; } }
+        public DalleVex.API3.TelviRixInputSelection Input { get { return (TelviRixInputSelection)((DalleVex.API.ISignalPathInputSettings)this.Instance).Input; } }
 
         public bool IsApplicable { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).IsApplicable; } }
 
         public DalleVex.API3.InputConnector InputConnector { get { return new DalleVex.API3.InputConnector(((DalleVex.API.ISignalPathInputSettings)this.Instance).InputConnector); } }
 
-        public DalleVex.API3.HighpassFilterMode HighpassFilter { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).HighpassFilter; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).HighpassFilter = value; } }
+        public DalleVex.API3.HighpassFilterMode HighpassFilter { get { return (HighpassFilterMode)((DalleVex.API.ISignalPathInputSettings)this.Instance).HighpassFilter; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).HighpassFilter = (DalleVex.API.HighpassFilterMode)value; } }
 
         public double HighpassFilterFrequency { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).HighpassFilterFrequency; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).HighpassFilterFrequency = value; } }
 
-        public DalleVex.API3.LowpassFilterModeAnalog LowpassFilterAnalog { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterAnalog; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterAnalog = value; } }
+        public DalleVex.API3.LowpassFilterModeAnalog LowpassFilterAnalog { get { return (LowpassFilterModeAnalog)((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterAnalog; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterAnalog = (DalleVex.API.LowpassFilterModeAnalog)value; } }
 
         public double LowpassFilterFrequencyAnalog { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterFrequencyAnalog; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterFrequencyAnalog = value; } }
 
-        public DalleVex.API3.AdcBandwidth LowpassFilterAnalogBandwidth { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterAnalogBandwidth; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterAnalogBandwidth = value; } }
+        public DalleVex.API3.AdcBandwidth LowpassFilterAnalogBandwidth { get { return (AdcBandwidth)((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterAnalogBandwidth; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterAnalogBandwidth = (DalleVex.API.AdcBandwidth)value; } }
 
-        public DalleVex.API3.LowpassFilterModeDigital LowpassFilterDigital { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterDigital; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterDigital = value; } }
+        public DalleVex.API3.LowpassFilterModeDigital LowpassFilterDigital { get { return (LowpassFilterModeDigital)((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterDigital; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterDigital = (DalleVex.API.LowpassFilterModeDigital)value; } }
 
         public double LowpassFilterFrequencyDigital { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterFrequencyDigital; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).LowpassFilterFrequencyDigital = value; } }
 
-        public DalleVex.API3.SignalPathWeightingFilterType WeightingFilter { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).WeightingFilter; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).WeightingFilter = value; } }
+        public DalleVex.API3.SignalPathWeightingFilterType WeightingFilter { get { return (SignalPathWeightingFilterType)((DalleVex.API.ISignalPathInputSettings)this.Instance).WeightingFilter; } set { ((DalleVex.API.ISignalPathInputSettings)this.Instance).WeightingFilter = (DalleVex.API.SignalPathWeightingFilterType)value; } }
 
         public int InputChannelCount { get { return ((DalleVex.API.ISignalPathInputSettings)this.Instance).InputChannelCount; } }
 
@@ -220,7 +220,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool AutoChannels { get { return ((DalleVex.API.ISignalPathMeasurandSettings)this.Instance).AutoChannels; } set { ((DalleVex.API.ISignalPathMeasurandSettings)this.Instance).AutoChannels = value; } }
 
-        public DalleVex.API3.MeasurandType Measure { get { return ((DalleVex.API.ISignalPathMeasurandSettings)this.Instance).Measure; } set { ((DalleVex.API.ISignalPathMeasurandSettings)this.Instance).Measure = value; } }
+        public DalleVex.API3.MeasurandType Measure { get { return (MeasurandType)((DalleVex.API.ISignalPathMeasurandSettings)this.Instance).Measure; } set { ((DalleVex.API.ISignalPathMeasurandSettings)this.Instance).Measure = (DalleVex.API.MeasurandType)value; } }
 
         public DalleVex.API3.SignalPathMeasurandChannelCollection Channels { get { return new DalleVex.API3.SignalPathMeasurandChannelCollection(((DalleVex.API.ISignalPathMeasurandSettings)this.Instance).Channels); } }
 
@@ -234,7 +234,7 @@ namespace DalleVex.API3
 
         public bool IsValid { get { return ((DalleVex.API.IMeasurement)this.Instance).IsValid; } }
 
-        public DalleVex.API3.MeasurementType MeasurementType { get { return ((DalleVex.API.IMeasurement)this.Instance).MeasurementType; } }
+        public DalleVex.API3.MeasurementType MeasurementType { get { return (MeasurementType)((DalleVex.API.IMeasurement)this.Instance).MeasurementType; } }
 
         public string Name { get { return ((DalleVex.API.IMeasurement)this.Instance).Name; } set { ((DalleVex.API.IMeasurement)this.Instance).Name = value; } }
 
@@ -265,32 +265,32 @@ namespace DalleVex.API3
 
         public void SetDataVisible(DalleVex.API3.SourceDataType dataType, int dataIndex, bool show)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible(dataType, dataIndex, show);
+            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(DalleVex.API3.SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void SetDataNotes(DalleVex.API3.SourceDataType dataType, int dataIndex, string notes)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(DalleVex.API3.SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public System.DateTime GetDataTimestamp(DalleVex.API3.SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData(DalleVex.API3.SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ClearData(dataType, dataIndex);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData()
@@ -300,12 +300,12 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, DalleVex.API3.NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         public void ExportData(string fileName, DalleVex.API3.NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         public void ExportData(string fileName, DalleVex.API3.MeasurementExportSettings settings)
@@ -337,27 +337,27 @@ namespace DalleVex.API3
         {
             this.Instance = instance;
         }
-        public DalleVex.API3.SignalPathSetupOutputChannelIndex VerificationChannel { get { return this.Instance.VerificationChannel; } set { this.Instance.VerificationChannel = value; } }
+        public DalleVex.API3.SignalPathSetupOutputChannelIndex VerificationChannel { get { return (SignalPathSetupOutputChannelIndex)this.Instance.VerificationChannel; } set { this.Instance.VerificationChannel = (DalleVex.API.SignalPathSetupOutputChannelIndex)value; } }
 
         public DalleVex.API3.ConstantValues ConstantValues { get { return new DalleVex.API3.ConstantValues(this.Instance.ConstantValues); } }
 
         public int SamplesPerStep { get { return this.Instance.SamplesPerStep; } set { this.Instance.SamplesPerStep = value; } }
 
-        public DalleVex.API3.NoiseShape NoiseShape { get { return this.Instance.NoiseShape; } set { this.Instance.NoiseShape = value; } }
+        public DalleVex.API3.NoiseShape NoiseShape { get { return (NoiseShape)this.Instance.NoiseShape; } set { this.Instance.NoiseShape = (DalleVex.API.NoiseShape)value; } }
 
-        public DalleVex.API3.GeneratorType AnalogType { get { return this.Instance.AnalogType; } }
+        public DalleVex.API3.GeneratorType AnalogType { get { return (GeneratorType)this.Instance.AnalogType; } }
 
         /// <summary>
         /// Type, Frequency, On and the other members below cast the stored generator to further
         /// inner interfaces; a cast fails if the generator does not implement that interface.
         /// </summary>
-        public DalleVex.API3.SplitSineWithFileGeneratorType Type { get { return ((DalleVex.API.ISplitSineWithArbGenerator)this.Instance).Type; } }
+        public DalleVex.API3.SplitSineWithFileGeneratorType Type { get { return (SplitSineWithFileGeneratorType)((DalleVex.API.ISplitSineWithArbGenerator)this.Instance).Type; } }
 
         public DalleVex.API3.DoubleSetting Frequency { get { return new DalleVex.API3.DoubleSetting(((DalleVex.API.ISineGenerator)this.Instance).Frequency); } }
 
         public bool On { get { return ((DalleVex.API.ISineGenerator)this.Instance).On; } set { ((DalleVex.API.ISineGenerator)this.Instance).On = value; } }
 
-        public DalleVex.API3.AnalogSineGeneratorMode AnalogSineMode { get { return ((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode; } set { ((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode = value; } }
+        public DalleVex.API3.AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode; } set { ((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
 
         public bool PrecisionTune { get { return ((DalleVex.API.ISineGenerator)this.Instance).PrecisionTune; } set { ((DalleVex.API.ISineGenerator)this.Instance).PrecisionTune = value; } }
 
@@ -369,7 +369,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(DalleVex.API3.OutputChannelIndex ch, bool enabled)
         {
-            ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled(ch, enabled);
+            ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         public void SetChannelEnabled(int ch, bool enabled)
@@ -379,7 +379,7 @@ namespace DalleVex.API3
 
         public bool GetChannelEnabled(DalleVex.API3.OutputChannelIndex ch)
         {
-            return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled(ch);
+            return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         public bool GetChannelEnabled(int ch)
@@ -482,7 +482,7 @@ namespace DalleVex.API3
         {
             // The result is wrapped in a new results object on every call; the fit range, model
             // and DC resistance go through unchanged.
-            return new DalleVex.API3.SignalProcessingImpedanceThieleSmallResults(this.Instance.ComputeFreeAir(reImf, imImp, frImp, fFtMin, fFitMax, model, dcResistance));
+            return new DalleVex.API3.SignalProcessingImpedanceThieleSmallResults(this.Instance.ComputeFreeAir(reImf, imImp, frImp, fFtMin, fFitMax, (DalleVex.API.ThieleSmallModelFit)model, dcResistance));
         }
     }
 }

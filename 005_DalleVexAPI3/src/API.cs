@@ -58,7 +58,7 @@ namespace DalleVex.API3
 		/// <summary>
 		/// AsioSampleType is returned as the underlying object's value, with no conversion.
 		/// </summary>
-		public AsioSampleType SampleType { get { return Instance.SampleType; } }
+		public AsioSampleType SampleType { get { return (AsioSampleType)Instance.SampleType; } }
 	}
 
 	[ComVisible(true)]
@@ -68,9 +68,9 @@ namespace DalleVex.API3
 		internal DalleVex.API.IClearBluetoothDeviceListStep Instance { get; }
 		internal ClearBluetoothDeviceListStep(DalleVex.API.IClearBluetoothDeviceListStep instance) { Instance = instance; }
 		public Boolean Enabled { get { return Instance.Enabled; } set { Instance.Enabled = value; } }
-		public BluetoothDeviceListType DeviceListType { get { return Instance.DeviceListType; } set { Instance.DeviceListType = value; } }
+		public BluetoothDeviceListType DeviceListType { get { return (BluetoothDeviceListType)Instance.DeviceListType; } set { Instance.DeviceListType = (DalleVex.API.BluetoothDeviceListType)value; } }
 		public String Name { get { return Instance.Name; } set { Instance.Name = value; } }
-		public SequenceStepType StepType { get { return Instance.StepType; } }
+		public SequenceStepType StepType { get { return (SequenceStepType)Instance.StepType; } }
 		public Boolean CanDelete { get { return Instance.CanDelete; } }
 		public Int32 StepIndex { get { return Instance.StepIndex; } }
 		/// <summary>
@@ -127,7 +127,7 @@ namespace DalleVex.API3
 		public Boolean Enabled { get { return Instance.Enabled; } set { Instance.Enabled = value; } }
 		public String VariableName { get { return Instance.VariableName; } set { Instance.VariableName = value; } }
 		public String Name { get { return Instance.Name; } set { Instance.Name = value; } }
-		public SequenceStepType StepType { get { return Instance.StepType; } }
+		public SequenceStepType StepType { get { return (SequenceStepType)Instance.StepType; } }
 		public Boolean CanDelete { get { return Instance.CanDelete; } }
 		public Int32 StepIndex { get { return Instance.StepIndex; } }
 		/// <summary>
@@ -192,17 +192,17 @@ namespace DalleVex.API3
 	{
 		internal DalleVex.API.IClockSyncSettings Instance { get; }
 		internal ClockSyncSettings(DalleVex.API.IClockSyncSettings instance) { Instance = instance; }
-		public RefSyncOutputRate OutputRateType { get { return Instance.OutputRateType; } set { Instance.OutputRateType = value; } }
+		public RefSyncOutputRate OutputRateType { get { return (RefSyncOutputRate)Instance.OutputRateType; } set { Instance.OutputRateType = (DalleVex.API.RefSyncOutputRate)value; } }
 		public Double CustomOutputRate { get { return Instance.CustomOutputRate; } set { Instance.CustomOutputRate = value; } }
-		public SyncOutPolarityMode SyncOutPolarity { get { return Instance.SyncOutPolarity; } set { Instance.SyncOutPolarity = value; } }
+		public SyncOutPolarityMode SyncOutPolarity { get { return (SyncOutPolarityMode)Instance.SyncOutPolarity; } set { Instance.SyncOutPolarity = (DalleVex.API.SyncOutPolarityMode)value; } }
 		/// <summary>
 		/// Each read wraps the current underlying setting in a new DoubleSetting. Holding the
 		/// wrapper keeps the same underlying object, but a later read gives a different wrapper.
 		/// </summary>
 		public DoubleSetting SyncOutLevel { get { return new DoubleSetting(Instance.SyncOutLevel); } }
-		public TimebaseReferenceType TimebaseReference { get { return Instance.TimebaseReference; } set { Instance.TimebaseReference = value; } }
+		public TimebaseReferenceType TimebaseReference { get { return (TimebaseReferenceType)Instance.TimebaseReference; } set { Instance.TimebaseReference = (DalleVex.API.TimebaseReferenceType)value; } }
 		public DoubleSetting ExternalReferenceRate { get { return new DoubleSetting(Instance.ExternalReferenceRate); } }
-		public DarsInputTermination DarsTermination { get { return Instance.DarsTermination; } set { Instance.DarsTermination = value; } }
+		public DarsInputTermination DarsTermination { get { return (DarsInputTermination)Instance.DarsTermination; } set { Instance.DarsTermination = (DalleVex.API.DarsInputTermination)value; } }
 		/// <summary>
 		/// Each read builds a new wrapper, so reference equality between two reads is never true
 		/// even when the underlying object is the same.
@@ -321,7 +321,7 @@ namespace DalleVex.API3
 		}
 		public Boolean PassedLimitChecks { get { return Instance.PassedLimitChecks; } }
 		public Boolean IsValid { get { return Instance.IsValid; } }
-		public MeasurementType MeasurementType { get { return Instance.MeasurementType; } }
+		public MeasurementType MeasurementType { get { return (MeasurementType)Instance.MeasurementType; } }
 		public String Name { get { return Instance.Name; } set { Instance.Name = value; } }
 		public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); } }
 		public Boolean SelectorVisible { get { return Instance.SelectorVisible; } set { Instance.SelectorVisible = value; } }
@@ -346,27 +346,27 @@ namespace DalleVex.API3
 		}
 		public void SetDataVisible(SourceDataType dataType, Int32 dataIndex, Boolean show)
 		{
-			Instance.SetDataVisible(dataType, dataIndex, show);
+			Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 		}
 		public Boolean GetDataVisible(SourceDataType dataType, Int32 dataIndex)
 		{
-			return Instance.GetDataVisible(dataType, dataIndex);
+			return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes)
 		{
-			Instance.SetDataNotes(dataType, dataIndex, notes);
+			Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 		}
 		public String GetDataNotes(SourceDataType dataType, Int32 dataIndex)
 		{
-			return Instance.GetDataNotes(dataType, dataIndex);
+			return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex)
 		{
-			return Instance.GetDataTimestamp(dataType, dataIndex);
+			return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void ClearData(SourceDataType dataType, Int32 dataIndex)
 		{
-			Instance.ClearData(dataType, dataIndex);
+			Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void ClearData()
 		{
@@ -379,7 +379,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Boolean appendIfExists)
 		{
-			Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+			Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 		}
 		/// <summary>
 		/// The explicit point count goes through without checks here, including zero or negative
@@ -387,7 +387,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount, Boolean appendIfExists)
 		{
-			Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+			Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 		}
 		public void ExportData(String fileName, MeasurementExportSettings settings)
 		{
@@ -421,7 +421,7 @@ namespace DalleVex.API3
 		}
 		public Boolean PassedLimitChecks { get { return Instance.PassedLimitChecks; } }
 		public Boolean IsValid { get { return Instance.IsValid; } }
-		public MeasurementType MeasurementType { get { return Instance.MeasurementType; } }
+		public MeasurementType MeasurementType { get { return (MeasurementType)Instance.MeasurementType; } }
 		public String Name { get { return Instance.Name; } set { Instance.Name = value; } }
 		public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); } }
 		public Boolean SelectorVisible { get { return Instance.SelectorVisible; } set { Instance.SelectorVisible = value; } }
@@ -442,27 +442,27 @@ namespace DalleVex.API3
 		}
 		public void SetDataVisible(SourceDataType dataType, Int32 dataIndex, Boolean show)
 		{
-			Instance.SetDataVisible(dataType, dataIndex, show);
+			Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 		}
 		public Boolean GetDataVisible(SourceDataType dataType, Int32 dataIndex)
 		{
-			return Instance.GetDataVisible(dataType, dataIndex);
+			return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes)
 		{
-			Instance.SetDataNotes(dataType, dataIndex, notes);
+			Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 		}
 		public String GetDataNotes(SourceDataType dataType, Int32 dataIndex)
 		{
-			return Instance.GetDataNotes(dataType, dataIndex);
+			return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex)
 		{
-			return Instance.GetDataTimestamp(dataType, dataIndex);
+			return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void ClearData(SourceDataType dataType, Int32 dataIndex)
 		{
-			Instance.ClearData(dataType, dataIndex);
+			Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void ClearData()
 		{
@@ -470,11 +470,11 @@ namespace DalleVex.API3
 		}
 		public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Boolean appendIfExists)
 		{
-			Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+			Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 		}
 		public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount, Boolean appendIfExists)
 		{
-			Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+			Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 		}
 		public void ExportData(String fileName, MeasurementExportSettings settings)
 		{
@@ -504,7 +504,7 @@ namespace DalleVex.API3
 	{
 		internal DalleVex.API.ICommonDigitalInputSettings Instance { get; }
 		internal CommonDigitalInputSettings(DalleVex.API.ICommonDigitalInputSettings instance) { Instance = instance; }
-		public InputFrequencyScalingType ScaleFreqBy { get { return Instance.ScaleFreqBy; } set { Instance.ScaleFreqBy = value; } }
+		public InputFrequencyScalingType ScaleFreqBy { get { return (InputFrequencyScalingType)Instance.ScaleFreqBy; } set { Instance.ScaleFreqBy = (DalleVex.API.InputFrequencyScalingType)value; } }
 		/// <summary>
 		/// The rate is written as given, with no range or zero check here.
 		/// </summary>

@@ -75,7 +75,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            ((IGenerator)Instance).SetChannelEnabled(ch, enabled);
+            ((IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         public void SetChannelEnabled(int ch, bool enabled)
@@ -85,7 +85,7 @@ namespace DalleVex.API3
 
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return ((IGenerator)Instance).GetChannelEnabled(ch);
+            return ((IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         public bool GetChannelEnabled(int ch)
@@ -199,7 +199,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IMeasurement)Instance).MeasurementType;
+                return (MeasurementType)((IMeasurement)Instance).MeasurementType;
             }
         }
 
@@ -273,32 +273,32 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+            ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -317,12 +317,12 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>
@@ -420,20 +420,20 @@ namespace DalleVex.API3
         /// </summary>
         public SmpteGeneratorLevelRatio SmpteAmplitudeRatio
         {
-            set { Instance.SmpteAmplitudeRatio = value; }
-            get { return Instance.SmpteAmplitudeRatio; }
+            set { Instance.SmpteAmplitudeRatio = (DalleVex.API.SmpteGeneratorLevelRatio)value; }
+            get { return (SmpteGeneratorLevelRatio)Instance.SmpteAmplitudeRatio; }
         }
 
         public ModGeneratorLevelRatio ModAmplitudeRatio
         {
-            set { Instance.ModAmplitudeRatio = value; }
-            get { return Instance.ModAmplitudeRatio; }
+            set { Instance.ModAmplitudeRatio = (DalleVex.API.ModGeneratorLevelRatio)value; }
+            get { return (ModGeneratorLevelRatio)Instance.ModAmplitudeRatio; }
         }
 
         public ImdFrequencySweepType SweepType
         {
-            set { Instance.SweepType = value; }
-            get { return Instance.SweepType; }
+            set { Instance.SweepType = (DalleVex.API.ImdFrequencySweepType)value; }
+            get { return (ImdFrequencySweepType)Instance.SweepType; }
         }
 
         public FrequencySweepParameters SweepParameters
@@ -460,7 +460,7 @@ namespace DalleVex.API3
 
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            ((IGenerator)Instance).SetChannelEnabled(ch, enabled);
+            ((IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         public void SetChannelEnabled(int ch, bool enabled)
@@ -470,7 +470,7 @@ namespace DalleVex.API3
 
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return ((IGenerator)Instance).GetChannelEnabled(ch);
+            return ((IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         public bool GetChannelEnabled(int ch)
@@ -501,14 +501,14 @@ namespace DalleVex.API3
     {
         public IMDType ImdType
         {
-            get { return Instance.ImdType; }
-            set { Instance.ImdType = value; }
+            get { return (IMDType)Instance.ImdType; }
+            set { Instance.ImdType = (DalleVex.API.IMDType)value; }
         }
 
         public IMDMode MeasurementMode
         {
-            get { return Instance.MeasurementMode; }
-            set { Instance.MeasurementMode = value; }
+            get { return (IMDMode)Instance.MeasurementMode; }
+            set { Instance.MeasurementMode = (DalleVex.API.IMDMode)value; }
         }
 
         public IMDFrequencySweepGenerator Generator
@@ -574,7 +574,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IMeasurement)Instance).MeasurementType;
+                return (MeasurementType)((IMeasurement)Instance).MeasurementType;
             }
         }
 
@@ -639,32 +639,32 @@ namespace DalleVex.API3
 
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+            ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData()
@@ -674,12 +674,12 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         public void ExportData(string fileName, MeasurementExportSettings settings)
@@ -748,8 +748,8 @@ namespace DalleVex.API3
 
         public ImdGeneratorSignalType SignalType
         {
-            set { Instance.SignalType = value; }
-            get { return Instance.SignalType; }
+            set { Instance.SignalType = (DalleVex.API.ImdGeneratorSignalType)value; }
+            get { return (ImdGeneratorSignalType)Instance.SignalType; }
         }
 
         public bool Split
@@ -770,12 +770,12 @@ namespace DalleVex.API3
 
         public OutputChannelAssignment GetOutputChannelAssignment(OutputChannelIndex ch)
         {
-            return ((IGeneratorChannelAssignments)Instance).GetOutputChannelAssignment(ch);
+            return (OutputChannelAssignment)((IGeneratorChannelAssignments)Instance).GetOutputChannelAssignment((DalleVex.API.OutputChannelIndex)ch);
         }
 
         public void SetOutputChannelAssignment(OutputChannelIndex ch, OutputChannelAssignment assignment)
         {
-            ((IGeneratorChannelAssignments)Instance).SetOutputChannelAssignment(ch, assignment);
+            ((IGeneratorChannelAssignments)Instance).SetOutputChannelAssignment((DalleVex.API.OutputChannelIndex)ch, (DalleVex.API.OutputChannelAssignment)assignment);
         }
 
         /// <summary>
@@ -784,7 +784,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ResetChannelAssignments(OutputChannelAssignments setting)
         {
-            ((IGeneratorChannelAssignments)Instance).ResetChannelAssignments(setting);
+            ((IGeneratorChannelAssignments)Instance).ResetChannelAssignments((DalleVex.API.OutputChannelAssignments)setting);
         }
 
         internal IImdGeneratorSettings Instance
@@ -961,8 +961,8 @@ namespace DalleVex.API3
 
         public BluetoothHspAgCommand Command
         {
-            set { Instance.Command = value; }
-            get { return Instance.Command; }
+            set { Instance.Command = (DalleVex.API.BluetoothHspAgCommand)value; }
+            get { return (BluetoothHspAgCommand)Instance.Command; }
         }
 
         public string Name
@@ -973,7 +973,7 @@ namespace DalleVex.API3
 
         public SequenceStepType StepType
         {
-            get { return Instance.StepType; }
+            get { return (SequenceStepType)Instance.StepType; }
         }
 
         public bool CanDelete
@@ -1185,8 +1185,8 @@ namespace DalleVex.API3
 
         public BluetoothHspHsCommand Command
         {
-            set { Instance.Command = value; }
-            get { return Instance.Command; }
+            set { Instance.Command = (DalleVex.API.BluetoothHspHsCommand)value; }
+            get { return (BluetoothHspHsCommand)Instance.Command; }
         }
 
         public string Name
@@ -1197,7 +1197,7 @@ namespace DalleVex.API3
 
         public SequenceStepType StepType
         {
-            get { return Instance.StepType; }
+            get { return (SequenceStepType)Instance.StepType; }
         }
 
         public bool CanDelete

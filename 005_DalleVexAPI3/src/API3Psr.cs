@@ -22,11 +22,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.GeneratorType;
+				return (PsrGeneratorType)Instance.GeneratorType;
 			}
 			set
 			{
-				Instance.GeneratorType = value;
+				Instance.GeneratorType = (DalleVex.API.PsrGeneratorType)value;
 			}
 		}
 
@@ -165,7 +165,7 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.MeasurementType;
+				return (MeasurementType)Instance.MeasurementType;
 			}
 		}
 
@@ -319,11 +319,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.NoiseWeighting;
+                return (WeightingFilterType)Instance.NoiseWeighting;
             }
             set
             {
-                Instance.NoiseWeighting = value;
+                Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value;
             }
         }
     }
@@ -510,7 +510,7 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.MeasurementType;
+				return (MeasurementType)Instance.MeasurementType;
 			}
 		}
 
@@ -652,11 +652,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.NoiseWeighting;
+                return (WeightingFilterType)Instance.NoiseWeighting;
             }
             set
             {
-                Instance.NoiseWeighting = value;
+                Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value;
             }
         }
 	}

@@ -22,11 +22,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.NoiseShape;
+                return (NoiseShape)Instance.NoiseShape;
             }
             set
             {
-                Instance.NoiseShape = value;
+                Instance.NoiseShape = (DalleVex.API.NoiseShape)value;
             }
         }
 
@@ -79,7 +79,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         public void SetChannelEnabled(int ch, bool enabled)
@@ -89,7 +89,7 @@ namespace DalleVex.API3
 
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         public bool GetChannelEnabled(int ch)
@@ -202,7 +202,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.MeasurementType;
+                return (MeasurementType)Instance.MeasurementType;
             }
         }
 

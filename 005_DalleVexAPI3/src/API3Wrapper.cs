@@ -391,7 +391,7 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.Input;
+				return (TelviRixInputSelection)Instance.Input;
 			}
 		}
 
@@ -427,11 +427,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.HighpassFilter;
+				return (HighpassFilterMode)Instance.HighpassFilter;
 			}
 			set
 			{
-				Instance.HighpassFilter = value;
+				Instance.HighpassFilter = (DalleVex.API.HighpassFilterMode)value;
 			}
 		}
 
@@ -462,11 +462,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.LowpassFilterAnalog;
+				return (LowpassFilterModeAnalog)Instance.LowpassFilterAnalog;
 			}
 			set
 			{
-				Instance.LowpassFilterAnalog = value;
+				Instance.LowpassFilterAnalog = (DalleVex.API.LowpassFilterModeAnalog)value;
 			}
 		}
 
@@ -496,11 +496,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.LowpassFilterAnalogBandwidth;
+				return (AdcBandwidth)Instance.LowpassFilterAnalogBandwidth;
 			}
 			set
 			{
-				Instance.LowpassFilterAnalogBandwidth = value;
+				Instance.LowpassFilterAnalogBandwidth = (DalleVex.API.AdcBandwidth)value;
 			}
 		}
 
@@ -513,11 +513,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.LowpassFilterDigital;
+				return (LowpassFilterModeDigital)Instance.LowpassFilterDigital;
 			}
 			set
 			{
-				Instance.LowpassFilterDigital = value;
+				Instance.LowpassFilterDigital = (DalleVex.API.LowpassFilterModeDigital)value;
 			}
 		}
 
@@ -545,11 +545,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.WeightingFilter;
+				return (SignalPathWeightingFilterType)Instance.WeightingFilter;
 			}
 			set
 			{
-				Instance.WeightingFilter = value;
+				Instance.WeightingFilter = (DalleVex.API.SignalPathWeightingFilterType)value;
 			}
 		}
 
@@ -594,8 +594,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurandType Measure
 		{
-			set { (Instance as AP.ISignalPathMeasurandSettings).Measure = value; }
-			get { return (Instance as AP.ISignalPathMeasurandSettings).Measure; }
+			set { (Instance as AP.ISignalPathMeasurandSettings).Measure = (DalleVex.API.MeasurandType)value; }
+			get { return (MeasurandType)(Instance as AP.ISignalPathMeasurandSettings).Measure; }
 		}
 		/// <summary>
 		/// Returns the current measurand channel settings.
@@ -640,15 +640,15 @@ namespace DalleVex.API3
 		{
 			// Channel has no setter and identifies this entry. Source is the settable input that
 			// the entry measures.
-			get { return Instance.Channel; }
+			get { return (InputChannelIndex)Instance.Channel; }
 		}
 		/// <summary>
 		/// The input channel to measure.
 		/// </summary>
 		public InputChannelIndex Source
 		{
-			set { Instance.Source = value; }
-			get { return Instance.Source; }
+			set { Instance.Source = (DalleVex.API.InputChannelIndex)value; }
+			get { return (InputChannelIndex)Instance.Source; }
 		}
 		/// <summary>
 		/// Gets the Gain setting.
@@ -815,8 +815,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurandType Measure
 		{
-			set { Instance.Measure = value; }
-			get { return Instance.Measure; }
+			set { Instance.Measure = (DalleVex.API.MeasurandType)value; }
+			get { return (MeasurandType)Instance.Measure; }
 		}
 		/// <summary>
 		/// Returns the current measurand channel settings.
@@ -1398,7 +1398,7 @@ namespace DalleVex.API3
 		{
 			// Each call builds a new wrapper for the given input. That wrapper's measurand members
 			// work only if the returned object also implements ISignalPathMeasurandSettings.
-			return new SignalPathInputSettings(Instance.InputSettings(input));
+			return new SignalPathInputSettings(Instance.InputSettings((DalleVex.API.TelviRixInputSelection)input));
 		}
 
 
@@ -1440,7 +1440,7 @@ namespace DalleVex.API3
 				// with "as". If the object does not implement that interface, the cast yields null
 				// and the member throws a NullReferenceException. These members are the same as
 				// those on SignalPathInputSettings, but they do not select an input.
-				return (Instance as AP.ISignalPathInputSettings).Input;
+				return (TelviRixInputSelection)(Instance as AP.ISignalPathInputSettings).Input;
 			}
 		}
 
@@ -1476,11 +1476,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return (Instance as AP.ISignalPathInputSettings).HighpassFilter;
+				return (HighpassFilterMode)(Instance as AP.ISignalPathInputSettings).HighpassFilter;
 			}
 			set
 			{
-				(Instance as AP.ISignalPathInputSettings).HighpassFilter = value;
+				(Instance as AP.ISignalPathInputSettings).HighpassFilter = (DalleVex.API.HighpassFilterMode)value;
 			}
 		}
 
@@ -1509,11 +1509,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return (Instance as AP.ISignalPathInputSettings).LowpassFilterAnalog;
+				return (LowpassFilterModeAnalog)(Instance as AP.ISignalPathInputSettings).LowpassFilterAnalog;
 			}
 			set
 			{
-				(Instance as AP.ISignalPathInputSettings).LowpassFilterAnalog = value;
+				(Instance as AP.ISignalPathInputSettings).LowpassFilterAnalog = (DalleVex.API.LowpassFilterModeAnalog)value;
 			}
 		}
 
@@ -1542,11 +1542,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return (Instance as AP.ISignalPathInputSettings).LowpassFilterAnalogBandwidth;
+				return (AdcBandwidth)(Instance as AP.ISignalPathInputSettings).LowpassFilterAnalogBandwidth;
 			}
 			set
 			{
-				(Instance as AP.ISignalPathInputSettings).LowpassFilterAnalogBandwidth = value;
+				(Instance as AP.ISignalPathInputSettings).LowpassFilterAnalogBandwidth = (DalleVex.API.AdcBandwidth)value;
 			}
 		}
 
@@ -1559,11 +1559,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return (Instance as AP.ISignalPathInputSettings).LowpassFilterDigital;
+				return (LowpassFilterModeDigital)(Instance as AP.ISignalPathInputSettings).LowpassFilterDigital;
 			}
 			set
 			{
-				(Instance as AP.ISignalPathInputSettings).LowpassFilterDigital = value;
+				(Instance as AP.ISignalPathInputSettings).LowpassFilterDigital = (DalleVex.API.LowpassFilterModeDigital)value;
 			}
 		}
 
@@ -1591,11 +1591,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return (Instance as AP.ISignalPathInputSettings).WeightingFilter;
+				return (SignalPathWeightingFilterType)(Instance as AP.ISignalPathInputSettings).WeightingFilter;
 			}
 			set
 			{
-				(Instance as AP.ISignalPathInputSettings).WeightingFilter = value;
+				(Instance as AP.ISignalPathInputSettings).WeightingFilter = (DalleVex.API.SignalPathWeightingFilterType)value;
 			}
 		}
 
@@ -1637,8 +1637,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurandType Measure
 		{
-			set { (Instance as AP.ISignalPathMeasurandSettings).Measure = value; }
-			get { return (Instance as AP.ISignalPathMeasurandSettings).Measure; }
+			set { (Instance as AP.ISignalPathMeasurandSettings).Measure = (DalleVex.API.MeasurandType)value; }
+			get { return (MeasurandType)(Instance as AP.ISignalPathMeasurandSettings).Measure; }
 		}
 		/// <summary>
 		/// Returns the current measurand channel settings.

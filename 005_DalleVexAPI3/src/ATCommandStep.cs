@@ -19,7 +19,7 @@ namespace DalleVex.API3
             set => ((ISequenceStep)Instance).Name = value;
         }
 
-        public SequenceStepType StepType => ((ISequenceStep)Instance).StepType;
+        public SequenceStepType StepType => (SequenceStepType)((ISequenceStep)Instance).StepType;
 
         public bool CanDelete => ((ISequenceStep)Instance).CanDelete;
 
@@ -60,8 +60,8 @@ namespace DalleVex.API3
 
         public BluetoothAtCommandWait Wait
         {
-            get => Instance.Wait;
-            set => Instance.Wait = value;
+            get => (BluetoothAtCommandWait)Instance.Wait;
+            set => Instance.Wait = (DalleVex.API.BluetoothAtCommandWait)value;
         }
     }
 }

@@ -50,7 +50,7 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -67,112 +67,112 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace DalleVex.API3
         /// </summary>
         public XYValues GetData(SourceDataType dataType, int dataIndex)
         {
-            return new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex));
+            return new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
 
         /// <summary>
@@ -190,12 +190,12 @@ namespace DalleVex.API3
         /// </summary>
         public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount)
         {
-            return new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
 
         public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).HasDataOnAxis(dataType, dataIndex, axis);
+            return ((IXYGraph)Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public bool TrackFirstLimitChannel
@@ -305,122 +305,122 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -429,42 +429,42 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -473,12 +473,12 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -487,12 +487,12 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            ((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+            ((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         public void SetChannelVisible(int ch, bool visible)
@@ -502,7 +502,7 @@ namespace DalleVex.API3
 
         public bool GetChannelVisible(InputChannelIndex ch)
         {
-            return ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+            return ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         public bool GetChannelVisible(int ch)
@@ -521,7 +521,7 @@ namespace DalleVex.API3
 
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         public void ClearRightAxisResult()
@@ -544,7 +544,7 @@ namespace DalleVex.API3
         /// </summary>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
-            ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
 
         public GraphAxis XAxis
@@ -629,7 +629,7 @@ namespace DalleVex.API3
 
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 
         public void ClearData(int index)
@@ -639,7 +639,7 @@ namespace DalleVex.API3
 
         public void ClearData(SourceDataType dataType, int index)
         {
-            ((IXYGraphSettings)Instance).ClearData(dataType, index);
+            ((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         public SourceDataType GetDataType(int index)
@@ -718,17 +718,17 @@ namespace DalleVex.API3
 
         public void Save(string filename, GraphImageType type)
         {
-            ((IGraph)Instance).Save(filename, type);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)Instance).Save(filename, type, width, height);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((IGraph)Instance).SaveReport(fileName, format);
+            ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         public void CopyToClipboard()
@@ -843,17 +843,17 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -890,7 +890,7 @@ namespace DalleVex.API3
 
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            ((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+            ((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -899,7 +899,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportWav(string fileName, FileAudioType audioFileType, SavedAcquisitionBitDepthType bitDepth, SourceDataType dataType, int dataIndex, bool replaceFileIfExists)
         {
-            ((IWaveformDataGraph)Instance).ExportWav(fileName, audioFileType, bitDepth, dataType, dataIndex, replaceFileIfExists);
+            ((IWaveformDataGraph)Instance).ExportWav(fileName, (DalleVex.API.FileAudioType)audioFileType, (DalleVex.API.SavedAcquisitionBitDepthType)bitDepth, (DalleVex.API.SourceDataType)dataType, dataIndex, replaceFileIfExists);
         }
     }
 }

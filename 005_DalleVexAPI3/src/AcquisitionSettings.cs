@@ -36,8 +36,8 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: AcquisitionType
         public AcqLengthType AcquisitionType
         {
-            get { return Instance.AcquisitionType; }
-            set { Instance.AcquisitionType = value; }
+            get { return (AcqLengthType)Instance.AcquisitionType; }
+            set { Instance.AcquisitionType = (DalleVex.API.AcqLengthType)value; }
         }
         // Property Get/Let handlers for: AcquisitionSamples
         public int AcquisitionSamples
@@ -60,14 +60,14 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: TriggerChannel
         public InputChannelIndex TriggerChannel
         {
-            get { return Instance.TriggerChannel; }
-            set { Instance.TriggerChannel = value; }
+            get { return (InputChannelIndex)Instance.TriggerChannel; }
+            set { Instance.TriggerChannel = (DalleVex.API.InputChannelIndex)value; }
         }
         // Property Get/Let handlers for: TriggerInput
         public TelviRixInputSelection TriggerInput
         {
-            get { return Instance.TriggerInput; }
-            set { Instance.TriggerInput = value; }
+            get { return (TelviRixInputSelection)Instance.TriggerInput; }
+            set { Instance.TriggerInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
         // Property Get/Let handlers for: TriggerLevel
         public DoubleSetting TriggerLevel
@@ -79,8 +79,8 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: LevelTriggerSlope
         public LevelSlopeType LevelTriggerSlope
         {
-            get { return Instance.LevelTriggerSlope; }
-            set { Instance.LevelTriggerSlope = value; }
+            get { return (LevelSlopeType)Instance.LevelTriggerSlope; }
+            set { Instance.LevelTriggerSlope = (DalleVex.API.LevelSlopeType)value; }
         }
         // Property Get/Let handlers for: TriggerTimeout
         public double TriggerTimeout
@@ -111,14 +111,14 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: PdmSignalSource
         public PdmSignalSource PdmSignalSource
         {
-            get { return Instance.PdmSignalSource; }
-            set { Instance.PdmSignalSource = value; }
+            get { return (PdmSignalSource)Instance.PdmSignalSource; }
+            set { Instance.PdmSignalSource = (DalleVex.API.PdmSignalSource)value; }
         }
         // Property Get/Let handlers for: AnalogInputBandwidth
         public SignalAnalyzerBandwidthType AnalogInputBandwidth
         {
-            get { return Instance.AnalogInputBandwidth; }
-            set { Instance.AnalogInputBandwidth = value; }
+            get { return (SignalAnalyzerBandwidthType)Instance.AnalogInputBandwidth; }
+            set { Instance.AnalogInputBandwidth = (DalleVex.API.SignalAnalyzerBandwidthType)value; }
         }
         // Property Get/Let handlers for: NestedSweep
         public NestedSweepSettings NestedSweep

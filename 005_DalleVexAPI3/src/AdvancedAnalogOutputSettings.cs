@@ -29,22 +29,22 @@ namespace DalleVex.API3
         // Function Call handler for: GetConfiguration
         public AnalogBalancedOutputConfigurationType GetConfiguration(OutputChannelIndex ch)
         {
-            return Instance.GetConfiguration(ch);
+            return (AnalogBalancedOutputConfigurationType)Instance.GetConfiguration((DalleVex.API.OutputChannelIndex)ch);
         }
         // Function Call handler for: SetConfiguration
         public void SetConfiguration(OutputChannelIndex ch, AnalogBalancedOutputConfigurationType config)
         {
-            Instance.SetConfiguration(ch, config);
+            Instance.SetConfiguration((DalleVex.API.OutputChannelIndex)ch, (DalleVex.API.AnalogBalancedOutputConfigurationType)config);
         }
         // Function Call handler for: GetChannelInvert
         public bool GetChannelInvert(OutputChannelIndex ch)
         {
-            return Instance.GetChannelInvert(ch);
+            return Instance.GetChannelInvert((DalleVex.API.OutputChannelIndex)ch);
         }
         // Function Call handler for: SetChannelInvert
         public void SetChannelInvert(OutputChannelIndex ch, bool invert)
         {
-            Instance.SetChannelInvert(ch, invert);
+            Instance.SetChannelInvert((DalleVex.API.OutputChannelIndex)ch, invert);
         }
     }
 }

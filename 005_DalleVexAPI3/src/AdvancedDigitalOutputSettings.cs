@@ -21,8 +21,8 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: OutputLevelMode
         public OutputLevelType OutputLevelMode
         {
-            get { return Instance.OutputLevelMode; }
-            set { Instance.OutputLevelMode = value; }
+            get { return (OutputLevelType)Instance.OutputLevelMode; }
+            set { Instance.OutputLevelMode = (DalleVex.API.OutputLevelType)value; }
         }
         // Property Get/Let handlers for: WaveformLevel
         public DoubleSetting WaveformLevel
@@ -50,8 +50,8 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: RiseTimeMode
         public RiseTimeType RiseTimeMode
         {
-            get { return Instance.RiseTimeMode; }
-            set { Instance.RiseTimeMode = value; }
+            get { return (RiseTimeType)Instance.RiseTimeMode; }
+            set { Instance.RiseTimeMode = (DalleVex.API.RiseTimeType)value; }
         }
         // Property Get/Let handlers for: RiseTime
         public DoubleSetting RiseTime

@@ -26,18 +26,18 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: SingleInputChannel
         public SingleInputChannelIndex SingleInputChannel
         {
-            get { return Instance.SingleInputChannel; }
-            set { Instance.SingleInputChannel = value; }
+            get { return (SingleInputChannelIndex)Instance.SingleInputChannel; }
+            set { Instance.SingleInputChannel = (DalleVex.API.SingleInputChannelIndex)value; }
         }
         // Function Call handler for: GetDcCoupled
         public bool GetDcCoupled(InputChannelIndex ch)
         {
-            return Instance.GetDcCoupled(ch);
+            return Instance.GetDcCoupled((DalleVex.API.InputChannelIndex)ch);
         }
         // Function Call handler for: SetDcCoupled
         public void SetDcCoupled(InputChannelIndex ch, bool dcCoupled)
         {
-            Instance.SetDcCoupled(ch, dcCoupled);
+            Instance.SetDcCoupled((DalleVex.API.InputChannelIndex)ch, dcCoupled);
         }
         // Function Call handler for: GetDcCoupled
         public bool GetDcCoupled(int ch)

@@ -21,37 +21,37 @@ namespace DalleVex.API3
         // Function Call handler for: SetValue
         public void SetValue(InputChannelIndex ch, double level)
         {
-            Instance.SetValue(ch, level);
+            Instance.SetValue((DalleVex.API.InputChannelIndex)ch, level);
         }                              
         
         // Function Call handler for: SetValue
         public void SetValue(InputChannelIndex ch, string level)
         {
-            Instance.SetValue(ch, level);
+            Instance.SetValue((DalleVex.API.InputChannelIndex)ch, level);
         }
         
         // Function Call handler for: GetValue
         public double GetValue(InputChannelIndex ch, string unit)
         {
-            return Instance.GetValue(ch, unit);
+            return Instance.GetValue((DalleVex.API.InputChannelIndex)ch, unit);
         }
         
         // Function Call handler for: GetValue
         public double GetValue(InputChannelIndex ch)
         {
-            return Instance.GetValue(ch);
+            return Instance.GetValue((DalleVex.API.InputChannelIndex)ch);
         }
         
         // Function Call handler for: GetText
         public string GetText(InputChannelIndex ch, string unit)
         {
-            return Instance.GetText(ch, unit);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, unit);
         }
         
         // Function Call handler for: GetText
         public string GetText(InputChannelIndex ch)
         {
-            return Instance.GetText(ch);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch);
         }
                                
         // Function Call handler for: SetValue

@@ -71,7 +71,7 @@ namespace DalleVex.API3
         // Function Call handler for: SetReferenceFromInput
         public void SetReferenceFromInput(DbReferenceType dbReference, int channel)
         {
-            Instance.SetReferenceFromInput(dbReference, channel);
+            Instance.SetReferenceFromInput((DalleVex.API.DbReferenceType)dbReference, channel);
         }
     }
 

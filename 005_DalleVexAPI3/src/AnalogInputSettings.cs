@@ -45,7 +45,7 @@ namespace DalleVex.API3
         // Function Call handler for: IsLoopbackValid
         public Boolean IsLoopbackValid(InputChannelIndex ch)
         {
-            return Instance.IsLoopbackValid(ch);
+            return Instance.IsLoopbackValid((DalleVex.API.InputChannelIndex)ch);
         }
         // Function Call handler for: IsLoopbackValid
         public Boolean IsLoopbackValid(int ch)
@@ -55,42 +55,42 @@ namespace DalleVex.API3
         // Function Call handler for: GetConnectorType
         public AnalogConnectorType GetConnectorType(InputChannelIndex ch)
         {
-            return Instance.GetConnectorType(ch);
+            return (AnalogConnectorType)Instance.GetConnectorType((DalleVex.API.InputChannelIndex)ch);
         }
         // Function Call handler for: SetConnectorType
         public void SetConnectorType(InputChannelIndex ch, AnalogConnectorType connectorType)
         {
-            Instance.SetConnectorType(ch, connectorType);
+            Instance.SetConnectorType((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.AnalogConnectorType)connectorType);
         }
         // Function Call handler for: GetConnectorType
         public AnalogConnectorType GetConnectorType(int ch)
         {
-            return Instance.GetConnectorType(ch);
+            return (AnalogConnectorType)Instance.GetConnectorType(ch);
         }
         // Function Call handler for: SetConnectorType
         public void SetConnectorType(int ch, AnalogConnectorType connectorType)
         {
-            Instance.SetConnectorType(ch, connectorType);
+            Instance.SetConnectorType(ch, (DalleVex.API.AnalogConnectorType)connectorType);
         }
         // Function Call handler for: GetTermination
         public AnalogInputTermination GetTermination(InputChannelIndex ch)
         {
-            return Instance.GetTermination(ch);
+            return (AnalogInputTermination)Instance.GetTermination((DalleVex.API.InputChannelIndex)ch);
         }
         // Function Call handler for: SetTermination
         public void SetTermination(InputChannelIndex ch, AnalogInputTermination termination)
         {
-            Instance.SetTermination(ch, termination);
+            Instance.SetTermination((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.AnalogInputTermination)termination);
         }
         // Function Call handler for: GetTermination
         public AnalogInputTermination GetTermination(int ch)
         {
-            return Instance.GetTermination(ch);
+            return (AnalogInputTermination)Instance.GetTermination(ch);
         }
         // Function Call handler for: SetTermination
         public void SetTermination(int ch, AnalogInputTermination termination)
         {
-            Instance.SetTermination(ch, termination);
+            Instance.SetTermination(ch, (DalleVex.API.AnalogInputTermination)termination);
         }
 
         // Property Get/Let handlers for: ChannelCount
@@ -102,18 +102,18 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: SingleInputChannel
         public SingleInputChannelIndex SingleInputChannel
         {
-            get { return Instance.SingleInputChannel; }
-            set { Instance.SingleInputChannel = value; }
+            get { return (SingleInputChannelIndex)Instance.SingleInputChannel; }
+            set { Instance.SingleInputChannel = (DalleVex.API.SingleInputChannelIndex)value; }
         }
         // Function Call handler for: GetDcCoupled
         public bool GetDcCoupled(InputChannelIndex ch)
         {
-            return Instance.GetDcCoupled(ch);
+            return Instance.GetDcCoupled((DalleVex.API.InputChannelIndex)ch);
         }
         // Function Call handler for: SetDcCoupled
         public void SetDcCoupled(InputChannelIndex ch, bool dcCoupled)
         {
-            Instance.SetDcCoupled(ch, dcCoupled);
+            Instance.SetDcCoupled((DalleVex.API.InputChannelIndex)ch, dcCoupled);
         }
         // Function Call handler for: GetDcCoupled
         public bool GetDcCoupled(int ch)

@@ -21,8 +21,8 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: Connector
         public OutputConnectorType Connector
         {
-            get { return Instance.Connector; }
-            set { Instance.Connector = value; }
+            get { return (OutputConnectorType)Instance.Connector; }
+            set { Instance.Connector = (DalleVex.API.OutputConnectorType)value; }
         }
         // Property Get/Let handlers for: Frequency
         public DoubleSetting Frequency
@@ -57,14 +57,14 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: BalancedSourceImpedance
         public AnalogBalancedSourceImpedance BalancedSourceImpedance
         {
-            get { return Instance.BalancedSourceImpedance; }
-            set { Instance.BalancedSourceImpedance = value; }
+            get { return (AnalogBalancedSourceImpedance)Instance.BalancedSourceImpedance; }
+            set { Instance.BalancedSourceImpedance = (DalleVex.API.AnalogBalancedSourceImpedance)value; }
         }
         // Property Get/Let handlers for: UnbalancedSourceImpedance
         public AnalogUnbalancedSourceImpedance UnbalancedSourceImpedance
         {
-            get { return Instance.UnbalancedSourceImpedance; }
-            set { Instance.UnbalancedSourceImpedance = value; }
+            get { return (AnalogUnbalancedSourceImpedance)Instance.UnbalancedSourceImpedance; }
+            set { Instance.UnbalancedSourceImpedance = (DalleVex.API.AnalogUnbalancedSourceImpedance)value; }
         }
         // Property Get/Let handlers for: AdcTest
         public AdcTestSettings AdcTest
@@ -97,32 +97,32 @@ namespace DalleVex.API3
         // Function Call handler for: SetLevel
         public void SetLevel(OutputChannelIndex ch, double level)
         {
-            Instance.SetLevel(ch, level);
+            Instance.SetLevel((DalleVex.API.OutputChannelIndex)ch, level);
         }
         // Function Call handler for: SetLevel
         public void SetLevel(OutputChannelIndex ch, string level)
         {
-            Instance.SetLevel(ch, level);
+            Instance.SetLevel((DalleVex.API.OutputChannelIndex)ch, level);
         }
         // Function Call handler for: GetLevel
         public double GetLevel(OutputChannelIndex ch, string unit)
         {
-            return Instance.GetLevel(ch, unit);
+            return Instance.GetLevel((DalleVex.API.OutputChannelIndex)ch, unit);
         }
         // Function Call handler for: GetLevel
         public double GetLevel(OutputChannelIndex ch)
         {
-            return Instance.GetLevel(ch);
+            return Instance.GetLevel((DalleVex.API.OutputChannelIndex)ch);
         }
         // Function Call handler for: GetText
         public string GetText(OutputChannelIndex ch, string unit)
         {
-            return Instance.GetText(ch, unit);
+            return Instance.GetText((DalleVex.API.OutputChannelIndex)ch, unit);
         }
         // Function Call handler for: GetText
         public string GetText(OutputChannelIndex ch)
         {
-            return Instance.GetText(ch);
+            return Instance.GetText((DalleVex.API.OutputChannelIndex)ch);
         }
     }
 

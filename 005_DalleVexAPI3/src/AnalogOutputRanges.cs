@@ -41,7 +41,7 @@ namespace DalleVex.API3
         {
             // Forwards the number unchanged. Per the summary, the unit comes from the current
             // range, so the same number means different levels after Unit changes.
-            Instance.SetValue(ch, level);
+            Instance.SetValue((DalleVex.API.OutputChannelIndex)ch, level);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace DalleVex.API3
         {
             // The string overload carries the unit inside the text, as in '1.5dBu'. Parsing and
             // rejecting the text is left entirely to the underlying object.
-            Instance.SetValue(ch, level);
+            Instance.SetValue((DalleVex.API.OutputChannelIndex)ch, level);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace DalleVex.API3
         {
             // Returns whatever the underlying object reports for the unit text; an unknown unit is
             // not checked here.
-            return Instance.GetValue(ch, unit);
+            return Instance.GetValue((DalleVex.API.OutputChannelIndex)ch, unit);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace DalleVex.API3
         /// <param name="ch">OutputChannelIndex value representing the target output channel.</param>
         public double GetValue(OutputChannelIndex ch)
         {
-            return Instance.GetValue(ch);
+            return Instance.GetValue((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace DalleVex.API3
         /// <param name="unit">String representing the unit name ('dBV', 'dBu', 'dBrA', 'dBm', 'V', 'VpRatio').</param>
         public string GetText(OutputChannelIndex ch, string unit)
         {
-            return Instance.GetText(ch, unit);
+            return Instance.GetText((DalleVex.API.OutputChannelIndex)ch, unit);
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace DalleVex.API3
         /// <param name="ch">OutputChannelIndex value representing the target output channel.</param>
         public string GetText(OutputChannelIndex ch)
         {
-            return Instance.GetText(ch);
+            return Instance.GetText((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace DalleVex.API3
         /// <param name="ch">OutputChannelIndex value representing the target output channel.</param>
         public double GetMaxValue(OutputChannelIndex ch)
         {
-            return Instance.GetMaxValue(ch);
+            return Instance.GetMaxValue((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace DalleVex.API3
         /// <param name="ch">OutputChannelIndex value representing the target output channel.</param>
         public string GetMaxText(OutputChannelIndex ch)
         {
-            return Instance.GetMaxText(ch);
+            return Instance.GetMaxText((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace DalleVex.API3
         /// <param name="unit">String representing the unit name ('dBV', 'dBu', 'dBrA', 'dBm', 'V', 'VpRatio').</param>
         public string GetMaxText(OutputChannelIndex ch, string unit)
         {
-            return Instance.GetMaxText(ch, unit);
+            return Instance.GetMaxText((DalleVex.API.OutputChannelIndex)ch, unit);
         }
 
         /// <summary>
@@ -316,11 +316,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.BalancedSourceImpedance;
+                return (AnalogBalancedSourceImpedance)Instance.BalancedSourceImpedance;
             }
             set
             {
-                Instance.BalancedSourceImpedance = value;
+                Instance.BalancedSourceImpedance = (DalleVex.API.AnalogBalancedSourceImpedance)value;
             }
         }
 
@@ -331,11 +331,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.UnbalancedSourceImpedance;
+                return (AnalogUnbalancedSourceImpedance)Instance.UnbalancedSourceImpedance;
             }
             set
             {
-                Instance.UnbalancedSourceImpedance = value;
+                Instance.UnbalancedSourceImpedance = (DalleVex.API.AnalogUnbalancedSourceImpedance)value;
             }
         }
 
@@ -346,11 +346,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.CommonModeConfiguration;
+                return (AnalogBalancedOutputConfigurationType)Instance.CommonModeConfiguration;
             }
             set
             {
-                Instance.CommonModeConfiguration = value;
+                Instance.CommonModeConfiguration = (DalleVex.API.AnalogBalancedOutputConfigurationType)value;
             }
         }
 
@@ -520,11 +520,11 @@ namespace DalleVex.API3
             {
                 // Run-time cast to IRegulationSettings; an object without that interface throws
                 // InvalidCastException on each access.
-                return ((DalleVex.API.IRegulationSettings)Instance).TargetChannelType;
+                return (RegulationTargetChannel)((DalleVex.API.IRegulationSettings)Instance).TargetChannelType;
             }
             set
             {
-                ((DalleVex.API.IRegulationSettings)Instance).TargetChannelType = value;
+                ((DalleVex.API.IRegulationSettings)Instance).TargetChannelType = (DalleVex.API.RegulationTargetChannel)value;
             }
         }
 
@@ -535,11 +535,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IRegulationSettings)Instance).TargetValueType;
+                return (RegulationTargetValueType)((DalleVex.API.IRegulationSettings)Instance).TargetValueType;
             }
             set
             {
-                ((DalleVex.API.IRegulationSettings)Instance).TargetValueType = value;
+                ((DalleVex.API.IRegulationSettings)Instance).TargetValueType = (DalleVex.API.RegulationTargetValueType)value;
             }
         }
 
@@ -552,11 +552,11 @@ namespace DalleVex.API3
             {
                 // Run-time cast to ITargetChannelRegulationSettings. This member and every one
                 // after it fail the same way if the interface is absent.
-                return ((DalleVex.API.ITargetChannelRegulationSettings)Instance).TargetType;
+                return (RegulationTarget)((DalleVex.API.ITargetChannelRegulationSettings)Instance).TargetType;
             }
             set
             {
-                ((DalleVex.API.ITargetChannelRegulationSettings)Instance).TargetType = value;
+                ((DalleVex.API.ITargetChannelRegulationSettings)Instance).TargetType = (DalleVex.API.RegulationTarget)value;
             }
         }
 
@@ -579,11 +579,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.ITargetChannelRegulationSettings)Instance).AdjustSource;
+                return (RegulationSource)((DalleVex.API.ITargetChannelRegulationSettings)Instance).AdjustSource;
             }
             set
             {
-                ((DalleVex.API.ITargetChannelRegulationSettings)Instance).AdjustSource = value;
+                ((DalleVex.API.ITargetChannelRegulationSettings)Instance).AdjustSource = (DalleVex.API.RegulationSource)value;
             }
         }
 
@@ -618,11 +618,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.ITargetChannelRegulationSettings)Instance).TargetChannel;
+                return (InputChannelIndex)((DalleVex.API.ITargetChannelRegulationSettings)Instance).TargetChannel;
             }
             set
             {
-                ((DalleVex.API.ITargetChannelRegulationSettings)Instance).TargetChannel = value;
+                ((DalleVex.API.ITargetChannelRegulationSettings)Instance).TargetChannel = (DalleVex.API.InputChannelIndex)value;
             }
         }
 
@@ -648,11 +648,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.ITargetChannelRegulationSettings)Instance).RegulationInput;
+                return (TelviRixInputSelection)((DalleVex.API.ITargetChannelRegulationSettings)Instance).RegulationInput;
             }
             set
             {
-                ((DalleVex.API.ITargetChannelRegulationSettings)Instance).RegulationInput = value;
+                ((DalleVex.API.ITargetChannelRegulationSettings)Instance).RegulationInput = (DalleVex.API.TelviRixInputSelection)value;
             }
         }
     }

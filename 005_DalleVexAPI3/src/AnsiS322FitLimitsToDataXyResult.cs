@@ -229,7 +229,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IBaseXYGraph)Instance).VerticalAxisType;
+                return (VerticalAxis)((DalleVex.API.IBaseXYGraph)Instance).VerticalAxisType;
             }
         }
 
@@ -248,7 +248,7 @@ namespace DalleVex.API3
         {
             // The int and InputChannelIndex overloads forward to matching overloads of the
             // underlying object. This wrapper does no index conversion or range check.
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace DalleVex.API3
         /// for which the data will be returned.</param>
         public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace DalleVex.API3
         /// for which the data will be returned.</param>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace DalleVex.API3
         /// for which the data will be returned.</param>
         public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace DalleVex.API3
         /// for which the data will be returned.</param>
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace DalleVex.API3
         /// for which the data will be returned.</param>
         public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace DalleVex.API3
         /// for which the data will be returned.</param>
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace DalleVex.API3
         /// for which the data will be returned.</param>
         public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace DalleVex.API3
         {
             // GetXValues, GetXText, GetYValues and GetYText forward unit strings and channel
             // indexes unchecked; unit validation is left to the underlying object.
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -378,7 +378,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -394,7 +394,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -418,7 +418,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -442,7 +442,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -450,7 +450,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -466,7 +466,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -474,7 +474,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -486,7 +486,7 @@ namespace DalleVex.API3
         {
             // The GetAll variants forward to underlying methods whose summaries include
             // non-discrete results; this wrapper only passes arguments through.
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -497,7 +497,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -507,7 +507,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -518,7 +518,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -528,7 +528,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -539,7 +539,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -549,7 +549,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -578,7 +578,7 @@ namespace DalleVex.API3
         /// Import Data, etc.) index of the data set to export.</param>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -597,7 +597,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis value representing the axis to export</param>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -618,7 +618,7 @@ namespace DalleVex.API3
         /// file or to append the data to the end of it.</param>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -630,7 +630,7 @@ namespace DalleVex.API3
         /// input channel for this graph object.</param>
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+            ((DalleVex.API.IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         /// <summary>
@@ -654,7 +654,7 @@ namespace DalleVex.API3
         {
             // Both GetChannelVisible overloads forward directly. Per the documented mapping, 0 is
             // channel one and 1 is channel two.
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetChannelVisible(ch);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -687,7 +687,7 @@ namespace DalleVex.API3
         /// result is associated.</param>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).DefineRightAxisResult(MeasurementResultTypeExtensions.ToMeasurementResultType(resultType), input);
+            ((DalleVex.API.IBaseXYGraph)Instance).DefineRightAxisResult(MeasurementResultTypeExtensions.ToMeasurementResultType(resultType), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         /// <summary>
@@ -721,7 +721,7 @@ namespace DalleVex.API3
         /// measurement result to derive.</param>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(MeasurementResultTypeExtensions.ToMeasurementResultType(sourceResultType), sourceResultInput, MeasurementResultTypeExtensions.ToMeasurementResultType(derivedResultType));
+            ((DalleVex.API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(MeasurementResultTypeExtensions.ToMeasurementResultType(sourceResultType), (DalleVex.API.TelviRixInputSelection)sourceResultInput, MeasurementResultTypeExtensions.ToMeasurementResultType(derivedResultType));
         }
 
         /// <summary>
@@ -818,11 +818,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators;
+                return (ShowIndicatorsType)((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators;
             }
             set
             {
-                ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators = value;
+                ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
             }
         }
 
@@ -844,11 +844,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints;
+                return (NumberOfGraphPoints)((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints;
             }
             set
             {
-                ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints = value;
+                ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
             }
         }
 
@@ -905,7 +905,7 @@ namespace DalleVex.API3
         {
             // Returns a new collection wrapper per call around the underlying trace styles for the
             // given data type, index and axis.
-            return new XYTraceStyleCollection(((DalleVex.API.IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(((DalleVex.API.IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 
         /// <summary>
@@ -926,7 +926,7 @@ namespace DalleVex.API3
         /// element to clear.</param>
         public void ClearData(SourceDataType dataType, int index)
         {
-            ((DalleVex.API.IXYGraphSettings)Instance).ClearData(dataType, index);
+            ((DalleVex.API.IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         /// <summary>
@@ -940,7 +940,7 @@ namespace DalleVex.API3
         {
             // GetDataType and GetDataIndex take the same trace position. Together they give the
             // dataType and dataIndex pair that ExportData and ClearData expect.
-            return ((DalleVex.API.IXYGraphSettings)Instance).GetDataType(index);
+            return (SourceDataType)((DalleVex.API.IXYGraphSettings)Instance).GetDataType(index);
         }
 
         /// <summary>
@@ -997,7 +997,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IGraph)Instance).Input;
+                return (TelviRixInputSelection)((DalleVex.API.IGraph)Instance).Input;
             }
         }
 
@@ -1073,7 +1073,7 @@ namespace DalleVex.API3
         /// of the image.</param>
         public void Save(string filename, GraphImageType type)
         {
-            ((DalleVex.API.IGraph)Instance).Save(filename, type);
+            ((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>
@@ -1089,7 +1089,7 @@ namespace DalleVex.API3
         /// image.</param>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((DalleVex.API.IGraph)Instance).Save(filename, type, width, height);
+            ((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <summary>
@@ -1101,7 +1101,7 @@ namespace DalleVex.API3
         /// of the report.</param>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((DalleVex.API.IGraph)Instance).SaveReport(fileName, format);
+            ((DalleVex.API.IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>
@@ -1326,7 +1326,7 @@ namespace DalleVex.API3
         /// trace to export within its parent object.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -1348,7 +1348,7 @@ namespace DalleVex.API3
         /// on which the exported data currently appears, if applicable.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -1372,7 +1372,7 @@ namespace DalleVex.API3
         /// the specified file.  True will append data; False will overwrite.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -1441,7 +1441,7 @@ namespace DalleVex.API3
         /// on which the imported data will be displayed.</param>
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            ((DalleVex.API.IXYGraphDataImport)Instance).ImportData(fileName, axis);
+            ((DalleVex.API.IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>

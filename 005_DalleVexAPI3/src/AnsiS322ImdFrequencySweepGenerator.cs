@@ -64,7 +64,7 @@ public sealed class AnsiS322ImdFrequencySweepGenerator
 
 	public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
 	{
-		((API.IGenerator)Instance).SetChannelEnabled(ch, enabled);
+		((API.IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 	}
 
 	/// <summary>
@@ -77,7 +77,7 @@ public sealed class AnsiS322ImdFrequencySweepGenerator
 
 	public bool GetChannelEnabled(OutputChannelIndex ch)
 	{
-		return ((API.IGenerator)Instance).GetChannelEnabled(ch);
+		return ((API.IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 	}
 
 	public bool GetChannelEnabled(int ch)

@@ -72,7 +72,7 @@ public sealed class AnsiS322ImdFrequencySweepMeasurement
 
 	public MeasurementType MeasurementType
 	{
-		get { return ((API.IMeasurement)Instance).MeasurementType; }
+		get { return (MeasurementType)((API.IMeasurement)Instance).MeasurementType; }
 	}
 
 	public string Name
@@ -136,32 +136,32 @@ public sealed class AnsiS322ImdFrequencySweepMeasurement
 	/// </summary>
 	public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
 	{
-		((API.IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+		((API.IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 	}
 
 	public bool GetDataVisible(SourceDataType dataType, int dataIndex)
 	{
-		return ((API.IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+		return ((API.IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 	}
 
 	public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
 	{
-		((API.IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+		((API.IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 	}
 
 	public string GetDataNotes(SourceDataType dataType, int dataIndex)
 	{
-		return ((API.IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+		return ((API.IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 	}
 
 	public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
 	{
-		return ((API.IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+		return ((API.IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 	}
 
 	public void ClearData(SourceDataType dataType, int dataIndex)
 	{
-		((API.IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+		((API.IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 	}
 
 	/// <summary>
@@ -174,12 +174,12 @@ public sealed class AnsiS322ImdFrequencySweepMeasurement
 
 	public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
 	{
-		((API.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+		((API.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 	}
 
 	public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
 	{
-		((API.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+		((API.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 	}
 
 	/// <summary>

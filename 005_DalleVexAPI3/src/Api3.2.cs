@@ -75,14 +75,14 @@ namespace DalleVex.API3
 
         public DtsTransmitRate DtsTransmitRate
         {
-            get => Instance.DtsTransmitRate;
-            set => Instance.DtsTransmitRate = value;
+            get => (DtsTransmitRate)Instance.DtsTransmitRate;
+            set => Instance.DtsTransmitRate = (DalleVex.API.DtsTransmitRate)value;
         }
 
         public DtsXPackMode DtsXTransmitMode
         {
-            get => Instance.DtsXTransmitMode;
-            set => Instance.DtsXTransmitMode = value;
+            get => (DtsXPackMode)Instance.DtsXTransmitMode;
+            set => Instance.DtsXTransmitMode = (DalleVex.API.DtsXPackMode)value;
         }
 
         public int DurationInSamples
@@ -106,17 +106,17 @@ namespace DalleVex.API3
         /// </summary>
         public WaveMultiChannelAssignment GetMultiWaveChannelAssignment(OutputChannelIndex ch)
         {
-            return Instance.GetMultiWaveChannelAssignment(ch);
+            return (WaveMultiChannelAssignment)Instance.GetMultiWaveChannelAssignment((DalleVex.API.OutputChannelIndex)ch);
         }
 
         public void SetMultiWaveChannelAssignment(OutputChannelIndex ch, WaveMultiChannelAssignment assignment)
         {
-            Instance.SetMultiWaveChannelAssignment(ch, assignment);
+            Instance.SetMultiWaveChannelAssignment((DalleVex.API.OutputChannelIndex)ch, (DalleVex.API.WaveMultiChannelAssignment)assignment);
         }
 
         public void ResetChannelAssignments(WaveformChannelAssignments setting)
         {
-            Instance.ResetChannelAssignments(setting);
+            Instance.ResetChannelAssignments((DalleVex.API.WaveformChannelAssignments)setting);
         }
     }
 
@@ -389,8 +389,8 @@ namespace DalleVex.API3
         // Properties
         public WindowsAudioScalingMode OutputScalingMode
         {
-            get => Instance.OutputScalingMode;
-            set => Instance.OutputScalingMode = value;
+            get => (WindowsAudioScalingMode)Instance.OutputScalingMode;
+            set => Instance.OutputScalingMode = (DalleVex.API.WindowsAudioScalingMode)value;
         }
 
         public DoubleSetting AnalogOutputScalingFactor
@@ -413,7 +413,7 @@ namespace DalleVex.API3
 
         public WindowsAudioStatus Status
         {
-            get => Instance.Status;
+            get => (WindowsAudioStatus)Instance.Status;
         }
 
         public DalleVex.API.IWindowsAudioFormat[] AvailableAudioFormats
@@ -471,7 +471,7 @@ namespace DalleVex.API3
 
         public WindowsAudioStatus Status
         {
-            get => Instance.Status;
+            get => (WindowsAudioStatus)Instance.Status;
         }
 
         public DalleVex.API.IWindowsAudioFormat[] AvailableAudioFormats

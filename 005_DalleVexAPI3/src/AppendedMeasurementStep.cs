@@ -37,8 +37,8 @@ public sealed class AppendedMeasurementStep
 
 	public DataNoteType DataSetNoteType
 	{
-		get { return Instance.DataSetNoteType; }
-		set { Instance.DataSetNoteType = value; }
+		get { return (DataNoteType)Instance.DataSetNoteType; }
+		set { Instance.DataSetNoteType = (DalleVex.API.DataNoteType)value; }
 	}
 
 	public string DataSetNotePrompt
@@ -64,7 +64,7 @@ public sealed class AppendedMeasurementStep
 
 	public SequenceStepType StepType
 	{
-		get { return ((API.ISequenceStep)Instance).StepType; }
+		get { return (SequenceStepType)((API.ISequenceStep)Instance).StepType; }
 	}
 
 	public bool CanDelete

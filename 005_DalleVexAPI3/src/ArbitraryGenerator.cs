@@ -49,7 +49,7 @@ namespace DalleVex.API3
         /// <param name="enabled">True to enable, False to disable</param>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            ((IGenerator)Instance).SetChannelEnabled(ch, enabled);
+            ((IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace DalleVex.API3
         /// <returns>True if the channel is enabled, otherwise false</returns>
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return ((IGenerator)Instance).GetChannelEnabled(ch);
+            return ((IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>

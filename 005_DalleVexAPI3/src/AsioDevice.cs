@@ -35,16 +35,16 @@ namespace DalleVex.API3
 
         public AsioScalingMode OutputScalingMode
         {
-            get => Instance.OutputScalingMode;
-            set => Instance.OutputScalingMode = value;
+            get => (AsioScalingMode)Instance.OutputScalingMode;
+            set => Instance.OutputScalingMode = (DalleVex.API.AsioScalingMode)value;
         }
 
         public DoubleSetting AnalogOutputScalingFactor => new DoubleSetting(Instance.AnalogOutputScalingFactor);
 
         public AsioScalingMode InputScalingMode
         {
-            get => Instance.InputScalingMode;
-            set => Instance.InputScalingMode = value;
+            get => (AsioScalingMode)Instance.InputScalingMode;
+            set => Instance.InputScalingMode = (DalleVex.API.AsioScalingMode)value;
         }
 
         public int InputChannelCount => Instance.InputChannelCount;

@@ -21,8 +21,8 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection InputSelection
         {
-            get => Instance.InputSelection;
-            set => Instance.InputSelection = value;
+            get => (TelviRixInputSelection)Instance.InputSelection;
+            set => Instance.InputSelection = (DalleVex.API.TelviRixInputSelection)value;
         }
 
         /// <summary>
@@ -39,8 +39,8 @@ namespace DalleVex.API3
         /// </summary>
         public AudibleMonitorGain Gain
         {
-            get => Instance.Gain;
-            set => Instance.Gain = value;
+            get => (AudibleMonitorGain)Instance.Gain;
+            set => Instance.Gain = (DalleVex.API.AudibleMonitorGain)value;
         }
 
         /// <summary>
@@ -48,8 +48,8 @@ namespace DalleVex.API3
         /// </summary>
         public AudibleMonitorSignalType SignalType
         {
-            get => Instance.SignalType;
-            set => Instance.SignalType = value;
+            get => (AudibleMonitorSignalType)Instance.SignalType;
+            set => Instance.SignalType = (DalleVex.API.AudibleMonitorSignalType)value;
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace DalleVex.API3
         /// <returns>The selected channel mix</returns>
         public AudibleMonitorChannelMix GetChannelMix(InputChannelIndex ch)
         {
-            return Instance.GetChannelMix(ch);
+            return (AudibleMonitorChannelMix)Instance.GetChannelMix((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace DalleVex.API3
         /// <returns>The selected channel mix</returns>
         public AudibleMonitorChannelMix GetChannelMix(int ch)
         {
-            return Instance.GetChannelMix(ch);
+            return (AudibleMonitorChannelMix)Instance.GetChannelMix(ch);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace DalleVex.API3
         /// <param name="mapping">the channel mix</param>
         public void SetChannelMix(InputChannelIndex ch, AudibleMonitorChannelMix mapping)
         {
-            Instance.SetChannelMix(ch, mapping);
+            Instance.SetChannelMix((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.AudibleMonitorChannelMix)mapping);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace DalleVex.API3
         /// <param name="mapping">the channel mix</param>
         public void SetChannelMix(int ch, AudibleMonitorChannelMix mapping)
         {
-            Instance.SetChannelMix(ch, mapping);
+            Instance.SetChannelMix(ch, (DalleVex.API.AudibleMonitorChannelMix)mapping);
         }
     }
 }

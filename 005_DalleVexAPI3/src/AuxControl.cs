@@ -30,7 +30,7 @@ namespace DalleVex.API3
         /// </summary>
         public AuxControlState GetState(AuxControlBit bit)
         {
-            return Instance.GetState(bit);
+            return (AuxControlState)Instance.GetState((DalleVex.API.AuxControlBit)bit);
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace DalleVex.API3
         /// </summary>
         public AuxControlState GetState(int bit)
         {
-            return Instance.GetState(bit);
+            return (AuxControlState)Instance.GetState(bit);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetState(AuxControlBit bit, AuxControlState state)
         {
-            Instance.SetState(bit, state);
+            Instance.SetState((DalleVex.API.AuxControlBit)bit, (DalleVex.API.AuxControlState)state);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetState(int bit, AuxControlState state)
         {
-            Instance.SetState(bit, state);
+            Instance.SetState(bit, (DalleVex.API.AuxControlState)state);
         }
 
         public void Reset()

@@ -19,7 +19,7 @@ namespace DalleVex.API3
             set => ((ISequenceStep)Instance).Name = value;
         }
 
-        public SequenceStepType StepType => ((ISequenceStep)Instance).StepType;
+        public SequenceStepType StepType => (SequenceStepType)((ISequenceStep)Instance).StepType;
 
         public bool CanDelete => ((ISequenceStep)Instance).CanDelete;
 

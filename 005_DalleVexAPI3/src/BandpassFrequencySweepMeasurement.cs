@@ -29,8 +29,8 @@ namespace DalleVex.API3
 
         public BandpassSweepSelectivityType Selectivity
         {
-            get => Instance.Selectivity;
-            set => Instance.Selectivity = value;
+            get => (BandpassSweepSelectivityType)Instance.Selectivity;
+            set => Instance.Selectivity = (DalleVex.API.BandpassSweepSelectivityType)value;
         }
 
         public BandpassFrequencySweepSettlingParametersCollection Settling => new BandpassFrequencySweepSettlingParametersCollection(Instance.Settling);
@@ -65,8 +65,8 @@ namespace DalleVex.API3
 
         public TrackInputChannelIndex TrackChannel
         {
-            get => ((ISteppedFrequencySweepMeasurementBase)Instance).TrackChannel;
-            set => ((ISteppedFrequencySweepMeasurementBase)Instance).TrackChannel = value;
+            get => (TrackInputChannelIndex)((ISteppedFrequencySweepMeasurementBase)Instance).TrackChannel;
+            set => ((ISteppedFrequencySweepMeasurementBase)Instance).TrackChannel = (DalleVex.API.TrackInputChannelIndex)value;
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace DalleVex.API3
 
         public bool IsValid => ((IMeasurement)Instance).IsValid;
 
-        public MeasurementType MeasurementType => ((IMeasurement)Instance).MeasurementType;
+        public MeasurementType MeasurementType => (MeasurementType)((IMeasurement)Instance).MeasurementType;
 
         /// <summary>
         /// Gets/Sets the name of the measurement. This will be the name shown in the selector instrument and required in any APIs in which the measurement is specified by name.
@@ -159,32 +159,32 @@ namespace DalleVex.API3
 
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+            ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public System.DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData()
@@ -194,12 +194,12 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         public void ExportData(string fileName, MeasurementExportSettings settings)

@@ -90,7 +90,7 @@ namespace DalleVex.API3
 
         public VerticalAxis VerticalAxisType
         {
-            get { return this.Instance.VerticalAxisType; }
+            get { return (VerticalAxis)this.Instance.VerticalAxisType; }
         }
 
         /// <summary>
@@ -100,12 +100,12 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return this.Instance.GetValues(ch, xUnit, yUnit, axis);
+            return this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return this.Instance.GetValues(ch, xUnit, yUnit, axis);
+            return this.Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -113,112 +113,112 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetValues(ch, axis);
+            return this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return this.Instance.GetValues(ch, axis);
+            return this.Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return this.Instance.GetText(ch, xUnit, yUnit, axis);
+            return this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return this.Instance.GetText(ch, xUnit, yUnit, axis);
+            return this.Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetText(ch, axis);
+            return this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return this.Instance.GetText(ch, axis);
+            return this.Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return this.Instance.GetXValues(ch, axis);
+            return this.Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetXValues(ch, unit, axis);
+            return this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetXValues(ch, axis);
+            return this.Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetXValues(ch, unit, axis);
+            return this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return this.Instance.GetXText(ch, axis);
+            return this.Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetXText(ch, unit, axis);
+            return this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetXText(ch, axis);
+            return this.Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetXText(ch, unit, axis);
+            return this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return this.Instance.GetYValues(ch, axis);
+            return this.Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetYValues(ch, unit, axis);
+            return this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetYValues(ch, axis);
+            return this.Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetYValues(ch, unit, axis);
+            return this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return this.Instance.GetYText(ch, axis);
+            return this.Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetYText(ch, unit, axis);
+            return this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetYText(ch, axis);
+            return this.Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetYText(ch, unit, axis);
+            return this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -227,42 +227,42 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return this.Instance.GetAllXValues(ch, axis);
+            return this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetAllXValues(ch, unit, axis);
+            return this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetAllXValues(ch, axis);
+            return this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetAllXValues(ch, unit, axis);
+            return this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return this.Instance.GetAllYValues(ch, axis);
+            return this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetAllYValues(ch, unit, axis);
+            return this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetAllYValues(ch, axis);
+            return this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetAllYValues(ch, unit, axis);
+            return this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace DalleVex.API3
             // selectedChannels is declared ref with [In], so COM clients can pass an array by
             // reference. Only the array reference is forwarded, and changes the callee makes to
             // its elements are visible to the caller's array.
-            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -292,7 +292,7 @@ namespace DalleVex.API3
         /// <param name="axis">For XY source data, Vertical1 or Vertical2 indicates which axis to export. Otherwise use Vertical1.</param>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -308,13 +308,13 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
             // append is forwarded as given; this wrapper does not check whether the file exists.
-            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
 
         public void SetChannelVisible(InputChannelIndex ch, System.Boolean visible)
         {
-            this.Instance.SetChannelVisible(ch, visible);
+            this.Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         public void SetChannelVisible(int ch, System.Boolean visible)
@@ -324,7 +324,7 @@ namespace DalleVex.API3
 
         public System.Boolean GetChannelVisible(InputChannelIndex ch)
         {
-            return this.Instance.GetChannelVisible(ch);
+            return this.Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         public System.Boolean GetChannelVisible(int ch)
@@ -343,7 +343,7 @@ namespace DalleVex.API3
 
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            this.Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            this.Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         public void ClearRightAxisResult()
@@ -362,7 +362,7 @@ namespace DalleVex.API3
         {
             // sourceResultInput selects which input of the source result the derived right-axis
             // result is built from; it is passed through unchanged.
-            this.Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            this.Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
 
         public GraphAxis XAxis
@@ -401,8 +401,8 @@ namespace DalleVex.API3
 
         public ShowIndicatorsType ShowIndicators
         {
-            get { return this.Instance.ShowIndicators; }
-            set { this.Instance.ShowIndicators = value; }
+            get { return (ShowIndicatorsType)this.Instance.ShowIndicators; }
+            set { this.Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         }
 
         public int AcquisitionCount
@@ -412,8 +412,8 @@ namespace DalleVex.API3
 
         public NumberOfGraphPoints NumberOfDataPoints
         {
-            get { return this.Instance.NumberOfDataPoints; }
-            set { this.Instance.NumberOfDataPoints = value; }
+            get { return (NumberOfGraphPoints)this.Instance.NumberOfDataPoints; }
+            set { this.Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         }
 
         public int NumberOfDataPointsCount
@@ -439,7 +439,7 @@ namespace DalleVex.API3
 
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return new XYTraceStyleCollection(this.Instance.GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(this.Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 
         public void ClearData(int index)
@@ -449,12 +449,12 @@ namespace DalleVex.API3
 
         public void ClearData(SourceDataType dataType, int index)
         {
-            this.Instance.ClearData(dataType, index);
+            this.Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         public SourceDataType GetDataType(int index)
         {
-            return this.Instance.GetDataType(index);
+            return (SourceDataType)this.Instance.GetDataType(index);
         }
 
         public int GetDataIndex(int index)
@@ -479,7 +479,7 @@ namespace DalleVex.API3
 
         public TelviRixInputSelection Input
         {
-            get { return this.Instance.Input; }
+            get { return (TelviRixInputSelection)this.Instance.Input; }
         }
 
         public MeasurementResultTypeEnum[] DerivedResultTypes
@@ -523,17 +523,17 @@ namespace DalleVex.API3
 
         public void Save(string filename, GraphImageType type)
         {
-            this.Instance.Save(filename, type);
+            this.Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            this.Instance.Save(filename, type, width, height);
+            this.Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            this.Instance.SaveReport(fileName, format);
+            this.Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         public void CopyToClipboard()
@@ -634,17 +634,17 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            this.Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            this.Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            this.Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            this.Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            this.Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            this.Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         public XyDataExportSpecification LoadExportSpecification(string fileName, bool replaceIfExists)
@@ -673,7 +673,7 @@ namespace DalleVex.API3
 
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            this.Instance.ImportData(fileName, axis);
+            this.Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
     }
 
@@ -713,7 +713,7 @@ namespace DalleVex.API3
 
         public MeasurementType MeasurementType
         {
-            get { return this.Instance.MeasurementType; }
+            get { return (MeasurementType)this.Instance.MeasurementType; }
         }
 
         public string Name
@@ -778,32 +778,32 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, Int32 dataIndex, Boolean show)
         {
-            this.Instance.SetDataVisible(dataType, dataIndex, show);
+            this.Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(SourceDataType dataType, Int32 dataIndex)
         {
-            return this.Instance.GetDataVisible(dataType, dataIndex);
+            return this.Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes)
         {
-            this.Instance.SetDataNotes(dataType, dataIndex, notes);
+            this.Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(SourceDataType dataType, Int32 dataIndex)
         {
-            return this.Instance.GetDataNotes(dataType, dataIndex);
+            return this.Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex)
         {
-            return this.Instance.GetDataTimestamp(dataType, dataIndex);
+            return this.Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            this.Instance.ClearData(dataType, dataIndex);
+            this.Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData()
@@ -815,7 +815,7 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            this.Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -824,7 +824,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            this.Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         public void ExportData(string fileName, MeasurementExportSettings settings)
@@ -882,7 +882,7 @@ namespace DalleVex.API3
 
         public MeasurementType MeasurementType
         {
-            get { return this.Instance.MeasurementType; }
+            get { return (MeasurementType)this.Instance.MeasurementType; }
         }
 
         public string Name
@@ -934,32 +934,32 @@ namespace DalleVex.API3
 
         public void SetDataVisible(SourceDataType dataType, Int32 dataIndex, Boolean show)
         {
-            this.Instance.SetDataVisible(dataType, dataIndex, show);
+            this.Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(SourceDataType dataType, Int32 dataIndex)
         {
-            return this.Instance.GetDataVisible(dataType, dataIndex);
+            return this.Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes)
         {
-            this.Instance.SetDataNotes(dataType, dataIndex, notes);
+            this.Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(SourceDataType dataType, Int32 dataIndex)
         {
-            return this.Instance.GetDataNotes(dataType, dataIndex);
+            return this.Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex)
         {
-            return this.Instance.GetDataTimestamp(dataType, dataIndex);
+            return this.Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            this.Instance.ClearData(dataType, dataIndex);
+            this.Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData()
@@ -969,12 +969,12 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            this.Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            this.Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         public void ExportData(string fileName, MeasurementExportSettings settings)
@@ -1012,8 +1012,8 @@ namespace DalleVex.API3
 
         public AnalogSineGeneratorMode AnalogSineMode
         {
-            get { return this.Instance.AnalogSineMode; }
-            set { this.Instance.AnalogSineMode = value; }
+            get { return (AnalogSineGeneratorMode)this.Instance.AnalogSineMode; }
+            set { this.Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
         }
 
         public bool PrecisionTune
@@ -1035,7 +1035,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, System.Boolean enabled)
         {
-            this.Instance.SetChannelEnabled(ch, enabled);
+            this.Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         public void SetChannelEnabled(int ch, System.Boolean enabled)
@@ -1045,7 +1045,7 @@ namespace DalleVex.API3
 
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return this.Instance.GetChannelEnabled(ch);
+            return this.Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         public bool GetChannelEnabled(int ch)

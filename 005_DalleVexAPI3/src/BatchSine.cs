@@ -33,7 +33,7 @@ namespace DalleVex.API3
         /// Returns which kind of generator source is selected.
         /// </summary>
         /// <value>The type.</value>
-        public GeneratorType Type => Instance.Type;
+        public GeneratorType Type => (GeneratorType)Instance.Type;
 
         /// <summary>
         /// Returns an object with settings and ranges for the frequency.
@@ -45,7 +45,7 @@ namespace DalleVex.API3
         /// Describes what type of Analog Sinewave should be created on the Generator's Analog Output connector.
         /// </summary>
         /// <value>The analog sine mode.</value>
-        public AnalogSineGeneratorMode AnalogSineMode { get => Instance.AnalogSineMode; set => Instance.AnalogSineMode = value; }
+        public AnalogSineGeneratorMode AnalogSineMode { get => (AnalogSineGeneratorMode)Instance.AnalogSineMode; set => Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
 
         /// <summary>
         /// Specifies whether to use several more digital signals to finely tune the sources left and right levels differences.
@@ -69,7 +69,7 @@ namespace DalleVex.API3
             // This overload identifies the channel by enumeration value. The integer overload
             // below counts from 0. Both forward unchanged, so any range check on the channel
             // happens in the underlying object.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace DalleVex.API3
         {
             // The value is read live from the underlying object on every call, so a change made
             // elsewhere is visible here at once.
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace DalleVex.API3
         /// Gets the type of the <see cref="SplitSineGeneratorType"/> property.
         /// </summary>
         /// <value>The type.</value>
-        public SplitSineGeneratorType Type => Instance.Type;
+        public SplitSineGeneratorType Type => (SplitSineGeneratorType)Instance.Type;
 
         /// <summary>
         /// Returns an object with settings and ranges for the frequency.
@@ -191,7 +191,7 @@ namespace DalleVex.API3
         /// Describes what type of Analog Sinewave should be created on the Generator's Analog Output connector.
         /// </summary>
         /// <value>The analog sine mode.</value>
-        public AnalogSineGeneratorMode AnalogSineMode { get => Instance.AnalogSineMode; set => Instance.AnalogSineMode = value; }
+        public AnalogSineGeneratorMode AnalogSineMode { get => (AnalogSineGeneratorMode)Instance.AnalogSineMode; set => Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
 
         /// <summary>
         /// Specifies whether to use several more digital signals to finely tune the sources left and right levels differences.
@@ -214,7 +214,7 @@ namespace DalleVex.API3
         {
             // The enumeration overload forwards unchanged. Channel validation belongs to the
             // underlying object.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace DalleVex.API3
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
             // This is a live read with no local caching.
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace DalleVex.API3
         /// Gets the type of the <see cref="SplitSineWithFileGeneratorType"/> property.
         /// </summary>
         /// <value>The type.</value>
-        public SplitSineWithFileGeneratorType Type => Instance.Type;
+        public SplitSineWithFileGeneratorType Type => (SplitSineWithFileGeneratorType)Instance.Type;
 
         /// <summary>
         /// Returns an object with settings and ranges for the frequency.
@@ -315,7 +315,7 @@ namespace DalleVex.API3
         /// Describes what type of Analog Sinewave should be created on the Generator's Analog Output connector.
         /// </summary>
         /// <value>The analog sine mode.</value>
-        public AnalogSineGeneratorMode AnalogSineMode { get => Instance.AnalogSineMode; set => Instance.AnalogSineMode = value; }
+        public AnalogSineGeneratorMode AnalogSineMode { get => (AnalogSineGeneratorMode)Instance.AnalogSineMode; set => Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
 
         /// <summary>
         /// Specifies whether to use several more digital signals to finely tune the sources left and right levels differences.
@@ -337,7 +337,7 @@ namespace DalleVex.API3
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
             // The enumeration overload is forwarded without any change.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -359,7 +359,7 @@ namespace DalleVex.API3
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
             // This is a live read from the underlying object.
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>
@@ -453,7 +453,7 @@ namespace DalleVex.API3
         /// Gets the type of the <see cref="SquarewaveGeneratorType"/> property.
         /// </summary>
         /// <value>The type.</value>
-        public SquarewaveGeneratorType Type => Instance.Type;
+        public SquarewaveGeneratorType Type => (SquarewaveGeneratorType)Instance.Type;
 
         /// <summary>
         /// Returns an object with settings and ranges for the frequency.
@@ -465,7 +465,7 @@ namespace DalleVex.API3
         /// Describes what type of Analog Sinewave should be created on the Generator's Analog Output connector.
         /// </summary>
         /// <value>The analog sine mode.</value>
-        public AnalogSineGeneratorMode AnalogSineMode { get => Instance.AnalogSineMode; set => Instance.AnalogSineMode = value; }
+        public AnalogSineGeneratorMode AnalogSineMode { get => (AnalogSineGeneratorMode)Instance.AnalogSineMode; set => Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
 
         /// <summary>
         /// Specifies whether to use several more digital signals to finely tune the sources left and right levels differences.
@@ -487,7 +487,7 @@ namespace DalleVex.API3
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
             // The enumeration overload is forwarded unchanged.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace DalleVex.API3
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
             // This is a live read with no caching.
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace DalleVex.API3
         /// Gets or sets the active type of the measurement.
         /// </summary>
         /// <value>The type of the active measurement.</value>
-        public BenchModeMeasurementType ActiveMeasurement { get => Instance.ActiveMeasurement; set => Instance.ActiveMeasurement = value; }
+        public BenchModeMeasurementType ActiveMeasurement { get => (BenchModeMeasurementType)Instance.ActiveMeasurement; set => Instance.ActiveMeasurement = (DalleVex.API.BenchModeMeasurementType)value; }
 
         /// <summary>
         /// Returns an object with settings for the signal path.
@@ -171,13 +171,13 @@ namespace DalleVex.API3
         /// Gets or sets the THD+N weighting filter for the analyzer.
         /// </summary>
         /// <value>THD+N weighting filter.</value>
-        public SignalPathWeightingFilterType ThdNWeighting { get => Instance.ThdNWeighting; set => Instance.ThdNWeighting = value; }
+        public SignalPathWeightingFilterType ThdNWeighting { get => (SignalPathWeightingFilterType)Instance.ThdNWeighting; set => Instance.ThdNWeighting = (DalleVex.API.SignalPathWeightingFilterType)value; }
 
         /// <summary>
         /// Gets or sets the bandpass filter tuning mode for the analyzer.
         /// </summary>
         /// <value>The bandpass filter tuning.</value>
-        public FilterTuningType BandpassFilterTuning { get => Instance.BandpassFilterTuning; set => Instance.BandpassFilterTuning = value; }
+        public FilterTuningType BandpassFilterTuning { get => (FilterTuningType)Instance.BandpassFilterTuning; set => Instance.BandpassFilterTuning = (DalleVex.API.FilterTuningType)value; }
 
         /// <summary>
         /// Returns an object with settings for the bandpass filter fixed frequency for the analyzer.
@@ -189,13 +189,13 @@ namespace DalleVex.API3
         /// Gets or sets the bandpass filter bandwidth of the analyzer.
         /// </summary>
         /// <value>The bandpass filter bandwidth.</value>
-        public NthOctave BandpassFilterBandwidth { get => Instance.BandpassFilterBandwidth; set => Instance.BandpassFilterBandwidth = value; }
+        public NthOctave BandpassFilterBandwidth { get => (NthOctave)Instance.BandpassFilterBandwidth; set => Instance.BandpassFilterBandwidth = (DalleVex.API.NthOctave)value; }
 
         /// <summary>
         /// Gets or sets the notch filter tuning.
         /// </summary>
         /// <value>The notch filter tuning.</value>
-        public FilterTuningType NotchFilterTuning { get => Instance.NotchFilterTuning; set => Instance.NotchFilterTuning = value; }
+        public FilterTuningType NotchFilterTuning { get => (FilterTuningType)Instance.NotchFilterTuning; set => Instance.NotchFilterTuning = (DalleVex.API.FilterTuningType)value; }
 
         /// <summary>
         /// Returns an object with settings for the notch filter frequency for the analyzer.
@@ -207,7 +207,7 @@ namespace DalleVex.API3
         /// Gets or sets the type of the IMD meter.
         /// </summary>
         /// <value>The type of the IMD meter.</value>
-        public ImdAnalysisType ImdMeterType { get => Instance.ImdMeterType; set => Instance.ImdMeterType = value; }
+        public ImdAnalysisType ImdMeterType { get => (ImdAnalysisType)Instance.ImdMeterType; set => Instance.ImdMeterType = (DalleVex.API.ImdAnalysisType)value; }
 
         /// <summary>
         /// Returns an object with module type collection settings for analysis settling.
@@ -230,7 +230,7 @@ namespace DalleVex.API3
         {
             // The input selection is forwarded unchanged. The wrapper does not check which inputs
             // have a reference channel.
-            return Instance.GetReferenceChannelForInput(input);
+            return (InputChannelIndex)Instance.GetReferenceChannelForInput((DalleVex.API.TelviRixInputSelection)input);
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace DalleVex.API3
         {
             // Values are written straight through. A channel that is invalid for the input is
             // rejected, if at all, by the underlying object.
-            Instance.SetReferenceChannelForInput(input, ch);
+            Instance.SetReferenceChannelForInput((DalleVex.API.TelviRixInputSelection)input, (DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace DalleVex.API3
         {
             // This returns settling for one input only, wrapped fresh on each call. It is separate
             // from the Settling property.
-            return new SettlingParametersExCollection(Instance.SettlingForInput(input));
+            return new SettlingParametersExCollection(Instance.SettlingForInput((DalleVex.API.TelviRixInputSelection)input));
         }
     }
 
@@ -296,7 +296,7 @@ namespace DalleVex.API3
         {
             // The explicit cast throws at once if the interface is missing, instead of producing
             // null. The bit index is forwarded without a range check.
-            return ((IDcxSettings)Instance).GetState(port, bit);
+            return (AuxControlState)((IDcxSettings)Instance).GetState((DalleVex.API.DcxPort)port, bit);
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace DalleVex.API3
         public byte GetState(DcxPort port)
         {
             // This returns the whole port as one byte: eight bits, one per port bit.
-            return ((IDcxSettings)Instance).GetState(port);
+            return ((IDcxSettings)Instance).GetState((DalleVex.API.DcxPort)port);
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace DalleVex.API3
         /// <param name="state">The State of 0 or 1.</param>
         public void SetState(DcxPort port, byte bit, AuxControlState state)
         {
-            ((IDcxSettings)Instance).SetState(port, bit, state);
+            ((IDcxSettings)Instance).SetState((DalleVex.API.DcxPort)port, bit, (DalleVex.API.AuxControlState)state);
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace DalleVex.API3
         /// <param name="value">Value to write eight bit Bus in bin mode.</param>
         public void SetState(DcxPort port, byte value)
         {
-            ((IDcxSettings)Instance).SetState(port, value);
+            ((IDcxSettings)Instance).SetState((DalleVex.API.DcxPort)port, value);
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace DalleVex.API3
         /// <param name="level">The level.</param>
         public void SetLevel(DcxDcvChannel channel, double level)
         {
-            ((IDcxSettings)Instance).SetLevel(channel, level);
+            ((IDcxSettings)Instance).SetLevel((DalleVex.API.DcxDcvChannel)channel, level);
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace DalleVex.API3
         public double GetLevel(DcxDcvChannel channel)
         {
             // This is a live read of the channel's active level through the IDcxSettings cast.
-            return ((IDcxSettings)Instance).GetLevel(channel);
+            return ((IDcxSettings)Instance).GetLevel((DalleVex.API.DcxDcvChannel)channel);
         }
 
         /// <summary>
@@ -359,7 +359,7 @@ namespace DalleVex.API3
         /// <param name="state">true to enable and false to disable.</param>
         public void SetEnable(DcxDcvChannel channel, bool state)
         {
-            ((IDcxSettings)Instance).SetEnable(channel, state);
+            ((IDcxSettings)Instance).SetEnable((DalleVex.API.DcxDcvChannel)channel, state);
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace DalleVex.API3
         public bool GetEnable(DcxDcvChannel channel)
         {
             // The enable state is read through the same cast as the other DCX members.
-            return ((IDcxSettings)Instance).GetEnable(channel);
+            return ((IDcxSettings)Instance).GetEnable((DalleVex.API.DcxDcvChannel)channel);
         }
     }
 
@@ -425,7 +425,7 @@ namespace DalleVex.API3
         /// Gets or sets the type of the noise filter.
         /// </summary>
         /// <value>The type of the noise filter.</value>
-        public NoiseShape NoiseShape { get => Instance.NoiseShape; set => Instance.NoiseShape = value; }
+        public NoiseShape NoiseShape { get => (NoiseShape)Instance.NoiseShape; set => Instance.NoiseShape = (DalleVex.API.NoiseShape)value; }
 
         /// <summary>
         /// Gets the constant values.
@@ -449,7 +449,7 @@ namespace DalleVex.API3
         /// Gets the type of the <see cref="SplitSineWithFileGeneratorType"/> property.
         /// </summary>
         /// <value>The type.</value>
-        public SplitSineWithFileGeneratorType Type => (Instance as ISplitSineWithArbGenerator).Type;
+        public SplitSineWithFileGeneratorType Type => (SplitSineWithFileGeneratorType)(Instance as ISplitSineWithArbGenerator).Type;
 
         /// <summary>
         /// Returns an object with settings and ranges for the frequency.
@@ -461,7 +461,7 @@ namespace DalleVex.API3
         /// Describes what type of Analog Sinewave should be created on the Generator's Analog Output connector.
         /// </summary>
         /// <value>The analog sine mode.</value>
-        public AnalogSineGeneratorMode AnalogSineMode { get => (Instance as ISineGenerator).AnalogSineMode; set => (Instance as ISineGenerator).AnalogSineMode = value; }
+        public AnalogSineGeneratorMode AnalogSineMode { get => (AnalogSineGeneratorMode)(Instance as ISineGenerator).AnalogSineMode; set => (Instance as ISineGenerator).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
 
         /// <summary>
         /// Specifies whether to use several more digital signals to finely tune the sources left and right levels differences.
@@ -484,7 +484,7 @@ namespace DalleVex.API3
         {
             // The enumeration overload is called directly on the bench generator interface; no
             // cast is needed here.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -506,7 +506,7 @@ namespace DalleVex.API3
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
             // This is a live read from the underlying object.
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>
@@ -640,7 +640,7 @@ namespace DalleVex.API3
         /// Specifies the function of the measurement.
         /// </summary>
         /// <value>The function.</value>
-        public BenchTestFunction Function => Instance.Function;
+        public BenchTestFunction Function => (BenchTestFunction)Instance.Function;
 
         /// <summary>
         /// Starts the measurement.
@@ -717,7 +717,7 @@ namespace DalleVex.API3
         {
             // The dataType and dataIndex pair identifies one data set. Both values are forwarded
             // without validation.
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace DalleVex.API3
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
             // This uses the same pair identification as SetDataVisible.
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -741,7 +741,7 @@ namespace DalleVex.API3
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
             // Notes are stored unchanged. A null string is passed through as is.
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         /// <summary>
@@ -752,7 +752,7 @@ namespace DalleVex.API3
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
             // This reads back the notes written with SetDataNotes for the same pair.
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -765,7 +765,7 @@ namespace DalleVex.API3
         {
             // The timestamp comes from the underlying object as a DateTime, marshalled to COM
             // clients as a date value.
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -777,7 +777,7 @@ namespace DalleVex.API3
         {
             // This clears only the data set named by the pair. The parameterless overload below
             // clears everything.
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -799,7 +799,7 @@ namespace DalleVex.API3
         {
             // The point count is taken from the enumeration alone. Use the overload with
             // pointCount for a custom number of points.
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -813,7 +813,7 @@ namespace DalleVex.API3
         {
             // pointCount is forwarded even when numberOfGraphPoints is not Custom. Whether it is
             // then ignored is decided by the underlying object.
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>

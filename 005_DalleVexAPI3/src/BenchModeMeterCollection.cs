@@ -56,7 +56,7 @@ namespace DalleVex.API3 {
 		/// Get and set the active data bits type that will be calculated and used to calculate
 		/// the BenchModeMeterType.THDR_N resulting values.
 		/// </summary>
-		public ActiveDataBitsType BitsMeterType { get { return Instance.BitsMeterType; } set { Instance.BitsMeterType = value; } }
+		public ActiveDataBitsType BitsMeterType { get { return (ActiveDataBitsType)Instance.BitsMeterType; } set { Instance.BitsMeterType = (DalleVex.API.ActiveDataBitsType)value; } }
 		/// <summary>
 		/// Gets the associated meter calculation for the meter at the given index.
 		/// </summary>
@@ -77,7 +77,7 @@ namespace DalleVex.API3 {
 		/// </summary>
 		/// <param name="meterType">Calculation to be instrumented by the meter.</param>
 		/// <param name="input">Indicates the measurement channel/analyzer the meter will connect to.</param>
-		public void Add(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { Instance.Add(meterType.ToBenchModeMeterType(), input); }
+		public void Add(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { Instance.Add(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input); }
 		/// <summary>
 		/// Removes the meter at the indicated location.
 		/// </summary>
@@ -96,7 +96,7 @@ namespace DalleVex.API3 {
 		/// </summary>
 		/// <param name="meterType">Calculation instrumented by the meter.</param>
 		/// <param name="input">Indicates the measurement channel/analyzer the meter will connect to.</param>
-		public void Remove(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { Instance.Remove(meterType.ToBenchModeMeterType(), input); }
+		public void Remove(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { Instance.Remove(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input); }
 		/// <summary>
 		/// Test if the meter reported a valid reading.
 		/// This assumes that the calculation on CH-1 will also exist on any other CH-x. If
@@ -112,7 +112,7 @@ namespace DalleVex.API3 {
 		/// <param name="meterType">Calculation instrumented by the meter.</param>
 		/// <param name="input">Indicates the measurement channel/analyzer the meter will connect to.</param>
 		/// <returns>true if there is a valid  reading, false otherwise (for example if measurement input was clipped).</returns>
-		public Boolean IsValid(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return Instance.IsValid(meterType.ToBenchModeMeterType(), input); }
+		public Boolean IsValid(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return Instance.IsValid(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input); }
 		/// <summary>
 		/// Test if the meter was added to the collection.
 		/// This assumes that the calculation on CH-1 will also exist on any other CH-x. If
@@ -128,7 +128,7 @@ namespace DalleVex.API3 {
 		/// <param name="meterType">Calculation instrumented by the meter.</param>
 		/// <param name="input">Indicates the measurement channel/analyzer the meter will connect to.</param>
 		/// <returns>true if the given calculation is in the collection, false otherwise.</returns>
-		public Boolean Contains(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return Instance.Contains(meterType.ToBenchModeMeterType(), input); }
+		public Boolean Contains(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return Instance.Contains(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input); }
 		/// <summary>
 		/// Gets the last reading of the meter.
 		/// This assumes that the calculation on CH-1 will also exist on any other CH-x. If
@@ -152,7 +152,7 @@ namespace DalleVex.API3 {
 		/// Should be from the Unit property of the SampleUnitDisplay.
 		/// </param>
 		/// <returns>Result value for the reading issued by the meter.</returns>
-		public Double[] GetReadings(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input, String unit) { return Instance.GetReadings(meterType.ToBenchModeMeterType(), input, unit); }
+		public Double[] GetReadings(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input, String unit) { return Instance.GetReadings(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input, unit); }
 		/// <summary>
 		/// Gets the last unit-less reading of the meter.
 		/// This assumes that the calculation on CH-1 will also exist on any other CH-x. If
@@ -184,7 +184,7 @@ namespace DalleVex.API3 {
 		/// <param name="meterType">Calculation instrumented by the meter.</param>
 		/// <param name="input">Indicates the measurement channel/analyzer the meter will connect to.</param>
 		/// <returns>An array with all warning texts available.</returns>
-		public String[] GetWarnings(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return Instance.GetWarnings(meterType.ToBenchModeMeterType(), input); }
+		public String[] GetWarnings(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return Instance.GetWarnings(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input); }
 		/// <summary>
 		/// Saves the time-series of the last meter readings to file (if supported for the
 		/// particular meter).
@@ -212,7 +212,7 @@ namespace DalleVex.API3 {
 		/// <param name="meterType">Calculation instrumented by the meter.</param>
 		/// <param name="input">Indicates the measurement channel/analyzer the meter will connect to.</param>
 		/// <returns>The current display settings of the meter.</returns>
-		public GraphAxis GetDisplaySettings(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return new GraphAxis(Instance.GetDisplaySettings(meterType.ToBenchModeMeterType(), input)); }
+		public GraphAxis GetDisplaySettings(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return new GraphAxis(Instance.GetDisplaySettings(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input)); }
 		/// <summary>
 		/// Gets the display settings of the indicated meter.
 		/// </summary>
@@ -234,7 +234,7 @@ namespace DalleVex.API3 {
 		/// <param name="meterType">Calculation instrumented by the meter.</param>
 		/// <param name="input">Indicates the measurement channel/analyzer the meter will connect to.</param>
 		/// <returns>The current alarm limits of the meter.</returns>
-		public MeterLimits GetLimitSettings(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return new MeterLimits(Instance.GetLimitSettings(meterType.ToBenchModeMeterType(), input)); }
+		public MeterLimits GetLimitSettings(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return new MeterLimits(Instance.GetLimitSettings(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input)); }
 		/// <summary>
 		/// Gets the alarm limits of the indicated meter.
 		/// </summary>
@@ -256,7 +256,7 @@ namespace DalleVex.API3 {
 		/// <param name="meterType">Calculation instrumented by the meter.</param>
 		/// <param name="input">Indicates the measurement channel/analyzer the meter will connect to.</param>
 		/// <returns>The current number of channels the meter displays.</returns>
-		public Int32 GetChannelCount(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return Instance.GetChannelCount(meterType.ToBenchModeMeterType(), input); }
+		public Int32 GetChannelCount(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return Instance.GetChannelCount(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input); }
 		/// <summary>
 		/// Gets the number of channels the indicated meter displays.
 		/// </summary>
@@ -276,7 +276,7 @@ namespace DalleVex.API3 {
 		/// </summary>
 		/// <param name="meterType">Calculation instrumented by the meter.</param>
 		/// <param name="input">Indicates the measurement channel/analyzer the meter will connect to.</param>
-		public void ResetMinMax(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { Instance.ResetMinMax(meterType.ToBenchModeMeterType(), input); }
+		public void ResetMinMax(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { Instance.ResetMinMax(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input); }
 		/// <summary>
 		/// Gets accumulated min values of the meter, for all channels.
 		/// This assumes that the calculation on CH-1 will also exist on any other CH-x. If
@@ -300,7 +300,7 @@ namespace DalleVex.API3 {
 		/// Should be from the Unit property of the SampleUnitDisplay.
 		/// </param>
 		/// <returns>Current accumulated minimum values observed at the meter's input.</returns>
-		public Double[] GetMinValues(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input, String unit) { return Instance.GetMinValues(meterType.ToBenchModeMeterType(), input, unit); }
+		public Double[] GetMinValues(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input, String unit) { return Instance.GetMinValues(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input, unit); }
 		/// <summary>
 		/// Gets accumulated max values of the meter, for all channels.
 		/// This assumes that the calculation on CH-1 will also exist on any other CH-x. If
@@ -324,7 +324,7 @@ namespace DalleVex.API3 {
 		/// Should be from the Unit property of the SampleUnitDisplay.
 		/// </param>
 		/// <returns>Current accumulated maximum values observed at the meter's input.</returns>
-		public Double[] GetMaxValues(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input, String unit) { return Instance.GetMaxValues(meterType.ToBenchModeMeterType(), input, unit); }
+		public Double[] GetMaxValues(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input, String unit) { return Instance.GetMaxValues(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input, unit); }
 		/// <summary>
 		/// Gets which channel contributes to the value of the indicated reading in the
 		/// indicated meter.
@@ -332,7 +332,7 @@ namespace DalleVex.API3 {
 		/// <param name="meterIndex">Index of a meter in the collection.</param>
 		/// <param name="readingIndex">Index of the reading in the indicated meter.</param>
 		/// <returns>A 1-based value indicating the channel. 0 indicates a cross-channel calculation.</returns>
-		public Int32 GetReadingChannel(Int32 meterIndex, BenchModeMeterReadingIndex readingIndex) { return Instance.GetReadingChannel(meterIndex, readingIndex); }
+		public Int32 GetReadingChannel(Int32 meterIndex, BenchModeMeterReadingIndex readingIndex) { return Instance.GetReadingChannel(meterIndex, (DalleVex.API.BenchModeMeterReadingIndex)readingIndex); }
 		/// <summary>
 		/// Sets which channel contributes to the value of the indicated reading in the
 		/// indicated meter.
@@ -343,6 +343,6 @@ namespace DalleVex.API3 {
 		/// A 1-based value indicating the channel. 0 gives a cross-channel calculation or
 		/// is used as a placeholder for finding a suitable channel index.
 		/// </param>
-		public void SetReadingChannel(Int32 meterIndex, BenchModeMeterReadingIndex readingIndex, Int32 channelIndex) { Instance.SetReadingChannel(meterIndex, readingIndex, channelIndex); }
+		public void SetReadingChannel(Int32 meterIndex, BenchModeMeterReadingIndex readingIndex, Int32 channelIndex) { Instance.SetReadingChannel(meterIndex, (DalleVex.API.BenchModeMeterReadingIndex)readingIndex, channelIndex); }
 	}
 }

@@ -293,7 +293,7 @@ namespace DalleVex.API3 {
 		/// </summary>
 		/// <param name="input">Chosen input.</param>
 		/// <returns>The input settings.</returns>
-		public SignalPathInputSettings InputSettings(TelviRixInputSelection input) { return new SignalPathInputSettings(Instance.InputSettings(input)); }
+		public SignalPathInputSettings InputSettings(TelviRixInputSelection input) { return new SignalPathInputSettings(Instance.InputSettings((DalleVex.API.TelviRixInputSelection)input)); }
 		/// <summary>
 		/// For instruments with digital Microphone Power Modules A or D, rescan the system
 		/// for available modules.
@@ -303,7 +303,7 @@ namespace DalleVex.API3 {
 		/// <summary>
 		/// Hardware input connector setting.
 		/// </summary>
-		public TelviRixInputSelection Input { get { return Instance.Input; } }
+		public TelviRixInputSelection Input { get { return (TelviRixInputSelection)Instance.Input; } }
 		/// <summary>
 		/// true if any of the instrument’s input will actually use this input setting,
 		/// false otherwise.
@@ -317,7 +317,7 @@ namespace DalleVex.API3 {
 		/// <summary>
 		/// Turns high pass filter in or out.
 		/// </summary>
-		public HighpassFilterMode HighpassFilter { get { return Instance.HighpassFilter; } set { Instance.HighpassFilter = value; } }
+		public HighpassFilterMode HighpassFilter { get { return (HighpassFilterMode)Instance.HighpassFilter; } set { Instance.HighpassFilter = (DalleVex.API.HighpassFilterMode)value; } }
 		/// <summary>
 		/// Allows you to set the analog high pass filter corner frequency.
 		/// </summary>
@@ -326,7 +326,7 @@ namespace DalleVex.API3 {
 		/// Sets or shows which settings are on or off. Optionally sets the analog lowpass
 		/// bandwidth filter bandwidth.
 		/// </summary>
-		public LowpassFilterModeAnalog LowpassFilterAnalog { get { return Instance.LowpassFilterAnalog; } set { Instance.LowpassFilterAnalog = value; } }
+		public LowpassFilterModeAnalog LowpassFilterAnalog { get { return (LowpassFilterModeAnalog)Instance.LowpassFilterAnalog; } set { Instance.LowpassFilterAnalog = (DalleVex.API.LowpassFilterModeAnalog)value; } }
 		/// <summary>
 		/// Changes the analog bandwidth filter characteristics instrument wide and is specified
 		/// in Hz.
@@ -341,12 +341,12 @@ namespace DalleVex.API3 {
 		/// Enhanced18k: Fixed 18 kHz bandwidth above analog filters.
 		/// This method is only valid for instruments that have a flexible ADC bandwidth.
 		/// </summary>
-		public AdcBandwidth LowpassFilterAnalogBandwidth { get { return Instance.LowpassFilterAnalogBandwidth; } set { Instance.LowpassFilterAnalogBandwidth = value; } }
+		public AdcBandwidth LowpassFilterAnalogBandwidth { get { return (AdcBandwidth)Instance.LowpassFilterAnalogBandwidth; } set { Instance.LowpassFilterAnalogBandwidth = (DalleVex.API.AdcBandwidth)value; } }
 		/// <summary>
 		/// Sets or shows which settings are on or off. Optionally sets the digital lowpass
 		/// bandwidth filter centre frequency up to the maximum bandwidth.
 		/// </summary>
-		public LowpassFilterModeDigital LowpassFilterDigital { get { return Instance.LowpassFilterDigital; } set { Instance.LowpassFilterDigital = value; } }
+		public LowpassFilterModeDigital LowpassFilterDigital { get { return (LowpassFilterModeDigital)Instance.LowpassFilterDigital; } set { Instance.LowpassFilterDigital = (DalleVex.API.LowpassFilterModeDigital)value; } }
 		/// <summary>
 		/// Allows you to set the bandwidth filter center frequency, up to the maximum bandwidth.
 		/// </summary>
@@ -354,7 +354,7 @@ namespace DalleVex.API3 {
 		/// <summary>
 		/// Selects the operation of the weighting filter with settings A, B or C, M, IEC61672, or Custom.
 		/// </summary>
-		public SignalPathWeightingFilterType WeightingFilter { get { return Instance.WeightingFilter; } set { Instance.WeightingFilter = value; } }
+		public SignalPathWeightingFilterType WeightingFilter { get { return (SignalPathWeightingFilterType)Instance.WeightingFilter; } set { Instance.WeightingFilter = (DalleVex.API.SignalPathWeightingFilterType)value; } }
 		/// <summary>
 		/// Number of input channels the instrument has.
 		/// </summary>
@@ -370,7 +370,7 @@ namespace DalleVex.API3 {
 		/// <summary>
 		/// Determines whether to decode the incoming signals to their differential components.
 		/// </summary>
-		public MeasurandType Measure { get { return Instance.Measure; } set { Instance.Measure = value; } }
+		public MeasurandType Measure { get { return (MeasurandType)Instance.Measure; } set { Instance.Measure = (DalleVex.API.MeasurandType)value; } }
 		/// <summary>
 		/// Settings for a measurand channel
 		/// </summary>

@@ -33,7 +33,7 @@ namespace DalleVex.API3 {
 		/// <summary>
 		/// Controls the type of bits analyzed for this graph or meter.
 		/// </summary>
-		public ActiveDataBitsType BitsAnalysis { get { return Instance.BitsAnalysis; } set { Instance.BitsAnalysis = value; } }
+		public ActiveDataBitsType BitsAnalysis { get { return (ActiveDataBitsType)Instance.BitsAnalysis; } set { Instance.BitsAnalysis = (DalleVex.API.ActiveDataBitsType)value; } }
 		/// <summary>
 		/// Provides the number of channel values.
 		/// </summary>
@@ -70,7 +70,7 @@ namespace DalleVex.API3 {
 		/// If the parent graph is on a per channel basis the input is the channel structure
 		/// (one based) for the graph. If not the input is 0.
 		/// </summary>
-		public TelviRixInputSelection Input { get { return Instance.Input; } }
+		public TelviRixInputSelection Input { get { return (TelviRixInputSelection)Instance.Input; } }
 		/// <summary>
 		/// Read-only array of MeasurementResultType's that this class handles.
 		/// Handy for iterating over all supported types.
@@ -118,7 +118,7 @@ namespace DalleVex.API3 {
 		/// </summary>
 		/// <param name="filename">Target file name.  Can be relative to the apwork:// directory if containing the string "apwork://".</param>
 		/// <param name="type">Image file format.</param>
-		public void Save(String filename, GraphImageType type) { Instance.Save(filename, type); }
+		public void Save(String filename, GraphImageType type) { Instance.Save(filename, (DalleVex.API.GraphImageType)type); }
 		/// <summary>
 		/// Saves the graph to an image file using the specified dimensions.
 		/// If the user passes a path, it will be resolved. If the path exists, will be
@@ -129,13 +129,13 @@ namespace DalleVex.API3 {
 		/// <param name="type">Image file format.</param>
 		/// <param name="width">Target image width in pixels.</param>
 		/// <param name="height">Target image height in pixels.</param>
-		public void Save(String filename, GraphImageType type, Int32 width, Int32 height) { Instance.Save(filename, type, width, height); }
+		public void Save(String filename, GraphImageType type, Int32 width, Int32 height) { Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height); }
 		/// <summary>
 		/// Saves the graph measure data to a report format file.
 		/// </summary>
 		/// <param name="fileName">Target file name.  Can be relative to the apwork:// directory if containing the string "apwork://".</param>
 		/// <param name="format">Report format.</param>
-		public void SaveReport(String fileName, ReportExportFormat format) { Instance.SaveReport(fileName, format); }
+		public void SaveReport(String fileName, ReportExportFormat format) { Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format); }
 		/// <summary>
 		/// Copies the current graph to the clipboard as a bitmap.
 		/// </summary>

@@ -32,7 +32,7 @@ public sealed class Bluetooth5Monitor
 
 	/// <inheritdoc cref="IBluetooth5Monitor.GetStreamInfo"/>
 	public string GetStreamInfo(StreamInfoType infoType)
-		=> Instance.GetStreamInfo(infoType);
+		=> Instance.GetStreamInfo((DalleVex.API.StreamInfoType)infoType);
 
 	#region IDockableWindow proxy members
 

@@ -23,8 +23,8 @@ public sealed class BluetoothA2dpSinkSettings
 	/// <inheritdoc cref="IBluetoothA2dpSinkSettings.AvSyncReporting"/>
 	public BluetoothAvSyncReporting AvSyncReporting
 	{
-		get { return Instance.AvSyncReporting; }
-		set { Instance.AvSyncReporting = value; }
+		get { return (BluetoothAvSyncReporting)Instance.AvSyncReporting; }
+		set { Instance.AvSyncReporting = (DalleVex.API.BluetoothAvSyncReporting)value; }
 	}
 
 	/// <inheritdoc cref="IBluetoothA2dpSinkSettings.AvSyncDelay"/>

@@ -35,17 +35,17 @@ public sealed class BluetoothAacCodecSettings
 
 	/// <inheritdoc cref="IBluetoothAacCodecSettings.EnableMpegVersion"/>
 	public void EnableMpegVersion(BluetoothAacMpegVersion mpeg, bool enabled)
-		=> Instance.EnableMpegVersion(mpeg, enabled);
+		=> Instance.EnableMpegVersion((DalleVex.API.BluetoothAacMpegVersion)mpeg, enabled);
 
 	/// <inheritdoc cref="IBluetoothAacCodecSettings.IsMpegVersionEnabled"/>
 	public bool IsMpegVersionEnabled(BluetoothAacMpegVersion mpeg)
-		=> Instance.IsMpegVersionEnabled(mpeg);
+		=> Instance.IsMpegVersionEnabled((DalleVex.API.BluetoothAacMpegVersion)mpeg);
 
 	#region IBluetoothCodecSettingsBase proxy members
 
 	/// <inheritdoc cref="IBluetoothCodecSettingsBase.CodecType"/>
 	public BluetoothA2dpCodec CodecType
-		=> Instance.CodecType;
+		=> (BluetoothA2dpCodec)Instance.CodecType;
 
 	/// <inheritdoc cref="IBluetoothCodecSettingsBase.Name"/>
 	public string Name

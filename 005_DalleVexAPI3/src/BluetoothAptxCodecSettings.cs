@@ -25,17 +25,17 @@ public sealed class BluetoothAptxCodecSettings
 
 	/// <inheritdoc cref="IBluetoothAptxCodecSettings.EnableSampleRate"/>
 	public void EnableSampleRate(BluetoothAptxSampleRate rate, bool enabled)
-		=> Instance.EnableSampleRate(rate, enabled);
+		=> Instance.EnableSampleRate((DalleVex.API.BluetoothAptxSampleRate)rate, enabled);
 
 	/// <inheritdoc cref="IBluetoothAptxCodecSettings.IsSampleRateEnabled"/>
 	public bool IsSampleRateEnabled(BluetoothAptxSampleRate rate)
-		=> Instance.IsSampleRateEnabled(rate);
+		=> Instance.IsSampleRateEnabled((DalleVex.API.BluetoothAptxSampleRate)rate);
 
 	#region IBluetoothCodecSettingsBase proxy members
 
 	/// <inheritdoc cref="IBluetoothCodecSettingsBase.CodecType"/>
 	public BluetoothA2dpCodec CodecType
-		=> Instance.CodecType;
+		=> (BluetoothA2dpCodec)Instance.CodecType;
 
 	/// <inheritdoc cref="IBluetoothCodecSettingsBase.Name"/>
 	public string Name

@@ -25,17 +25,17 @@ public sealed class BluetoothAptxHdCodecSettings
 
 	/// <inheritdoc cref="IBluetoothAptxHdCodecSettings.EnableSampleRate"/>
 	public void EnableSampleRate(BluetoothAptxHdSampleRate rate, bool enabled)
-		=> Instance.EnableSampleRate(rate, enabled);
+		=> Instance.EnableSampleRate((DalleVex.API.BluetoothAptxHdSampleRate)rate, enabled);
 
 	/// <inheritdoc cref="IBluetoothAptxHdCodecSettings.IsSampleRateEnabled"/>
 	public bool IsSampleRateEnabled(BluetoothAptxHdSampleRate rate)
-		=> Instance.IsSampleRateEnabled(rate);
+		=> Instance.IsSampleRateEnabled((DalleVex.API.BluetoothAptxHdSampleRate)rate);
 
 	#region IBluetoothCodecSettingsBase proxy members
 
 	/// <inheritdoc cref="IBluetoothCodecSettingsBase.CodecType"/>
 	public BluetoothA2dpCodec CodecType
-		=> Instance.CodecType;
+		=> (BluetoothA2dpCodec)Instance.CodecType;
 
 	/// <inheritdoc cref="IBluetoothCodecSettingsBase.Name"/>
 	public string Name

@@ -25,17 +25,17 @@ public sealed class BluetoothAptxLowLatencyCodecSettings
 
 	/// <inheritdoc cref="IBluetoothAptxLowLatencyCodecSettings.EnableSampleRate"/>
 	public void EnableSampleRate(BluetoothAptxLowLatencySampleRate rate, bool enabled)
-		=> Instance.EnableSampleRate(rate, enabled);
+		=> Instance.EnableSampleRate((DalleVex.API.BluetoothAptxLowLatencySampleRate)rate, enabled);
 
 	/// <inheritdoc cref="IBluetoothAptxLowLatencyCodecSettings.IsSampleRateEnabled"/>
 	public bool IsSampleRateEnabled(BluetoothAptxLowLatencySampleRate rate)
-		=> Instance.IsSampleRateEnabled(rate);
+		=> Instance.IsSampleRateEnabled((DalleVex.API.BluetoothAptxLowLatencySampleRate)rate);
 
 	#region IBluetoothCodecSettingsBase proxy members
 
 	/// <inheritdoc cref="IBluetoothCodecSettingsBase.CodecType"/>
 	public BluetoothA2dpCodec CodecType
-		=> Instance.CodecType;
+		=> (BluetoothA2dpCodec)Instance.CodecType;
 
 	/// <inheritdoc cref="IBluetoothCodecSettingsBase.Name"/>
 	public string Name

@@ -31,5 +31,5 @@ public sealed class BluetoothAtCommandInfo
 	public string Command => Instance.Command;
 
 	/// <inheritdoc cref="IBluetoothAtCommandInfo.CommandType"/>
-	public BluetoothAtCommandInfoType CommandType => Instance.CommandType;
+	public BluetoothAtCommandInfoType CommandType => (BluetoothAtCommandInfoType)Instance.CommandType;
 }

@@ -31,5 +31,5 @@ public sealed class BluetoothAvrcpCommandInfo
 	public bool IsReceived => Instance.IsReceived;
 
 	/// <inheritdoc cref="IBluetoothAvrcpCommandInfo.DisplayType"/>
-	public BluetoothAvrcpCommandInfoDisplayType DisplayType => Instance.DisplayType;
+	public BluetoothAvrcpCommandInfoDisplayType DisplayType => (BluetoothAvrcpCommandInfoDisplayType)Instance.DisplayType;
 }

@@ -31,9 +31,9 @@ public sealed class BluetoothAvrcpCommandInfoLog : System.Collections.IEnumerabl
 	/// <inheritdoc cref="IBluetoothAvrcpCommandInfoLog.Filter"/>
 	public BluetoothAvrcpCommandInfoFilter Filter
 	{
-		get { return Instance.Filter; }
+		get { return (BluetoothAvrcpCommandInfoFilter)Instance.Filter; }
 		// Filter is forwarded to the core; this layer does not refilter entries or count.
-		set { Instance.Filter = value; }
+		set { Instance.Filter = (DalleVex.API.BluetoothAvrcpCommandInfoFilter)value; }
 	}
 
 	/// <inheritdoc cref="IBluetoothAvrcpCommandInfoLog.Clear"/>

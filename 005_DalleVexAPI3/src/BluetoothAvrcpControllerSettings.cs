@@ -21,7 +21,7 @@ public sealed class BluetoothAvrcpControllerSettings
 	}
 
 	/// <inheritdoc cref="IBluetoothAvrcpControllerSettings.PlaybackStatus"/>
-	public BluetoothAvrcpPlaybackStatus PlaybackStatus => Instance.PlaybackStatus;
+	public BluetoothAvrcpPlaybackStatus PlaybackStatus => (BluetoothAvrcpPlaybackStatus)Instance.PlaybackStatus;
 
 	/// <inheritdoc cref="IBluetoothAvrcpControllerSettings.PlaybackPosition"/>
 	public int PlaybackPosition => Instance.PlaybackPosition;
@@ -42,7 +42,7 @@ public sealed class BluetoothAvrcpControllerSettings
 
 	/// <inheritdoc cref="IBluetoothAvrcpControllerSettings.SendCommand"/>
 	public void SendCommand(BluetoothAvrcpCommand command)
-		=> Instance.SendCommand(command);
+		=> Instance.SendCommand((DalleVex.API.BluetoothAvrcpCommand)command);
 
 	#region IBluetoothAvrcpSettingsBase proxy members
 
@@ -57,9 +57,9 @@ public sealed class BluetoothAvrcpControllerSettings
 	/// <inheritdoc cref="IBluetoothAvrcpSettingsBase.Version"/>
 	public BluetoothAvrcpVersion Version
 	{
-		get { return Instance.Version; }
+		get { return (BluetoothAvrcpVersion)Instance.Version; }
 		// Forwarded to the core with no local copy.
-		set { Instance.Version = value; }
+		set { Instance.Version = (DalleVex.API.BluetoothAvrcpVersion)value; }
 	}
 	#endregion IBluetoothAvrcpSettingsBase proxy members
 }

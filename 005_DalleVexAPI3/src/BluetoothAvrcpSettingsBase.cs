@@ -31,7 +31,7 @@ public sealed class BluetoothAvrcpSettingsBase
 	/// <inheritdoc cref="IBluetoothAvrcpSettingsBase.Version"/>
 	public BluetoothAvrcpVersion Version
 	{
-		get { return Instance.Version; }
-		set { Instance.Version = value; }
+		get { return (BluetoothAvrcpVersion)Instance.Version; }
+		set { Instance.Version = (DalleVex.API.BluetoothAvrcpVersion)value; }
 	}
 }

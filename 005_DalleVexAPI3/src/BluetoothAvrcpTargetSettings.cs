@@ -26,8 +26,8 @@ public sealed class BluetoothAvrcpTargetSettings
 	/// <inheritdoc cref="IBluetoothAvrcpTargetSettings.PlaybackStatus"/>
 	public BluetoothAvrcpPlaybackStatus PlaybackStatus
 	{
-		get { return Instance.PlaybackStatus; }
-		set { Instance.PlaybackStatus = value; }
+		get { return (BluetoothAvrcpPlaybackStatus)Instance.PlaybackStatus; }
+		set { Instance.PlaybackStatus = (DalleVex.API.BluetoothAvrcpPlaybackStatus)value; }
 	}
 
 	/// <inheritdoc cref="IBluetoothAvrcpTargetSettings.AbsoluteVolume"/>
@@ -59,8 +59,8 @@ public sealed class BluetoothAvrcpTargetSettings
 	/// <inheritdoc cref="IBluetoothAvrcpSettingsBase.Version"/>
 	public BluetoothAvrcpVersion Version
 	{
-		get { return Instance.Version; }
-		set { Instance.Version = value; }
+		get { return (BluetoothAvrcpVersion)Instance.Version; }
+		set { Instance.Version = (DalleVex.API.BluetoothAvrcpVersion)value; }
 	}
 	#endregion IBluetoothAvrcpSettingsBase proxy members
 }

@@ -22,7 +22,7 @@ public sealed class BluetoothCodecSettingsBase
 	}
 
 	/// <inheritdoc cref="IBluetoothCodecSettingsBase.CodecType"/>
-	public BluetoothA2dpCodec CodecType => Instance.CodecType;
+	public BluetoothA2dpCodec CodecType => (BluetoothA2dpCodec)Instance.CodecType;
 
 	/// <inheritdoc cref="IBluetoothCodecSettingsBase.Name"/>
 	public string Name => Instance.Name;

@@ -33,7 +33,7 @@ public sealed class BluetoothDevice
 	public bool IsConnected => Instance.IsConnected;
 
 	/// <inheritdoc cref="IBluetoothDevice.Status"/>
-	public BluetoothDeviceStatus Status => Instance.Status;
+	public BluetoothDeviceStatus Status => (BluetoothDeviceStatus)Instance.Status;
 
 	/// <inheritdoc cref="IBluetoothDevice.IsEmpty"/>
 	public bool IsEmpty => Instance.IsEmpty;
@@ -44,7 +44,7 @@ public sealed class BluetoothDevice
 
 	/// <inheritdoc cref="IBluetoothDevice.IsAvrcpEventSupported"/>
 	public bool IsAvrcpEventSupported(BluetoothAvrcpEvent eventType)
-		=> Instance.IsAvrcpEventSupported(eventType);
+		=> Instance.IsAvrcpEventSupported((DalleVex.API.BluetoothAvrcpEvent)eventType);
 
 	#region IBluetoothDeviceInfo proxy members
 

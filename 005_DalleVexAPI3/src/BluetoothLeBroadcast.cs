@@ -56,29 +56,29 @@ public sealed class BluetoothLeBroadcast
 	/// <inheritdoc cref="IBluetoothLeBroadcast.SampleRate"/>
 	public BleSampleRate SampleRate
 	{
-		get { return Instance.SampleRate; }
-		set { Instance.SampleRate = value; }
+		get { return (BleSampleRate)Instance.SampleRate; }
+		set { Instance.SampleRate = (DalleVex.API.BleSampleRate)value; }
 	}
 
 	/// <inheritdoc cref="IBluetoothLeBroadcast.FrameDuration"/>
 	public BleFrameDuration FrameDuration
 	{
-		get { return Instance.FrameDuration; }
-		set { Instance.FrameDuration = value; }
+		get { return (BleFrameDuration)Instance.FrameDuration; }
+		set { Instance.FrameDuration = (DalleVex.API.BleFrameDuration)value; }
 	}
 
 	/// <inheritdoc cref="IBluetoothLeBroadcast.AudioQuality"/>
 	public BleAudioQuality AudioQuality
 	{
-		get { return Instance.AudioQuality; }
-		set { Instance.AudioQuality = value; }
+		get { return (BleAudioQuality)Instance.AudioQuality; }
+		set { Instance.AudioQuality = (DalleVex.API.BleAudioQuality)value; }
 	}
 
 	/// <inheritdoc cref="IBluetoothLeBroadcast.LatencyProfile"/>
 	public BleAuracastLatency LatencyProfile
 	{
-		get { return Instance.LatencyProfile; }
-		set { Instance.LatencyProfile = value; }
+		get { return (BleAuracastLatency)Instance.LatencyProfile; }
+		set { Instance.LatencyProfile = (DalleVex.API.BleAuracastLatency)value; }
 	}
 
 	/// <inheritdoc cref="IBluetoothLeBroadcast.PresentationDelay"/>
@@ -92,8 +92,8 @@ public sealed class BluetoothLeBroadcast
 	/// <inheritdoc cref="IBluetoothLeBroadcast.AudioChannels"/>
 	public BleAudioChannels AudioChannels
 	{
-		get { return Instance.AudioChannels; }
-		set { Instance.AudioChannels = value; }
+		get { return (BleAudioChannels)Instance.AudioChannels; }
+		set { Instance.AudioChannels = (DalleVex.API.BleAudioChannels)value; }
 	}
 
 	/// <inheritdoc cref="IBluetoothLeBroadcast.QoSSet"/>

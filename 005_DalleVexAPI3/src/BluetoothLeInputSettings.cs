@@ -27,8 +27,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public BleSampleRate UnicastVoiceSampleRate
 		{
-			get { return Instance.UnicastVoiceSampleRate; }
-			set { Instance.UnicastVoiceSampleRate = value; }
+			get { return (BleSampleRate)Instance.UnicastVoiceSampleRate; }
+			set { Instance.UnicastVoiceSampleRate = (DalleVex.API.BleSampleRate)value; }
 		}
 
 		// BluetoothLeSettings
@@ -44,13 +44,13 @@ namespace DalleVex.API3
 		}
 		public Bluetooth5Profile ConnectProfile
 		{
-			get { return Instance.ConnectProfile; }
-			set { Instance.ConnectProfile = value; }
+			get { return (Bluetooth5Profile)Instance.ConnectProfile; }
+			set { Instance.ConnectProfile = (DalleVex.API.Bluetooth5Profile)value; }
 		}
 		public BlePairingStrategy PairingStrategy
 		{
-			get { return Instance.PairingStrategy; }
-			set { Instance.PairingStrategy = value; }
+			get { return (BlePairingStrategy)Instance.PairingStrategy; }
+			set { Instance.PairingStrategy = (DalleVex.API.BlePairingStrategy)value; }
 		}
 		/// <summary>
 		/// A new collection wrapper is built on every call, so each scan result is a separate

@@ -33,13 +33,13 @@ namespace DalleVex.API3
 		}
 		public Bluetooth5Profile ConnectProfile
 		{
-			get { return Instance.ConnectProfile; }
-			set { Instance.ConnectProfile = value; }
+			get { return (Bluetooth5Profile)Instance.ConnectProfile; }
+			set { Instance.ConnectProfile = (DalleVex.API.Bluetooth5Profile)value; }
 		}
 		public BlePairingStrategy PairingStrategy
 		{
-			get { return Instance.PairingStrategy; }
-			set { Instance.PairingStrategy = value; }
+			get { return (BlePairingStrategy)Instance.PairingStrategy; }
+			set { Instance.PairingStrategy = (DalleVex.API.BlePairingStrategy)value; }
 		}
 		/// <summary>
 		/// A new collection wrapper is returned on every call.

@@ -22,18 +22,18 @@ namespace DalleVex.API3
 
 		public BleSampleRate SampleRate
 		{
-			get { return Instance.SampleRate; }
-			set { Instance.SampleRate = value; }
+			get { return (BleSampleRate)Instance.SampleRate; }
+			set { Instance.SampleRate = (DalleVex.API.BleSampleRate)value; }
 		}
 		public BleFrameDuration FrameDuration
 		{
-			get { return Instance.FrameDuration; }
-			set { Instance.FrameDuration = value; }
+			get { return (BleFrameDuration)Instance.FrameDuration; }
+			set { Instance.FrameDuration = (DalleVex.API.BleFrameDuration)value; }
 		}
 		public BleUCastMusicLatency Latency
 		{
-			get { return Instance.Latency; }
-			set { Instance.Latency = value; }
+			get { return (BleUCastMusicLatency)Instance.Latency; }
+			set { Instance.Latency = (DalleVex.API.BleUCastMusicLatency)value; }
 		}
 		/// <summary>
 		/// QoSSet is read only; the three settings above are the writable inputs.

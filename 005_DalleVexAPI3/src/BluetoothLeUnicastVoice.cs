@@ -22,13 +22,13 @@ namespace DalleVex.API3
 
 		public BleSampleRate SampleRate
 		{
-			get { return Instance.SampleRate; }
-			set { Instance.SampleRate = value; }
+			get { return (BleSampleRate)Instance.SampleRate; }
+			set { Instance.SampleRate = (DalleVex.API.BleSampleRate)value; }
 		}
 		public BleFrameDuration FrameDuration
 		{
-			get { return Instance.FrameDuration; }
-			set { Instance.FrameDuration = value; }
+			get { return (BleFrameDuration)Instance.FrameDuration; }
+			set { Instance.FrameDuration = (DalleVex.API.BleFrameDuration)value; }
 		}
 		/// <summary>
 		/// QosSet is read only here, and its casing differs from the music wrapper's QoSSet because

@@ -28,19 +28,19 @@ namespace DalleVex.API3
 		}
 		public BluetoothRetransmissionEffort Retransmission
 		{
-			get { return Instance.Retransmission; }
-			set { Instance.Retransmission = value; }
+			get { return (BluetoothRetransmissionEffort)Instance.Retransmission; }
+			set { Instance.Retransmission = (DalleVex.API.BluetoothRetransmissionEffort)value; }
 		}
 		/// <summary>
 		/// Each packet type is switched on or off on its own, one call per type.
 		/// </summary>
 		public bool GetPacketTypeEnabled(BluetoothPacketType packetType)
 		{
-			return Instance.GetPacketTypeEnabled(packetType);
+			return Instance.GetPacketTypeEnabled((DalleVex.API.BluetoothPacketType)packetType);
 		}
 		public void SetPacketTypeEnabled(BluetoothPacketType packetType, bool enabled)
 		{
-			Instance.SetPacketTypeEnabled(packetType, enabled);
+			Instance.SetPacketTypeEnabled((DalleVex.API.BluetoothPacketType)packetType, enabled);
 		}
 	}
 }

@@ -27,8 +27,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public BluetoothSbcSampleRate PreferredSampleRate
 		{
-			get { return Instance.PreferredSampleRate; }
-			set { Instance.PreferredSampleRate = value; }
+			get { return (BluetoothSbcSampleRate)Instance.PreferredSampleRate; }
+			set { Instance.PreferredSampleRate = (DalleVex.API.BluetoothSbcSampleRate)value; }
 		}
 
 		/// <summary>
@@ -37,8 +37,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public BluetoothSbcChannelMode PreferredChannnelMode
 		{
-			get { return Instance.PreferredChannnelMode; }
-			set { Instance.PreferredChannnelMode = value; }
+			get { return (BluetoothSbcChannelMode)Instance.PreferredChannnelMode; }
+			set { Instance.PreferredChannnelMode = (DalleVex.API.BluetoothSbcChannelMode)value; }
 		}
 		/// <summary>
 		/// Enables or disables the specified sample rate.
@@ -47,7 +47,7 @@ namespace DalleVex.API3
 		/// <param name="enabled">If <see langword="true"/> it will be enabled, otherwise it will be disabled.</param>
 		public void EnableSampleRate(BluetoothSbcSampleRate rate, bool enabled)
 		{
-			Instance.EnableSampleRate(rate, enabled);
+			Instance.EnableSampleRate((DalleVex.API.BluetoothSbcSampleRate)rate, enabled);
 		}
 		/// <summary>
 		/// Checks whether the specified sample rate is enabled or not.
@@ -56,7 +56,7 @@ namespace DalleVex.API3
 		/// <returns><see langword="true"/> if the sample rate is enabled, or otherwise <see langword="false"/>.</returns>
 		public bool IsSampleRateEnabled(BluetoothSbcSampleRate rate)
 		{
-			return Instance.IsSampleRateEnabled(rate);
+			return Instance.IsSampleRateEnabled((DalleVex.API.BluetoothSbcSampleRate)rate);
 		}
 		/// <summary>
 		/// Enables or disables the specified channel mode.
@@ -65,7 +65,7 @@ namespace DalleVex.API3
 		/// <param name="enabled">If <see langword="true"/> it will be enabled, otherwise it will be disabled.</param>
 		public void EnableChannelMode(BluetoothSbcChannelMode channelMode, bool enabled)
 		{
-			Instance.EnableChannelMode(channelMode, enabled);
+			Instance.EnableChannelMode((DalleVex.API.BluetoothSbcChannelMode)channelMode, enabled);
 		}
 		/// <summary>
 		/// Checks whether the specified channel mode is enabled or not.
@@ -74,14 +74,14 @@ namespace DalleVex.API3
 		/// <returns><see langword="true"/> if the channel mode is enabled, or otherwise <see langword="false"/>.</returns>
 		public bool IsChannelModeEnabled(BluetoothSbcChannelMode channelMode)
 		{
-			return Instance.IsChannelModeEnabled(channelMode);
+			return Instance.IsChannelModeEnabled((DalleVex.API.BluetoothSbcChannelMode)channelMode);
 		}
 		// From IBluetoothCodecSettingsBase:
 
 		/// <summary>
 		/// Gets the codec type.
 		/// </summary>
-		public BluetoothA2dpCodec CodecType => Instance.CodecType;
+		public BluetoothA2dpCodec CodecType => (BluetoothA2dpCodec)Instance.CodecType;
 		/// <summary>
 		/// Gets the codec name.
 		/// </summary>

@@ -26,8 +26,8 @@ namespace DalleVex.API3
 
 		public BluetoothProfileSet ProfileSet
 		{
-			get { return Instance.ProfileSet; }
-			set { Instance.ProfileSet = value; }
+			get { return (BluetoothProfileSet)Instance.ProfileSet; }
+			set { Instance.ProfileSet = (DalleVex.API.BluetoothProfileSet)value; }
 		}
 
 		// Device properties
@@ -64,8 +64,8 @@ namespace DalleVex.API3
 		}
 		public BluetoothDiscoverAndConnectMode DiscoverAndConnectMode
 		{
-			get { return Instance.DiscoverAndConnectMode; }
-			set { Instance.DiscoverAndConnectMode = value; }
+			get { return (BluetoothDiscoverAndConnectMode)Instance.DiscoverAndConnectMode; }
+			set { Instance.DiscoverAndConnectMode = (DalleVex.API.BluetoothDiscoverAndConnectMode)value; }
 		}
 		public string FriendlyName
 		{
@@ -84,8 +84,8 @@ namespace DalleVex.API3
 
 		public BluetoothSspPairingMode SspMode
 		{
-			get { return Instance.SspMode; }
-			set { Instance.SspMode = value; }
+			get { return (BluetoothSspPairingMode)Instance.SspMode; }
+			set { Instance.SspMode = (DalleVex.API.BluetoothSspPairingMode)value; }
 		}
 
 		// Connection
@@ -139,11 +139,11 @@ namespace DalleVex.API3
 			set { Instance.InquiryDeviceClass = value; }
 		}
 		public BluetoothCodecSettings CodecSettings => new BluetoothCodecSettings(Instance.CodecSettings);
-		public BluetoothModuleVersion ModuleVersion => Instance.ModuleVersion;
+		public BluetoothModuleVersion ModuleVersion => (BluetoothModuleVersion)Instance.ModuleVersion;
 		public BluetoothTransmitPower TransmitPower
 		{
-			get { return Instance.TransmitPower; }
-			set { Instance.TransmitPower = value; }
+			get { return (BluetoothTransmitPower)Instance.TransmitPower; }
+			set { Instance.TransmitPower = (DalleVex.API.BluetoothTransmitPower)value; }
 		}
 
 		// More profiles
@@ -160,8 +160,8 @@ namespace DalleVex.API3
 
 		public BluetoothClockRecovery ClockRecovery
 		{
-			get { return Instance.ClockRecovery; }
-			set { Instance.ClockRecovery = value; }
+			get { return (BluetoothClockRecovery)Instance.ClockRecovery; }
+			set { Instance.ClockRecovery = (DalleVex.API.BluetoothClockRecovery)value; }
 		}
 
 		//Public Methods
@@ -172,7 +172,7 @@ namespace DalleVex.API3
 		}
 		public void ClearDeviceList(BluetoothDeviceListType listType)
 		{
-			Instance.ClearDeviceList(listType);
+			Instance.ClearDeviceList((DalleVex.API.BluetoothDeviceListType)listType);
 		}
 		/// <summary>
 		/// The duration is in seconds and is passed through unchecked.
@@ -202,7 +202,7 @@ namespace DalleVex.API3
 		}
 		public bool IsProfileConnected(BluetoothProfile profile)
 		{
-			return Instance.IsProfileConnected(profile);
+			return Instance.IsProfileConnected((DalleVex.API.BluetoothProfile)profile);
 		}
 
 		// Profile connection methods
@@ -221,7 +221,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ConnectA2dp(string addr, BluetoothA2dpCodec codec, BluetoothA2dpSampleRate sampleRate, BluetoothSbcChannelMode channelMode)
 		{
-			Instance.ConnectA2dp(addr, codec, sampleRate, channelMode);
+			Instance.ConnectA2dp(addr, (DalleVex.API.BluetoothA2dpCodec)codec, (DalleVex.API.BluetoothA2dpSampleRate)sampleRate, (DalleVex.API.BluetoothSbcChannelMode)channelMode);
 		}
 		public void ConnectHfp(string addr)
 		{
@@ -242,7 +242,7 @@ namespace DalleVex.API3
 		}
 		public void SendAvrcpCommand(BluetoothAvrcpCommand command)
 		{
-			Instance.SendAvrcpCommand(command);
+			Instance.SendAvrcpCommand((DalleVex.API.BluetoothAvrcpCommand)command);
 		}
 		public void SendATCommand(string command)
 		{
@@ -254,7 +254,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SendATCommand(string command, BluetoothAtCommandWait waitForResponse)
 		{
-			Instance.SendATCommand(command, waitForResponse);
+			Instance.SendATCommand(command, (DalleVex.API.BluetoothAtCommandWait)waitForResponse);
 		}
 		public void StartA2dpStreaming()
 		{
@@ -266,19 +266,19 @@ namespace DalleVex.API3
 		}
 		public void HfpAudioGatewayCommand(BluetoothHfpAgCommand command)
 		{
-			Instance.HfpAudioGatewayCommand(command);
+			Instance.HfpAudioGatewayCommand((DalleVex.API.BluetoothHfpAgCommand)command);
 		}
 		public void HspAudioGatewayCommand(BluetoothHspAgCommand command)
 		{
-			Instance.HspAudioGatewayCommand(command);
+			Instance.HspAudioGatewayCommand((DalleVex.API.BluetoothHspAgCommand)command);
 		}
 		public void HfpHfpCommand(BluetoothHfpHfCommand command)
 		{
-			Instance.HfpHfpCommand(command);
+			Instance.HfpHfpCommand((DalleVex.API.BluetoothHfpHfCommand)command);
 		}
 		public void HspHsCommand(BluetoothHspHsCommand command)
 		{
-			Instance.HspHsCommand(command);
+			Instance.HspHsCommand((DalleVex.API.BluetoothHspHsCommand)command);
 		}
 		public string QueryFriendlyName(string address)
 		{

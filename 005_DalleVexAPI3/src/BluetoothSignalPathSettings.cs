@@ -20,7 +20,7 @@ namespace DalleVex.API3
 
 		internal IBluetoothSignalPathSettings Instance { get; }
 
-		public BluetoothAudioProfile AudioProfile => Instance.AudioProfile;
+		public BluetoothAudioProfile AudioProfile => (BluetoothAudioProfile)Instance.AudioProfile;
 		public bool IsInputProfileValid => Instance.IsInputProfileValid;
 		public bool IsOutputProfileValid => Instance.IsOutputProfileValid;
 		/// <summary>
@@ -28,8 +28,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public SelectBluetoothDeviceType SelectDeviceInSequence
 		{
-			get { return Instance.SelectDeviceInSequence; }
-			set { Instance.SelectDeviceInSequence = value; }
+			get { return (SelectBluetoothDeviceType)Instance.SelectDeviceInSequence; }
+			set { Instance.SelectDeviceInSequence = (DalleVex.API.SelectBluetoothDeviceType)value; }
 		}
 		/// <summary>
 		/// Gets settings for how to connect to the Bluetooth device if auto connect is enabled.

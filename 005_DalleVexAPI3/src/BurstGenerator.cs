@@ -25,8 +25,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public BurstSignalType SignalType
 		{
-			get { return Instance.SignalType; }
-			set { Instance.SignalType = value; }
+			get { return (BurstSignalType)Instance.SignalType; }
+			set { Instance.SignalType = (DalleVex.API.BurstSignalType)value; }
 		}
 		/// <summary>
 		/// Gets the signal levels for all channels.
@@ -39,7 +39,7 @@ namespace DalleVex.API3
 		/// <param name="enabled">If true, the channel is enabled, otherwise disabled.</param>
 		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
 		{
-			Instance.SetChannelEnabled(ch, enabled);
+			Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 		}
 		/// <summary>
 		/// Sets the channel enabled state.
@@ -59,7 +59,7 @@ namespace DalleVex.API3
 		/// </returns>
 		public bool GetChannelEnabled(OutputChannelIndex ch)
 		{
-			return Instance.GetChannelEnabled(ch);
+			return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 		}
 		/// <summary>
 		/// Gets the channel enabled state.

@@ -34,8 +34,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public TedsInterfaceType TedsInterface
 		{
-			get { return Instance.TedsInterface; }
-			set { Instance.TedsInterface = value; }
+			get { return (TedsInterfaceType)Instance.TedsInterface; }
+			set { Instance.TedsInterface = (DalleVex.API.TedsInterfaceType)value; }
 		}
 		/// <summary>
 		/// Gets or sets the TEDS microphone device ID. Used only when TedsInterface is set to TedsSerialInterface.
@@ -50,16 +50,16 @@ namespace DalleVex.API3
 		/// </summary>
 		public TransducerTedsChannel TedsSource
 		{
-			get { return Instance.TedsSource; }
-			set { Instance.TedsSource = value; }
+			get { return (TransducerTedsChannel)Instance.TedsSource; }
+			set { Instance.TedsSource = (DalleVex.API.TransducerTedsChannel)value; }
 		}
 		/// <summary>
 		/// Gets or sets the channel(s) to apply acoustic properties.
 		/// </summary>
 		public InputChannelIndex ApplyTo
 		{
-			get { return Instance.ApplyTo; }
-			set { Instance.ApplyTo = value; }
+			get { return (InputChannelIndex)Instance.ApplyTo; }
+			set { Instance.ApplyTo = (DalleVex.API.InputChannelIndex)value; }
 		}
 
 		// ISequenceStep inherited methods and properties
@@ -75,7 +75,7 @@ namespace DalleVex.API3
 		/// <summary>
 		/// Gets the type of sequence step.
 		/// </summary>
-		public SequenceStepType StepType => ((ISequenceStep)Instance).StepType;
+		public SequenceStepType StepType => (SequenceStepType)((ISequenceStep)Instance).StepType;
 		/// <summary>
 		/// Returns <see langword="true"/> if the step can be deleted in the sequence.
 		/// </summary>

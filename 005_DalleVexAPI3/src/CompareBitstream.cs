@@ -83,7 +83,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            ((DalleVex.API.IGenerator)Instance).SetChannelEnabled(ch, enabled);
+            ((DalleVex.API.IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         public void SetChannelEnabled(int ch, bool enabled)
@@ -93,7 +93,7 @@ namespace DalleVex.API3
 
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return ((DalleVex.API.IGenerator)Instance).GetChannelEnabled(ch);
+            return ((DalleVex.API.IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         public bool GetChannelEnabled(int ch)
@@ -299,7 +299,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IMeasurement)Instance).MeasurementType;
+                return (MeasurementType)((DalleVex.API.IMeasurement)Instance).MeasurementType;
             }
         }
 
@@ -381,32 +381,32 @@ namespace DalleVex.API3
 
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((DalleVex.API.IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+            ((DalleVex.API.IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((DalleVex.API.IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((DalleVex.API.IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public System.DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((DalleVex.API.IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData()
@@ -416,12 +416,12 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>
@@ -546,7 +546,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IGraph)Instance).Input;
+                return (TelviRixInputSelection)((DalleVex.API.IGraph)Instance).Input;
             }
         }
 
@@ -598,17 +598,17 @@ namespace DalleVex.API3
 
         public void Save(string filename, GraphImageType type)
         {
-            ((DalleVex.API.IGraph)Instance).Save(filename, type);
+            ((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((DalleVex.API.IGraph)Instance).Save(filename, type, width, height);
+            ((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((DalleVex.API.IGraph)Instance).SaveReport(fileName, format);
+            ((DalleVex.API.IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         public void CopyToClipboard()

@@ -21,11 +21,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.Channel;
+                return (InputChannelIndex)Instance.Channel;
             }
             set
             {
-                Instance.Channel = value;
+                Instance.Channel = (DalleVex.API.InputChannelIndex)value;
             }
         }
 
@@ -33,11 +33,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.DataSetType;
+                return (MeterDataSetType)Instance.DataSetType;
             }
             set
             {
-                Instance.DataSetType = value;
+                Instance.DataSetType = (DalleVex.API.MeterDataSetType)value;
             }
         }
 
@@ -57,11 +57,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.SourceDataSetType;
+                return (SourceDataType)Instance.SourceDataSetType;
             }
             set
             {
-                Instance.SourceDataSetType = value;
+                Instance.SourceDataSetType = (DalleVex.API.SourceDataType)value;
             }
         }
 
@@ -69,11 +69,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.HarmonicIndex;
+                return (DistortionHarmonicIndex)Instance.HarmonicIndex;
             }
             set
             {
-                Instance.HarmonicIndex = value;
+                Instance.HarmonicIndex = (DalleVex.API.DistortionHarmonicIndex)value;
             }
         }
     }

@@ -34,11 +34,11 @@ namespace DalleVex.API3
         /// <summary>
         /// Channel
         /// </summary>
-        public InputChannelIndex Channel { get => Instance.Channel; set => Instance.Channel = value; }
+        public InputChannelIndex Channel { get => (InputChannelIndex)Instance.Channel; set => Instance.Channel = (DalleVex.API.InputChannelIndex)value; }
         /// <summary>
         /// Data Set Type
         /// </summary>
-        public MeterDataSetType DataSetType { get => Instance.DataSetType; set => Instance.DataSetType = value; }
+        public MeterDataSetType DataSetType { get => (MeterDataSetType)Instance.DataSetType; set => Instance.DataSetType = (DalleVex.API.MeterDataSetType)value; }
         /// <summary>
         /// Source Data Set
         /// </summary>
@@ -46,7 +46,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Source Data Set Type
         /// </summary>
-        public SourceDataType SourceDataSetType { get => Instance.SourceDataSetType; set => Instance.SourceDataSetType = value; }
+        public SourceDataType SourceDataSetType { get => (SourceDataType)Instance.SourceDataSetType; set => Instance.SourceDataSetType = (DalleVex.API.SourceDataType)value; }
     }
 
     /// <summary>
@@ -208,7 +208,7 @@ namespace DalleVex.API3
         /// Determines whether the test sequence fails if all points evaluated by limits are out of the limits boundary, any point evaluated by limits is
         /// out of the limits boundary, or if the evaluation of each point by limits is ignored.
         /// </summary>
-        public FailureConditionType FailureCondition { get => ((IXYGraphWithLimits)Instance).FailureCondition; set { ((IXYGraphWithLimits)Instance).FailureCondition = value; } }
+        public FailureConditionType FailureCondition { get => (FailureConditionType)((IXYGraphWithLimits)Instance).FailureCondition; set { ((IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; } }
 
         /// <summary>
         /// Removes all limits.
@@ -264,7 +264,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Defines the left-most axis containing this trace.
         /// </summary>
-        public VerticalAxis VerticalAxisType => ((IBaseXYGraph)Instance).VerticalAxisType;
+        public VerticalAxis VerticalAxisType => (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType;
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis.  This function can be used to return any type of calculated value for every X in the trace.
@@ -274,12 +274,12 @@ namespace DalleVex.API3
         /// <param name="yUnit">Specifies the units for all returned Y values.  An empty string returns values in native units.</param>
         /// <param name="axis">Specifies the axis from which to return data.</param>
         /// <returns>List of X, Y value pairs of data from trace</returns>
-        public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis. This function can be used to return any type of calculated value for every X in the trace.
         /// </summary>
-        public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+        public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis. This function can be used to return any type of calculated value for every X in the trace.
@@ -287,12 +287,12 @@ namespace DalleVex.API3
         /// <param name="ch">The index of the data to evaluate, this is used primarily with the BarGraph</param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List of X, Y value pairs of data from trace</returns>
-        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the values.
         /// </summary>
-        public GraphPoint[] GetValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, axis);
+        public GraphPoint[] GetValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace string data for a specific channel and axis.  This function can be used to return any type of text data for every X in the trace.
@@ -302,12 +302,12 @@ namespace DalleVex.API3
         /// <param name="yUnit">Specifies the units for all returned Y values.  An empty string will return an empty string in place of Y values.</param>
         /// <param name="axis">Specifies the axis from which to return data.</param>
         /// <returns>List of X, Y string pairs of data from specified trace</returns>
-        public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace text data for a specific channel and axis.  This function can be used to return any type of calculated string for every X in the trace.
         /// </summary>
-        public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+        public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace text data for a specific channel and axis.  This function can be used to return any type of text data for every X in the trace.
@@ -315,12 +315,12 @@ namespace DalleVex.API3
         /// <param name="ch">The index of the data to evaluate, this is used primarily with the BarGraph.</param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List of X, Y string pairs of data from trace.</returns>      
-        public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the text.
         /// </summary>
-        public GraphStringPoint[] GetText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, axis);
+        public GraphStringPoint[] GetText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel in native units.  This function is useful for retrieving data on only the X axis of a graph. 
@@ -328,7 +328,7 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.</param>
         /// <param name="axis">Specifies the axis from which to return data.</param>
         /// <returns>List X axis of data for the specified trace</returns>
-        public double[] GetXValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+        public double[] GetXValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel.  This function can be used to return a calculated value on the X axis of a trace.
@@ -337,7 +337,7 @@ namespace DalleVex.API3
         /// <param name="unit">Specifies the units for all returned X values.  An empty string returns values in native units.</param>
         /// <param name="axis">Specifies the axis from which to return data.</param>
         /// <returns>List X axis of data for the specified trace</returns>
-        public double[] GetXValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+        public double[] GetXValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel in native units.  This function is useful for retrieving data on only the X axis of a graph.
@@ -345,12 +345,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.  </param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List X axis of data for the specified trace</returns>
-        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the X values.
         /// </summary>
-        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel.  This function is useful for retrieving data on only the X axis of a graph.
@@ -358,22 +358,22 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.  </param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List X axis of string data for the specified trace. </returns>
-        public string[] GetXText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, axis);
+        public string[] GetXText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel.  This function is useful for retrieving data on only the X axis of a graph.
         /// </summary>
-        public string[] GetXText(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+        public string[] GetXText(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the X text.
         /// </summary>
-        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, axis);
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the X text.
         /// </summary>
-        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis in native units.  This function is useful for retrieving data on only the Y axis of a graph.
@@ -381,7 +381,7 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.  </param>
         /// <param name="axis">Specifies  the axis from which to return data.  </param>
         /// <returns>List Y axis of data for the specified trace</returns>
-        public double[] GetYValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+        public double[] GetYValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis.  This function can be used to return a calculated value on the Y axis of a trace.
@@ -390,7 +390,7 @@ namespace DalleVex.API3
         /// <param name="unit">Specifies the units for all returned Y values.  An empty string returns values in native units.</param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List Y axis of data for the specified trace</returns>
-        public double[] GetYValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+        public double[] GetYValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis in native units.  This function is useful for retrieving data from the Y axis of a graph.
@@ -398,12 +398,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.  </param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List Y axis of data for the specified trace</returns>
-        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the Y values.
         /// </summary>
-        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis.  This function is useful for retrieving data from the Y axis of a graph.
@@ -411,12 +411,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.  </param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List Y axis of string data for the specified trace</returns>
-        public string[] GetYText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, axis);
+        public string[] GetYText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis.  This function can be used to return a string for every Y in the trace.
         /// </summary>
-        public string[] GetYText(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+        public string[] GetYText(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis.  This function is useful for retrieving data from the Y axis of a graph.
@@ -424,12 +424,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.</param>
         /// <param name="axis">Specifies the axis from which to return data.</param>
         /// <returns>List Y axis of string data for the specified trace</returns>
-        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, axis);
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the Y text.
         /// </summary>
-        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return all the trace data for a specific axis and channel.  This function returns data that is used to draw the trace and could include data that is outside the view area of the graph window.
@@ -437,7 +437,7 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.</param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List X axis of data for the specified trace</returns>
-        public double[] GetAllXValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+        public double[] GetAllXValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel.  This function returns data that is drawn to the trace including data that might be outside the window of the current graph view.
@@ -446,7 +446,7 @@ namespace DalleVex.API3
         /// <param name="unit">Specifies the units for all returned X values.  An empty string returns values in native units.</param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List X axis of data for the specified trace</returns>
-        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel in native units.  This function returns data that is used to draw the trace and could include data that is outside the view area of the graph window.
@@ -454,12 +454,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.  </param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List X axis of data for the specified trace</returns>
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets all X values.
         /// </summary>
-        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel.  This function returns data that is drawn to the trace including data that might be outside the window of the current graph view.
@@ -467,7 +467,7 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.</param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List Y axis of data for the specified trace</returns>
-        public double[] GetAllYValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+        public double[] GetAllYValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel.  This function returns data that is drawn to the trace including data that might be outside the window of the current graph view.
@@ -476,7 +476,7 @@ namespace DalleVex.API3
         /// <param name="unit">Specifies the units for all returned Y values.  An empty string returns values in native units.</param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List Y axis of data for the specified trace</returns>
-        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel in native units.  This function returns data that is drawn to the trace including data that might be outside the window of the current graph view.
@@ -484,12 +484,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.</param>
         /// <param name="axis">Specifies the axis from which to return data.</param>
         /// <returns>List Y axis of data for the specified trace</returns>
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets all Y values.
         /// </summary>
-        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Write the trace data for multiple channels to file. 
@@ -499,7 +499,7 @@ namespace DalleVex.API3
         /// <param name="selectedChannels"> If true, channel at that index position should be included in export. </param>
         /// <param name="dataType">Specifies whether to export Input, Captured, Reference, Linear, Source, or Result data.</param>
         /// <param name="dataIndex">Specifies the index of the data to export from the data type array specified from the dataType parameter.</param>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
 
         /// <summary>
         /// Write the trace data for multiple channels to file.
@@ -510,12 +510,12 @@ namespace DalleVex.API3
         /// <param name="dataType">Specifies whether to export Input, Captured, Reference, Linear, Source, or Result data.</param>
         /// <param name="dataIndex">Specifies the index of the data to export from the data type array specified from the dataType parameter.</param>
         /// <param name="axis">Specifies the vertical axis to export.</param>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// ExportData
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
         /// <summary>
         /// Show or hide a channel in this view.
@@ -530,7 +530,7 @@ namespace DalleVex.API3
         /// <para/>Since data cannot be guaranteed, channels invisible when TelviRix launches should not be set to true dynamically, but should be recreated in the GraphView.
         /// <para/>Invisible channels persist across tests in a session, such that if channel 2 is set to false on the first test, it will be false for all subsequent tests.
         /// </param>
-        public void SetChannelVisible(InputChannelIndex ch, bool visible) => ((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+        public void SetChannelVisible(InputChannelIndex ch, bool visible) => ((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
 
         /// <summary>
         /// Set channel visibility by index
@@ -544,7 +544,7 @@ namespace DalleVex.API3
         /// by index.  The trace at index 0 will be the test devices Left Input data.  
         /// <para/>This should be used with <see cref="XYGraph.SetChannelVisible"/> to control which channels of a graph will be visible.
         /// </summary>
-        public bool GetChannelVisible(InputChannelIndex ch) => ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+        public bool GetChannelVisible(InputChannelIndex ch) => ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
 
         /// <summary>
         /// Determine whether a channel is visible in this view by channel index.
@@ -562,7 +562,7 @@ namespace DalleVex.API3
         /// </summary>
         /// <param name="resultType">Result type to be used as a secondary axis</param>
         /// <param name="input">The input associated with the result</param>
-        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
 
         /// <summary>
         /// Removes the defined result from the right hand axis
@@ -608,7 +608,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Defines a derived result to use as the RightAxisResult, using the given input to the derived result type.
         /// </summary>
-        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 
         /// <summary>
         /// XAxis
@@ -643,7 +643,7 @@ namespace DalleVex.API3
         /// <summary>
         /// ShowIndicators
         /// </summary>
-        public ShowIndicatorsType ShowIndicators { get => ((IXYGraphSettings)Instance).ShowIndicators; set { ((IXYGraphSettings)Instance).ShowIndicators = value; } }
+        public ShowIndicatorsType ShowIndicators { get => (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators; set { ((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; } }
 
         /// <summary>
         /// AcquisitionCount
@@ -653,7 +653,7 @@ namespace DalleVex.API3
         /// <summary>
         /// NumberOfDataPoints
         /// </summary>
-        public NumberOfGraphPoints NumberOfDataPoints { get => ((IXYGraphSettings)Instance).NumberOfDataPoints; set { ((IXYGraphSettings)Instance).NumberOfDataPoints = value; } }
+        public NumberOfGraphPoints NumberOfDataPoints { get => (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints; set { ((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; } }
 
         /// <summary>
         /// NumberOfDataPointsCount
@@ -682,7 +682,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">The index of the data.</param>
         /// <param name="axis">The axis.</param>
         /// <returns><see cref="XYTraceStyleCollection"/>.</returns>
-        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 
 
         /// <summary>
@@ -693,12 +693,12 @@ namespace DalleVex.API3
         /// <summary>
         /// ClearData
         /// </summary>
-        public void ClearData(SourceDataType dataType, int index) => ((IXYGraphSettings)Instance).ClearData(dataType, index);
+        public void ClearData(SourceDataType dataType, int index) => ((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
 
         /// <summary>
         /// GetDataType
         /// </summary>
-        public SourceDataType GetDataType(int index) => ((IXYGraphSettings)Instance).GetDataType(index);
+        public SourceDataType GetDataType(int index) => (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
 
         /// <summary>
         /// GetDataIndex
@@ -723,7 +723,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Determines the input channel associated with this result (if it exists.)
         /// </summary>
-        public TelviRixInputSelection Input => ((IGraph)Instance).Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)((IGraph)Instance).Input;
 
         /// <summary>
         /// Returns a list of available result types that can be derived from this result.
@@ -754,17 +754,17 @@ namespace DalleVex.API3
         /// <summary>
         /// Saves the result to an image file. The extension and content type are determined by the type parameter.
         /// </summary>
-        public void Save(string filename, GraphImageType type) => ((IGraph)Instance).Save(filename, type);
+        public void Save(string filename, GraphImageType type) => ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
 
         /// <summary>
         /// Saves the result to an image file. The extension and content type are determined by the type parameter.
         /// </summary>
-        public void Save(string filename, GraphImageType type, int width, int height) => ((IGraph)Instance).Save(filename, type, width, height);
+        public void Save(string filename, GraphImageType type, int width, int height) => ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 
         /// <summary>
         /// Saves a report for this result only.
         /// </summary>
-        public void SaveReport(string fileName, ReportExportFormat format) => ((IGraph)Instance).SaveReport(fileName, format);
+        public void SaveReport(string fileName, ReportExportFormat format) => ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 
         /// <summary>
         /// Copies this result/graph to the windows clipboard as an image.
@@ -860,17 +860,17 @@ namespace DalleVex.API3
         /// <summary>
         /// Export data
         /// </summary>
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 
         /// <summary>
         /// Export data
         /// </summary>
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Export data
         /// </summary>
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
         /// <summary>
         /// Loads the export specification.
@@ -900,7 +900,7 @@ namespace DalleVex.API3
         /// <summary>
         /// ImportData
         /// </summary>
-        public void ImportData(string fileName, VerticalAxis axis) => ((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+        public void ImportData(string fileName, VerticalAxis axis) => ((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Returns parent result.

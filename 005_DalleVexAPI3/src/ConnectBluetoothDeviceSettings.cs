@@ -43,7 +43,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Connect Type
         /// </summary>
-        public BluetoothDeviceAutoConnectType ConnectType { get => Instance.ConnectType; set => Instance.ConnectType = value; }
+        public BluetoothDeviceAutoConnectType ConnectType { get => (BluetoothDeviceAutoConnectType)Instance.ConnectType; set => Instance.ConnectType = (DalleVex.API.BluetoothDeviceAutoConnectType)value; }
         /// <summary>
         /// Select First Device
         /// </summary>
@@ -75,7 +75,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Profile
         /// </summary>
-        public BluetoothConnectProfile Profile { get => Instance.Profile; set => Instance.Profile = value; }
+        public BluetoothConnectProfile Profile { get => (BluetoothConnectProfile)Instance.Profile; set => Instance.Profile = (DalleVex.API.BluetoothConnectProfile)value; }
         /// <summary>
         /// Codec Settings
         /// </summary>

@@ -22,7 +22,7 @@ namespace DalleVex.API3
         /// instance must also implement it or the cast throws InvalidCastException.
         /// </summary>
         public string Name { get { return ((DalleVex.API.ISequenceStep)this.Instance).Name; } set { ((DalleVex.API.ISequenceStep)this.Instance).Name = value; } }
-        public SequenceStepType StepType { get { return ((DalleVex.API.ISequenceStep)this.Instance).StepType; } }
+        public SequenceStepType StepType { get { return (SequenceStepType)((DalleVex.API.ISequenceStep)this.Instance).StepType; } }
         public bool CanDelete { get { return ((DalleVex.API.ISequenceStep)this.Instance).CanDelete; } }
         public int StepIndex { get { return ((DalleVex.API.ISequenceStep)this.Instance).StepIndex; } }
         public void Delete() { ((DalleVex.API.ISequenceStep)this.Instance).Delete(); }
@@ -37,7 +37,7 @@ namespace DalleVex.API3
         public bool FindAllDevicesInInquiry { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).FindAllDevicesInInquiry; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).FindAllDevicesInInquiry = value; } }
         public int MaxDevicesInInquiry { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).MaxDevicesInInquiry; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).MaxDevicesInInquiry = value; } }
         public string InquiryDeviceClass { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).InquiryDeviceClass; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).InquiryDeviceClass = value; } }
-        public BluetoothDeviceAutoConnectType ConnectType { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).ConnectType; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).ConnectType = value; } }
+        public BluetoothDeviceAutoConnectType ConnectType { get { return (BluetoothDeviceAutoConnectType)((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).ConnectType; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).ConnectType = (DalleVex.API.BluetoothDeviceAutoConnectType)value; } }
         public bool SelectFirstDevice { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).SelectFirstDevice; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).SelectFirstDevice = value; } }
         public string PartialAddress { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).PartialAddress; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).PartialAddress = value; } }
         public string SpecificAddress { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).SpecificAddress; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).SpecificAddress = value; } }
@@ -45,7 +45,7 @@ namespace DalleVex.API3
         public bool PinRequired { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).PinRequired; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).PinRequired = value; } }
         public string Pin { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).Pin; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).Pin = value; } }
         public bool ForcePairing { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).ForcePairing; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).ForcePairing = value; } }
-        public BluetoothConnectProfile Profile { get { return ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).Profile; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).Profile = value; } }
+        public BluetoothConnectProfile Profile { get { return (BluetoothConnectProfile)((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).Profile; } set { ((DalleVex.API.IConnectBluetoothDeviceSettings)this.Instance).Profile = (DalleVex.API.BluetoothConnectProfile)value; } }
         /// <summary>
         /// A new wrapper is built on every read, so two reads never give the same reference, though
         /// both forward to whatever object the instance returns.

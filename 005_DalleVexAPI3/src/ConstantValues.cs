@@ -15,7 +15,7 @@ namespace DalleVex.API3
         /// The channel is an OutputChannelIndex; which values are accepted is decided by the
         /// wrapped object.
         /// </summary>
-        public void SetValue(OutputChannelIndex ch, int constantValue) { this.Instance.SetValue(ch, constantValue); }
-        public int GetValue(OutputChannelIndex ch) { return this.Instance.GetValue(ch); }
+        public void SetValue(OutputChannelIndex ch, int constantValue) { this.Instance.SetValue((DalleVex.API.OutputChannelIndex)ch, constantValue); }
+        public int GetValue(OutputChannelIndex ch) { return this.Instance.GetValue((DalleVex.API.OutputChannelIndex)ch); }
     }
 }

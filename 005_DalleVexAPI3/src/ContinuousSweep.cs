@@ -27,8 +27,8 @@ namespace DalleVex.API3
         public ContinuousSweepPilotGenerator GeneratorWithPilot { get { return new ContinuousSweepPilotGenerator(this.Instance.GeneratorWithPilot); } }
         public void Generate() { this.Instance.Generate(); }
         public ChirpCrosstalkType CrosstalkType {
-            get { return ((DalleVex.API.IContinuousSweepSettingsWithCrosstalk)this.Instance).CrosstalkType;}
-            set { ((DalleVex.API.IContinuousSweepSettingsWithCrosstalk)this.Instance).CrosstalkType = value;}
+            get { return (ChirpCrosstalkType)((DalleVex.API.IContinuousSweepSettingsWithCrosstalk)this.Instance).CrosstalkType;}
+            set { ((DalleVex.API.IContinuousSweepSettingsWithCrosstalk)this.Instance).CrosstalkType = (DalleVex.API.ChirpCrosstalkType)value;}
         }
         /// <summary>
         /// ChannelDelay comes from the crosstalk contract, the same one as CrosstalkType.
@@ -64,8 +64,8 @@ namespace DalleVex.API3
         /// Sweep type and the timing distributions come from the fast frequency response contract.
         /// </summary>
         public FastFrequencyResponseSweepType SweepType {
-            get { return ((DalleVex.API.IFastFrequencyResponseSettings)this.Instance).SweepType;}
-            set { ((DalleVex.API.IFastFrequencyResponseSettings)this.Instance).SweepType = value;}
+            get { return (FastFrequencyResponseSweepType)((DalleVex.API.IFastFrequencyResponseSettings)this.Instance).SweepType;}
+            set { ((DalleVex.API.IFastFrequencyResponseSettings)this.Instance).SweepType = (DalleVex.API.FastFrequencyResponseSweepType)value;}
         }
         public FrequencySweepParameters FastSweepGeneratorSettings { get { return new FrequencySweepParameters(((DalleVex.API.IFastFrequencyResponseSettings)this.Instance).FastSweepGeneratorSettings); } }
         public bool AutoDelayCompensation {
@@ -124,7 +124,7 @@ namespace DalleVex.API3
         public bool HasError { get { return ((DalleVex.API.IBenchModeMeasurement)this.Instance).HasError; } }
         public APError LastErrorCode { get { return ((DalleVex.API.IBenchModeMeasurement)this.Instance).LastErrorCode; } }
         public string LastErrorMessage { get { return ((DalleVex.API.IBenchModeMeasurement)this.Instance).LastErrorMessage; } }
-        public BenchTestFunction Function { get { return ((DalleVex.API.IBenchModeMeasurement)this.Instance).Function; } }
+        public BenchTestFunction Function { get { return (BenchTestFunction)((DalleVex.API.IBenchModeMeasurement)this.Instance).Function; } }
         /// <summary>
         /// Start, Analyze, Stop and Show forward to the bench mode contract; failures are reported
         /// through HasError, LastErrorCode and LastErrorMessage.
@@ -141,18 +141,18 @@ namespace DalleVex.API3
         /// Data is addressed by a source type plus an index; index bounds are checked by the
         /// wrapped object.
         /// </summary>
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible(dataType, dataIndex, show); }
-        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible(dataType, dataIndex); }
-        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes(dataType, dataIndex, notes); }
-        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes(dataType, dataIndex); }
-        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp(dataType, dataIndex); }
-        public void ClearData(SourceDataType dataType, int dataIndex) { ((DalleVex.API.IMeasurementBase)this.Instance).ClearData(dataType, dataIndex); }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); }
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); }
+        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void ClearData(SourceDataType dataType, int dataIndex) { ((DalleVex.API.IMeasurementBase)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); }
         /// <summary>
         /// The overload without arguments clears all data; the other clears one entry.
         /// </summary>
         public void ClearData() { ((DalleVex.API.IMeasurementBase)this.Instance).ClearData(); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); }
         /// <summary>
         /// Passes the wrapped settings object, so settings must be non-null or a
         /// NullReferenceException is thrown here before the call.

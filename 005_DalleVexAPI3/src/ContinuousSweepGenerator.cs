@@ -25,9 +25,9 @@ namespace DalleVex.API3
         /// Channels can be given as OutputChannelIndex or as a plain int; both overloads forward to
         /// the matching generator overload.
         /// </summary>
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
         public void SetChannelEnabled(int ch, bool enabled) { ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled(ch, enabled); }
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         public bool GetChannelEnabled(int ch) { return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled(ch); }
     }
 }

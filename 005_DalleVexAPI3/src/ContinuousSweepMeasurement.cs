@@ -84,10 +84,10 @@ namespace DalleVex.API3
 		/// </summary>
         public ChirpCrosstalkType CrosstalkType
 		{
-			get { return Instance.CrosstalkType; }
+			get { return (ChirpCrosstalkType)Instance.CrosstalkType; }
 		    // The value goes to the underlying measurement as is, with no range check or
 		    // conversion on this side.
-		    set { Instance.CrosstalkType = value; }
+		    set { Instance.CrosstalkType = (DalleVex.API.ChirpCrosstalkType)value; }
 		}
 
 		/// <summary>
@@ -176,8 +176,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public FastFrequencyResponseSweepType SweepType
 		{
-			get { return Instance.SweepType; }
-		    set { Instance.SweepType = value; }
+			get { return (FastFrequencyResponseSweepType)Instance.SweepType; }
+		    set { Instance.SweepType = (DalleVex.API.FastFrequencyResponseSweepType)value; }
         }
 
 		/// <summary>
@@ -451,7 +451,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurementType MeasurementType
 		{
-			get { return Instance.MeasurementType; }
+			get { return (MeasurementType)Instance.MeasurementType; }
 		}
 
 		/// <summary>
@@ -540,7 +540,7 @@ namespace DalleVex.API3
         {
 			// The pair of dataType and dataIndex identifies one data set. The same pair is used by
 			// all the per-data-set methods below.
-			Instance.SetDataVisible(dataType, dataIndex, show);
+			Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 		}
 
 		/// <summary>
@@ -548,7 +548,7 @@ namespace DalleVex.API3
 		/// </summary>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-			return Instance.GetDataVisible(dataType, dataIndex);
+			return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -556,7 +556,7 @@ namespace DalleVex.API3
 		/// </summary>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-			Instance.SetDataNotes(dataType, dataIndex, notes);
+			Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 		}
 
 		/// <summary>
@@ -564,7 +564,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-			return Instance.GetDataNotes(dataType, dataIndex);
+			return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
         /// <summary>
@@ -572,7 +572,7 @@ namespace DalleVex.API3
         /// </summary>
 		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-			return Instance.GetDataTimestamp(dataType, dataIndex);
+			return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -582,7 +582,7 @@ namespace DalleVex.API3
         {
 			// This clears just one data set, while the overload without arguments clears all of
 			// them. The indexes of the remaining sets depend on the underlying data store.
-			Instance.ClearData(dataType, dataIndex);
+			Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -598,14 +598,14 @@ namespace DalleVex.API3
         {
 			// appendIfExists decides whether an existing file is extended or replaced. The file is
 			// handled entirely by the underlying call.
-			Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+			Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 		}
 
         /// <summary>Export the measurement data.</summary>
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
 			// This is the same as the overload above, but it also passes an explicit point count.
-			Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+			Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 		}
 
         /// <summary>Export the measurement data.</summary>
@@ -632,8 +632,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public WeightingFilterType NoiseWeighting
 		{
-			get { return Instance.NoiseWeighting; }
-		    set { Instance.NoiseWeighting = value; }
+			get { return (WeightingFilterType)Instance.NoiseWeighting; }
+		    set { Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value; }
         }
 
 		/// <summary>
@@ -651,8 +651,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurementLowpassFilterType LowpassFilterType
 		{
-			get { return Instance.LowpassFilterType; }
-		    set { Instance.LowpassFilterType = value; }
+			get { return (MeasurementLowpassFilterType)Instance.LowpassFilterType; }
+		    set { Instance.LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; }
         }
 
 		/// <summary>
@@ -670,8 +670,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurementHighpassFilterType HighpassFilterType
 		{
-			get { return Instance.HighpassFilterType; }
-		    set { Instance.HighpassFilterType = value; }
+			get { return (MeasurementHighpassFilterType)Instance.HighpassFilterType; }
+		    set { Instance.HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; }
         }
 
     }

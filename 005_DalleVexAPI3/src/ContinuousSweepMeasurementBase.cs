@@ -82,7 +82,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurementType MeasurementType
 		{
-			get { return Instance.MeasurementType; }
+			get { return (MeasurementType)Instance.MeasurementType; }
 		}
 
 		/// <summary>
@@ -166,7 +166,7 @@ namespace DalleVex.API3
 		/// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-			Instance.SetDataVisible(dataType, dataIndex, show);
+			Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 		}
 
 		/// <summary>
@@ -174,7 +174,7 @@ namespace DalleVex.API3
 		/// </summary>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-			return Instance.GetDataVisible(dataType, dataIndex);
+			return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -182,7 +182,7 @@ namespace DalleVex.API3
 		/// </summary>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-			Instance.SetDataNotes(dataType, dataIndex, notes);
+			Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 		}
 
 		/// <summary>
@@ -190,7 +190,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-			return Instance.GetDataNotes(dataType, dataIndex);
+			return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace DalleVex.API3
         /// </summary>
 		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-			return Instance.GetDataTimestamp(dataType, dataIndex);
+			return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -207,7 +207,7 @@ namespace DalleVex.API3
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
 			// This clears a single data set, while ClearData() clears all of them.
-			Instance.ClearData(dataType, dataIndex);
+			Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -222,13 +222,13 @@ namespace DalleVex.API3
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
 			// appendIfExists decides whether an existing file is extended or overwritten.
-			Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+			Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 		}
 
         /// <summary>Export the measurement data.</summary>
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-			Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+			Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 		}
 
         /// <summary>Export the measurement data.</summary>

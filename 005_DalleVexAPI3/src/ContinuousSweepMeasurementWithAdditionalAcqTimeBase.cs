@@ -91,7 +91,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurementType MeasurementType
 		{
-			get { return Instance.MeasurementType; }
+			get { return (MeasurementType)Instance.MeasurementType; }
 		}
 
 		/// <summary>
@@ -175,7 +175,7 @@ namespace DalleVex.API3
 		/// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-			Instance.SetDataVisible(dataType, dataIndex, show);
+			Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 		}
 
 		/// <summary>
@@ -183,7 +183,7 @@ namespace DalleVex.API3
 		/// </summary>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-			return Instance.GetDataVisible(dataType, dataIndex);
+			return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -191,7 +191,7 @@ namespace DalleVex.API3
 		/// </summary>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-			Instance.SetDataNotes(dataType, dataIndex, notes);
+			Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 		}
 
 		/// <summary>
@@ -199,7 +199,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-			return Instance.GetDataNotes(dataType, dataIndex);
+			return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace DalleVex.API3
         /// </summary>
 		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-			return Instance.GetDataTimestamp(dataType, dataIndex);
+			return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -216,7 +216,7 @@ namespace DalleVex.API3
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
 			// This removes one data set, while the overload without arguments removes all of them.
-			Instance.ClearData(dataType, dataIndex);
+			Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -231,13 +231,13 @@ namespace DalleVex.API3
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
 			// appendIfExists controls whether an existing export file is extended.
-			Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+			Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 		}
 
         /// <summary>Export the measurement data.</summary>
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-			Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+			Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 		}
 
         /// <summary>Export the measurement data.</summary>

@@ -97,7 +97,7 @@ namespace DalleVex.API3
 		{
 			// This overload ignores SaveWaveformFileSettings and uses the arguments given.
 			// replaceexisting decides whether an existing file is overwritten.
-			Instance.SaveWaveform(folder, filename, audioType, bitdepth, replaceexisting);
+			Instance.SaveWaveform(folder, filename, (DalleVex.API.FileAudioType)audioType, (DalleVex.API.WavExportBitDepth)bitdepth, replaceexisting);
 		}
 
 		/// <summary>
@@ -105,7 +105,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
 		{
-			Instance.SetChannelEnabled(ch, enabled);
+			Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 		}
 
 		/// <summary>
@@ -123,7 +123,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public bool GetChannelEnabled(OutputChannelIndex ch)
 		{
-			return Instance.GetChannelEnabled(ch);
+			return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 		}
 		/// <summary>
 		/// Query the enabled/disabled state of this channel.

@@ -25,11 +25,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return this.Instance.CrosstalkType;
+                return (ChirpCrosstalkType)this.Instance.CrosstalkType;
             }
             set
             {
-                this.Instance.CrosstalkType = value;
+                this.Instance.CrosstalkType = (DalleVex.API.ChirpCrosstalkType)value;
             }
         }
         public DoubleSetting ChannelDelay
@@ -114,11 +114,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IFastFrequencyResponseSettings)this.Instance).SweepType;
+                return (FastFrequencyResponseSweepType)((IFastFrequencyResponseSettings)this.Instance).SweepType;
             }
             set
             {
-                ((IFastFrequencyResponseSettings)this.Instance).SweepType = value;
+                ((IFastFrequencyResponseSettings)this.Instance).SweepType = (DalleVex.API.FastFrequencyResponseSweepType)value;
             }
         }
         public FrequencySweepParameters FastSweepGeneratorSettings

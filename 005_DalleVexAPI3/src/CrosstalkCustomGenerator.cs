@@ -81,7 +81,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            ((IGenerator)this.Instance).SetChannelEnabled(ch, enabled);
+            ((IGenerator)this.Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
         public void SetChannelEnabled(int ch, bool enabled)
         {
@@ -89,7 +89,7 @@ namespace DalleVex.API3
         }
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return ((IGenerator)this.Instance).GetChannelEnabled(ch);
+            return ((IGenerator)this.Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
         public bool GetChannelEnabled(int ch)
         {

@@ -93,7 +93,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IMeasurement)this.Instance).MeasurementType; ;
+                return (MeasurementType)((IMeasurement)this.Instance).MeasurementType; ;
             }
         }
         public string Name
@@ -167,30 +167,30 @@ namespace DalleVex.API3
         }
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((IMeasurementBase)this.Instance).SetDataVisible(dataType, dataIndex, show);
+            ((IMeasurementBase)this.Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)this.Instance).GetDataVisible(dataType, dataIndex);
+            return ((IMeasurementBase)this.Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((IMeasurementBase)this.Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((IMeasurementBase)this.Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)this.Instance).GetDataNotes(dataType, dataIndex);
+            return ((IMeasurementBase)this.Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)this.Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((IMeasurementBase)this.Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// Clears only the data set given by type and index. The overload below clears everything.
         /// </summary>
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void ClearData()
         {
@@ -198,11 +198,11 @@ namespace DalleVex.API3
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
         /// <summary>
         /// A null settings argument throws NullReferenceException here, because settings.Instance

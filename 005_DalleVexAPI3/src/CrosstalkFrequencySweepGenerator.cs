@@ -47,11 +47,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return this.Instance.AnalogSineMode;
+                return (AnalogSineGeneratorMode)this.Instance.AnalogSineMode;
             }
             set
             {
-                this.Instance.AnalogSineMode = value;
+                this.Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value;
             }
         }
         public bool PrecisionTune
@@ -79,7 +79,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            ((IGenerator)this.Instance).SetChannelEnabled(ch, enabled);
+            ((IGenerator)this.Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
         public void SetChannelEnabled(int ch, bool enabled)
         {
@@ -87,7 +87,7 @@ namespace DalleVex.API3
         }
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return ((IGenerator)this.Instance).GetChannelEnabled(ch);
+            return ((IGenerator)this.Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
         public bool GetChannelEnabled(int ch)
         {

@@ -28,7 +28,7 @@ namespace DalleVex.API3
         public CrosstalkOneChannelDrivenGenerator Generator { get { return new CrosstalkOneChannelDrivenGenerator(Instance.Generator); } }
         /// <summary>Gets or sets the OneToOneSourceChannel</summary>
         /// <value>An instance of type OutputChannelIndex</value>
-        public OutputChannelIndex OneToOneSourceChannel { get { return Instance.OneToOneSourceChannel; } set { Instance.OneToOneSourceChannel = value; } }
+        public OutputChannelIndex OneToOneSourceChannel { get { return (OutputChannelIndex)Instance.OneToOneSourceChannel; } set { Instance.OneToOneSourceChannel = (DalleVex.API.OutputChannelIndex)value; } }
         /// <summary>Gets the Crosstalk</summary>
         /// <value>An instance of type MeterGraph</value>
         public MeterGraph Crosstalk { get { return new MeterGraph(Instance.Crosstalk); } }
@@ -43,7 +43,7 @@ namespace DalleVex.API3
         public bool IsValid { get { return this.Instance.IsValid; } }
         /// <summary>Gets the MeasurementType</summary>
         /// <value>An instance of type MeasurementType</value>
-        public MeasurementType MeasurementType { get { return this.Instance.MeasurementType; } }
+        public MeasurementType MeasurementType { get { return (MeasurementType)this.Instance.MeasurementType; } }
         /// <summary>Gets or sets the Name</summary>
         /// <value>string</value>
         public string Name { get { return this.Instance.Name; } set { this.Instance.Name = value; } }
@@ -76,31 +76,31 @@ namespace DalleVex.API3
         /// <param name="dataType">Specifies the type of data</param>
         /// <param name="dataIndex">Specifies the index of the data</param>
         /// <param name="show">Shows data if true, hide if false</param>
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { this.Instance.SetDataVisible(dataType, dataIndex, show); }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { this.Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); }
         /// <summary>Gets whether data is visible in the dataset view. Invalid index or type returns false</summary>
         /// <param name="dataType">Specifies the type of data</param>
         /// <param name="dataIndex">Specifies the index of the data</param>
         /// <returns>DATA</returns>
-        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataVisible(dataType, dataIndex); }
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
         /// <summary>Sets data notes in the dataset view. Invalid index or type does nothing</summary>
         /// <param name="dataType">Specifies the type of data</param>
         /// <param name="dataIndex">Specifies the index of the data</param>
         /// <param name="notes">New notes</param>
-        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { this.Instance.SetDataNotes(dataType, dataIndex, notes); }
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { this.Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); }
         /// <summary>Gets data notes in the dataset view. Invalid index or type returns empty string</summary>
         /// <param name="dataType">Specifies the type of data</param>
         /// <param name="dataIndex">Specifies the index of the data</param>
         /// <returns>DATA</returns>
-        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataNotes(dataType, dataIndex); }
+        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
         /// <summary>Gets the timestamp of given data. Invalid index or type returns DateTime.Now</summary>
         /// <param name="dataType">Specifies the type of data</param>
         /// <param name="dataIndex">Specifies the index of the data</param>
         /// <returns>DATA</returns>
-        public System.DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataTimestamp(dataType, dataIndex); }
+        public System.DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
         /// <summary>Clears the measurement data. Used to clear all datasets, or with a specific SourceDataType clears only this data type</summary>
         /// <param name="dataType">The type of data to clear</param>
         /// <param name="dataIndex">The index within the dataType of the data to clear</param>
-        public void ClearData(SourceDataType dataType, int dataIndex) { this.Instance.ClearData(dataType, dataIndex); }
+        public void ClearData(SourceDataType dataType, int dataIndex) { this.Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); }
         /// <summary>
         /// Clears all datasets. Each call to Generator, Settling or Crosstalk builds a new wrapper,
         /// so wrapper identity cannot be used to tell whether data or settings changed.
@@ -110,13 +110,13 @@ namespace DalleVex.API3
         /// <param name="fileName">The file name</param>
         /// <param name="numberOfGraphPoints">Number of graph points.</param>
         /// <param name="appendIfExists">Append to the file if it already exists.</param>
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { this.Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); }
         /// <summary>Exports all data of this measurement to a file with custom point count. The file is overwritten if it exists. Only CustomPoints is valid number of graph points</summary>
         /// <param name="fileName">The file name</param>
         /// <param name="numberOfGraphPoints">Number of graph points.</param>
         /// <param name="pointCount">Point count</param>
         /// <param name="appendIfExists">Append to the file if it already exists.</param>
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { this.Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); }
         /// <summary>Exports all data of this measurement to a file. Export settings can be used to specify output format</summary>
         /// <param name="fileName">The file name</param>
         /// <param name="settings">The export settings instance</param>

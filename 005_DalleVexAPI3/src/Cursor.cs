@@ -78,8 +78,8 @@ namespace DalleVex.API3
 
 		public CursorShape Shape
 		{
-			get { return Instance.Shape; }
-			set { Instance.Shape = value; }
+			get { return (CursorShape)Instance.Shape; }
+			set { Instance.Shape = (DalleVex.API.CursorShape)value; }
 		}
 
 		public bool Selected
@@ -90,19 +90,19 @@ namespace DalleVex.API3
 
 		public Graticule HorizontalGraticule
 		{
-			get { return Instance.HorizontalGraticule; }
-			set { Instance.HorizontalGraticule = value; }
+			get { return (Graticule)Instance.HorizontalGraticule; }
+			set { Instance.HorizontalGraticule = (DalleVex.API.Graticule)value; }
 		}
 
 		public Graticule VerticalGraticule
 		{
-			get { return Instance.VerticalGraticule; }
-			set { Instance.VerticalGraticule = value; }
+			get { return (Graticule)Instance.VerticalGraticule; }
+			set { Instance.VerticalGraticule = (DalleVex.API.Graticule)value; }
 		}
 
 		public void Attach(int channel, VerticalAxis axis)
 		{
-			Instance.Attach(channel, axis);
+			Instance.Attach(channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -111,7 +111,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void Attach(InputChannelIndex channel, VerticalAxis axis)
 		{
-			Instance.Attach(channel, axis);
+			Instance.Attach(channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -120,12 +120,12 @@ namespace DalleVex.API3
 		/// </summary>
 		public void Attach(SourceDataType dataType, int dataIndex, int channel, VerticalAxis axis)
 		{
-			Instance.Attach(dataType, dataIndex, channel, axis);
+			Instance.Attach((DalleVex.API.SourceDataType)dataType, dataIndex, channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public void Attach(SourceDataType dataType, int dataIndex, InputChannelIndex channel, VerticalAxis axis)
 		{
-			Instance.Attach(dataType, dataIndex, channel, axis);
+			Instance.Attach((DalleVex.API.SourceDataType)dataType, dataIndex, channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public void Detach()

@@ -29,7 +29,7 @@ namespace DalleVex.API3
 
 		public void AttachHarmonic(SourceDataType dataType, int dataIndex, int channel, int harmonicIndex)
 		{
-			Instance.AttachHarmonic(dataType, dataIndex, channel, harmonicIndex);
+			Instance.AttachHarmonic((DalleVex.API.SourceDataType)dataType, dataIndex, channel, harmonicIndex);
 		}
 
 		/// <summary>
@@ -38,7 +38,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void AttachHarmonic(SourceDataType dataType, int dataIndex, InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex)
 		{
-			Instance.AttachHarmonic(dataType, dataIndex, channel, harmonicIndex);
+			Instance.AttachHarmonic((DalleVex.API.SourceDataType)dataType, dataIndex, channel, harmonicIndex);
 		}
 
 		/// <summary>
@@ -46,7 +46,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void AttachHarmonic(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex)
 		{
-			Instance.AttachHarmonic(channel, harmonicIndex);
+			Instance.AttachHarmonic((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
 		}
 
 		public void AttachHarmonic(int channel, int harmonicIndex)
@@ -110,8 +110,8 @@ namespace DalleVex.API3
 
 		public CursorShape Shape
 		{
-			get { return ((API.ICursor)Instance).Shape; }
-			set { ((API.ICursor)Instance).Shape = value; }
+			get { return (CursorShape)((API.ICursor)Instance).Shape; }
+			set { ((API.ICursor)Instance).Shape = (DalleVex.API.CursorShape)value; }
 		}
 
 		public bool Selected
@@ -122,14 +122,14 @@ namespace DalleVex.API3
 
 		public Graticule HorizontalGraticule
 		{
-			get { return ((API.ICursor)Instance).HorizontalGraticule; }
-			set { ((API.ICursor)Instance).HorizontalGraticule = value; }
+			get { return (Graticule)((API.ICursor)Instance).HorizontalGraticule; }
+			set { ((API.ICursor)Instance).HorizontalGraticule = (DalleVex.API.Graticule)value; }
 		}
 
 		public Graticule VerticalGraticule
 		{
-			get { return ((API.ICursor)Instance).VerticalGraticule; }
-			set { ((API.ICursor)Instance).VerticalGraticule = value; }
+			get { return (Graticule)((API.ICursor)Instance).VerticalGraticule; }
+			set { ((API.ICursor)Instance).VerticalGraticule = (DalleVex.API.Graticule)value; }
 		}
 
 		/// <summary>
@@ -138,22 +138,22 @@ namespace DalleVex.API3
 		/// </summary>
 		public void Attach(int channel, VerticalAxis axis)
 		{
-			((API.ICursor)Instance).Attach(channel, axis);
+			((API.ICursor)Instance).Attach(channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public void Attach(InputChannelIndex channel, VerticalAxis axis)
 		{
-			((API.ICursor)Instance).Attach(channel, axis);
+			((API.ICursor)Instance).Attach(channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public void Attach(SourceDataType dataType, int dataIndex, int channel, VerticalAxis axis)
 		{
-			((API.ICursor)Instance).Attach(dataType, dataIndex, channel, axis);
+			((API.ICursor)Instance).Attach((DalleVex.API.SourceDataType)dataType, dataIndex, channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public void Attach(SourceDataType dataType, int dataIndex, InputChannelIndex channel, VerticalAxis axis)
 		{
-			((API.ICursor)Instance).Attach(dataType, dataIndex, channel, axis);
+			((API.ICursor)Instance).Attach((DalleVex.API.SourceDataType)dataType, dataIndex, channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public void Detach()

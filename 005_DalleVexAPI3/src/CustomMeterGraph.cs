@@ -161,7 +161,7 @@ namespace DalleVex.API3
 
 		public TelviRixInputSelection Input
 		{
-			get { return Instance.Input; }
+			get { return (TelviRixInputSelection)Instance.Input; }
 		}
 
 		public MeasurementResultTypeEnum[] DerivedResultTypes
@@ -201,17 +201,17 @@ namespace DalleVex.API3
 
 		public void Save(string filename, GraphImageType type)
 		{
-			Instance.Save(filename, type);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 
 		public void Save(string filename, GraphImageType type, int width, int height)
 		{
-			Instance.Save(filename, type, width, height);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 
 		public void SaveReport(string fileName, ReportExportFormat format)
 		{
-			Instance.SaveReport(fileName, format);
+			Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 
 		public void CopyToClipboard()

@@ -27,15 +27,15 @@ namespace DalleVex.API3
 		public CustomProcessingSourceDataType SourceDataType
 		{
 			// Read only; tells which kind of source the custom processing uses.
-			get { return Instance.SourceDataType; }
+			get { return (CustomProcessingSourceDataType)Instance.SourceDataType; }
 		}
 
 		public MeterDataSetType DataSetType
 		{
-			get { return Instance.DataSetType; }
+			get { return (MeterDataSetType)Instance.DataSetType; }
 			// DataSetType, SourceDataSet and SourceDataSetType together select which source data
 			// this result processes.
-			set { Instance.DataSetType = value; }
+			set { Instance.DataSetType = (DalleVex.API.MeterDataSetType)value; }
 		}
 
 		public int SourceDataSet
@@ -47,8 +47,8 @@ namespace DalleVex.API3
 
 		public SourceDataType SourceDataSetType
 		{
-			get { return Instance.SourceDataSetType; }
-			set { Instance.SourceDataSetType = value; }
+			get { return (SourceDataType)Instance.SourceDataSetType; }
+			set { Instance.SourceDataSetType = (DalleVex.API.SourceDataType)value; }
 		}
 		#endregion
 
@@ -175,7 +175,7 @@ namespace DalleVex.API3
 
 		public TelviRixInputSelection Input
 		{
-			get { return Instance.Input; }
+			get { return (TelviRixInputSelection)Instance.Input; }
 		}
 
 		public MeasurementResultTypeEnum[] DerivedResultTypes
@@ -215,17 +215,17 @@ namespace DalleVex.API3
 
 		public void Save(string filename, GraphImageType type)
 		{
-			Instance.Save(filename, type);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 
 		public void Save(string filename, GraphImageType type, int width, int height)
 		{
-			Instance.Save(filename, type, width, height);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 
 		public void SaveReport(string fileName, ReportExportFormat format)
 		{
-			Instance.SaveReport(fileName, format);
+			Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 
 		public void CopyToClipboard()

@@ -25,7 +25,7 @@ namespace DalleVex.API3
         /// when the underlying properties are the same.
         /// </summary>
         public CustomProcessingProperties Properties => new CustomProcessingProperties(Instance.Properties);
-        public CustomProcessingSourceDataType SourceDataType { get { return Instance.SourceDataType; } }
+        public CustomProcessingSourceDataType SourceDataType { get { return (CustomProcessingSourceDataType)Instance.SourceDataType; } }
 
         public int RowCount
         {
@@ -67,7 +67,7 @@ namespace DalleVex.API3
         }
         public TelviRixInputSelection Input
         {
-            get { return Instance.Input; }
+            get { return (TelviRixInputSelection)Instance.Input; }
         }
         /// <summary>
         /// COM clients see the API3 enum, so each inner result type is converted with ToEnum; the
@@ -104,15 +104,15 @@ namespace DalleVex.API3
         }
         public void Save(string filename, GraphImageType type)
         {
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         public void CopyToClipboard()
         {

@@ -56,8 +56,8 @@ namespace DalleVex.API3
         }
         public FailureConditionType FailureCondition
         {
-            get { return Instance.FailureCondition; }
-            set { Instance.FailureCondition = value; }
+            get { return (FailureConditionType)Instance.FailureCondition; }
+            set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; }
         }
         public void ClearLimits()
         {
@@ -104,7 +104,7 @@ namespace DalleVex.API3
         }
         public VerticalAxis VerticalAxisType
         {
-            get { return Instance.VerticalAxisType; }
+            get { return (VerticalAxis)Instance.VerticalAxisType; }
         }
         /// <summary>
         /// Both an InputChannelIndex overload and an int overload are kept so COM scripts that
@@ -112,11 +112,11 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Without units the wrapped object chooses the units; the overloads that take units pass
@@ -124,91 +124,91 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         public GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetText(ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return Instance.GetText(ch, axis);
+            return Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// The GetAll variants are separate calls on the wrapped object from GetXValues and
@@ -216,35 +216,35 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// The channel mask is declared ref with the In attribute so COM marshals the array in
@@ -253,7 +253,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
         {
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// Overloads add the vertical axis and then append mode one at a time; the shorter ones
@@ -261,15 +261,15 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            Instance.SetChannelVisible(ch, visible);
+            Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
         public void SetChannelVisible(int ch, bool visible)
         {
@@ -277,7 +277,7 @@ namespace DalleVex.API3
         }
         public bool GetChannelVisible(InputChannelIndex ch)
         {
-            return Instance.GetChannelVisible(ch);
+            return Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
         public bool GetChannelVisible(int ch)
         {
@@ -293,7 +293,7 @@ namespace DalleVex.API3
         }
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
         public void ClearRightAxisResult()
         {
@@ -309,7 +309,7 @@ namespace DalleVex.API3
         }
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
-            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
 
         // IXYGraphSettings
@@ -343,8 +343,8 @@ namespace DalleVex.API3
         }
         public ShowIndicatorsType ShowIndicators
         {
-            get { return Instance.ShowIndicators; }
-            set { Instance.ShowIndicators = value; }
+            get { return (ShowIndicatorsType)Instance.ShowIndicators; }
+            set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         }
         public int AcquisitionCount
         {
@@ -352,8 +352,8 @@ namespace DalleVex.API3
         }
         public NumberOfGraphPoints NumberOfDataPoints
         {
-            get { return Instance.NumberOfDataPoints; }
-            set { Instance.NumberOfDataPoints = value; }
+            get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; }
+            set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         }
         /// <summary>
         /// Kept apart from NumberOfDataPoints; both setters write straight to the wrapped object
@@ -381,7 +381,7 @@ namespace DalleVex.API3
         /// </summary>
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
         public void ClearData(int index)
         {
@@ -389,7 +389,7 @@ namespace DalleVex.API3
         }
         public void ClearData(SourceDataType dataType, int index)
         {
-            Instance.ClearData(dataType, index);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
         /// <summary>
         /// Maps a data slot index to its source data type; GetDataIndex maps the same index to the
@@ -397,7 +397,7 @@ namespace DalleVex.API3
         /// </summary>
         public SourceDataType GetDataType(int index)
         {
-            return Instance.GetDataType(index);
+            return (SourceDataType)Instance.GetDataType(index);
         }
         public int GetDataIndex(int index)
         {
@@ -419,7 +419,7 @@ namespace DalleVex.API3
         }
         public TelviRixInputSelection Input
         {
-            get { return Instance.Input; }
+            get { return (TelviRixInputSelection)Instance.Input; }
         }
         /// <summary>
         /// Each inner result type is converted to the API3 enum in its original order; an empty
@@ -456,15 +456,15 @@ namespace DalleVex.API3
         }
         public void Save(string filename, GraphImageType type)
         {
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         public void CopyToClipboard()
         {
@@ -549,15 +549,15 @@ namespace DalleVex.API3
         }
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         public XyDataExportSpecification LoadExportSpecification(string fileName, bool replaceIfExists)
         {
@@ -587,7 +587,7 @@ namespace DalleVex.API3
         }
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            Instance.ImportData(fileName, axis);
+            Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// A new Graph wrapper is built on each read of the source graph.

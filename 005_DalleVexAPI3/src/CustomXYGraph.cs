@@ -70,7 +70,7 @@ namespace DalleVex.API3
       /// <summary>
       /// how and when to determine if a limited graph has failed
       /// </summary>
-      public FailureConditionType FailureCondition { get { return Instance.FailureCondition; } set { Instance.FailureCondition = value; } }
+      public FailureConditionType FailureCondition { get { return (FailureConditionType)Instance.FailureCondition; } set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; } }
       /// <summary>
       /// Clears the LowerLimit and UpperLimit data values.
       /// </summary>
@@ -136,59 +136,59 @@ namespace DalleVex.API3
       /// <summary>
       /// Gets whether the graph has one or two result vertical axes.
       /// </summary>
-      public VerticalAxis VerticalAxisType { get { return Instance.VerticalAxisType; } }
+      public VerticalAxis VerticalAxisType { get { return (VerticalAxis)Instance.VerticalAxisType; } }
 
       /// <summary>
       /// The InputChannelIndex and int overloads forward to matching engine overloads; channel
       /// range and unit names are checked only by the engine.
       /// </summary>
-      public IC.GraphPoint[] GetValues( InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis ) { return Instance.GetValues( ch, xUnit, yUnit, axis ); }
+      public IC.GraphPoint[] GetValues( InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis ) { return Instance.GetValues( (DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis ); }
       /// <summary>
       /// The returned points come straight from the engine with no copying or conversion in this
       /// layer.
       /// </summary>
-      public IC.GraphPoint[] GetValues( int ch, string xUnit, string yUnit, VerticalAxis axis ) { return Instance.GetValues( ch, xUnit, yUnit, axis ); }
+      public IC.GraphPoint[] GetValues( int ch, string xUnit, string yUnit, VerticalAxis axis ) { return Instance.GetValues( ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis ); }
       /// <summary>
       /// With no units given, the engine decides the units of the returned points.
       /// </summary>
-      public IC.GraphPoint[] GetValues( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetValues( ch, axis ); }
-      public IC.GraphPoint[] GetValues( int ch, VerticalAxis axis ) { return Instance.GetValues( ch, axis ); }
-      public IC.GraphStringPoint[] GetText( InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis ) { return Instance.GetText( ch, xUnit, yUnit, axis ); }
-      public IC.GraphStringPoint[] GetText( int ch, string xUnit, string yUnit, VerticalAxis axis ) { return Instance.GetText( ch, xUnit, yUnit, axis ); }
-      public IC.GraphStringPoint[] GetText( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetText( ch, axis ); }
-      public IC.GraphStringPoint[] GetText( int ch, VerticalAxis axis ) { return Instance.GetText( ch, axis ); }
+      public IC.GraphPoint[] GetValues( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetValues( (DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis ); }
+      public IC.GraphPoint[] GetValues( int ch, VerticalAxis axis ) { return Instance.GetValues( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public IC.GraphStringPoint[] GetText( InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis ) { return Instance.GetText( (DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis ); }
+      public IC.GraphStringPoint[] GetText( int ch, string xUnit, string yUnit, VerticalAxis axis ) { return Instance.GetText( ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis ); }
+      public IC.GraphStringPoint[] GetText( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetText( (DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis ); }
+      public IC.GraphStringPoint[] GetText( int ch, VerticalAxis axis ) { return Instance.GetText( ch, (DalleVex.API.VerticalAxis)axis ); }
       /// <summary>
       /// The GetX/GetY value and text families below all follow one pattern: four overloads each,
       /// int or InputChannelIndex crossed with an optional unit, all forwarded unchanged.
       /// </summary>
-      public double[] GetXValues( int ch, VerticalAxis axis ) { return Instance.GetXValues( ch, axis ); }
-      public double[] GetXValues( int ch, string unit, VerticalAxis axis ) { return Instance.GetXValues( ch, unit, axis ); }
-      public double[] GetXValues( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetXValues( ch, axis ); }
-      public double[] GetXValues( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetXValues( ch, unit, axis ); }
-      public string[] GetXText( int ch, VerticalAxis axis ) { return Instance.GetXText( ch, axis ); }
-      public string[] GetXText( int ch, string unit, VerticalAxis axis ) { return Instance.GetXText( ch, unit, axis ); }
-      public string[] GetXText( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetXText( ch, axis ); }
-      public string[] GetXText( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetXText( ch, unit, axis ); }
-      public double[] GetYValues( int ch, VerticalAxis axis ) { return Instance.GetYValues( ch, axis ); }
-      public double[] GetYValues( int ch, string unit, VerticalAxis axis ) { return Instance.GetYValues( ch, unit, axis ); }
-      public double[] GetYValues( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetYValues( ch, axis ); }
-      public double[] GetYValues( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetYValues( ch, unit, axis ); }
-      public string[] GetYText( int ch, VerticalAxis axis ) { return Instance.GetYText( ch, axis ); }
-      public string[] GetYText( int ch, string unit, VerticalAxis axis ) { return Instance.GetYText( ch, unit, axis ); }
-      public string[] GetYText( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetYText( ch, axis ); }
-      public string[] GetYText( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetYText( ch, unit, axis ); }
+      public double[] GetXValues( int ch, VerticalAxis axis ) { return Instance.GetXValues( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetXValues( int ch, string unit, VerticalAxis axis ) { return Instance.GetXValues( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetXValues( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetXValues( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetXValues( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetXValues( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
+      public string[] GetXText( int ch, VerticalAxis axis ) { return Instance.GetXText( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public string[] GetXText( int ch, string unit, VerticalAxis axis ) { return Instance.GetXText( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
+      public string[] GetXText( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetXText( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public string[] GetXText( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetXText( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetYValues( int ch, VerticalAxis axis ) { return Instance.GetYValues( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetYValues( int ch, string unit, VerticalAxis axis ) { return Instance.GetYValues( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetYValues( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetYValues( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetYValues( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetYValues( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
+      public string[] GetYText( int ch, VerticalAxis axis ) { return Instance.GetYText( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public string[] GetYText( int ch, string unit, VerticalAxis axis ) { return Instance.GetYText( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
+      public string[] GetYText( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetYText( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public string[] GetYText( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetYText( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
       /// <summary>
       /// The GetAll variants call distinct engine methods from GetXValues and GetYValues; the
       /// wrapper does not merge or filter their results.
       /// </summary>
-      public double[] GetAllXValues( int ch, VerticalAxis axis ) { return Instance.GetAllXValues( ch, axis ); }
-      public double[] GetAllXValues( int ch, string unit, VerticalAxis axis ) { return Instance.GetAllXValues( ch, unit, axis ); }
-      public double[] GetAllXValues( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetAllXValues( ch, axis ); }
-      public double[] GetAllXValues( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetAllXValues( ch, unit, axis ); }
-      public double[] GetAllYValues( int ch, VerticalAxis axis ) { return Instance.GetAllYValues( ch, axis ); }
-      public double[] GetAllYValues( int ch, string unit, VerticalAxis axis ) { return Instance.GetAllYValues( ch, unit, axis ); }
-      public double[] GetAllYValues( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetAllYValues( ch, axis ); }
-      public double[] GetAllYValues( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetAllYValues( ch, unit, axis ); }
+      public double[] GetAllXValues( int ch, VerticalAxis axis ) { return Instance.GetAllXValues( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetAllXValues( int ch, string unit, VerticalAxis axis ) { return Instance.GetAllXValues( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetAllXValues( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetAllXValues( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetAllXValues( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetAllXValues( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetAllYValues( int ch, VerticalAxis axis ) { return Instance.GetAllYValues( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetAllYValues( int ch, string unit, VerticalAxis axis ) { return Instance.GetAllYValues( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetAllYValues( InputChannelIndex ch, VerticalAxis axis ) { return Instance.GetAllYValues( ch, (DalleVex.API.VerticalAxis)axis ); }
+      public double[] GetAllYValues( InputChannelIndex ch, string unit, VerticalAxis axis ) { return Instance.GetAllYValues( ch, unit, (DalleVex.API.VerticalAxis)axis ); }
       /// <summary>
       /// Exports the graph data in the data table format.
       /// </summary>
@@ -212,25 +212,25 @@ namespace DalleVex.API3
       /// thdSweepPlot.ExportData("thd_graph_export.csv",  "% Amplitude", channelList, SourceDataType.MainPrimary, 0);
       /// </code>
       /// </example>
-      public void ExportData( string fileName, string exportSpecification, [System.Runtime.InteropServices.In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex ) { Instance.ExportData( fileName, exportSpecification, selectedChannels, dataType, dataIndex ); }
+      public void ExportData( string fileName, string exportSpecification, [System.Runtime.InteropServices.In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex ) { Instance.ExportData( fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex ); }
       /// <summary>
       /// selectedChannels is declared ref with [In] so COM clients can pass an array by reference;
       /// the array is handed to the engine by value and the wrapper never writes back to it.
       /// </summary>
-      public void ExportData( string fileName, string exportSpecification, [System.Runtime.InteropServices.In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis ) { Instance.ExportData( fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis ); }
+      public void ExportData( string fileName, string exportSpecification, [System.Runtime.InteropServices.In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis ) { Instance.ExportData( fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis ); }
       /// <summary>
       /// When append is false the engine decides whether the file is replaced; the wrapper does not
       /// touch the file itself.
       /// </summary>
-      public void ExportData( string fileName, string exportSpecification, [System.Runtime.InteropServices.In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append ) { Instance.ExportData( fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append ); }
+      public void ExportData( string fileName, string exportSpecification, [System.Runtime.InteropServices.In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append ) { Instance.ExportData( fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append ); }
 
       /// <summary>
       /// The int and InputChannelIndex overloads reach different engine overloads; neither is
       /// converted into the other here.
       /// </summary>
-      public void SetChannelVisible( InputChannelIndex ch, bool visible ) { Instance.SetChannelVisible( ch, visible ); }
+      public void SetChannelVisible( InputChannelIndex ch, bool visible ) { Instance.SetChannelVisible( (DalleVex.API.InputChannelIndex)ch, visible ); }
       public void SetChannelVisible( int ch, bool visible ) { Instance.SetChannelVisible( ch, visible ); }
-      public bool GetChannelVisible( InputChannelIndex ch ) { return Instance.GetChannelVisible( ch ); }
+      public bool GetChannelVisible( InputChannelIndex ch ) { return Instance.GetChannelVisible( (DalleVex.API.InputChannelIndex)ch ); }
       public bool GetChannelVisible( int ch ) { return Instance.GetChannelVisible( ch ); }
 
       /// <summary>
@@ -238,14 +238,14 @@ namespace DalleVex.API3
       /// type must be added to both the enum and ToMeasurementResultType.
       /// </summary>
       public void DefineRightAxisResult( MeasurementResultTypeEnum resultType ) { Instance.DefineRightAxisResult( resultType.ToMeasurementResultType() ); }
-      public void DefineRightAxisResult( MeasurementResultTypeEnum resultType, TelviRixInputSelection input ) { Instance.DefineRightAxisResult( resultType.ToMeasurementResultType(), input ); }
+      public void DefineRightAxisResult( MeasurementResultTypeEnum resultType, TelviRixInputSelection input ) { Instance.DefineRightAxisResult( resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input ); }
       public void ClearRightAxisResult() { Instance.ClearRightAxisResult(); }
       /// <summary>
       /// Both the source and derived types go through the same conversion, so each must map to an
       /// engine result type.
       /// </summary>
       public void DefineDerivedRightAxisResult( MeasurementResultTypeEnum sourceResultType, MeasurementResultTypeEnum derivedResultType ) { Instance.DefineDerivedRightAxisResult( sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType() ); }
-      public void DefineDerivedRightAxisResult( MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType ) { Instance.DefineDerivedRightAxisResult( sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType() ); }
+      public void DefineDerivedRightAxisResult( MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType ) { Instance.DefineDerivedRightAxisResult( sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType() ); }
 
       /// <summary>
       /// The XAxis and YAxis properties are separate engine axes from LeftAxis and RightAxis, and
@@ -269,7 +269,7 @@ namespace DalleVex.API3
       /// <summary>
       /// Enables or disables display of data limit indicators.
       /// </summary>
-      public ShowIndicatorsType ShowIndicators { get { return Instance.ShowIndicators; } set { Instance.ShowIndicators = value; } }
+      public ShowIndicatorsType ShowIndicators { get { return (ShowIndicatorsType)Instance.ShowIndicators; } set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; } }
       /// <summary>
       /// Returns the number of acquisitions defining data displayed on the graph.
       /// </summary>
@@ -279,7 +279,7 @@ namespace DalleVex.API3
       /// NumberOfDataPoints picks the mode and NumberOfDataPointsCount holds the count; both are
       /// stored separately in the engine.
       /// </summary>
-      public NumberOfGraphPoints NumberOfDataPoints { get { return Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = value; } }
+      public NumberOfGraphPoints NumberOfDataPoints { get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; } }
       public int NumberOfDataPointsCount { get { return Instance.NumberOfDataPointsCount; } set { Instance.NumberOfDataPointsCount = value; } }
       public int ChannelCount { get { return Instance.ChannelCount; } }
       public string[] ChannelNames { get { return Instance.ChannelNames; } }
@@ -291,23 +291,23 @@ namespace DalleVex.API3
       /// The engine's style collection is wrapped fresh on every call, with the same dataType,
       /// dataIndex and axis selection as ExportData.
       /// </summary>
-      public XYTraceStyleCollection GetTraceStyles( SourceDataType dataType, int dataIndex, VerticalAxis axis ) { return new XYTraceStyleCollection( Instance.GetTraceStyles( dataType, dataIndex, axis ) ); }
+      public XYTraceStyleCollection GetTraceStyles( SourceDataType dataType, int dataIndex, VerticalAxis axis ) { return new XYTraceStyleCollection( Instance.GetTraceStyles( (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis ) ); }
       /// <summary>
       /// The single-argument overload lets the engine choose the data type for the index.
       /// </summary>
       public void ClearData( int index ) { Instance.ClearData( index ); }
-      public void ClearData( SourceDataType dataType, int index ) { Instance.ClearData( dataType, index ); }
+      public void ClearData( SourceDataType dataType, int index ) { Instance.ClearData( (DalleVex.API.SourceDataType)dataType, index ); }
       /// <summary>
       /// GetDataType and GetDataIndex together map a plain index to the dataType and dataIndex pair
       /// used by ExportData and ClearData.
       /// </summary>
-      public SourceDataType GetDataType( int index ) { return Instance.GetDataType( index ); }
+      public SourceDataType GetDataType( int index ) { return (SourceDataType)Instance.GetDataType( index ); }
       public int GetDataIndex( int index ) { return Instance.GetDataIndex( index ); }
 
       public bool IsVisible { get { return Instance.IsVisible; } }
       public GraphTitle Title { get { return new GraphTitle( Instance.Title ); } }
       public DynamicResultGraph Result { get { return new DynamicResultGraph( Instance.Result ); } }
-      public TelviRixInputSelection Input { get { return Instance.Input; } }
+      public TelviRixInputSelection Input { get { return (TelviRixInputSelection)Instance.Input; } }
       /// <summary>
       /// Each engine result type is converted to the public enum one at a time and in order, so the
       /// result keeps the engine's order and length; an empty engine list gives an empty array.
@@ -323,7 +323,7 @@ namespace DalleVex.API3
       /// <param name="filename">The name of the file to save the graph to. The '.' character may not appear in the file name.</param>
       /// <param name="type">The type of image file to save the graph as.</param>
       /// <remarks>When <see cref="GraphImageType.EmfPlus"/> is used, the exact size of the image depends on use of window resize and maximize.</remarks>
-      public void Save( string filename, GraphImageType type ) { Instance.Save( filename, type ); }
+      public void Save( string filename, GraphImageType type ) { Instance.Save( filename, (DalleVex.API.GraphImageType)type ); }
       /// <summary>
       /// Saves the graph to an image file.
       /// </summary>
@@ -337,11 +337,11 @@ namespace DalleVex.API3
       /// Specifying a width and height will freely resize without regard to the internal aspect ratio.
       /// When <see cref="GraphImageType.EmfPlus"/> is used, the exact size of the image depends on use of window resize and maximize.
       /// </remarks>
-      public void Save( string filename, GraphImageType type, int width, int height ) { Instance.Save( filename, type, width, height ); }
+      public void Save( string filename, GraphImageType type, int width, int height ) { Instance.Save( filename, (DalleVex.API.GraphImageType)type, width, height ); }
       /// <summary>
       /// The report format and file writing are handled entirely by the engine.
       /// </summary>
-      public void SaveReport( string fileName, ReportExportFormat format ) { Instance.SaveReport( fileName, format ); }
+      public void SaveReport( string fileName, ReportExportFormat format ) { Instance.SaveReport( fileName, (DalleVex.API.ReportExportFormat)format ); }
       public void CopyToClipboard() { Instance.CopyToClipboard(); }
       /// <summary>
       /// Defines a new derived result that is automatically updated after acquisition of this object.
@@ -419,7 +419,7 @@ namespace DalleVex.API3
       /// the second sweep in a two-level sweep.
       /// </remarks>
       /// <seealso cref="ExportSpecification"/>
-      public void ExportData( string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex ) { Instance.ExportData( fileName, xUnit, yUnit, dataType, dataIndex ); }
+      public void ExportData( string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex ) { Instance.ExportData( fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex ); }
       /// <summary>
       /// Export XY graph data in the column format to a file using the current export specification.
       /// </summary>
@@ -441,7 +441,7 @@ namespace DalleVex.API3
       /// the second sweep in a two-level sweep.
       /// </remarks>
       /// <seealso cref="ExportSpecification"/>
-      public void ExportData( string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis ) { Instance.ExportData( fileName, xUnit, yUnit, dataType, dataIndex, axis ); }
+      public void ExportData( string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis ) { Instance.ExportData( fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis ); }
       /// <summary>
       /// Export XY graph data in the column format to a file using the current export specification.
       /// </summary>
@@ -464,7 +464,7 @@ namespace DalleVex.API3
       /// the second sweep in a two-level sweep.
       /// </remarks>
       /// <seealso cref="ExportSpecification"/>
-      public void ExportData( string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append ) { Instance.ExportData( fileName, xUnit, yUnit, dataType, dataIndex, axis, append ); }
+      public void ExportData( string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append ) { Instance.ExportData( fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append ); }
       /// <summary>
       /// Loads an export specification file.
       /// </summary>
@@ -504,6 +504,6 @@ namespace DalleVex.API3
       /// The graph automatically will import specific export data specification files based on file name if they exist.
       /// Otherwise use <see cref="ImportData(XYImportData)"/>
       /// </remarks>
-      public void ImportData( string fileName, VerticalAxis axis ) { Instance.ImportData( fileName, axis ); }
+      public void ImportData( string fileName, VerticalAxis axis ) { Instance.ImportData( fileName, (DalleVex.API.VerticalAxis)axis ); }
    }
 }

@@ -87,7 +87,7 @@ namespace DalleVex.API3
         /// </summary>
         public MeasurementType MeasurementType
         {
-            get { return Instance.MeasurementType; }
+            get { return (MeasurementType)Instance.MeasurementType; }
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace DalleVex.API3
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
             // This wrapper performs no validation of the data type or index.
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace DalleVex.API3
         /// </summary>
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace DalleVex.API3
         /// </summary>
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace DalleVex.API3
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
             // Clears one result only; use the parameterless overload to clear everything.
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
             // pointCount is forwarded as given, with no check here against numberOfGraphPoints.
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>

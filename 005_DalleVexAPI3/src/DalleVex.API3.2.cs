@@ -31,57 +31,57 @@ namespace DalleVex.API3
         /// same setting.
         /// </summary>
         public DoubleSetting Offset { get { return new DoubleSetting(Instance.Offset); } }
-        public OffsetResultType OffsetType { get { return Instance.OffsetType; } }
+        public OffsetResultType OffsetType { get { return (OffsetResultType)Instance.OffsetType; } }
         /// <summary>
         /// COM does not support overloading, so the exported type library gives later overloads
         /// suffixed names such as GetValues_2. The suffix follows declaration order. Moving or
         /// inserting an overload here changes the name scripts must use for every overload after
         /// it.
         /// </summary>
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis); }
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// The int and InputChannelIndex forms are kept side by side so late-bound scripts can pass
         /// a plain number. Both forms go to the matching IXYGraph overload and are not converted
         /// here.
         /// </summary>
-        public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis); }
+        public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// Overloads without units leave unit selection to the inner graph. Overloads with units
         /// pass the unit strings through unchanged.
         /// </summary>
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis); }
-        public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis); }
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis); }
-        public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis); }
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, axis); }
-        public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, axis); }
-        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis); }
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis); }
-        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis); }
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis); }
-        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis); }
-        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis); }
-        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis); }
-        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis); }
-        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis); }
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis); }
-        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis); }
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis); }
-        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis); }
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis); }
-        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis); }
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis); }
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// The result is wrapped in a fresh XYValues on every call. Values read from it reflect
         /// what the inner graph returned for this dataType and dataIndex at call time.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex) { return new XYValues(((DalleVex.API.IXYGraph)Instance).GetData(dataType, dataIndex)); }
+        public XYValues GetData(SourceDataType dataType, int dataIndex) { return new XYValues(((DalleVex.API.IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex)); }
         /// <summary>
         /// numberOfGraphPoints and pointCount go straight to the inner graph. Any range checking on
         /// pointCount happens there, not here.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) { return new XYValues(((DalleVex.API.IXYGraph)Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount)); }
-        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).HasDataOnAxis(dataType, dataIndex, axis); }
+        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) { return new XYValues(((DalleVex.API.IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount)); }
+        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// The limit members use the IXYGraphWithLimits view of the same instance. They throw
         /// InvalidCastException if the instance does not implement it.
@@ -95,7 +95,7 @@ namespace DalleVex.API3
         public GraphLimit UpperLimit { get { return new GraphLimit(((DalleVex.API.IXYGraphWithLimits)Instance).UpperLimit); } }
         public GraphLimit LowerLimitRight { get { return new GraphLimit(((DalleVex.API.IXYGraphWithLimits)Instance).LowerLimitRight); } }
         public GraphLimit UpperLimitRight { get { return new GraphLimit(((DalleVex.API.IXYGraphWithLimits)Instance).UpperLimitRight); } }
-        public FailureConditionType FailureCondition { get { return ((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition; } set { ((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition = value; } }
+        public FailureConditionType FailureCondition { get { return (FailureConditionType)((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition; } set { ((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; } }
         public void ClearLimits() { ((DalleVex.API.IXYGraphWithLimits)Instance).ClearLimits(); }
         /// <summary>
         /// The cursor and axis members use the IBaseXYGraph view. Each object-valued property
@@ -114,62 +114,62 @@ namespace DalleVex.API3
         /// </summary>
         public DynamicResultGraph RightAxisResult { get { return new DynamicResultGraph(((DalleVex.API.IBaseXYGraph)Instance).RightAxisResult); } }
         public bool IsRightAxisResult { get { return ((DalleVex.API.IBaseXYGraph)Instance).IsRightAxisResult; } }
-        public VerticalAxis VerticalAxisType { get { return ((DalleVex.API.IBaseXYGraph)Instance).VerticalAxisType; } }
+        public VerticalAxis VerticalAxisType { get { return (VerticalAxis)((DalleVex.API.IBaseXYGraph)Instance).VerticalAxisType; } }
         /// <summary>
         /// The IBaseXYGraph overloads take no acquisitionNumber, unlike the IXYGraph ones above.
         /// Under COM they also receive suffixed names in declaration order.
         /// </summary>
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis); }
-        public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis); }
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, axis); }
-        public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, axis); }
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis); }
-        public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis); }
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, axis); }
-        public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, axis); }
-        public double[] GetXValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, axis); }
-        public double[] GetXValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, axis); }
-        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, axis); }
-        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, axis); }
-        public string[] GetXText(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, axis); }
-        public string[] GetXText(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, axis); }
-        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, axis); }
-        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, axis); }
-        public double[] GetYValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, axis); }
-        public double[] GetYValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, axis); }
-        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, axis); }
-        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, axis); }
-        public string[] GetYText(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, axis); }
-        public string[] GetYText(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, axis); }
-        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, axis); }
-        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, axis); }
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// GetAllXValues and GetAllYValues are separate inner calls from GetXValues and GetYValues.
         /// This class does not merge or filter any values itself.
         /// </summary>
-        public double[] GetAllXValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, axis); }
-        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis); }
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, axis); }
-        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis); }
-        public double[] GetAllYValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, axis); }
-        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis); }
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, axis); }
-        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis); }
+        public double[] GetAllXValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllYValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// The array is declared [In] ref so COM clients can hand over a SAFEARRAY by reference.
         /// [In] means changes are not marshaled back to the caller. The array itself, not the
         /// reference, is passed to the inner ExportData.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) { ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex); }
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) { ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis); }
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) { ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) { ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// The append flag is forwarded unchanged. Whether an existing file is extended or replaced
         /// is decided by the inner ExportData.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) { ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append); }
-        public void SetChannelVisible(InputChannelIndex ch, bool visible) { ((DalleVex.API.IBaseXYGraph)Instance).SetChannelVisible(ch, visible); }
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) { ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append); }
+        public void SetChannelVisible(InputChannelIndex ch, bool visible) { ((DalleVex.API.IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible); }
         public void SetChannelVisible(int ch, bool visible) { ((DalleVex.API.IBaseXYGraph)Instance).SetChannelVisible(ch, visible); }
-        public bool GetChannelVisible(InputChannelIndex ch) { return ((DalleVex.API.IBaseXYGraph)Instance).GetChannelVisible(ch); }
+        public bool GetChannelVisible(InputChannelIndex ch) { return ((DalleVex.API.IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch); }
         public bool GetChannelVisible(int ch) { return ((DalleVex.API.IBaseXYGraph)Instance).GetChannelVisible(ch); }
         /// <summary>
         /// The script-facing MeasurementResultTypeEnum is converted with ToMeasurementResultType
@@ -177,14 +177,14 @@ namespace DalleVex.API3
         /// will decide the outcome.
         /// </summary>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType) { ((DalleVex.API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType()); }
-        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) { ((DalleVex.API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input); }
+        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) { ((DalleVex.API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input); }
         public void ClearRightAxisResult() { ((DalleVex.API.IBaseXYGraph)Instance).ClearRightAxisResult(); }
         /// <summary>
         /// Both the source and derived types are converted independently before being passed on.
         /// The order of the arguments is kept as given.
         /// </summary>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, MeasurementResultTypeEnum derivedResultType) { ((DalleVex.API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType()); }
-        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) { ((DalleVex.API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType()); }
+        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) { ((DalleVex.API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType()); }
         /// <summary>
         /// The axis and display members use the IXYGraphSettings view of the instance.
         /// </summary>
@@ -194,9 +194,9 @@ namespace DalleVex.API3
         public bool ShowMarkers { get { return ((DalleVex.API.IXYGraphSettings)Instance).ShowMarkers; } set { ((DalleVex.API.IXYGraphSettings)Instance).ShowMarkers = value; } }
         public bool ShowXLabels { get { return ((DalleVex.API.IXYGraphSettings)Instance).ShowXLabels; } set { ((DalleVex.API.IXYGraphSettings)Instance).ShowXLabels = value; } }
         public bool ShowYLabels { get { return ((DalleVex.API.IXYGraphSettings)Instance).ShowYLabels; } set { ((DalleVex.API.IXYGraphSettings)Instance).ShowYLabels = value; } }
-        public ShowIndicatorsType ShowIndicators { get { return ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators; } set { ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators = value; } }
+        public ShowIndicatorsType ShowIndicators { get { return (ShowIndicatorsType)((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators; } set { ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; } }
         public int AcquisitionCount { get { return ((DalleVex.API.IXYGraphSettings)Instance).AcquisitionCount; } }
-        public NumberOfGraphPoints NumberOfDataPoints { get { return ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints; } set { ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints = value; } }
+        public NumberOfGraphPoints NumberOfDataPoints { get { return (NumberOfGraphPoints)((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints; } set { ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; } }
         /// <summary>
         /// This is forwarded separately from NumberOfDataPoints. The two are not kept consistent
         /// with each other here.
@@ -205,10 +205,10 @@ namespace DalleVex.API3
         public int ChannelCount { get { return ((DalleVex.API.IXYGraphSettings)Instance).ChannelCount; } }
         public string[] ChannelNames { get { return ((DalleVex.API.IXYGraphSettings)Instance).ChannelNames; } }
         public void FitDataToView() { ((DalleVex.API.IXYGraphSettings)Instance).FitDataToView(); }
-        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) { return new XYTraceStyleCollection(((DalleVex.API.IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis)); }
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) { return new XYTraceStyleCollection(((DalleVex.API.IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis)); }
         public void ClearData(int index) { ((DalleVex.API.IXYGraphSettings)Instance).ClearData(index); }
-        public void ClearData(SourceDataType dataType, int index) { ((DalleVex.API.IXYGraphSettings)Instance).ClearData(dataType, index); }
-        public SourceDataType GetDataType(int index) { return ((DalleVex.API.IXYGraphSettings)Instance).GetDataType(index); }
+        public void ClearData(SourceDataType dataType, int index) { ((DalleVex.API.IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index); }
+        public SourceDataType GetDataType(int index) { return (SourceDataType)((DalleVex.API.IXYGraphSettings)Instance).GetDataType(index); }
         public int GetDataIndex(int index) { return ((DalleVex.API.IXYGraphSettings)Instance).GetDataIndex(index); }
         /// <summary>
         /// The general graph members use the IGraph view of the instance.
@@ -216,7 +216,7 @@ namespace DalleVex.API3
         public bool IsVisible { get { return ((DalleVex.API.IGraph)Instance).IsVisible; } }
         public GraphTitle Title { get { return new GraphTitle(((DalleVex.API.IGraph)Instance).Title); } }
         public DynamicResultGraph Result { get { return new DynamicResultGraph(((DalleVex.API.IGraph)Instance).Result); } }
-        public TelviRixInputSelection Input { get { return ((DalleVex.API.IGraph)Instance).Input; } }
+        public TelviRixInputSelection Input { get { return (TelviRixInputSelection)((DalleVex.API.IGraph)Instance).Input; } }
         /// <summary>
         /// Each inner value is converted with ToEnum into a new array, so the caller never holds
         /// the inner collection. An empty inner collection gives an empty array. A null one makes
@@ -227,9 +227,9 @@ namespace DalleVex.API3
         public DateTime TimeStamp { get { return ((DalleVex.API.IGraph)Instance).TimeStamp; } }
         public string Message { get { return ((DalleVex.API.IGraph)Instance).Message; } }
         public void Show() { ((DalleVex.API.IGraph)Instance).Show(); }
-        public void Save(string filename, GraphImageType type) { ((DalleVex.API.IGraph)Instance).Save(filename, type); }
-        public void Save(string filename, GraphImageType type, int width, int height) { ((DalleVex.API.IGraph)Instance).Save(filename, type, width, height); }
-        public void SaveReport(string fileName, ReportExportFormat format) { ((DalleVex.API.IGraph)Instance).SaveReport(fileName, format); }
+        public void Save(string filename, GraphImageType type) { ((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type); }
+        public void Save(string filename, GraphImageType type, int width, int height) { ((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height); }
+        public void SaveReport(string fileName, ReportExportFormat format) { ((DalleVex.API.IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format); }
         public void CopyToClipboard() { ((DalleVex.API.IGraph)Instance).CopyToClipboard(); }
         /// <summary>
         /// This returns a general Graph wrapper, not an OffsetXYResult, even though it is called on
@@ -270,9 +270,9 @@ namespace DalleVex.API3
         /// </summary>
         public XyDataExportSpecification CreateExportSpecification() { return new XyDataExportSpecification(((DalleVex.API.IXYGraphExport)Instance).CreateExportSpecification()); }
         public void ExportData(string fileName, string xUnit, string yUnit) { ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit); }
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) { ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex); }
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) { ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis); }
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) { ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append); }
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) { ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) { ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis); }
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) { ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append); }
         /// <summary>
         /// replaceIfExists is forwarded unchanged. How a clash with an existing specification is
         /// resolved is up to the inner call.
@@ -288,7 +288,7 @@ namespace DalleVex.API3
         /// NullReferenceException here, before the inner graph is reached.
         /// </summary>
         public void ImportData(XYImportData importData) { ((DalleVex.API.IXYGraphDataImport)Instance).ImportData(importData.Instance); }
-        public void ImportData(string fileName, VerticalAxis axis) { ((DalleVex.API.IXYGraphDataImport)Instance).ImportData(fileName, axis); }
+        public void ImportData(string fileName, VerticalAxis axis) { ((DalleVex.API.IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// This casts to IDerivedResult, so it throws InvalidCastException when the instance is not
         /// a derived result. The source is returned as a general Graph wrapper.
@@ -317,7 +317,7 @@ namespace DalleVex.API3
         /// Type is the only settable member of this class. The value is written straight through,
         /// and any validation happens in the inner connector.
         /// </summary>
-        public OutputConnectorType Type { get { return Instance.Type; } set { Instance.Type = value; } }
+        public OutputConnectorType Type { get { return (OutputConnectorType)Instance.Type; } set { Instance.Type = (DalleVex.API.OutputConnectorType)value; } }
         public bool IsAnalog { get { return Instance.IsAnalog; } }
     }
 }

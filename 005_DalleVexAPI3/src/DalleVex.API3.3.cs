@@ -99,9 +99,9 @@ namespace DalleVex.API3
 
         // Methods
         public void Show() { this.Instance.Show(); return; }
-        public void Save(string filename, GraphImageType type) { this.Instance.Save(filename, type); return; }
-        public void Save(string filename, GraphImageType type, int width, int height) { this.Instance.Save(filename, type, width, height); return; }
-        public void SaveReport(string fileName, ReportExportFormat format) { this.Instance.SaveReport(fileName, format); return; }
+        public void Save(string filename, GraphImageType type) { this.Instance.Save(filename, (DalleVex.API.GraphImageType)type); return; }
+        public void Save(string filename, GraphImageType type, int width, int height) { this.Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height); return; }
+        public void SaveReport(string fileName, ReportExportFormat format) { this.Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format); return; }
         public void CopyToClipboard() { this.Instance.CopyToClipboard(); return; }
         /// <summary>
         /// Two overloads let clients name the derived result either by enum or by its display name,
@@ -175,7 +175,7 @@ namespace DalleVex.API3
         // Properties
         public bool Enabled { get { return this.Instance.Enabled; } set { this.Instance.Enabled = value; } }
         public string Name { get { return this.Instance.Name; } set { this.Instance.Name = value; } }
-        public SequenceStepType StepType { get { return this.Instance.StepType; } }
+        public SequenceStepType StepType { get { return (SequenceStepType)this.Instance.StepType; } }
         public bool CanDelete { get { return this.Instance.CanDelete; } }
         /// <summary>
         /// Read the index again after any move or delete rather than caching it.
@@ -242,7 +242,7 @@ namespace DalleVex.API3
         public DoubleSetting StartFrequency { get { return new DoubleSetting(this.Instance.StartFrequency); } }
         public DoubleSetting StopFrequency { get { return new DoubleSetting(this.Instance.StopFrequency); } }
         public FrequencySweepParameters SweepParameters { get { return new FrequencySweepParameters(this.Instance.SweepParameters); } }
-        public AnalogSineGeneratorMode AnalogSineMode { get { return this.Instance.AnalogSineMode; } set { this.Instance.AnalogSineMode = value; } }
+        public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)this.Instance.AnalogSineMode; } set { this.Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
         public bool PrecisionTune { get { return this.Instance.PrecisionTune; } set { this.Instance.PrecisionTune = value; } }
         /// <summary>
         /// OffsetUnit sets the unit for the parameterless GetOffsetValue and GetOffsetText
@@ -252,20 +252,20 @@ namespace DalleVex.API3
         public string[] OffsetUnitList { get { return this.Instance.OffsetUnitList; } }
 
         // Methods
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { this.Instance.SetChannelEnabled(ch, enabled); return; }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { this.Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); return; }
         public void SetChannelEnabled(int ch, bool enabled) { this.Instance.SetChannelEnabled(ch, enabled); return; }
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return this.Instance.GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return this.Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         public bool GetChannelEnabled(int ch) { return this.Instance.GetChannelEnabled(ch); }
-        public void SetOffsetValue(OutputChannelIndex ch, double offset) { this.Instance.SetOffsetValue(ch, offset); return; }
+        public void SetOffsetValue(OutputChannelIndex ch, double offset) { this.Instance.SetOffsetValue((DalleVex.API.OutputChannelIndex)ch, offset); return; }
         /// <summary>
         /// The string form passes text with its unit straight through to the instrument for
         /// parsing, while the double form is read in the current OffsetUnit.
         /// </summary>
-        public void SetOffsetValue(OutputChannelIndex ch, string offset) { this.Instance.SetOffsetValue(ch, offset); return; }
-        public double GetOffsetValue(OutputChannelIndex ch, string unit) { return this.Instance.GetOffsetValue(ch, unit); }
-        public double GetOffsetValue(OutputChannelIndex ch) { return this.Instance.GetOffsetValue(ch); }
-        public string GetOffsetText(OutputChannelIndex ch, string unit) { return this.Instance.GetOffsetText(ch, unit); }
-        public string GetOffsetText(OutputChannelIndex ch) { return this.Instance.GetOffsetText(ch); }
+        public void SetOffsetValue(OutputChannelIndex ch, string offset) { this.Instance.SetOffsetValue((DalleVex.API.OutputChannelIndex)ch, offset); return; }
+        public double GetOffsetValue(OutputChannelIndex ch, string unit) { return this.Instance.GetOffsetValue((DalleVex.API.OutputChannelIndex)ch, unit); }
+        public double GetOffsetValue(OutputChannelIndex ch) { return this.Instance.GetOffsetValue((DalleVex.API.OutputChannelIndex)ch); }
+        public string GetOffsetText(OutputChannelIndex ch, string unit) { return this.Instance.GetOffsetText((DalleVex.API.OutputChannelIndex)ch, unit); }
+        public string GetOffsetText(OutputChannelIndex ch) { return this.Instance.GetOffsetText((DalleVex.API.OutputChannelIndex)ch); }
     }
 
     /// <summary>
@@ -307,7 +307,7 @@ namespace DalleVex.API3
         // Properties
         public bool PassedLimitChecks { get { return this.Instance.PassedLimitChecks; } }
         public bool IsValid { get { return this.Instance.IsValid; } }
-        public MeasurementType MeasurementType { get { return this.Instance.MeasurementType; } }
+        public MeasurementType MeasurementType { get { return (MeasurementType)this.Instance.MeasurementType; } }
         public string Name { get { return this.Instance.Name; } set { this.Instance.Name = value; } }
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(this.Instance.FileAnalysisSettings); } }
         public bool SelectorVisible { get { return this.Instance.SelectorVisible; } set { this.Instance.SelectorVisible = value; } }
@@ -319,19 +319,19 @@ namespace DalleVex.API3
         public GraphCollection Graphs { get { return new GraphCollection(this.Instance.Graphs); } }
         public void ShowGraph(int index) { this.Instance.ShowGraph(index); return; }
         public void ShowGraph(string name) { this.Instance.ShowGraph(name); return; }
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { this.Instance.SetDataVisible(dataType, dataIndex, show); return; }
-        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataVisible(dataType, dataIndex); }
-        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { this.Instance.SetDataNotes(dataType, dataIndex, notes); return; }
-        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataNotes(dataType, dataIndex); }
-        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataTimestamp(dataType, dataIndex); }
-        public void ClearData(SourceDataType dataType, int dataIndex) { this.Instance.ClearData(dataType, dataIndex); return; }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { this.Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); return; }
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { this.Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); return; }
+        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void ClearData(SourceDataType dataType, int dataIndex) { this.Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); return; }
         /// <summary>
         /// The parameterless overload clears all data, while the other clears only the one data set
         /// named by type and index.
         /// </summary>
         public void ClearData() { this.Instance.ClearData(); return; }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { this.Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists); return; }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { this.Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); return; }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); return; }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); return; }
         /// <summary>
         /// Passes down the inner instance from the settings wrapper, so settings must come from
         /// CreateExportSettings; a null settings argument throws here before any call is made.
@@ -340,11 +340,11 @@ namespace DalleVex.API3
         public MeasurementExportSettings CreateExportSettings() { return new MeasurementExportSettings(this.Instance.CreateExportSettings()); }
 
         // Properties
-        public WeightingFilterType NoiseWeighting { get { return this.Instance.NoiseWeighting; } set { this.Instance.NoiseWeighting = value; } }
+        public WeightingFilterType NoiseWeighting { get { return (WeightingFilterType)this.Instance.NoiseWeighting; } set { this.Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value; } }
         public DoubleSetting LowpassFilterFrequency { get { return new DoubleSetting(this.Instance.LowpassFilterFrequency); } }
-        public MeasurementLowpassFilterType LowpassFilterType { get { return this.Instance.LowpassFilterType; } set { this.Instance.LowpassFilterType = value; } }
+        public MeasurementLowpassFilterType LowpassFilterType { get { return (MeasurementLowpassFilterType)this.Instance.LowpassFilterType; } set { this.Instance.LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; } }
         public DoubleSetting HighpassFilterFrequency { get { return new DoubleSetting(this.Instance.HighpassFilterFrequency); } }
-        public MeasurementHighpassFilterType HighpassFilterType { get { return this.Instance.HighpassFilterType; } set { this.Instance.HighpassFilterType = value; } }
+        public MeasurementHighpassFilterType HighpassFilterType { get { return (MeasurementHighpassFilterType)this.Instance.HighpassFilterType; } set { this.Instance.HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; } }
     }
 
     /// <summary>
@@ -366,9 +366,9 @@ namespace DalleVex.API3
 
         // Properties
         public bool MeasureAllChannels { get { return this.Instance.MeasureAllChannels; } set { this.Instance.MeasureAllChannels = value; } }
-        public RegulationTarget TargetType { get { return this.Instance.TargetType; } set { this.Instance.TargetType = value; } }
+        public RegulationTarget TargetType { get { return (RegulationTarget)this.Instance.TargetType; } set { this.Instance.TargetType = (DalleVex.API.RegulationTarget)value; } }
         public DoubleSetting TargetValue { get { return new DoubleSetting(this.Instance.TargetValue); } }
-        public RegulationSource AdjustSource { get { return this.Instance.AdjustSource; } set { this.Instance.AdjustSource = value; } }
+        public RegulationSource AdjustSource { get { return (RegulationSource)this.Instance.AdjustSource; } set { this.Instance.AdjustSource = (DalleVex.API.RegulationSource)value; } }
         /// <summary>
         /// StartValue and StopValue set the range the adjusted source may move within while
         /// regulating toward TargetValue, starting with InitialSteps steps.
@@ -421,11 +421,11 @@ namespace DalleVex.API3
         internal DalleVex.API.IRegulationSettings Instance { get; }
 
         // Properties
-        public RegulationTargetChannel TargetChannelType { get { return this.Instance.TargetChannelType; } set { this.Instance.TargetChannelType = value; } }
-        public RegulationTargetValueType TargetValueType { get { return this.Instance.TargetValueType; } set { this.Instance.TargetValueType = value; } }
-        public RegulationTarget TargetType { get { return this.Instance.TargetType; } set { this.Instance.TargetType = value; } }
+        public RegulationTargetChannel TargetChannelType { get { return (RegulationTargetChannel)this.Instance.TargetChannelType; } set { this.Instance.TargetChannelType = (DalleVex.API.RegulationTargetChannel)value; } }
+        public RegulationTargetValueType TargetValueType { get { return (RegulationTargetValueType)this.Instance.TargetValueType; } set { this.Instance.TargetValueType = (DalleVex.API.RegulationTargetValueType)value; } }
+        public RegulationTarget TargetType { get { return (RegulationTarget)this.Instance.TargetType; } set { this.Instance.TargetType = (DalleVex.API.RegulationTarget)value; } }
         public DoubleSetting TargetValue { get { return new DoubleSetting(this.Instance.TargetValue); } }
-        public RegulationSource AdjustSource { get { return this.Instance.AdjustSource; } set { this.Instance.AdjustSource = value; } }
+        public RegulationSource AdjustSource { get { return (RegulationSource)this.Instance.AdjustSource; } set { this.Instance.AdjustSource = (DalleVex.API.RegulationSource)value; } }
         public DoubleSetting StartValue { get { return new DoubleSetting(this.Instance.StartValue); } }
         public DoubleSetting StopValue { get { return new DoubleSetting(this.Instance.StopValue); } }
         public DalleVex.API.InputChannelIndex TargetChannel { get { return this.Instance.TargetChannel; } set { this.Instance.TargetChannel = value; } }

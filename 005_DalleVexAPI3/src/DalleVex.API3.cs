@@ -41,7 +41,7 @@ namespace DalleVex.API3
 		public GraphLimit UpperLimit => new GraphLimit(Instance.UpperLimit);
 		public GraphLimit LowerLimitRight => new GraphLimit(Instance.LowerLimitRight);
 		public GraphLimit UpperLimitRight => new GraphLimit(Instance.UpperLimitRight);
-		public FailureConditionType FailureCondition { get { return Instance.FailureCondition; } set { Instance.FailureCondition = value; } }
+		public FailureConditionType FailureCondition { get { return (FailureConditionType)Instance.FailureCondition; } set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; } }
 		public void ClearLimits()
 		{
 			Instance.ClearLimits();
@@ -55,7 +55,7 @@ namespace DalleVex.API3
 		public bool IsRightAxisResultDefined => Instance.IsRightAxisResultDefined;
 		public DynamicResultGraph RightAxisResult => new DynamicResultGraph(Instance.RightAxisResult);
 		public bool IsRightAxisResult => Instance.IsRightAxisResult;
-		public VerticalAxis VerticalAxisType => Instance.VerticalAxisType;
+		public VerticalAxis VerticalAxisType => (VerticalAxis)Instance.VerticalAxisType;
 		/// <summary>
 		/// The overloads taking InputChannelIndex and those taking int forward to matching
 		/// overloads on the wrapped object, so the two channel forms are handled there rather than
@@ -63,35 +63,35 @@ namespace DalleVex.API3
 		/// </summary>
 		public API.GraphPoint[] GetValues(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis)
 		{
-			return Instance.GetValues(ch, xUnit, yUnit, axis);
+			return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public API.GraphPoint[] GetValues(int ch, String xUnit, String yUnit, VerticalAxis axis)
 		{
-			return Instance.GetValues(ch, xUnit, yUnit, axis);
+			return Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetValues(ch, axis);
+			return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
 		{
-			return Instance.GetValues(ch, axis);
+			return Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public API.GraphStringPoint[] GetText(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis)
 		{
-			return Instance.GetText(ch, xUnit, yUnit, axis);
+			return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public API.GraphStringPoint[] GetText(int ch, String xUnit, String yUnit, VerticalAxis axis)
 		{
-			return Instance.GetText(ch, xUnit, yUnit, axis);
+			return Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetText(ch, axis);
+			return Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
 		{
-			return Instance.GetText(ch, axis);
+			return Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// The X and Y value and text getters forward the axis argument unchanged. The overloads
@@ -99,67 +99,67 @@ namespace DalleVex.API3
 		/// </summary>
 		public double[] GetXValues(int ch, VerticalAxis axis)
 		{
-			return Instance.GetXValues(ch, axis);
+			return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(int ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetXValues(ch, unit, axis);
+			return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetXValues(ch, axis);
+			return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetXValues(ch, unit, axis);
+			return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetXText(int ch, VerticalAxis axis)
 		{
-			return Instance.GetXText(ch, axis);
+			return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetXText(int ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetXText(ch, unit, axis);
+			return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetXText(ch, axis);
+			return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetXText(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetXText(ch, unit, axis);
+			return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(int ch, VerticalAxis axis)
 		{
-			return Instance.GetYValues(ch, axis);
+			return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(int ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetYValues(ch, unit, axis);
+			return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetYValues(ch, axis);
+			return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetYValues(ch, unit, axis);
+			return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetYText(int ch, VerticalAxis axis)
 		{
-			return Instance.GetYText(ch, axis);
+			return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetYText(int ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetYText(ch, unit, axis);
+			return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetYText(ch, axis);
+			return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetYText(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetYText(ch, unit, axis);
+			return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// GetAllXValues and GetAllYValues are separate calls on the wrapped object from GetXValues
@@ -167,35 +167,35 @@ namespace DalleVex.API3
 		/// </summary>
 		public double[] GetAllXValues(int ch, VerticalAxis axis)
 		{
-			return Instance.GetAllXValues(ch, axis);
+			return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllXValues(int ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetAllXValues(ch, unit, axis);
+			return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetAllXValues(ch, axis);
+			return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllXValues(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetAllXValues(ch, unit, axis);
+			return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(int ch, VerticalAxis axis)
 		{
-			return Instance.GetAllYValues(ch, axis);
+			return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(int ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetAllYValues(ch, unit, axis);
+			return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetAllYValues(ch, axis);
+			return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetAllYValues(ch, unit, axis);
+			return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// selectedChannels is declared [In] ref so the array marshals in from COM callers, but
@@ -203,19 +203,19 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
 		{
-			Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+			Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
-			Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+			Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
 		{
-			Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+			Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 		}
 		public void SetChannelVisible(InputChannelIndex ch, bool visible)
 		{
-			Instance.SetChannelVisible(ch, visible);
+			Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
 		}
 		public void SetChannelVisible(int ch, bool visible)
 		{
@@ -223,7 +223,7 @@ namespace DalleVex.API3
 		}
 		public bool GetChannelVisible(InputChannelIndex ch)
 		{
-			return Instance.GetChannelVisible(ch);
+			return Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
 		}
 		public bool GetChannelVisible(int ch)
 		{
@@ -239,7 +239,7 @@ namespace DalleVex.API3
 		}
 		public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
 		{
-			Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+			Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
 		}
 		public void ClearRightAxisResult()
 		{
@@ -255,7 +255,7 @@ namespace DalleVex.API3
 		}
 		public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
 		{
-			Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+			Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 		}
 		public GraphAxis XAxis => new GraphAxis(Instance.XAxis);
 		public GraphAxis YAxis => new GraphAxis(Instance.YAxis);
@@ -263,9 +263,9 @@ namespace DalleVex.API3
 		public bool ShowMarkers { get { return Instance.ShowMarkers; } set { Instance.ShowMarkers = value; } }
 		public bool ShowXLabels { get { return Instance.ShowXLabels; } set { Instance.ShowXLabels = value; } }
 		public bool ShowYLabels { get { return Instance.ShowYLabels; } set { Instance.ShowYLabels = value; } }
-		public ShowIndicatorsType ShowIndicators { get { return Instance.ShowIndicators; } set { Instance.ShowIndicators = value; } }
+		public ShowIndicatorsType ShowIndicators { get { return (ShowIndicatorsType)Instance.ShowIndicators; } set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; } }
 		public int AcquisitionCount => Instance.AcquisitionCount;
-		public NumberOfGraphPoints NumberOfDataPoints { get { return Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = value; } }
+		public NumberOfGraphPoints NumberOfDataPoints { get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; } }
 		public int NumberOfDataPointsCount { get { return Instance.NumberOfDataPointsCount; } set { Instance.NumberOfDataPointsCount = value; } }
 		public int ChannelCount => Instance.ChannelCount;
 		public string[] ChannelNames => Instance.ChannelNames;
@@ -275,7 +275,7 @@ namespace DalleVex.API3
 		}
 		public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
-			return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+			return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 		}
 		public void ClearData(int index)
 		{
@@ -283,11 +283,11 @@ namespace DalleVex.API3
 		}
 		public void ClearData(SourceDataType dataType, int index)
 		{
-			Instance.ClearData(dataType, index);
+			Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
 		}
 		public SourceDataType GetDataType(int index)
 		{
-			return Instance.GetDataType(index);
+			return (SourceDataType)Instance.GetDataType(index);
 		}
 		public int GetDataIndex(int index)
 		{
@@ -296,7 +296,7 @@ namespace DalleVex.API3
 		public bool IsVisible => Instance.IsVisible;
 		public GraphTitle Title => new GraphTitle(Instance.Title);
 		public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
-		public TelviRixInputSelection Input => Instance.Input;
+		public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 		/// <summary>
 		/// Converts each API.MeasurementResultType to the COM-visible enum, since the API type is
 		/// not exposed to clients. Each read builds a new array, so an empty source yields an empty
@@ -324,15 +324,15 @@ namespace DalleVex.API3
 		}
 		public void Save(string filename, GraphImageType type)
 		{
-			Instance.Save(filename, type);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 		public void Save(string filename, GraphImageType type, int width, int height)
 		{
-			Instance.Save(filename, type, width, height);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 		public void SaveReport(string fileName, ReportExportFormat format)
 		{
-			Instance.SaveReport(fileName, format);
+			Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 		public void CopyToClipboard()
 		{
@@ -388,15 +388,15 @@ namespace DalleVex.API3
 		}
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
 		{
-			Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+			Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
-			Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+			Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
 		{
-			Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+			Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 		}
 		public XyDataExportSpecification LoadExportSpecification(string fileName, bool replaceIfExists)
 		{
@@ -421,7 +421,7 @@ namespace DalleVex.API3
 		}
 		public void ImportData(String fileName, VerticalAxis axis)
 		{
-			Instance.ImportData(fileName, axis);
+			Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// Builds a new Graph wrapper around the source result on every read.
@@ -444,7 +444,7 @@ namespace DalleVex.API3
 		{
 			Instance = instance;
 		}
-		public CompareMeterReference ReferenceType { get { return Instance.ReferenceType; } set { Instance.ReferenceType = value; } }
+		public CompareMeterReference ReferenceType { get { return (CompareMeterReference)Instance.ReferenceType; } set { Instance.ReferenceType = (DalleVex.API.CompareMeterReference)value; } }
 		/// <summary>
 		/// Each read wraps the current setting in a new DoubleSetting, so values are always read
 		/// from the wrapped object.
@@ -521,7 +521,7 @@ namespace DalleVex.API3
 		public bool IsVisible => Instance.IsVisible;
 		public GraphTitle Title => new GraphTitle(Instance.Title);
 		public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
-		public TelviRixInputSelection Input => Instance.Input;
+		public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 		/// <summary>
 		/// Builds a new converted array on every read, as in
 		/// CompareLevelAndDistortionResult.DerivedResultTypes.
@@ -547,15 +547,15 @@ namespace DalleVex.API3
 		}
 		public void Save(string filename, GraphImageType type)
 		{
-			Instance.Save(filename, type);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 		public void Save(string filename, GraphImageType type, int width, int height)
 		{
-			Instance.Save(filename, type, width, height);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 		public void SaveReport(string fileName, ReportExportFormat format)
 		{
-			Instance.SaveReport(fileName, format);
+			Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 		public void CopyToClipboard()
 		{

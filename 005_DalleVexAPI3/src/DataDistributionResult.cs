@@ -32,8 +32,8 @@ namespace DalleVex.API3
       /// DistributionType and DataSetType are stored in the engine; setting one does not change the
       /// other here.
       /// </summary>
-      public DataDistributionType DistributionType { get { return Instance.DistributionType; } set { Instance.DistributionType = value; } }
-      public MeterDataSetType DataSetType { get { return Instance.DataSetType; } set { Instance.DataSetType = value; } }
+      public DataDistributionType DistributionType { get { return (DataDistributionType)Instance.DistributionType; } set { Instance.DistributionType = (DalleVex.API.DataDistributionType)value; } }
+      public MeterDataSetType DataSetType { get { return (MeterDataSetType)Instance.DataSetType; } set { Instance.DataSetType = (DalleVex.API.MeterDataSetType)value; } }
       /// <summary>
       /// Controls which peak histogram trace in corresponding peak1/peak2 intermod analyzer height distribution result,
       /// base level in DFD, peak number in NPeak, or resolution number in multi-tone distributions to use as source data for the result.
@@ -42,7 +42,7 @@ namespace DalleVex.API3
       /// <summary>
       /// Source data type is typically MainPrimary, SECONDARY for intermod results, and Tertiary for DFD base level results.
       /// </summary>
-      public SourceDataType SourceDataSetType { get { return Instance.SourceDataSetType; } set { Instance.SourceDataSetType = value; } }
+      public SourceDataType SourceDataSetType { get { return (SourceDataType)Instance.SourceDataSetType; } set { Instance.SourceDataSetType = (DalleVex.API.SourceDataType)value; } }
 
       /// <summary>
       /// Deviation values are read as the engine returns them; the unit overload leaves unit
@@ -108,7 +108,7 @@ namespace DalleVex.API3
       public bool IsVisible { get { return Instance.IsVisible; } }
       public GraphTitle Title { get { return new GraphTitle( Instance.Title ); } }
       public DynamicResultGraph Result { get { return new DynamicResultGraph( Instance.Result ); } }
-      public TelviRixInputSelection Input { get { return Instance.Input; } }
+      public TelviRixInputSelection Input { get { return (TelviRixInputSelection)Instance.Input; } }
       /// <summary>
       /// The conversion keeps the engine's order, and an empty engine list gives an empty array.
       /// </summary>
@@ -123,7 +123,7 @@ namespace DalleVex.API3
       /// <param name="filename">The name of the file to save the graph to. The '.' character may not appear in the file name.</param>
       /// <param name="type">The type of image file to save the graph as.</param>
       /// <remarks>When <see cref="GraphImageType.EmfPlus"/> is used, the exact size of the image depends on use of window resize and maximize.</remarks>
-      public void Save( string filename, GraphImageType type ) { Instance.Save( filename, type ); }
+      public void Save( string filename, GraphImageType type ) { Instance.Save( filename, (DalleVex.API.GraphImageType)type ); }
       /// <summary>
       /// Saves the graph to an image file.
       /// </summary>
@@ -137,11 +137,11 @@ namespace DalleVex.API3
       /// Specifying a width and height will freely resize without regard to the internal aspect ratio.
       /// When <see cref="GraphImageType.EmfPlus"/> is used, the exact size of the image depends on use of window resize and maximize.
       /// </remarks>
-      public void Save( string filename, GraphImageType type, int width, int height ) { Instance.Save( filename, type, width, height ); }
+      public void Save( string filename, GraphImageType type, int width, int height ) { Instance.Save( filename, (DalleVex.API.GraphImageType)type, width, height ); }
       /// <summary>
       /// The file format and writing are left to the engine.
       /// </summary>
-      public void SaveReport( string fileName, ReportExportFormat format ) { Instance.SaveReport( fileName, format ); }
+      public void SaveReport( string fileName, ReportExportFormat format ) { Instance.SaveReport( fileName, (DalleVex.API.ReportExportFormat)format ); }
       public void CopyToClipboard() { Instance.CopyToClipboard(); }
       /// <summary>
       /// Defines a new derived result that is automatically updated after acquisition of this object.

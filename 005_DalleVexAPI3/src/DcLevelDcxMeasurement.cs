@@ -43,9 +43,9 @@ namespace DalleVex.API3
         /// </summary>
         public DcxVoltRange Range
         {
-            get { return Instance.Range; }
+            get { return (DcxVoltRange)Instance.Range; }
             // The value passes straight to the instrument interface with no range check here.
-            set { Instance.Range = value; }
+            set { Instance.Range = (DalleVex.API.DcxVoltRange)value; }
         }
 
         /// <summary>
@@ -69,8 +69,8 @@ namespace DalleVex.API3
         /// </summary>
         public DcxDmmRate Rate
         {
-            get { return Instance.Rate; }
-            set { Instance.Rate = value; }
+            get { return (DcxDmmRate)Instance.Rate; }
+            set { Instance.Rate = (DalleVex.API.DcxDmmRate)value; }
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace DalleVex.API3
         /// </summary>
         public MeasurementType MeasurementType
         {
-            get { return Instance.MeasurementType; }
+            get { return (MeasurementType)Instance.MeasurementType; }
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace DalleVex.API3
         {
             // dataType and dataIndex together select one result; this wrapper does not validate
             // either.
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace DalleVex.API3
         /// </summary>
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace DalleVex.API3
         /// </summary>
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace DalleVex.API3
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
             // Clears only the selected result; the parameterless overload clears everything.
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace DalleVex.API3
         {
             // The enum and integer overloads both forward unchanged so COM callers can use either
             // form.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>

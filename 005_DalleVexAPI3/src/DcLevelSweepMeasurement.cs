@@ -114,7 +114,7 @@ namespace DalleVex.API3
         /// </summary>
         public MeasurementType MeasurementType
         {
-            get { return Instance.MeasurementType; }
+            get { return (MeasurementType)Instance.MeasurementType; }
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace DalleVex.API3
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
             // dataType and dataIndex are forwarded without validation.
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace DalleVex.API3
         /// </summary>
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace DalleVex.API3
         /// </summary>
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace DalleVex.API3
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
             // Clears only the selected result.
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
             // pointCount is forwarded as given.
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>
@@ -290,10 +290,10 @@ namespace DalleVex.API3
         /// </summary>
         public WeightingFilterType NoiseWeighting
         {
-            get { return Instance.NoiseWeighting; }
+            get { return (WeightingFilterType)Instance.NoiseWeighting; }
             // The weighting and the lowpass and highpass settings below are forwarded with no
             // cross-checks between them.
-            set { Instance.NoiseWeighting = value; }
+            set { Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value; }
         }
 
         /// <summary>
@@ -310,8 +310,8 @@ namespace DalleVex.API3
         /// </summary>
         public MeasurementLowpassFilterType LowpassFilterType
         {
-            get { return Instance.LowpassFilterType; }
-            set { Instance.LowpassFilterType = value; }
+            get { return (MeasurementLowpassFilterType)Instance.LowpassFilterType; }
+            set { Instance.LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; }
         }
 
         /// <summary>
@@ -327,8 +327,8 @@ namespace DalleVex.API3
         /// </summary>
         public MeasurementHighpassFilterType HighpassFilterType
         {
-            get { return Instance.HighpassFilterType; }
-            set { Instance.HighpassFilterType = value; }
+            get { return (MeasurementHighpassFilterType)Instance.HighpassFilterType; }
+            set { Instance.HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; }
         }
     }
 }

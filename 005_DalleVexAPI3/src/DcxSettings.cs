@@ -29,7 +29,7 @@ namespace DalleVex.API3
         public AuxControlState GetState(DcxPort port, byte bit)
         {
             // The bit index is a byte but is not range-checked here against the 8-bit port width.
-            return Instance.GetState(port, bit);
+            return (AuxControlState)Instance.GetState((DalleVex.API.DcxPort)port, bit);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace DalleVex.API3
         {
             // This overload returns the whole port as one byte, while the bit overload returns one
             // bit's state.
-            return Instance.GetState(port);
+            return Instance.GetState((DalleVex.API.DcxPort)port);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace DalleVex.API3
         {
             // Changes only the named bit; the whole-port overload below overwrites all 8 bits at
             // once.
-            Instance.SetState(port, bit, state);
+            Instance.SetState((DalleVex.API.DcxPort)port, bit, (DalleVex.API.AuxControlState)state);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace DalleVex.API3
         /// <param name="value">The 8 bit, byte value to set</param>
         public void SetState(DcxPort port, byte value)
         {
-            Instance.SetState(port, value);
+            Instance.SetState((DalleVex.API.DcxPort)port, value);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace DalleVex.API3
         {
             // The level is forwarded unchecked; whether the channel is on is set separately
             // through SetEnable.
-            Instance.SetLevel(channel, level);
+            Instance.SetLevel((DalleVex.API.DcxDcvChannel)channel, level);
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace DalleVex.API3
         public double GetLevel(DcxDcvChannel channel)
         {
             // Returns the level last set through SetLevel.
-            return Instance.GetLevel(channel);
+            return Instance.GetLevel((DalleVex.API.DcxDcvChannel)channel);
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace DalleVex.API3
         /// <param name="state">State to set</param>
         public void SetEnable(DcxDcvChannel channel, bool state)
         {
-            Instance.SetEnable(channel, state);
+            Instance.SetEnable((DalleVex.API.DcxDcvChannel)channel, state);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace DalleVex.API3
         /// <returns>bool indicating status</returns>
         public bool GetEnable(DcxDcvChannel channel)
         {
-            return Instance.GetEnable(channel);
+            return Instance.GetEnable((DalleVex.API.DcxDcvChannel)channel);
         }
     }
 }

@@ -37,7 +37,7 @@ namespace DalleVex.API3
         /// <returns>bool indicating state</returns>
         public bool GetPortEnable(DcxPort port)
         {
-            return Instance.GetPortEnable(port);
+            return Instance.GetPortEnable((DalleVex.API.DcxPort)port);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace DalleVex.API3
         public void SetPortEnable(DcxPort port, bool state)
         {
             // Enabling a port is separate from filling its table entries.
-            Instance.SetPortEnable(port, state);
+            Instance.SetPortEnable((DalleVex.API.DcxPort)port, state);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace DalleVex.API3
         public byte GetPortEntry(DcxPort port, int index)
         {
             // The index is forwarded without a bounds check.
-            return Instance.GetPortEntry(port, index);
+            return Instance.GetPortEntry((DalleVex.API.DcxPort)port, index);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace DalleVex.API3
         public void SetPortEntry(DcxPort port, int index, byte value)
         {
             // The index and value are forwarded without validation.
-            Instance.SetPortEntry(port, index, value);
+            Instance.SetPortEntry((DalleVex.API.DcxPort)port, index, value);
         }
     }
 }

@@ -21,24 +21,24 @@ namespace DalleVex.API3
         /// <summary>Gets or sets the length of the stimulus sequence</summary>
         public DelayStimulusSequenceLength SequenceLength
         {
-            get => Instance.SequenceLength;
+            get => (DelayStimulusSequenceLength)Instance.SequenceLength;
             // The setter forwards the value as given; which lengths are accepted is up to the
             // inner generator.
-            set => Instance.SequenceLength = value;
+            set => Instance.SequenceLength = (DalleVex.API.DelayStimulusSequenceLength)value;
         }
 
         /// <summary>Gets or sets the type of the stimulus sequence</summary>
         public DelayStimulusType SequenceType
         {
-            get => Instance.SequenceType;
-            set => Instance.SequenceType = value;
+            get => (DelayStimulusType)Instance.SequenceType;
+            set => Instance.SequenceType = (DalleVex.API.DelayStimulusType)value;
         }
 
         /// <summary>Gets or sets the Noise shape</summary>
         public NoiseShape NoiseShape
         {
-            get => Instance.NoiseShape;
-            set => Instance.NoiseShape = value;
+            get => (NoiseShape)Instance.NoiseShape;
+            set => Instance.NoiseShape = (DalleVex.API.NoiseShape)value;
         }
 
         /// <summary>Gets a reference to the amplitude levels for the generator's channels.</summary>
@@ -50,7 +50,7 @@ namespace DalleVex.API3
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
             // Typed overload for callers using the channel enumeration.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>Enables or disables generator output on the specified channel.</summary>
@@ -67,7 +67,7 @@ namespace DalleVex.API3
         /// <returns>Current output enable/disable state.</returns>
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>Returns the state of generator output enable/disable on the specified channel.</summary>

@@ -45,7 +45,7 @@ namespace DalleVex.API3
         }
 
         /// <summary>Gets the type of the step.</summary>
-        public SequenceStepType StepType => Instance.StepType;
+        public SequenceStepType StepType => (SequenceStepType)Instance.StepType;
 
         /// <summary>Gets whether or not the step can be deleted</summary>
         public bool CanDelete => Instance.CanDelete;

@@ -21,18 +21,18 @@ namespace DalleVex.API3
         }
 
         /// <summary>Indicates whether left level, right level or both are being looked at.</summary>
-        public LevelAndDistortionDataSelection DataSelection => Instance.DataSelection;
+        public LevelAndDistortionDataSelection DataSelection => (LevelAndDistortionDataSelection)Instance.DataSelection;
 
         /// <summary>Reports whether etiher channel a and b are being looked at.</summary>
-        public SignalPathSetupOutputChannelIndex Channel => Instance.Channel;
+        public SignalPathSetupOutputChannelIndex Channel => (SignalPathSetupOutputChannelIndex)Instance.Channel;
 
         /// <summary>Indicates which harmonic is being analyzed.</summary>
-        public DistortionHarmonicIndex HarmonicIndex => Instance.HarmonicIndex;
+        public DistortionHarmonicIndex HarmonicIndex => (DistortionHarmonicIndex)Instance.HarmonicIndex;
 
         /// <summary>Selects All Channels one Trace</summary>
-        public void SelectAllChannelsOneTrace(DistortionHarmonicIndex harmonicIndex) => Instance.SelectAllChannelsOneTrace(harmonicIndex);
+        public void SelectAllChannelsOneTrace(DistortionHarmonicIndex harmonicIndex) => Instance.SelectAllChannelsOneTrace((DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
 
         /// <summary>Selects One Channel All Traces</summary>
-        public void SelectAllTracesOneChannel(InputChannelIndex channelIndex) => Instance.SelectAllTracesOneChannel(channelIndex);
+        public void SelectAllTracesOneChannel(InputChannelIndex channelIndex) => Instance.SelectAllTracesOneChannel((DalleVex.API.InputChannelIndex)channelIndex);
     }
 }

@@ -160,7 +160,7 @@ namespace DalleVex.API3
         public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
 
         /// <summary>Gets the input selection details.</summary>
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 
         /// <summary>Returns a list of ResultTypes from which you can create derived results.</summary>
         public MeasurementResultTypeEnum[] DerivedResultTypes
@@ -197,7 +197,7 @@ namespace DalleVex.API3
         /// <param name="type">Image file format: BMP, JPEG, PNG or TIFF.</param>
         public void Save(string filename, GraphImageType type)
         {
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>Save the graph display to an image file.</summary>
@@ -207,7 +207,7 @@ namespace DalleVex.API3
         /// <param name="height">The target height of the image, in pixels.</param>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <summary>Save the graph display to a report file.</summary>
@@ -215,7 +215,7 @@ namespace DalleVex.API3
         /// <param name="format">Report format.</param>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>Copies the graph to the Microsoft Windows clipboard. Graphs are copied as bitmap images.</summary>

@@ -16,7 +16,7 @@ namespace DalleVex.API3
         /// </summary>
         internal IDeviationMeterWithSmoothingGraph Instance { get; private set; }
         internal DeviationMeterWithSmoothingGraph(IDeviationMeterWithSmoothingGraph instance) { Instance = instance; }
-        public OctaveSmoothingType OctaveSmoothing { get { return Instance.OctaveSmoothing; } set { Instance.OctaveSmoothing = value; } }
+        public OctaveSmoothingType OctaveSmoothing { get { return (OctaveSmoothingType)Instance.OctaveSmoothing; } set { Instance.OctaveSmoothing = (DalleVex.API.OctaveSmoothingType)value; } }
         /// <summary>
         /// A new DoubleSetting wrapper is built on every read, so two reads give distinct wrapper
         /// objects over the same underlying setting; compare values, not references.
@@ -51,7 +51,7 @@ namespace DalleVex.API3
         public bool IsVisible { get { return Instance.IsVisible; } }
         public GraphTitle Title { get { return new GraphTitle(Instance.Title); } }
         public DynamicResultGraph Result { get { return new DynamicResultGraph(Instance.Result); } }
-        public TelviRixInputSelection Input { get { return Instance.Input; } }
+        public TelviRixInputSelection Input { get { return (TelviRixInputSelection)Instance.Input; } }
         /// <summary>
         /// The instrument's result types are mapped one by one through ToEnum into a plain array,
         /// since a COM client can only receive the enum form; an empty source gives an empty array.
@@ -61,9 +61,9 @@ namespace DalleVex.API3
         public DateTime TimeStamp { get { return Instance.TimeStamp; } }
         public string Message { get { return Instance.Message; } }
         public void Show() { Instance.Show(); }
-        public void Save(string filename, GraphImageType type) { Instance.Save(filename, type); }
-        public void Save(string filename, GraphImageType type, int width, int height) { Instance.Save(filename, type, width, height); }
-        public void SaveReport(string fileName, ReportExportFormat format) { Instance.SaveReport(fileName, format); }
+        public void Save(string filename, GraphImageType type) { Instance.Save(filename, (DalleVex.API.GraphImageType)type); }
+        public void Save(string filename, GraphImageType type, int width, int height) { Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height); }
+        public void SaveReport(string fileName, ReportExportFormat format) { Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format); }
         public void CopyToClipboard() { Instance.CopyToClipboard(); }
         /// <summary>
         /// The enum is converted back with ToMeasurementResultType before forwarding, and the

@@ -16,7 +16,7 @@ namespace DalleVex.API3
         /// <summary>
         /// The generator type is read-only through this wrapper.
         /// </summary>
-        public DigitalErrorGeneratorType Type { get { return Instance.Type; } }
+        public DigitalErrorGeneratorType Type { get { return (DigitalErrorGeneratorType)Instance.Type; } }
         public bool On { get { return Instance.On; } set { Instance.On = value; } }
         public WaveformFileSettings WaveformFileSettings { get { return new WaveformFileSettings(Instance.WaveformFileSettings); } }
         public void LoadWaveformFile(string fileName) { Instance.LoadWaveformFile(fileName); }
@@ -26,9 +26,9 @@ namespace DalleVex.API3
         /// Channels can be given either as an OutputChannelIndex or as a plain int; both forms are
         /// passed on unchecked.
         /// </summary>
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
         public void SetChannelEnabled(int ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         public bool GetChannelEnabled(int ch) { return Instance.GetChannelEnabled(ch); }
         /// <summary>
         /// Waveform is set by name; WaveformNames lists the names the instrument offers.

@@ -30,7 +30,7 @@ namespace DalleVex.API3
         public bool Start() { return Instance.Start(); }
         public bool PassedLimitChecks { get { return Instance.PassedLimitChecks; } }
         public bool IsValid { get { return Instance.IsValid; } }
-        public MeasurementType MeasurementType { get { return Instance.MeasurementType; } }
+        public MeasurementType MeasurementType { get { return (MeasurementType)Instance.MeasurementType; } }
         public string Name { get { return Instance.Name; } set { Instance.Name = value; } }
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); } }
         public bool SelectorVisible { get { return Instance.SelectorVisible; } set { Instance.SelectorVisible = value; } }
@@ -44,18 +44,18 @@ namespace DalleVex.API3
         /// Data sets are addressed by a SourceDataType plus a data index; visibility, notes,
         /// timestamps and clearing all use this same pair.
         /// </summary>
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible(dataType, dataIndex, show); }
-        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible(dataType, dataIndex); }
-        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes(dataType, dataIndex, notes); }
-        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes(dataType, dataIndex); }
-        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp(dataType, dataIndex); }
-        public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData(dataType, dataIndex); }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); }
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); }
+        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); }
         /// <summary>
         /// Without arguments, ClearData clears all data rather than one set.
         /// </summary>
         public void ClearData() { Instance.ClearData(); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); }
         /// <summary>
         /// Only the wrapped Instance of the settings is passed on, so settings must come from
         /// CreateExportSettings or another wrapper holding a live instance.

@@ -27,6 +27,6 @@ namespace DalleVex.API3
         /// <summary>
         /// The reference type and channel are forwarded without range checks.
         /// </summary>
-        public void SetReferenceFromInput(DbReferenceType dbReference, int channel) { Instance.SetReferenceFromInput(dbReference, channel); }
+        public void SetReferenceFromInput(DbReferenceType dbReference, int channel) { Instance.SetReferenceFromInput((DalleVex.API.DbReferenceType)dbReference, channel); }
     }
 }

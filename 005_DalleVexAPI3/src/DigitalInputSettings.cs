@@ -19,8 +19,8 @@ namespace DalleVex.API3
         /// instrument.
         /// </summary>
         public int BitDepth { get { return Instance.BitDepth; } set { Instance.BitDepth = value; } }
-        public MeasureJitterInputSignal MeasureInputSignalType { get { return Instance.MeasureInputSignalType; } set { Instance.MeasureInputSignalType = value; } }
-        public InputFrequencyScalingType ScaleFreqBy { get { return Instance.ScaleFreqBy; } set { Instance.ScaleFreqBy = value; } }
+        public MeasureJitterInputSignal MeasureInputSignalType { get { return (MeasureJitterInputSignal)Instance.MeasureInputSignalType; } set { Instance.MeasureInputSignalType = (DalleVex.API.MeasureJitterInputSignal)value; } }
+        public InputFrequencyScalingType ScaleFreqBy { get { return (InputFrequencyScalingType)Instance.ScaleFreqBy; } set { Instance.ScaleFreqBy = (DalleVex.API.InputFrequencyScalingType)value; } }
         /// <summary>
         /// The fixed sample rate is a raw double passed straight to the instrument.
         /// </summary>

@@ -18,7 +18,7 @@ namespace DalleVex.API3
         /// <summary>
         /// The validity bit is read and written per side, so each side is set separately.
         /// </summary>
-        public ValidityBitType GetValidityBit(ValidityBitSide side) { return Instance.GetValidityBit(side); }
-        public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) { Instance.SetValidityBit(side, txValid); }
+        public ValidityBitType GetValidityBit(ValidityBitSide side) { return (ValidityBitType)Instance.GetValidityBit((DalleVex.API.ValidityBitSide)side); }
+        public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) { Instance.SetValidityBit((DalleVex.API.ValidityBitSide)side, (DalleVex.API.ValidityBitType)txValid); }
     }
 }

@@ -23,7 +23,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.Application = (StatusBitsApplication)value;
+                Instance.Application = (DalleVex.API.StatusBitsApplication)((StatusBitsApplication)value);
             }
         }
         /// <summary>

@@ -50,7 +50,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.Waveform = (DimWaveform)value;
+                Instance.Waveform = (DalleVex.API.DimWaveform)((DimWaveform)value);
             }
         }
         public GeneratorLevels Levels
@@ -66,7 +66,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            Instance.SetChannelEnabled((OutputChannelIndex)ch, (bool)enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)((OutputChannelIndex)ch), (bool)enabled);
         }
         public void SetChannelEnabled(int ch, bool enabled)
         {
@@ -74,7 +74,7 @@ namespace DalleVex.API3
         }
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return (bool)Instance.GetChannelEnabled((OutputChannelIndex)ch);
+            return (bool)Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)((OutputChannelIndex)ch));
         }
         public bool GetChannelEnabled(int ch)
         {

@@ -38,7 +38,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.MeasurementMode = (DimMode)value;
+                Instance.MeasurementMode = (DalleVex.API.DimMode)((DimMode)value);
             }
         }
         /// <summary>
@@ -180,27 +180,27 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            Instance.SetDataVisible((SourceDataType)dataType, (int)dataIndex, (bool)show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex, (bool)show);
         }
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return (bool)Instance.GetDataVisible((SourceDataType)dataType, (int)dataIndex);
+            return (bool)Instance.GetDataVisible((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex);
         }
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes((SourceDataType)dataType, (int)dataIndex, (string)notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex, (string)notes);
         }
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return (string)Instance.GetDataNotes((SourceDataType)dataType, (int)dataIndex);
+            return (string)Instance.GetDataNotes((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex);
         }
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return (DateTime)Instance.GetDataTimestamp((SourceDataType)dataType, (int)dataIndex);
+            return (DateTime)Instance.GetDataTimestamp((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex);
         }
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            Instance.ClearData((SourceDataType)dataType, (int)dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex);
         }
         /// <summary>
         /// With no arguments, this forwards to the underlying overload that takes no data type or
@@ -212,11 +212,11 @@ namespace DalleVex.API3
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            Instance.ExportData((string)fileName, (NumberOfGraphPoints)numberOfGraphPoints, (bool)appendIfExists);
+            Instance.ExportData((string)fileName, (DalleVex.API.NumberOfGraphPoints)((NumberOfGraphPoints)numberOfGraphPoints), (bool)appendIfExists);
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            Instance.ExportData((string)fileName, (NumberOfGraphPoints)numberOfGraphPoints, (int)pointCount, (bool)appendIfExists);
+            Instance.ExportData((string)fileName, (DalleVex.API.NumberOfGraphPoints)((NumberOfGraphPoints)numberOfGraphPoints), (int)pointCount, (bool)appendIfExists);
         }
         /// <summary>
         /// Dereferences settings directly, so passing null throws NullReferenceException in this

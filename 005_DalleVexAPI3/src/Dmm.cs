@@ -33,7 +33,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.Rate = (DcxDmmRate)value;
+                Instance.Rate = (DalleVex.API.DcxDmmRate)((DcxDmmRate)value);
             }
         }
         public DcxDmmMode Mode
@@ -44,7 +44,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.Mode = (DcxDmmMode)value;
+                Instance.Mode = (DalleVex.API.DcxDmmMode)((DcxDmmMode)value);
             }
         }
         /// <summary>
@@ -59,7 +59,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.OhmsRange = (DcxOhmRange)value;
+                Instance.OhmsRange = (DalleVex.API.DcxOhmRange)((DcxOhmRange)value);
             }
         }
         public DcxVoltRange VoltsRange
@@ -70,7 +70,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.VoltsRange = (DcxVoltRange)value;
+                Instance.VoltsRange = (DalleVex.API.DcxVoltRange)((DcxVoltRange)value);
             }
         }
     }

@@ -38,16 +38,16 @@ namespace DalleVex.API3
         {
             // Reads and writes go straight to the underlying object, so this wrapper never caches
             // a channel value.
-            get { return this.Instance.VdrvrChannel; }
-            set { this.Instance.VdrvrChannel = value; }
+            get { return (InputChannelIndex)this.Instance.VdrvrChannel; }
+            set { this.Instance.VdrvrChannel = (DalleVex.API.InputChannelIndex)value; }
         }
         /// <summary>
         /// Gets/sets the analog input channel corresponding to VSense ("sensed voltage").
         /// </summary>
         public InputChannelIndex VsenseChannel
         {
-            get { return this.Instance.VsenseChannel; }
-            set { this.Instance.VsenseChannel = value; }
+            get { return (InputChannelIndex)this.Instance.VsenseChannel; }
+            set { this.Instance.VsenseChannel = (DalleVex.API.InputChannelIndex)value; }
         }
         /// <summary>
         /// Gets the amplifier gain. Some drivers are equipped with an external amplifier, in this case, set 

@@ -52,7 +52,7 @@ namespace DalleVex.API3
         public bool Start() { return this.Instance.Start(); }
         public bool PassedLimitChecks { get { return this.Instance.PassedLimitChecks; } }
         public bool IsValid { get { return this.Instance.IsValid; } }
-        public MeasurementType MeasurementType { get { return this.Instance.MeasurementType; } }
+        public MeasurementType MeasurementType { get { return (MeasurementType)this.Instance.MeasurementType; } }
         public string Name { get { return this.Instance.Name; } set { this.Instance.Name = value; } }
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(this.Instance.FileAnalysisSettings); } }
         public bool SelectorVisible { get { return this.Instance.SelectorVisible; } set { this.Instance.SelectorVisible = value; } }
@@ -66,24 +66,24 @@ namespace DalleVex.API3
         /// </summary>
         public void ShowGraph(int index) { this.Instance.ShowGraph(index); }
         public void ShowGraph(string name) { this.Instance.ShowGraph(name); }
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { this.Instance.SetDataVisible(dataType, dataIndex, show); }
-        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataVisible(dataType, dataIndex); }
-        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { this.Instance.SetDataNotes(dataType, dataIndex, notes); }
-        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataNotes(dataType, dataIndex); }
-        public System.DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataTimestamp(dataType, dataIndex); }
-        public void ClearData(SourceDataType dataType, int dataIndex) { this.Instance.ClearData(dataType, dataIndex); }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { this.Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); }
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { this.Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); }
+        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public System.DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return this.Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void ClearData(SourceDataType dataType, int dataIndex) { this.Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); }
         public void ClearData() { this.Instance.ClearData(); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { this.Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { this.Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); }
         /// <summary>
         /// A null settings argument fails at settings.Instance, before the underlying call is made.
         /// </summary>
         public void ExportData(string fileName, MeasurementExportSettings settings) { this.Instance.ExportData(fileName, settings.Instance); }
         public MeasurementExportSettings CreateExportSettings() { return new MeasurementExportSettings(this.Instance.CreateExportSettings()); }
         public bool SaveAcquisitionToFile { get { return this.Instance.SaveAcquisitionToFile; } set { this.Instance.SaveAcquisitionToFile = value; } }
-        public RecordedAudioType SavedAcquisitionAudioType { get { return this.Instance.SavedAcquisitionAudioType; } set { this.Instance.SavedAcquisitionAudioType = value; } }
+        public RecordedAudioType SavedAcquisitionAudioType { get { return (RecordedAudioType)this.Instance.SavedAcquisitionAudioType; } set { this.Instance.SavedAcquisitionAudioType = (DalleVex.API.RecordedAudioType)value; } }
         public bool ReplaceSavedFile { get { return this.Instance.ReplaceSavedFile; } set { this.Instance.ReplaceSavedFile = value; } }
-        public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth { get { return this.Instance.SavedAcquisitionBitDepth; } set { this.Instance.SavedAcquisitionBitDepth = value; } }
+        public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth { get { return (SavedAcquisitionBitDepthType)this.Instance.SavedAcquisitionBitDepth; } set { this.Instance.SavedAcquisitionBitDepth = (DalleVex.API.SavedAcquisitionBitDepthType)value; } }
         public string SavedAcquisitionFolderName { get { return this.Instance.SavedAcquisitionFolderName; } set { this.Instance.SavedAcquisitionFolderName = value; } }
         public string SavedAcquisitionFileName { get { return this.Instance.SavedAcquisitionFileName; } set { this.Instance.SavedAcquisitionFileName = value; } }
         /// <summary>

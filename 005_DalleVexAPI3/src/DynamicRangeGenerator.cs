@@ -27,18 +27,18 @@ namespace DalleVex.API3
         /// <summary>
         /// Type is read-only here, so this wrapper offers no way to change the generator type.
         /// </summary>
-        public SplitSineWithFileGeneratorType Type { get { return this.Instance.Type; } }
+        public SplitSineWithFileGeneratorType Type { get { return (SplitSineWithFileGeneratorType)this.Instance.Type; } }
         public DoubleSetting Frequency { get { return new DoubleSetting(this.Instance.Frequency); } }
-        public AnalogSineGeneratorMode AnalogSineMode { get { return this.Instance.AnalogSineMode; } set { this.Instance.AnalogSineMode = value; } }
+        public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)this.Instance.AnalogSineMode; } set { this.Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
         public bool PrecisionTune { get { return this.Instance.PrecisionTune; } set { this.Instance.PrecisionTune = value; } }
         public GeneratorLevels Levels { get { return new GeneratorLevels(this.Instance.Levels); } }
         /// <summary>
         /// There are overloads by enum and by integer because scripting clients often pass plain
         /// numbers.
         /// </summary>
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { this.Instance.SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { this.Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
         public void SetChannelEnabled(int ch, bool enabled) { this.Instance.SetChannelEnabled(ch, enabled); }
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return this.Instance.GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return this.Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         public bool GetChannelEnabled(int ch) { return this.Instance.GetChannelEnabled(ch); }
         public WaveformFileSettings WaveformFileSettings { get { return new WaveformFileSettings(this.Instance.WaveformFileSettings); } }
         public void LoadWaveformFile(string fileName) { this.Instance.LoadWaveformFile(fileName); }

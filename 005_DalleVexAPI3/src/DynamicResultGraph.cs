@@ -27,7 +27,7 @@ namespace DalleVex.API3
         /// </summary>
         internal DynamicResultGraph(IDynamicResultGraph instance) => Instance = instance;
 
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 
         /// <summary>
         /// The underlying result type goes through ToEnum so clients get a COM-visible enum rather
@@ -257,7 +257,7 @@ namespace DalleVex.API3
         /// The step type is passed through as is, with no enum conversion, unlike
         /// DynamicResultGraph.ResultType.
         /// </summary>
-        public SequenceStepType StepType => Instance.StepType;
+        public SequenceStepType StepType => (SequenceStepType)Instance.StepType;
     
         public System.Boolean CanDelete => Instance.CanDelete;
     
@@ -331,7 +331,7 @@ namespace DalleVex.API3
             set => Instance.Name = value;
         }
     
-        public SequenceStepType StepType => Instance.StepType;
+        public SequenceStepType StepType => (SequenceStepType)Instance.StepType;
     
         public System.Boolean CanDelete => Instance.CanDelete;
     
@@ -412,7 +412,7 @@ namespace DalleVex.API3
             set => Instance.Name = value;
         }
     
-        public SequenceStepType StepType => Instance.StepType;
+        public SequenceStepType StepType => (SequenceStepType)Instance.StepType;
     
         public System.Boolean CanDelete => Instance.CanDelete;
     

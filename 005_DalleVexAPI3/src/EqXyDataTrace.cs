@@ -24,8 +24,8 @@ namespace DalleVex.API3
 		{
 			// Every member is a thin pass-through, so validation and exceptions come from the
 			// engine. This wrapper holds no state beyond the implementation object.
-			get { return Instance.DataSetType; }
-			set { Instance.DataSetType = value; }
+			get { return (MeterDataSetType)Instance.DataSetType; }
+			set { Instance.DataSetType = (DalleVex.API.MeterDataSetType)value; }
 		}
 
 		/// <summary>The channel index to which this trace is bound.</summary>
@@ -35,8 +35,8 @@ namespace DalleVex.API3
 		{
 			// The setter forwards any InputChannelIndex value. Whether it is a valid derived
 			// result channel is decided by the engine.
-			get { return Instance.Channel; }
-			set { Instance.Channel = value; }
+			get { return (InputChannelIndex)Instance.Channel; }
+			set { Instance.Channel = (DalleVex.API.InputChannelIndex)value; }
 		}
 
 		/// <summary>Identifies the trace source data for which to get or set a channel index to which this trace is bound.
@@ -60,8 +60,8 @@ namespace DalleVex.API3
 		{
 			// Changing this property changes how an existing SourceDataSet value is interpreted,
 			// so set it before SourceDataSet.
-			get { return Instance.SourceDataSetType; }
-			set { Instance.SourceDataSetType = value; }
+			get { return (SourceDataType)Instance.SourceDataSetType; }
+			set { Instance.SourceDataSetType = (DalleVex.API.SourceDataType)value; }
 		}
 
 		/// <summary>Reads and writes the name of the derived data trace.</summary>

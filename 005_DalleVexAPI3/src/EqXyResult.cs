@@ -79,8 +79,8 @@ namespace DalleVex.API3
 		public FailureConditionType FailureCondition
 		{
 			// Cursor, axis and data members below go through IBaseXYGraph.
-			get { return ((IXYGraphWithLimits)Instance).FailureCondition; }
-			set { ((IXYGraphWithLimits)Instance).FailureCondition = value; }
+			get { return (FailureConditionType)((IXYGraphWithLimits)Instance).FailureCondition; }
+			set { ((IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; }
 		}
 
 		/// <summary>Removes limits from the document.</summary>
@@ -169,7 +169,7 @@ namespace DalleVex.API3
 
 		/// <summary>Indicates whether the y-axis represents level or amplitude data.</summary>
 		/// <returns>The type of units on the y-axis..</returns>
-		public VerticalAxis VerticalAxisType { get { return ((IBaseXYGraph)Instance).VerticalAxisType; } }
+		public VerticalAxis VerticalAxisType { get { return (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType; } }
 
 		/// <summary>Returns the locations of the data points on the XY plot. Neither unit is converted to another unit type.</summary>
 		/// <param name="ch">The channel, relative zero.</param>
@@ -182,7 +182,7 @@ namespace DalleVex.API3
 			// Each data getter has overloads taking an InputChannelIndex and a plain int, so COM
 			// clients that cannot pass the enum can use a number. Both forward to the matching
 			// engine overload without converting.
-			return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+			return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the locations of the data points on the XY plot. Neither unit is converted to another unit type.</summary>
@@ -193,7 +193,7 @@ namespace DalleVex.API3
 		/// <returns>The data points.</returns>
 		public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+			return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the locations of the data points on the XY plot in X YGraphBase unit.</summary>
@@ -203,7 +203,7 @@ namespace DalleVex.API3
 		public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
 		{
 			// Without unit strings, values come back in the graph's own units.
-			return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the locations of the data points on the XY plot in X YGraphBase unit.</summary>
@@ -212,7 +212,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public GraphPoint[] GetValues(int ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the locations and value texts of the data points on the XY plot. Neither unit is converted to another unit type.</summary>
@@ -223,7 +223,7 @@ namespace DalleVex.API3
 		/// <returns>The data points and texts.</returns>
 		public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+			return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the locations and value text of the data points on the XY plot. Neither unit is converted to another unit type.</summary>
@@ -234,7 +234,7 @@ namespace DalleVex.API3
 		/// <returns>The data points and texts.</returns>
 		public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+			return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the locations and value text of the data points on the XY plot, in X and Y YGraphBase units.</summary>
@@ -245,7 +245,7 @@ namespace DalleVex.API3
 		{
 			// The text getters mirror GetValues, returning formatted strings next to the
 			// locations.
-			return ((IBaseXYGraph)Instance).GetText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the locations and value text of the data points on the XY plot, in X and Y YGraphBase units.</summary>
@@ -254,7 +254,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points and texts.</returns>
 		public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location of the data points on the XY plot in X YGraphBase unit.</summary>
@@ -265,7 +265,7 @@ namespace DalleVex.API3
 		{
 			// The X getters come in int and InputChannelIndex forms, each with and without a unit
 			// string. Keep all four in step when changing one.
-			return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location of the data points on the XY plot.</summary>
@@ -275,7 +275,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public double[] GetXValues(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location of the data points on the XY plot in X YGraphBase unit.</summary>
@@ -284,7 +284,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location of the data points on the XY plot.</summary>
@@ -294,7 +294,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location text of the data points on the XY plot.</summary>
@@ -303,7 +303,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetXText(int ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location text of the data points on the XY plot.</summary>
@@ -313,7 +313,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetXText(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location text of the data points on the XY plot.</summary>
@@ -322,7 +322,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location text of the data points on the XY plot.</summary>
@@ -332,7 +332,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location of the data points on the XY plot in X YGraphBase unit.</summary>
@@ -342,7 +342,7 @@ namespace DalleVex.API3
 		public double[] GetYValues(int ch, VerticalAxis axis)
 		{
 			// The Y getters follow the same four-overload pattern as the X getters.
-			return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location of the data points on the XY plot.</summary>
@@ -353,7 +353,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public double[] GetYValues(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location of the data points on the XY plot in X YGraphBase unit.</summary>
@@ -362,7 +362,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location of the data points on the XY plot.</summary>
@@ -372,7 +372,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location text of the data points on the XY plot.</summary>
@@ -381,7 +381,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetYText(int ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location text of the data points on the XY plot.</summary>
@@ -391,7 +391,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetYText(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location text of the data points on the XY plot.</summary>
@@ -400,7 +400,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location text of the data points on the XY plot.</summary>
@@ -410,7 +410,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all X axis values on the graph for the specified channel, in ascending order by value. Displays changes in these values result in invalidation of this graph.</summary>
@@ -421,7 +421,7 @@ namespace DalleVex.API3
 		{
 			// Unlike GetXValues, this returns every X value on the graph for the channel, sorted
 			// ascending.
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all X axis values on the graph for the specified channel, in ascending order by value, expressed
@@ -432,7 +432,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of double containing the X axis values.</returns>
 		public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all X axis values on the graph for the specified channel, in ascending order by value. Displays changes in these values result in invalidation of this graph.</summary>
@@ -441,7 +441,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of double containing the X axis values.</returns>
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all X axis values on the graph for the specified channel, in ascending order by value, expressed
@@ -452,7 +452,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of double containing the X axis values.</returns>
 		public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all Y axis values on the graph for the specified channel, in ascending order by value. Displays changes in these values result in invalidation of this graph.</summary>
@@ -462,7 +462,7 @@ namespace DalleVex.API3
 		public double[] GetAllYValues(int ch, VerticalAxis axis)
 		{
 			// All Y values for the channel, sorted ascending as with GetAllXValues.
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all Y axis values on the graph for the specified channel, in ascending order by value, expressed
@@ -473,7 +473,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of double containing the Y axis values.</returns>
 		public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all Y axis values on the graph for the specified channel, in ascending order by value. Displays changes in these values result in invalidation of this graph.</summary>
@@ -482,7 +482,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of double containing the Y axis values.</returns>
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all Y axis values on the graph for the specified channel, in ascending order by value, expressed
@@ -493,7 +493,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of double containing the Y axis values.</returns>
 		public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Exports XY data to the specified file name using the specified template file.</summary>
@@ -508,7 +508,7 @@ namespace DalleVex.API3
 		/// <exception cref="TelviRixExternalException">The export has failed.</exception>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
 		{
-			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>Exports XY data for the specified axis to the specified file name using the specified template file.</summary>
@@ -524,7 +524,7 @@ namespace DalleVex.API3
 		/// <exception cref="TelviRixExternalException">The export has failed.</exception>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
-			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Exports XY data for the specified axis to the specified file name using the specified template file.</summary>
@@ -541,7 +541,7 @@ namespace DalleVex.API3
 		/// <exception cref="TelviRixExternalException">The export has failed.</exception>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
 		{
-			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 		}
 
 		/// <summary>
@@ -556,7 +556,7 @@ namespace DalleVex.API3
 		/// <exception cref="TelviRixOperationException">If the channel index is not a valid derived result channel index.</exception>
 		public void SetChannelVisible(InputChannelIndex ch, bool visible)
 		{
-			((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+			((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
 		}
 
 		/// <summary>
@@ -581,7 +581,7 @@ namespace DalleVex.API3
 		public bool GetChannelVisible(InputChannelIndex ch)
 		{
 			// An out-of-range channel is rejected by the engine with TelviRixOperationException.
-			return ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+			return ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
 		}
 
 		/// <summary>Gets if the channel is visible on the graph.</summary>
@@ -605,7 +605,7 @@ namespace DalleVex.API3
 		/// <param name="input">The input or output to which the source result will be scoped.</param>
 		public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
 		{
-			((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+			((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
 		}
 
 		/// <summary>Clears the previously defined result displayed on the right vertical axis. After calling this method, the result will
@@ -629,7 +629,7 @@ namespace DalleVex.API3
 		/// <param name="derivedResultType">The type of the derived result to add to the source result.</param>
 		public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
 		{
-			((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+			((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 		}
 
 		/// <summary>Gets the x-axis settings.</summary>
@@ -683,8 +683,8 @@ namespace DalleVex.API3
 		/// <returns>The value indicating whether indicators are displayed on the graph (none, max, min, or max and min).</returns>
 		public ShowIndicatorsType ShowIndicators
 		{
-			get { return ((IXYGraphSettings)Instance).ShowIndicators; }
-			set { ((IXYGraphSettings)Instance).ShowIndicators = value; }
+			get { return (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators; }
+			set { ((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
 		}
 
 		/// <summary>Gets the number of acquisitions currently in the xy graph.</summary>
@@ -703,8 +703,8 @@ namespace DalleVex.API3
 		public NumberOfGraphPoints NumberOfDataPoints
 		{
 			// NumberOfDataPointsCount only takes effect while this is Fixed.
-			get { return ((IXYGraphSettings)Instance).NumberOfDataPoints; }
-			set { ((IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+			get { return (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints; }
+			set { ((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
 		}
 
 		/// <summary>Gets or sets the value indicating the number of data to use if fixed length data is used. Only active if <see cref="NumberOfDataPoints"/> is Fixed.</summary>
@@ -739,7 +739,7 @@ namespace DalleVex.API3
 		{
 			// The style collection is wrapped fresh for each call, keyed by data type, data index
 			// and axis.
-			return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+			return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 		}
 
 		/// <summary>Clears the data manually imported into this graph.</summary>
@@ -754,7 +754,7 @@ namespace DalleVex.API3
 		/// <param name="index">The index of data to clear.</param>
 		public void ClearData(SourceDataType dataType, int index)
 		{
-			((IXYGraphSettings)Instance).ClearData(dataType, index);
+			((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
 		}
 
 		/// <summary>Gets the data type of the i-th data set in this graph.</summary>
@@ -764,7 +764,7 @@ namespace DalleVex.API3
 		{
 			// Pair with GetDataIndex to identify a data set. For example, GeneratorData with index
 			// 0 or 1 means output 1 or 2.
-			return ((IXYGraphSettings)Instance).GetDataType(index);
+			return (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
 		}
 
 		/// <summary>Gets the data index, in addition to the value of dataType obtained from getDataType](getDataType.html), for the data at the given index.</summary>
@@ -795,7 +795,7 @@ namespace DalleVex.API3
 		}
 
 		/// <summary>The analog input channel selection in the context of which this graph's result has been acquired.</summary>
-		public TelviRixInputSelection Input { get { return ((IGraph)Instance).Input; } }
+		public TelviRixInputSelection Input { get { return (TelviRixInputSelection)((IGraph)Instance).Input; } }
 
 		/// <summary>Gets an array of derived result types supported on this graph.</summary>
 		public MeasurementResultTypeEnum[] DerivedResultTypes
@@ -841,7 +841,7 @@ namespace DalleVex.API3
 		/// <param name="type">The type of image to export.</param>
 		public void Save(string filename, GraphImageType type)
 		{
-			((IGraph)Instance).Save(filename, type);
+			((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 
 		/// <summary>Saves an image of this graph associated as the indicated image type to the indicated file.</summary>
@@ -851,7 +851,7 @@ namespace DalleVex.API3
 		/// <param name="height">The desired height of the resulting image.</param>
 		public void Save(string filename, GraphImageType type, int width, int height)
 		{
-			((IGraph)Instance).Save(filename, type, width, height);
+			((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 
 		/// <summary>Saves the graph and its settings to a file.</summary>
@@ -859,7 +859,7 @@ namespace DalleVex.API3
 		/// <param name="format">The type of file, upon which this method determines how to save the file.</param>		
 		public void SaveReport(string fileName, ReportExportFormat format)
 		{
-			((IGraph)Instance).SaveReport(fileName, format);
+			((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 
 		/// <summary>
@@ -1002,7 +1002,7 @@ namespace DalleVex.API3
 		/// The purpose depends on the type. For example, DataType type DataType.GeneratorData can be 0 or 1 for output 1 or 2, respectively.</param>
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
 		{
-			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>Exports data according to the export settings into a specified file name. 
@@ -1016,7 +1016,7 @@ namespace DalleVex.API3
 		/// <param name="axis">The vertical axis to export.</param>
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
-			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Exports data according to the export settings into a specified file name. 
@@ -1031,7 +1031,7 @@ namespace DalleVex.API3
 		/// <param name="append">If true, the data is appended to the file.</param>
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
 		{
-			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 		}
 
 		/// <summary>Creates a new XY graph export specification. If an export specification with the same name already exists and replaceIfExists is true,
@@ -1079,7 +1079,7 @@ namespace DalleVex.API3
 		/// <param name="axis">The vertical axis to export.</param>
 		public void ImportData(string fileName, VerticalAxis axis)
 		{
-			((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+			((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>

@@ -33,7 +33,7 @@ namespace DalleVex.API3 {
     public string[] ResultNames { get { return Instance.ResultNames; } }
 
     /// <summary>The type of data that should be exported.</summary>
-    public SourceDataType DataType { get { return Instance.DataType; } set { Instance.DataType = value; } }
+    public SourceDataType DataType { get { return (SourceDataType)Instance.DataType; } set { Instance.DataType = (DalleVex.API.SourceDataType)value; } }
 
     /// <summary>The data index of the data that should be exported.</summary>
     public int DataIndex { get { return Instance.DataIndex; } set { Instance.DataIndex = value; } }
@@ -84,7 +84,7 @@ namespace DalleVex.API3 {
     /// </summary>
     public string Name { get { return Instance.Name; } set { Instance.Name = value; } }
 
-    public SequenceStepType StepType { get { return Instance.StepType; } }
+    public SequenceStepType StepType { get { return (SequenceStepType)Instance.StepType; } }
 
     public bool CanDelete { get { return Instance.CanDelete; } }
 

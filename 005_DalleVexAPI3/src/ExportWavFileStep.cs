@@ -32,20 +32,20 @@ namespace DalleVex.API3 {
       public string[] ResultNames { get { return Instance.ResultNames; } }
 
       /// <summary>The type of data that should be exported.</summary>
-      public SourceDataType DataType { get { return Instance.DataType; } set { Instance.DataType = value; } }
+      public SourceDataType DataType { get { return (SourceDataType)Instance.DataType; } set { Instance.DataType = (DalleVex.API.SourceDataType)value; } }
 
       /// <summary>The data index of the data that should be exported.</summary>
       public int DataIndex { get { return Instance.DataIndex; } set { Instance.DataIndex = value; } }
 
       /// <summary>Determines if data should be stored as floating point or integer format and the bit depth to use if it should be stored as integer format.</summary>
-      public FileAudioType SavedAcquisitionAudioType { get { return Instance.SavedAcquisitionAudioType; } set { Instance.SavedAcquisitionAudioType = value; } }
+      public FileAudioType SavedAcquisitionAudioType { get { return (FileAudioType)Instance.SavedAcquisitionAudioType; } set { Instance.SavedAcquisitionAudioType = (DalleVex.API.FileAudioType)value; } }
 
       /// <summary>
       /// The common step members forward unchanged to the wrapped step.
       /// </summary>
       public string Name {get { return Instance.Name; } set { Instance.Name = value;} }
 
-      public SequenceStepType StepType { get { return Instance.StepType;} }
+      public SequenceStepType StepType { get { return (SequenceStepType)Instance.StepType;} }
 
       public bool CanDelete { get { return Instance.CanDelete; } }
 
@@ -64,7 +64,7 @@ namespace DalleVex.API3 {
       public bool ReplaceSavedFile { get { return Instance.ReplaceSavedFile; } set { Instance.ReplaceSavedFile = value; } }
 
       /// <summary>Specifies specific bit depth to save data as if data is acquired as floating point data and <see cref="SavedAcquisitionAudioType"/> is set to FileAudioType.IntFormat.</summary>
-      public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth { get { return Instance.SavedAcquisitionBitDepth; } set { Instance.SavedAcquisitionBitDepth = value; } }
+      public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth { get { return (SavedAcquisitionBitDepthType)Instance.SavedAcquisitionBitDepth; } set { Instance.SavedAcquisitionBitDepth = (DalleVex.API.SavedAcquisitionBitDepthType)value; } }
 
       /// <summary>Specifies the name of the folder to save the wav file(s) to.</summary>
       public string SavedAcquisitionFolderName { get { return Instance.SavedAcquisitionFolderName; } set { Instance.SavedAcquisitionFolderName = value; } }

@@ -21,7 +21,7 @@ namespace DalleVex.API3 {
       Instance = instance;
     }
     /// <summary>Configures the external trigger output signal to trigger on output data on the specificed channel.</summary>
-    public TriggerSource OutputTriggerSource { get { return Instance.OutputTriggerSource; } set { Instance.OutputTriggerSource = value; } }
+    public TriggerSource OutputTriggerSource { get { return (TriggerSource)Instance.OutputTriggerSource; } set { Instance.OutputTriggerSource = (DalleVex.API.TriggerSource)value; } }
 
     /// <summary>The logic level that should be output on the external trigger output line when the trigger occurs.</summary>
     public DoubleSetting OutputTriggerLogicLevel { get { return new DoubleSetting( Instance.OutputTriggerLogicLevel);} }
@@ -30,6 +30,6 @@ namespace DalleVex.API3 {
     public DoubleSetting InputTriggerThreshold { get { return new DoubleSetting( Instance.InputTriggerThreshold); } } 
     
     /// <summary>If the external triggering input line is configured it is possible to set the edge of the signal to wait for.</summary>
-    public TriggerEdge InputTriggerEdge { get { return Instance.InputTriggerEdge; } set { Instance.InputTriggerEdge = value; } }
+    public TriggerEdge InputTriggerEdge { get { return (TriggerEdge)Instance.InputTriggerEdge; } set { Instance.InputTriggerEdge = (DalleVex.API.TriggerEdge)value; } }
   }
 }

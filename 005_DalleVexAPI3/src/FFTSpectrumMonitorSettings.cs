@@ -21,8 +21,8 @@ namespace DalleVex.API3
 
         public FFTLength FFTLength
         {
-            get => Instance.FFTLength;
-            set => Instance.FFTLength = value;
+            get => (FFTLength)Instance.FFTLength;
+            set => Instance.FFTLength = (DalleVex.API.FFTLength)value;
         }
 
         public int Averages
@@ -33,8 +33,8 @@ namespace DalleVex.API3
 
         public WindowType WindowType
         {
-            get => Instance.WindowType;
-            set => Instance.WindowType = value;
+            get => (WindowType)Instance.WindowType;
+            set => Instance.WindowType = (DalleVex.API.WindowType)value;
         }
 
         public bool ShowResidual
@@ -54,6 +54,6 @@ namespace DalleVex.API3
         /// <summary>
         /// Read-only: the input is fixed by whichever Settings(input) call produced this object.
         /// </summary>
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
     }
 }

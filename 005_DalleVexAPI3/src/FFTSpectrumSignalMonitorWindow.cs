@@ -23,7 +23,7 @@ namespace DalleVex.API3
         /// </summary>
         public FFTSpectrumMonitorSettings Settings(TelviRixInputSelection input)
         {
-            return new FFTSpectrumMonitorSettings(Instance.Settings(input));
+            return new FFTSpectrumMonitorSettings(Instance.Settings((DalleVex.API.TelviRixInputSelection)input));
         }
 
         #region DalleVex.API.IFFTSpectrumMonitorSettings Member
@@ -36,8 +36,8 @@ namespace DalleVex.API3
 
         public FFTLength FFTLength
         {
-            get => Instance.FFTLength;
-            set => Instance.FFTLength = value;
+            get => (FFTLength)Instance.FFTLength;
+            set => Instance.FFTLength = (DalleVex.API.FFTLength)value;
         }
 
         public int Averages
@@ -48,8 +48,8 @@ namespace DalleVex.API3
 
         public WindowType WindowType
         {
-            get => Instance.WindowType;
-            set => Instance.WindowType = value;
+            get => (WindowType)Instance.WindowType;
+            set => Instance.WindowType = (DalleVex.API.WindowType)value;
         }
 
         public bool ShowResidual
@@ -63,7 +63,7 @@ namespace DalleVex.API3
             Instance.ResetAverages();
         }
 
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 
         #endregion
 

@@ -21,7 +21,7 @@ namespace DalleVex.API3 {
     }
 
     /// <summary>The type of sweep to use for the fast sweep</summary>
-    public FastFrequencyResponseSweepType SweepType { get { return Instance.SweepType; } set { Instance.SweepType = value; } }
+    public FastFrequencyResponseSweepType SweepType { get { return (FastFrequencyResponseSweepType)Instance.SweepType; } set { Instance.SweepType = (DalleVex.API.FastFrequencyResponseSweepType)value; } }
 
     /// <summary>The settings to use for the fast sweep (if <see cref="SweepType"/> is set to FastSweep).</summary>
     public FrequencySweepParameters FastSweepGeneratorSettings { get { return new FrequencySweepParameters( Instance.FastSweepGeneratorSettings); } }
@@ -66,7 +66,7 @@ namespace DalleVex.API3 {
     public bool MeasureThdN { get { return Instance.MeasureThdN; } set { Instance.MeasureThdN = value; } }
 
     /// <summary>The type of sweep to use for the fast sweep</summary>
-    public FastFrequencyResponseSweepType SweepType { get { return Instance.SweepType; } set { Instance.SweepType = value; } }
+    public FastFrequencyResponseSweepType SweepType { get { return (FastFrequencyResponseSweepType)Instance.SweepType; } set { Instance.SweepType = (DalleVex.API.FastFrequencyResponseSweepType)value; } }
 
     /// <summary>The settings to use for the fast sweep (if <see cref="SweepType"/> is set to FastSweep).</summary>
     public FrequencySweepParameters FastSweepGeneratorSettings { get { return new FrequencySweepParameters(Instance.FastSweepGeneratorSettings); } }

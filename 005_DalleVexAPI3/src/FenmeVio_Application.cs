@@ -123,7 +123,7 @@ namespace DalleVex.API3
         public string ActiveSignalPathName { get { return Instance.ActiveSignalPathName; } }
 
         /// <summary>Get the measurement type of the active Measurement.</summary>
-        public MeasurementType ActiveMeasurementType { get { return Instance.ActiveMeasurementType; } }
+        public MeasurementType ActiveMeasurementType { get { return (MeasurementType)Instance.ActiveMeasurementType; } }
 
         /// <summary>Get the zero-based index of the active Measurement.</summary>
         public int ActiveMeasurementIndex { get { return Instance.ActiveMeasurementIndex; } }
@@ -198,7 +198,7 @@ namespace DalleVex.API3
         public bool IsProjectLocked { get { return Instance.IsProjectLocked; } }
 
         /// <summary>Get or set the operating mode for the FenmeVio Application.</summary>
-        public TelviRixOperatingMode OperatingMode { get { return Instance.OperatingMode; } set { Instance.OperatingMode = value; } }
+        public TelviRixOperatingMode OperatingMode { get { return (TelviRixOperatingMode)Instance.OperatingMode; } set { Instance.OperatingMode = (DalleVex.API.TelviRixOperatingMode)value; } }
 
         /// <summary>Get a reference to the class exposing methods to control Bench Mode.</summary>
         public BenchMode BenchMode { get { return new BenchMode(Instance.BenchMode); } }
@@ -749,7 +749,7 @@ namespace DalleVex.API3
         /// </summary>
         /// <param name="input">The hardware input for which the sample rate should be read.</param>
         /// <returns>The sample rate.</returns>
-        public double GetInputSampleRate(TelviRixInputSelection input) { return Instance.GetInputSampleRate(input); }
+        public double GetInputSampleRate(TelviRixInputSelection input) { return Instance.GetInputSampleRate((DalleVex.API.TelviRixInputSelection)input); }
 
         /// <summary>
         /// Clear the value found in the <see cref="DalleVex.API.IApplication.LastException"/> property.
@@ -789,11 +789,11 @@ namespace DalleVex.API3
         /// <summary>
         /// Creates a new Measurement instance of a specific signal path at the end of the project tree.
         /// </summary>
-        public Measurement AddMeasurement(int signalPathIndex, MeasurementType measurementType) { return new Measurement(Instance.AddMeasurement(signalPathIndex, measurementType)); }
+        public Measurement AddMeasurement(int signalPathIndex, MeasurementType measurementType) { return new Measurement(Instance.AddMeasurement(signalPathIndex, (DalleVex.API.MeasurementType)measurementType)); }
         /// <summary>
         /// Creates a new Measurement instance of a specific signal path at the end of the project tree.
         /// </summary>
-        public Measurement AddMeasurement(string signalPathName, MeasurementType measurementType) { return new Measurement(Instance.AddMeasurement(signalPathName, measurementType)); }
+        public Measurement AddMeasurement(string signalPathName, MeasurementType measurementType) { return new Measurement(Instance.AddMeasurement(signalPathName, (DalleVex.API.MeasurementType)measurementType)); }
         /// <summary>
         /// Creates a new Measurement instance of a specific signal path at the end of the project tree.
         /// </summary>
@@ -805,11 +805,11 @@ namespace DalleVex.API3
         /// <summary>
         /// Creates a new Measurement instance of a specific signal path.
         /// </summary>
-        public Measurement AddMeasurement(int signalPathIndex, int insertPosition, MeasurementType measurementType) { return new Measurement(Instance.AddMeasurement(signalPathIndex, insertPosition, measurementType)); }
+        public Measurement AddMeasurement(int signalPathIndex, int insertPosition, MeasurementType measurementType) { return new Measurement(Instance.AddMeasurement(signalPathIndex, insertPosition, (DalleVex.API.MeasurementType)measurementType)); }
         /// <summary>
         /// Creates a new Measurement instance of a specific signal path.
         /// </summary>
-        public Measurement AddMeasurement(string signalPathName, int insertPosition, MeasurementType measurementType) { return new Measurement(Instance.AddMeasurement(signalPathName, insertPosition, measurementType)); }
+        public Measurement AddMeasurement(string signalPathName, int insertPosition, MeasurementType measurementType) { return new Measurement(Instance.AddMeasurement(signalPathName, insertPosition, (DalleVex.API.MeasurementType)measurementType)); }
         /// <summary>
         /// Creates a new Measurement instance of a specific signal path.
         /// </summary>

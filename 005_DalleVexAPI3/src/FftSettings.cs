@@ -24,14 +24,14 @@ namespace DalleVex.API3
 
         public AveragingType AveragingType
         {
-            get => Instance.AveragingType;
-            set => Instance.AveragingType = value;
+            get => (AveragingType)Instance.AveragingType;
+            set => Instance.AveragingType = (DalleVex.API.AveragingType)value;
         }
 
         public FFTLength FFTLength
         {
-            get => Instance.FFTLength;
-            set => Instance.FFTLength = value;
+            get => (FFTLength)Instance.FFTLength;
+            set => Instance.FFTLength = (DalleVex.API.FFTLength)value;
         }
 
         public int FFTLengthSamples
@@ -48,8 +48,8 @@ namespace DalleVex.API3
 
         public WindowType WindowType
         {
-            get => Instance.WindowType;
-            set => Instance.WindowType = value;
+            get => (WindowType)Instance.WindowType;
+            set => Instance.WindowType = (DalleVex.API.WindowType)value;
         }
 
         #endregion
@@ -58,8 +58,8 @@ namespace DalleVex.API3
 
         public AcqLengthType AcquisitionType
         {
-            get => Instance.AcquisitionType;
-            set => Instance.AcquisitionType = value;
+            get => (AcqLengthType)Instance.AcquisitionType;
+            set => Instance.AcquisitionType = (DalleVex.API.AcqLengthType)value;
         }
 
         public int AcquisitionSamples
@@ -82,14 +82,14 @@ namespace DalleVex.API3
 
         public InputChannelIndex TriggerChannel
         {
-            get => Instance.TriggerChannel;
-            set => Instance.TriggerChannel = value;
+            get => (InputChannelIndex)Instance.TriggerChannel;
+            set => Instance.TriggerChannel = (DalleVex.API.InputChannelIndex)value;
         }
 
         public TelviRixInputSelection TriggerInput
         {
-            get => Instance.TriggerInput;
-            set => Instance.TriggerInput = value;
+            get => (TelviRixInputSelection)Instance.TriggerInput;
+            set => Instance.TriggerInput = (DalleVex.API.TelviRixInputSelection)value;
         }
 
         /// <summary>
@@ -100,8 +100,8 @@ namespace DalleVex.API3
 
         public LevelSlopeType LevelTriggerSlope
         {
-            get => Instance.LevelTriggerSlope;
-            set => Instance.LevelTriggerSlope = value;
+            get => (LevelSlopeType)Instance.LevelTriggerSlope;
+            set => Instance.LevelTriggerSlope = (DalleVex.API.LevelSlopeType)value;
         }
 
         public double TriggerTimeout
@@ -133,14 +133,14 @@ namespace DalleVex.API3
 
         public PdmSignalSource PdmSignalSource
         {
-            get => Instance.PdmSignalSource;
-            set => Instance.PdmSignalSource = value;
+            get => (PdmSignalSource)Instance.PdmSignalSource;
+            set => Instance.PdmSignalSource = (DalleVex.API.PdmSignalSource)value;
         }
 
         public SignalAnalyzerBandwidthType AnalogInputBandwidth
         {
-            get => Instance.AnalogInputBandwidth;
-            set => Instance.AnalogInputBandwidth = value;
+            get => (SignalAnalyzerBandwidthType)Instance.AnalogInputBandwidth;
+            set => Instance.AnalogInputBandwidth = (DalleVex.API.SignalAnalyzerBandwidthType)value;
         }
 
         /// <summary>

@@ -18,8 +18,8 @@ namespace DalleVex.API3
 
         public FileAnalysisSampleRateMode SampleRateMode
         {
-            get => Instance.SampleRateMode;
-            set => Instance.SampleRateMode = value;
+            get => (FileAnalysisSampleRateMode)Instance.SampleRateMode;
+            set => Instance.SampleRateMode = (DalleVex.API.FileAnalysisSampleRateMode)value;
         }
 
         /// <summary>

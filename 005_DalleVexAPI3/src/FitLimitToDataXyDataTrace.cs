@@ -18,14 +18,14 @@ namespace DalleVex.API3
 
         public InputChannelIndex Channel
         {
-            get => Instance.Channel;
-            set => Instance.Channel = value;
+            get => (InputChannelIndex)Instance.Channel;
+            set => Instance.Channel = (DalleVex.API.InputChannelIndex)value;
         }
 
         public MeterDataSetType DataSetType
         {
-            get => Instance.DataSetType;
-            set => Instance.DataSetType = value;
+            get => (MeterDataSetType)Instance.DataSetType;
+            set => Instance.DataSetType = (DalleVex.API.MeterDataSetType)value;
         }
 
         /// <summary>
@@ -39,8 +39,8 @@ namespace DalleVex.API3
 
         public SourceDataType SourceDataSetType
         {
-            get => Instance.SourceDataSetType;
-            set => Instance.SourceDataSetType = value;
+            get => (SourceDataType)Instance.SourceDataSetType;
+            set => Instance.SourceDataSetType = (DalleVex.API.SourceDataType)value;
         }
 
         public string Name

@@ -34,7 +34,7 @@ namespace DalleVex.API3
         public FrequencySettlingParametersCollection Settling { get { return new FrequencySettlingParametersCollection(Instance.Settling); } }
         public bool PassedLimitChecks { get { return Instance.PassedLimitChecks; } }
         public bool IsValid { get { return Instance.IsValid; } }
-        public MeasurementType MeasurementType { get { return Instance.MeasurementType; } }
+        public MeasurementType MeasurementType { get { return (MeasurementType)Instance.MeasurementType; } }
         public string Name { get { return Instance.Name; } set { Instance.Name = value; } }
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); } }
         public bool SelectorVisible { get { return Instance.SelectorVisible; } set { Instance.SelectorVisible = value; } }
@@ -48,19 +48,19 @@ namespace DalleVex.API3
         /// </summary>
         public void ShowGraph(int index) { Instance.ShowGraph(index); }
         public void ShowGraph(string name) { Instance.ShowGraph(name); }
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible(dataType, dataIndex, show); }
-        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible(dataType, dataIndex); }
-        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes(dataType, dataIndex, notes); }
-        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes(dataType, dataIndex); }
-        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp(dataType, dataIndex); }
-        public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData(dataType, dataIndex); }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); }
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); }
+        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); }
         public void ClearData() { Instance.ClearData(); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); }
         /// <summary>
         /// Same as the overload above but with an explicit point count, used together with the
         /// chosen NumberOfGraphPoints mode.
         /// </summary>
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); }
         /// <summary>
         /// Passes the wrapped inner settings, so the settings argument must be a wrapper made by
         /// CreateExportSettings or another API3 call; a null argument fails here before the inner
@@ -94,7 +94,7 @@ namespace DalleVex.API3
         public bool Start() { return Instance.Start(); }
         public bool PassedLimitChecks { get { return Instance.PassedLimitChecks; } }
         public bool IsValid { get { return Instance.IsValid; } }
-        public MeasurementType MeasurementType { get { return Instance.MeasurementType; } }
+        public MeasurementType MeasurementType { get { return (MeasurementType)Instance.MeasurementType; } }
         public string Name { get { return Instance.Name; } set { Instance.Name = value; } }
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); } }
         public bool SelectorVisible { get { return Instance.SelectorVisible; } set { Instance.SelectorVisible = value; } }
@@ -104,15 +104,15 @@ namespace DalleVex.API3
         public GraphCollection Graphs { get { return new GraphCollection(Instance.Graphs); } }
         public void ShowGraph(int index) { Instance.ShowGraph(index); }
         public void ShowGraph(string name) { Instance.ShowGraph(name); }
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible(dataType, dataIndex, show); }
-        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible(dataType, dataIndex); }
-        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes(dataType, dataIndex, notes); }
-        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes(dataType, dataIndex); }
-        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp(dataType, dataIndex); }
-        public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData(dataType, dataIndex); }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); }
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); }
+        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); }
         public void ClearData() { Instance.ClearData(); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); }
         public void ExportData(string fileName, MeasurementExportSettings settings) { Instance.ExportData(fileName, settings.Instance); }
         public MeasurementExportSettings CreateExportSettings() { return new MeasurementExportSettings(Instance.CreateExportSettings()); }
     }
@@ -135,13 +135,13 @@ namespace DalleVex.API3
     {
         internal API.IFrequencySweepParameters Instance { get; }
         internal FrequencySweepParameters(API.IFrequencySweepParameters instance) { Instance = instance; }
-        public IsoRSpacingType IsoSpacing { get { return Instance.IsoSpacing; } set { Instance.IsoSpacing = value; } }
+        public IsoRSpacingType IsoSpacing { get { return (IsoRSpacingType)Instance.IsoSpacing; } set { Instance.IsoSpacing = (DalleVex.API.IsoRSpacingType)value; } }
         /// <summary>
         /// NumberOfPoints and StepSize are alternative ways to define the sweep; which one applies
         /// follows StepType.
         /// </summary>
         public int NumberOfPoints { get { return Instance.NumberOfPoints; } set { Instance.NumberOfPoints = value; } }
-        public SweepStepType StepType { get { return Instance.StepType; } set { Instance.StepType = value; } }
+        public SweepStepType StepType { get { return (SweepStepType)Instance.StepType; } set { Instance.StepType = (DalleVex.API.SweepStepType)value; } }
         public DoubleSetting StepSize { get { return new DoubleSetting(Instance.StepSize); } }
         /// <summary>
         /// The array is handed across unchanged in both directions; a script that edits an element

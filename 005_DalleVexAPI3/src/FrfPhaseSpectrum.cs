@@ -26,8 +26,8 @@ namespace DalleVex.API3
 
 		public FrfPhaseMode Mode
 		{
-			get => Instance.Mode;
-			set => Instance.Mode = value;
+			get => (FrfPhaseMode)Instance.Mode;
+			set => Instance.Mode = (DalleVex.API.FrfPhaseMode)value;
 		}
 
 		#region IXYGraph
@@ -39,92 +39,92 @@ namespace DalleVex.API3
 		/// overloads by type and can pass either kind of value.
 		/// </summary>
 		public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-			=> Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+			=> Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-			=> Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+			=> Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetValues(ch, acquisitionNumber, axis);
+			=> Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetValues(ch, acquisitionNumber, axis);
+			=> Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-			=> Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+			=> Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-			=> Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+			=> Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetText(ch, acquisitionNumber, axis);
+			=> Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetText(ch, acquisitionNumber, axis);
+			=> Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetXValues(ch, acquisitionNumber, axis);
+			=> Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetXValues(ch, acquisitionNumber, axis);
+			=> Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-			=> Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+			=> Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-			=> Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+			=> Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetXText(ch, acquisitionNumber, axis);
+			=> Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetXText(ch, acquisitionNumber, axis);
+			=> Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-			=> Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+			=> Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-			=> Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+			=> Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetYValues(ch, acquisitionNumber, axis);
+			=> Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetYValues(ch, acquisitionNumber, axis);
+			=> Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-			=> Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+			=> Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-			=> Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+			=> Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetYText(ch, acquisitionNumber, axis);
+			=> Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetYText(ch, acquisitionNumber, axis);
+			=> Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-			=> Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+			=> Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-			=> Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+			=> Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		/// <summary>
 		/// The raw data object is wrapped in a new XYValues on each call.
 		/// </summary>
 		public XYValues GetData(SourceDataType dataType, int dataIndex)
-			=> new XYValues(Instance.GetData(dataType, dataIndex));
+			=> new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
 
 		/// <summary>
 		/// numberOfGraphPoints together with pointCount set the resolution of the returned data.
 		/// Both are forwarded unchanged.
 		/// </summary>
 		public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount)
-			=> new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+			=> new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
 
 		public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
-			=> Instance.HasDataOnAxis(dataType, dataIndex, axis);
+			=> Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
 		#endregion
 
@@ -154,8 +154,8 @@ namespace DalleVex.API3
 
 		public FailureConditionType FailureCondition 
 		{ 
-			get => Instance.FailureCondition; 
-			set => Instance.FailureCondition = value;
+			get => (FailureConditionType)Instance.FailureCondition; 
+			set => Instance.FailureCondition = (DalleVex.API.FailureConditionType)value;
 		}
 
 		public void ClearLimits()
@@ -196,28 +196,28 @@ namespace DalleVex.API3
 			=> Instance.IsRightAxisResult;
 
 		public VerticalAxis VerticalAxisType
-			=> Instance.VerticalAxisType;
+			=> (VerticalAxis)Instance.VerticalAxisType;
 
 		public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
-			=> Instance.GetValues(ch, xUnit, yUnit, axis);
+			=> Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
 
 		public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
 			=> Instance.GetValues(ch, xUnit, yUnit, axis);
 
 		public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetValues(ch, axis);
+			=> Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
 
 		public GraphPoint[] GetValues(int ch, VerticalAxis axis)
 			=> Instance.GetValues(ch, axis);
 
 		public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
-			=> Instance.GetText(ch, xUnit, yUnit, axis);
+			=> Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
 
 		public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
 			=> Instance.GetText(ch, xUnit, yUnit, axis);
 
 		public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetText(ch, axis);
+			=> Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
 
 		public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
 			=> Instance.GetText(ch, axis);
@@ -226,101 +226,101 @@ namespace DalleVex.API3
 			=> Instance.GetXValues(ch, axis);
 
 		public double[] GetXValues(int ch, string unit, VerticalAxis axis)
-			=> Instance.GetXValues(ch, unit, axis);
+			=> Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 			=> Instance.GetXValues(ch, axis);
 
 		public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetXValues(ch, unit, axis);
+			=> Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(int ch, VerticalAxis axis)
 			=> Instance.GetXText(ch, axis);
 
 		public string[] GetXText(int ch, string unit, VerticalAxis axis)
-			=> Instance.GetXText(ch, unit, axis);
+			=> Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 			=> Instance.GetXText(ch, axis);
 
 		public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetXText(ch, unit, axis);
+			=> Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(int ch, VerticalAxis axis)
 			=> Instance.GetYValues(ch, axis);
 
 		public double[] GetYValues(int ch, string unit, VerticalAxis axis)
-			=> Instance.GetYValues(ch, unit, axis);
+			=> Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 			=> Instance.GetYValues(ch, axis);
 
 		public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetYValues(ch, unit, axis);
+			=> Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(int ch, VerticalAxis axis)
 			=> Instance.GetYText(ch, axis);
 
 		public string[] GetYText(int ch, string unit, VerticalAxis axis)
-			=> Instance.GetYText(ch, unit, axis);
+			=> Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 			=> Instance.GetYText(ch, axis);
 
 		public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetYText(ch, unit, axis);
+			=> Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllXValues(int ch, VerticalAxis axis)
-			=> Instance.GetAllXValues(ch, axis);
+			=> Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
-			=> Instance.GetAllXValues(ch, unit, axis);
+			=> Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetAllXValues(ch, axis);
+			=> Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetAllXValues(ch, unit, axis);
+			=> Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllYValues(int ch, VerticalAxis axis)
-			=> Instance.GetAllYValues(ch, axis);
+			=> Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
-			=> Instance.GetAllYValues(ch, unit, axis);
+			=> Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetAllYValues(ch, axis);
+			=> Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetAllYValues(ch, unit, axis);
+			=> Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		/// <summary>
 		/// The ref on selectedChannels is there only for COM marshalling of the script's array;
 		/// with [In], changes made by the callee are not copied back to the caller.
 		/// </summary>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
-			=> Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+			=> Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
 
 		/// <summary>
 		/// Same as the overload above, with the vertical axis chosen explicitly.
 		/// </summary>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
-			=> Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+			=> Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
 		/// <summary>
 		/// Adds the append flag, which is passed through unchanged together with the axis.
 		/// </summary>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
-			=> Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+			=> Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
 		public void SetChannelVisible(InputChannelIndex ch, bool visible)
-			=> Instance.SetChannelVisible(ch, visible);
+			=> Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
 
 		public void SetChannelVisible(int ch, bool visible)
 			=> Instance.SetChannelVisible(ch, visible);
 
 		public bool GetChannelVisible(InputChannelIndex ch)
-			=> Instance.GetChannelVisible(ch);
+			=> Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
 
 		public bool GetChannelVisible(int ch)
 			=> Instance.GetChannelVisible(ch);
@@ -329,7 +329,7 @@ namespace DalleVex.API3
 			=> Instance.DefineRightAxisResult(resultType.ToMeasurementResultType());
 
 		public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
-			=> Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+			=> Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
 
 		public void ClearRightAxisResult()
 			=> Instance.ClearRightAxisResult();
@@ -341,7 +341,7 @@ namespace DalleVex.API3
 			=> Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType());
 
 		public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
-			=> Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+			=> Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 		#endregion
 
 		#region IXYGraphSettings
@@ -376,16 +376,16 @@ namespace DalleVex.API3
 
 		public ShowIndicatorsType ShowIndicators 
 		{ 
-			get => Instance.ShowIndicators; 
-			set => Instance.ShowIndicators = value;
+			get => (ShowIndicatorsType)Instance.ShowIndicators; 
+			set => Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
 		}
 
 		public int AcquisitionCount => Instance.AcquisitionCount;
 
 		public NumberOfGraphPoints NumberOfDataPoints 
 		{ 
-			get => Instance.NumberOfDataPoints; 
-			set => Instance.NumberOfDataPoints = value;
+			get => (NumberOfGraphPoints)Instance.NumberOfDataPoints; 
+			set => Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
 		}
 
 		/// <summary>
@@ -405,7 +405,7 @@ namespace DalleVex.API3
 			=> Instance.FitDataToView();
 
 		public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
-			=> new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+			=> new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 
 		/// <summary>
 		/// Overload with an index only; the one below also selects the data type.
@@ -414,10 +414,10 @@ namespace DalleVex.API3
 			=> Instance.ClearData(index);
 
 		public void ClearData(SourceDataType dataType, int index)
-			=> Instance.ClearData(dataType, index);
+			=> Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
 
 		public SourceDataType GetDataType(int index)
-			=> Instance.GetDataType(index);
+			=> (SourceDataType)Instance.GetDataType(index);
 
 		/// <summary>
 		/// GetDataType and GetDataIndex take the same index, so they can be used together to
@@ -436,7 +436,7 @@ namespace DalleVex.API3
 
 		public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
 
-		public TelviRixInputSelection Input => Instance.Input;
+		public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 
 		/// <summary>
 		/// A new array is built on every read by converting each MeasurementResultType through
@@ -466,11 +466,11 @@ namespace DalleVex.API3
 		/// The image type is forwarded with no size. The overload below also passes an explicit
 		/// width and height in pixels.
 		/// </summary>
-		public void Save(string filename, GraphImageType type) => Instance.Save(filename, type);
+		public void Save(string filename, GraphImageType type) => Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 
-		public void Save(string filename, GraphImageType type, int width, int height) => Instance.Save(filename, type, width, height);
+		public void Save(string filename, GraphImageType type, int width, int height) => Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 
-		public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, format);
+		public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 
 		public void CopyToClipboard() => Instance.CopyToClipboard();
 
@@ -545,11 +545,11 @@ namespace DalleVex.API3
 
 		public void ExportData(string fileName, string xUnit, string yUnit) => Instance.ExportData(fileName, xUnit, yUnit);
 
-		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 
-		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
-		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
 		/// <summary>
 		/// replaceIfExists is forwarded unchanged. The returned specification is wrapped in a new
@@ -579,7 +579,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ImportData(XYImportData importData) => Instance.ImportData(importData.Instance);
 
-		public void ImportData(string fileName, VerticalAxis axis) => Instance.ImportData(fileName, axis);
+		public void ImportData(string fileName, VerticalAxis axis) => Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
 
 		#endregion
 	}

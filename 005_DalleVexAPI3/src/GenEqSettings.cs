@@ -12,7 +12,7 @@ namespace DalleVex.API3 {
 		internal IGenEqSettings Instance { get; }
 		internal GenEqSettings(IGenEqSettings instance) => Instance = instance;
 
-		public EQType EQTableType { get => Instance.EQTableType; set => Instance.EQTableType = value; }
+		public EQType EQTableType { get => (EQType)Instance.EQTableType; set => Instance.EQTableType = (DalleVex.API.EQType)value; }
 		public string[] FrequencyUnitList => Instance.FrequencyUnitList;
 		public string FrequencyUnit { get => Instance.FrequencyUnit; set => Instance.FrequencyUnit = value; }
 		public double[] FrequencyValues => Instance.FrequencyValues;
@@ -24,7 +24,7 @@ namespace DalleVex.API3 {
 		/// back to the caller.
 		/// </summary>
 		public void SetEQTable([In] ref double[] frequency, [In] ref double[] level) => Instance.SetEQTable(frequency, level);
-		public void ImportData(string fileName, string resultName, InputChannelIndex ch) => Instance.ImportData(fileName, resultName, ch);
+		public void ImportData(string fileName, string resultName, InputChannelIndex ch) => Instance.ImportData(fileName, resultName, (DalleVex.API.InputChannelIndex)ch);
 		public void ImportRelativeEqData(string fileName, bool invertData) => Instance.ImportRelativeEqData(fileName, invertData);
 		public void ExportData(string fileName) => Instance.ExportData(fileName);
 		public void ResetTable() => Instance.ResetTable();

@@ -16,9 +16,9 @@ namespace DalleVex.API3 {
 		/// underlying levels object is the same.
 		/// </summary>
 		public GeneratorLevels Levels => new GeneratorLevels(Instance.Levels);
-		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) => Instance.SetChannelEnabled(ch, enabled);
+		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) => Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 		public void SetChannelEnabled(int ch, bool enabled) => Instance.SetChannelEnabled(ch, enabled);
-		public bool GetChannelEnabled(OutputChannelIndex ch) => Instance.GetChannelEnabled(ch);
+		public bool GetChannelEnabled(OutputChannelIndex ch) => Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 		public bool GetChannelEnabled(int ch) => Instance.GetChannelEnabled(ch);
 	}
 }

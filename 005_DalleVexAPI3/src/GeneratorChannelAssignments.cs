@@ -12,8 +12,8 @@ namespace DalleVex.API3 {
 		internal IGeneratorChannelAssignments Instance { get; }
 		internal GeneratorChannelAssignments(IGeneratorChannelAssignments instance) => Instance = instance;
 
-		public OutputChannelAssignment GetOutputChannelAssignment(OutputChannelIndex ch) => Instance.GetOutputChannelAssignment(ch);
-		public void SetOutputChannelAssignment(OutputChannelIndex ch, OutputChannelAssignment assignment) => Instance.SetOutputChannelAssignment(ch, assignment);
-		public void ResetChannelAssignments(OutputChannelAssignments setting) => Instance.ResetChannelAssignments(setting);
+		public OutputChannelAssignment GetOutputChannelAssignment(OutputChannelIndex ch) => (OutputChannelAssignment)Instance.GetOutputChannelAssignment((DalleVex.API.OutputChannelIndex)ch);
+		public void SetOutputChannelAssignment(OutputChannelIndex ch, OutputChannelAssignment assignment) => Instance.SetOutputChannelAssignment((DalleVex.API.OutputChannelIndex)ch, (DalleVex.API.OutputChannelAssignment)assignment);
+		public void ResetChannelAssignments(OutputChannelAssignments setting) => Instance.ResetChannelAssignments((DalleVex.API.OutputChannelAssignments)setting);
 	}
 }

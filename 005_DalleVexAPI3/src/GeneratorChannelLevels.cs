@@ -15,11 +15,11 @@ namespace DalleVex.API3 {
 		public int Count => Instance.Count;
 		public string Unit { get => Instance.Unit; set => Instance.Unit = value; }
 		public string[] UnitList => Instance.UnitList;
-		public void SetValue(OutputChannelIndex ch, double level) => Instance.SetValue(ch, level);
-		public void SetValue(OutputChannelIndex ch, string level) => Instance.SetValue(ch, level);
-		public double GetValue(OutputChannelIndex ch, string unit) => Instance.GetValue(ch, unit);
-		public double GetValue(OutputChannelIndex ch) => Instance.GetValue(ch);
-		public string GetText(OutputChannelIndex ch, string unit) => Instance.GetText(ch, unit);
-		public string GetText(OutputChannelIndex ch) => Instance.GetText(ch);
+		public void SetValue(OutputChannelIndex ch, double level) => Instance.SetValue((DalleVex.API.OutputChannelIndex)ch, level);
+		public void SetValue(OutputChannelIndex ch, string level) => Instance.SetValue((DalleVex.API.OutputChannelIndex)ch, level);
+		public double GetValue(OutputChannelIndex ch, string unit) => Instance.GetValue((DalleVex.API.OutputChannelIndex)ch, unit);
+		public double GetValue(OutputChannelIndex ch) => Instance.GetValue((DalleVex.API.OutputChannelIndex)ch);
+		public string GetText(OutputChannelIndex ch, string unit) => Instance.GetText((DalleVex.API.OutputChannelIndex)ch, unit);
+		public string GetText(OutputChannelIndex ch) => Instance.GetText((DalleVex.API.OutputChannelIndex)ch);
 	}
 }

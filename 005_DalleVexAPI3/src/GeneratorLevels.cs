@@ -15,12 +15,12 @@ namespace DalleVex.API3 {
 		public bool TrackFirstChannel { get => Instance.TrackFirstChannel; set => Instance.TrackFirstChannel = value; }
 		public string OffsetUnit { get => Instance.OffsetUnit; set => Instance.OffsetUnit = value; }
 		public string[] OffsetUnitList => Instance.OffsetUnitList;
-		public void SetOffsetValue(OutputChannelIndex ch, double offset) => Instance.SetOffsetValue(ch, offset);
-		public void SetOffsetValue(OutputChannelIndex ch, string offset) => Instance.SetOffsetValue(ch, offset);
-		public double GetOffsetValue(OutputChannelIndex ch, string unit) => Instance.GetOffsetValue(ch, unit);
-		public double GetOffsetValue(OutputChannelIndex ch) => Instance.GetOffsetValue(ch);
-		public string GetOffsetText(OutputChannelIndex ch, string unit) => Instance.GetOffsetText(ch, unit);
-		public string GetOffsetText(OutputChannelIndex ch) => Instance.GetOffsetText(ch);
+		public void SetOffsetValue(OutputChannelIndex ch, double offset) => Instance.SetOffsetValue((DalleVex.API.OutputChannelIndex)ch, offset);
+		public void SetOffsetValue(OutputChannelIndex ch, string offset) => Instance.SetOffsetValue((DalleVex.API.OutputChannelIndex)ch, offset);
+		public double GetOffsetValue(OutputChannelIndex ch, string unit) => Instance.GetOffsetValue((DalleVex.API.OutputChannelIndex)ch, unit);
+		public double GetOffsetValue(OutputChannelIndex ch) => Instance.GetOffsetValue((DalleVex.API.OutputChannelIndex)ch);
+		public string GetOffsetText(OutputChannelIndex ch, string unit) => Instance.GetOffsetText((DalleVex.API.OutputChannelIndex)ch, unit);
+		public string GetOffsetText(OutputChannelIndex ch) => Instance.GetOffsetText((DalleVex.API.OutputChannelIndex)ch);
 		/// <summary>
 		/// These casts assume the wrapped object also implements IGeneratorChannelLevels; if it
 		/// does not, each call throws InvalidCastException.
@@ -28,11 +28,11 @@ namespace DalleVex.API3 {
 		public int Count => ((IGeneratorChannelLevels)Instance).Count;
 		public string Unit { get => ((IGeneratorChannelLevels)Instance).Unit; set => ((IGeneratorChannelLevels)Instance).Unit = value; }
 		public string[] UnitList => ((IGeneratorChannelLevels)Instance).UnitList;
-		public void SetValue(OutputChannelIndex ch, double level) => ((IGeneratorChannelLevels)Instance).SetValue(ch, level);
-		public void SetValue(OutputChannelIndex ch, string level) => ((IGeneratorChannelLevels)Instance).SetValue(ch, level);
-		public double GetValue(OutputChannelIndex ch, string unit) => ((IGeneratorChannelLevels)Instance).GetValue(ch, unit);
-		public double GetValue(OutputChannelIndex ch) => ((IGeneratorChannelLevels)Instance).GetValue(ch);
-		public string GetText(OutputChannelIndex ch, string unit) => ((IGeneratorChannelLevels)Instance).GetText(ch, unit);
-		public string GetText(OutputChannelIndex ch) => ((IGeneratorChannelLevels)Instance).GetText(ch);
+		public void SetValue(OutputChannelIndex ch, double level) => ((IGeneratorChannelLevels)Instance).SetValue((DalleVex.API.OutputChannelIndex)ch, level);
+		public void SetValue(OutputChannelIndex ch, string level) => ((IGeneratorChannelLevels)Instance).SetValue((DalleVex.API.OutputChannelIndex)ch, level);
+		public double GetValue(OutputChannelIndex ch, string unit) => ((IGeneratorChannelLevels)Instance).GetValue((DalleVex.API.OutputChannelIndex)ch, unit);
+		public double GetValue(OutputChannelIndex ch) => ((IGeneratorChannelLevels)Instance).GetValue((DalleVex.API.OutputChannelIndex)ch);
+		public string GetText(OutputChannelIndex ch, string unit) => ((IGeneratorChannelLevels)Instance).GetText((DalleVex.API.OutputChannelIndex)ch, unit);
+		public string GetText(OutputChannelIndex ch) => ((IGeneratorChannelLevels)Instance).GetText((DalleVex.API.OutputChannelIndex)ch);
 	}
 }

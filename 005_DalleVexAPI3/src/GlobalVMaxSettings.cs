@@ -12,9 +12,9 @@ namespace DalleVex.API3 {
 		internal IGlobalVMaxSettings Instance { get; }
 		internal GlobalVMaxSettings(IGlobalVMaxSettings instance) => Instance = instance;
 
-		public void EnableVmax(VmaxConnectorType connectorType, bool enabled, bool clipValues) => Instance.EnableVmax(connectorType, enabled, clipValues);
-		public bool IsVmaxEnabled(VmaxConnectorType connectorType) => Instance.IsVmaxEnabled(connectorType);
-		public void SetVmax(VmaxConnectorType connectorType, double level, string unit, bool clipValues) => Instance.SetVmax(connectorType, level, unit, clipValues);
-		public double GetVmax(VmaxConnectorType connectorType, string unit) => Instance.GetVmax(connectorType, unit);
+		public void EnableVmax(VmaxConnectorType connectorType, bool enabled, bool clipValues) => Instance.EnableVmax((DalleVex.API.VmaxConnectorType)connectorType, enabled, clipValues);
+		public bool IsVmaxEnabled(VmaxConnectorType connectorType) => Instance.IsVmaxEnabled((DalleVex.API.VmaxConnectorType)connectorType);
+		public void SetVmax(VmaxConnectorType connectorType, double level, string unit, bool clipValues) => Instance.SetVmax((DalleVex.API.VmaxConnectorType)connectorType, level, unit, clipValues);
+		public double GetVmax(VmaxConnectorType connectorType, string unit) => Instance.GetVmax((DalleVex.API.VmaxConnectorType)connectorType, unit);
 	}
 }

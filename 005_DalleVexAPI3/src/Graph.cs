@@ -17,7 +17,7 @@ namespace DalleVex.API3 {
 		public bool IsVisible => Instance.IsVisible;
 		public GraphTitle Title => new GraphTitle(Instance.Title);
 		public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
-		public TelviRixInputSelection Input => Instance.Input;
+		public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 		/// <summary>
 		/// Converts each underlying result type to the enum through a new list, so the caller gets
 		/// a fresh array on every read.
@@ -27,9 +27,9 @@ namespace DalleVex.API3 {
 		public DateTime TimeStamp => Instance.TimeStamp;
 		public string Message => Instance.Message;
 		public void Show() => Instance.Show();
-		public void Save(string filename, GraphImageType type) => Instance.Save(filename, type);
-		public void Save(string filename, GraphImageType type, int width, int height) => Instance.Save(filename, type, width, height);
-		public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, format);
+		public void Save(string filename, GraphImageType type) => Instance.Save(filename, (DalleVex.API.GraphImageType)type);
+		public void Save(string filename, GraphImageType type, int width, int height) => Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
+		public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		public void CopyToClipboard() => Instance.CopyToClipboard();
 		/// <summary>
 		/// Returns a new wrapper around the graph the instance creates for the derived result.

@@ -13,7 +13,7 @@ namespace DalleVex.API3 {
 		internal GraphAxis(IGraphAxis instance) => Instance = instance;
 
 		public bool IsLog { get => Instance.IsLog; set => Instance.IsLog = value; }
-		public GraphRangeType RangeType { get => Instance.RangeType; set => Instance.RangeType = value; }
+		public GraphRangeType RangeType { get => (GraphRangeType)Instance.RangeType; set => Instance.RangeType = (DalleVex.API.GraphRangeType)value; }
 		public double Maximum { get => Instance.Maximum; set => Instance.Maximum = value; }
 		public double Minimum { get => Instance.Minimum; set => Instance.Minimum = value; }
 		public double ScrollingRange { get => Instance.ScrollingRange; set => Instance.ScrollingRange = value; }

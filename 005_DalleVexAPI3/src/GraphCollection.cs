@@ -27,7 +27,7 @@ namespace DalleVex.API3 {
 		public string[] ResultTypeNames => Instance.ResultTypeNames;
 		public bool Contains(string resultName) => Instance.Contains(resultName);
 		public Graph Add(MeasurementResultTypeEnum resultType) => new Graph(Instance.Add(MeasurementResultTypeExtensions.ToMeasurementResultType(resultType)));
-		public Graph Add(TelviRixInputSelection input, MeasurementResultTypeEnum resultType) => new Graph(Instance.Add(input, MeasurementResultTypeExtensions.ToMeasurementResultType(resultType)));
+		public Graph Add(TelviRixInputSelection input, MeasurementResultTypeEnum resultType) => new Graph(Instance.Add((DalleVex.API.TelviRixInputSelection)input, MeasurementResultTypeExtensions.ToMeasurementResultType(resultType)));
 		public Graph Add(string resultTypeName) => new Graph(Instance.Add(resultTypeName));
 		public void Delete(int index) => Instance.Delete(index);
 		public void Delete(string resultName) => Instance.Delete(resultName);
@@ -35,7 +35,7 @@ namespace DalleVex.API3 {
 		/// The ref array is for COM marshalling only; [In] keeps changes from being copied back.
 		/// </summary>
 		public void Delete([In] ref string[] resultNames) => Instance.Delete(resultNames);
-		public void Sort(ResultSortType sortType) => Instance.Sort(sortType);
+		public void Sort(ResultSortType sortType) => Instance.Sort((DalleVex.API.ResultSortType)sortType);
 		/// <summary>
 		/// Enumeration yields the underlying items, not Graph wrappers, unlike the indexers.
 		/// </summary>

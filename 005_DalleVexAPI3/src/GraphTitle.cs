@@ -12,7 +12,7 @@ namespace DalleVex.API3 {
 		internal GraphTitle(IGraphTitle instance) => Instance = instance;
 
 		public string Text { get => Instance.Text; set => Instance.Text = value; }
-		public TitleAlignment Alignment { get => Instance.Alignment; set => Instance.Alignment = value; }
+		public TitleAlignment Alignment { get => (TitleAlignment)Instance.Alignment; set => Instance.Alignment = (DalleVex.API.TitleAlignment)value; }
 		public bool Visible { get => Instance.Visible; set => Instance.Visible = value; }
 		/// <summary>
 		/// Builds a new GraphFont wrapper on each read.

@@ -37,11 +37,11 @@ namespace DalleVex.API3
 		}
 
 		public bool GetHarmonicSelected (DiscreteHarmonicIndex harmonicIndex) {
-			return Instance.GetHarmonicSelected(harmonicIndex);
+			return Instance.GetHarmonicSelected((DalleVex.API.DiscreteHarmonicIndex)harmonicIndex);
 		}
 
 		public void SetHarmonicSelected (DiscreteHarmonicIndex harmonicIndex, bool selected) {
-			Instance.SetHarmonicSelected(harmonicIndex, selected);
+			Instance.SetHarmonicSelected((DalleVex.API.DiscreteHarmonicIndex)harmonicIndex, selected);
 		}
 
 		public GraphAxis Axis {
@@ -148,7 +148,7 @@ namespace DalleVex.API3
 
 		public TelviRixInputSelection Input {
 			get{
-				return (((DalleVex.API.IGraph)Instance).Input);
+				return ((TelviRixInputSelection)((DalleVex.API.IGraph)Instance).Input);
 			}
 		}
 
@@ -188,15 +188,15 @@ namespace DalleVex.API3
 		}
 
 		public void Save (string filename, GraphImageType type) {
-			((DalleVex.API.IGraph)Instance).Save(filename, type);
+			((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 
 		public void Save (string filename, GraphImageType type, int width, int height) {
-			((DalleVex.API.IGraph)Instance).Save(filename, type, width, height);
+			((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 
 		public void SaveReport (string fileName, ReportExportFormat format) {
-			((DalleVex.API.IGraph)Instance).SaveReport(fileName, format);
+			((DalleVex.API.IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 
 		public void CopyToClipboard () {

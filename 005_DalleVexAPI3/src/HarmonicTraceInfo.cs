@@ -17,7 +17,7 @@ namespace DalleVex.API3
         }
 		public DistortionHarmonicIndex Harmonic {
 			get{
-				return Instance.Harmonic;
+				return (DistortionHarmonicIndex)Instance.Harmonic;
 			}
 		}
 
@@ -25,7 +25,7 @@ namespace DalleVex.API3
 			get{
 				// The explicit cast throws InvalidCastException when the instance does not
 				// implement ITraceInfo, and so do the DataIndex and Channel getters.
-				return (((DalleVex.API.ITraceInfo)Instance).DataType);
+				return ((SourceDataType)((DalleVex.API.ITraceInfo)Instance).DataType);
 			}
 		}
 
@@ -37,7 +37,7 @@ namespace DalleVex.API3
 
 		public CursorChannelIndex Channel {
 			get{
-				return (((DalleVex.API.ITraceInfo)Instance).Channel);
+				return ((CursorChannelIndex)((DalleVex.API.ITraceInfo)Instance).Channel);
 			}
 		}
     }

@@ -47,10 +47,10 @@ namespace DalleVex.API3 {
 		}
 		public DistortionProductSelection HarmonicSelectionType {
 			get {
-				return Instance.HarmonicSelectionType;
+				return (DistortionProductSelection)Instance.HarmonicSelectionType;
 			}
 			set {
-				Instance.HarmonicSelectionType = value;
+				Instance.HarmonicSelectionType = (DalleVex.API.DistortionProductSelection)value;
 			}
 		}
 		public bool AllHarmonics {
@@ -76,93 +76,93 @@ namespace DalleVex.API3 {
 		/// script clients that cannot pass the enum can still choose a channel.
 		/// </summary>
 		public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {
-			return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+			return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// The int overload forwards the raw number without a range check; ChannelCount gives the
 		/// number of channels.
 		/// </summary>
 		public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {
-			return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+			return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetValues(ch, acquisitionNumber, axis);
+			return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetValues(ch, acquisitionNumber, axis);
+			return Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {
-			return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+			return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {
-			return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+			return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetText(ch, acquisitionNumber, axis);
+			return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetText(ch, acquisitionNumber, axis);
+			return Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetXValues(ch, acquisitionNumber, axis);
+			return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetXValues(ch, acquisitionNumber, axis);
+			return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) {
-			return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+			return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) {
-			return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+			return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetXText(ch, acquisitionNumber, axis);
+			return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetXText(ch, acquisitionNumber, axis);
+			return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) {
-			return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+			return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) {
-			return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+			return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetYValues(ch, acquisitionNumber, axis);
+			return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetYValues(ch, acquisitionNumber, axis);
+			return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) {
-			return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+			return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) {
-			return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+			return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetYText(ch, acquisitionNumber, axis);
+			return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetYText(ch, acquisitionNumber, axis);
+			return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) {
-			return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+			return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) {
-			return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+			return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public XYValues GetData(SourceDataType dataType, int dataIndex) {
 			// The result is wrapped in a new XYValues on each call; nothing is cached.
-			return new XYValues(Instance.GetData(dataType, dataIndex));
+			return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
 		}
 		public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) {
 			// The pointCount is passed with numberOfGraphPoints in the same way as the
 			// NumberOfDataPointsCount property.
-			return new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+			return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
 		}
 		public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) {
-			return Instance.HasDataOnAxis(dataType, dataIndex, axis);
+			return Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 		public bool TrackFirstLimitChannel {
 			get {
@@ -198,10 +198,10 @@ namespace DalleVex.API3 {
 		}
 		public FailureConditionType FailureCondition {
 			get {
-				return Instance.FailureCondition;
+				return (FailureConditionType)Instance.FailureCondition;
 			}
 			set {
-				Instance.FailureCondition = value;
+				Instance.FailureCondition = (DalleVex.API.FailureConditionType)value;
 			}
 		}
 		public void ClearLimits() {
@@ -269,7 +269,7 @@ namespace DalleVex.API3 {
 		}
 		public VerticalAxis VerticalAxisType {
 			get {
-				return Instance.VerticalAxisType;
+				return (VerticalAxis)Instance.VerticalAxisType;
 			}
 		}
 		/// <summary>
@@ -278,25 +278,25 @@ namespace DalleVex.API3 {
 		/// by AcquisitionCount.
 		/// </summary>
 		public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) {
-			return Instance.GetValues(ch, xUnit, yUnit, axis);
+			return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
 		}
 		public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) {
 			return Instance.GetValues(ch, xUnit, yUnit, axis);
 		}
 		public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetValues(ch, axis);
+			return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
 		}
 		public GraphPoint[] GetValues(int ch, VerticalAxis axis) {
 			return Instance.GetValues(ch, axis);
 		}
 		public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) {
-			return Instance.GetText(ch, xUnit, yUnit, axis);
+			return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
 		}
 		public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) {
 			return Instance.GetText(ch, xUnit, yUnit, axis);
 		}
 		public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetText(ch, axis);
+			return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
 		}
 		public GraphStringPoint[] GetText(int ch, VerticalAxis axis) {
 			return Instance.GetText(ch, axis);
@@ -305,99 +305,99 @@ namespace DalleVex.API3 {
 			return Instance.GetXValues(ch, axis);
 		}
 		public double[] GetXValues(int ch, string unit, VerticalAxis axis) {
-			return Instance.GetXValues(ch, unit, axis);
+			return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) {
 			return Instance.GetXValues(ch, axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetXValues(ch, unit, axis);
+			return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(int ch, VerticalAxis axis) {
 			return Instance.GetXText(ch, axis);
 		}
 		public string[] GetXText(int ch, string unit, VerticalAxis axis) {
-			return Instance.GetXText(ch, unit, axis);
+			return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) {
 			return Instance.GetXText(ch, axis);
 		}
 		public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetXText(ch, unit, axis);
+			return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(int ch, VerticalAxis axis) {
 			return Instance.GetYValues(ch, axis);
 		}
 		public double[] GetYValues(int ch, string unit, VerticalAxis axis) {
-			return Instance.GetYValues(ch, unit, axis);
+			return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) {
 			return Instance.GetYValues(ch, axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetYValues(ch, unit, axis);
+			return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(int ch, VerticalAxis axis) {
 			return Instance.GetYText(ch, axis);
 		}
 		public string[] GetYText(int ch, string unit, VerticalAxis axis) {
-			return Instance.GetYText(ch, unit, axis);
+			return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) {
 			return Instance.GetYText(ch, axis);
 		}
 		public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetYText(ch, unit, axis);
+			return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// Unlike GetXValues, these forward to GetAllXValues on the underlying graph; what "all"
 		/// covers beyond the plain call is decided there.
 		/// </summary>
 		public double[] GetAllXValues(int ch, VerticalAxis axis) {
-			return Instance.GetAllXValues(ch, axis);
+			return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) {
-			return Instance.GetAllXValues(ch, unit, axis);
+			return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetAllXValues(ch, axis);
+			return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetAllXValues(ch, unit, axis);
+			return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(int ch, VerticalAxis axis) {
-			return Instance.GetAllYValues(ch, axis);
+			return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) {
-			return Instance.GetAllYValues(ch, unit, axis);
+			return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetAllYValues(ch, axis);
+			return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetAllYValues(ch, unit, axis);
+			return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// The selection array is passed by reference only to satisfy the COM signature; [In] marks
 		/// it as input, and the wrapper passes the array through without reading or changing it.
 		/// </summary>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) {
-			Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+			Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) {
-			Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+			Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) {
-			Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+			Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 		}
 		public void SetChannelVisible(InputChannelIndex ch, bool visible) {
-			Instance.SetChannelVisible(ch, visible);
+			Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
 		}
 		public void SetChannelVisible(int ch, bool visible) {
 			Instance.SetChannelVisible(ch, visible);
 		}
 		public bool GetChannelVisible(InputChannelIndex ch) {
-			return Instance.GetChannelVisible(ch);
+			return Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
 		}
 		public bool GetChannelVisible(int ch) {
 			return Instance.GetChannelVisible(ch);
@@ -409,7 +409,7 @@ namespace DalleVex.API3 {
 			Instance.DefineRightAxisResult(resultType.ToMeasurementResultType());
 		}
 		public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) {
-			Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+			Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
 		}
 		public void ClearRightAxisResult() {
 			Instance.ClearRightAxisResult();
@@ -420,7 +420,7 @@ namespace DalleVex.API3 {
 			Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType());
 		}
 		public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) {
-			Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+			Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 		}
 		public GraphAxis XAxis {
 			get {
@@ -467,10 +467,10 @@ namespace DalleVex.API3 {
 		}
 		public ShowIndicatorsType ShowIndicators {
 			get {
-				return Instance.ShowIndicators;
+				return (ShowIndicatorsType)Instance.ShowIndicators;
 			}
 			set {
-				Instance.ShowIndicators = value;
+				Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
 			}
 		}
 		public int AcquisitionCount {
@@ -484,10 +484,10 @@ namespace DalleVex.API3 {
 		/// </summary>
 		public NumberOfGraphPoints NumberOfDataPoints {
 			get {
-				return Instance.NumberOfDataPoints;
+				return (NumberOfGraphPoints)Instance.NumberOfDataPoints;
 			}
 			set {
-				Instance.NumberOfDataPoints = value;
+				Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
 			}
 		}
 		public int NumberOfDataPointsCount {
@@ -512,7 +512,7 @@ namespace DalleVex.API3 {
 			Instance.FitDataToView();
 		}
 		public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) {
-			return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+			return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 		}
 		public void ClearData(int index) {
 			// This overload identifies data by index alone; the next one also takes a
@@ -520,14 +520,14 @@ namespace DalleVex.API3 {
 			Instance.ClearData(index);
 		}
 		public void ClearData(SourceDataType dataType, int index) {
-			Instance.ClearData(dataType, index);
+			Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
 		}
 		/// <summary>
 		/// GetDataType and GetDataIndex take the same index, so a data slot is identified by the
 		/// pair (type, index) that they return.
 		/// </summary>
 		public SourceDataType GetDataType(int index) {
-			return Instance.GetDataType(index);
+			return (SourceDataType)Instance.GetDataType(index);
 		}
 		public int GetDataIndex(int index) {
 			return Instance.GetDataIndex(index);
@@ -549,7 +549,7 @@ namespace DalleVex.API3 {
 		}
 		public TelviRixInputSelection Input {
 			get {
-				return Instance.Input;
+				return (TelviRixInputSelection)Instance.Input;
 			}
 		}
 		/// <summary>
@@ -588,13 +588,13 @@ namespace DalleVex.API3 {
 			Instance.Show();
 		}
 		public void Save(string filename, GraphImageType type) {
-			Instance.Save(filename, type);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 		public void Save(string filename, GraphImageType type, int width, int height) {
-			Instance.Save(filename, type, width, height);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 		public void SaveReport(string fileName, ReportExportFormat format) {
-			Instance.SaveReport(fileName, format);
+			Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 		public void CopyToClipboard() {
 			Instance.CopyToClipboard();
@@ -686,13 +686,13 @@ namespace DalleVex.API3 {
 			Instance.ExportData(fileName, xUnit, yUnit);
 		}
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) {
-			Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+			Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) {
-			Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+			Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) {
-			Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+			Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 		}
 		/// <summary>
 		/// replaceIfExists is forwarded unchanged; how a specification that already exists is
@@ -725,7 +725,7 @@ namespace DalleVex.API3 {
         /// Imports from a file straight onto the chosen vertical axis, without an import object.
         /// </summary>
         public void ImportData(string fileName, VerticalAxis axis) {
-            Instance.ImportData(fileName, axis);
+            Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
     }
 }

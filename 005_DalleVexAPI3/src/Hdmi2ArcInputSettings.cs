@@ -23,11 +23,11 @@ namespace DalleVex.API3
 
       public int BitDepth { get => Instance.BitDepth; set => Instance.BitDepth = value; }
 
-      public void SendCec(CecCommandTypeEnum command) => Instance.SendCec(command);
+      public void SendCec(CecCommandTypeEnum command) => Instance.SendCec((DalleVex.API.CecCommandTypeEnum)command);
 
       #region ICommonDigitalInputSettings
 
-      public InputFrequencyScalingType ScaleFreqBy { get => Instance.ScaleFreqBy; set => Instance.ScaleFreqBy = value; }
+      public InputFrequencyScalingType ScaleFreqBy { get => (InputFrequencyScalingType)Instance.ScaleFreqBy; set => Instance.ScaleFreqBy = (DalleVex.API.InputFrequencyScalingType)value; }
 
       public double FixedInputSampleRate { get => Instance.FixedInputSampleRate; set => Instance.FixedInputSampleRate = value; }
 

@@ -17,9 +17,9 @@ namespace DalleVex.API3
          Instance = instance;
       }
 
-      public ArcTransmitterNegotiation TransmitterNegotiation { get => Instance.TransmitterNegotiation; set => Instance.TransmitterNegotiation = value; }
+      public ArcTransmitterNegotiation TransmitterNegotiation { get => (ArcTransmitterNegotiation)Instance.TransmitterNegotiation; set => Instance.TransmitterNegotiation = (DalleVex.API.ArcTransmitterNegotiation)value; }
 
-      public void SendCec(CecCommandTypeEnum command) => Instance.SendCec(command);
+      public void SendCec(CecCommandTypeEnum command) => Instance.SendCec((DalleVex.API.CecCommandTypeEnum)command);
 
       #region IDigitalOutputSettings
 
@@ -33,13 +33,13 @@ namespace DalleVex.API3
 
       public bool Dither { get => Instance.Dither; set => Instance.Dither = value; }
 
-      public ValidityBitType GetValidityBit(ValidityBitSide side) => Instance.GetValidityBit(side);
+      public ValidityBitType GetValidityBit(ValidityBitSide side) => (ValidityBitType)Instance.GetValidityBit((DalleVex.API.ValidityBitSide)side);
 
       /// <summary>
       /// The side argument selects which validity bit is written; the reading counterpart above
       /// takes the same side value.
       /// </summary>
-      public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) => Instance.SetValidityBit(side, txValid);
+      public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) => Instance.SetValidityBit((DalleVex.API.ValidityBitSide)side, (DalleVex.API.ValidityBitType)txValid);
 
       #endregion
    }

@@ -35,7 +35,7 @@ namespace DalleVex.API3
 
       #region ICommonDigitalInputSettings
 
-      public InputFrequencyScalingType ScaleFreqBy { get => Instance.ScaleFreqBy; set => Instance.ScaleFreqBy = value; }
+      public InputFrequencyScalingType ScaleFreqBy { get => (InputFrequencyScalingType)Instance.ScaleFreqBy; set => Instance.ScaleFreqBy = (DalleVex.API.InputFrequencyScalingType)value; }
 
       public double FixedInputSampleRate { get => Instance.FixedInputSampleRate; set => Instance.FixedInputSampleRate = value; }
 

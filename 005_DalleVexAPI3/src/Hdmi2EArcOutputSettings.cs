@@ -17,7 +17,7 @@ namespace DalleVex.API3
          Instance = instance;
       }
 
-      public EArcAudioFormat AudioFormat { get => Instance.AudioFormat; set => Instance.AudioFormat = value; }
+      public EArcAudioFormat AudioFormat { get => (EArcAudioFormat)Instance.AudioFormat; set => Instance.AudioFormat = (DalleVex.API.EArcAudioFormat)value; }
 
       /// <summary>
       /// Exports compressed audio sample data in .cds format for the current generator settings.
@@ -37,9 +37,9 @@ namespace DalleVex.API3
 
       public bool Dither { get => Instance.Dither; set => Instance.Dither = value; }
 
-      public ValidityBitType GetValidityBit(ValidityBitSide side) => Instance.GetValidityBit(side);
+      public ValidityBitType GetValidityBit(ValidityBitSide side) => (ValidityBitType)Instance.GetValidityBit((DalleVex.API.ValidityBitSide)side);
 
-      public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) => Instance.SetValidityBit(side, txValid);
+      public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) => Instance.SetValidityBit((DalleVex.API.ValidityBitSide)side, (DalleVex.API.ValidityBitType)txValid);
 
       #endregion
 

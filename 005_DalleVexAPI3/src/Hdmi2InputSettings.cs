@@ -21,7 +21,7 @@ namespace DalleVex.API3
 
       public int BitDepth { get => Instance.BitDepth; set => Instance.BitDepth = value; }
 
-      public CecDeviceType CecLogicalAddress { get => Instance.CecLogicalAddress; set => Instance.CecLogicalAddress = value; }
+      public CecDeviceType CecLogicalAddress { get => (CecDeviceType)Instance.CecLogicalAddress; set => Instance.CecLogicalAddress = (DalleVex.API.CecDeviceType)value; }
 
       /// <summary>
       /// The name set here should match one of AvailableEdids; reloading with LoadEdid can change

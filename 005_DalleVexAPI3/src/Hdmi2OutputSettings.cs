@@ -17,17 +17,17 @@ namespace DalleVex.API3
          Instance = instance;
       }
 
-      public HdmiAudioFormat AudioFormat { get => Instance.AudioFormat; set => Instance.AudioFormat = value; }
+      public HdmiAudioFormat AudioFormat { get => (HdmiAudioFormat)Instance.AudioFormat; set => Instance.AudioFormat = (DalleVex.API.HdmiAudioFormat)value; }
 
-      public HdmiFrameRate FrameRate { get => Instance.FrameRate; set => Instance.FrameRate = value; }
+      public HdmiFrameRate FrameRate { get => (HdmiFrameRate)Instance.FrameRate; set => Instance.FrameRate = (DalleVex.API.HdmiFrameRate)value; }
 
-      public HdmiVideoResolution VideoResolution { get => Instance.VideoResolution; set => Instance.VideoResolution = value; }
+      public HdmiVideoResolution VideoResolution { get => (HdmiVideoResolution)Instance.VideoResolution; set => Instance.VideoResolution = (DalleVex.API.HdmiVideoResolution)value; }
 
       public bool PassThrough { get => Instance.PassThrough; set => Instance.PassThrough = value; }
 
-      public HdmiColorDepth ColorDepth { get => Instance.ColorDepth; set => Instance.ColorDepth = value; }
+      public HdmiColorDepth ColorDepth { get => (HdmiColorDepth)Instance.ColorDepth; set => Instance.ColorDepth = (DalleVex.API.HdmiColorDepth)value; }
 
-      public CecDeviceType CecLogicalAddress { get => Instance.CecLogicalAddress; set => Instance.CecLogicalAddress = value; }
+      public CecDeviceType CecLogicalAddress { get => (CecDeviceType)Instance.CecLogicalAddress; set => Instance.CecLogicalAddress = (DalleVex.API.CecDeviceType)value; }
 
       public bool EnableHdcpEncryption { get => Instance.EnableHdcpEncryption; set => Instance.EnableHdcpEncryption = value; }
 
@@ -61,9 +61,9 @@ namespace DalleVex.API3
 
       public bool Dither { get => Instance.Dither; set => Instance.Dither = value; }
 
-      public ValidityBitType GetValidityBit(ValidityBitSide side) => Instance.GetValidityBit(side);
+      public ValidityBitType GetValidityBit(ValidityBitSide side) => (ValidityBitType)Instance.GetValidityBit((DalleVex.API.ValidityBitSide)side);
 
-      public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) => Instance.SetValidityBit(side, txValid);
+      public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) => Instance.SetValidityBit((DalleVex.API.ValidityBitSide)side, (DalleVex.API.ValidityBitType)txValid);
 
       #endregion
    }

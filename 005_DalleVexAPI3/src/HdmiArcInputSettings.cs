@@ -21,15 +21,15 @@ namespace DalleVex.API3
       /// The same enumeration type also appears on the ARC output, so both directions share a
       /// single set of mode values.
       /// </summary>
-      public ArcPhysicalLayerMode PhysicalLayer { get => Instance.PhysicalLayer; set => Instance.PhysicalLayer = value; }
+      public ArcPhysicalLayerMode PhysicalLayer { get => (ArcPhysicalLayerMode)Instance.PhysicalLayer; set => Instance.PhysicalLayer = (DalleVex.API.ArcPhysicalLayerMode)value; }
 
       public int BitDepth { get => Instance.BitDepth; set => Instance.BitDepth = value; }
 
-      public void SendCec(CecCommandTypeEnum command) => Instance.SendCec(command);
+      public void SendCec(CecCommandTypeEnum command) => Instance.SendCec((DalleVex.API.CecCommandTypeEnum)command);
 
       #region ICommonDigitalInputSettings
 
-      public InputFrequencyScalingType ScaleFreqBy { get => Instance.ScaleFreqBy; set => Instance.ScaleFreqBy = value; }
+      public InputFrequencyScalingType ScaleFreqBy { get => (InputFrequencyScalingType)Instance.ScaleFreqBy; set => Instance.ScaleFreqBy = (DalleVex.API.InputFrequencyScalingType)value; }
 
       public double FixedInputSampleRate { get => Instance.FixedInputSampleRate; set => Instance.FixedInputSampleRate = value; }
 

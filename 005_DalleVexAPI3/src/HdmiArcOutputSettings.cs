@@ -17,16 +17,16 @@ namespace DalleVex.API3
          Instance = instance;
       }
 
-      public ArcPhysicalLayerMode PhysicalLayer { get => Instance.PhysicalLayer; set => Instance.PhysicalLayer = value; }
+      public ArcPhysicalLayerMode PhysicalLayer { get => (ArcPhysicalLayerMode)Instance.PhysicalLayer; set => Instance.PhysicalLayer = (DalleVex.API.ArcPhysicalLayerMode)value; }
 
-      public ArcTransmitterNegotiation TransmitterNegotiation { get => Instance.TransmitterNegotiation; set => Instance.TransmitterNegotiation = value; }
+      public ArcTransmitterNegotiation TransmitterNegotiation { get => (ArcTransmitterNegotiation)Instance.TransmitterNegotiation; set => Instance.TransmitterNegotiation = (DalleVex.API.ArcTransmitterNegotiation)value; }
 
       /// <summary>
       /// The byte array is passed through as is, with no length check or copy in this wrapper.
       /// </summary>
       public byte[] CustomEdid { get => Instance.CustomEdid; set => Instance.CustomEdid = value; }
 
-      public void SendCec(CecCommandTypeEnum command) => Instance.SendCec(command);
+      public void SendCec(CecCommandTypeEnum command) => Instance.SendCec((DalleVex.API.CecCommandTypeEnum)command);
 
       #region IDigitalOutputSettings
 
@@ -39,9 +39,9 @@ namespace DalleVex.API3
 
       public bool Dither { get => Instance.Dither; set => Instance.Dither = value; }
 
-      public ValidityBitType GetValidityBit(ValidityBitSide side) => Instance.GetValidityBit(side);
+      public ValidityBitType GetValidityBit(ValidityBitSide side) => (ValidityBitType)Instance.GetValidityBit((DalleVex.API.ValidityBitSide)side);
 
-      public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) => Instance.SetValidityBit(side, txValid);
+      public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) => Instance.SetValidityBit((DalleVex.API.ValidityBitSide)side, (DalleVex.API.ValidityBitType)txValid);
 
       #endregion
    }

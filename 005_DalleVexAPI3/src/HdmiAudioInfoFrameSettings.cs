@@ -28,7 +28,7 @@ namespace DalleVex.API3
       /// <summary>
       /// Shows or sets the audio layout (Speaker Placement) that is supplied in the InfoFrame.
       /// </summary>
-      public HdmiSpeakerAllocation SpeakerAllocation { get => Instance.SpeakerAllocation; set => Instance.SpeakerAllocation = value; }
+      public HdmiSpeakerAllocation SpeakerAllocation { get => (HdmiSpeakerAllocation)Instance.SpeakerAllocation; set => Instance.SpeakerAllocation = (DalleVex.API.HdmiSpeakerAllocation)value; }
 
       /// <summary>
       /// Set the Audio InfoFrame bytes.
@@ -42,37 +42,37 @@ namespace DalleVex.API3
       /// Shows or sets the Audio InfoFrame's Audio Coding Type field.
       /// CT3, CT2, CT1, and CT0 are bits 7, 6, 5, and 4 of byte #0.
       /// </summary>
-      public AudioInfoFrameCodingType CodingType { get => Instance.CodingType; set => Instance.CodingType = value; }
+      public AudioInfoFrameCodingType CodingType { get => (AudioInfoFrameCodingType)Instance.CodingType; set => Instance.CodingType = (DalleVex.API.AudioInfoFrameCodingType)value; }
 
       /// <summary>
       /// Shows or sets the Audio InfoFrame's Channel Count field.
       /// CC2, CC1, and CC0 are bits 2, 1, and 0 of byte #0.
       /// </summary>
-      public AudioInfoFrameChannelCount ChannelCount { get => Instance.ChannelCount; set => Instance.ChannelCount = value; }
+      public AudioInfoFrameChannelCount ChannelCount { get => (AudioInfoFrameChannelCount)Instance.ChannelCount; set => Instance.ChannelCount = (DalleVex.API.AudioInfoFrameChannelCount)value; }
 
       /// <summary>
       /// Shows or sets the Audio InfoFrame's Sampling Frequency field.
       /// SF2, SF1, and SF0 are bits 4, 3, and 2 of byte #1.
       /// </summary>
-      public AudioInfoFrameSamplingFrequency SamplingFrequency { get => Instance.SamplingFrequency; set => Instance.SamplingFrequency = value; }
+      public AudioInfoFrameSamplingFrequency SamplingFrequency { get => (AudioInfoFrameSamplingFrequency)Instance.SamplingFrequency; set => Instance.SamplingFrequency = (DalleVex.API.AudioInfoFrameSamplingFrequency)value; }
 
       /// <summary>
       /// Shows or sets the Audio InfoFrame's Sample Size field.
       /// SS1 and SS0 are bits 1 and 0 of byte #1.
       /// </summary>
-      public AudioInfoFrameSampleSize SampleSize { get => Instance.SampleSize; set => Instance.SampleSize = value; }
+      public AudioInfoFrameSampleSize SampleSize { get => (AudioInfoFrameSampleSize)Instance.SampleSize; set => Instance.SampleSize = (DalleVex.API.AudioInfoFrameSampleSize)value; }
 
       /// <summary>
       /// Written like the fields above; with Auto set, this value may be regenerated when the
       /// generator settings change.
       /// </summary>
-      public AudioInfoFrameLevelShiftValue LevelShift { get => Instance.LevelShift; set => Instance.LevelShift = value; }
+      public AudioInfoFrameLevelShiftValue LevelShift { get => (AudioInfoFrameLevelShiftValue)Instance.LevelShift; set => Instance.LevelShift = (DalleVex.API.AudioInfoFrameLevelShiftValue)value; }
 
       /// <summary>
       /// This enumeration maps to the Downmix Inhibit flag, the same field that the analyzer-side
       /// values class reports.
       /// </summary>
-      public AudioInfoFrameInhibitDownmixFlag Downmix { get => Instance.Downmix; set => Instance.Downmix = value; }
+      public AudioInfoFrameInhibitDownmixFlag Downmix { get => (AudioInfoFrameInhibitDownmixFlag)Instance.Downmix; set => Instance.Downmix = (DalleVex.API.AudioInfoFrameInhibitDownmixFlag)value; }
 
       #endregion
    }

@@ -22,7 +22,7 @@ namespace DalleVex.API3
       /// <summary>
       /// Shows the audio layout (Speaker Placement) that is supplied in the InfoFrame.
       /// </summary>
-      public HdmiSpeakerAllocation SpeakerAllocation => Instance.SpeakerAllocation;
+      public HdmiSpeakerAllocation SpeakerAllocation => (HdmiSpeakerAllocation)Instance.SpeakerAllocation;
 
       /// <summary>
       /// Returns a view of the Audio InfoFrame's raw bytes.
@@ -35,35 +35,35 @@ namespace DalleVex.API3
       ///  Shows the Audio InfoFrame's Audio Coding Type field.
       /// CT3, CT2, CT1, and CT0 are bits 7, 6, 5, and 4 of byte #0.
       /// </summary>
-      public AudioInfoFrameCodingType CodingType => Instance.CodingType;
+      public AudioInfoFrameCodingType CodingType => (AudioInfoFrameCodingType)Instance.CodingType;
 
       /// <summary>
       /// Shows the Audio InfoFrame's Channel Count field.
       /// CC2, CC1, and CC0 are bits 2, 1, and 0 of byte #0.
       /// </summary>
-      public AudioInfoFrameChannelCount ChannelCount => Instance.ChannelCount;
+      public AudioInfoFrameChannelCount ChannelCount => (AudioInfoFrameChannelCount)Instance.ChannelCount;
 
       /// <summary>
       /// Shows the Audio InfoFrame's Sampling Frequency field.
       /// SF2, SF1, and SF0 are bits 4, 3, and 2 of byte #1.
       /// </summary>
-      public AudioInfoFrameSamplingFrequency SamplingFrequency => Instance.SamplingFrequency;
+      public AudioInfoFrameSamplingFrequency SamplingFrequency => (AudioInfoFrameSamplingFrequency)Instance.SamplingFrequency;
 
       /// <summary>
       /// Shows the Audio InfoFrame's Sample Size field.
       /// SS1 and SS0 are bits 1 and 0 of byte #1.
       /// </summary>
-      public AudioInfoFrameSampleSize SampleSize => Instance.SampleSize;
+      public AudioInfoFrameSampleSize SampleSize => (AudioInfoFrameSampleSize)Instance.SampleSize;
 
       /// <summary>
       /// Shows the Audio InfoFrame's Level Shift Value field.
       /// </summary>
-      public AudioInfoFrameLevelShiftValue LevelShift => Instance.LevelShift;
+      public AudioInfoFrameLevelShiftValue LevelShift => (AudioInfoFrameLevelShiftValue)Instance.LevelShift;
 
       /// <summary>
       /// Shows the Audio InfoFrame's Downmix Inhibit Flag field.
       /// </summary>
-      public AudioInfoFrameInhibitDownmixFlag Downmix => Instance.Downmix;
+      public AudioInfoFrameInhibitDownmixFlag Downmix => (AudioInfoFrameInhibitDownmixFlag)Instance.Downmix;
 
       #endregion
 

@@ -18,7 +18,7 @@ namespace DalleVex.API3
 
       public bool DisableCECForwarding { get => Instance.DisableCECForwarding; set => Instance.DisableCECForwarding = value; }
 
-      public HdmiSinkEdidType SinkEdidType { get => Instance.SinkEdidType; set => Instance.SinkEdidType = value; }
+      public HdmiSinkEdidType SinkEdidType { get => (HdmiSinkEdidType)Instance.SinkEdidType; set => Instance.SinkEdidType = (DalleVex.API.HdmiSinkEdidType)value; }
 
       /// <summary>
       /// The byte array is passed through as is, with no length check or copy in this wrapper.
@@ -28,7 +28,7 @@ namespace DalleVex.API3
       /// <summary>
       /// Uses the same CecDeviceType enumeration as the HDMI 2 input and the outputs.
       /// </summary>
-      public CecDeviceType CecLogicalAddress { get => Instance.CecLogicalAddress; set => Instance.CecLogicalAddress = value; }
+      public CecDeviceType CecLogicalAddress { get => (CecDeviceType)Instance.CecLogicalAddress; set => Instance.CecLogicalAddress = (DalleVex.API.CecDeviceType)value; }
 
       public int BitDepth { get => Instance.BitDepth; set => Instance.BitDepth = value; }
 

@@ -28,17 +28,17 @@ namespace DalleVex.API3
       /// <summary>
       /// Gets or sets the source of the CEC message.
       /// </summary>
-      public CecMessageSendFrom SendCecMessageFrom { get => Instance.SendCecMessageFrom; set => Instance.SendCecMessageFrom = value; }
+      public CecMessageSendFrom SendCecMessageFrom { get => (CecMessageSendFrom)Instance.SendCecMessageFrom; set => Instance.SendCecMessageFrom = (DalleVex.API.CecMessageSendFrom)value; }
 
       /// <summary>
       /// Gets or sets the target of the CEC message.
       /// </summary>
-      public CecDeviceType CecMessageFollower { get => Instance.CecMessageFollower; set => Instance.CecMessageFollower = value; }
+      public CecDeviceType CecMessageFollower { get => (CecDeviceType)Instance.CecMessageFollower; set => Instance.CecMessageFollower = (DalleVex.API.CecDeviceType)value; }
 
       /// <summary>
       /// Gets or sets the message type of the CEC transmission.
       /// </summary>
-      public CecMessageSendType CecMessageType { get => Instance.CecMessageType; set => Instance.CecMessageType = value; }
+      public CecMessageSendType CecMessageType { get => (CecMessageSendType)Instance.CecMessageType; set => Instance.CecMessageType = (DalleVex.API.CecMessageSendType)value; }
 
       /// <summary>
       /// Gets or sets the opcode of the CEC message.
@@ -53,14 +53,14 @@ namespace DalleVex.API3
       /// <summary>
       /// Read-only values reported by the analyzer for the incoming video.
       /// </summary>
-      public HdmiInputVideoResolution VideoResolution => Instance.VideoResolution;
+      public HdmiInputVideoResolution VideoResolution => (HdmiInputVideoResolution)Instance.VideoResolution;
 
-      public HdmiInputFrameRate VideoRefreshRate => Instance.VideoRefreshRate;
+      public HdmiInputFrameRate VideoRefreshRate => (HdmiInputFrameRate)Instance.VideoRefreshRate;
 
       /// <summary>
       /// Send a CEC message.
       /// </summary>
-      public CecSendResult SendCecMessage() => Instance.SendCecMessage();
+      public CecSendResult SendCecMessage() => (CecSendResult)Instance.SendCecMessage();
 
       #endregion
 

@@ -17,9 +17,9 @@ namespace DalleVex.API3
          Instance = instance;
       }
 
-      public HdmiAudioFormat AudioFormat { get => Instance.AudioFormat; set => Instance.AudioFormat = value; }
+      public HdmiAudioFormat AudioFormat { get => (HdmiAudioFormat)Instance.AudioFormat; set => Instance.AudioFormat = (DalleVex.API.HdmiAudioFormat)value; }
 
-      public HdmiVideoFormat VideoFormat { get => Instance.VideoFormat; set => Instance.VideoFormat = value; }
+      public HdmiVideoFormat VideoFormat { get => (HdmiVideoFormat)Instance.VideoFormat; set => Instance.VideoFormat = (DalleVex.API.HdmiVideoFormat)value; }
 
       public bool PassThrough { get => Instance.PassThrough; set => Instance.PassThrough = value; }
 
@@ -29,7 +29,7 @@ namespace DalleVex.API3
       /// </summary>
       public APColor VideoColor { get => Instance.VideoColor.ToAP(); set => Instance.VideoColor = value.ToColor(); }
 
-      public HdmiColorDepth ColorDepth { get => Instance.ColorDepth; set => Instance.ColorDepth = value; }
+      public HdmiColorDepth ColorDepth { get => (HdmiColorDepth)Instance.ColorDepth; set => Instance.ColorDepth = (DalleVex.API.HdmiColorDepth)value; }
 
       public bool EnableHdcpEncryption { get => Instance.EnableHdcpEncryption; set => Instance.EnableHdcpEncryption = value; }
 
@@ -54,7 +54,7 @@ namespace DalleVex.API3
 
       public bool IsSinkEdidValid => Instance.IsSinkEdidValid;
 
-      public CecDeviceType CecLogicalAddress { get => Instance.CecLogicalAddress; set => Instance.CecLogicalAddress = value; }
+      public CecDeviceType CecLogicalAddress { get => (CecDeviceType)Instance.CecLogicalAddress; set => Instance.CecLogicalAddress = (DalleVex.API.CecDeviceType)value; }
 
       public bool VerifyDdcInSequence { get => Instance.VerifyDdcInSequence; set => Instance.VerifyDdcInSequence = value; }
 
@@ -66,9 +66,9 @@ namespace DalleVex.API3
 
       public bool Dither { get => Instance.Dither; set => Instance.Dither = value; }
 
-      public ValidityBitType GetValidityBit(ValidityBitSide side) => Instance.GetValidityBit(side);
+      public ValidityBitType GetValidityBit(ValidityBitSide side) => (ValidityBitType)Instance.GetValidityBit((DalleVex.API.ValidityBitSide)side);
 
-      public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) => Instance.SetValidityBit(side, txValid);
+      public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid) => Instance.SetValidityBit((DalleVex.API.ValidityBitSide)side, (DalleVex.API.ValidityBitType)txValid);
 
       #endregion
    }

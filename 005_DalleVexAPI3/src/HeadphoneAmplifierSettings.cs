@@ -16,14 +16,14 @@ namespace DalleVex.API3
          Instance = instance;
       }
 
-      public HeadphoneAmplifierOutput Output { get => Instance.Output; set => Instance.Output = value; }
+      public HeadphoneAmplifierOutput Output { get => (HeadphoneAmplifierOutput)Instance.Output; set => Instance.Output = (DalleVex.API.HeadphoneAmplifierOutput)value; }
 
-      public AmplifierSenseChannel SenseChannel { get => Instance.SenseChannel; set => Instance.SenseChannel = value; }
+      public AmplifierSenseChannel SenseChannel { get => (AmplifierSenseChannel)Instance.SenseChannel; set => Instance.SenseChannel = (DalleVex.API.AmplifierSenseChannel)value; }
 
       /// <summary>
       /// Although named like a method, this is a read-only property that queries the wrapped
       /// instance on each read.
       /// </summary>
-      public HeadphoneFaultStatus GetHpFaultStatus => Instance.GetHpFaultStatus;
+      public HeadphoneFaultStatus GetHpFaultStatus => (HeadphoneFaultStatus)Instance.GetHpFaultStatus;
    }
 }

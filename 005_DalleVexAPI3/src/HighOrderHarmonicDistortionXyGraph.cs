@@ -80,8 +80,8 @@ namespace DalleVex.API3
         {
             // The enum value passes through unchanged. The wrapper and the underlying interface
             // share the same DistortionRatioCalculation type.
-            get { return Instance.Calculation; }
-            set { Instance.Calculation = value; }
+            get { return (DistortionRatioCalculation)Instance.Calculation; }
+            set { Instance.Calculation = (DalleVex.API.DistortionRatioCalculation)value; }
         }
 
         #endregion
@@ -101,7 +101,7 @@ namespace DalleVex.API3
         {
             // The InputChannelIndex overload and the int overload below reach different underlying
             // overloads. This wrapper does no conversion between the two channel forms.
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace DalleVex.API3
         {
             // The channel number is passed on as given, with no one-based adjustment here. The
             // underlying overload interprets it, and an out-of-range value is reported from there.
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace DalleVex.API3
         {
             // Without units, the underlying graph picks the units, so the numbers can change when
             // the graph's display units change.
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace DalleVex.API3
         {
             // Same as the typed-channel form, but with an int channel. Both forms must stay in
             // step with the underlying interface's overload set.
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace DalleVex.API3
         {
             // Returns formatted text rather than numbers. The formatting and the unit strings are
             // resolved entirely by the underlying graph.
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace DalleVex.API3
         {
             // The unit strings, including null or empty, are passed through untouched. How the
             // underlying graph handles them is not decided here.
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace DalleVex.API3
         {
             // Text form in the graph's own units. The result can differ between runs if the
             // display units are changed in between.
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace DalleVex.API3
         {
             // Int-channel text overload. Kept separate so that COM and late-bound callers can pick
             // it by signature.
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace DalleVex.API3
         {
             // The array comes straight from the underlying call. Whether it is a fresh copy or
             // shared storage is up to that call, and this wrapper does not copy it again.
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace DalleVex.API3
         {
             // Typed-channel counterpart of the int overload above. Both must remain to keep the
             // COM dual interface complete.
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace DalleVex.API3
         {
             // The unit string is forwarded verbatim. Unit parsing and rejection of unknown units
             // happen in the underlying object.
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace DalleVex.API3
         {
             // Same as the previous overload with a typed channel. No conversion takes place
             // between the channel representations.
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace DalleVex.API3
         {
             // Text counterpart of GetXValues. The element count is set by the underlying result,
             // and nothing here pads or trims it.
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // Forwarded with the typed channel, in the graph's current X units.
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // X text in a requested unit. An unrecognized unit is handled by the underlying call.
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // Typed-channel, explicit-unit text overload. It is pure forwarding, like the rest.
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace DalleVex.API3
         {
             // Y values in graph units for one pass. The pass index goes down unchanged, so its
             // range is enforced below this layer.
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // Typed-channel Y values. This is a thin forward with no local bounds checks.
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -360,7 +360,7 @@ namespace DalleVex.API3
         {
             // The Y unit is forwarded verbatim. Unit conversion, if any, happens in the underlying
             // graph.
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -374,7 +374,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // Typed-channel Y values in a requested unit.
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace DalleVex.API3
         {
             // Y text in graph units. Formatting precision is whatever the underlying result
             // provides.
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // Typed-channel Y text, forwarded as is.
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -415,7 +415,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // Y text in a requested unit. Unit strings are not validated here.
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -429,7 +429,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // Typed-channel Y text in a requested unit.
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace DalleVex.API3
         {
             // The underlying result is wrapped in a fresh XYValues on every call. Two calls never
             // return the same wrapper object, even for identical arguments.
-            return new XYValues(Instance.GetData(dataType, dataIndex));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
 
         /// <summary>
@@ -455,7 +455,7 @@ namespace DalleVex.API3
         {
             // The pointCount argument only matters when the underlying object uses it for the
             // user-defined point mode. It is forwarded regardless of numberOfGraphPoints.
-            return new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace DalleVex.API3
         {
             // Forwarded lookup, so the answer reflects the graph state at call time. Data added or
             // cleared later changes it.
-            return Instance.HasDataOnAxis(dataType, dataIndex, axis);
+            return Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         #endregion
@@ -513,9 +513,9 @@ namespace DalleVex.API3
         {
             // Read straight from the underlying graph. Pass or fail evaluation is not done in this
             // wrapper.
-            get { return Instance.FailureCondition; }
+            get { return (FailureConditionType)Instance.FailureCondition; }
             // Changing the condition only forwards the value; results are not re-evaluated here.
-            set { Instance.FailureCondition = value; }
+            set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; }
         }
 
         /// <summary>
@@ -588,7 +588,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets the vertical axis type of this graph.
         /// </summary>
-        public VerticalAxis VerticalAxisType { get { return Instance.VerticalAxisType; } }
+        public VerticalAxis VerticalAxisType { get { return (VerticalAxis)Instance.VerticalAxisType; } }
 
         /// <summary>
         /// Gets an array containing the (X,Y) data for the specified channel.
@@ -602,7 +602,7 @@ namespace DalleVex.API3
         {
             // No pass index here, unlike the overloads above. Which pass the underlying graph
             // returns is decided there.
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         }
 
         /// <summary>
@@ -628,7 +628,7 @@ namespace DalleVex.API3
         public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // The simplest form: the channel and axis only, in graph units.
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
         }
 
         /// <summary>
@@ -654,7 +654,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // Text form without a pass index, with explicit units.
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         }
 
         /// <summary>
@@ -680,7 +680,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
             // Typed-channel text in graph units.
-            return Instance.GetText(ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
         }
 
         /// <summary>
@@ -717,7 +717,7 @@ namespace DalleVex.API3
         {
             // The parameter is named unit here rather than xUnit, but it reaches the same kind of
             // underlying overload. Callers using named arguments must use "unit".
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -742,7 +742,7 @@ namespace DalleVex.API3
         {
             // Typed-channel X values in a requested unit. The parameter is named unit, as in the
             // int form.
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -766,7 +766,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
             // X text in a requested unit. The unit string is passed through unchecked.
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // Typed-channel X text in a requested unit.
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -814,7 +814,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
             // Y values in a requested unit. Named unit, not yUnit.
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -838,7 +838,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // Typed-channel Y values in a requested unit.
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -862,7 +862,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
             // Y text in a requested unit.
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -886,7 +886,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // Typed-channel Y text in a requested unit.
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -899,7 +899,7 @@ namespace DalleVex.API3
         {
             // Forwards to the all-values query. How it differs from GetXValues (for example,
             // across passes) is defined by the underlying graph.
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -911,7 +911,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
             // All X values in a requested unit.
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -923,7 +923,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // Typed-channel form of the all-X-values query.
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -935,7 +935,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // Typed-channel all-X-values query in a requested unit.
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -947,7 +947,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
             // All Y values in graph units.
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -959,7 +959,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
             // All Y values in a requested unit.
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -971,7 +971,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // Typed-channel all-Y-values query.
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -983,7 +983,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // Typed-channel all-Y-values query in a requested unit.
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -1005,7 +1005,7 @@ namespace DalleVex.API3
             // reference is passed on. The callee cannot replace the caller's array variable
             // through this call. A null array is forwarded unchanged; the documented meaning of
             // null is all channels.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -1026,7 +1026,7 @@ namespace DalleVex.API3
         {
             // Same forwarding as the previous overload, plus the axis. The selectedChannels array
             // length is not checked against ChannelCount here.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -1048,7 +1048,7 @@ namespace DalleVex.API3
         {
             // The append flag is forwarded as is. Whether the file is created when missing is
             // decided by the underlying export.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -1059,7 +1059,7 @@ namespace DalleVex.API3
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
             // A typed-channel visibility change, forwarded without validation.
-            Instance.SetChannelVisible(ch, visible);
+            Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         /// <summary>
@@ -1080,7 +1080,7 @@ namespace DalleVex.API3
         public bool GetChannelVisible(InputChannelIndex ch)
         {
             // Reads visibility live from the underlying graph.
-            return Instance.GetChannelVisible(ch);
+            return Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -1113,7 +1113,7 @@ namespace DalleVex.API3
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
             // Converted the same way as above. The input selection is passed through unchanged.
-            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         /// <summary>
@@ -1149,7 +1149,7 @@ namespace DalleVex.API3
         {
             // Converts source, then derived, with the input selection between them. The argument
             // order must match the underlying signature exactly.
-            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
 
         #endregion
@@ -1211,8 +1211,8 @@ namespace DalleVex.API3
         public ShowIndicatorsType ShowIndicators
         {
             // The indicator mode is forwarded without translation.
-            get { return Instance.ShowIndicators; }
-            set { Instance.ShowIndicators = value; }
+            get { return (ShowIndicatorsType)Instance.ShowIndicators; }
+            set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         }
 
         /// <summary>
@@ -1226,8 +1226,8 @@ namespace DalleVex.API3
         public NumberOfGraphPoints NumberOfDataPoints
         {
             // The point-count mode. It works together with NumberOfDataPointsCount below.
-            get { return Instance.NumberOfDataPoints; }
-            set { Instance.NumberOfDataPoints = value; }
+            get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; }
+            set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         }
 
         /// <summary>
@@ -1270,7 +1270,7 @@ namespace DalleVex.API3
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
             // Each call returns a new collection wrapper around the underlying trace styles.
-            return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 
         /// <summary> Clears data associated with a specific index.
@@ -1291,7 +1291,7 @@ namespace DalleVex.API3
         {
             // Typed overload that narrows the clear to one data type. The index is still
             // zero-based.
-            Instance.ClearData(dataType, index);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         /// <summary>
@@ -1301,7 +1301,7 @@ namespace DalleVex.API3
         public SourceDataType GetDataType(int index)
         {
             // Zero-based lookup, pairs with GetDataIndex for the same index.
-            return Instance.GetDataType(index);
+            return (SourceDataType)Instance.GetDataType(index);
         }
 
         /// <summary>
@@ -1335,7 +1335,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets the input channel(s) associated with this graph.
         /// </summary>
-        public TelviRixInputSelection Input { get { return Instance.Input; } }
+        public TelviRixInputSelection Input { get { return (TelviRixInputSelection)Instance.Input; } }
 
         /// <summary>
         /// Gets list of valid derived result types for result associted with this graph.
@@ -1398,7 +1398,7 @@ namespace DalleVex.API3
         {
             // The file path and format are forwarded. The default directory for a bare file name
             // is chosen by the underlying object.
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>
@@ -1412,7 +1412,7 @@ namespace DalleVex.API3
         {
             // Width and height are forwarded unchecked. Per the summary, the aspect ratio is kept
             // by the underlying algorithm.
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <summary>
@@ -1423,7 +1423,7 @@ namespace DalleVex.API3
         public void SaveReport(string fileName, ReportExportFormat format)
         {
             // The report export is forwarded without path handling here.
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>
@@ -1602,7 +1602,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
             // This overload adds the data source selection.
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -1621,7 +1621,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
             // This overload also adds the axis.
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -1641,7 +1641,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, Boolean append)
         {
             // The append flag is forwarded as is.
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -1718,7 +1718,7 @@ namespace DalleVex.API3
         {
             // The file path and axis are forwarded. Format detection and path resolution happen in
             // the underlying object.
-            Instance.ImportData(fileName, axis);
+            Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
 
         #endregion

@@ -36,9 +36,9 @@ namespace DalleVex.API3
         public MeasurementHighpassFilterType HighpassFilterType
         {
             // Forwarded read of the filter type.
-            get { return Instance.HighpassFilterType; }
+            get { return (MeasurementHighpassFilterType)Instance.HighpassFilterType; }
             // Forwarded write of the filter type, with no validation here.
-            set { Instance.HighpassFilterType = value; }
+            set { Instance.HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; }
         }
 
         #endregion

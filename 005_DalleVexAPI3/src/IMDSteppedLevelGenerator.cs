@@ -99,7 +99,7 @@ namespace DalleVex.API3
         {
             // The enum overload and the int overload forward to the same underlying method. No
             // index check is done here.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
         
         /// <summary>
@@ -120,7 +120,7 @@ namespace DalleVex.API3
         /// <returns>True if channel output is enabled.</returns>
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
         
         /// <summary>

@@ -235,7 +235,7 @@ namespace DalleVex.API3
         {
             // Neither dataType nor dataIndex is checked here. Both go straight to the underlying
             // measurement.
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
         
         /// <summary>
@@ -246,7 +246,7 @@ namespace DalleVex.API3
         /// <returns>True if data is visible, false otherwise.</returns>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -257,7 +257,7 @@ namespace DalleVex.API3
         /// <param name="notes">Data notes.</param>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
         
         /// <summary>
@@ -268,7 +268,7 @@ namespace DalleVex.API3
         /// <returns>Data notes.</returns>
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -279,7 +279,7 @@ namespace DalleVex.API3
         /// <returns>Data timestamp.</returns>
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -291,7 +291,7 @@ namespace DalleVex.API3
         {
             // This clears one entry, chosen by type and index. The overload with no arguments
             // clears all collected data.
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -312,7 +312,7 @@ namespace DalleVex.API3
         {
             // Overwriting, or appending when the file exists, is decided by the underlying export
             // using appendIfExists.
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
         
         /// <summary>
@@ -326,7 +326,7 @@ namespace DalleVex.API3
         {
             // The pointCount value is forwarded along with numberOfGraphPoints, without any check
             // here.
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
         
         /// <summary>

@@ -203,7 +203,7 @@ namespace DalleVex.API3
         {
             // Neither dataType nor dataIndex is checked here. Both go straight to the underlying
             // measurement.
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
         
         /// <summary>
@@ -214,7 +214,7 @@ namespace DalleVex.API3
         /// <returns>True if data is visible, false otherwise.</returns>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -225,7 +225,7 @@ namespace DalleVex.API3
         /// <param name="notes">Data notes.</param>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
         
         /// <summary>
@@ -236,7 +236,7 @@ namespace DalleVex.API3
         /// <returns>Data notes.</returns>
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -247,7 +247,7 @@ namespace DalleVex.API3
         /// <returns>Data timestamp.</returns>
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -259,7 +259,7 @@ namespace DalleVex.API3
         {
             // This clears one entry, chosen by type and index. The overload with no arguments
             // clears all collected data.
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -278,7 +278,7 @@ namespace DalleVex.API3
         /// <param name="appendIfExists">If true and fileName exists, append the data with a timestamp.</param>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
         
         /// <summary>
@@ -290,7 +290,7 @@ namespace DalleVex.API3
         /// <param name="appendIfExists">If true and fileName exists, append the data with a timestamp.</param>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
         
         /// <summary>

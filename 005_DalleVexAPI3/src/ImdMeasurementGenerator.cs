@@ -62,8 +62,8 @@ namespace DalleVex.API3
         /// </summary>
         public SmpteGeneratorLevelRatio SmpteAmplitudeRatio
         {
-            get { return Instance.SmpteAmplitudeRatio; }
-            set { Instance.SmpteAmplitudeRatio = value; }
+            get { return (SmpteGeneratorLevelRatio)Instance.SmpteAmplitudeRatio; }
+            set { Instance.SmpteAmplitudeRatio = (DalleVex.API.SmpteGeneratorLevelRatio)value; }
         }
         
         /// <summary>
@@ -71,8 +71,8 @@ namespace DalleVex.API3
         /// </summary>
         public ModGeneratorLevelRatio ModAmplitudeRatio
         {
-            get { return Instance.ModAmplitudeRatio; }
-            set { Instance.ModAmplitudeRatio = value; }
+            get { return (ModGeneratorLevelRatio)Instance.ModAmplitudeRatio; }
+            set { Instance.ModAmplitudeRatio = (DalleVex.API.ModGeneratorLevelRatio)value; }
         }
         
         /// <summary>
@@ -133,7 +133,7 @@ namespace DalleVex.API3
         {
             // There are two overloads, one with the enum and one with an int. Both forward to the
             // same underlying method, and neither checks the index here.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
         
         /// <summary>
@@ -154,7 +154,7 @@ namespace DalleVex.API3
         /// <returns>True if channel output is enabled.</returns>
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
         
         /// <summary>

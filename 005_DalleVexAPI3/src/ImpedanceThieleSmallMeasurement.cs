@@ -72,8 +72,8 @@ namespace DalleVex.API3
         /// </summary>
         public ImpedanceMeasurementType Measure
         {
-            get { return Instance.Measure; }
-            set { Instance.Measure = value; }
+            get { return (ImpedanceMeasurementType)Instance.Measure; }
+            set { Instance.Measure = (DalleVex.API.ImpedanceMeasurementType)value; }
         }
         
         /// <summary>
@@ -116,10 +116,10 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex VdrvrChannel
         {
-            get { return Instance.VdrvrChannel; }
+            get { return (InputChannelIndex)Instance.VdrvrChannel; }
             // Vdrive and Vsense channels are set separately. This wrapper does not stop them from
             // being set to the same channel.
-            set { Instance.VdrvrChannel = value; }
+            set { Instance.VdrvrChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -127,8 +127,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex VsenseChannel
         {
-            get { return Instance.VsenseChannel; }
-            set { Instance.VsenseChannel = value; }
+            get { return (InputChannelIndex)Instance.VsenseChannel; }
+            set { Instance.VsenseChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -156,8 +156,8 @@ namespace DalleVex.API3
         /// </summary>
         public ThieleSmallMeasurementMode ThieleSmallMode
         {
-            get { return Instance.ThieleSmallMode; }
-            set { Instance.ThieleSmallMode = value; }
+            get { return (ThieleSmallMeasurementMode)Instance.ThieleSmallMode; }
+            set { Instance.ThieleSmallMode = (DalleVex.API.ThieleSmallMeasurementMode)value; }
         }
 
         /// <summary>
@@ -189,8 +189,8 @@ namespace DalleVex.API3
         /// </summary>
         public ThieleSmallModelFit ModelFit
         {
-            get { return Instance.ModelFit; }
-            set { Instance.ModelFit = value; }
+            get { return (ThieleSmallModelFit)Instance.ModelFit; }
+            set { Instance.ModelFit = (DalleVex.API.ThieleSmallModelFit)value; }
         }
 
         /// <summary>
@@ -198,8 +198,8 @@ namespace DalleVex.API3
         /// </summary>
         public ThieleSmallReType ReType
         {
-            get { return Instance.ReType; }
-            set { Instance.ReType = value; }
+            get { return (ThieleSmallReType)Instance.ReType; }
+            set { Instance.ReType = (DalleVex.API.ThieleSmallReType)value; }
         }
 
         /// <summary>
@@ -226,8 +226,8 @@ namespace DalleVex.API3
         /// </summary>
         public CurveFitRangeType FitRangeType
         {
-            get { return Instance.FitRangeType; }
-            set { Instance.FitRangeType = value; }
+            get { return (CurveFitRangeType)Instance.FitRangeType; }
+            set { Instance.FitRangeType = (DalleVex.API.CurveFitRangeType)value; }
         }
         
         /// <summary>
@@ -286,7 +286,7 @@ namespace DalleVex.API3
         /// <returns>Channel name.</returns>
         public string GetChannelName(InputChannelIndex ch)
         {
-            return Instance.GetChannelName(ch);
+            return Instance.GetChannelName((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace DalleVex.API3
         /// <param name="show">True to visible, false otherwise.</param>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
         
         /// <summary>
@@ -457,7 +457,7 @@ namespace DalleVex.API3
         /// <returns>True if data is visible, false otherwise.</returns>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -468,7 +468,7 @@ namespace DalleVex.API3
         /// <param name="notes">Data notes.</param>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
         
         /// <summary>
@@ -479,7 +479,7 @@ namespace DalleVex.API3
         /// <returns>Data notes.</returns>
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -490,7 +490,7 @@ namespace DalleVex.API3
         /// <returns>Data timestamp.</returns>
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -500,7 +500,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">Index to clear.</param>
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         /// <summary>
@@ -519,7 +519,7 @@ namespace DalleVex.API3
         /// <param name="appendIfExists">If true and fileName exists, append the data with a timestamp.</param>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
         
         /// <summary>
@@ -531,7 +531,7 @@ namespace DalleVex.API3
         /// <param name="appendIfExists">If true and fileName exists, append the data with a timestamp.</param>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
         
         /// <summary>
@@ -560,8 +560,8 @@ namespace DalleVex.API3
         /// </summary>
         public FastFrequencyResponseSweepType SweepType
         {
-            get { return Instance.SweepType; }
-            set { Instance.SweepType = value; }
+            get { return (FastFrequencyResponseSweepType)Instance.SweepType; }
+            set { Instance.SweepType = (DalleVex.API.FastFrequencyResponseSweepType)value; }
         }
         
         /// <summary>
@@ -627,8 +627,8 @@ namespace DalleVex.API3
         /// </summary>
         public WeightingFilterType NoiseWeighting
         {
-            get { return Instance.NoiseWeighting; }
-            set { Instance.NoiseWeighting = value; }
+            get { return (WeightingFilterType)Instance.NoiseWeighting; }
+            set { Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value; }
         }
         
         /// <summary>
@@ -646,8 +646,8 @@ namespace DalleVex.API3
         /// </summary>
         public MeasurementLowpassFilterType LowpassFilterType
         {
-            get { return Instance.LowpassFilterType; }
-            set { Instance.LowpassFilterType = value; }
+            get { return (MeasurementLowpassFilterType)Instance.LowpassFilterType; }
+            set { Instance.LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; }
         }
         
         /// <summary>
@@ -665,8 +665,8 @@ namespace DalleVex.API3
         /// </summary>
         public MeasurementHighpassFilterType HighpassFilterType
         {
-            get { return Instance.HighpassFilterType; }
-            set { Instance.HighpassFilterType = value; }
+            get { return (MeasurementHighpassFilterType)Instance.HighpassFilterType; }
+            set { Instance.HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; }
         }
     }
 }

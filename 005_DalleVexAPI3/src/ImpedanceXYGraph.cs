@@ -33,13 +33,13 @@ namespace DalleVex.API3
                 // Display is the only graph member declared directly on IImpedanceXYGraph, so it
                 // needs no cast. Every other member on this class is forwarded through a cast to a
                 // base interface.
-                return Instance.Display;
+                return (ThieleSmallPlottedDataType)Instance.Display;
             }
             set
             {
                 // The value is forwarded unchanged. Any check on the ThieleSmallPlottedDataType
                 // value is left to the underlying graph.
-                Instance.Display = value;
+                Instance.Display = (DalleVex.API.ThieleSmallPlottedDataType)value;
             }
         }
         ///<summary>
@@ -57,7 +57,7 @@ namespace DalleVex.API3
             // it to the interface that declares it. If the underlying object does not implement
             // that interface, the cast throws InvalidCastException at call time, not at
             // construction.
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -74,7 +74,7 @@ namespace DalleVex.API3
             // This integer overload exists alongside the InputChannelIndex one because COM clients
             // often pass plain numbers. Both forward to the same underlying member, so channel
             // numbering follows whatever the underlying graph uses.
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -88,7 +88,7 @@ namespace DalleVex.API3
         {
             // This omits the unit arguments that the five-argument overload takes. Values
             // therefore come back in whatever units the underlying graph defaults to.
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -102,7 +102,7 @@ namespace DalleVex.API3
         {
             // This is the integer-channel form of the overload above. An acquisitionNumber of 0
             // selects the most recent acquisition, as the parameter documentation states.
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -119,7 +119,7 @@ namespace DalleVex.API3
             // The IXYGraph text overloads take an acquisitionNumber. The IBaseXYGraph overloads
             // further down do not, so choosing an overload also chooses whether a specific
             // acquisition can be addressed.
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -135,7 +135,7 @@ namespace DalleVex.API3
         {
             // This is the integer-channel counterpart of the overload above, forwarded with the
             // same argument order.
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -149,7 +149,7 @@ namespace DalleVex.API3
         {
             // No unit arguments are passed, so the returned text is formatted in the graph's
             // default units.
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -162,7 +162,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the integer-channel form without units.
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -177,7 +177,7 @@ namespace DalleVex.API3
             // The argument order here is channel, acquisition, axis. The unit form below inserts
             // xUnit before the axis, so a swapped call usually fails to compile but can still bind
             // to a different overload.
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -190,7 +190,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel counterpart of the overload above.
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -205,7 +205,7 @@ namespace DalleVex.API3
         {
             // The xUnit string is passed through without checking. How an unknown unit name is
             // handled is decided by the underlying graph.
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -219,7 +219,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // This is the enum-channel form with an x unit.
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -233,7 +233,7 @@ namespace DalleVex.API3
         {
             // This returns the x values as text. It is meant for graphs whose x axis carries text,
             // as the summary notes.
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -246,7 +246,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -260,7 +260,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // The unit string is passed through unchanged.
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -274,7 +274,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -288,7 +288,7 @@ namespace DalleVex.API3
         {
             // This returns the y array. It pairs by index with GetXValues for the same channel,
             // acquisition and axis.
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -301,7 +301,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -315,7 +315,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // The yUnit string is passed through unchanged.
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -329,7 +329,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // This is the enum-channel form with a y unit.
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -342,7 +342,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This returns the y values as text, with the same addressing as GetYValues.
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -355,7 +355,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -369,7 +369,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // The unit string is passed through unchanged.
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -383,7 +383,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -398,7 +398,7 @@ namespace DalleVex.API3
         {
             // A new XYValues wrapper is created on every call, so two calls never return the same
             // reference. The data is addressed by source type and index, not by channel.
-            return new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex));
+            return new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
         ///<summary>
         ///<para>Returns the underlying result data for the specified graph plot numerically scaled to view.</para>
@@ -414,7 +414,7 @@ namespace DalleVex.API3
         {
             // pointCount is meant to work together with numberOfGraphPoints, which controls the
             // array layout. Both values are forwarded as given, with no range check here.
-            return new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
         ///<summary>
         ///<para>Indicates whether a graph has data displayed on the specified axis.</para>
@@ -429,7 +429,7 @@ namespace DalleVex.API3
         {
             // This lets a caller check an axis before calling GetData or ExportData with that
             // axis.
-            return ((IXYGraph)Instance).HasDataOnAxis(dataType, dataIndex, axis);
+            return ((IXYGraph)Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -505,12 +505,12 @@ namespace DalleVex.API3
             {
                 // This condition combines the limit checks above. It affects how
                 // RaiseResultFailureEvent treats a failure.
-                return ((IXYGraphWithLimits)Instance).FailureCondition;
+                return (FailureConditionType)((IXYGraphWithLimits)Instance).FailureCondition;
             }
             // The value is forwarded unchanged.
             set
             {
-                ((IXYGraphWithLimits)Instance).FailureCondition = value;
+                ((IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value;
             }
         }
         
@@ -638,7 +638,7 @@ namespace DalleVex.API3
             get
             {
                 // This is read-only here. It reports whether left and right axes are available.
-                return ((IBaseXYGraph)Instance).VerticalAxisType;
+                return (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType;
             }
         }
         ///<summary>
@@ -653,7 +653,7 @@ namespace DalleVex.API3
         {
             // These IBaseXYGraph overloads have no acquisition argument. Unlike the IXYGraph
             // overloads above, they cannot address an older acquisition.
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -667,7 +667,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // This is the integer-channel form.
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -679,7 +679,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This form has no units, so the graph's defaults apply.
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -691,7 +691,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
             // This is the integer-channel form without units.
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -705,7 +705,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // This returns text values without an acquisition argument.
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -719,7 +719,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // This is the integer-channel form.
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -731,7 +731,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
             // No units are passed, so the graph's defaults apply.
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -743,7 +743,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
             // This is the integer-channel form.
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -756,7 +756,7 @@ namespace DalleVex.API3
         {
             // This form has no acquisition argument. Compare the three-argument IXYGraph form
             // above.
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -769,7 +769,7 @@ namespace DalleVex.API3
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
             // The unit name is passed through unchanged.
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -781,7 +781,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -794,7 +794,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -806,7 +806,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, VerticalAxis axis)
         {
             // This returns the x values as text.
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -819,7 +819,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
             // The unit name is passed through unchanged.
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -831,7 +831,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -844,7 +844,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -856,7 +856,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
             // This returns the y array and pairs by index with GetXValues(ch, axis).
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -869,7 +869,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
             // The unit name is passed through unchanged.
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -881,7 +881,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -894,7 +894,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -906,7 +906,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, VerticalAxis axis)
         {
             // This returns the y values as text.
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -919,7 +919,7 @@ namespace DalleVex.API3
         {
             // The unit name is passed through unchanged, though the summary lists no unit
             // parameter.
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -931,7 +931,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -943,7 +943,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -956,7 +956,7 @@ namespace DalleVex.API3
         {
             // The GetAll family is a separate underlying call from GetXValues. These results
             // should not be assumed to have the same length as GetXValues results.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -969,7 +969,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
             // The unit name is passed through unchanged.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -981,7 +981,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -994,7 +994,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -1006,7 +1006,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
             // This pairs with GetAllXValues for the same channel and axis.
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -1019,7 +1019,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
             // The unit name is passed through unchanged.
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -1031,7 +1031,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -1044,7 +1044,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -1057,7 +1057,7 @@ namespace DalleVex.API3
         ///<param name="dataIndex">The source data index.</param>
         public void ExportData(string fileName, string exportSpecification, [In]ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         ///<summary>
@@ -1071,7 +1071,7 @@ namespace DalleVex.API3
         ///<param name="axis">The axis of interest.</param>
         public void ExportData(string fileName, string exportSpecification, [In]ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -1086,7 +1086,7 @@ namespace DalleVex.API3
         ///<param name="append">Whether to overwrite the existing data or append to the end. True to append.</param>
         public void ExportData(string fileName, string exportSpecification, [In]ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         
         ///<summary>
@@ -1096,7 +1096,7 @@ namespace DalleVex.API3
         ///<param name="visible">Visible/hidden.</param>
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            ((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+            ((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
         
         ///<summary>
@@ -1117,7 +1117,7 @@ namespace DalleVex.API3
         public bool GetChannelVisible(InputChannelIndex ch)
         {
             // Channel visibility is read per channel through IBaseXYGraph.
-            return ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+            return ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
         
         ///<summary>
@@ -1146,7 +1146,7 @@ namespace DalleVex.API3
         ///<param name="input">The input channel corresponding to the desired result.</param>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
         ///<summary>
         ///<para>Clears the measurement result to display on the right axis.</para>
@@ -1173,7 +1173,7 @@ namespace DalleVex.API3
         ///<param name="derivedResultType">The derived result type.</param>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
-            ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
         ///<summary>
         ///<para>Horizontal Axis</para>
@@ -1270,12 +1270,12 @@ namespace DalleVex.API3
             get
             {
                 // This reads the channel indicator setting.
-                return ((IXYGraphSettings)Instance).ShowIndicators;
+                return (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators;
             }
             // The value is forwarded unchanged.
             set
             {
-                ((IXYGraphSettings)Instance).ShowIndicators = value;
+                ((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
             }
         }
         ///<summary>
@@ -1298,12 +1298,12 @@ namespace DalleVex.API3
             get
             {
                 // This controls resampling when the graph is drawn.
-                return ((IXYGraphSettings)Instance).NumberOfDataPoints;
+                return (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints;
             }
             // Setting this to Specified makes NumberOfDataPointsCount take effect.
             set
             {
-                ((IXYGraphSettings)Instance).NumberOfDataPoints = value;
+                ((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
             }
         }
         ///<summary>
@@ -1360,7 +1360,7 @@ namespace DalleVex.API3
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
             // This is a new collection wrapper on each call.
-            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
         ///<summary>
         ///<para>Clears the specified graph data by index. Any graphs visible on both axes will only have the first (left) axis removed.</para>
@@ -1377,7 +1377,7 @@ namespace DalleVex.API3
         ///<param name="index">The source data index.</param>
         public void ClearData(SourceDataType dataType, int index)
         {
-            ((IXYGraphSettings)Instance).ClearData(dataType, index);
+            ((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
         ///<summary>
         ///<para>Returns the data type shown in the specified index.</para>
@@ -1387,7 +1387,7 @@ namespace DalleVex.API3
         {
             // Together with GetDataIndex, this maps a main display index to the (dataType,
             // dataIndex) pair taken by GetData and ExportData.
-            return ((IXYGraphSettings)Instance).GetDataType(index);
+            return (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
         }
         ///<summary>
         ///<para>Returns the data index of the data type shown in the specified index.</para>
@@ -1439,7 +1439,7 @@ namespace DalleVex.API3
             get
             {
                 // This returns the input selection that goes with the result.
-                return ((IGraph)Instance).Input;
+                return (TelviRixInputSelection)((IGraph)Instance).Input;
             }
         }
         ///<summary>
@@ -1515,7 +1515,7 @@ namespace DalleVex.API3
         ///<param name="type">The image type to create.</param>
         public void Save(string filename, GraphImageType type)
         {
-            ((IGraph)Instance).Save(filename, type);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
         ///<summary>
         ///<para>Saves a snapshot of the graph to the specified file;The path is a relative path to the sequence template file.</para>
@@ -1526,7 +1526,7 @@ namespace DalleVex.API3
         ///<param name="height">The height of the exported image.</param>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)Instance).Save(filename, type, width, height);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         ///<summary>
         ///<para>Saves a snapshot of the graph to the requested format.</para>
@@ -1535,7 +1535,7 @@ namespace DalleVex.API3
         ///<param name="format">The export format to use.</param>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((IGraph)Instance).SaveReport(fileName, format);
+            ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         ///<summary>
         ///<para>Copies a snapshot of the graph to the clipboard.</para>
@@ -1738,7 +1738,7 @@ namespace DalleVex.API3
         ///<param name="dataIndex">Data index to export.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         ///<summary>
@@ -1752,7 +1752,7 @@ namespace DalleVex.API3
         ///<param name="axis">Axis of data to export.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -1767,7 +1767,7 @@ namespace DalleVex.API3
         ///<param name="append">If true append to file, else truncate.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         
         ///<summary>
@@ -1820,7 +1820,7 @@ namespace DalleVex.API3
         ///<param name="axis">The vertical axis to import the data to.</param>
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            ((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+            ((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
     }
 }

@@ -80,7 +80,7 @@ namespace DalleVex.API3
             get
             {
                 // This is read-only.
-                return ((ISequenceStep)Instance).StepType;
+                return (SequenceStepType)((ISequenceStep)Instance).StepType;
             }
         }
         ///<summary>

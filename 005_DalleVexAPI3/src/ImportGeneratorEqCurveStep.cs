@@ -60,7 +60,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.StepType;
+                return (SequenceStepType)Instance.StepType;
             }
         }
 
@@ -125,11 +125,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.EQTableType;
+                return (EQType)Instance.EQTableType;
             }
             set
             {
-                Instance.EQTableType = value;
+                Instance.EQTableType = (DalleVex.API.EQType)value;
             }
         }
 
@@ -153,11 +153,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.ChannelForAbsoluteEq;
+                return (InputChannelIndex)Instance.ChannelForAbsoluteEq;
             }
             set
             {
-                Instance.ChannelForAbsoluteEq = value;
+                Instance.ChannelForAbsoluteEq = (DalleVex.API.InputChannelIndex)value;
             }
         }
 

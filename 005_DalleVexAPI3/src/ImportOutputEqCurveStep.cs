@@ -65,7 +65,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.StepType;
+                return (SequenceStepType)Instance.StepType;
             }
         }
 
@@ -99,11 +99,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.Selection;
+                return (EqStepSelection)Instance.Selection;
             }
             set
             {
-                Instance.Selection = value;
+                Instance.Selection = (DalleVex.API.EqStepSelection)value;
             }
         }
 

@@ -63,7 +63,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.StepType;
+                return (SequenceStepType)Instance.StepType;
             }
         }
 

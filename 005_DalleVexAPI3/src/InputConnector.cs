@@ -21,7 +21,7 @@ namespace DalleVex.API3
 		#endregion
 		#region Properties
 		public string Name { get { return Instance.Name; } }
-		public InputConnectorType Type { get { return Instance.Type; } set { Instance.Type = value; } }
+		public InputConnectorType Type { get { return (InputConnectorType)Instance.Type; } set { Instance.Type = (DalleVex.API.InputConnectorType)value; } }
 		public bool IsAnalog { get { return Instance.IsAnalog; } }
 		#endregion
 	}

@@ -18,7 +18,7 @@ namespace DalleVex.API3
 		}
 		#endregion
 		#region Properties
-		public InputStepType InputType { get { return Instance.InputType; } set { Instance.InputType = value; } }
+		public InputStepType InputType { get { return (InputStepType)Instance.InputType; } set { Instance.InputType = (DalleVex.API.InputStepType)value; } }
 		public string PassButtonLabel { get { return Instance.PassButtonLabel; } set { Instance.PassButtonLabel = value; } }
 		public string FailButtonLabel { get { return Instance.FailButtonLabel; } set { Instance.FailButtonLabel = value; } }
 		/// <summary>
@@ -38,7 +38,7 @@ namespace DalleVex.API3
 		#endregion
 		#region Properties
 		public string Name { get { return ((API.ISequenceStep)Instance).Name; } set { ((API.ISequenceStep)Instance).Name = value; } }
-		public SequenceStepType StepType { get { return ((API.ISequenceStep)Instance).StepType; } }
+		public SequenceStepType StepType { get { return (SequenceStepType)((API.ISequenceStep)Instance).StepType; } }
 		public bool CanDelete { get { return ((API.ISequenceStep)Instance).CanDelete; } }
 		public int StepIndex { get { return ((API.ISequenceStep)Instance).StepIndex; } }
 		#endregion

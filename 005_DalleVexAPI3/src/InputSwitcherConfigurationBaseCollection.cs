@@ -24,19 +24,19 @@ namespace DalleVex.API3
 		/// </summary>
 		public SwitcherChannelSelection GetChannelA(SwitcherAddress address)
 		{
-			return Instance.GetChannelA(address);
+			return (SwitcherChannelSelection)Instance.GetChannelA((DalleVex.API.SwitcherAddress)address);
 		}
 		public void SetChannelA(SwitcherAddress address, SwitcherChannelSelection channelSelection)
 		{
-			Instance.SetChannelA(address, channelSelection);
+			Instance.SetChannelA((DalleVex.API.SwitcherAddress)address, (DalleVex.API.SwitcherChannelSelection)channelSelection);
 		}
 		public SwitcherChannelSelection GetChannelB(SwitcherAddress address)
 		{
-			return Instance.GetChannelB(address);
+			return (SwitcherChannelSelection)Instance.GetChannelB((DalleVex.API.SwitcherAddress)address);
 		}
 		public void SetChannelB(SwitcherAddress address, SwitcherChannelSelection channelSelection)
 		{
-			Instance.SetChannelB(address, channelSelection);
+			Instance.SetChannelB((DalleVex.API.SwitcherAddress)address, (DalleVex.API.SwitcherChannelSelection)channelSelection);
 		}
 		/// <summary>
 		/// Open and Save pass the file name through untouched; path validation and I/O errors come

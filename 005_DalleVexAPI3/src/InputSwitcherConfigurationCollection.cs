@@ -27,19 +27,19 @@ namespace DalleVex.API3
 		/// </summary>
 		public SwitcherChannelSelection GetChannelA(SwitcherAddress address)
 		{
-			return ((API.IInputSwitcherConfigurationBaseCollection)Instance).GetChannelA(address);
+			return (SwitcherChannelSelection)((API.IInputSwitcherConfigurationBaseCollection)Instance).GetChannelA((DalleVex.API.SwitcherAddress)address);
 		}
 		public void SetChannelA(SwitcherAddress address, SwitcherChannelSelection channelSelection)
 		{
-			((API.IInputSwitcherConfigurationBaseCollection)Instance).SetChannelA(address, channelSelection);
+			((API.IInputSwitcherConfigurationBaseCollection)Instance).SetChannelA((DalleVex.API.SwitcherAddress)address, (DalleVex.API.SwitcherChannelSelection)channelSelection);
 		}
 		public SwitcherChannelSelection GetChannelB(SwitcherAddress address)
 		{
-			return ((API.IInputSwitcherConfigurationBaseCollection)Instance).GetChannelB(address);
+			return (SwitcherChannelSelection)((API.IInputSwitcherConfigurationBaseCollection)Instance).GetChannelB((DalleVex.API.SwitcherAddress)address);
 		}
 		public void SetChannelB(SwitcherAddress address, SwitcherChannelSelection channelSelection)
 		{
-			((API.IInputSwitcherConfigurationBaseCollection)Instance).SetChannelB(address, channelSelection);
+			((API.IInputSwitcherConfigurationBaseCollection)Instance).SetChannelB((DalleVex.API.SwitcherAddress)address, (DalleVex.API.SwitcherChannelSelection)channelSelection);
 		}
 		/// <summary>
 		/// Forwards through the base-interface cast, so loading replaces whatever that

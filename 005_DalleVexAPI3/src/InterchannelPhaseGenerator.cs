@@ -37,7 +37,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
 		{
-			((API.IGenerator)Instance).SetChannelEnabled(ch, enabled);
+			((API.IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 		}
 		public void SetChannelEnabled(int ch, bool enabled)
 		{
@@ -45,7 +45,7 @@ namespace DalleVex.API3
 		}
 		public bool GetChannelEnabled(OutputChannelIndex ch)
 		{
-			return ((API.IGenerator)Instance).GetChannelEnabled(ch);
+			return ((API.IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 		}
 		public bool GetChannelEnabled(int ch)
 		{

@@ -28,17 +28,17 @@ namespace DalleVex.API3
 		/// <summary>
 		/// Phase readings are taken relative to this input channel.
 		/// </summary>
-		public InputChannelIndex ReferenceChannel { get { return Instance.ReferenceChannel; } set { Instance.ReferenceChannel = value; } }
+		public InputChannelIndex ReferenceChannel { get { return (InputChannelIndex)Instance.ReferenceChannel; } set { Instance.ReferenceChannel = (DalleVex.API.InputChannelIndex)value; } }
 		public MeterGraph Phase { get { return new MeterGraph(Instance.Phase); } }
 		public InterchannelPhaseSettlingParametersCollection Settling { get { return new InterchannelPhaseSettlingParametersCollection(Instance.Settling); } }
-		public PhaseMeterRange MeterRange { get { return Instance.MeterRange; } set { Instance.MeterRange = value; } }
+		public PhaseMeterRange MeterRange { get { return (PhaseMeterRange)Instance.MeterRange; } set { Instance.MeterRange = (DalleVex.API.PhaseMeterRange)value; } }
 		/// <summary>
 		/// PassedLimitChecks and IsValid are read live from the measurement each time, so read them
 		/// after the measurement has data.
 		/// </summary>
 		public bool PassedLimitChecks { get { return ((API.IMeasurement)Instance).PassedLimitChecks; } }
 		public bool IsValid { get { return ((API.IMeasurement)Instance).IsValid; } }
-		public MeasurementType MeasurementType { get { return ((API.IMeasurement)Instance).MeasurementType; } }
+		public MeasurementType MeasurementType { get { return (MeasurementType)((API.IMeasurement)Instance).MeasurementType; } }
 		public string Name { get { return ((API.IMeasurement)Instance).Name; } set { ((API.IMeasurement)Instance).Name = value; } }
 		public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(((API.IMeasurement)Instance).FileAnalysisSettings); } }
 		public bool SelectorVisible { get { return ((API.IMeasurement)Instance).SelectorVisible; } set { ((API.IMeasurement)Instance).SelectorVisible = value; } }
@@ -77,27 +77,27 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
 		{
-			((API.IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+			((API.IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 		}
 		public bool GetDataVisible(SourceDataType dataType, int dataIndex)
 		{
-			return ((API.IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+			return ((API.IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
 		{
-			((API.IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+			((API.IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 		}
 		public string GetDataNotes(SourceDataType dataType, int dataIndex)
 		{
-			return ((API.IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+			return ((API.IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
 		{
-			return ((API.IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+			return ((API.IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void ClearData(SourceDataType dataType, int dataIndex)
 		{
-			((API.IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+			((API.IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		/// <summary>
 		/// Without arguments, clears all data rather than a single data set.
@@ -108,14 +108,14 @@ namespace DalleVex.API3
 		}
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
 		{
-			((API.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+			((API.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 		}
 		/// <summary>
 		/// pointCount is passed alongside numberOfGraphPoints; the other overload omits it.
 		/// </summary>
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
 		{
-			((API.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+			((API.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 		}
 		/// <summary>
 		/// Passes the wrapped settings object, so settings must be non-null or this throws

@@ -27,14 +27,14 @@ namespace DalleVex.API3
 		public DoubleSetting StopFrequency { get { return new DoubleSetting(Instance.StopFrequency); } }
 		public SweepParameters SweepParameters { get { return new SweepParameters(Instance.SweepParameters); } }
 		public JitterGeneratorSettings JitterGeneratorSettings { get { return new JitterGeneratorSettings(Instance.JitterGeneratorSettings); } }
-		public NoiseShape NoiseShape { get { return Instance.NoiseShape; } set { Instance.NoiseShape = value; } }
+		public NoiseShape NoiseShape { get { return (NoiseShape)Instance.NoiseShape; } set { Instance.NoiseShape = (DalleVex.API.NoiseShape)value; } }
 		/// <summary>
 		/// The batch-generator members use IBatchSquareWithArbGenerator and IBatchSineGenerator,
 		/// unlike the split-sine interfaces in InterchannelPhaseGenerator.
 		/// </summary>
-		public SquarewaveGeneratorType Type { get { return ((API.IBatchSquareWithArbGenerator)Instance).Type; } }
+		public SquarewaveGeneratorType Type { get { return (SquarewaveGeneratorType)((API.IBatchSquareWithArbGenerator)Instance).Type; } }
 		public DoubleSetting Frequency { get { return new DoubleSetting(((API.IBatchSineGenerator)Instance).Frequency); } }
-		public AnalogSineGeneratorMode AnalogSineMode { get { return ((API.IBatchSineGenerator)Instance).AnalogSineMode; } set { ((API.IBatchSineGenerator)Instance).AnalogSineMode = value; } }
+		public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)((API.IBatchSineGenerator)Instance).AnalogSineMode; } set { ((API.IBatchSineGenerator)Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
 		public bool PrecisionTune { get { return ((API.IBatchSineGenerator)Instance).PrecisionTune; } set { ((API.IBatchSineGenerator)Instance).PrecisionTune = value; } }
 		public GeneratorLevels Levels { get { return new GeneratorLevels(((API.IGenerator)Instance).Levels); } }
 		#endregion
@@ -45,7 +45,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
 		{
-			((API.IGenerator)Instance).SetChannelEnabled(ch, enabled);
+			((API.IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 		}
 		public void SetChannelEnabled(int ch, bool enabled)
 		{
@@ -53,7 +53,7 @@ namespace DalleVex.API3
 		}
 		public bool GetChannelEnabled(OutputChannelIndex ch)
 		{
-			return ((API.IGenerator)Instance).GetChannelEnabled(ch);
+			return ((API.IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 		}
 		public bool GetChannelEnabled(int ch)
 		{

@@ -66,7 +66,7 @@ public sealed class JitterFrequencySweepMeasurement
 	/// Both accessors pass straight through, so any range check happens in the control object, not
 	/// here.
 	/// </summary>
-	public InputChannelIndex PhaseReferenceChannel { get => Instance.PhaseReferenceChannel; set => Instance.PhaseReferenceChannel = value; }
+	public InputChannelIndex PhaseReferenceChannel { get => (InputChannelIndex)Instance.PhaseReferenceChannel; set => Instance.PhaseReferenceChannel = (DalleVex.API.InputChannelIndex)value; }
 
 	public NestedSweepSettings NestedSweep => new NestedSweepSettings(Instance.NestedSweep);
 
@@ -96,7 +96,7 @@ public sealed class JitterFrequencySweepMeasurement
 
 	public bool IsValid => ((API.IMeasurement)Instance).IsValid;
 
-	public MeasurementType MeasurementType => ((API.IMeasurement)Instance).MeasurementType;
+	public MeasurementType MeasurementType => (MeasurementType)((API.IMeasurement)Instance).MeasurementType;
 
 	public string Name { get => ((API.IMeasurement)Instance).Name; set => ((API.IMeasurement)Instance).Name = value; }
 
@@ -134,22 +134,22 @@ public sealed class JitterFrequencySweepMeasurement
 
 	public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
 	{
-		((API.IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+		((API.IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 	}
 
 	public bool GetDataVisible(SourceDataType dataType, int dataIndex)
 	{
-		return ((API.IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+		return ((API.IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 	}
 
 	public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
 	{
-		((API.IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+		((API.IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 	}
 
 	public string GetDataNotes(SourceDataType dataType, int dataIndex)
 	{
-		return ((API.IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+		return ((API.IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 	}
 
 	/// <summary>
@@ -158,12 +158,12 @@ public sealed class JitterFrequencySweepMeasurement
 	/// </summary>
 	public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
 	{
-		return ((API.IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+		return ((API.IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 	}
 
 	public void ClearData(SourceDataType dataType, int dataIndex)
 	{
-		((API.IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+		((API.IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 	}
 
 	/// <summary>
@@ -176,12 +176,12 @@ public sealed class JitterFrequencySweepMeasurement
 
 	public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
 	{
-		((API.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+		((API.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 	}
 
 	public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
 	{
-		((API.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+		((API.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 	}
 
 	/// <summary>
@@ -201,7 +201,7 @@ public sealed class JitterFrequencySweepMeasurement
 		return new MeasurementExportSettings(((API.IMeasurementBase)Instance).CreateExportSettings());
 	}
 
-	public WeightingFilterType NoiseWeighting { get => ((API.INoiseWeightingMeasurement)Instance).NoiseWeighting; set => ((API.INoiseWeightingMeasurement)Instance).NoiseWeighting = value; }
+	public WeightingFilterType NoiseWeighting { get => (WeightingFilterType)((API.INoiseWeightingMeasurement)Instance).NoiseWeighting; set => ((API.INoiseWeightingMeasurement)Instance).NoiseWeighting = (DalleVex.API.WeightingFilterType)value; }
 
 	/// <summary>
 	/// The filter frequencies are returned as DoubleSetting wrappers. The filter types are plain
@@ -209,10 +209,10 @@ public sealed class JitterFrequencySweepMeasurement
 	/// </summary>
 	public DoubleSetting LowpassFilterFrequency => new DoubleSetting(((API.ILowpassFilterMeasurement)Instance).LowpassFilterFrequency);
 
-	public MeasurementLowpassFilterType LowpassFilterType { get => ((API.ILowpassFilterMeasurement)Instance).LowpassFilterType; set => ((API.ILowpassFilterMeasurement)Instance).LowpassFilterType = value; }
+	public MeasurementLowpassFilterType LowpassFilterType { get => (MeasurementLowpassFilterType)((API.ILowpassFilterMeasurement)Instance).LowpassFilterType; set => ((API.ILowpassFilterMeasurement)Instance).LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; }
 
 	public DoubleSetting HighpassFilterFrequency => new DoubleSetting(((API.IHighpassFilterMeasurement)Instance).HighpassFilterFrequency);
 
-	public MeasurementHighpassFilterType HighpassFilterType { get => ((API.IHighpassFilterMeasurement)Instance).HighpassFilterType; set => ((API.IHighpassFilterMeasurement)Instance).HighpassFilterType = value; }
+	public MeasurementHighpassFilterType HighpassFilterType { get => (MeasurementHighpassFilterType)((API.IHighpassFilterMeasurement)Instance).HighpassFilterType; set => ((API.IHighpassFilterMeasurement)Instance).HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; }
 }
 }

@@ -26,7 +26,7 @@ public sealed class JitterGeneratorSettings
 
 	public bool Enabled { get => Instance.Enabled; set => Instance.Enabled = value; }
 
-	public JitterApplication ApplyTo { get => Instance.ApplyTo; set => Instance.ApplyTo = value; }
+	public JitterApplication ApplyTo { get => (JitterApplication)Instance.ApplyTo; set => Instance.ApplyTo = (DalleVex.API.JitterApplication)value; }
 
 	/// <summary>
 	/// PeakLevelSec and PeakLevelUi each return their own wrapper. This class does not keep them in
@@ -36,13 +36,13 @@ public sealed class JitterGeneratorSettings
 
 	public DoubleSetting PeakLevelUi => new DoubleSetting(Instance.PeakLevelUi);
 
-	public JitterSource Waveform { get => Instance.Waveform; set => Instance.Waveform = value; }
+	public JitterSource Waveform { get => (JitterSource)Instance.Waveform; set => Instance.Waveform = (DalleVex.API.JitterSource)value; }
 
-	public JitterGeneratorOutputSignal PeakLevelUnit { get => Instance.PeakLevelUnit; set => Instance.PeakLevelUnit = value; }
+	public JitterGeneratorOutputSignal PeakLevelUnit { get => (JitterGeneratorOutputSignal)Instance.PeakLevelUnit; set => Instance.PeakLevelUnit = (DalleVex.API.JitterGeneratorOutputSignal)value; }
 
 	public EqSettings OutputEq => new EqSettings(Instance.OutputEq);
 
-	public RefSyncUI DefineUIBy { get => Instance.DefineUIBy; set => Instance.DefineUIBy = value; }
+	public RefSyncUI DefineUIBy { get => (RefSyncUI)Instance.DefineUIBy; set => Instance.DefineUIBy = (DalleVex.API.RefSyncUI)value; }
 
 	/// <summary>
 	/// Forwards both arguments unchanged. The unit string is passed through as is and is not parsed
@@ -50,7 +50,7 @@ public sealed class JitterGeneratorSettings
 	/// </summary>
 	public double GetPeakLevelUI(RefSyncUI refSync, string unit)
 	{
-		return Instance.GetPeakLevelUI(refSync, unit);
+		return Instance.GetPeakLevelUI((DalleVex.API.RefSyncUI)refSync, unit);
 	}
 }
 }

@@ -41,7 +41,7 @@ public sealed class JitterLevelSweepGenerator
 	/// <summary>
 	/// Read-only here, with no setter, unlike the other generator properties.
 	/// </summary>
-	public SquarewaveGeneratorType Type => ((API.IBatchSquareWithArbGenerator)Instance).Type;
+	public SquarewaveGeneratorType Type => (SquarewaveGeneratorType)((API.IBatchSquareWithArbGenerator)Instance).Type;
 
 	/// <summary>
 	/// Reaches the sine, generator, arbitrary, waveform and split-sine interfaces through casts. If
@@ -49,7 +49,7 @@ public sealed class JitterLevelSweepGenerator
 	/// </summary>
 	public DoubleSetting Frequency => new DoubleSetting(((API.IBatchSineGenerator)Instance).Frequency);
 
-	public AnalogSineGeneratorMode AnalogSineMode { get => ((API.IBatchSineGenerator)Instance).AnalogSineMode; set => ((API.IBatchSineGenerator)Instance).AnalogSineMode = value; }
+	public AnalogSineGeneratorMode AnalogSineMode { get => (AnalogSineGeneratorMode)((API.IBatchSineGenerator)Instance).AnalogSineMode; set => ((API.IBatchSineGenerator)Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
 
 	public bool PrecisionTune { get => ((API.IBatchSineGenerator)Instance).PrecisionTune; set => ((API.IBatchSineGenerator)Instance).PrecisionTune = value; }
 
@@ -61,7 +61,7 @@ public sealed class JitterLevelSweepGenerator
 	/// </summary>
 	public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
 	{
-		((API.IGenerator)Instance).SetChannelEnabled(ch, enabled);
+		((API.IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 	}
 
 	public void SetChannelEnabled(int ch, bool enabled)
@@ -71,7 +71,7 @@ public sealed class JitterLevelSweepGenerator
 
 	public bool GetChannelEnabled(OutputChannelIndex ch)
 	{
-		return ((API.IGenerator)Instance).GetChannelEnabled(ch);
+		return ((API.IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 	}
 
 	public bool GetChannelEnabled(int ch)

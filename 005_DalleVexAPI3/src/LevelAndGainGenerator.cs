@@ -46,7 +46,7 @@ public sealed class LevelAndGainGenerator
 	/// </summary>
 	public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
 	{
-		((API.IGenerator)Instance).SetChannelEnabled(ch, enabled);
+		((API.IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 	}
 
 	public void SetChannelEnabled(int ch, bool enabled)
@@ -56,7 +56,7 @@ public sealed class LevelAndGainGenerator
 
 	public bool GetChannelEnabled(OutputChannelIndex ch)
 	{
-		return ((API.IGenerator)Instance).GetChannelEnabled(ch);
+		return ((API.IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 	}
 
 	public bool GetChannelEnabled(int ch)

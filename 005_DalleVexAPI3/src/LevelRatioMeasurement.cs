@@ -35,12 +35,12 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return this.Instance.ReferenceChannel;
+				return (InputChannelIndex)this.Instance.ReferenceChannel;
 			}
 			
 			set
 			{
-				this.Instance.ReferenceChannel = value;
+				this.Instance.ReferenceChannel = (DalleVex.API.InputChannelIndex)value;
 			}
 		}
 		
@@ -83,7 +83,7 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return ((DalleVex.API.IMeasurement)this.Instance).MeasurementType;
+				return (MeasurementType)((DalleVex.API.IMeasurement)this.Instance).MeasurementType;
 			}
 		}
 		
@@ -171,32 +171,32 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
 		{
-			((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible(dataType, dataIndex, show);
+			((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 		}
 		
 		public bool GetDataVisible(SourceDataType dataType, int dataIndex)
 		{
-			return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible(dataType, dataIndex);
+			return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		
 		public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
 		{
-			((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes(dataType, dataIndex, notes);
+			((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 		}
 		
 		public string GetDataNotes(SourceDataType dataType, int dataIndex)
 		{
-			return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes(dataType, dataIndex);
+			return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		
 		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
 		{
-			return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp(dataType, dataIndex);
+			return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		
 		public void ClearData(SourceDataType dataType, int dataIndex)
 		{
-			((DalleVex.API.IMeasurementBase)this.Instance).ClearData(dataType, dataIndex);
+			((DalleVex.API.IMeasurementBase)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		
 		/// <summary>
@@ -209,12 +209,12 @@ namespace DalleVex.API3
 		
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
 		{
-			((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+			((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 		}
 		
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
 		{
-			((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+			((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 		}
 		
 		/// <summary>

@@ -46,8 +46,8 @@ namespace DalleVex.API3
 		
 		public RelativeDataMode DataMode
 		{
-			get{ return Instance.DataMode; }
-            set{ Instance.DataMode = value; }
+			get{ return (RelativeDataMode)Instance.DataMode; }
+            set{ Instance.DataMode = (DalleVex.API.RelativeDataMode)value; }
 		}
 		
         public DoubleSetting MinLimit { get{ return new DoubleSetting(Instance.MinLimit); } }
@@ -61,7 +61,7 @@ namespace DalleVex.API3
         /// </summary>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         /// <summary>
@@ -70,7 +70,7 @@ namespace DalleVex.API3
         /// </summary>
         public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         /// <summary>
@@ -78,32 +78,32 @@ namespace DalleVex.API3
         /// </summary>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         /// <summary>
@@ -112,82 +112,82 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         /// <summary>
@@ -195,7 +195,7 @@ namespace DalleVex.API3
         /// </summary>
         public XYValues GetData(SourceDataType dataType, int dataIndex)
         {
-            return new XYValues(((DalleVex.API.IXYGraph)Instance).GetData(dataType, dataIndex));
+            return new XYValues(((DalleVex.API.IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
 		
         /// <summary>
@@ -204,12 +204,12 @@ namespace DalleVex.API3
         /// </summary>
         public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount)
         {
-            return new XYValues(((DalleVex.API.IXYGraph)Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(((DalleVex.API.IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
 		
         public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return ((DalleVex.API.IXYGraph)Instance).HasDataOnAxis(dataType, dataIndex, axis);
+            return ((DalleVex.API.IXYGraph)Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 		
         /// <summary>
@@ -236,8 +236,8 @@ namespace DalleVex.API3
 		
         public FailureConditionType FailureCondition
         {
-            get{ return ((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition; }
-            set{ ((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition = value; }
+            get{ return (FailureConditionType)((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition; }
+            set{ ((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; }
         }
 		
         public void ClearLimits()
@@ -267,7 +267,7 @@ namespace DalleVex.API3
 		
         public bool IsRightAxisResult { get{ return ((DalleVex.API.IBaseXYGraph)Instance).IsRightAxisResult; } }
 		
-        public VerticalAxis VerticalAxisType { get{ return ((DalleVex.API.IBaseXYGraph)Instance).VerticalAxisType; } }
+        public VerticalAxis VerticalAxisType { get{ return (VerticalAxis)((DalleVex.API.IBaseXYGraph)Instance).VerticalAxisType; } }
 		
         /// <summary>
         /// These channel reads have no acquisitionNumber and go through IBaseXYGraph. The suffix
@@ -275,122 +275,122 @@ namespace DalleVex.API3
         /// </summary>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         /// <summary>
@@ -400,42 +400,42 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 		
         /// <summary>
@@ -444,12 +444,12 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 		
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 		
         /// <summary>
@@ -458,12 +458,12 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 		
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+            ((DalleVex.API.IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 		
         public void SetChannelVisible(int ch, bool visible)
@@ -473,7 +473,7 @@ namespace DalleVex.API3
 		
         public bool GetChannelVisible(InputChannelIndex ch)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetChannelVisible(ch);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 		
         public bool GetChannelVisible(int ch)
@@ -492,7 +492,7 @@ namespace DalleVex.API3
 		
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            ((DalleVex.API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 		
         public void ClearRightAxisResult()
@@ -511,7 +511,7 @@ namespace DalleVex.API3
 		
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
-            ((DalleVex.API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            ((DalleVex.API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
 		
         /// <summary>
@@ -548,16 +548,16 @@ namespace DalleVex.API3
 		
         public ShowIndicatorsType ShowIndicators
         {
-            get{ return ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators; }
-            set{ ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators = value; }
+            get{ return (ShowIndicatorsType)((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators; }
+            set{ ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         }
 		
         public int AcquisitionCount { get{ return ((DalleVex.API.IXYGraphSettings)Instance).AcquisitionCount; } }
 		
         public NumberOfGraphPoints NumberOfDataPoints
         {
-            get{ return ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints; }
-            set{ ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+            get{ return (NumberOfGraphPoints)((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints; }
+            set{ ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         }
 		
         /// <summary>
@@ -580,7 +580,7 @@ namespace DalleVex.API3
 		
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return new XYTraceStyleCollection(((DalleVex.API.IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(((DalleVex.API.IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 		
         /// <summary>
@@ -594,12 +594,12 @@ namespace DalleVex.API3
 		
         public void ClearData(SourceDataType dataType, int index)
         {
-            ((DalleVex.API.IXYGraphSettings)Instance).ClearData(dataType, index);
+            ((DalleVex.API.IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 		
         public SourceDataType GetDataType(int index)
         {
-            return ((DalleVex.API.IXYGraphSettings)Instance).GetDataType(index);
+            return (SourceDataType)((DalleVex.API.IXYGraphSettings)Instance).GetDataType(index);
         }
 		
         public int GetDataIndex(int index)
@@ -613,7 +613,7 @@ namespace DalleVex.API3
 		
         public DynamicResultGraph Result { get{ return new DynamicResultGraph(((DalleVex.API.IGraph)Instance).Result); } }
 		
-        public TelviRixInputSelection Input { get{ return ((DalleVex.API.IGraph)Instance).Input; } }
+        public TelviRixInputSelection Input { get{ return (TelviRixInputSelection)((DalleVex.API.IGraph)Instance).Input; } }
 		
         /// <summary>
         /// This builds a new array on every read by converting each internal result type to the COM
@@ -652,17 +652,17 @@ namespace DalleVex.API3
 		
         public void Save(string filename, GraphImageType type)
         {
-            ((DalleVex.API.IGraph)Instance).Save(filename, type);
+            ((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
 		
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((DalleVex.API.IGraph)Instance).Save(filename, type, width, height);
+            ((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 		
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((DalleVex.API.IGraph)Instance).SaveReport(fileName, format);
+            ((DalleVex.API.IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 		
         public void CopyToClipboard()
@@ -751,17 +751,17 @@ namespace DalleVex.API3
 		
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 		
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 		
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 		
         /// <summary>
@@ -803,7 +803,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            ((DalleVex.API.IXYGraphDataImport)Instance).ImportData(fileName, axis);
+            ((DalleVex.API.IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
     }
 }

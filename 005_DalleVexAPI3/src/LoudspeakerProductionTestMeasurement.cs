@@ -107,8 +107,8 @@ namespace DalleVex.API3
         /// </summary>
         public LoudspeakerTestMeasurementType Measure
         {
-            get => Instance.Measure;
-            set => Instance.Measure = value;
+            get => (LoudspeakerTestMeasurementType)Instance.Measure;
+            set => Instance.Measure = (DalleVex.API.LoudspeakerTestMeasurementType)value;
         }
         /// <summary>
         /// DoubleSetting properties are read-only; scripts change the value through the returned
@@ -141,13 +141,13 @@ namespace DalleVex.API3
         }
         public InputChannelIndex VdrvrChannel
         {
-            get => Instance.VdrvrChannel;
-            set => Instance.VdrvrChannel = value;
+            get => (InputChannelIndex)Instance.VdrvrChannel;
+            set => Instance.VdrvrChannel = (DalleVex.API.InputChannelIndex)value;
         }
         public InputChannelIndex VsenseChannel
         {
-            get => Instance.VsenseChannel;
-            set => Instance.VsenseChannel = value;
+            get => (InputChannelIndex)Instance.VsenseChannel;
+            set => Instance.VsenseChannel = (DalleVex.API.InputChannelIndex)value;
         }
         public double ExternalSenseResistance
         {
@@ -160,8 +160,8 @@ namespace DalleVex.API3
         }
         public ThieleSmallModelFit ModelFit
         {
-            get => Instance.ModelFit;
-            set => Instance.ModelFit = value;
+            get => (ThieleSmallModelFit)Instance.ModelFit;
+            set => Instance.ModelFit = (DalleVex.API.ThieleSmallModelFit)value;
         }
         public bool CalculateTsParameters
         {
@@ -170,8 +170,8 @@ namespace DalleVex.API3
         }
         public CurveFitRangeType FitRangeType
         {
-            get => Instance.FitRangeType;
-            set => Instance.FitRangeType = value;
+            get => (CurveFitRangeType)Instance.FitRangeType;
+            set => Instance.FitRangeType = (DalleVex.API.CurveFitRangeType)value;
         }
         public DoubleSetting FitMinimumFrequency
         {
@@ -207,7 +207,7 @@ namespace DalleVex.API3
         }
         public string GetChannelName(InputChannelIndex ch)
         {
-            return Instance.GetChannelName(ch);
+            return Instance.GetChannelName((DalleVex.API.InputChannelIndex)ch);
         }
         #endregion
         #region IContinuousSweepMeasurement
@@ -259,7 +259,7 @@ namespace DalleVex.API3
         }
         public MeasurementType MeasurementType
         {
-            get { return ((IMeasurement)Instance).MeasurementType; }
+            get { return (MeasurementType)((IMeasurement)Instance).MeasurementType; }
         }
         public string Name
         {
@@ -311,27 +311,27 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+            ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// This overload takes no index and forwards to the parameterless ClearData of the
@@ -343,14 +343,14 @@ namespace DalleVex.API3
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
         /// <summary>
         /// Same as the overload above plus an explicit pointCount, forwarded unchanged.
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
         /// <summary>
         /// Unwraps the settings wrapper to pass its inner object; a null settings argument throws
@@ -379,8 +379,8 @@ namespace DalleVex.API3
         #region IFastFrequencyResponseSettings
         public FastFrequencyResponseSweepType SweepType
         {
-            get { return ((IFastFrequencyResponseSettings)Instance).SweepType; }
-            set { ((IFastFrequencyResponseSettings)Instance).SweepType = value; }
+            get { return (FastFrequencyResponseSweepType)((IFastFrequencyResponseSettings)Instance).SweepType; }
+            set { ((IFastFrequencyResponseSettings)Instance).SweepType = (DalleVex.API.FastFrequencyResponseSweepType)value; }
         }
         public FrequencySweepParameters FastSweepGeneratorSettings
         {
@@ -416,8 +416,8 @@ namespace DalleVex.API3
         #region INoiseWeightingMeasurement
         public WeightingFilterType NoiseWeighting
         {
-            get => ((INoiseWeightingMeasurement)Instance).NoiseWeighting;
-            set => ((INoiseWeightingMeasurement)Instance).NoiseWeighting = value;
+            get => (WeightingFilterType)((INoiseWeightingMeasurement)Instance).NoiseWeighting;
+            set => ((INoiseWeightingMeasurement)Instance).NoiseWeighting = (DalleVex.API.WeightingFilterType)value;
         }
         #endregion
         #region ILowpassFilterMeasurement
@@ -427,8 +427,8 @@ namespace DalleVex.API3
         }
         public MeasurementLowpassFilterType LowpassFilterType
         {
-            get => ((ILowpassFilterMeasurement)Instance).LowpassFilterType;
-            set => ((ILowpassFilterMeasurement)Instance).LowpassFilterType = value;
+            get => (MeasurementLowpassFilterType)((ILowpassFilterMeasurement)Instance).LowpassFilterType;
+            set => ((ILowpassFilterMeasurement)Instance).LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value;
         }
         #endregion
         #region IHighpassFilterMeasurement
@@ -438,8 +438,8 @@ namespace DalleVex.API3
         }
         public MeasurementHighpassFilterType HighpassFilterType
         {
-            get => ((IHighpassFilterMeasurement)Instance).HighpassFilterType;
-            set => ((IHighpassFilterMeasurement)Instance).HighpassFilterType = value;
+            get => (MeasurementHighpassFilterType)((IHighpassFilterMeasurement)Instance).HighpassFilterType;
+            set => ((IHighpassFilterMeasurement)Instance).HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value;
         }
         #endregion
     }

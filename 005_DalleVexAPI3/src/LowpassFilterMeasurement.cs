@@ -21,8 +21,8 @@ namespace DalleVex.API3
         }
         public MeasurementLowpassFilterType LowpassFilterType
         {
-            get => Instance.LowpassFilterType;
-            set => Instance.LowpassFilterType = value;
+            get => (MeasurementLowpassFilterType)Instance.LowpassFilterType;
+            set => Instance.LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value;
         }
     }
 }

@@ -33,7 +33,7 @@ namespace DalleVex.API3
         }
         public SequenceStepType StepType
         {
-            get => ((ISequenceStep)Instance).StepType;
+            get => (SequenceStepType)((ISequenceStep)Instance).StepType;
         }
         public bool CanDelete
         {

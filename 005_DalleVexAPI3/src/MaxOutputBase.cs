@@ -70,7 +70,7 @@ namespace DalleVex.API3
         }
         public MeasurementType MeasurementType
         {
-            get { return ((IMeasurement)Instance).MeasurementType; }
+            get { return (MeasurementType)((IMeasurement)Instance).MeasurementType; }
         }
         public string Name
         {
@@ -119,27 +119,27 @@ namespace DalleVex.API3
         }
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+            ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void ClearData()
         {
@@ -147,11 +147,11 @@ namespace DalleVex.API3
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
         /// <summary>
         /// The settings argument must not be null, because its Instance is read before the call is
@@ -169,8 +169,8 @@ namespace DalleVex.API3
         #region INoiseWeightingMeasurement
         public WeightingFilterType NoiseWeighting
         {
-            get => ((INoiseWeightingMeasurement)Instance).NoiseWeighting;
-            set => ((INoiseWeightingMeasurement)Instance).NoiseWeighting = value;
+            get => (WeightingFilterType)((INoiseWeightingMeasurement)Instance).NoiseWeighting;
+            set => ((INoiseWeightingMeasurement)Instance).NoiseWeighting = (DalleVex.API.WeightingFilterType)value;
         }
         #endregion
         #region ILowpassFilterMeasurement
@@ -180,8 +180,8 @@ namespace DalleVex.API3
         }
         public MeasurementLowpassFilterType LowpassFilterType
         {
-            get => ((ILowpassFilterMeasurement)Instance).LowpassFilterType;
-            set => ((ILowpassFilterMeasurement)Instance).LowpassFilterType = value;
+            get => (MeasurementLowpassFilterType)((ILowpassFilterMeasurement)Instance).LowpassFilterType;
+            set => ((ILowpassFilterMeasurement)Instance).LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value;
         }
         #endregion
     }

@@ -22,19 +22,19 @@ namespace DalleVex.API3
         /// <summary>
         /// Read-only here; this wrapper exposes no setter for the generator type.
         /// </summary>
-        public SplitSineGeneratorType Type { get => Instance.Type; }
+        public SplitSineGeneratorType Type { get => (SplitSineGeneratorType)Instance.Type; }
 
         public DoubleSetting Frequency { get => new DoubleSetting(((IBatchSineGenerator)Instance).Frequency); }
-        public AnalogSineGeneratorMode AnalogSineMode { get => ((IBatchSineGenerator)Instance).AnalogSineMode; set => ((IBatchSineGenerator)Instance).AnalogSineMode = value; }
+        public AnalogSineGeneratorMode AnalogSineMode { get => (AnalogSineGeneratorMode)((IBatchSineGenerator)Instance).AnalogSineMode; set => ((IBatchSineGenerator)Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
         public bool PrecisionTune { get => ((IBatchSineGenerator)Instance).PrecisionTune; set => ((IBatchSineGenerator)Instance).PrecisionTune = value; }
         public GeneratorLevels Levels { get => new GeneratorLevels(((IGenerator)Instance).Levels); }
         /// <summary>
         /// Two overloads take either the enum or a plain int, so scripts can pass a channel number.
         /// The int overload passes its value on with no range check.
         /// </summary>
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { ((IGenerator)Instance).SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { ((IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
         public void SetChannelEnabled(int ch, bool enabled) { ((IGenerator)Instance).SetChannelEnabled(ch, enabled); }
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return ((IGenerator)Instance).GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return ((IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         public bool GetChannelEnabled(int ch) { return ((IGenerator)Instance).GetChannelEnabled(ch); }
         public SineDualGenerator SineDual { get => new SineDualGenerator(((ISplitSineGenerator)Instance).SineDual); }
         public SineVarPhaseGenerator SineVarPhase { get => new SineVarPhaseGenerator(((ISplitSineGenerator)Instance).SineVarPhase); }

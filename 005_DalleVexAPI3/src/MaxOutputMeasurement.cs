@@ -50,7 +50,7 @@ namespace DalleVex.API3
         public bool Start() { return ((IBatchMeasurement)Instance).Start(); }
         public bool PassedLimitChecks { get => ((IMeasurement)Instance).PassedLimitChecks; }
         public bool IsValid { get => ((IMeasurement)Instance).IsValid; }
-        public MeasurementType MeasurementType { get => ((IMeasurement)Instance).MeasurementType; }
+        public MeasurementType MeasurementType { get => (MeasurementType)((IMeasurement)Instance).MeasurementType; }
         public string Name { get => ((IMeasurement)Instance).Name; set => ((IMeasurement)Instance).Name = value; }
         public FileAnalysisSettings FileAnalysisSettings { get => new FileAnalysisSettings(((IMeasurement)Instance).FileAnalysisSettings); }
         public bool SelectorVisible { get => ((IMeasurement)Instance).SelectorVisible; set => ((IMeasurement)Instance).SelectorVisible = value; }
@@ -60,15 +60,15 @@ namespace DalleVex.API3
         public GraphCollection Graphs { get => new GraphCollection(((IMeasurementBase)Instance).Graphs); }
         public void ShowGraph(int index) { ((IMeasurementBase)Instance).ShowGraph(index); }
         public void ShowGraph(string name) { ((IMeasurementBase)Instance).ShowGraph(name); }
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show); }
-        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex); }
-        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes); }
-        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex); }
-        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex); }
-        public void ClearData(SourceDataType dataType, int dataIndex) { ((IMeasurementBase)Instance).ClearData(dataType, dataIndex); }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); }
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); }
+        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void ClearData(SourceDataType dataType, int dataIndex) { ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); }
         public void ClearData() { ((IMeasurementBase)Instance).ClearData(); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); }
         /// <summary>
         /// A null settings argument throws NullReferenceException on settings.Instance before the
         /// export is called.
@@ -76,14 +76,14 @@ namespace DalleVex.API3
         public void ExportData(string fileName, MeasurementExportSettings settings) { ((IMeasurementBase)Instance).ExportData(fileName, settings.Instance); }
         public MeasurementExportSettings CreateExportSettings() { return new MeasurementExportSettings(((IMeasurementBase)Instance).CreateExportSettings()); }
 
-        public WeightingFilterType NoiseWeighting { get => ((INoiseWeightingMeasurement)Instance).NoiseWeighting; set => ((INoiseWeightingMeasurement)Instance).NoiseWeighting = value; }
+        public WeightingFilterType NoiseWeighting { get => (WeightingFilterType)((INoiseWeightingMeasurement)Instance).NoiseWeighting; set => ((INoiseWeightingMeasurement)Instance).NoiseWeighting = (DalleVex.API.WeightingFilterType)value; }
         public DoubleSetting LowpassFilterFrequency { get => new DoubleSetting(((ILowpassFilterMeasurement)Instance).LowpassFilterFrequency); }
-        public MeasurementLowpassFilterType LowpassFilterType { get => ((ILowpassFilterMeasurement)Instance).LowpassFilterType; set => ((ILowpassFilterMeasurement)Instance).LowpassFilterType = value; }
+        public MeasurementLowpassFilterType LowpassFilterType { get => (MeasurementLowpassFilterType)((ILowpassFilterMeasurement)Instance).LowpassFilterType; set => ((ILowpassFilterMeasurement)Instance).LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; }
         /// <summary>
         /// The highpass members need IHighpassFilterMeasurement. An object without it fails with
         /// InvalidCastException on access only.
         /// </summary>
         public DoubleSetting HighpassFilterFrequency { get => new DoubleSetting(((IHighpassFilterMeasurement)Instance).HighpassFilterFrequency); }
-        public MeasurementHighpassFilterType HighpassFilterType { get => ((IHighpassFilterMeasurement)Instance).HighpassFilterType; set => ((IHighpassFilterMeasurement)Instance).HighpassFilterType = value; }
+        public MeasurementHighpassFilterType HighpassFilterType { get => (MeasurementHighpassFilterType)((IHighpassFilterMeasurement)Instance).HighpassFilterType; set => ((IHighpassFilterMeasurement)Instance).HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; }
     }
 }

@@ -75,8 +75,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public BandpassSelectivityType Selectivity
 		{
-			get { return this.Instance.Selectivity; }
-			set { this.Instance.Selectivity = value; }
+			get { return (BandpassSelectivityType)this.Instance.Selectivity; }
+			set { this.Instance.Selectivity = (DalleVex.API.BandpassSelectivityType)value; }
 		}
 
 		/// <summary>
@@ -84,10 +84,10 @@ namespace DalleVex.API3
 		/// </summary>
 		public FilterTuningType FilterTuningMode
 		{
-			get { return this.Instance.FilterTuningMode; }
+			get { return (FilterTuningType)this.Instance.FilterTuningMode; }
 			// Which of the tuning frequency settings applies depends on this mode, but all of them
 			// stay readable whatever the mode is.
-			set { this.Instance.FilterTuningMode = value; }
+			set { this.Instance.FilterTuningMode = (DalleVex.API.FilterTuningType)value; }
 		}
 
 		/// <summary>
@@ -162,7 +162,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurementType MeasurementType
 		{
-			get { return this.Instance.MeasurementType; }
+			get { return (MeasurementType)this.Instance.MeasurementType; }
 		}
 
 		/// <summary>
@@ -265,7 +265,7 @@ namespace DalleVex.API3
 		/// <param name="show">Boolean value to indicate visibility</param>
 		public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
 		{
-			this.Instance.SetDataVisible(dataType, dataIndex, show);
+			this.Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 		}
 
 		/// <summary>
@@ -275,7 +275,7 @@ namespace DalleVex.API3
 		/// <param name="dataIndex">Data set index</param>
 		public bool GetDataVisible(SourceDataType dataType, int dataIndex)
 		{
-			return this.Instance.GetDataVisible(dataType, dataIndex);
+			return this.Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -286,7 +286,7 @@ namespace DalleVex.API3
 		/// <param name="notes">Notes to associate with the data point.</param>
 		public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
 		{
-			this.Instance.SetDataNotes(dataType, dataIndex, notes);
+			this.Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 		}
 
 		/// <summary>
@@ -296,7 +296,7 @@ namespace DalleVex.API3
 		/// <param name="dataIndex">Data set index</param>
 		public string GetDataNotes(SourceDataType dataType, int dataIndex)
 		{
-			return this.Instance.GetDataNotes(dataType, dataIndex);
+			return this.Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -306,7 +306,7 @@ namespace DalleVex.API3
 		/// <param name="dataIndex">Data set index</param>
 		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
 		{
-			return this.Instance.GetDataTimestamp(dataType, dataIndex);
+			return this.Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -317,7 +317,7 @@ namespace DalleVex.API3
 		public void ClearData(SourceDataType dataType, int dataIndex)
 		{
 			// This clears one data set; the parameterless overload clears all of them.
-			this.Instance.ClearData(dataType, dataIndex);
+			this.Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -339,7 +339,7 @@ namespace DalleVex.API3
 		{
 			// A null or empty fileName sends current traces to the clipboard or opens a save
 			// dialog. Automated callers should pass a path to avoid user interaction.
-			this.Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+			this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 		}
 
 		/// <summary>
@@ -354,7 +354,7 @@ namespace DalleVex.API3
 		{
 			// pointCount sets a minimum number of points over the logarithmic span, not an exact
 			// count.
-			this.Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+			this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 		}
 
 		/// <summary>
@@ -448,8 +448,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public BandpassSelectivityType Selectivity
 		{
-			get { return this.Instance.Selectivity; }
-			set { this.Instance.Selectivity = value; }
+			get { return (BandpassSelectivityType)this.Instance.Selectivity; }
+			set { this.Instance.Selectivity = (DalleVex.API.BandpassSelectivityType)value; }
 		}
 
 		/// <summary>
@@ -483,8 +483,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public FilterTuningType FilterTuningMode
 		{
-			get { return this.Instance.FilterTuningMode; }
-			set { this.Instance.FilterTuningMode = value; }
+			get { return (FilterTuningType)this.Instance.FilterTuningMode; }
+			set { this.Instance.FilterTuningMode = (DalleVex.API.FilterTuningType)value; }
 		}
 
 		/// <summary>
@@ -580,7 +580,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurementType MeasurementType
 		{
-			get { return this.Instance.MeasurementType; }
+			get { return (MeasurementType)this.Instance.MeasurementType; }
 		}
 
 		/// <summary>
@@ -678,7 +678,7 @@ namespace DalleVex.API3
 		/// <param name="show">Boolean value to indicate visibility</param>
 		public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
 		{
-			this.Instance.SetDataVisible(dataType, dataIndex, show);
+			this.Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 		}
 
 		/// <summary>
@@ -688,7 +688,7 @@ namespace DalleVex.API3
 		/// <param name="dataIndex">Data set index</param>
 		public bool GetDataVisible(SourceDataType dataType, int dataIndex)
 		{
-			return this.Instance.GetDataVisible(dataType, dataIndex);
+			return this.Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -699,7 +699,7 @@ namespace DalleVex.API3
 		/// <param name="notes">Notes to associate with the data point.</param>
 		public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
 		{
-			this.Instance.SetDataNotes(dataType, dataIndex, notes);
+			this.Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 		}
 
 		/// <summary>
@@ -709,7 +709,7 @@ namespace DalleVex.API3
 		/// <param name="dataIndex">Data set index</param>
 		public string GetDataNotes(SourceDataType dataType, int dataIndex)
 		{
-			return this.Instance.GetDataNotes(dataType, dataIndex);
+			return this.Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -719,7 +719,7 @@ namespace DalleVex.API3
 		/// <param name="dataIndex">Data set index</param>
 		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
 		{
-			return this.Instance.GetDataTimestamp(dataType, dataIndex);
+			return this.Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -729,7 +729,7 @@ namespace DalleVex.API3
 		/// <param name="dataIndex">Data set index</param>
 		public void ClearData(SourceDataType dataType, int dataIndex)
 		{
-			this.Instance.ClearData(dataType, dataIndex);
+			this.Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -751,7 +751,7 @@ namespace DalleVex.API3
 		{
 			// Same clipboard and dialog behaviour as in BandpassLevelMeasurement when fileName is
 			// null or empty.
-			this.Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+			this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 		}
 
 		/// <summary>
@@ -764,7 +764,7 @@ namespace DalleVex.API3
 		/// <param name="appendIfExists">Determines whether to append if target file exists.</param>
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
 		{
-			this.Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+			this.Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 		}
 
 		/// <summary>

@@ -18,7 +18,7 @@ namespace DalleVex.API3
             Instance = instance;
         }
 
-        public SourceDataType DataType { get => Instance.DataType; set => Instance.DataType = value; }
+        public SourceDataType DataType { get => (SourceDataType)Instance.DataType; set => Instance.DataType = (DalleVex.API.SourceDataType)value; }
         /// <summary>
         /// Used together with DataType to pick the data set to export. The index is stored without
         /// a range check.

@@ -31,15 +31,15 @@ namespace DalleVex.API3
         /// <summary>
         /// The type comes from IBatchSquareWithArbGenerator and is read-only here.
         /// </summary>
-        public SquarewaveGeneratorType Type { get => ((IBatchSquareWithArbGenerator)Instance).Type; }
+        public SquarewaveGeneratorType Type { get => (SquarewaveGeneratorType)((IBatchSquareWithArbGenerator)Instance).Type; }
         
         public DoubleSetting Frequency { get => new DoubleSetting(((IBatchSineGenerator)Instance).Frequency); }
-        public AnalogSineGeneratorMode AnalogSineMode { get => ((IBatchSineGenerator)Instance).AnalogSineMode; set => ((IBatchSineGenerator)Instance).AnalogSineMode = value; }
+        public AnalogSineGeneratorMode AnalogSineMode { get => (AnalogSineGeneratorMode)((IBatchSineGenerator)Instance).AnalogSineMode; set => ((IBatchSineGenerator)Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
         public bool PrecisionTune { get => ((IBatchSineGenerator)Instance).PrecisionTune; set => ((IBatchSineGenerator)Instance).PrecisionTune = value; }
         public GeneratorLevels Levels { get => new GeneratorLevels(((IGenerator)Instance).Levels); }
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { ((IGenerator)Instance).SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { ((IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
         public void SetChannelEnabled(int ch, bool enabled) { ((IGenerator)Instance).SetChannelEnabled(ch, enabled); }
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return ((IGenerator)Instance).GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return ((IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         public bool GetChannelEnabled(int ch) { return ((IGenerator)Instance).GetChannelEnabled(ch); }
         public WaveformFileSettings WaveformFileSettings { get => new WaveformFileSettings(((IArbitraryGenerator)Instance).WaveformFileSettings); }
         /// <summary>

@@ -63,22 +63,22 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.ReadingRate;
+                return (MeasurementRecorderReadingRate)Instance.ReadingRate;
             }
             set
             {
-                Instance.ReadingRate = value;
+                Instance.ReadingRate = (DalleVex.API.MeasurementRecorderReadingRate)value;
             }
         }
         public FilterTuningType NotchTuningMode
         {
             get
             {
-                return Instance.NotchTuningMode;
+                return (FilterTuningType)Instance.NotchTuningMode;
             }
             set
             {
-                Instance.NotchTuningMode = value;
+                Instance.NotchTuningMode = (DalleVex.API.FilterTuningType)value;
             }
         }
         public DoubleSetting NotchFilterFrequency
@@ -180,33 +180,33 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.AnalogInputBandwidth;
+                return (SignalAnalyzerBandwidthType)Instance.AnalogInputBandwidth;
             }
             set
             {
-                Instance.AnalogInputBandwidth = value;
+                Instance.AnalogInputBandwidth = (DalleVex.API.SignalAnalyzerBandwidthType)value;
             }
         }
         public FilterTuningType BandpassFilterTuning
         {
             get
             {
-                return Instance.BandpassFilterTuning;
+                return (FilterTuningType)Instance.BandpassFilterTuning;
             }
             set
             {
-                Instance.BandpassFilterTuning = value;
+                Instance.BandpassFilterTuning = (DalleVex.API.FilterTuningType)value;
             }
         }
         public BandpassSelectivityType BandpassSelectivity
         {
             get
             {
-                return Instance.BandpassSelectivity;
+                return (BandpassSelectivityType)Instance.BandpassSelectivity;
             }
             set
             {
-                Instance.BandpassSelectivity = value;
+                Instance.BandpassSelectivity = (DalleVex.API.BandpassSelectivityType)value;
             }
         }
         public DoubleSetting BandpassFixedFilterFrequency
@@ -274,22 +274,22 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.TriggerChannel;
+                return (InputChannelIndex)Instance.TriggerChannel;
             }
             set
             {
-                Instance.TriggerChannel = value;
+                Instance.TriggerChannel = (DalleVex.API.InputChannelIndex)value;
             }
         }
         public TelviRixInputSelection TriggerInput
         {
             get
             {
-                return Instance.TriggerInput;
+                return (TelviRixInputSelection)Instance.TriggerInput;
             }
             set
             {
-                Instance.TriggerInput = value;
+                Instance.TriggerInput = (DalleVex.API.TelviRixInputSelection)value;
             }
         }
         public DoubleSetting TriggerLevel
@@ -303,11 +303,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.LevelTriggerSlope;
+                return (LevelSlopeType)Instance.LevelTriggerSlope;
             }
             set
             {
-                Instance.LevelTriggerSlope = value;
+                Instance.LevelTriggerSlope = (DalleVex.API.LevelSlopeType)value;
             }
         }
         public double TriggerTimeout
@@ -328,12 +328,12 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex GetPhaseReferenceChannelForInput(TelviRixInputSelection input)
         {
-            return Instance.GetPhaseReferenceChannelForInput(input);
+            return (InputChannelIndex)Instance.GetPhaseReferenceChannelForInput((DalleVex.API.TelviRixInputSelection)input);
         }
         
         public void SetPhaseReferenceChannelForInput(TelviRixInputSelection input, InputChannelIndex ch)
         {
-            Instance.SetPhaseReferenceChannelForInput(input, ch);
+            Instance.SetPhaseReferenceChannelForInput((DalleVex.API.TelviRixInputSelection)input, (DalleVex.API.InputChannelIndex)ch);
         }
 
         public bool Append
@@ -373,7 +373,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.MeasurementType;
+                return (MeasurementType)Instance.MeasurementType;
             }
         }
         public string Name
@@ -448,27 +448,27 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void ClearData()
         {
@@ -476,11 +476,11 @@ namespace DalleVex.API3
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
         /// <summary>
         /// settings.Instance is dereferenced directly, so passing null throws
@@ -513,11 +513,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.SavedAcquisitionAudioType;
+                return (RecordedAudioType)Instance.SavedAcquisitionAudioType;
             }
             set
             {
-                Instance.SavedAcquisitionAudioType = value;
+                Instance.SavedAcquisitionAudioType = (DalleVex.API.RecordedAudioType)value;
             }
         }
         public bool ReplaceSavedFile
@@ -535,11 +535,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.SavedAcquisitionBitDepth;
+                return (SavedAcquisitionBitDepthType)Instance.SavedAcquisitionBitDepth;
             }
             set
             {
-                Instance.SavedAcquisitionBitDepth = value;
+                Instance.SavedAcquisitionBitDepth = (DalleVex.API.SavedAcquisitionBitDepthType)value;
             }
         }
         public string SavedAcquisitionFolderName
@@ -575,22 +575,22 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.LowpassFilterType;
+                return (MeasurementLowpassFilterType)Instance.LowpassFilterType;
             }
             set
             {
-                Instance.LowpassFilterType = value;
+                Instance.LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value;
             }
         }
         public WeightingFilterType NoiseWeighting
         {
             get
             {
-                return Instance.NoiseWeighting;
+                return (WeightingFilterType)Instance.NoiseWeighting;
             }
             set
             {
-                Instance.NoiseWeighting = value;
+                Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value;
             }
         }
         public DoubleSetting HighpassFilterFrequency
@@ -604,11 +604,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.HighpassFilterType;
+                return (MeasurementHighpassFilterType)Instance.HighpassFilterType;
             }
             set
             {
-                Instance.HighpassFilterType = value;
+                Instance.HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value;
             }
         }
     }

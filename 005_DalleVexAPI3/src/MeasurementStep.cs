@@ -31,11 +31,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.DataSetNoteType;
+                return (DataNoteType)Instance.DataSetNoteType;
             }
             set
             {
-                Instance.DataSetNoteType = value;
+                Instance.DataSetNoteType = (DalleVex.API.DataNoteType)value;
             }
         }
         public string DataSetNotePrompt
@@ -76,7 +76,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.StepType;
+                return (SequenceStepType)Instance.StepType;
             }
         }
         public bool CanDelete

@@ -88,7 +88,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.StepType;
+                return (SequenceStepType)Instance.StepType;
             }
         }
         public bool CanDelete

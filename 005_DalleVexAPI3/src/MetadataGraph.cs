@@ -59,7 +59,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetFieldTrace(int traceIndex, MetadataField field)
         {
-            Instance.SetFieldTrace(traceIndex, field);
+            Instance.SetFieldTrace(traceIndex, (DalleVex.API.MetadataField)field);
         }
         public bool IsFieldTraceValid(int traceIndex)
         {
@@ -71,7 +71,7 @@ namespace DalleVex.API3
         }
         public MetadataField GetFieldTrace(int traceIndex)
         {
-            return Instance.GetFieldTrace(traceIndex);
+            return (MetadataField)Instance.GetFieldTrace(traceIndex);
         }
         public string GetFieldTraceName(int traceIndex)
         {
@@ -83,7 +83,7 @@ namespace DalleVex.API3
         }
         public string GetFieldTraceValue(int readingIndex, MetadataField field)
         {
-            return Instance.GetFieldTraceValue(readingIndex, field);
+            return Instance.GetFieldTraceValue(readingIndex, (DalleVex.API.MetadataField)field);
         }
         /// <summary>
         /// This overload selects the field by trace slot, while the one above selects it by
@@ -138,7 +138,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.Input;
+                return (TelviRixInputSelection)Instance.Input;
             }
         }
         public MeasurementResultTypeEnum[] DerivedResultTypes
@@ -177,15 +177,15 @@ namespace DalleVex.API3
         }
         public void Save(string filename, GraphImageType type)
         {
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         public void CopyToClipboard()
         {

@@ -22,11 +22,11 @@ namespace DalleVex.API3
         /// Both overloads select a channel, one by enum and one by plain int, for COM clients that
         /// cannot pass the enum.
         /// </summary>
-        public void SelectChannel(InputChannelIndex ch, bool selected) { Instance.SelectChannel(ch, selected); }
+        public void SelectChannel(InputChannelIndex ch, bool selected) { Instance.SelectChannel((DalleVex.API.InputChannelIndex)ch, selected); }
 
         public void SelectChannel(int ch, bool selected) { Instance.SelectChannel(ch, selected); }
 
-        public bool IsChannelSelected(InputChannelIndex ch) { return Instance.IsChannelSelected(ch); }
+        public bool IsChannelSelected(InputChannelIndex ch) { return Instance.IsChannelSelected((DalleVex.API.InputChannelIndex)ch); }
 
         public bool IsChannelSelected(int ch) { return Instance.IsChannelSelected(ch); }
 

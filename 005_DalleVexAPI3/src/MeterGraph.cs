@@ -66,7 +66,7 @@ namespace DalleVex.API3
 
         public DynamicResultGraph Result { get { return new DynamicResultGraph(((IGraph)Instance).Result); } }
 
-        public TelviRixInputSelection Input { get { return ((IGraph)Instance).Input; } }
+        public TelviRixInputSelection Input { get { return (TelviRixInputSelection)((IGraph)Instance).Input; } }
 
         /// <summary>
         /// Each inner result type is converted to the COM-visible enum, and a new array is built on
@@ -91,11 +91,11 @@ namespace DalleVex.API3
 
         public void Show() { ((IGraph)Instance).Show(); }
 
-        public void Save(string filename, GraphImageType type) { ((IGraph)Instance).Save(filename, type); }
+        public void Save(string filename, GraphImageType type) { ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type); }
 
-        public void Save(string filename, GraphImageType type, int width, int height) { ((IGraph)Instance).Save(filename, type, width, height); }
+        public void Save(string filename, GraphImageType type, int width, int height) { ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height); }
 
-        public void SaveReport(string fileName, ReportExportFormat format) { ((IGraph)Instance).SaveReport(fileName, format); }
+        public void SaveReport(string fileName, ReportExportFormat format) { ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format); }
 
         public void CopyToClipboard() { ((IGraph)Instance).CopyToClipboard(); }
 

@@ -30,18 +30,18 @@ namespace DalleVex.API3
         /// Every per-channel member has an enum overload and an int overload so COM clients can
         /// pass a plain integer.
         /// </summary>
-        public double GetValue(InputChannelIndex ch, string unit) { return Instance.GetValue(ch, unit); }
+        public double GetValue(InputChannelIndex ch, string unit) { return Instance.GetValue((DalleVex.API.InputChannelIndex)ch, unit); }
 
         public double GetValue(int ch, string unit) { return Instance.GetValue(ch, unit); }
 
-        public void SetValue(InputChannelIndex ch, double limit, string unit) { Instance.SetValue(ch, limit, unit); }
+        public void SetValue(InputChannelIndex ch, double limit, string unit) { Instance.SetValue((DalleVex.API.InputChannelIndex)ch, limit, unit); }
 
         public void SetValue(int ch, double limit, string unit) { Instance.SetValue(ch, limit, unit); }
 
         /// <summary>
         /// This overload passes no unit and relies on the inner object's default unit.
         /// </summary>
-        public void SetValue(InputChannelIndex ch, double limit) { Instance.SetValue(ch, limit); }
+        public void SetValue(InputChannelIndex ch, double limit) { Instance.SetValue((DalleVex.API.InputChannelIndex)ch, limit); }
 
         public void SetValue(int ch, double limit) { Instance.SetValue(ch, limit); }
 
@@ -49,14 +49,14 @@ namespace DalleVex.API3
 
         public string[] GetText(string unit) { return Instance.GetText(unit); }
 
-        public string GetText(InputChannelIndex ch, string unit) { return Instance.GetText(ch, unit); }
+        public string GetText(InputChannelIndex ch, string unit) { return Instance.GetText((DalleVex.API.InputChannelIndex)ch, unit); }
 
         public string GetText(int ch, string unit) { return Instance.GetText(ch, unit); }
 
         /// <summary>
         /// Only the enum overload exists here; no int channel form is offered for this check.
         /// </summary>
-        public bool PassedLimitCheckOnChannel(InputChannelIndex ch) { return Instance.PassedLimitCheckOnChannel(ch); }
+        public bool PassedLimitCheckOnChannel(InputChannelIndex ch) { return Instance.PassedLimitCheckOnChannel((DalleVex.API.InputChannelIndex)ch); }
 
         public void Clear() { Instance.Clear(); }
     }

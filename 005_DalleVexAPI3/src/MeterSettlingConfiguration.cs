@@ -23,13 +23,13 @@ namespace DalleVex.API3
         /// Add passes straight through; any handling of duplicate pairs is up to the inner object,
         /// and Contains can check beforehand.
         /// </summary>
-        public void Add(TelviRixInputSelection input, SettlingMeterType meterType) { Instance.Add(input, meterType); }
+        public void Add(TelviRixInputSelection input, SettlingMeterType meterType) { Instance.Add((DalleVex.API.TelviRixInputSelection)input, (DalleVex.API.SettlingMeterType)meterType); }
 
-        public bool Contains(TelviRixInputSelection input, SettlingMeterType meterType) { return Instance.Contains(input, meterType); }
+        public bool Contains(TelviRixInputSelection input, SettlingMeterType meterType) { return Instance.Contains((DalleVex.API.TelviRixInputSelection)input, (DalleVex.API.SettlingMeterType)meterType); }
 
-        public TelviRixInputSelection GetInput(int index) { return Instance.GetInput(index); }
+        public TelviRixInputSelection GetInput(int index) { return (TelviRixInputSelection)Instance.GetInput(index); }
 
-        public SettlingMeterType GetMeterType(int index) { return Instance.GetMeterType(index); }
+        public SettlingMeterType GetMeterType(int index) { return (SettlingMeterType)Instance.GetMeterType(index); }
     }
 
 }

@@ -26,7 +26,7 @@ namespace DalleVex.API3
         /// <summary>
         /// The enum and int indexers both read a single value in the current Unit.
         /// </summary>
-        public double this[InputChannelIndex index] { get { return Instance[index]; } }
+        public double this[InputChannelIndex index] { get { return Instance[(DalleVex.API.InputChannelIndex)index]; } }
 
         public double this[int index] { get { return Instance[index]; } }
 
@@ -65,7 +65,7 @@ namespace DalleVex.API3
 
         public string[] GetText(string Unit) { return Instance.GetText(Unit); }
 
-        public string[] GetAllUnitConvertedText(InputChannelIndex channel) { return Instance.GetAllUnitConvertedText(channel); }
+        public string[] GetAllUnitConvertedText(InputChannelIndex channel) { return Instance.GetAllUnitConvertedText((DalleVex.API.InputChannelIndex)channel); }
 
         public string[] GetAllUnitConvertedText(int channel) { return Instance.GetAllUnitConvertedText(channel); }
 

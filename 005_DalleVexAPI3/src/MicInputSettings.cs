@@ -18,31 +18,31 @@ namespace DalleVex.API3
 
         public bool TestMode { get { return Instance.TestMode; } set { Instance.TestMode = value; } }
 
-        public MicInputConnectorType GetConnector(int ch) { return Instance.GetConnector(ch); }
+        public MicInputConnectorType GetConnector(int ch) { return (MicInputConnectorType)Instance.GetConnector(ch); }
 
-        public void SetConnector(int ch, MicInputConnectorType connector) { Instance.SetConnector(ch, connector); }
+        public void SetConnector(int ch, MicInputConnectorType connector) { Instance.SetConnector(ch, (DalleVex.API.MicInputConnectorType)connector); }
 
         /// <summary>
         /// A property despite its Get prefix; it keeps the inner member's name so the COM name
         /// stays the same.
         /// </summary>
-        public MicInputFaultStatus GetMicInputFaultStatus { get { return Instance.GetMicInputFaultStatus; } }
+        public MicInputFaultStatus GetMicInputFaultStatus { get { return (MicInputFaultStatus)Instance.GetMicInputFaultStatus; } }
 
         /// <summary>
         /// Unbalanced and balanced microphone power are set per channel through separate members
         /// with their own enum types.
         /// </summary>
-        public MicPowerUnbalanced GetUnbalancedMicPower(int ch) { return Instance.GetUnbalancedMicPower(ch); }
+        public MicPowerUnbalanced GetUnbalancedMicPower(int ch) { return (MicPowerUnbalanced)Instance.GetUnbalancedMicPower(ch); }
 
-        public void SetUnbalancedMicPower(int ch, MicPowerUnbalanced micPower) { Instance.SetUnbalancedMicPower(ch, micPower); }
+        public void SetUnbalancedMicPower(int ch, MicPowerUnbalanced micPower) { Instance.SetUnbalancedMicPower(ch, (DalleVex.API.MicPowerUnbalanced)micPower); }
 
-        public MicPowerBalanced GetBalancedMicPower(int ch) { return Instance.GetBalancedMicPower(ch); }
+        public MicPowerBalanced GetBalancedMicPower(int ch) { return (MicPowerBalanced)Instance.GetBalancedMicPower(ch); }
 
-        public void SetBalancedMicPower(int ch, MicPowerBalanced micPower) { Instance.SetBalancedMicPower(ch, micPower); }
+        public void SetBalancedMicPower(int ch, MicPowerBalanced micPower) { Instance.SetBalancedMicPower(ch, (DalleVex.API.MicPowerBalanced)micPower); }
 
-        public MicCcpLevel GetCcpLevel(int ch) { return Instance.GetCcpLevel(ch); }
+        public MicCcpLevel GetCcpLevel(int ch) { return (MicCcpLevel)Instance.GetCcpLevel(ch); }
 
-        public void SetCcpLevel(int ch, MicCcpLevel level) { Instance.SetCcpLevel(ch, level); }
+        public void SetCcpLevel(int ch, MicCcpLevel level) { Instance.SetCcpLevel(ch, (DalleVex.API.MicCcpLevel)level); }
 
         /// <summary>
         /// DC level is a plain double that is not checked here; range checks are left to the inner
@@ -69,11 +69,11 @@ namespace DalleVex.API3
         /// </summary>
         public int ChannelCount { get { return ((IAnalogInputChannelSettings)Instance).ChannelCount; } set { ((IAnalogInputChannelSettings)Instance).ChannelCount = value; } }
 
-        public SingleInputChannelIndex SingleInputChannel { get { return ((IAnalogInputChannelSettings)Instance).SingleInputChannel; } set { ((IAnalogInputChannelSettings)Instance).SingleInputChannel = value; } }
+        public SingleInputChannelIndex SingleInputChannel { get { return (SingleInputChannelIndex)((IAnalogInputChannelSettings)Instance).SingleInputChannel; } set { ((IAnalogInputChannelSettings)Instance).SingleInputChannel = (DalleVex.API.SingleInputChannelIndex)value; } }
 
-        public bool GetDcCoupled(InputChannelIndex ch) { return ((IAnalogInputChannelSettings)Instance).GetDcCoupled(ch); }
+        public bool GetDcCoupled(InputChannelIndex ch) { return ((IAnalogInputChannelSettings)Instance).GetDcCoupled((DalleVex.API.InputChannelIndex)ch); }
 
-        public void SetDcCoupled(InputChannelIndex ch, bool dcCoupled) { ((IAnalogInputChannelSettings)Instance).SetDcCoupled(ch, dcCoupled); }
+        public void SetDcCoupled(InputChannelIndex ch, bool dcCoupled) { ((IAnalogInputChannelSettings)Instance).SetDcCoupled((DalleVex.API.InputChannelIndex)ch, dcCoupled); }
 
         public bool GetDcCoupled(int ch) { return ((IAnalogInputChannelSettings)Instance).GetDcCoupled(ch); }
 

@@ -33,7 +33,7 @@ namespace DalleVex.API3
     /// </summary>
     public ModulatedNoiseGenerator Generator => new ModulatedNoiseGenerator(Instance.Generator);
     public DoubleSetting AcquisitionTime => new DoubleSetting(Instance.AcquisitionTime);
-    public LineRejectionType LineRejection { get => Instance.LineRejection;   set => Instance.LineRejection = value; }
+    public LineRejectionType LineRejection { get => (LineRejectionType)Instance.LineRejection;   set => Instance.LineRejection = (DalleVex.API.LineRejectionType)value; }
     public DoubleSetting HighpassFilter => new DoubleSetting(Instance.HighpassFilter);
     public MeterGraph ModulatedNoiseRatio => new MeterGraph(Instance.ModulatedNoiseRatio);
     public AnalogInputRanges AnalogInputRanges => new AnalogInputRanges(Instance.AnalogInputRanges);
@@ -50,7 +50,7 @@ namespace DalleVex.API3
     public Boolean PassedLimitChecks => ((IMeasurement)Instance).PassedLimitChecks;
     public Boolean IsValid => ((IMeasurement)Instance).IsValid;
 
-    public MeasurementType MeasurementType => ((IMeasurement)Instance).MeasurementType;
+    public MeasurementType MeasurementType => (MeasurementType)((IMeasurement)Instance).MeasurementType;
     public String Name { get => ((IMeasurement)Instance).Name;   set => ((IMeasurement)Instance).Name = value; }
     public FileAnalysisSettings FileAnalysisSettings => new FileAnalysisSettings(((IMeasurement)Instance).FileAnalysisSettings);
 
@@ -77,32 +77,32 @@ namespace DalleVex.API3
 
     public void SetDataVisible(SourceDataType dataType, Int32 dataIndex, Boolean show)
     {
-      ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+      ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
     }
 
     public Boolean GetDataVisible(SourceDataType dataType, Int32 dataIndex)
     {
-      return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+      return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
     }
 
     public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes)
     {
-      ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+      ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
     }
 
     public String GetDataNotes(SourceDataType dataType, Int32 dataIndex)
     {
-      return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+      return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
     }
 
     public DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex)
     {
-      return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+      return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
     }
 
     public void ClearData(SourceDataType dataType, Int32 dataIndex)
     {
-      ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+      ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
     }
 
     public void ClearData()
@@ -116,12 +116,12 @@ namespace DalleVex.API3
     /// </summary>
     public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Boolean appendIfExists)
     {
-      ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+      ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
     }
 
     public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount, Boolean appendIfExists)
     {
-      ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+      ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
     }
 
     /// <summary>

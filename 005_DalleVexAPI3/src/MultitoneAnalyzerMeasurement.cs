@@ -62,7 +62,7 @@ namespace DalleVex.API3
     public ToneMeterGraph ToneInterchannelPhase => new ToneMeterGraph(Instance.ToneInterchannelPhase);
     public MeterGraph FrequencyShift => new MeterGraph(Instance.FrequencyShift);
     public AcquiredWaveformGraph AcquiredWaveform => new AcquiredWaveformGraph(Instance.AcquiredWaveform);
-    public MultitoneTriggerType TriggerType { get => Instance.TriggerType;   set => Instance.TriggerType = value; }
+    public MultitoneTriggerType TriggerType { get => (MultitoneTriggerType)Instance.TriggerType;   set => Instance.TriggerType = (DalleVex.API.MultitoneTriggerType)value; }
     public DoubleSetting TriggerDelay => new DoubleSetting(Instance.TriggerDelay);
     public MultitoneSignalTrigger SignalTrigger => new MultitoneSignalTrigger(Instance.SignalTrigger);
     public DoubleSetting TriggerLevel => new DoubleSetting(Instance.TriggerLevel);
@@ -71,12 +71,12 @@ namespace DalleVex.API3
     public DoubleSetting MaxFrequencyShift => new DoubleSetting(Instance.MaxFrequencyShift);
     public Boolean FrequencyCorrectionEnabled { get => Instance.FrequencyCorrectionEnabled;   set => Instance.FrequencyCorrectionEnabled = value; }
     public DoubleSetting SkirtWidth => new DoubleSetting(Instance.SkirtWidth);
-    public InputChannelIndex TriggerChannel { get => Instance.TriggerChannel;   set => Instance.TriggerChannel = value; }
+    public InputChannelIndex TriggerChannel { get => (InputChannelIndex)Instance.TriggerChannel;   set => Instance.TriggerChannel = (DalleVex.API.InputChannelIndex)value; }
     /// <summary>
     /// Passed through unchanged; any range check on the count happens in the underlying object.
     /// </summary>
     public Int32 Averages { get => Instance.Averages;   set => Instance.Averages = value; }
-    public InputChannelIndex PhaseReferenceChannel { get => Instance.PhaseReferenceChannel;   set => Instance.PhaseReferenceChannel = value; }
+    public InputChannelIndex PhaseReferenceChannel { get => (InputChannelIndex)Instance.PhaseReferenceChannel;   set => Instance.PhaseReferenceChannel = (DalleVex.API.InputChannelIndex)value; }
     /// <summary>
     /// Forwards to the measurement's own loader, separate from the generator's
     /// LoadMultitoneSignalFile.
@@ -99,7 +99,7 @@ namespace DalleVex.API3
     public Boolean PassedLimitChecks => ((IMeasurement)Instance).PassedLimitChecks;
     public Boolean IsValid => ((IMeasurement)Instance).IsValid;
 
-    public MeasurementType MeasurementType => ((IMeasurement)Instance).MeasurementType;
+    public MeasurementType MeasurementType => (MeasurementType)((IMeasurement)Instance).MeasurementType;
     public String Name { get => ((IMeasurement)Instance).Name;   set => ((IMeasurement)Instance).Name = value; }
     public FileAnalysisSettings FileAnalysisSettings => new FileAnalysisSettings(((IMeasurement)Instance).FileAnalysisSettings);
 
@@ -126,32 +126,32 @@ namespace DalleVex.API3
 
     public void SetDataVisible(SourceDataType dataType, Int32 dataIndex, Boolean show)
     {
-      ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+      ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
     }
 
     public Boolean GetDataVisible(SourceDataType dataType, Int32 dataIndex)
     {
-      return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+      return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
     }
 
     public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes)
     {
-      ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+      ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
     }
 
     public String GetDataNotes(SourceDataType dataType, Int32 dataIndex)
     {
-      return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+      return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
     }
 
     public DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex)
     {
-      return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+      return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
     }
 
     public void ClearData(SourceDataType dataType, Int32 dataIndex)
     {
-      ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+      ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
     }
 
     public void ClearData()
@@ -161,12 +161,12 @@ namespace DalleVex.API3
 
     public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Boolean appendIfExists)
     {
-      ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+      ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
     }
 
     public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount, Boolean appendIfExists)
     {
-      ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+      ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
     }
 
     /// <summary>
@@ -186,25 +186,25 @@ namespace DalleVex.API3
   
     // ISaveAcquisitionToFileSettings
     public Boolean SaveAcquisitionToFile { get => ((ISaveAcquisitionToFileSettings)Instance).SaveAcquisitionToFile;   set => ((ISaveAcquisitionToFileSettings)Instance).SaveAcquisitionToFile = value; }
-    public RecordedAudioType SavedAcquisitionAudioType { get => ((ISaveAcquisitionToFileSettings)Instance).SavedAcquisitionAudioType;   set => ((ISaveAcquisitionToFileSettings)Instance).SavedAcquisitionAudioType = value; }
+    public RecordedAudioType SavedAcquisitionAudioType { get => (RecordedAudioType)((ISaveAcquisitionToFileSettings)Instance).SavedAcquisitionAudioType;   set => ((ISaveAcquisitionToFileSettings)Instance).SavedAcquisitionAudioType = (DalleVex.API.RecordedAudioType)value; }
     /// <summary>
     /// The file-saving settings below go through ISaveDataToWavFileSettings while the two above use
     /// ISaveAcquisitionToFileSettings; the instance must implement both or these casts throw.
     /// </summary>
     public Boolean ReplaceSavedFile { get => ((ISaveDataToWavFileSettings)Instance).ReplaceSavedFile;   set => ((ISaveDataToWavFileSettings)Instance).ReplaceSavedFile = value; }
-    public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth { get => ((ISaveDataToWavFileSettings)Instance).SavedAcquisitionBitDepth;   set => ((ISaveDataToWavFileSettings)Instance).SavedAcquisitionBitDepth = value; }
+    public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth { get => (SavedAcquisitionBitDepthType)((ISaveDataToWavFileSettings)Instance).SavedAcquisitionBitDepth;   set => ((ISaveDataToWavFileSettings)Instance).SavedAcquisitionBitDepth = (DalleVex.API.SavedAcquisitionBitDepthType)value; }
     public String SavedAcquisitionFolderName { get => ((ISaveDataToWavFileSettings)Instance).SavedAcquisitionFolderName;   set => ((ISaveDataToWavFileSettings)Instance).SavedAcquisitionFolderName = value; }
     public String SavedAcquisitionFileName { get => ((ISaveDataToWavFileSettings)Instance).SavedAcquisitionFileName;   set => ((ISaveDataToWavFileSettings)Instance).SavedAcquisitionFileName = value; }
   
     // INoiseWeightingMeasurement
-    public WeightingFilterType NoiseWeighting { get => ((INoiseWeightingMeasurement)Instance).NoiseWeighting;   set => ((INoiseWeightingMeasurement)Instance).NoiseWeighting = value; }
+    public WeightingFilterType NoiseWeighting { get => (WeightingFilterType)((INoiseWeightingMeasurement)Instance).NoiseWeighting;   set => ((INoiseWeightingMeasurement)Instance).NoiseWeighting = (DalleVex.API.WeightingFilterType)value; }
   
     // ILowpassFilterMeasurement
     public DoubleSetting LowpassFilterFrequency => new DoubleSetting(((ILowpassFilterMeasurement)Instance).LowpassFilterFrequency);
-    public MeasurementLowpassFilterType LowpassFilterType { get => ((ILowpassFilterMeasurement)Instance).LowpassFilterType;   set => ((ILowpassFilterMeasurement)Instance).LowpassFilterType = value; }
+    public MeasurementLowpassFilterType LowpassFilterType { get => (MeasurementLowpassFilterType)((ILowpassFilterMeasurement)Instance).LowpassFilterType;   set => ((ILowpassFilterMeasurement)Instance).LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; }
   
     // IHighpassFilterMeasurement
     public DoubleSetting HighpassFilterFrequency => new DoubleSetting(((IHighpassFilterMeasurement)Instance).HighpassFilterFrequency);
-    public MeasurementHighpassFilterType HighpassFilterType { get => ((IHighpassFilterMeasurement)Instance).HighpassFilterType;   set => ((IHighpassFilterMeasurement)Instance).HighpassFilterType = value; }
+    public MeasurementHighpassFilterType HighpassFilterType { get => (MeasurementHighpassFilterType)((IHighpassFilterMeasurement)Instance).HighpassFilterType;   set => ((IHighpassFilterMeasurement)Instance).HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; }
   }
 }

@@ -25,7 +25,7 @@ namespace DalleVex.API3
     /// <summary>
     /// Read-only; the generator type cannot be changed through this wrapper.
     /// </summary>
-    public MultitoneGeneratorType Type => Instance.Type;
+    public MultitoneGeneratorType Type => (MultitoneGeneratorType)Instance.Type;
     public Boolean On { get => Instance.On;   set => Instance.On = value; }
     public String[] MultitoneSignalNames => Instance.MultitoneSignalNames;
     public String MultitoneSignal { get => Instance.MultitoneSignal;   set => Instance.MultitoneSignal = value; }
@@ -59,7 +59,7 @@ namespace DalleVex.API3
     /// </summary>
     public void SetChannelEnabled(OutputChannelIndex ch, Boolean enabled)
     {
-      ((IGenerator)Instance).SetChannelEnabled(ch, enabled);
+      ((IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
     }
 
     public void SetChannelEnabled(Int32 ch, Boolean enabled)
@@ -69,7 +69,7 @@ namespace DalleVex.API3
 
     public Boolean GetChannelEnabled(OutputChannelIndex ch)
     {
-      return ((IGenerator)Instance).GetChannelEnabled(ch);
+      return ((IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
     }
 
     public Boolean GetChannelEnabled(Int32 ch)
@@ -86,12 +86,12 @@ namespace DalleVex.API3
     // IGeneratorChannelAssignments
     public OutputChannelAssignment GetOutputChannelAssignment(OutputChannelIndex ch)
     {
-      return ((IGeneratorChannelAssignments)Instance).GetOutputChannelAssignment(ch);
+      return (OutputChannelAssignment)((IGeneratorChannelAssignments)Instance).GetOutputChannelAssignment((DalleVex.API.OutputChannelIndex)ch);
     }
 
     public void SetOutputChannelAssignment(OutputChannelIndex ch, OutputChannelAssignment assignment)
     {
-      ((IGeneratorChannelAssignments)Instance).SetOutputChannelAssignment(ch, assignment);
+      ((IGeneratorChannelAssignments)Instance).SetOutputChannelAssignment((DalleVex.API.OutputChannelIndex)ch, (DalleVex.API.OutputChannelAssignment)assignment);
     }
 
     /// <summary>
@@ -100,7 +100,7 @@ namespace DalleVex.API3
     /// </summary>
     public void ResetChannelAssignments(OutputChannelAssignments setting)
     {
-      ((IGeneratorChannelAssignments)Instance).ResetChannelAssignments(setting);
+      ((IGeneratorChannelAssignments)Instance).ResetChannelAssignments((DalleVex.API.OutputChannelAssignments)setting);
     }
 
 

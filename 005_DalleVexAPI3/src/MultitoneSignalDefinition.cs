@@ -26,7 +26,7 @@ namespace DalleVex.API3
     public Double MinFrequency => Instance.MinFrequency;
     public Double MaxFrequency => Instance.MaxFrequency;
     public Int32 NumberOfTones => Instance.NumberOfTones;
-    public SweepStepType StepType => Instance.StepType;
+    public SweepStepType StepType => (SweepStepType)Instance.StepType;
     public Double StepSize => Instance.StepSize;
     /// <summary>
     /// The per-channel getters pass ch unchanged; validating the channel index is left to the
@@ -75,7 +75,7 @@ namespace DalleVex.API3
     /// </summary>
     public void ExportWav(String fileName, WavExportBitDepth bitDepth, Double durationInSeconds)
     {
-      Instance.ExportWav(fileName, bitDepth, durationInSeconds);
+      Instance.ExportWav(fileName, (DalleVex.API.WavExportBitDepth)bitDepth, durationInSeconds);
     }
 
 

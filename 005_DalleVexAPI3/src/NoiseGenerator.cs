@@ -22,7 +22,7 @@ namespace DalleVex.API3
       Instance = instance;
     }
 
-    public NoiseShape NoiseShape { get => Instance.NoiseShape;   set => Instance.NoiseShape = value; }
+    public NoiseShape NoiseShape { get => (NoiseShape)Instance.NoiseShape;   set => Instance.NoiseShape = (DalleVex.API.NoiseShape)value; }
     public Boolean On { get => Instance.On;   set => Instance.On = value; }
   
     // IArbitraryGenerator
@@ -45,7 +45,7 @@ namespace DalleVex.API3
     /// </summary>
     public void SetChannelEnabled(OutputChannelIndex ch, Boolean enabled)
     {
-      ((IGenerator)Instance).SetChannelEnabled(ch, enabled);
+      ((IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
     }
 
     public void SetChannelEnabled(Int32 ch, Boolean enabled)
@@ -55,7 +55,7 @@ namespace DalleVex.API3
 
     public Boolean GetChannelEnabled(OutputChannelIndex ch)
     {
-      return ((IGenerator)Instance).GetChannelEnabled(ch);
+      return ((IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
     }
 
     public Boolean GetChannelEnabled(Int32 ch)

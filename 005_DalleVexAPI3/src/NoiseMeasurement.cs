@@ -114,7 +114,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IMeasurement)this.Instance).MeasurementType;
+                return (MeasurementType)((DalleVex.API.IMeasurement)this.Instance).MeasurementType;
             }
         }
 
@@ -216,38 +216,38 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible(dataType, dataIndex, show);
+            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
             bool ret;
-            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible(dataType, dataIndex);
+            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
             return ret;
         }
 
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
             string ret;
-            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes(dataType, dataIndex);
+            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
             return ret;
         }
 
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
             DateTime ret;
-            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp(dataType, dataIndex);
+            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
             return ret;
         }
 
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ClearData(dataType, dataIndex);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>
@@ -298,11 +298,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.INoiseWeightingMeasurement)this.Instance).NoiseWeighting;
+                return (WeightingFilterType)((DalleVex.API.INoiseWeightingMeasurement)this.Instance).NoiseWeighting;
             }
             set
             {
-                ((DalleVex.API.INoiseWeightingMeasurement)this.Instance).NoiseWeighting = value;
+                ((DalleVex.API.INoiseWeightingMeasurement)this.Instance).NoiseWeighting = (DalleVex.API.WeightingFilterType)value;
             }
         }
 
@@ -322,11 +322,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.ILowpassFilterMeasurement)this.Instance).LowpassFilterType;
+                return (MeasurementLowpassFilterType)((DalleVex.API.ILowpassFilterMeasurement)this.Instance).LowpassFilterType;
             }
             set
             {
-                ((DalleVex.API.ILowpassFilterMeasurement)this.Instance).LowpassFilterType = value;
+                ((DalleVex.API.ILowpassFilterMeasurement)this.Instance).LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value;
             }
         }
 
@@ -342,11 +342,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IHighpassFilterMeasurement)this.Instance).HighpassFilterType;
+                return (MeasurementHighpassFilterType)((DalleVex.API.IHighpassFilterMeasurement)this.Instance).HighpassFilterType;
             }
             set
             {
-                ((DalleVex.API.IHighpassFilterMeasurement)this.Instance).HighpassFilterType = value;
+                ((DalleVex.API.IHighpassFilterMeasurement)this.Instance).HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value;
             }
         }
 

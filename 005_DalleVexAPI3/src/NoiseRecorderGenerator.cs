@@ -33,8 +33,8 @@ namespace DalleVex.API3
 
         public NoiseShape NoiseShape
         {
-            get { return Instance.NoiseShape; } 
-            set { Instance.NoiseShape = value; } 
+            get { return (NoiseShape)Instance.NoiseShape; } 
+            set { Instance.NoiseShape = (DalleVex.API.NoiseShape)value; } 
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled(ch, enabled);
+            ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         public void SetChannelEnabled(int ch, bool enabled)
@@ -91,7 +91,7 @@ namespace DalleVex.API3
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
             bool ret;
-            ret = ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled(ch);
+            ret = ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
             return ret;
         }
 

@@ -61,11 +61,11 @@ namespace DalleVex.API3
         {
             get 
             { 
-                return Instance.ReadingRate; 
+                return (MeasurementRecorderReadingRate)Instance.ReadingRate; 
             }
             set 
             { 
-                Instance.ReadingRate = value;
+                Instance.ReadingRate = (DalleVex.API.MeasurementRecorderReadingRate)value;
             }
         }
 
@@ -92,11 +92,11 @@ namespace DalleVex.API3
         {
             get 
             { 
-                return Instance.AnalogInputBandwidth; 
+                return (SignalAnalyzerBandwidthType)Instance.AnalogInputBandwidth; 
             }
             set 
             { 
-                Instance.AnalogInputBandwidth = value;
+                Instance.AnalogInputBandwidth = (DalleVex.API.SignalAnalyzerBandwidthType)value;
             }
         }
 
@@ -150,7 +150,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IMeasurement)this.Instance).MeasurementType;
+                return (MeasurementType)((DalleVex.API.IMeasurement)this.Instance).MeasurementType;
             }
         }
 
@@ -240,38 +240,38 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible(dataType, dataIndex, show);
+            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
             bool ret;
-            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible(dataType, dataIndex);
+            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
             return ret;
         }
 
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
             string ret;
-            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes(dataType, dataIndex);
+            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
             return ret;
         }
 
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
             DateTime ret;
-            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp(dataType, dataIndex);
+            ret = ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
             return ret;
         }
 
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ClearData(dataType, dataIndex);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData()
@@ -281,12 +281,12 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>
@@ -324,11 +324,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.ISaveAcquisitionToFileSettings)this.Instance).SavedAcquisitionAudioType;
+                return (RecordedAudioType)((DalleVex.API.ISaveAcquisitionToFileSettings)this.Instance).SavedAcquisitionAudioType;
             }
             set
             {
-                ((DalleVex.API.ISaveAcquisitionToFileSettings)this.Instance).SavedAcquisitionAudioType = value;
+                ((DalleVex.API.ISaveAcquisitionToFileSettings)this.Instance).SavedAcquisitionAudioType = (DalleVex.API.RecordedAudioType)value;
             }
         }
 
@@ -352,11 +352,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.ISaveDataToWavFileSettings)this.Instance).SavedAcquisitionBitDepth;
+                return (SavedAcquisitionBitDepthType)((DalleVex.API.ISaveDataToWavFileSettings)this.Instance).SavedAcquisitionBitDepth;
             }
             set
             {
-                ((DalleVex.API.ISaveDataToWavFileSettings)this.Instance).SavedAcquisitionBitDepth = value;
+                ((DalleVex.API.ISaveDataToWavFileSettings)this.Instance).SavedAcquisitionBitDepth = (DalleVex.API.SavedAcquisitionBitDepthType)value;
             }
         }
 
@@ -392,11 +392,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.INoiseWeightingMeasurement)this.Instance).NoiseWeighting;
+                return (WeightingFilterType)((DalleVex.API.INoiseWeightingMeasurement)this.Instance).NoiseWeighting;
             }
             set
             {
-                ((DalleVex.API.INoiseWeightingMeasurement)this.Instance).NoiseWeighting = value;
+                ((DalleVex.API.INoiseWeightingMeasurement)this.Instance).NoiseWeighting = (DalleVex.API.WeightingFilterType)value;
             }
         }
 
@@ -416,11 +416,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.ILowpassFilterMeasurement)this.Instance).LowpassFilterType;
+                return (MeasurementLowpassFilterType)((DalleVex.API.ILowpassFilterMeasurement)this.Instance).LowpassFilterType;
             }
             set
             {
-                ((DalleVex.API.ILowpassFilterMeasurement)this.Instance).LowpassFilterType = value;
+                ((DalleVex.API.ILowpassFilterMeasurement)this.Instance).LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value;
             }
         }
 
@@ -436,11 +436,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IHighpassFilterMeasurement)this.Instance).HighpassFilterType;
+                return (MeasurementHighpassFilterType)((DalleVex.API.IHighpassFilterMeasurement)this.Instance).HighpassFilterType;
             }
             set
             {
-                ((DalleVex.API.IHighpassFilterMeasurement)this.Instance).HighpassFilterType = value;
+                ((DalleVex.API.IHighpassFilterMeasurement)this.Instance).HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value;
             }
         }
 

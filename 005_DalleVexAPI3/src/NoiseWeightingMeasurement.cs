@@ -28,11 +28,11 @@ namespace DalleVex.API3
         {
             get 
             { 
-                return Instance.NoiseWeighting; 
+                return (WeightingFilterType)Instance.NoiseWeighting; 
             }
             set 
             { 
-                Instance.NoiseWeighting = value;
+                Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value;
             }
         }
 

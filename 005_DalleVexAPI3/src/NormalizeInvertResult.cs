@@ -27,7 +27,7 @@ namespace DalleVex.API3
             // rejected here, and the first member call is where it would surface.
             Instance = instance;
         }
-        public NormalizationMode Mode { get { return Instance.Mode; } set { Instance.Mode = value; } }
+        public NormalizationMode Mode { get { return (NormalizationMode)Instance.Mode; } set { Instance.Mode = (DalleVex.API.NormalizationMode)value; } }
         /// <summary>
         /// Each read wraps the current Reference in a new DoubleSetting, so two reads give two
         /// distinct wrapper objects. Compare their values, not the objects themselves.
@@ -39,42 +39,42 @@ namespace DalleVex.API3
         /// and not checked here.
         /// </summary>
         public APInterop.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-        { return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis); }
+        { return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// Each int-channel overload forwards to the matching overload on Instance, just like its
         /// InputChannelIndex twin. Neither form checks the channel against ChannelCount.
         /// </summary>
-        public APInterop.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis); }
-        public APInterop.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetValues(ch, acquisitionNumber, axis); }
-        public APInterop.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetValues(ch, acquisitionNumber, axis); }
+        public APInterop.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public APInterop.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public APInterop.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
         public APInterop.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-        { return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis); }
-        public APInterop.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis); }
-        public APInterop.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetText(ch, acquisitionNumber, axis); }
-        public APInterop.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetText(ch, acquisitionNumber, axis); }
-        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetXValues(ch, acquisitionNumber, axis); }
-        public double[] GetXValues(APInterop.InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetXValues(ch, acquisitionNumber, axis); }
-        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis); }
-        public double[] GetXValues(APInterop.InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis); }
-        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetXText(ch, acquisitionNumber, axis); }
-        public string[] GetXText(APInterop.InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetXText(ch, acquisitionNumber, axis); }
-        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return Instance.GetXText(ch, acquisitionNumber, xUnit, axis); }
-        public string[] GetXText(APInterop.InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return Instance.GetXText(ch, acquisitionNumber, xUnit, axis); }
-        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetYValues(ch, acquisitionNumber, axis); }
-        public double[] GetYValues(APInterop.InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetYValues(ch, acquisitionNumber, axis); }
-        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis); }
-        public double[] GetYValues(APInterop.InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis); }
-        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetYText(ch, acquisitionNumber, axis); }
-        public string[] GetYText(APInterop.InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetYText(ch, acquisitionNumber, axis); }
-        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return Instance.GetYText(ch, acquisitionNumber, yUnit, axis); }
-        public string[] GetYText(APInterop.InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return Instance.GetYText(ch, acquisitionNumber, yUnit, axis); }
+        { return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public APInterop.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public APInterop.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public APInterop.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(APInterop.InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(APInterop.InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(APInterop.InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(APInterop.InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(APInterop.InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(APInterop.InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(APInterop.InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(APInterop.InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
         public XYValues GetData(APInterop.SourceDataType dataType, int dataIndex) { return new XYValues(Instance.GetData(dataType, dataIndex)); }
         /// <summary>
         /// The point-count arguments go only to this one call. They do not change the
         /// NumberOfDataPoints or NumberOfDataPointsCount properties.
         /// </summary>
         public XYValues GetData(APInterop.SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount)
-        { return new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount)); }
+        { return new XYValues(Instance.GetData(dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount)); }
         public bool HasDataOnAxis(APInterop.SourceDataType dataType, int dataIndex, APInterop.VerticalAxis axis) { return Instance.HasDataOnAxis(dataType, dataIndex, axis); }
         /// <summary>
         /// Limit settings, cursors and the right-axis result all pass through to Instance. Reading
@@ -89,7 +89,7 @@ namespace DalleVex.API3
         public GraphLimit UpperLimit { get { return new GraphLimit(Instance.UpperLimit); } }
         public GraphLimit LowerLimitRight { get { return new GraphLimit(Instance.LowerLimitRight); } }
         public GraphLimit UpperLimitRight { get { return new GraphLimit(Instance.UpperLimitRight); } }
-        public FailureConditionType FailureCondition { get { return Instance.FailureCondition; } set { Instance.FailureCondition = value; } }
+        public FailureConditionType FailureCondition { get { return (FailureConditionType)Instance.FailureCondition; } set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; } }
         public void ClearLimits() { Instance.ClearLimits(); }
         public bool ShowCursors { get { return Instance.ShowCursors; } set { Instance.ShowCursors = value; } }
         public DeltaCursor DeltaCursor { get { return new DeltaCursor(Instance.DeltaCursor); } }
@@ -179,20 +179,20 @@ namespace DalleVex.API3
         /// </summary>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, MeasurementResultTypeEnum derivedResultType) { Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType()); }
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
-        { Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType()); }
+        { Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType()); }
         public GraphAxis XAxis { get { return new GraphAxis(Instance.XAxis); } }
         public GraphAxis YAxis { get { return new GraphAxis(Instance.YAxis); } }
         public bool LegendVisible { get { return Instance.LegendVisible; } set { Instance.LegendVisible = value; } }
         public bool ShowMarkers { get { return Instance.ShowMarkers; } set { Instance.ShowMarkers = value; } }
         public bool ShowXLabels { get { return Instance.ShowXLabels; } set { Instance.ShowXLabels = value; } }
         public bool ShowYLabels { get { return Instance.ShowYLabels; } set { Instance.ShowYLabels = value; } }
-        public ShowIndicatorsType ShowIndicators { get { return Instance.ShowIndicators; } set { Instance.ShowIndicators = value; } }
+        public ShowIndicatorsType ShowIndicators { get { return (ShowIndicatorsType)Instance.ShowIndicators; } set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; } }
         public int AcquisitionCount { get { return Instance.AcquisitionCount; } }
         /// <summary>
         /// The point-count mode and the count are separate properties, and each setter forwards on
         /// its own. Setting both means two separate calls.
         /// </summary>
-        public NumberOfGraphPoints NumberOfDataPoints { get { return Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = value; } }
+        public NumberOfGraphPoints NumberOfDataPoints { get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; } }
         public int NumberOfDataPointsCount { get { return Instance.NumberOfDataPointsCount; } set { Instance.NumberOfDataPointsCount = value; } }
         public int ChannelCount { get { return Instance.ChannelCount; } }
         public string[] ChannelNames { get { return Instance.ChannelNames; } }
@@ -229,9 +229,9 @@ namespace DalleVex.API3
         public System.DateTime TimeStamp { get { return Instance.TimeStamp; } }
         public string Message { get { return Instance.Message; } }
         public void Show() { Instance.Show(); }
-        public void Save(string filename, GraphImageType type) { Instance.Save(filename, type); }
-        public void Save(string filename, GraphImageType type, int width, int height) { Instance.Save(filename, type, width, height); }
-        public void SaveReport(string fileName, ReportExportFormat format) { Instance.SaveReport(fileName, format); }
+        public void Save(string filename, GraphImageType type) { Instance.Save(filename, (DalleVex.API.GraphImageType)type); }
+        public void Save(string filename, GraphImageType type, int width, int height) { Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height); }
+        public void SaveReport(string fileName, ReportExportFormat format) { Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format); }
         public void CopyToClipboard() { Instance.CopyToClipboard(); }
         /// <summary>
         /// The new derived result comes back wrapped as a general Graph, not as this type, so only

@@ -38,8 +38,8 @@ namespace DalleVex.API3
         
         public DistortionRatioCalculation Calculation
         {
-            get { return Instance.Calculation; }
-            set { Instance.Calculation = value; }
+            get { return (DistortionRatioCalculation)Instance.Calculation; }
+            set { Instance.Calculation = (DalleVex.API.DistortionRatioCalculation)value; }
         }
 
         //From IXYGraph
@@ -47,7 +47,7 @@ namespace DalleVex.API3
         {
             // The cast to IXYGraph picks the overloads that take acquisitionNumber. The
             // IBaseXYGraph overloads further down have no acquisition argument.
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         /// <summary>
@@ -56,137 +56,137 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // Without units, the API's current display units are presumably used.
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public XYValues GetData(SourceDataType dataType, int dataIndex)
         {
             // The raw API data is wrapped in XYValues so scripts get a COM-visible type instead of
             // the API's own type.
-            return new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex));
+            return new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
         
         public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount)
         {
             // pointCount sits beside numberOfGraphPoints, which suggests it applies only to some
             // NumberOfGraphPoints choices. The API decides, not this wrapper.
-            return new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
         
         public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).HasDataOnAxis(dataType, dataIndex, axis);
+            return ((IXYGraph)Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         
         //From IXYGraphWithLimits
@@ -221,8 +221,8 @@ namespace DalleVex.API3
         
         public FailureConditionType FailureCondition
         {
-            get { return ((IXYGraphWithLimits)Instance).FailureCondition; }
-            set { ((IXYGraphWithLimits)Instance).FailureCondition = value; }
+            get { return (FailureConditionType)((IXYGraphWithLimits)Instance).FailureCondition; }
+            set { ((IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; }
         }
         
         public void ClearLimits()
@@ -283,7 +283,7 @@ namespace DalleVex.API3
         
         public VerticalAxis VerticalAxisType
         {
-            get { return ((IBaseXYGraph)Instance).VerticalAxisType; }
+            get { return (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType; }
         }
         
         /// <summary>
@@ -292,123 +292,123 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         /// <summary>
@@ -417,49 +417,49 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         //Single dimensional reference array
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, 
                                SourceDataType dataType, int dataIndex)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -471,13 +471,13 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, 
                                SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, 
                                SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis,
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis,
                                              append);
         }
 
@@ -487,7 +487,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            ((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+            ((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         public void SetChannelVisible(int ch, bool visible)
@@ -497,7 +497,7 @@ namespace DalleVex.API3
 
         public bool GetChannelVisible(InputChannelIndex ch)
         {
-            return ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+            return ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         public bool GetChannelVisible(int ch)
@@ -512,7 +512,7 @@ namespace DalleVex.API3
 
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         public void ClearRightAxisResult()
@@ -532,7 +532,7 @@ namespace DalleVex.API3
                                                  MeasurementResultTypeEnum derivedResultType)
         {
             ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(),
-                                                             sourceResultInput,
+                                                             (DalleVex.API.TelviRixInputSelection)sourceResultInput,
                                                              derivedResultType.ToMeasurementResultType());
         }
         
@@ -573,8 +573,8 @@ namespace DalleVex.API3
         
         public ShowIndicatorsType ShowIndicators
         {
-            get { return ((IXYGraphSettings)Instance).ShowIndicators; }
-            set { ((IXYGraphSettings)Instance).ShowIndicators = value; }
+            get { return (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators; }
+            set { ((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         }
         
         public int AcquisitionCount
@@ -584,8 +584,8 @@ namespace DalleVex.API3
         
         public NumberOfGraphPoints NumberOfDataPoints
         {
-            get { return ((IXYGraphSettings)Instance).NumberOfDataPoints; }
-            set { ((IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+            get { return (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints; }
+            set { ((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         }
         
         /// <summary>
@@ -615,7 +615,7 @@ namespace DalleVex.API3
         
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 
         /// <summary>
@@ -629,12 +629,12 @@ namespace DalleVex.API3
 
         public void ClearData(SourceDataType dataType, int index)
         {
-            ((IXYGraphSettings)Instance).ClearData(dataType, index);
+            ((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         public SourceDataType GetDataType(int index)
         {
-            return ((IXYGraphSettings)Instance).GetDataType(index);
+            return (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
         }
 
         public int GetDataIndex(int index)
@@ -662,7 +662,7 @@ namespace DalleVex.API3
         public TelviRixInputSelection Input
         {
             // Returned as the API type itself, without a wrapper.
-            get { return ((IGraph)Instance).Input; }
+            get { return (TelviRixInputSelection)((IGraph)Instance).Input; }
         }
         
         public MeasurementResultTypeEnum[] DerivedResultTypes
@@ -708,7 +708,7 @@ namespace DalleVex.API3
 
         public void Save(string filename, GraphImageType type)
         {
-            ((IGraph)Instance).Save(filename, type);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>
@@ -716,12 +716,12 @@ namespace DalleVex.API3
         /// </summary>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)Instance).Save(filename, type, width, height);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((IGraph)Instance).SaveReport(fileName, format);
+            ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         public void CopyToClipboard()
@@ -828,13 +828,13 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex,
                                VerticalAxis axis)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -844,7 +844,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex,
                                VerticalAxis axis, bool append)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         public XyDataExportSpecification LoadExportSpecification(string fileName, bool replaceIfExists)
@@ -882,7 +882,7 @@ namespace DalleVex.API3
         
         public void ImportData(String fileName, VerticalAxis axis)
         {
-            ((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+            ((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
     }
 }

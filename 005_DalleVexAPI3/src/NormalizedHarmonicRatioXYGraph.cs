@@ -34,48 +34,48 @@ namespace DalleVex.API3
         public DistortionRatioCalculation Calculation { get => ((INormalizedDistortionRatioXYGraph)Instance).Calculation; set => ((INormalizedDistortionRatioXYGraph)Instance).Calculation = value; }
 
         // IXYGraph pass-through
-        public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// COM has no overloading, so the exported type library gives each extra overload a
         /// decorated name. Adding or reordering overloads can rename the ones scripts already call.
         /// </summary>
-        public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
-        public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
-        public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
-        public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+        public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The int and InputChannelIndex overloads forward to matching overloads. Channel
         /// validation, if any, happens in the wrapped object.
         /// </summary>
-        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
-        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
-        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
-        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
-        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
-        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
-        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
-        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
-        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Each call wraps the result in a new XYValues, so two calls never return the same wrapper
         /// object, even for the same data.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex) => new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex));
-        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) => new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
-        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((IXYGraph)Instance).HasDataOnAxis(dataType, dataIndex, axis);
+        public XYValues GetData(SourceDataType dataType, int dataIndex) => new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
+        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) => new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
+        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((IXYGraph)Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
         // IXYGraphWithLimits pass-through
         public bool TrackFirstLimitChannel { get => ((IXYGraphWithLimits)Instance).TrackFirstLimitChannel; set => ((IXYGraphWithLimits)Instance).TrackFirstLimitChannel = value; }
@@ -107,57 +107,57 @@ namespace DalleVex.API3
         public bool IsRightAxisResult => ((IBaseXYGraph)Instance).IsRightAxisResult;
         public VerticalAxis VerticalAxisType => ((IBaseXYGraph)Instance).VerticalAxisType;
 
-        public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
-        public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
-        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, axis);
-        public GraphPoint[] GetValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, axis);
-        public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
-        public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
-        public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, axis);
-        public GraphStringPoint[] GetText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetXValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, axis);
-        public double[] GetXValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
-        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, axis);
-        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
-        public string[] GetXText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, axis);
-        public string[] GetXText(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
-        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, axis);
-        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+        public double[] GetXValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetYValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, axis);
-        public double[] GetYValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
-        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, axis);
-        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
-        public string[] GetYText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, axis);
-        public string[] GetYText(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
-        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, axis);
-        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+        public double[] GetYValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The GetAll methods forward to separate interface methods from GetXValues and GetYValues.
         /// Their results can differ.
         /// </summary>
-        public double[] GetAllXValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
-        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
-        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
-        public double[] GetAllYValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
-        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
-        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+        public double[] GetAllXValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(int ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Marked ref so the array crosses COM as a by-reference array. [In] keeps any change made
         /// by the callee from being copied back to the caller. Only the array value is forwarded.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
-        public void SetChannelVisible(InputChannelIndex ch, bool visible) => ((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+        public void SetChannelVisible(InputChannelIndex ch, bool visible) => ((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         public void SetChannelVisible(int ch, bool visible) => ((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
-        public bool GetChannelVisible(InputChannelIndex ch) => ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+        public bool GetChannelVisible(InputChannelIndex ch) => ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         public bool GetChannelVisible(int ch) => ((IBaseXYGraph)Instance).GetChannelVisible(ch);
 
         /// <summary>
@@ -165,14 +165,14 @@ namespace DalleVex.API3
         /// every value the script passes must have a mapping in ToMeasurementResultType.
         /// </summary>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType) => ((IBaseXYGraph)Instance).DefineRightAxisResult((resultType).ToMeasurementResultType());
-        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => ((IBaseXYGraph)Instance).DefineRightAxisResult((resultType).ToMeasurementResultType(), input);
+        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => ((IBaseXYGraph)Instance).DefineRightAxisResult((resultType).ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         public void ClearRightAxisResult() => ((IBaseXYGraph)Instance).ClearRightAxisResult();
         /// <summary>
         /// Both the source and the derived result type are converted separately. The source type
         /// comes first and the derived type second, matching the forwarded call.
         /// </summary>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, MeasurementResultTypeEnum derivedResultType) => ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult((sourceResultType).ToMeasurementResultType(), (derivedResultType).ToMeasurementResultType());
-        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult((sourceResultType).ToMeasurementResultType(), sourceResultInput, (derivedResultType).ToMeasurementResultType());
+        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult((sourceResultType).ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, (derivedResultType).ToMeasurementResultType());
 
 
         // IXYGraphSettings pass-through
@@ -193,13 +193,13 @@ namespace DalleVex.API3
         public int ChannelCount => ((IXYGraphSettings)Instance).ChannelCount;
         public string[] ChannelNames => ((IXYGraphSettings)Instance).ChannelNames;
         public void FitDataToView() => ((IXYGraphSettings)Instance).FitDataToView();
-        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 
         /// <summary>
         /// The single-index overload is forwarded as is, with no data type.
         /// </summary>
         public void ClearData(int index) => ((IXYGraphSettings)Instance).ClearData(index);
-        public void ClearData(SourceDataType dataType, int index) => ((IXYGraphSettings)Instance).ClearData(dataType, index);
+        public void ClearData(SourceDataType dataType, int index) => ((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         /// <summary>
         /// GetDataType and GetDataIndex forward the same index, so a caller can read both for one
         /// data slot.
@@ -278,9 +278,9 @@ namespace DalleVex.API3
         /// </summary>
         public XyDataExportSpecification CreateExportSpecification() => new XyDataExportSpecification(((IXYGraphExport)Instance).CreateExportSpecification());
         public void ExportData(string fileName, string xUnit, string yUnit) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit);
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         /// <summary>
         /// Wraps whatever specification the graph returns after loading the file. replaceIfExists
         /// is forwarded unchanged.
@@ -295,7 +295,7 @@ namespace DalleVex.API3
         /// throws NullReferenceException here, before the graph is reached.
         /// </summary>
         public void ImportData(XYImportData importData) => ((IXYGraphDataImport)Instance).ImportData(importData.Instance);
-        public void ImportData(string fileName, VerticalAxis axis) => ((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+        public void ImportData(string fileName, VerticalAxis axis) => ((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
 
         // IHarmonicXYGraph pass-through
         public int HarmonicNumber { get => ((IHarmonicXYGraph)Instance).HarmonicNumber; set => ((IHarmonicXYGraph)Instance).HarmonicNumber = value; }

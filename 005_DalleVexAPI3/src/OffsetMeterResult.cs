@@ -123,7 +123,7 @@ namespace DalleVex.API3
 
         public DynamicResultGraph Result => new DynamicResultGraph(((IGraph)Instance).Result);
 
-        public TelviRixInputSelection Input => ((IGraph)Instance).Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)((IGraph)Instance).Input;
 
         public MeasurementResultTypeEnum[] DerivedResultTypes
         {
@@ -151,17 +151,17 @@ namespace DalleVex.API3
 
         public void Save(string filename, GraphImageType type)
         {
-            ((IGraph)Instance).Save(filename, type);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)Instance).Save(filename, type, width, height);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((IGraph)Instance).SaveReport(fileName, format);
+            ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         public void CopyToClipboard()

@@ -27,22 +27,22 @@ namespace DalleVex.API3
 
         public SwitcherChannelSelection GetChannelA(SwitcherAddress address)
         {
-            return Instance.GetChannelA(address);
+            return (SwitcherChannelSelection)Instance.GetChannelA((DalleVex.API.SwitcherAddress)address);
         }
 
         public void SetChannelA(SwitcherAddress address, SwitcherChannelSelection channelSelection)
         {
-            Instance.SetChannelA(address, channelSelection);
+            Instance.SetChannelA((DalleVex.API.SwitcherAddress)address, (DalleVex.API.SwitcherChannelSelection)channelSelection);
         }
 
         public OutputSwitcherChannelBSelection GetChannelB(SwitcherAddress address)
         {
-            return Instance.GetChannelB(address);
+            return (OutputSwitcherChannelBSelection)Instance.GetChannelB((DalleVex.API.SwitcherAddress)address);
         }
 
         public void SetChannelB(SwitcherAddress address, OutputSwitcherChannelBSelection channelSelection)
         {
-            Instance.SetChannelB(address, channelSelection);
+            Instance.SetChannelB((DalleVex.API.SwitcherAddress)address, (DalleVex.API.OutputSwitcherChannelBSelection)channelSelection);
         }
 
         /// <summary>

@@ -30,22 +30,22 @@ namespace DalleVex.API3
         {
             // Explicit cast to the base interface selects the base member, so this stays correct
             // even if the derived interface hides or re-declares these members.
-            return ((DalleVex.API.IOutputSwitcherConfigurationBaseCollection)Instance).GetChannelA(address);
+            return (SwitcherChannelSelection)((DalleVex.API.IOutputSwitcherConfigurationBaseCollection)Instance).GetChannelA((DalleVex.API.SwitcherAddress)address);
         }
 
         public void SetChannelA(SwitcherAddress address, SwitcherChannelSelection channelSelection)
         {
-            ((DalleVex.API.IOutputSwitcherConfigurationBaseCollection)Instance).SetChannelA(address, channelSelection);
+            ((DalleVex.API.IOutputSwitcherConfigurationBaseCollection)Instance).SetChannelA((DalleVex.API.SwitcherAddress)address, (DalleVex.API.SwitcherChannelSelection)channelSelection);
         }
 
         public OutputSwitcherChannelBSelection GetChannelB(SwitcherAddress address)
         {
-            return ((DalleVex.API.IOutputSwitcherConfigurationBaseCollection)Instance).GetChannelB(address);
+            return (OutputSwitcherChannelBSelection)((DalleVex.API.IOutputSwitcherConfigurationBaseCollection)Instance).GetChannelB((DalleVex.API.SwitcherAddress)address);
         }
 
         public void SetChannelB(SwitcherAddress address, OutputSwitcherChannelBSelection channelSelection)
         {
-            ((DalleVex.API.IOutputSwitcherConfigurationBaseCollection)Instance).SetChannelB(address, channelSelection);
+            ((DalleVex.API.IOutputSwitcherConfigurationBaseCollection)Instance).SetChannelB((DalleVex.API.SwitcherAddress)address, (DalleVex.API.OutputSwitcherChannelBSelection)channelSelection);
         }
 
         /// <summary>

@@ -18,14 +18,14 @@ namespace DalleVex.API3
 
         public ClockDirection BitClkDir
         {
-            get { return Instance.BitClkDir; }
-            set { Instance.BitClkDir = value; }
+            get { return (ClockDirection)Instance.BitClkDir; }
+            set { Instance.BitClkDir = (DalleVex.API.ClockDirection)value; }
         }
 
         public Pdm16DecimationRatio Decimation
         {
-            get { return Instance.Decimation; }
-            set { Instance.Decimation = value; }
+            get { return (Pdm16DecimationRatio)Instance.Decimation; }
+            set { Instance.Decimation = (DalleVex.API.Pdm16DecimationRatio)value; }
         }
 
         /// <summary>
@@ -94,8 +94,8 @@ namespace DalleVex.API3
 
         public InputFrequencyScalingType ScaleFreqBy
         {
-            get { return ((DalleVex.API.ICommonDigitalInputSettings)Instance).ScaleFreqBy; }
-            set { ((DalleVex.API.ICommonDigitalInputSettings)Instance).ScaleFreqBy = value; }
+            get { return (InputFrequencyScalingType)((DalleVex.API.ICommonDigitalInputSettings)Instance).ScaleFreqBy; }
+            set { ((DalleVex.API.ICommonDigitalInputSettings)Instance).ScaleFreqBy = (DalleVex.API.InputFrequencyScalingType)value; }
         }
 
         /// <summary>

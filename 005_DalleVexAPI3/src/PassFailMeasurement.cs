@@ -74,8 +74,8 @@ namespace DalleVex.API3
 
         public PassFailRunMode RunMode
         {
-            get { return Instance.RunMode; }
-            set { Instance.RunMode = value; }
+            get { return (PassFailRunMode)Instance.RunMode; }
+            set { Instance.RunMode = (DalleVex.API.PassFailRunMode)value; }
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace DalleVex.API3
 
         public MeasurementType MeasurementType
         {
-            get { return ((DalleVex.API.IMeasurement)Instance).MeasurementType; }
+            get { return (MeasurementType)((DalleVex.API.IMeasurement)Instance).MeasurementType; }
         }
 
         public string Name
@@ -181,32 +181,32 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((DalleVex.API.IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+            ((DalleVex.API.IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((DalleVex.API.IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((DalleVex.API.IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((DalleVex.API.IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>

@@ -18,8 +18,8 @@ namespace DalleVex.API3
 
         public ClockDirection BitClkDir
         {
-            get { return Instance.BitClkDir; }
-            set { Instance.BitClkDir = value; }
+            get { return (ClockDirection)Instance.BitClkDir; }
+            set { Instance.BitClkDir = (DalleVex.API.ClockDirection)value; }
         }
 
         /// <summary>
@@ -27,14 +27,14 @@ namespace DalleVex.API3
         /// </summary>
         public PdmDataEdge DataEdge
         {
-            get { return Instance.DataEdge; }
-            set { Instance.DataEdge = value; }
+            get { return (PdmDataEdge)Instance.DataEdge; }
+            set { Instance.DataEdge = (DalleVex.API.PdmDataEdge)value; }
         }
 
         public PdmDecimationRatio Decimation
         {
-            get { return Instance.Decimation; }
-            set { Instance.Decimation = value; }
+            get { return (PdmDecimationRatio)Instance.Decimation; }
+            set { Instance.Decimation = (DalleVex.API.PdmDecimationRatio)value; }
         }
 
         public DoubleSetting DecimatedRate
@@ -74,8 +74,8 @@ namespace DalleVex.API3
 
         public MeasureJitterInputSignal MeasureInputSignalType
         {
-            get { return Instance.MeasureInputSignalType; }
-            set { Instance.MeasureInputSignalType = value; }
+            get { return (MeasureJitterInputSignal)Instance.MeasureInputSignalType; }
+            set { Instance.MeasureInputSignalType = (DalleVex.API.MeasureJitterInputSignal)value; }
         }
 
         /// <summary>
@@ -93,8 +93,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputFrequencyScalingType ScaleFreqBy
         {
-            get { return ((DalleVex.API.ICommonDigitalInputSettings)Instance).ScaleFreqBy; }
-            set { ((DalleVex.API.ICommonDigitalInputSettings)Instance).ScaleFreqBy = value; }
+            get { return (InputFrequencyScalingType)((DalleVex.API.ICommonDigitalInputSettings)Instance).ScaleFreqBy; }
+            set { ((DalleVex.API.ICommonDigitalInputSettings)Instance).ScaleFreqBy = (DalleVex.API.InputFrequencyScalingType)value; }
         }
 
         public double FixedInputSampleRate

@@ -45,8 +45,8 @@ namespace DalleVex.API3
 
         public PdmControlCodeEdge ReceiveEdge
         {
-            get { return Instance.ReceiveEdge; }
-            set { Instance.ReceiveEdge = value; }
+            get { return (PdmControlCodeEdge)Instance.ReceiveEdge; }
+            set { Instance.ReceiveEdge = (DalleVex.API.PdmControlCodeEdge)value; }
         }
 
         /// <summary>

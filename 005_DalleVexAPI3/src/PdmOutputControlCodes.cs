@@ -29,8 +29,8 @@ namespace DalleVex.API3
 
         public PdmControlCodeSendType SendType
         {
-            get { return Instance.SendType; }
-            set { Instance.SendType = value; }
+            get { return (PdmControlCodeSendType)Instance.SendType; }
+            set { Instance.SendType = (DalleVex.API.PdmControlCodeSendType)value; }
         }
 
         public bool IsSendingContinuousCode
@@ -40,8 +40,8 @@ namespace DalleVex.API3
 
         public PdmControlCodeEdge SendEdge
         {
-            get { return Instance.SendEdge; }
-            set { Instance.SendEdge = value; }
+            get { return (PdmControlCodeEdge)Instance.SendEdge; }
+            set { Instance.SendEdge = (DalleVex.API.PdmControlCodeEdge)value; }
         }
 
         /// <summary>

@@ -18,20 +18,20 @@ namespace DalleVex.API3
 
         public ClockDirection BitClkDir
         {
-            get { return Instance.BitClkDir; }
-            set { Instance.BitClkDir = value; }
+            get { return (ClockDirection)Instance.BitClkDir; }
+            set { Instance.BitClkDir = (DalleVex.API.ClockDirection)value; }
         }
 
         public PdmDataEdge DataEdge
         {
-            get { return Instance.DataEdge; }
-            set { Instance.DataEdge = value; }
+            get { return (PdmDataEdge)Instance.DataEdge; }
+            set { Instance.DataEdge = (DalleVex.API.PdmDataEdge)value; }
         }
 
         public PdmInterpolationRatio Interpolation
         {
-            get { return Instance.Interpolation; }
-            set { Instance.Interpolation = value; }
+            get { return (PdmInterpolationRatio)Instance.Interpolation; }
+            set { Instance.Interpolation = (DalleVex.API.PdmInterpolationRatio)value; }
         }
 
         public DoubleSetting DecimatedRate
@@ -41,14 +41,14 @@ namespace DalleVex.API3
 
         public PdmModulatorOrder ModulatorOrder
         {
-            get { return Instance.ModulatorOrder; }
-            set { Instance.ModulatorOrder = value; }
+            get { return (PdmModulatorOrder)Instance.ModulatorOrder; }
+            set { Instance.ModulatorOrder = (DalleVex.API.PdmModulatorOrder)value; }
         }
 
         public PdmModulatorOsr ModulatorOsr
         {
-            get { return Instance.ModulatorOsr; }
-            set { Instance.ModulatorOsr = value; }
+            get { return (PdmModulatorOsr)Instance.ModulatorOsr; }
+            set { Instance.ModulatorOsr = (DalleVex.API.PdmModulatorOsr)value; }
         }
 
         /// <summary>
@@ -57,8 +57,8 @@ namespace DalleVex.API3
         /// </summary>
         public ScalePdmOutputFreqBy ScaleFreqBy
         {
-            get { return Instance.ScaleFreqBy; }
-            set { Instance.ScaleFreqBy = value; }
+            get { return (ScalePdmOutputFreqBy)Instance.ScaleFreqBy; }
+            set { Instance.ScaleFreqBy = (DalleVex.API.ScalePdmOutputFreqBy)value; }
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection Input
         {
-            get { return Instance.Input; }
+            get { return (TelviRixInputSelection)Instance.Input; }
         }
     }
 }

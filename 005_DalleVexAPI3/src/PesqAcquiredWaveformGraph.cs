@@ -58,7 +58,7 @@ namespace DalleVex.API3
         /// <param name="replaceFileIfExists">Select whether or not to overwrite an existing file using fileName</param>
         public void ExportWav(string fileName, FileAudioType audioFileType, SavedAcquisitionBitDepthType bitDepth, SourceDataType dataType, int dataIndex, bool replaceFileIfExists)
         {
-            Instance.ExportWav(fileName, audioFileType, bitDepth, dataType, dataIndex, replaceFileIfExists);
+            Instance.ExportWav(fileName, (DalleVex.API.FileAudioType)audioFileType, (DalleVex.API.SavedAcquisitionBitDepthType)bitDepth, (DalleVex.API.SourceDataType)dataType, dataIndex, replaceFileIfExists);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X and Y values</returns>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X and Y values</returns>
         public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X and Y values</returns>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X and Y values</returns>
         public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X and Y values</returns>
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X and Y values</returns>
         public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X and Y values</returns>
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X and Y values</returns>
         public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }              
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values</returns>
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values</returns>
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values</returns>
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values</returns>
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -224,7 +224,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values as formatted text</returns>
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values as formatted text</returns>
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values as formatted text</returns>
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values as formatted text</returns>
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values</returns>
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values</returns>
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values</returns>
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values</returns>
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -324,7 +324,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values formatted as text strings</returns>
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values formatted as text strings</returns>
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values formatted as text strings</returns>
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values formatted as text strings</returns>
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }        
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace DalleVex.API3
         {
             // A new XYValues wrapper is built on every call. Two calls therefore give two separate
             // wrapper objects, even when they cover the same trace.
-            return new XYValues(Instance.GetData(dataType, dataIndex));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace DalleVex.API3
             // The point count is passed through unchanged. By this method's own documentation it
             // is ignored when pointCount is 0, and it only has effect for the few graph types that
             // support a chosen number of points.
-            return new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace DalleVex.API3
         /// <returns>True if the graph displays data for the specified axis, False if not.</returns>
         public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return Instance.HasDataOnAxis(dataType, dataIndex, axis);
+            return Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -474,11 +474,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.FailureCondition;
+                return (FailureConditionType)Instance.FailureCondition;
             }
             set
             {
-                Instance.FailureCondition = value;
+                Instance.FailureCondition = (DalleVex.API.FailureConditionType)value;
             }
         }
 
@@ -604,7 +604,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.VerticalAxisType;
+                return (VerticalAxis)Instance.VerticalAxisType;
             }
         }
 
@@ -615,7 +615,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values</returns>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         }
 
         /// <summary>
@@ -635,7 +635,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values</returns>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
         }
 
         /// <summary>
@@ -657,7 +657,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values as formatted text</returns>
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         }
 
         /// <summary>
@@ -679,7 +679,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values as formatted text</returns>
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetText(ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
         }
 
         /// <summary>
@@ -710,7 +710,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -731,7 +731,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -752,7 +752,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x values as formatted text</returns>
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -773,7 +773,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x values as formatted text</returns>
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }             
 
         /// <summary>
@@ -794,7 +794,7 @@ namespace DalleVex.API3
         /// <returns>An array of all y values</returns>
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -815,7 +815,7 @@ namespace DalleVex.API3
         /// <returns>An array of all y values</returns>
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -836,7 +836,7 @@ namespace DalleVex.API3
         /// <returns>An array of all y values formatted as text strings</returns>
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -857,7 +857,7 @@ namespace DalleVex.API3
         /// <returns>An array of all y values formatted as text strings</returns>
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }           
 
         /// <summary>
@@ -867,7 +867,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -878,7 +878,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -888,7 +888,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -899,7 +899,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -909,7 +909,7 @@ namespace DalleVex.API3
         /// <returns>An array of the Y values</returns>
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -920,7 +920,7 @@ namespace DalleVex.API3
         /// <returns>An array of the Y values</returns>
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -930,7 +930,7 @@ namespace DalleVex.API3
         /// <returns>An array of the Y values</returns>
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -941,7 +941,7 @@ namespace DalleVex.API3
         /// <returns>An array of the Y values</returns>
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }            
 
         /// <summary>
@@ -957,7 +957,7 @@ namespace DalleVex.API3
             // The selected-channel array is passed by reference only so that COM clients can
             // marshal a SAFEARRAY. The In attribute marks it as input only, so changes made on the
             // far side are not copied back to the caller.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -973,7 +973,7 @@ namespace DalleVex.API3
         {
             // The ref/In array parameter is kept here for the same COM marshalling reason as the
             // shorter overload above.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -990,7 +990,7 @@ namespace DalleVex.API3
         {
             // This is the same as the overload above plus append. The array parameter keeps the
             // same by-reference, input-only marshalling.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -1000,7 +1000,7 @@ namespace DalleVex.API3
         /// <param name="visible">True if the PutGraphs.Window.Visible is True</param>
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            Instance.SetChannelVisible(ch, visible);
+            Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         /// <summary>
@@ -1019,7 +1019,7 @@ namespace DalleVex.API3
         /// <param name="ch">The input channel associated with the trace.</param>
         public bool GetChannelVisible(InputChannelIndex ch)
         {
-            return Instance.GetChannelVisible(ch);
+            return Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -1051,7 +1051,7 @@ namespace DalleVex.API3
         {
             // The enum is converted the same way as in the single-argument overload. The input
             // selection is passed through unchanged.
-            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         /// <summary>
@@ -1085,7 +1085,7 @@ namespace DalleVex.API3
         {
             // The source input goes between the two converted types, which matches the order of
             // the underlying overload.
-            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
 
         /// <summary>
@@ -1177,11 +1177,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.ShowIndicators;
+                return (ShowIndicatorsType)Instance.ShowIndicators;
             }
             set
             {
-                Instance.ShowIndicators = value;
+                Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
             }
         }
 
@@ -1203,11 +1203,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.NumberOfDataPoints;
+                return (NumberOfGraphPoints)Instance.NumberOfDataPoints;
             }
             set
             {
-                Instance.NumberOfDataPoints = value;
+                Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
             }
         }
 
@@ -1268,7 +1268,7 @@ namespace DalleVex.API3
             // The wrapper is built even when the underlying call yields nothing. By the documented
             // return value, callers should test the wrapped contents rather than expect a null
             // return from this method.
-            return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 
         /// <summary>
@@ -1287,7 +1287,7 @@ namespace DalleVex.API3
         /// <param name="index">Index of the graph data to be cleared</param>
         public void ClearData(SourceDataType dataType, int index)
         {
-            Instance.ClearData(dataType, index);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         /// <summary>
@@ -1297,7 +1297,7 @@ namespace DalleVex.API3
         /// <returns>SourceDataType</returns>
         public SourceDataType GetDataType(int index)
         {
-            return Instance.GetDataType(index);
+            return (SourceDataType)Instance.GetDataType(index);
         }    
 
         /// <summary>
@@ -1350,7 +1350,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.Input;
+                return (TelviRixInputSelection)Instance.Input;
             }
         }
 
@@ -1423,7 +1423,7 @@ namespace DalleVex.API3
         /// <param name="type">The image format</param>
         public void Save(string filename, GraphImageType type)
         {
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>
@@ -1435,7 +1435,7 @@ namespace DalleVex.API3
         /// <param name="height">The image height</param>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <summary>
@@ -1445,7 +1445,7 @@ namespace DalleVex.API3
         /// <param name="format">The file format type</param>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>
@@ -1647,7 +1647,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">The index of the data to export. Zero-based</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -1661,7 +1661,7 @@ namespace DalleVex.API3
         /// <param name="axis">The axis the data to export</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -1676,7 +1676,7 @@ namespace DalleVex.API3
         /// <param name="append">Appends the exported data to an existing file </param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -1730,7 +1730,7 @@ namespace DalleVex.API3
         {
             // File import is limited to 4096 points, as documented. Rows past that limit are not
             // imported.
-            Instance.ImportData(fileName, axis);
+            Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
     }
 }

@@ -46,8 +46,8 @@ namespace DalleVex.API3
         }
         public DalleVex.API3.PesqAnalysisMode Mode
         {
-            get { return this.Instance.Mode; }
-            set { this.Instance.Mode = value; }
+            get { return (PesqAnalysisMode)this.Instance.Mode; }
+            set { this.Instance.Mode = (DalleVex.API.PesqAnalysisMode)value; }
         }
 
         public bool ConformanceAdjustment
@@ -95,7 +95,7 @@ namespace DalleVex.API3
         public bool IsValid { get { return ((DalleVex.API.IMeasurement)this.Instance).IsValid; } }
 
 
-        public DalleVex.API3.MeasurementType MeasurementType { get { return ((DalleVex.API.IMeasurement)this.Instance).MeasurementType; } }
+        public DalleVex.API3.MeasurementType MeasurementType { get { return (MeasurementType)((DalleVex.API.IMeasurement)this.Instance).MeasurementType; } }
 
         public string Name { get { return ((DalleVex.API.IMeasurement)this.Instance).Name; } set { ((DalleVex.API.IMeasurement)this.Instance).Name = value; } }
 
@@ -146,32 +146,32 @@ namespace DalleVex.API3
 
         public void SetDataVisible(DalleVex.API3.SourceDataType dataType, int dataIndex, bool show)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible(dataType, dataIndex, show);
+            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(DalleVex.API3.SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void SetDataNotes(DalleVex.API3.SourceDataType dataType, int dataIndex, string notes)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(DalleVex.API3.SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public System.DateTime GetDataTimestamp(DalleVex.API3.SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData(DalleVex.API3.SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ClearData(dataType, dataIndex);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData()
@@ -185,12 +185,12 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, DalleVex.API3.NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         public void ExportData(string fileName, DalleVex.API3.NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>

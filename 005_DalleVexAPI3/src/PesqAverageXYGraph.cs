@@ -31,47 +31,47 @@ namespace DalleVex.API3
             Instance = instance;
         }
 
-        public PesqAnalysisRegion AnalysisRegion { get => Instance.AnalysisRegion; set => Instance.AnalysisRegion = value; }
+        public PesqAnalysisRegion AnalysisRegion { get => (PesqAnalysisRegion)Instance.AnalysisRegion; set => Instance.AnalysisRegion = (DalleVex.API.PesqAnalysisRegion)value; }
         /// <summary>
         /// Each reader has overloads taking either InputChannelIndex or a plain int channel, so
         /// clients that cannot pass the enum can still pick a channel. Both forms are handed to the
         /// same-named member of Instance unchanged.
         /// </summary>
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetValues(ch, acquisitionNumber, axis);
-        public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetValues(ch, acquisitionNumber, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetText(ch, acquisitionNumber, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetText(ch, acquisitionNumber, axis);
-        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetXValues(ch, acquisitionNumber, axis);
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetXValues(ch, acquisitionNumber, axis);
-        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
-        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetXText(ch, acquisitionNumber, axis);
-        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetXText(ch, acquisitionNumber, axis);
-        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
-        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
-        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, axis);
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, axis);
-        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
-        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, axis);
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, axis);
-        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// A new XYValues wrapper is built on every call, so two calls return distinct wrapper
         /// objects even for the same dataType and dataIndex.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex) => new XYValues(Instance.GetData(dataType, dataIndex));
+        public XYValues GetData(SourceDataType dataType, int dataIndex) => new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         /// <summary>
         /// The count-limited form passes numberOfGraphPoints and pointCount straight through; how
         /// they combine is decided by Instance.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) => new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
-        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.HasDataOnAxis(dataType, dataIndex, axis);
+        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) => new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
+        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         public bool TrackFirstLimitChannel { get => Instance.TrackFirstLimitChannel; set => Instance.TrackFirstLimitChannel = value; }
         /// <summary>
         /// Limits, cursors, axes, title and results are each rewrapped on every get, so comparing
@@ -81,7 +81,7 @@ namespace DalleVex.API3
         public GraphLimit UpperLimit { get => new GraphLimit(Instance.UpperLimit); }
         public GraphLimit LowerLimitRight { get => new GraphLimit(Instance.LowerLimitRight); }
         public GraphLimit UpperLimitRight { get => new GraphLimit(Instance.UpperLimitRight); }
-        public FailureConditionType FailureCondition { get => Instance.FailureCondition; set => Instance.FailureCondition = value; }
+        public FailureConditionType FailureCondition { get => (FailureConditionType)Instance.FailureCondition; set => Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; }
         public void ClearLimits() => Instance.ClearLimits();
         public bool ShowCursors { get => Instance.ShowCursors; set => Instance.ShowCursors = value; }
         public DeltaCursor DeltaCursor { get => new DeltaCursor(Instance.DeltaCursor); }
@@ -96,89 +96,89 @@ namespace DalleVex.API3
         /// </summary>
         public DynamicResultGraph RightAxisResult { get => new DynamicResultGraph(Instance.RightAxisResult); }
         public bool IsRightAxisResult { get => Instance.IsRightAxisResult; }
-        public VerticalAxis VerticalAxisType => Instance.VerticalAxisType;
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetValues(ch, xUnit, yUnit, axis);
+        public VerticalAxis VerticalAxisType => (VerticalAxis)Instance.VerticalAxisType;
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetValues(ch, xUnit, yUnit, axis);
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetValues(ch, axis);
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
         public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis) => Instance.GetValues(ch, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetText(ch, xUnit, yUnit, axis);
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetText(ch, xUnit, yUnit, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => Instance.GetText(ch, axis);
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
         public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis) => Instance.GetText(ch, axis);
         public double[] GetXValues(int ch, VerticalAxis axis) => Instance.GetXValues(ch, axis);
-        public double[] GetXValues(int ch, string unit, VerticalAxis axis) => Instance.GetXValues(ch, unit, axis);
+        public double[] GetXValues(int ch, string unit, VerticalAxis axis) => Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetXValues(ch, axis);
-        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetXValues(ch, unit, axis);
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public string[] GetXText(int ch, VerticalAxis axis) => Instance.GetXText(ch, axis);
-        public string[] GetXText(int ch, string unit, VerticalAxis axis) => Instance.GetXText(ch, unit, axis);
+        public string[] GetXText(int ch, string unit, VerticalAxis axis) => Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) => Instance.GetXText(ch, axis);
-        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetXText(ch, unit, axis);
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public double[] GetYValues(int ch, VerticalAxis axis) => Instance.GetYValues(ch, axis);
-        public double[] GetYValues(int ch, string unit, VerticalAxis axis) => Instance.GetYValues(ch, unit, axis);
+        public double[] GetYValues(int ch, string unit, VerticalAxis axis) => Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetYValues(ch, axis);
-        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetYValues(ch, unit, axis);
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public string[] GetYText(int ch, VerticalAxis axis) => Instance.GetYText(ch, axis);
-        public string[] GetYText(int ch, string unit, VerticalAxis axis) => Instance.GetYText(ch, unit, axis);
+        public string[] GetYText(int ch, string unit, VerticalAxis axis) => Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) => Instance.GetYText(ch, axis);
-        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetYText(ch, unit, axis);
-        public double[] GetAllXValues(int ch, VerticalAxis axis) => Instance.GetAllXValues(ch, axis);
-        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) => Instance.GetAllXValues(ch, unit, axis);
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetAllXValues(ch, axis);
-        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetAllXValues(ch, unit, axis);
-        public double[] GetAllYValues(int ch, VerticalAxis axis) => Instance.GetAllYValues(ch, axis);
-        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) => Instance.GetAllYValues(ch, unit, axis);
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetAllYValues(ch, axis);
-        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetAllYValues(ch, unit, axis);
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(int ch, VerticalAxis axis) => Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) => Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(int ch, VerticalAxis axis) => Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) => Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// selectedChannels is declared ref with [In] for COM marshalling; it is only passed on to
         /// Instance and never reassigned here.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, int dataIndex) => Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
-        public void ExportData(string fileName, string exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+        public void ExportData(string fileName, string exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, int dataIndex) => Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public void ExportData(string fileName, string exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// append is forwarded unchanged; whether an existing file is extended or replaced is up to
         /// Instance.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
-        public void SetChannelVisible(InputChannelIndex ch, bool visible) => Instance.SetChannelVisible(ch, visible);
+        public void ExportData(string fileName, string exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
+        public void SetChannelVisible(InputChannelIndex ch, bool visible) => Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         public void SetChannelVisible(int ch, bool visible) => Instance.SetChannelVisible(ch, visible);
-        public Boolean GetChannelVisible(InputChannelIndex ch) => Instance.GetChannelVisible(ch);
+        public Boolean GetChannelVisible(InputChannelIndex ch) => Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         public Boolean GetChannelVisible(int ch) => Instance.GetChannelVisible(ch);
         /// <summary>
         /// The public API takes MeasurementResultTypeEnum, and each value is converted with
         /// ToMeasurementResultType before it reaches Instance.
         /// </summary>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType) => Instance.DefineRightAxisResult(resultType.ToMeasurementResultType());
-        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         public void ClearRightAxisResult() => Instance.ClearRightAxisResult();
         /// <summary>
         /// Both the source and the derived result type are converted separately before the call, so
         /// each must be convertible.
         /// </summary>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, MeasurementResultTypeEnum derivedResultType) => Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType());
-        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         public GraphAxis XAxis => new GraphAxis(Instance.XAxis);
         public GraphAxis YAxis => new GraphAxis(Instance.YAxis);
         public Boolean LegendVisible { get => Instance.LegendVisible; set => Instance.LegendVisible = value; }
         public Boolean ShowMarkers { get => Instance.ShowMarkers; set => Instance.ShowMarkers = value; }
         public Boolean ShowXLabels { get => Instance.ShowXLabels; set => Instance.ShowXLabels = value; }
         public Boolean ShowYLabels { get => Instance.ShowYLabels; set => Instance.ShowYLabels = value; }
-        public ShowIndicatorsType ShowIndicators { get => Instance.ShowIndicators; set => Instance.ShowIndicators = value; }
+        public ShowIndicatorsType ShowIndicators { get => (ShowIndicatorsType)Instance.ShowIndicators; set => Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         public int AcquisitionCount => Instance.AcquisitionCount;
-        public NumberOfGraphPoints NumberOfDataPoints { get => Instance.NumberOfDataPoints; set => Instance.NumberOfDataPoints = value; }
+        public NumberOfGraphPoints NumberOfDataPoints { get => (NumberOfGraphPoints)Instance.NumberOfDataPoints; set => Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         public int NumberOfDataPointsCount { get => Instance.NumberOfDataPointsCount; set => Instance.NumberOfDataPointsCount = value; }
         public int ChannelCount => Instance.ChannelCount;
         public String[] ChannelNames => Instance.ChannelNames;
         public void FitDataToView() => Instance.FitDataToView();
-        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         public void ClearData(int index) => Instance.ClearData(index);
-        public void ClearData(SourceDataType dataType, int index) => Instance.ClearData(dataType, index);
-        public SourceDataType GetDataType(Int32 index) => Instance.GetDataType(index);
+        public void ClearData(SourceDataType dataType, int index) => Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
+        public SourceDataType GetDataType(Int32 index) => (SourceDataType)Instance.GetDataType(index);
         public Int32 GetDataIndex(Int32 index) => Instance.GetDataIndex(index);
         public Boolean IsVisible { get => Instance.IsVisible; }
         public GraphTitle Title { get => new GraphTitle(Instance.Title); }
         public DynamicResultGraph Result { get => new DynamicResultGraph(Instance.Result); }
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
         /// <summary>
         /// Converted element by element with ToEnum into a new array on every get. An empty source
         /// gives an empty array; a null source would throw from the foreach.
@@ -197,9 +197,9 @@ namespace DalleVex.API3
         public DateTime TimeStamp => Instance.TimeStamp;
         public String Message => Instance.Message;
         public void Show() => Instance.Show();
-        public void Save(String filename, GraphImageType type) => Instance.Save(filename, type);
-        public void Save(String filename, GraphImageType type, Int32 width, Int32 height) => Instance.Save(filename, type, width, height);
-        public void SaveReport(String fileName, ReportExportFormat format) => Instance.SaveReport(fileName, format);
+        public void Save(String filename, GraphImageType type) => Instance.Save(filename, (DalleVex.API.GraphImageType)type);
+        public void Save(String filename, GraphImageType type, Int32 width, Int32 height) => Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
+        public void SaveReport(String fileName, ReportExportFormat format) => Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         public void CopyToClipboard() => Instance.CopyToClipboard();
         /// <summary>
         /// The returned graph is wrapped as Graph, not as this type, because AddDerivedResult
@@ -231,9 +231,9 @@ namespace DalleVex.API3
         /// </summary>
         public XyDataExportSpecification CreateExportSpecification() => new XyDataExportSpecification(Instance.CreateExportSpecification());
         public void ExportData(String fileName, String xUnit, String yUnit) => Instance.ExportData(fileName, xUnit, yUnit);
-        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex) => Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
-        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
-        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis, Boolean append) => Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex) => Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
+        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis, Boolean append) => Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         /// <summary>
         /// replaceIfExists is passed through unchanged; the result is wrapped like the one from
         /// CreateExportSpecification.
@@ -250,6 +250,6 @@ namespace DalleVex.API3
         /// a NullReferenceException is thrown here before the underlying call.
         /// </summary>
         public void ImportData(XYImportData importData) => Instance.ImportData(importData.Instance);
-        public void ImportData(String fileName, VerticalAxis axis) => Instance.ImportData(fileName, axis);
+        public void ImportData(String fileName, VerticalAxis axis) => Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
     }
 }

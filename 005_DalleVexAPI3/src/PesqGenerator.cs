@@ -73,7 +73,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled(ch, enabled);
+            ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
         public void SetChannelEnabled(int ch, bool enabled)
         {
@@ -84,7 +84,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled(ch);
+            return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
         public bool GetChannelEnabled(int ch)
         {

@@ -108,11 +108,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return this.Instance.Mode;
+                return (PesqAnalysisMode)this.Instance.Mode;
             }
             set
             {
-                this.Instance.Mode = value;
+                this.Instance.Mode = (DalleVex.API.PesqAnalysisMode)value;
             }
         }
         /// <summary>
@@ -233,7 +233,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IMeasurement)this.Instance).MeasurementType;
+                return (MeasurementType)((DalleVex.API.IMeasurement)this.Instance).MeasurementType;
             }
         }
         /// <summary>
@@ -330,42 +330,42 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible(dataType, dataIndex, show);
+            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
         /// <summary>
         /// Gets the graph trace visiblity flag.
         /// </summary>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// Sets the user defined description notes of the acquired data.
         /// </summary>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((DalleVex.API.IMeasurementBase)this.Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
         /// <summary>
         /// Gets the user defined description notes of the acquired data.
         /// </summary>
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// Gets date and time of when the data was acquired.
         /// </summary>
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((DalleVex.API.IMeasurementBase)this.Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// Clears the specified data type and index.
         /// </summary>
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ClearData(dataType, dataIndex);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
             public void ClearData()
         {
@@ -377,11 +377,11 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((DalleVex.API.IMeasurementBase)this.Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
             /// <summary>
         /// Advanced version of ExportMeasurementData, passing in settings object for
@@ -417,11 +417,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.ISaveAcquisitionToFileSettings)this.Instance).SavedAcquisitionAudioType;
+                return (RecordedAudioType)((DalleVex.API.ISaveAcquisitionToFileSettings)this.Instance).SavedAcquisitionAudioType;
             }
             set
             {
-                ((DalleVex.API.ISaveAcquisitionToFileSettings)this.Instance).SavedAcquisitionAudioType = value;
+                ((DalleVex.API.ISaveAcquisitionToFileSettings)this.Instance).SavedAcquisitionAudioType = (DalleVex.API.RecordedAudioType)value;
             }
         }
         /// <summary>
@@ -446,11 +446,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.ISaveDataToWavFileSettings)this.Instance).SavedAcquisitionBitDepth;
+                return (SavedAcquisitionBitDepthType)((DalleVex.API.ISaveDataToWavFileSettings)this.Instance).SavedAcquisitionBitDepth;
             }
             set
             {
-                ((DalleVex.API.ISaveDataToWavFileSettings)this.Instance).SavedAcquisitionBitDepth = value;
+                ((DalleVex.API.ISaveDataToWavFileSettings)this.Instance).SavedAcquisitionBitDepth = (DalleVex.API.SavedAcquisitionBitDepthType)value;
             }
         }
         /// <summary>

@@ -37,11 +37,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return this.Instance.AnalysisRegion;
+                return (PesqAnalysisRegion)this.Instance.AnalysisRegion;
             }
             set
             {
-                this.Instance.AnalysisRegion = value;
+                this.Instance.AnalysisRegion = (DalleVex.API.PesqAnalysisRegion)value;
             }
         }
 
@@ -204,7 +204,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IGraph)this.Instance).Input;
+                return (TelviRixInputSelection)((DalleVex.API.IGraph)this.Instance).Input;
             }
         }
         /// <summary>
@@ -263,7 +263,7 @@ namespace DalleVex.API3
         /// </summary>
         public void Save(string filename, GraphImageType type)
         {
-            ((DalleVex.API.IGraph)this.Instance).Save(filename, type);
+            ((DalleVex.API.IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
             /// <summary>
         /// Exports the current graph to an image file with the specified pixel
@@ -271,7 +271,7 @@ namespace DalleVex.API3
         /// </summary>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((DalleVex.API.IGraph)this.Instance).Save(filename, type, width, height);
+            ((DalleVex.API.IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
             /// <summary>
         /// Saves a detailed report of the result graph to an external file in HTML,
@@ -281,7 +281,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((DalleVex.API.IGraph)this.Instance).SaveReport(fileName, format);
+            ((DalleVex.API.IGraph)this.Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         /// <summary>
         /// Copies the graph image to the clipboard

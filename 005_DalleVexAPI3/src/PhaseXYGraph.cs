@@ -28,7 +28,7 @@ namespace DalleVex.API3
         /// </summary>
         internal PhaseXYGraph(IPhaseXYGraph instance) { this.Instance = instance; }
 
-        public PhaseMode Mode { get => this.Instance.Mode; set => this.Instance.Mode = value; }
+        public PhaseMode Mode { get => (PhaseMode)this.Instance.Mode; set => this.Instance.Mode = (DalleVex.API.PhaseMode)value; }
 
         /// <summary>
         /// A new wrapper is returned on every read. Settings made through it go straight to the
@@ -43,46 +43,46 @@ namespace DalleVex.API3
         /// between C# overloads by enum type. Both are passed through unchanged, and any range
         /// check happens in the wrapped graph.
         /// </summary>
-        public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public GraphPoint[] GetValues(int ch, int acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetValues(ch, acquisitionNumber, axis);
-        public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetValues(ch, acquisitionNumber, axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(int ch, int acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
-        public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public GraphStringPoint[] GetText(int ch, int acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetText(ch, acquisitionNumber, axis);
-        public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetText(ch, acquisitionNumber, axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(int ch, int acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, axis);
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, axis);
-        public double[] GetXValues(int ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(int ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
-        public String[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, axis);
-        public String[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, axis);
-        public String[] GetXText(int ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
-        public String[] GetXText(InputChannelIndex ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+        public String[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(int ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, axis);
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, axis);
-        public double[] GetYValues(int ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(int ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
-        public String[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, axis);
-        public String[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, axis);
-        public String[] GetYText(int ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
-        public String[] GetYText(InputChannelIndex ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+        public String[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(int ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// A new XYValues wrapper is created per call around whatever GetData returns.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex) => new XYValues(this.Instance.GetData(dataType, dataIndex));
+        public XYValues GetData(SourceDataType dataType, int dataIndex) => new XYValues(this.Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         /// <summary>
         /// pointCount is passed along with numberOfGraphPoints. Whether it is used depends on the
         /// mode chosen by the wrapped graph.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) => new XYValues(this.Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
-        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) => this.Instance.HasDataOnAxis(dataType, dataIndex, axis);
+        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) => new XYValues(this.Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
+        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) => this.Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Limit wrappers below are created fresh on each read, like the other sub-object
@@ -97,7 +97,7 @@ namespace DalleVex.API3
 
         public GraphLimit UpperLimitRight => new GraphLimit(this.Instance.UpperLimitRight);
 
-        public FailureConditionType FailureCondition { get => this.Instance.FailureCondition; set => this.Instance.FailureCondition = value; }
+        public FailureConditionType FailureCondition { get => (FailureConditionType)this.Instance.FailureCondition; set => this.Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; }
 
         public void ClearLimits() => this.Instance.ClearLimits();
 
@@ -119,68 +119,68 @@ namespace DalleVex.API3
 
         public Boolean IsRightAxisResult => this.Instance.IsRightAxisResult;
 
-        public VerticalAxis VerticalAxisType => this.Instance.VerticalAxisType;
+        public VerticalAxis VerticalAxisType => (VerticalAxis)this.Instance.VerticalAxisType;
 
         /// <summary>
         /// These overloads have no acquisitionNumber. They are separate members on the wrapped
         /// graph, not defaults for the overloads above.
         /// </summary>
-        public GraphPoint[] GetValues(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues(ch, xUnit, yUnit, axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         public GraphPoint[] GetValues(Int32 ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues(ch, xUnit, yUnit, axis);
-        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetValues(ch, axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
         public GraphPoint[] GetValues(Int32 ch, VerticalAxis axis) => this.Instance.GetValues(ch, axis);
 
-        public GraphStringPoint[] GetText(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText(ch, xUnit, yUnit, axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         public GraphStringPoint[] GetText(Int32 ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText(ch, xUnit, yUnit, axis);
-        public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetText(ch, axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
         public GraphStringPoint[] GetText(Int32 ch, VerticalAxis axis) => this.Instance.GetText(ch, axis);
 
         public double[] GetXValues(Int32 ch, VerticalAxis axis) => this.Instance.GetXValues(ch, axis);
-        public double[] GetXValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetXValues(ch, unit, axis);
+        public double[] GetXValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetXValues(ch, axis);
-        public double[] GetXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetXValues(ch, unit, axis);
+        public double[] GetXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public String[] GetXText(Int32 ch, VerticalAxis axis) => this.Instance.GetXText(ch, axis);
-        public String[] GetXText(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetXText(ch, unit, axis);
+        public String[] GetXText(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetXText(ch, axis);
-        public String[] GetXText(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetXText(ch, unit, axis);
+        public String[] GetXText(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(Int32 ch, VerticalAxis axis) => this.Instance.GetYValues(ch, axis);
-        public double[] GetYValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetYValues(ch, unit, axis);
+        public double[] GetYValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetYValues(ch, axis);
-        public double[] GetYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetYValues(ch, unit, axis);
+        public double[] GetYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public String[] GetYText(Int32 ch, VerticalAxis axis) => this.Instance.GetYText(ch, axis);
-        public String[] GetYText(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetYText(ch, unit, axis);
+        public String[] GetYText(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetYText(ch, axis);
-        public String[] GetYText(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetYText(ch, unit, axis);
+        public String[] GetYText(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// GetAllXValues and GetAllYValues are separate calls from GetXValues and GetYValues on the
         /// wrapped graph. They are kept distinct here.
         /// </summary>
-        public double[] GetAllXValues(Int32 ch, VerticalAxis axis) => this.Instance.GetAllXValues(ch, axis);
-        public double[] GetAllXValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetAllXValues(ch, unit, axis);
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetAllXValues(ch, axis);
-        public double[] GetAllXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetAllXValues(ch, unit, axis);
+        public double[] GetAllXValues(Int32 ch, VerticalAxis axis) => this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetAllYValues(Int32 ch, VerticalAxis axis) => this.Instance.GetAllYValues(ch, axis);
-        public double[] GetAllYValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetAllYValues(ch, unit, axis);
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetAllYValues(ch, axis);
-        public double[] GetAllYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetAllYValues(ch, unit, axis);
+        public double[] GetAllYValues(Int32 ch, VerticalAxis axis) => this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The ref on selectedChannels is only for COM marshalling. With [In], changes made by the
         /// callee are not copied back to the caller. The array is passed on unchanged, with one
         /// flag per channel.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) => this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) => this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
-        public void SetChannelVisible(InputChannelIndex ch, bool visible) => this.Instance.SetChannelVisible(ch, visible);
+        public void SetChannelVisible(InputChannelIndex ch, bool visible) => this.Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         public void SetChannelVisible(int ch, bool visible) => this.Instance.SetChannelVisible(ch, visible);
-        public bool GetChannelVisible(InputChannelIndex ch) => this.Instance.GetChannelVisible(ch);
+        public bool GetChannelVisible(InputChannelIndex ch) => this.Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         public bool GetChannelVisible(int ch) => this.Instance.GetChannelVisible(ch);
 
         /// <summary>
@@ -188,14 +188,14 @@ namespace DalleVex.API3
         /// interface uses the internal result type, not MeasurementResultTypeEnum.
         /// </summary>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType) => this.Instance.DefineRightAxisResult(resultType.ToMeasurementResultType());
-        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => this.Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => this.Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         public void ClearRightAxisResult() => this.Instance.ClearRightAxisResult();
         /// <summary>
         /// Both the source result type and the derived result type are converted. Argument order
         /// must match the wrapped call: the source comes first, and the derived type comes last.
         /// </summary>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, MeasurementResultTypeEnum derivedResultType) => this.Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType());
-        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => this.Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => this.Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 
         public GraphAxis XAxis => new GraphAxis(this.Instance.XAxis);
 
@@ -209,11 +209,11 @@ namespace DalleVex.API3
 
         public bool ShowYLabels { get => this.Instance.ShowYLabels; set => this.Instance.ShowYLabels = value; }
 
-        public ShowIndicatorsType ShowIndicators { get => this.Instance.ShowIndicators; set => this.Instance.ShowIndicators = value; }
+        public ShowIndicatorsType ShowIndicators { get => (ShowIndicatorsType)this.Instance.ShowIndicators; set => this.Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
 
         public Int32 AcquisitionCount => this.Instance.AcquisitionCount;
 
-        public NumberOfGraphPoints NumberOfDataPoints { get => this.Instance.NumberOfDataPoints; set => this.Instance.NumberOfDataPoints = value; }
+        public NumberOfGraphPoints NumberOfDataPoints { get => (NumberOfGraphPoints)this.Instance.NumberOfDataPoints; set => this.Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
 
         public Int32 NumberOfDataPointsCount { get => this.Instance.NumberOfDataPointsCount; set => this.Instance.NumberOfDataPointsCount = value; }
 
@@ -227,16 +227,16 @@ namespace DalleVex.API3
         /// A fresh collection wrapper is created on each call, around the styles for this data
         /// type, index and axis.
         /// </summary>
-        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(this.Instance.GetTraceStyles(dataType, dataIndex, axis));
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(this.Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 
         public void ClearData(Int32 index) => this.Instance.ClearData(index);
-        public void ClearData(SourceDataType dataType, Int32 index) => this.Instance.ClearData(dataType, index);
+        public void ClearData(SourceDataType dataType, Int32 index) => this.Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
 
         /// <summary>
         /// GetDataType and GetDataIndex take the same index. Together they map a flat data index to
         /// a (type, index) pair, which the overloads taking SourceDataType expect.
         /// </summary>
-        public SourceDataType GetDataType(Int32 index) => this.Instance.GetDataType(index);
+        public SourceDataType GetDataType(Int32 index) => (SourceDataType)this.Instance.GetDataType(index);
         public Int32 GetDataIndex(Int32 index) => this.Instance.GetDataIndex(index);
 
         public Boolean IsVisible => this.Instance.IsVisible;
@@ -245,7 +245,7 @@ namespace DalleVex.API3
 
         public DynamicResultGraph Result => new DynamicResultGraph(this.Instance.Result);
 
-        public TelviRixInputSelection Input => this.Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)this.Instance.Input;
 
         /// <summary>
         /// Each result type from the wrapped object is converted with ToEnum, keeping the source
@@ -262,9 +262,9 @@ namespace DalleVex.API3
 
         public void Show() => this.Instance.Show();
 
-        public void Save(String filename, GraphImageType type) => this.Instance.Save(filename, type);
-        public void Save(String filename, GraphImageType type, Int32 width, Int32 height) => this.Instance.Save(filename, type, width, height);
-        public void SaveReport(String fileName, ReportExportFormat format) => this.Instance.SaveReport(fileName, format);
+        public void Save(String filename, GraphImageType type) => this.Instance.Save(filename, (DalleVex.API.GraphImageType)type);
+        public void Save(String filename, GraphImageType type, Int32 width, Int32 height) => this.Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
+        public void SaveReport(String fileName, ReportExportFormat format) => this.Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         public void CopyToClipboard() => this.Instance.CopyToClipboard();
 
         /// <summary>
@@ -310,11 +310,11 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, string xUnit, string yUnit) => this.Instance.ExportData(fileName, xUnit, yUnit);
 
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => this.Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => this.Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => this.Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => this.Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => this.Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => this.Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
         /// <summary>
         /// replaceIfExists is passed through. The wrapped graph decides what happens when a
@@ -340,6 +340,6 @@ namespace DalleVex.API3
         /// </summary>
         public void ImportData(XYImportData importData) => this.Instance.ImportData(importData.Instance);
 
-        public void ImportData(string fileName, VerticalAxis axis) => this.Instance.ImportData(fileName, axis);
+        public void ImportData(string fileName, VerticalAxis axis) => this.Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
     }
 }

@@ -38,7 +38,7 @@ namespace DalleVex.API3
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/PolqaAcquiredWaveformGraph/ExportWav/Remarks/*" />
         public void ExportWav(string fileName, FileAudioType audioFileType, SavedAcquisitionBitDepthType bitDepth, SourceDataType dataType, int dataIndex, bool replaceFileIfExists) =>
-            Instance.ExportWav(fileName, audioFileType, bitDepth, dataType, dataIndex, replaceFileIfExists);
+            Instance.ExportWav(fileName, (DalleVex.API.FileAudioType)audioFileType, (DalleVex.API.SavedAcquisitionBitDepthType)bitDepth, (DalleVex.API.SourceDataType)dataType, dataIndex, replaceFileIfExists);
 
         #region IXYGraph
         /// <summary>
@@ -48,105 +48,105 @@ namespace DalleVex.API3
         /// named, and both go to the matching overload on the wrapped object.
         /// </summary>
         public API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) =>
-            Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The int channel form exists for COM and script clients that pass a plain number rather
         /// than the enum.
         /// </summary>
         public API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) =>
-            Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Without units, the values come back in whatever units the wrapped object chooses by
         /// default.
         /// </summary>
         public API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetValues(ch, acquisitionNumber, axis);
+            Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetValues(ch, acquisitionNumber, axis);
+            Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Same selection as GetValues, but the points come back as formatted strings rather than
         /// numbers.
         /// </summary>
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) =>
-            Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) =>
-            Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetText(ch, acquisitionNumber, axis);
+            Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetText(ch, acquisitionNumber, axis);
+            Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// These return only the X column of the selected acquisition. Pair them with GetYValues
         /// for the same channel, acquisition and axis so that the two arrays line up.
         /// </summary>
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetXValues(ch, acquisitionNumber, axis);
+            Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetXValues(ch, acquisitionNumber, axis);
+            Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
-            Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
-            Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Text counterparts of GetXValues, with the same argument order.
         /// </summary>
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetXText(ch, acquisitionNumber, axis);
+            Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetXText(ch, acquisitionNumber, axis);
+            Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
-            Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
-            Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Y column of the selected acquisition. See GetXValues for the pairing rule.
         /// </summary>
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetYValues(ch, acquisitionNumber, axis);
+            Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetYValues(ch, acquisitionNumber, axis);
+            Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) =>
-            Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) =>
-            Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetYText(ch, acquisitionNumber, axis);
+            Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetYText(ch, acquisitionNumber, axis);
+            Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) =>
-            Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) =>
-            Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/Graph/GetData/Doc2/*" />
         public XYValues GetData(SourceDataType dataType, int dataIndex)
         {
             // A new XYValues wrapper is built on every call. Callers get a fresh object each time,
             // not one that tracks later changes made through this property.
-            return new XYValues(Instance.GetData(dataType, dataIndex));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/Graph/GetData/Doc1/*" />
@@ -158,13 +158,13 @@ namespace DalleVex.API3
         {
             // Same as the two-argument form, but also passes the point-count mode and count
             // through to the wrapped object.
-            return new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/Graph/HasDataOnAxis/Doc/*" />
         public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return Instance.HasDataOnAxis(dataType, dataIndex, axis);
+            return Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion IXYGraph
 
@@ -208,8 +208,8 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/XYGraphWithLimits/FailureCondition/Remarks/*" />
         public FailureConditionType FailureCondition
         {
-            get { return Instance.FailureCondition; }
-            set { Instance.FailureCondition = value; }
+            get { return (FailureConditionType)Instance.FailureCondition; }
+            set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; }
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/ClearLimits/Doc2/*" />
@@ -287,7 +287,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/VerticalAxisType/Doc2/*" />
         public VerticalAxis VerticalAxisType
         {
-            get { return Instance.VerticalAxisType; }
+            get { return (VerticalAxis)Instance.VerticalAxisType; }
         }
 
         #region IsDataVisibleOnAxis(...)
@@ -296,7 +296,7 @@ namespace DalleVex.API3
         {
             // This overload and the ones after it take no acquisition number, unlike the IXYGraph
             // overloads above.
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/IsDataVisibleOnAxis/Doc2/*" />
@@ -308,7 +308,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/IsDataVisibleOnAxis/Doc1/*" />
         public API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/IsDataVisibleOnAxis/Doc1/*" />
@@ -323,7 +323,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetValueText/Doc2/*" />
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetValueText/Doc2/*" />
@@ -335,7 +335,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetValueText/Doc1/*" />
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetText(ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetValueText/Doc1/*" />
@@ -354,7 +354,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXValues/Doc2/*" />
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXValues/Doc1/*" />
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
@@ -364,7 +364,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXValues/Doc2/*" />
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXText/Doc1/*" />
         public string[] GetXText(int ch, VerticalAxis axis)
@@ -374,7 +374,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXText/Doc2/*" />
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXText/Doc1/*" />
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
@@ -384,7 +384,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXText/Doc2/*" />
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion GetXValues(...)
 
@@ -397,7 +397,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYValues/Doc1/*" />
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYValues/Doc1/*" />
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
@@ -407,7 +407,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYValues/Doc1/*" />
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYText/Doc1/*" />
         public string[] GetYText(int ch, VerticalAxis axis)
@@ -417,7 +417,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYText/Doc1/*" />
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYText/Doc1/*" />
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
@@ -427,7 +427,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYText/Doc1/*" />
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion GetYValues(...)
 
@@ -435,22 +435,22 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllXValues/Doc1/*" />
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllXValues/Doc1/*" />
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllXValues/Doc1/*" />
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllXValues/Doc1/*" />
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion GetAllXValues(...)
 
@@ -458,22 +458,22 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllYValues/Doc1/*" />
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllYValues/Doc1/*" />
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllYValues/Doc1/*" />
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllYValues/Doc1/*" />
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion GetAllYValues(...)
 
@@ -483,17 +483,17 @@ namespace DalleVex.API3
         {
             // Only the local reference is passed on. Because the parameter is marked In, COM
             // callers see no changes made to the array written back to them.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/ExportData/Doc2/*" />
         public void ExportData(string fileName, string exportSpecification, [System.Runtime.InteropServices.In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/ExportData/Doc1/*" />
         public void ExportData(string fileName, string exportSpecification, [System.Runtime.InteropServices.In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         #endregion ExportData(...)
 
@@ -502,7 +502,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetChannelVisible/Doc2/*" />
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            Instance.SetChannelVisible(ch, visible);
+            Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetChannelVisible/Doc2/*" />
@@ -514,7 +514,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetChannelVisible/Doc1/*" />
         public bool GetChannelVisible(InputChannelIndex ch)
         {
-            return Instance.GetChannelVisible(ch);
+            return Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetChannelVisible/Doc1/*" />
@@ -536,7 +536,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/DefineRightAxisResult/Doc2/*" />
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/ClearRightAxisResult/Doc2/*" />
@@ -557,7 +557,7 @@ namespace DalleVex.API3
         {
             // The sourceResultInput argument is passed unconverted, between the two converted
             // result types.
-            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
         #endregion RightAxisResult(...)
 
@@ -607,8 +607,8 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/XYGraph/ShowIndicators/Remarks/*" />
         public ShowIndicatorsType ShowIndicators
         {
-            get { return Instance.ShowIndicators; }
-            set { Instance.ShowIndicators = value; }
+            get { return (ShowIndicatorsType)Instance.ShowIndicators; }
+            set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/XYSingleTraceGraph/AcquisitionCount/Remarks/*" />
@@ -620,8 +620,8 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/XYSingleTraceGraph/NumberOfDataPoints/Remarks/*" />
         public NumberOfGraphPoints NumberOfDataPoints
         {
-            get { return Instance.NumberOfDataPoints; }
-            set { Instance.NumberOfDataPoints = value; }
+            get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; }
+            set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/XYSingleTraceGraph/NumberOfDataPointsCount/Remarks/*" />
@@ -653,7 +653,7 @@ namespace DalleVex.API3
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
             // A new collection wrapper is made on every call.
-            return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/ClearData/Doc4/*" />
@@ -667,7 +667,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/ClearData/Doc1/*" />
         public void ClearData(SourceDataType dataType, int index)
         {
-            Instance.ClearData(dataType, index);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/XYGraph/GetDataType/Doc1/*" />
@@ -675,7 +675,7 @@ namespace DalleVex.API3
         {
             // GetDataType and GetDataIndex take the same index. Together they give the dataType
             // and dataIndex pair that the GetData, ExportData and GetTraceStyles overloads expect.
-            return Instance.GetDataType(index);
+            return (SourceDataType)Instance.GetDataType(index);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/XYGraph/GetDataIndex/Doc1/*" />
@@ -708,7 +708,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/MultiPanelGraph/Input/Doc3/*" />
         public TelviRixInputSelection Input
         {
-            get { return Instance.Input; }
+            get { return (TelviRixInputSelection)Instance.Input; }
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/MultiPanelGraph/DerivedResultTypes/Doc2/*" />
@@ -753,19 +753,19 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/MultiPanelGraph/Save/Doc5/*" />
         public void Save(string filename, GraphImageType type)
         {
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/MultiPanelGraph/Save/Doc4/*" />
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/MultiPanelGraph/SaveReport/Doc2/*" />
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/MultiPanelGraph/CopyToClipboard/Doc2/*" />
@@ -887,19 +887,19 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/ExportData/Doc3/*" />
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/ExportData/Doc2/*" />
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/ExportData/Doc1/*" />
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/LoadExportSpecification/Doc1/*" />
@@ -938,7 +938,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/ImportData/Doc1/*" />
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            Instance.ImportData(fileName, axis);
+            Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion IXYGraphDataImport
     }

@@ -71,11 +71,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return this.Instance.Mode;
+                return (PolqaAnalysisMode)this.Instance.Mode;
             }
             set
             {
-                this.Instance.Mode = value;
+                this.Instance.Mode = (DalleVex.API.PolqaAnalysisMode)value;
             }
         }
         // Sets the POLQA ITU version. 
@@ -83,11 +83,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return this.Instance.ItuVersion;
+                return (PolqaItuVersion)this.Instance.ItuVersion;
             }
             set
             {
-                this.Instance.ItuVersion = value;
+                this.Instance.ItuVersion = (DalleVex.API.PolqaItuVersion)value;
             }
         }
         // Enables or disables high accuracy mode. High accuracy mode provides for increased measurement accuracy, but reduces the responsiveness of the
@@ -240,7 +240,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IMeasurement)Instance).MeasurementType;
+                return (MeasurementType)((IMeasurement)Instance).MeasurementType;
             }
         }
         // Gets and sets the name of a measurement.
@@ -322,32 +322,32 @@ namespace DalleVex.API3
         // Controls if a sequence result should be visible in the DalleVex TelviRix application GUI.
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
         // Returns if a sequence result is visible in the DalleVex TelviRix application GUI.
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         // Sets the notes for the sequence result data.
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
         // Returns the notes for the sequence result data.
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         // Returns the timestamp for the sequence result data.
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         // Deletes a specific data collection for a measurement.
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         // Deletes all data collections for a measurement.
         public void ClearData()
@@ -357,12 +357,12 @@ namespace DalleVex.API3
         // Exports data from a sequence or program step to a tab delimited ASCII file.
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
         // Exports data from a sequence or program step to a tab delimited ASCII file.
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
         // Exports data from a sequence or program step to a tab delimited ASCII file.
         public void ExportData(string fileName, MeasurementExportSettings settings)
@@ -399,11 +399,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((ISaveAcquisitionToFileSettings)Instance).SavedAcquisitionAudioType;
+                return (RecordedAudioType)((ISaveAcquisitionToFileSettings)Instance).SavedAcquisitionAudioType;
             }
             set
             {
-                ((ISaveAcquisitionToFileSettings)Instance).SavedAcquisitionAudioType = value;
+                ((ISaveAcquisitionToFileSettings)Instance).SavedAcquisitionAudioType = (DalleVex.API.RecordedAudioType)value;
             }
         }
         // Gets/Sets that the file should always replaced.
@@ -423,11 +423,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((ISaveDataToWavFileSettings)Instance).SavedAcquisitionBitDepth;
+                return (SavedAcquisitionBitDepthType)((ISaveDataToWavFileSettings)Instance).SavedAcquisitionBitDepth;
             }
             set
             {
-                ((ISaveDataToWavFileSettings)Instance).SavedAcquisitionBitDepth = value;
+                ((ISaveDataToWavFileSettings)Instance).SavedAcquisitionBitDepth = (DalleVex.API.SavedAcquisitionBitDepthType)value;
             }
         }
         // Returns the audio file folder name.

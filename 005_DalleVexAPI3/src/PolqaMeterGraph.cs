@@ -200,17 +200,17 @@ namespace DalleVex.API3
         // Save the graph as an image file.
         public void Save(String filename, GraphImageType type)
         {
-            ((IGraph)Instance).Save(filename, type);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
         // Save the graph as an image file.
         public void Save(String filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)Instance).Save(filename, type, width, height);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         // Saves the graph results into a report in PDF or HTML format, depending on the file extension: “filename.pdf” or “filename.htm”.
         public void SaveReport(String fileName, ReportExportFormat format)
         {
-            ((IGraph)Instance).SaveReport(fileName, format);
+            ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         // Copies the selected graph to the Windows clipboard.
         public void CopyToClipboard()

@@ -25,14 +25,14 @@ namespace DalleVex.API3
         // Amp outputs of the analyzer
         public PowerAmplifierOutput Output
         {
-            get { return Instance.Output; }
-            set { Instance.Output = value; }
+            get { return (PowerAmplifierOutput)Instance.Output; }
+            set { Instance.Output = (DalleVex.API.PowerAmplifierOutput)value; }
         }
         // Gets the current fault status of the power amplifier option
         public PowerAmpFaultStatus GetDriverFaultStatus
         {
             // This is a property despite its Get prefix, and it is read-only.
-            get { return Instance.GetDriverFaultStatus; }
+            get { return (PowerAmpFaultStatus)Instance.GetDriverFaultStatus; }
         }
 
         #endregion

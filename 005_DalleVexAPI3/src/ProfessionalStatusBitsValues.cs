@@ -30,43 +30,43 @@ namespace DalleVex.API3
         /// </summary>
         public StatusBitsAudioMode AudioMode
         {
-            get { return Instance.AudioMode; }
+            get { return (StatusBitsAudioMode)Instance.AudioMode; }
         }
         public StatusBitsEmphasisProfessional Emphasis
         {
-            get { return Instance.Emphasis; }
+            get { return (StatusBitsEmphasisProfessional)Instance.Emphasis; }
         }
         public StatusBitsLock Lock
         {
-            get { return Instance.Lock; }
+            get { return (StatusBitsLock)Instance.Lock; }
         }
         public StatusBitsChannelMode ChannelMode
         {
-            get { return Instance.ChannelMode; }
+            get { return (StatusBitsChannelMode)Instance.ChannelMode; }
         }
         public StatusBitsUserBitsManagement UserBitsManagement
         {
-            get { return Instance.UserBitsManagement; }
+            get { return (StatusBitsUserBitsManagement)Instance.UserBitsManagement; }
         }
         public StatusBitsAuxSampleBit AuxBits
         {
-            get { return Instance.AuxBits; }
+            get { return (StatusBitsAuxSampleBit)Instance.AuxBits; }
         }
         public StatusBitsWordLength20Bits SourceWordLength20Bits
         {
-            get { return Instance.SourceWordLength20Bits; }
+            get { return (StatusBitsWordLength20Bits)Instance.SourceWordLength20Bits; }
         }
         public StatusBitsWordLength24Bits SourceWordLength24Bits
         {
-            get { return Instance.SourceWordLength24Bits; }
+            get { return (StatusBitsWordLength24Bits)Instance.SourceWordLength24Bits; }
         }
         public StatusBitsAlignmentLevel AlignmentLevel
         {
-            get { return Instance.AlignmentLevel; }
+            get { return (StatusBitsAlignmentLevel)Instance.AlignmentLevel; }
         }
         public StatusBitsMultichannelMode MultichannelMode
         {
-            get { return Instance.MultichannelMode; }
+            get { return (StatusBitsMultichannelMode)Instance.MultichannelMode; }
         }
         public int ChannelNumber
         {
@@ -74,15 +74,15 @@ namespace DalleVex.API3
         }
         public StatusBitsSamplingFrequencyProfessional SamplingFrequency
         {
-            get { return Instance.SamplingFrequency; }
+            get { return (StatusBitsSamplingFrequencyProfessional)Instance.SamplingFrequency; }
         }
         public StatusBitsSampleFrequencyScaling SamplingFrequencyScaling
         {
-            get { return Instance.SamplingFrequencyScaling; }
+            get { return (StatusBitsSampleFrequencyScaling)Instance.SamplingFrequencyScaling; }
         }
         public StatusBitsDars DARS
         {
-            get { return Instance.DARS; }
+            get { return (StatusBitsDars)Instance.DARS; }
         }
         public string ChannelOrigin
         {
@@ -102,19 +102,19 @@ namespace DalleVex.API3
         }
         public StatusBitsReliability Reliability0_5
         {
-            get { return Instance.Reliability0_5; }
+            get { return (StatusBitsReliability)Instance.Reliability0_5; }
         }
         public StatusBitsReliability Reliability6_13
         {
-            get { return Instance.Reliability6_13; }
+            get { return (StatusBitsReliability)Instance.Reliability6_13; }
         }
         public StatusBitsReliability Reliability14_17
         {
-            get { return Instance.Reliability14_17; }
+            get { return (StatusBitsReliability)Instance.Reliability14_17; }
         }
         public StatusBitsReliability Reliability18_21
         {
-            get { return Instance.Reliability18_21; }
+            get { return (StatusBitsReliability)Instance.Reliability18_21; }
         }
         #endregion ProfessionalStatusBitsValues members
     }

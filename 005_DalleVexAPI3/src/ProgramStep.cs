@@ -78,11 +78,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.WaitForExitBehavior;
+                return (ProgramStepWaitBehavior)Instance.WaitForExitBehavior;
             }
             set
             {
-                Instance.WaitForExitBehavior = value;
+                Instance.WaitForExitBehavior = (DalleVex.API.ProgramStepWaitBehavior)value;
             }
         }
         // Gets or sets the a program step's program output variable name.
@@ -175,7 +175,7 @@ namespace DalleVex.API3
         /// </summary>
         public SequenceStepType StepType
         {
-            get { return ((ISequenceStep)Instance).StepType; }
+            get { return (SequenceStepType)((ISequenceStep)Instance).StepType; }
         }
         /// <summary>
         /// Returns whether or not a sequence step should be allowed to be deleted.

@@ -21,7 +21,7 @@ namespace DalleVex.API3
 
         public string Name => Instance.Name;
 
-        public ProjectItemType Type => Instance.Type;
+        public ProjectItemType Type => (ProjectItemType)Instance.Type;
 
         public long SizeInBytes => Instance.SizeInBytes;
 

@@ -48,8 +48,8 @@ namespace DalleVex.API3
 
         public TransducerFault TransducerCurrentLimitFault
         {
-            get => Instance.TransducerCurrentLimitFault;
-            set => Instance.TransducerCurrentLimitFault = value;
+            get => (TransducerFault)Instance.TransducerCurrentLimitFault;
+            set => Instance.TransducerCurrentLimitFault = (DalleVex.API.TransducerFault)value;
         }
 
         /// <summary>

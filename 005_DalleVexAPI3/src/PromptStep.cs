@@ -39,8 +39,8 @@ namespace DalleVex.API3
 
         public TelviRixInputSelection ReferenceInput
         {
-            get => Instance.ReferenceInput;
-            set => Instance.ReferenceInput = value;
+            get => (TelviRixInputSelection)Instance.ReferenceInput;
+            set => Instance.ReferenceInput = (DalleVex.API.TelviRixInputSelection)value;
         }
 
         /// <summary>
@@ -55,8 +55,8 @@ namespace DalleVex.API3
 
         public InputChannelIndex dBrAChannel
         {
-            get => Instance.dBrAChannel;
-            set => Instance.dBrAChannel = value;
+            get => (InputChannelIndex)Instance.dBrAChannel;
+            set => Instance.dBrAChannel = (DalleVex.API.InputChannelIndex)value;
         }
 
         public bool SetdBrB
@@ -67,8 +67,8 @@ namespace DalleVex.API3
 
         public InputChannelIndex dBrBChannel
         {
-            get => Instance.dBrBChannel;
-            set => Instance.dBrBChannel = value;
+            get => (InputChannelIndex)Instance.dBrBChannel;
+            set => Instance.dBrBChannel = (DalleVex.API.InputChannelIndex)value;
         }
 
         public bool SetdBSpl1
@@ -79,8 +79,8 @@ namespace DalleVex.API3
 
         public InputChannelIndex dBSpl1Channel
         {
-            get => Instance.dBSpl1Channel;
-            set => Instance.dBSpl1Channel = value;
+            get => (InputChannelIndex)Instance.dBSpl1Channel;
+            set => Instance.dBSpl1Channel = (DalleVex.API.InputChannelIndex)value;
         }
 
         public bool SetdBSpl2
@@ -91,8 +91,8 @@ namespace DalleVex.API3
 
         public InputChannelIndex dBSpl2Channel
         {
-            get => Instance.dBSpl2Channel;
-            set => Instance.dBSpl2Channel = value;
+            get => (InputChannelIndex)Instance.dBSpl2Channel;
+            set => Instance.dBSpl2Channel = (DalleVex.API.InputChannelIndex)value;
         }
 
         public bool SetdBrG
@@ -106,8 +106,8 @@ namespace DalleVex.API3
         /// </summary>
         public OutputChannelIndex dBrGChannel
         {
-            get => Instance.dBrGChannel;
-            set => Instance.dBrGChannel = value;
+            get => (OutputChannelIndex)Instance.dBrGChannel;
+            set => Instance.dBrGChannel = (DalleVex.API.OutputChannelIndex)value;
         }
 
         /// <summary>
@@ -142,8 +142,8 @@ namespace DalleVex.API3
 
         public MessageBoxIcon Icon
         {
-            get => ((IPromptStepBase)Instance).Icon;
-            set => ((IPromptStepBase)Instance).Icon = value;
+            get => (MessageBoxIcon)((IPromptStepBase)Instance).Icon;
+            set => ((IPromptStepBase)Instance).Icon = (DalleVex.API.MessageBoxIcon)value;
         }
 
         public bool Enabled
@@ -181,7 +181,7 @@ namespace DalleVex.API3
             set => ((ISequenceStep)Instance).Name = value;
         }
 
-        public SequenceStepType StepType => ((ISequenceStep)Instance).StepType;
+        public SequenceStepType StepType => (SequenceStepType)((ISequenceStep)Instance).StepType;
 
         public bool CanDelete => ((ISequenceStep)Instance).CanDelete;
 

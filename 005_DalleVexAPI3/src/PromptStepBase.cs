@@ -39,8 +39,8 @@ namespace DalleVex.API3
 
         public MessageBoxIcon Icon
         {
-            get => Instance.Icon;
-            set => Instance.Icon = value;
+            get => (MessageBoxIcon)Instance.Icon;
+            set => Instance.Icon = (DalleVex.API.MessageBoxIcon)value;
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace DalleVex.API3
             set => ((ISequenceStep)Instance).Name = value;
         }
 
-        public SequenceStepType StepType => ((ISequenceStep)Instance).StepType;
+        public SequenceStepType StepType => (SequenceStepType)((ISequenceStep)Instance).StepType;
 
         public bool CanDelete => ((ISequenceStep)Instance).CanDelete;
 

@@ -42,8 +42,8 @@ namespace DalleVex.API3
 
         public FrameShift FrameShift
         {
-            get => Instance.FrameShift;
-            set => Instance.FrameShift = value;
+            get => (FrameShift)Instance.FrameShift;
+            set => Instance.FrameShift = (DalleVex.API.FrameShift)value;
         }
 
         public int FrameDelay
@@ -54,8 +54,8 @@ namespace DalleVex.API3
 
         public FrameDutyCycle FrameDutyCycle
         {
-            get => Instance.FrameDutyCycle;
-            set => Instance.FrameDutyCycle = value;
+            get => (FrameDutyCycle)Instance.FrameDutyCycle;
+            set => Instance.FrameDutyCycle = (DalleVex.API.FrameDutyCycle)value;
         }
 
         /// <summary>
@@ -69,14 +69,14 @@ namespace DalleVex.API3
 
         public BitClockEdgeSync BitClockEdgeSyncIns
         {
-            get => Instance.BitClockEdgeSyncIns;
-            set => Instance.BitClockEdgeSyncIns = value;
+            get => (BitClockEdgeSync)Instance.BitClockEdgeSyncIns;
+            set => Instance.BitClockEdgeSyncIns = (DalleVex.API.BitClockEdgeSync)value;
         }
 
         public BitClockEdgeSync BitClockEdgeSyncOuts
         {
-            get => Instance.BitClockEdgeSyncOuts;
-            set => Instance.BitClockEdgeSyncOuts = value;
+            get => (BitClockEdgeSync)Instance.BitClockEdgeSyncOuts;
+            set => Instance.BitClockEdgeSyncOuts = (DalleVex.API.BitClockEdgeSync)value;
         }
 
         /// <summary>
@@ -109,14 +109,14 @@ namespace DalleVex.API3
 
         public PSIOMasterClockSource MasterClockSource
         {
-            get => Instance.MasterClockSource;
-            set => Instance.MasterClockSource = value;
+            get => (PSIOMasterClockSource)Instance.MasterClockSource;
+            set => Instance.MasterClockSource = (DalleVex.API.PSIOMasterClockSource)value;
         }
 
         public BitClockAndFrameDir BitClockAndFrameDir
         {
-            get => Instance.BitClockAndFrameDir;
-            set => Instance.BitClockAndFrameDir = value;
+            get => (BitClockAndFrameDir)Instance.BitClockAndFrameDir;
+            set => Instance.BitClockAndFrameDir = (DalleVex.API.BitClockAndFrameDir)value;
         }
 
         /// <summary>
@@ -136,8 +136,8 @@ namespace DalleVex.API3
 
         public PsioVoltage Voltage
         {
-            get => Instance.Voltage;
-            set => Instance.Voltage = value;
+            get => (PsioVoltage)Instance.Voltage;
+            set => Instance.Voltage = (DalleVex.API.PsioVoltage)value;
         }
 
         /// <summary>
@@ -170,14 +170,14 @@ namespace DalleVex.API3
 
         public PsioJustification Justification
         {
-            get => Instance.Justification;
-            set => Instance.Justification = value;
+            get => (PsioJustification)Instance.Justification;
+            set => Instance.Justification = (DalleVex.API.PsioJustification)value;
         }
 
         public PsioFormat Format
         {
-            get => Instance.Format;
-            set => Instance.Format = value;
+            get => (PsioFormat)Instance.Format;
+            set => Instance.Format = (DalleVex.API.PsioFormat)value;
         }
 
         /// <summary>

@@ -19,14 +19,14 @@ namespace DalleVex.API3
 
         public PsioMonitorSignal Signal
         {
-            get => Instance.Signal;
-            set => Instance.Signal = value;
+            get => (PsioMonitorSignal)Instance.Signal;
+            set => Instance.Signal = (DalleVex.API.PsioMonitorSignal)value;
         }
 
         public PsioMonitorSource Source
         {
-            get => Instance.Source;
-            set => Instance.Source = value;
+            get => (PsioMonitorSource)Instance.Source;
+            set => Instance.Source = (DalleVex.API.PsioMonitorSource)value;
         }
     }
 }

@@ -21,8 +21,8 @@ namespace DalleVex.API3
 
         public MeasureJitterInputSignal MeasureInputSignalType
         {
-            get => Instance.MeasureInputSignalType;
-            set => Instance.MeasureInputSignalType = value;
+            get => (MeasureJitterInputSignal)Instance.MeasureInputSignalType;
+            set => Instance.MeasureInputSignalType = (DalleVex.API.MeasureJitterInputSignal)value;
         }
 
         /// <summary>
@@ -59,8 +59,8 @@ namespace DalleVex.API3
 
         public FrameShift FrameShift
         {
-            get => ((IPsioBaseSettings)Instance).FrameShift;
-            set => ((IPsioBaseSettings)Instance).FrameShift = value;
+            get => (FrameShift)((IPsioBaseSettings)Instance).FrameShift;
+            set => ((IPsioBaseSettings)Instance).FrameShift = (DalleVex.API.FrameShift)value;
         }
 
         public int FrameDelay
@@ -71,8 +71,8 @@ namespace DalleVex.API3
 
         public FrameDutyCycle FrameDutyCycle
         {
-            get => ((IPsioBaseSettings)Instance).FrameDutyCycle;
-            set => ((IPsioBaseSettings)Instance).FrameDutyCycle = value;
+            get => (FrameDutyCycle)((IPsioBaseSettings)Instance).FrameDutyCycle;
+            set => ((IPsioBaseSettings)Instance).FrameDutyCycle = (DalleVex.API.FrameDutyCycle)value;
         }
 
         public int FrameDutyCycleNumberBits
@@ -83,14 +83,14 @@ namespace DalleVex.API3
 
         public BitClockEdgeSync BitClockEdgeSyncIns
         {
-            get => ((IPsioBaseSettings)Instance).BitClockEdgeSyncIns;
-            set => ((IPsioBaseSettings)Instance).BitClockEdgeSyncIns = value;
+            get => (BitClockEdgeSync)((IPsioBaseSettings)Instance).BitClockEdgeSyncIns;
+            set => ((IPsioBaseSettings)Instance).BitClockEdgeSyncIns = (DalleVex.API.BitClockEdgeSync)value;
         }
 
         public BitClockEdgeSync BitClockEdgeSyncOuts
         {
-            get => ((IPsioBaseSettings)Instance).BitClockEdgeSyncOuts;
-            set => ((IPsioBaseSettings)Instance).BitClockEdgeSyncOuts = value;
+            get => (BitClockEdgeSync)((IPsioBaseSettings)Instance).BitClockEdgeSyncOuts;
+            set => ((IPsioBaseSettings)Instance).BitClockEdgeSyncOuts = (DalleVex.API.BitClockEdgeSync)value;
         }
 
         /// <summary>
@@ -123,14 +123,14 @@ namespace DalleVex.API3
 
         public PSIOMasterClockSource MasterClockSource
         {
-            get => ((IPsioBaseSettings)Instance).MasterClockSource;
-            set => ((IPsioBaseSettings)Instance).MasterClockSource = value;
+            get => (PSIOMasterClockSource)((IPsioBaseSettings)Instance).MasterClockSource;
+            set => ((IPsioBaseSettings)Instance).MasterClockSource = (DalleVex.API.PSIOMasterClockSource)value;
         }
 
         public BitClockAndFrameDir BitClockAndFrameDir
         {
-            get => ((IPsioBaseSettings)Instance).BitClockAndFrameDir;
-            set => ((IPsioBaseSettings)Instance).BitClockAndFrameDir = value;
+            get => (BitClockAndFrameDir)((IPsioBaseSettings)Instance).BitClockAndFrameDir;
+            set => ((IPsioBaseSettings)Instance).BitClockAndFrameDir = (DalleVex.API.BitClockAndFrameDir)value;
         }
 
         public int MasterClockMultiplier
@@ -147,8 +147,8 @@ namespace DalleVex.API3
 
         public PsioVoltage Voltage
         {
-            get => ((IPsioBaseSettings)Instance).Voltage;
-            set => ((IPsioBaseSettings)Instance).Voltage = value;
+            get => (PsioVoltage)((IPsioBaseSettings)Instance).Voltage;
+            set => ((IPsioBaseSettings)Instance).Voltage = (DalleVex.API.PsioVoltage)value;
         }
 
         public double CustomVoltage
@@ -178,14 +178,14 @@ namespace DalleVex.API3
 
         public PsioJustification Justification
         {
-            get => ((IPsioBaseSettings)Instance).Justification;
-            set => ((IPsioBaseSettings)Instance).Justification = value;
+            get => (PsioJustification)((IPsioBaseSettings)Instance).Justification;
+            set => ((IPsioBaseSettings)Instance).Justification = (DalleVex.API.PsioJustification)value;
         }
 
         public PsioFormat Format
         {
-            get => ((IPsioBaseSettings)Instance).Format;
-            set => ((IPsioBaseSettings)Instance).Format = value;
+            get => (PsioFormat)((IPsioBaseSettings)Instance).Format;
+            set => ((IPsioBaseSettings)Instance).Format = (DalleVex.API.PsioFormat)value;
         }
 
         /// <summary>

@@ -80,11 +80,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.FrameShift;
+				return (FrameShift)Instance.FrameShift;
 			}
 			set
 			{
-				Instance.FrameShift = value;
+				Instance.FrameShift = (DalleVex.API.FrameShift)value;
 			}
 		}
 
@@ -104,11 +104,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.FrameDutyCycle;
+				return (FrameDutyCycle)Instance.FrameDutyCycle;
 			}
 			set
 			{
-				Instance.FrameDutyCycle = value;
+				Instance.FrameDutyCycle = (DalleVex.API.FrameDutyCycle)value;
 			}
 		}
 
@@ -128,11 +128,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.BitClockEdgeSyncIns;
+				return (BitClockEdgeSync)Instance.BitClockEdgeSyncIns;
 			}
 			set
 			{
-				Instance.BitClockEdgeSyncIns = value;
+				Instance.BitClockEdgeSyncIns = (DalleVex.API.BitClockEdgeSync)value;
 			}
 		}
 
@@ -140,11 +140,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.BitClockEdgeSyncOuts;
+				return (BitClockEdgeSync)Instance.BitClockEdgeSyncOuts;
 			}
 			set
 			{
-				Instance.BitClockEdgeSyncOuts = value;
+				Instance.BitClockEdgeSyncOuts = (DalleVex.API.BitClockEdgeSync)value;
 			}
 		}
 
@@ -200,11 +200,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.MasterClockSource;
+				return (PSIOMasterClockSource)Instance.MasterClockSource;
 			}
 			set
 			{
-				Instance.MasterClockSource = value;
+				Instance.MasterClockSource = (DalleVex.API.PSIOMasterClockSource)value;
 			}
 		}
 
@@ -212,11 +212,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.BitClockAndFrameDir;
+				return (BitClockAndFrameDir)Instance.BitClockAndFrameDir;
 			}
 			set
 			{
-				Instance.BitClockAndFrameDir = value;
+				Instance.BitClockAndFrameDir = (DalleVex.API.BitClockAndFrameDir)value;
 			}
 		}
 
@@ -248,11 +248,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.Voltage;
+				return (PsioVoltage)Instance.Voltage;
 			}
 			set
 			{
-				Instance.Voltage = value;
+				Instance.Voltage = (DalleVex.API.PsioVoltage)value;
 			}
 		}
 
@@ -320,11 +320,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.Justification;
+				return (PsioJustification)Instance.Justification;
 			}
 			set
 			{
-				Instance.Justification = value;
+				Instance.Justification = (DalleVex.API.PsioJustification)value;
 			}
 		}
 
@@ -332,11 +332,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.Format;
+				return (PsioFormat)Instance.Format;
 			}
 			set
 			{
-				Instance.Format = value;
+				Instance.Format = (DalleVex.API.PsioFormat)value;
 			}
 		}
 

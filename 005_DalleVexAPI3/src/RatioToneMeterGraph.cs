@@ -23,8 +23,8 @@ namespace DalleVex.API3
 
 		public MultitoneLevelRatioType RatioType
 		{
-			get { return this.Instance.RatioType; }
-			set { this.Instance.RatioType = value; }
+			get { return (MultitoneLevelRatioType)this.Instance.RatioType; }
+			set { this.Instance.RatioType = (DalleVex.API.MultitoneLevelRatioType)value; }
 		}
 
 		// Implementation for IToneMeterGraph
@@ -161,7 +161,7 @@ namespace DalleVex.API3
 		}
 		public DalleVex.API3.TelviRixInputSelection Input
 		{
-			get { return this.Instance.Input; }
+			get { return (TelviRixInputSelection)this.Instance.Input; }
 		}
 		public DalleVex.API3.MeasurementResultTypeEnum[] DerivedResultTypes
 		{
@@ -199,17 +199,17 @@ namespace DalleVex.API3
 
 		public void Save( System.String filename, DalleVex.API3.GraphImageType type )
 		{
-			this.Instance.Save( filename, type );
+			this.Instance.Save( filename, (DalleVex.API.GraphImageType)type );
 		}
 
 		public void Save( System.String filename, DalleVex.API3.GraphImageType type, System.Int32 width, System.Int32 height )
 		{
-			this.Instance.Save( filename, type, width, height );
+			this.Instance.Save( filename, (DalleVex.API.GraphImageType)type, width, height );
 		}
 
 		public void SaveReport( System.String fileName, DalleVex.API3.ReportExportFormat format )
 		{
-			this.Instance.SaveReport( fileName, format );
+			this.Instance.SaveReport( fileName, (DalleVex.API.ReportExportFormat)format );
 		}
 
 		public void CopyToClipboard()

@@ -21,8 +21,8 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.TimeSweepRunMode Mode
 		{
-			get { return this.Instance.Mode; }
-			set { this.Instance.Mode = value; }
+			get { return (TimeSweepRunMode)this.Instance.Mode; }
+			set { this.Instance.Mode = (DalleVex.API.TimeSweepRunMode)value; }
 		}
 
 		public double FixedTime
@@ -44,8 +44,8 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.RecorderReadingRate ReadingRate
 		{
-			get { return this.Instance.ReadingRate; }
-			set { this.Instance.ReadingRate = value; }
+			get { return (RecorderReadingRate)this.Instance.ReadingRate; }
+			set { this.Instance.ReadingRate = (DalleVex.API.RecorderReadingRate)value; }
 		}
 
 		public bool MakeSettledReadings
@@ -62,8 +62,8 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.TelviRixInputSelection TriggerInput
 		{
-			get { return this.Instance.TriggerInput; }
-			set { this.Instance.TriggerInput = value; }
+			get { return (TelviRixInputSelection)this.Instance.TriggerInput; }
+			set { this.Instance.TriggerInput = (DalleVex.API.TelviRixInputSelection)value; }
 		}
 
 		public DalleVex.API3.DoubleSetting TriggerLevel
@@ -75,14 +75,14 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.LevelSlopeType LevelTriggerSlope
 		{
-			get { return this.Instance.LevelTriggerSlope; }
-			set { this.Instance.LevelTriggerSlope = value; }
+			get { return (LevelSlopeType)this.Instance.LevelTriggerSlope; }
+			set { this.Instance.LevelTriggerSlope = (DalleVex.API.LevelSlopeType)value; }
 		}
 
 		public DalleVex.API3.InputChannelIndex TriggerChannel
 		{
-			get { return this.Instance.TriggerChannel; }
-			set { this.Instance.TriggerChannel = value; }
+			get { return (InputChannelIndex)this.Instance.TriggerChannel; }
+			set { this.Instance.TriggerChannel = (DalleVex.API.InputChannelIndex)value; }
 		}
 
 		public double TriggerTimeout
@@ -125,7 +125,7 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.BenchTestFunction Function
 		{
-			get { return this.Instance.Function; }
+			get { return (BenchTestFunction)this.Instance.Function; }
 		}
 
 		public void Start()
@@ -168,32 +168,32 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SetDataVisible( DalleVex.API3.SourceDataType dataType, int dataIndex, bool show )
 		{
-			this.Instance.SetDataVisible( dataType, dataIndex, show );
+			this.Instance.SetDataVisible( (DalleVex.API.SourceDataType)dataType, dataIndex, show );
 		}
 
 		public bool GetDataVisible( DalleVex.API3.SourceDataType dataType, int dataIndex )
 		{
-			return this.Instance.GetDataVisible( dataType, dataIndex );
+			return this.Instance.GetDataVisible( (DalleVex.API.SourceDataType)dataType, dataIndex );
 		}
 
 		public void SetDataNotes( DalleVex.API3.SourceDataType dataType, int dataIndex, string notes )
 		{
-			this.Instance.SetDataNotes( dataType, dataIndex, notes );
+			this.Instance.SetDataNotes( (DalleVex.API.SourceDataType)dataType, dataIndex, notes );
 		}
 
 		public string GetDataNotes( DalleVex.API3.SourceDataType dataType, int dataIndex )
 		{
-			return this.Instance.GetDataNotes( dataType, dataIndex );
+			return this.Instance.GetDataNotes( (DalleVex.API.SourceDataType)dataType, dataIndex );
 		}
 
 		public System.DateTime GetDataTimestamp( DalleVex.API3.SourceDataType dataType, int dataIndex )
 		{
-			return this.Instance.GetDataTimestamp( dataType, dataIndex );
+			return this.Instance.GetDataTimestamp( (DalleVex.API.SourceDataType)dataType, dataIndex );
 		}
 
 		public void ClearData( DalleVex.API3.SourceDataType dataType, int dataIndex )
 		{
-			this.Instance.ClearData( dataType, dataIndex );
+			this.Instance.ClearData( (DalleVex.API.SourceDataType)dataType, dataIndex );
 		}
 
 		/// <summary>
@@ -207,7 +207,7 @@ namespace DalleVex.API3
 
 		public void ExportData( string fileName, DalleVex.API3.NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists )
 		{
-			this.Instance.ExportData( fileName, numberOfGraphPoints, appendIfExists );
+			this.Instance.ExportData( fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists );
 		}
 
 		/// <summary>
@@ -215,7 +215,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ExportData( string fileName, DalleVex.API3.NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists )
 		{
-			this.Instance.ExportData( fileName, numberOfGraphPoints, pointCount, appendIfExists );
+			this.Instance.ExportData( fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists );
 		}
 
 		public void ExportData( string fileName, DalleVex.API3.MeasurementExportSettings settings )
@@ -241,8 +241,8 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.RecordedAudioType SavedAcquisitionAudioType
 		{
-			get { return this.Instance.SavedAcquisitionAudioType; }
-			set { this.Instance.SavedAcquisitionAudioType = value; }
+			get { return (RecordedAudioType)this.Instance.SavedAcquisitionAudioType; }
+			set { this.Instance.SavedAcquisitionAudioType = (DalleVex.API.RecordedAudioType)value; }
 		}
 
 		public bool ReplaceSavedFile
@@ -253,8 +253,8 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.SavedAcquisitionBitDepthType SavedAcquisitionBitDepth
 		{
-			get { return this.Instance.SavedAcquisitionBitDepth; }
-			set { this.Instance.SavedAcquisitionBitDepth = value; }
+			get { return (SavedAcquisitionBitDepthType)this.Instance.SavedAcquisitionBitDepth; }
+			set { this.Instance.SavedAcquisitionBitDepth = (DalleVex.API.SavedAcquisitionBitDepthType)value; }
 		}
 
 		public string SavedAcquisitionFolderName

@@ -28,20 +28,20 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.RegulationTargetChannel TargetChannelType
 		{
-			get { return this.Instance.TargetChannelType; }
-			set { this.Instance.TargetChannelType = value; }
+			get { return (RegulationTargetChannel)this.Instance.TargetChannelType; }
+			set { this.Instance.TargetChannelType = (DalleVex.API.RegulationTargetChannel)value; }
 		}
 
 		public DalleVex.API3.RegulationTargetValueType TargetValueType
 		{
-			get { return this.Instance.TargetValueType; }
-			set { this.Instance.TargetValueType = value; }
+			get { return (RegulationTargetValueType)this.Instance.TargetValueType; }
+			set { this.Instance.TargetValueType = (DalleVex.API.RegulationTargetValueType)value; }
 		}
 
 		public DalleVex.API3.RegulationTarget TargetType
 		{
-			get { return this.Instance.TargetType; }
-			set { this.Instance.TargetType = value; }
+			get { return (RegulationTarget)this.Instance.TargetType; }
+			set { this.Instance.TargetType = (DalleVex.API.RegulationTarget)value; }
 		}
 
 		public DalleVex.API3.DoubleSetting TargetValue
@@ -53,8 +53,8 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.RegulationSource AdjustSource
 		{
-			get { return this.Instance.AdjustSource; }
-			set { this.Instance.AdjustSource = value; }
+			get { return (RegulationSource)this.Instance.AdjustSource; }
+			set { this.Instance.AdjustSource = (DalleVex.API.RegulationSource)value; }
 		}
 
 		public DalleVex.API3.DoubleSetting StartValue
@@ -69,8 +69,8 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.InputChannelIndex TargetChannel
 		{
-			get { return this.Instance.TargetChannel; }
-			set { this.Instance.TargetChannel = value; }
+			get { return (InputChannelIndex)this.Instance.TargetChannel; }
+			set { this.Instance.TargetChannel = (DalleVex.API.InputChannelIndex)value; }
 		}
 
 		public int InitialSteps
@@ -81,8 +81,8 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.TelviRixInputSelection RegulationInput
 		{
-			get { return this.Instance.RegulationInput; }
-			set { this.Instance.RegulationInput = value; }
+			get { return (TelviRixInputSelection)this.Instance.RegulationInput; }
+			set { this.Instance.RegulationInput = (DalleVex.API.TelviRixInputSelection)value; }
 		}
 	}
 }

@@ -38,8 +38,8 @@ namespace DalleVex.API3
         public DoubleSetting ReferenceFrequency => new DoubleSetting(Instance.ReferenceFrequency);
         public RelativeDataMode DataMode
         {
-            get => Instance.DataMode;
-            set => Instance.DataMode = value;
+            get => (RelativeDataMode)Instance.DataMode;
+            set => Instance.DataMode = (DalleVex.API.RelativeDataMode)value;
         }
 
         public DoubleSetting MinLimitFrequency => new DoubleSetting(Instance.MinLimitFrequency);
@@ -51,85 +51,85 @@ namespace DalleVex.API3
         /// further down that omit it leave the choice of acquisition to the code behind them.
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-            => Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            => Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// This is the int twin of the InputChannelIndex overload above. COM clients reach it only
         /// through its decorated name, which depends on where it is declared, so keep each pair in
         /// its current order.
         /// </summary>
         public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-            => Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            => Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => Instance.GetValues(ch, acquisitionNumber, axis);
+            => Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
-            => Instance.GetValues(ch, acquisitionNumber, axis);
+            => Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-            => Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            => Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-            => Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            => Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => Instance.GetText(ch, acquisitionNumber, axis);
+            => Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
-            => Instance.GetText(ch, acquisitionNumber, axis);
+            => Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetXValues(ch, acquisitionNumber, axis);
+            Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetXValues(ch, acquisitionNumber, axis);
+            Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
-            Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
-            Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetXText(ch, acquisitionNumber, axis);
+            Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetXText(ch, acquisitionNumber, axis);
+            Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
-            Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
-            Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, axis);
+        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
-        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, axis);
+        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, axis);
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
-        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Each call wraps a fresh result. The dataIndex is interpreted together with dataType.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex) => new XYValues(Instance.GetData(dataType, dataIndex));
+        public XYValues GetData(SourceDataType dataType, int dataIndex) => new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
 
         /// <summary>
         /// The point-count argument goes with numberOfGraphPoints. How it is used for each mode is
         /// decided behind the call.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) => new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) => new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
 
-        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.HasDataOnAxis(dataType, dataIndex, axis);
+        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
         public bool TrackFirstLimitChannel { get => Instance.TrackFirstLimitChannel; set => Instance.TrackFirstLimitChannel = value; }
 
@@ -145,7 +145,7 @@ namespace DalleVex.API3
 
         public GraphLimit UpperLimitRight => new GraphLimit(Instance.UpperLimitRight);
 
-        public FailureConditionType FailureCondition { get => Instance.FailureCondition; set => Instance.FailureCondition = value; }
+        public FailureConditionType FailureCondition { get => (FailureConditionType)Instance.FailureCondition; set => Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; }
 
         public void ClearLimits() => Instance.ClearLimits();
 
@@ -170,78 +170,78 @@ namespace DalleVex.API3
 
         public bool IsRightAxisResult => Instance.IsRightAxisResult;
 
-        public VerticalAxis VerticalAxisType => Instance.VerticalAxisType;
+        public VerticalAxis VerticalAxisType => (VerticalAxis)Instance.VerticalAxisType;
 
         /// <summary>
         /// This is the same read as above without an acquisition number.
         /// </summary>
-        public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetValues(ch, xUnit, yUnit, axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
 
         public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetValues(ch, xUnit, yUnit, axis);
 
-        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetValues(ch, axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
 
         public GraphPoint[] GetValues(int ch, VerticalAxis axis) => Instance.GetValues(ch, axis);
 
-        public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetText(ch, xUnit, yUnit, axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
 
         public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) => Instance.GetText(ch, xUnit, yUnit, axis);
 
-        public GraphStringPoint[] GetText(InputChannelIndex ch,  VerticalAxis axis) => Instance.GetText(ch,  axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch,  VerticalAxis axis) => Instance.GetText((DalleVex.API.InputChannelIndex)ch,  axis);
 
         public GraphStringPoint[] GetText(int ch,  VerticalAxis axis) => Instance.GetText(ch,  axis);
 
         public double[] GetXValues(int ch, VerticalAxis axis) => Instance.GetXValues(ch, axis);
 
-        public double[] GetXValues(int ch, string unit, VerticalAxis axis) => Instance.GetXValues(ch, unit, axis);
+        public double[] GetXValues(int ch, string unit, VerticalAxis axis) => Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch,  VerticalAxis axis) => Instance.GetXValues(ch,  axis);
 
-        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetXValues(ch, unit, axis);
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch,  VerticalAxis axis) => Instance.GetXText(ch,  axis);
 
-        public string[] GetXText(int ch, string unit, VerticalAxis axis) => Instance.GetXText(ch, unit, axis);
+        public string[] GetXText(int ch, string unit, VerticalAxis axis) => Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch,  VerticalAxis axis) => Instance.GetXText(ch,  axis);
 
-        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetXText(ch, unit, axis);
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch,  VerticalAxis axis) => Instance.GetYValues(ch,  axis);
 
-        public double[] GetYValues(int ch, string unit, VerticalAxis axis) => Instance.GetYValues(ch, unit, axis);
+        public double[] GetYValues(int ch, string unit, VerticalAxis axis) => Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetYValues(ch, axis);
 
-        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetYValues(ch, unit, axis);
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, VerticalAxis axis) => Instance.GetYText(ch, axis);
 
-        public string[] GetYText(int ch, string unit, VerticalAxis axis) => Instance.GetYText(ch, unit, axis);
+        public string[] GetYText(int ch, string unit, VerticalAxis axis) => Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) => Instance.GetYText(ch, axis);
 
-        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetYText(ch, unit, axis);
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The GetAll variants are kept separate from GetXValues and GetYValues, so they may return
         /// a different set of points. Do not merge them.
         /// </summary>
-        public double[] GetAllXValues(int ch, VerticalAxis axis) => Instance.GetAllXValues(ch, axis);
+        public double[] GetAllXValues(int ch, VerticalAxis axis) => Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) => Instance.GetAllXValues(ch, unit, axis);
+        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) => Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetAllXValues(ch, axis);
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetAllXValues(ch, unit, axis);
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetAllYValues(int ch, VerticalAxis axis) => Instance.GetAllYValues(ch, axis);
+        public double[] GetAllYValues(int ch, VerticalAxis axis) => Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) => Instance.GetAllYValues(ch, unit, axis);
+        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) => Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetAllYValues(ch, axis);
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetAllYValues(ch, unit, axis);
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Marshaling the array as [In] ref lets COM and script clients pass their array by
@@ -249,24 +249,24 @@ namespace DalleVex.API3
         /// array is passed on unchanged and unvalidated, so its length must be checked by the code
         /// behind it.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) => Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) => Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
 
         /// <summary>
         /// This is the same export with a chosen vertical axis. The overload without one leaves the
         /// axis choice to the code behind it.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.ExportData(fileName,  exportSpecification, selectedChannels,  dataType, dataIndex, axis);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.ExportData(fileName,  exportSpecification, selectedChannels,  (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// With append, the export adds to an existing file instead of replacing it.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
-        public void SetChannelVisible(InputChannelIndex ch, bool visible) => Instance.SetChannelVisible(ch, visible);
+        public void SetChannelVisible(InputChannelIndex ch, bool visible) => Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
 
         public void SetChannelVisible(int ch, bool visible) => Instance.SetChannelVisible(ch, visible);
 
-        public bool GetChannelVisible(InputChannelIndex ch) => Instance.GetChannelVisible(ch);
+        public bool GetChannelVisible(InputChannelIndex ch) => Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
 
         public bool GetChannelVisible(int ch) => Instance.GetChannelVisible(ch);
         
@@ -276,7 +276,7 @@ namespace DalleVex.API3
         /// </summary>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType) => Instance.DefineRightAxisResult(resultType.ToMeasurementResultType());
 
-        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
 
         public void ClearRightAxisResult() => Instance.ClearRightAxisResult();
 
@@ -290,7 +290,7 @@ namespace DalleVex.API3
         /// The source input selects which input the source result is read from. The derived result
         /// carries no input argument of its own.
         /// </summary>
-        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 
         public GraphAxis XAxis => new GraphAxis(Instance.XAxis);
 
@@ -304,11 +304,11 @@ namespace DalleVex.API3
 
         public bool ShowYLabels { get => Instance.ShowYLabels; set => Instance.ShowYLabels = value; }
 
-        public ShowIndicatorsType ShowIndicators { get => Instance.ShowIndicators; set => Instance.ShowIndicators = value; }
+        public ShowIndicatorsType ShowIndicators { get => (ShowIndicatorsType)Instance.ShowIndicators; set => Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
 
         public int AcquisitionCount => Instance.AcquisitionCount;
 
-        public NumberOfGraphPoints NumberOfDataPoints { get => Instance.NumberOfDataPoints; set => Instance.NumberOfDataPoints = value; }
+        public NumberOfGraphPoints NumberOfDataPoints { get => (NumberOfGraphPoints)Instance.NumberOfDataPoints; set => Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
 
         public int NumberOfDataPointsCount { get => Instance.NumberOfDataPointsCount; set => Instance.NumberOfDataPointsCount = value; }
 
@@ -318,7 +318,7 @@ namespace DalleVex.API3
 
         public void FitDataToView() => Instance.FitDataToView();
 
-        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 
         /// <summary>
         /// This clears by the combined index used by GetDataType and GetDataIndex. The overload
@@ -326,13 +326,13 @@ namespace DalleVex.API3
         /// </summary>
         public void ClearData(int index) => Instance.ClearData(index);
 
-        public void ClearData(SourceDataType dataType, int index) => Instance.ClearData(dataType, index);
+        public void ClearData(SourceDataType dataType, int index) => Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
 
         /// <summary>
         /// The index runs across all data sets. This method and GetDataIndex split it into type and
         /// per-type index.
         /// </summary>
-        public SourceDataType GetDataType(int index) => Instance.GetDataType(index);
+        public SourceDataType GetDataType(int index) => (SourceDataType)Instance.GetDataType(index);
 
         public int GetDataIndex(int index) => Instance.GetDataIndex(index);
 
@@ -342,7 +342,7 @@ namespace DalleVex.API3
 
         public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
 
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 
         /// <summary>
         /// This builds a fresh array on every read, converting each internal type to the public
@@ -373,11 +373,11 @@ namespace DalleVex.API3
         /// <summary>
         /// The overload without size leaves the image dimensions to the code behind it.
         /// </summary>
-        public void Save(string filename, GraphImageType type) => Instance.Save(filename, type);
+        public void Save(string filename, GraphImageType type) => Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 
-        public void Save(string filename, GraphImageType type, int width, int height) => Instance.Save(filename, type, width, height);
+        public void Save(string filename, GraphImageType type, int width, int height) => Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 
-        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, format);
+        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 
         public void CopyToClipboard() => Instance.CopyToClipboard();
 
@@ -424,11 +424,11 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, string xUnit, string yUnit) => Instance.ExportData(fileName, xUnit, yUnit);
 
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
         /// <summary>
         /// The replaceIfExists flag is passed through as given. Conflicts with a specification that
@@ -454,6 +454,6 @@ namespace DalleVex.API3
         /// </summary>
         public void ImportData(XYImportData importData) => Instance.ImportData(importData.Instance);
 
-        public void ImportData(string fileName, VerticalAxis axis) => Instance.ImportData(fileName, axis);
+        public void ImportData(string fileName, VerticalAxis axis) => Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
     }
 }

@@ -59,11 +59,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.LogoAlignment;
+				return (LogoAlignment)Instance.LogoAlignment;
 			}
 			set
 			{
-				Instance.LogoAlignment = value;
+				Instance.LogoAlignment = (DalleVex.API.LogoAlignment)value;
 			}
 		}
 		public bool ShowPageNumbers

@@ -41,11 +41,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.Range;
+				return (DcxOhmRange)Instance.Range;
 			}
 			set
 			{
-				Instance.Range = value;
+				Instance.Range = (DalleVex.API.DcxOhmRange)value;
 			}
 		}
 		public DoubleSetting DelayTime
@@ -66,11 +66,11 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return Instance.Rate;
+				return (DcxDmmRate)Instance.Rate;
 			}
 			set
 			{
-				Instance.Rate = value;
+				Instance.Rate = (DalleVex.API.DcxDmmRate)value;
 			}
 		}
 		/// <summary>
@@ -95,7 +95,7 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return ((Definitions.IMeasurement)Instance).MeasurementType;
+				return (MeasurementType)((Definitions.IMeasurement)Instance).MeasurementType;
 			}
 		}
 		public string Name
@@ -173,27 +173,27 @@ namespace DalleVex.API3
 		}
 		public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
 		{
-			((Definitions.IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+			((Definitions.IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
 		}
 		public bool GetDataVisible(SourceDataType dataType, int dataIndex)
 		{
-			return ((Definitions.IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+			return ((Definitions.IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
 		{
-			((Definitions.IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+			((Definitions.IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
 		}
 		public string GetDataNotes(SourceDataType dataType, int dataIndex)
 		{
-			return ((Definitions.IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+			return ((Definitions.IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
 		{
-			return ((Definitions.IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+			return ((Definitions.IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		public void ClearData(SourceDataType dataType, int dataIndex)
 		{
-			((Definitions.IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+			((Definitions.IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 		/// <summary>
 		/// The overload without arguments clears all data, not only one data set.
@@ -204,11 +204,11 @@ namespace DalleVex.API3
 		}
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
 		{
-			((Definitions.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+			((Definitions.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
 		}
 		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
 		{
-			((Definitions.IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+			((Definitions.IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
 		}
 		/// <summary>
 		/// settings must come from CreateExportSettings or another wrapper; it is dereferenced

@@ -61,7 +61,7 @@ namespace DalleVex.API3
             // The overloads taking InputChannelIndex and the ones taking int forward to separate
             // overloads of the underlying interface. Both pairs must stay in step when their
             // signatures change.
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphPoint in xUnit and yUnit respectively.</returns>
         public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphPoint in native units.</returns>
         public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphPoint in native units.</returns>
         public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphStringPoint in xUnit and yUnit respectively.</returns>
         public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphStringPoint in xUnit and yUnit respectively.</returns>
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphStringPoint in native units.</returns>
         public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphStringPoint in native units.</returns>
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -224,7 +224,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -340,7 +340,7 @@ namespace DalleVex.API3
         public XYValues GetData(SourceDataType dataType, int dataIndex)
         {
             // The raw data from IXYGraph is wrapped in a new XYValues on each call.
-            return new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex));
+            return new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace DalleVex.API3
         {
             // pointCount goes along with numberOfGraphPoints. Going by the parameter docs, it only
             // applies when numberOfGraphPoints asks for a specified count.
-            return new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace DalleVex.API3
         /// <returns>true if there is data associated with the specified trace on the specified axis, false otherwise.</returns>
         public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).HasDataOnAxis(dataType, dataIndex, axis);
+            return ((IXYGraph)Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
 
@@ -429,8 +429,8 @@ namespace DalleVex.API3
         /// </summary>
         public FailureConditionType FailureCondition
         {
-            get { return ((IXYGraphWithLimits)Instance).FailureCondition; }
-            set { ((IXYGraphWithLimits)Instance).FailureCondition = value; }
+            get { return (FailureConditionType)((IXYGraphWithLimits)Instance).FailureCondition; }
+            set { ((IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; }
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace DalleVex.API3
         /// </summary>
         public VerticalAxis VerticalAxisType
         {
-            get { return ((IBaseXYGraph)Instance).VerticalAxisType; }
+            get { return (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType; }
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ namespace DalleVex.API3
         {
             // These overloads without acquisitionNumber go to IBaseXYGraph, while the ones with it
             // go to IXYGraph. The same names resolve through two different interfaces.
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -555,7 +555,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphPoint in xUnit and yUnit respectively.</returns>
         public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -565,7 +565,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphPoint in native units.</returns>
         public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -575,7 +575,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphPoint in native units.</returns>
         public GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -587,7 +587,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphStringPoint in xUnit and yUnit respectively.</returns>
         public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -599,7 +599,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphStringPoint in xUnit and yUnit respectively.</returns>
         public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -609,7 +609,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphStringPoint in native units.</returns>
         public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -619,7 +619,7 @@ namespace DalleVex.API3
         /// <returns>An array of GraphStringPoint in native units.</returns>
         public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -629,7 +629,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -640,7 +640,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -650,7 +650,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -661,7 +661,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -671,7 +671,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -682,7 +682,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -692,7 +692,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -703,7 +703,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -713,7 +713,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -723,7 +723,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -733,7 +733,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -743,7 +743,7 @@ namespace DalleVex.API3
         /// <returns>An array of double values.</returns>
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -764,7 +764,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -774,7 +774,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -785,7 +785,7 @@ namespace DalleVex.API3
         /// <returns>An array of string values.</returns>
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <returns>An array of double values.</returns>
@@ -793,42 +793,42 @@ namespace DalleVex.API3
         {
             // The GetAll* overloads forward to IBaseXYGraph's GetAllXValues and GetAllYValues, not
             // to GetXValues and GetYValues. Keep the two families distinct when editing.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -841,7 +841,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">The index of the data to export.</param>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -855,7 +855,7 @@ namespace DalleVex.API3
         /// <param name="axis">Which axis to export.</param>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -870,7 +870,7 @@ namespace DalleVex.API3
         /// <param name="append">The append.</param>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -878,7 +878,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            ((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+            ((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         /// <summary>
@@ -894,7 +894,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool GetChannelVisible(InputChannelIndex ch)
         {
-            return ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+            return ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -921,7 +921,7 @@ namespace DalleVex.API3
         /// <param name="input">The input.</param>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            ((IBaseXYGraph)Instance).DefineRightAxisResult(MeasurementResultTypeExtensions.ToMeasurementResultType(resultType), input);
+            ((IBaseXYGraph)Instance).DefineRightAxisResult(MeasurementResultTypeExtensions.ToMeasurementResultType(resultType), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         /// <summary>
@@ -950,7 +950,7 @@ namespace DalleVex.API3
         /// <param name="derivedResultType">The derived result type.</param>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
-            ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(MeasurementResultTypeExtensions.ToMeasurementResultType(sourceResultType), sourceResultInput, MeasurementResultTypeExtensions.ToMeasurementResultType(derivedResultType));
+            ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(MeasurementResultTypeExtensions.ToMeasurementResultType(sourceResultType), (DalleVex.API.TelviRixInputSelection)sourceResultInput, MeasurementResultTypeExtensions.ToMeasurementResultType(derivedResultType));
         }
 
 
@@ -1003,8 +1003,8 @@ namespace DalleVex.API3
 
         public ShowIndicatorsType ShowIndicators
         {
-            get { return ((IXYGraphSettings)Instance).ShowIndicators; }
-            set { ((IXYGraphSettings)Instance).ShowIndicators = value; }
+            get { return (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators; }
+            set { ((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         }
 
         public int AcquisitionCount
@@ -1016,8 +1016,8 @@ namespace DalleVex.API3
 
         public NumberOfGraphPoints NumberOfDataPoints
         {
-            get { return ((IXYGraphSettings)Instance).NumberOfDataPoints; }
-            set { ((IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+            get { return (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints; }
+            set { ((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         }
 
         /// <summary>
@@ -1049,7 +1049,7 @@ namespace DalleVex.API3
         {
             // A new XYTraceStyleCollection is created for each call. Holding one does not stay
             // tied to later calls.
-            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 
         /// <summary>
@@ -1063,7 +1063,7 @@ namespace DalleVex.API3
 
         public void ClearData(SourceDataType dataType, int index)
         {
-            ((IXYGraphSettings)Instance).ClearData(dataType, index);
+            ((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         /// <summary>
@@ -1072,7 +1072,7 @@ namespace DalleVex.API3
         /// </summary>
         public SourceDataType GetDataType(int index)
         {
-            return ((IXYGraphSettings)Instance).GetDataType(index);
+            return (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
         }
 
         public int GetDataIndex(int index)
@@ -1123,7 +1123,7 @@ namespace DalleVex.API3
         /// <value>The input.</value>
         public TelviRixInputSelection Input
         {
-            get { return ((IGraph)Instance).Input; }
+            get { return (TelviRixInputSelection)((IGraph)Instance).Input; }
         }
 
         /// <summary>
@@ -1189,7 +1189,7 @@ namespace DalleVex.API3
         /// <param name="type">The image type to save.</param>
         public void Save(string filename, GraphImageType type)
         {
-            ((IGraph)Instance).Save(filename, type);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>
@@ -1201,7 +1201,7 @@ namespace DalleVex.API3
         /// <param name="height">The height of the image to save.</param>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)Instance).Save(filename, type, width, height);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <summary>
@@ -1211,7 +1211,7 @@ namespace DalleVex.API3
         /// <param name="format">The format to save the report.</param>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((IGraph)Instance).SaveReport(fileName, format);
+            ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>
@@ -1413,7 +1413,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">Index of the data.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -1427,7 +1427,7 @@ namespace DalleVex.API3
         /// <param name="axis">The data that is associated with the left or right vert axis.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -1442,7 +1442,7 @@ namespace DalleVex.API3
         /// <param name="append">The append.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -1497,7 +1497,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            ((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+            ((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
     }
 }

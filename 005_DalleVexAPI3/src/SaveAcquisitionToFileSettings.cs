@@ -30,8 +30,8 @@ namespace DalleVex.API3
 
         public RecordedAudioType SavedAcquisitionAudioType
         {
-            get { return Instance.SavedAcquisitionAudioType; }
-            set { Instance.SavedAcquisitionAudioType = value; }
+            get { return (RecordedAudioType)Instance.SavedAcquisitionAudioType; }
+            set { Instance.SavedAcquisitionAudioType = (DalleVex.API.RecordedAudioType)value; }
         }
 
         public bool ReplaceSavedFile
@@ -42,8 +42,8 @@ namespace DalleVex.API3
 
         public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth
         {
-            get { return Instance.SavedAcquisitionBitDepth; }
-            set { Instance.SavedAcquisitionBitDepth = value; }
+            get { return (SavedAcquisitionBitDepthType)Instance.SavedAcquisitionBitDepth; }
+            set { Instance.SavedAcquisitionBitDepth = (DalleVex.API.SavedAcquisitionBitDepthType)value; }
         }
 
         /// <summary>

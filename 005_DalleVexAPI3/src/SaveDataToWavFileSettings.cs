@@ -26,8 +26,8 @@ namespace DalleVex.API3
 
         public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth
         {
-            get { return Instance.SavedAcquisitionBitDepth; }
-            set { Instance.SavedAcquisitionBitDepth = value; }
+            get { return (SavedAcquisitionBitDepthType)Instance.SavedAcquisitionBitDepth; }
+            set { Instance.SavedAcquisitionBitDepth = (DalleVex.API.SavedAcquisitionBitDepthType)value; }
         }
 
         /// <summary>

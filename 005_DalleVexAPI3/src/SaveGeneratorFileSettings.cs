@@ -25,8 +25,8 @@ namespace DalleVex.API3
 
         public FileAudioType AudioType
         {
-            get { return Instance.AudioType; }
-            set { Instance.AudioType = value; }
+            get { return (FileAudioType)Instance.AudioType; }
+            set { Instance.AudioType = (DalleVex.API.FileAudioType)value; }
         }
 
         /// <summary>
@@ -35,8 +35,8 @@ namespace DalleVex.API3
         /// </summary>
         public WavExportBitDepth BitDepth
         {
-            get { return Instance.BitDepth; }
-            set { Instance.BitDepth = value; }
+            get { return (WavExportBitDepth)Instance.BitDepth; }
+            set { Instance.BitDepth = (DalleVex.API.WavExportBitDepth)value; }
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace DalleVex.API3
 
         public SequenceStepType StepType
         {
-            get { return Instance.StepType; }
+            get { return (SequenceStepType)Instance.StepType; }
         }
 
         public bool CanDelete

@@ -25,8 +25,8 @@ namespace DalleVex.API3
 
         public ResidualDisplay Residual
         {
-            get { return Instance.Residual; }
-            set { Instance.Residual = value; }
+            get { return (ResidualDisplay)Instance.Residual; }
+            set { Instance.Residual = (DalleVex.API.ResidualDisplay)value; }
         }
 
         public int Cycles
@@ -45,7 +45,7 @@ namespace DalleVex.API3
         {
             // Read-only here; the input is chosen when the settings are fetched through
             // ScopeSignalMonitorWindow.Settings.
-            get { return Instance.Input; }
+            get { return (TelviRixInputSelection)Instance.Input; }
         }
     }
 }

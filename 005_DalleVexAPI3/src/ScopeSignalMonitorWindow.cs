@@ -23,7 +23,7 @@ namespace DalleVex.API3
         /// </summary>
         public ScopeSignalMonitorSettings Settings(TelviRixInputSelection input)
         {
-            return new ScopeSignalMonitorSettings(Instance.Settings(input));
+            return new ScopeSignalMonitorSettings(Instance.Settings((DalleVex.API.TelviRixInputSelection)input));
         }
 
         public bool IsVisible
@@ -110,8 +110,8 @@ namespace DalleVex.API3
 
         public ResidualDisplay Residual
         {
-            get { return Instance.Residual; }
-            set { Instance.Residual = value; }
+            get { return (ResidualDisplay)Instance.Residual; }
+            set { Instance.Residual = (DalleVex.API.ResidualDisplay)value; }
         }
 
         public int Cycles
@@ -129,7 +129,7 @@ namespace DalleVex.API3
         public TelviRixInputSelection Input
         {
             // Read-only; use Settings(input) to reach another input's values.
-            get { return Instance.Input; }
+            get { return (TelviRixInputSelection)Instance.Input; }
         }
     }
 }

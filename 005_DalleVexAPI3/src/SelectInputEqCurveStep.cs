@@ -29,8 +29,8 @@ namespace DalleVex.API3
         /// </summary>
         public EqStepSelection Selection
         {
-            get { return Instance.Selection; }
-            set { Instance.Selection = value; }
+            get { return (EqStepSelection)Instance.Selection; }
+            set { Instance.Selection = (DalleVex.API.EqStepSelection)value; }
         }
 
         public string ProjectItemName
@@ -64,14 +64,14 @@ namespace DalleVex.API3
 
         public TelviRixInputSelection Input
         {
-            get { return Instance.Input; }
-            set { Instance.Input = value; }
+            get { return (TelviRixInputSelection)Instance.Input; }
+            set { Instance.Input = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         public MeasuredInputChannelIndex Channel
         {
-            get { return Instance.Channel; }
-            set { Instance.Channel = value; }
+            get { return (MeasuredInputChannelIndex)Instance.Channel; }
+            set { Instance.Channel = (DalleVex.API.MeasuredInputChannelIndex)value; }
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace DalleVex.API3
 
         public SequenceStepType StepType
         {
-            get { return Instance.StepType; }
+            get { return (SequenceStepType)Instance.StepType; }
         }
 
         public bool CanDelete

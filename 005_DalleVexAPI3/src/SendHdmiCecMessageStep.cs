@@ -25,20 +25,20 @@ namespace DalleVex.API3
 
         public CecMessageSendFrom SendFrom
         {
-            get { return Instance.SendFrom; }
-            set { Instance.SendFrom = value; }
+            get { return (CecMessageSendFrom)Instance.SendFrom; }
+            set { Instance.SendFrom = (DalleVex.API.CecMessageSendFrom)value; }
         }
 
         public CecDeviceType MessageFollower
         {
-            get { return Instance.MessageFollower; }
-            set { Instance.MessageFollower = value; }
+            get { return (CecDeviceType)Instance.MessageFollower; }
+            set { Instance.MessageFollower = (DalleVex.API.CecDeviceType)value; }
         }
 
         public CecMessageSendType MessageType
         {
-            get { return Instance.MessageType; }
-            set { Instance.MessageType = value; }
+            get { return (CecMessageSendType)Instance.MessageType; }
+            set { Instance.MessageType = (DalleVex.API.CecMessageSendType)value; }
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace DalleVex.API3
 
         public SequenceStepType StepType
         {
-            get { return Instance.StepType; }
+            get { return (SequenceStepType)Instance.StepType; }
         }
 
         public bool CanDelete

@@ -43,8 +43,8 @@ namespace DalleVex.API3
 
         public PdmControlCodeEdge Edge
         {
-            get { return Instance.Edge; }
-            set { Instance.Edge = value; }
+            get { return (PdmControlCodeEdge)Instance.Edge; }
+            set { Instance.Edge = (DalleVex.API.PdmControlCodeEdge)value; }
         }
 
         public string Name
@@ -55,7 +55,7 @@ namespace DalleVex.API3
 
         public SequenceStepType StepType
         {
-            get { return Instance.StepType; }
+            get { return (SequenceStepType)Instance.StepType; }
         }
 
         public bool CanDelete

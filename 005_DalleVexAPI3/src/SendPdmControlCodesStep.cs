@@ -33,8 +33,8 @@ namespace DalleVex.API3
 
         public PdmControlCodeEdge Edge
         {
-            get => Instance.Edge;
-            set => Instance.Edge = value;
+            get => (PdmControlCodeEdge)Instance.Edge;
+            set => Instance.Edge = (DalleVex.API.PdmControlCodeEdge)value;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace DalleVex.API3
         #region ISequenceStep
 
         public string Name { get => Instance.Name; set => Instance.Name = value; }
-        public SequenceStepType StepType => Instance.StepType;
+        public SequenceStepType StepType => (SequenceStepType)Instance.StepType;
         public bool CanDelete => Instance.CanDelete;
         public int StepIndex => Instance.StepIndex;
         /// <summary>

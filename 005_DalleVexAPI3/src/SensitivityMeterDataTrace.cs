@@ -19,14 +19,14 @@ namespace DalleVex.API3
 
         public InputChannelIndex ReferenceChannel
         {
-            get => Instance.ReferenceChannel;
-            set => Instance.ReferenceChannel = value;
+            get => (InputChannelIndex)Instance.ReferenceChannel;
+            set => Instance.ReferenceChannel = (DalleVex.API.InputChannelIndex)value;
         }
 
         public InputChannelIndex ComparisonChannel
         {
-            get => Instance.ComparisonChannel;
-            set => Instance.ComparisonChannel = value;
+            get => (InputChannelIndex)Instance.ComparisonChannel;
+            set => Instance.ComparisonChannel = (DalleVex.API.InputChannelIndex)value;
         }
 
         #region IDerivedDataTrace

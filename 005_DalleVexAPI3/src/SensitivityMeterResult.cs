@@ -75,7 +75,7 @@ namespace DalleVex.API3
         public bool IsVisible => Instance.IsVisible;
         public GraphTitle Title => new GraphTitle(Instance.Title);
         public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 
         /// <summary>
         /// Converts each underlying result type to the public enum; the array keeps the order of
@@ -97,9 +97,9 @@ namespace DalleVex.API3
         public string Message => Instance.Message;
 
         public void Show() => Instance.Show();
-        public void Save(String filename, GraphImageType type) => Instance.Save(filename, type);
-        public void Save(String filename, GraphImageType type, int width, int height) => Instance.Save(filename, type, width, height);
-        public void SaveReport(String fileName, ReportExportFormat format) => Instance.SaveReport(fileName, format);
+        public void Save(String filename, GraphImageType type) => Instance.Save(filename, (DalleVex.API.GraphImageType)type);
+        public void Save(String filename, GraphImageType type, int width, int height) => Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
+        public void SaveReport(String fileName, ReportExportFormat format) => Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         public void CopyToClipboard() => Instance.CopyToClipboard();
         /// <summary>
         /// The enum is converted back to the library's result type before the call; the name

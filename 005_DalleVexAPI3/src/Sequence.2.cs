@@ -83,7 +83,7 @@ namespace DalleVex.API3
         internal DalleVex.API.ISequenceStatistic Instance { get; }
         internal SequenceStatistic(DalleVex.API.ISequenceStatistic instance) => Instance = instance;
 
-        public SequenceStatisticType Id => Instance.Id;
+        public SequenceStatisticType Id => (SequenceStatisticType)Instance.Id;
         public String Name => Instance.Name;
         public Boolean Enabled { get => Instance.Enabled; set => Instance.Enabled = value; }
         /// <summary>
@@ -131,7 +131,7 @@ namespace DalleVex.API3
         internal SequenceStep(DalleVex.API.ISequenceStep instance) => Instance = instance;
 
         public String          Name      { get => Instance.Name; set => Instance.Name = value; }
-        public SequenceStepType StepType  => Instance.StepType;
+        public SequenceStepType StepType  => (SequenceStepType)Instance.StepType;
         public Boolean         CanDelete => Instance.CanDelete;
         public Int32           StepIndex => Instance.StepIndex;
         
@@ -277,7 +277,7 @@ namespace DalleVex.API3
         /// </summary>
         public void       PasteStepsFromClipboard    (Int32 insertIndex) => ((DalleVex.API.ISequenceStepCollectionBase) Instance).PasteStepsFromClipboard (insertIndex);
         public void       CopyCheckedStepsToClipboard() => ((DalleVex.API.ISequenceStepCollectionBase) Instance).CopyCheckedStepsToClipboard ();
-        public Boolean    CanAddStep                 (SequenceStepType stepType) => ((DalleVex.API.ISequenceStepCollectionBase) Instance).CanAddStep (stepType);
+        public Boolean    CanAddStep                 (SequenceStepType stepType) => ((DalleVex.API.ISequenceStepCollectionBase) Instance).CanAddStep ((DalleVex.API.SequenceStepType)stepType);
 
         /// <summary>
         /// Enumeration yields the raw underlying steps, not SequenceStep wrappers as the indexer
@@ -315,7 +315,7 @@ namespace DalleVex.API3
         public void       ApplyCheckedState          (SequenceStepCheckedState checkedState) => Instance.ApplyCheckedState (checkedState.Instance );
         public void       PasteStepsFromClipboard    (Int32 insertIndex) => Instance.PasteStepsFromClipboard (insertIndex);
         public void       CopyCheckedStepsToClipboard() => Instance.CopyCheckedStepsToClipboard ();
-        public Boolean    CanAddStep                 (SequenceStepType stepType) => Instance.CanAddStep (stepType);
+        public Boolean    CanAddStep                 (SequenceStepType stepType) => Instance.CanAddStep ((DalleVex.API.SequenceStepType)stepType);
 
         public System.Collections.IEnumerator GetEnumerator() => ((System.Collections.IEnumerable) Instance).GetEnumerator();
     }    
@@ -383,10 +383,10 @@ namespace DalleVex.API3
         /// Each setting is written straight to the underlying receiver; this layer does no range or
         /// consistency checking, so any rejection comes from the underlying object.
         /// </summary>
-        public SerialChannels   Channels                { get => Instance.Channels                ; set => Instance.Channels                       = value; }
+        public SerialChannels   Channels                { get => (SerialChannels)Instance.Channels                ; set => Instance.Channels                       = (DalleVex.API.SerialChannels)value; }
         public Boolean          SingleDataLine          { get => Instance.SingleDataLine          ; set => Instance.SingleDataLine                 = value; }
-        public SerialFormat     Format                  { get => Instance.Format                  ; set => Instance.Format                         = value; }
-        public SerialCustomDataJustification        DataJustification       { get => Instance.DataJustification       ; set => Instance.DataJustification              = value; }
+        public SerialFormat     Format                  { get => (SerialFormat)Instance.Format                  ; set => Instance.Format                         = (DalleVex.API.SerialFormat)value; }
+        public SerialCustomDataJustification        DataJustification       { get => (SerialCustomDataJustification)Instance.DataJustification       ; set => Instance.DataJustification              = (DalleVex.API.SerialCustomDataJustification)value; }
         public Int32            WordWidth               { get => Instance.WordWidth               ; set => Instance.WordWidth                      = value; }
         /// <summary>
         /// SampleRate is exposed as a DoubleSetting wrapper with no setter here, so it is changed
@@ -394,7 +394,7 @@ namespace DalleVex.API3
         /// </summary>
         public DoubleSetting    SampleRate              => new DoubleSetting (Instance.SampleRate )                                              ; 
         public Int32            MasterClockMultiplier   { get => Instance.MasterClockMultiplier   ; set => Instance.MasterClockMultiplier         = value; }
-        public MasterClockSource MasterClockSource       { get => Instance.MasterClockSource       ; set => Instance.MasterClockSource              = value; }
+        public MasterClockSource MasterClockSource       { get => (MasterClockSource)Instance.MasterClockSource       ; set => Instance.MasterClockSource              = (DalleVex.API.MasterClockSource)value; }
         /// <summary>
         /// MasterClockRate follows the same pattern as SampleRate: read-only property, changes made
         /// through the returned DoubleSetting.
@@ -402,17 +402,17 @@ namespace DalleVex.API3
         public DoubleSetting    MasterClockRate         => new DoubleSetting (Instance.MasterClockRate)                                             ; 
         public Boolean          MasterClockOff          { get => Instance.MasterClockOff          ; set => Instance.MasterClockOff                 = value; }
         public Boolean          InvertMasterClock       { get => Instance.InvertMasterClock       ; set => Instance.InvertMasterClock              = value; }
-        public ClockDirection   BitFrameClockDirection  { get => Instance.BitFrameClockDirection  ; set => Instance.BitFrameClockDirection         = value; }
-        public EdgeSync         BitClkSendEdgeSync      { get => Instance.BitClkSendEdgeSync      ; set => Instance.BitClkSendEdgeSync             = value; }
-        public EdgeSync         BitClkReceiveEdgeSync   { get => Instance.BitClkReceiveEdgeSync   ; set => Instance.BitClkReceiveEdgeSync          = value; }
+        public ClockDirection   BitFrameClockDirection  { get => (ClockDirection)Instance.BitFrameClockDirection  ; set => Instance.BitFrameClockDirection         = (DalleVex.API.ClockDirection)value; }
+        public EdgeSync         BitClkSendEdgeSync      { get => (EdgeSync)Instance.BitClkSendEdgeSync      ; set => Instance.BitClkSendEdgeSync             = (DalleVex.API.EdgeSync)value; }
+        public EdgeSync         BitClkReceiveEdgeSync   { get => (EdgeSync)Instance.BitClkReceiveEdgeSync   ; set => Instance.BitClkReceiveEdgeSync          = (DalleVex.API.EdgeSync)value; }
         public Boolean          EnableOutputs           { get => Instance.EnableOutputs           ; set => Instance.EnableOutputs                  = value; }
-        public SerialLogicLevel LogicLevel              { get => Instance.LogicLevel              ; set => Instance.LogicLevel                     = value; }
+        public SerialLogicLevel LogicLevel              { get => (SerialLogicLevel)Instance.LogicLevel              ; set => Instance.LogicLevel                     = (DalleVex.API.SerialLogicLevel)value; }
         public Boolean          MsbFirst                { get => Instance.MsbFirst                ; set => Instance.MsbFirst                       = value; }
-        public SerialDataLine   SelectedDataLine        { get => Instance.SelectedDataLine        ; set => Instance.SelectedDataLine               = value; }
+        public SerialDataLine   SelectedDataLine        { get => (SerialDataLine)Instance.SelectedDataLine        ; set => Instance.SelectedDataLine               = (DalleVex.API.SerialDataLine)value; }
         public Boolean          FrameClockInvert        { get => Instance.FrameClockInvert        ; set => Instance.FrameClockInvert               = value; }
-        public FrameClockPulseWidth FrameClockPulseWidth    { get => Instance.FrameClockPulseWidth    ; set => Instance.FrameClockPulseWidth           = value; }
+        public FrameClockPulseWidth FrameClockPulseWidth    { get => (FrameClockPulseWidth)Instance.FrameClockPulseWidth    ; set => Instance.FrameClockPulseWidth           = (DalleVex.API.FrameClockPulseWidth)value; }
         public Boolean          FrameClockLeftOneBit    { get => Instance.FrameClockLeftOneBit    ; set => Instance.FrameClockLeftOneBit           = value; }
-        public MeasureJitterInputSignal MeasureInputSignalType  { get => Instance.MeasureInputSignalType  ; set => Instance.MeasureInputSignalType         = value; }
+        public MeasureJitterInputSignal MeasureInputSignalType  { get => (MeasureJitterInputSignal)Instance.MeasureInputSignalType  ; set => Instance.MeasureInputSignalType         = (DalleVex.API.MeasureJitterInputSignal)value; }
         public Int32            BitDepth                { get => Instance.BitDepth                ; set => Instance.BitDepth                       = value; }
 
 
@@ -427,7 +427,7 @@ namespace DalleVex.API3
         /// These two members come from ICommonDigitalInputSettings, reached by a cast on every get
         /// and set; an instance lacking that interface would throw InvalidCastException.
         /// </summary>
-        public InputFrequencyScalingType   ScaleFreqBy         { get => ((DalleVex.API.ICommonDigitalInputSettings) Instance).ScaleFreqBy         ; set => ((DalleVex.API.ICommonDigitalInputSettings) Instance).ScaleFreqBy         = value; }
+        public InputFrequencyScalingType   ScaleFreqBy         { get => (InputFrequencyScalingType)((DalleVex.API.ICommonDigitalInputSettings) Instance).ScaleFreqBy         ; set => ((DalleVex.API.ICommonDigitalInputSettings) Instance).ScaleFreqBy         = (DalleVex.API.InputFrequencyScalingType)value; }
         public Double FixedInputSampleRate { get => ((DalleVex.API.ICommonDigitalInputSettings) Instance).FixedInputSampleRate ; set => ((DalleVex.API.ICommonDigitalInputSettings) Instance).FixedInputSampleRate = value; }
 
     }

@@ -47,7 +47,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.Status;
+                return (SequenceCompletedStatus)Instance.Status;
             }
         }
 

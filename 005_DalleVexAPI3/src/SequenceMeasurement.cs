@@ -20,7 +20,7 @@ namespace DalleVex.API3
         }
 
         public bool IsValid => Instance.IsValid;
-        public MeasurementType MeasurementType => Instance.MeasurementType;
+        public MeasurementType MeasurementType => (MeasurementType)Instance.MeasurementType;
         public string Name
         {
             get => Instance.Name;
@@ -40,13 +40,13 @@ namespace DalleVex.API3
         public SequenceResultCollection SequenceResults => new SequenceResultCollection(Instance.SequenceResults);
         public MeasurementFailureBehavior FailureBehavior
         {
-            get => Instance.FailureBehavior;
-            set => Instance.FailureBehavior = value;
+            get => (MeasurementFailureBehavior)Instance.FailureBehavior;
+            set => Instance.FailureBehavior = (DalleVex.API.MeasurementFailureBehavior)value;
         }
         public AutoRetryMeasurementFailureBehavior AutoRetryFailureBehavior
         {
-            get => Instance.AutoRetryFailureBehavior;
-            set => Instance.AutoRetryFailureBehavior = value;
+            get => (AutoRetryMeasurementFailureBehavior)Instance.AutoRetryFailureBehavior;
+            set => Instance.AutoRetryFailureBehavior = (DalleVex.API.AutoRetryMeasurementFailureBehavior)value;
         }
         /// <summary>
         /// Set through here along with AutoRetryFailureBehavior; any range check is left to the

@@ -27,7 +27,7 @@ namespace DalleVex.API3
         public string Command => Instance.Command;
         public string Arguments => Instance.Arguments;
         public string WorkingDirectory => Instance.WorkingDirectory;
-        public ProgramStepWaitBehavior WaitForExitBehavior => Instance.WaitForExitBehavior;
+        public ProgramStepWaitBehavior WaitForExitBehavior => (ProgramStepWaitBehavior)Instance.WaitForExitBehavior;
         public string ExpectedOutput => Instance.ExpectedOutput;
         /// <summary>
         /// Read together with ExpectedOutput and RanToCompletion after the step has run.

@@ -43,8 +43,8 @@ namespace DalleVex.API3
         }
         public ReportExportFormat AutoSaveReportFileFormat
         {
-            get => Instance.AutoSaveReportFileFormat;
-            set => Instance.AutoSaveReportFileFormat = value;
+            get => (ReportExportFormat)Instance.AutoSaveReportFileFormat;
+            set => Instance.AutoSaveReportFileFormat = (DalleVex.API.ReportExportFormat)value;
         }
         /// <summary>
         /// Gives the layout names that CustomReportLayout can be set to.
@@ -66,8 +66,8 @@ namespace DalleVex.API3
         }
         public ReportUpdateBehavior AutoSaveUpdateBehavior
         {
-            get => Instance.AutoSaveUpdateBehavior;
-            set => Instance.AutoSaveUpdateBehavior = value;
+            get => (ReportUpdateBehavior)Instance.AutoSaveUpdateBehavior;
+            set => Instance.AutoSaveUpdateBehavior = (DalleVex.API.ReportUpdateBehavior)value;
         }
         public bool ShowAutoSavedReport
         {
@@ -76,8 +76,8 @@ namespace DalleVex.API3
         }
         public AutoSaveReportFileNameType AutoSaveReportFileNameType
         {
-            get => Instance.AutoSaveReportFileNameType;
-            set => Instance.AutoSaveReportFileNameType = value;
+            get => (AutoSaveReportFileNameType)Instance.AutoSaveReportFileNameType;
+            set => Instance.AutoSaveReportFileNameType = (DalleVex.API.AutoSaveReportFileNameType)value;
         }
         public string AutoSaveReportFileNamePrefix
         {
@@ -86,8 +86,8 @@ namespace DalleVex.API3
         }
         public ReportType ReportType
         {
-            get => Instance.ReportType;
-            set => Instance.ReportType = value;
+            get => (ReportType)Instance.ReportType;
+            set => Instance.ReportType = (DalleVex.API.ReportType)value;
         }
         public void ExportPdf(string fileName) => Instance.ExportPdf(fileName);
         public void ExportHtml(string fileName) => Instance.ExportHtml(fileName);

@@ -19,7 +19,7 @@ namespace DalleVex.API3
             this.Instance = instance;
         }
 
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
         public bool HasMeterValues => Instance.HasMeterValues;
         public string MeterUnit => Instance.MeterUnit;
         public bool HasXYValues => Instance.HasXYValues;
@@ -36,7 +36,7 @@ namespace DalleVex.API3
         public string Name => Instance.Name;
         public string SignalPathName => Instance.SignalPathName;
         public string MeasurementName => Instance.MeasurementName;
-        public MeasurementType MeasurementType => Instance.MeasurementType;
+        public MeasurementType MeasurementType => (MeasurementType)Instance.MeasurementType;
         /// <summary>
         /// Overall verdict; the upper and lower checks below count only where their Enabled flag is
         /// set.
@@ -74,42 +74,42 @@ namespace DalleVex.API3
         /// Check this for a data type and index before asking for XY data with the same dataType
         /// and dataIndex.
         /// </summary>
-        public bool HasData(SourceDataType dataType, int index) => Instance.HasData(dataType, index);
+        public bool HasData(SourceDataType dataType, int index) => Instance.HasData((DalleVex.API.SourceDataType)dataType, index);
         /// <summary>
         /// Each XY getter comes in two forms, one taking an InputChannelIndex and one taking a
         /// plain channel number; the number is forwarded unchanged.
         /// </summary>
-        public DalleVex.API.GraphPoint[] GetXYValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXYValues(ch, axis, dataType, dataIndex);
-        public DalleVex.API.GraphPoint[] GetXYValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXYValues(ch, axis, dataType, dataIndex);
-        public double[] GetXValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXValues(ch, axis, dataType, dataIndex);
-        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXValues(ch, axis, dataType, dataIndex);
-        public string[] GetXText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXText(ch, axis, dataType, dataIndex);
-        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXText(ch, axis, dataType, dataIndex);
-        public double[] GetYValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetYValues(ch, axis, dataType, dataIndex);
-        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetYValues(ch, axis, dataType, dataIndex);
-        public string[] GetYText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetYText(ch, axis, dataType, dataIndex);
-        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetYText(ch, axis, dataType, dataIndex);
-        public DalleVex.API.GraphStringPoint[] GetXYText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXYText(ch, axis, dataType, dataIndex);
-        public DalleVex.API.GraphStringPoint[] GetXYText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXYText(ch, axis, dataType, dataIndex);
-        public bool PassedUpperLimitCheckOnChannel(InputChannelIndex ch) => Instance.PassedUpperLimitCheckOnChannel(ch);
+        public DalleVex.API.GraphPoint[] GetXYValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public DalleVex.API.GraphPoint[] GetXYValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXYValues(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public double[] GetXValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public string[] GetXText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public double[] GetYValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public string[] GetYText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public DalleVex.API.GraphStringPoint[] GetXYText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public DalleVex.API.GraphStringPoint[] GetXYText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) => Instance.GetXYText(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public bool PassedUpperLimitCheckOnChannel(InputChannelIndex ch) => Instance.PassedUpperLimitCheckOnChannel((DalleVex.API.InputChannelIndex)ch);
         public bool PassedUpperLimitCheckOnChannel(int ch) => Instance.PassedUpperLimitCheckOnChannel(ch);
-        public bool PassedLowerLimitCheckOnChannel(InputChannelIndex ch) => Instance.PassedLowerLimitCheckOnChannel(ch);
+        public bool PassedLowerLimitCheckOnChannel(InputChannelIndex ch) => Instance.PassedLowerLimitCheckOnChannel((DalleVex.API.InputChannelIndex)ch);
         public bool PassedLowerLimitCheckOnChannel(int ch) => Instance.PassedLowerLimitCheckOnChannel(ch);
         /// <summary>
         /// General limit queries pick the limit type and vertical axis; the per-channel forms also
         /// take a channel.
         /// </summary>
-        public bool LimitCheckEnabled(LimitType limit, VerticalAxis axis) => Instance.LimitCheckEnabled(limit, axis);
-        public bool PassedLimitCheck(LimitType limit, VerticalAxis axis) => Instance.PassedLimitCheck(limit, axis);
-        public bool PassedLimitCheckOnChannel(InputChannelIndex ch, LimitType limit, VerticalAxis axis) => Instance.PassedLimitCheckOnChannel(ch, limit, axis);
-        public bool PassedLimitCheckOnChannel(int ch, LimitType limit, VerticalAxis axis) => Instance.PassedLimitCheckOnChannel(ch, limit, axis);
-        public string[] GetXYChannelNames(VerticalAxis axis) => Instance.GetXYChannelNames(axis);
-        public int GetXYChannelCount(VerticalAxis axis) => Instance.GetXYChannelCount(axis);
+        public bool LimitCheckEnabled(LimitType limit, VerticalAxis axis) => Instance.LimitCheckEnabled((DalleVex.API.LimitType)limit, (DalleVex.API.VerticalAxis)axis);
+        public bool PassedLimitCheck(LimitType limit, VerticalAxis axis) => Instance.PassedLimitCheck((DalleVex.API.LimitType)limit, (DalleVex.API.VerticalAxis)axis);
+        public bool PassedLimitCheckOnChannel(InputChannelIndex ch, LimitType limit, VerticalAxis axis) => Instance.PassedLimitCheckOnChannel((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.LimitType)limit, (DalleVex.API.VerticalAxis)axis);
+        public bool PassedLimitCheckOnChannel(int ch, LimitType limit, VerticalAxis axis) => Instance.PassedLimitCheckOnChannel(ch, (DalleVex.API.LimitType)limit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXYChannelNames(VerticalAxis axis) => Instance.GetXYChannelNames((DalleVex.API.VerticalAxis)axis);
+        public int GetXYChannelCount(VerticalAxis axis) => Instance.GetXYChannelCount((DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// Wraps the limit curve for the axis so its points and per-channel checks can be read.
         /// </summary>
-        public SequenceResultXyGraphLimit GetXYUpperLimit(VerticalAxis axis) => new SequenceResultXyGraphLimit(Instance.GetXYUpperLimit(axis));
-        public SequenceResultXyGraphLimit GetXYLowerLimit(VerticalAxis axis) => new SequenceResultXyGraphLimit(Instance.GetXYLowerLimit(axis));
+        public SequenceResultXyGraphLimit GetXYUpperLimit(VerticalAxis axis) => new SequenceResultXyGraphLimit(Instance.GetXYUpperLimit((DalleVex.API.VerticalAxis)axis));
+        public SequenceResultXyGraphLimit GetXYLowerLimit(VerticalAxis axis) => new SequenceResultXyGraphLimit(Instance.GetXYLowerLimit((DalleVex.API.VerticalAxis)axis));
         public void ExportData(string fileName) => Instance.ExportData(fileName);
         public string[] GetRawTextResults() => Instance.GetRawTextResults();
         /// <summary>

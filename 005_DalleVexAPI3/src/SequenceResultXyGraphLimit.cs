@@ -23,20 +23,20 @@ namespace DalleVex.API3
         public bool PassedLimitCheck => Instance.PassedLimitCheck;
         public int ChannelCount => Instance.ChannelCount;
 
-        public double[] GetXValues(InputChannelIndex ch) => Instance.GetXValues(ch);
-        public double[] GetYValues(InputChannelIndex ch) => Instance.GetYValues(ch);
+        public double[] GetXValues(InputChannelIndex ch) => Instance.GetXValues((DalleVex.API.InputChannelIndex)ch);
+        public double[] GetYValues(InputChannelIndex ch) => Instance.GetYValues((DalleVex.API.InputChannelIndex)ch);
         /// <summary>
         /// Integer channel numbers go through unchanged; ChannelCount gives how many channels there
         /// are.
         /// </summary>
         public double[] GetXValues(int ch) => Instance.GetXValues(ch);
         public double[] GetYValues(int ch) => Instance.GetYValues(ch);
-        public bool PassedLimitCheckOnChannel(InputChannelIndex ch) => Instance.PassedLimitCheckOnChannel(ch);
+        public bool PassedLimitCheckOnChannel(InputChannelIndex ch) => Instance.PassedLimitCheckOnChannel((DalleVex.API.InputChannelIndex)ch);
         public bool PassedLimitCheckOnChannel(int ch) => Instance.PassedLimitCheckOnChannel(ch);
         /// <summary>
         /// Check this before reading a channel's values or pass state; a channel may have no limit.
         /// </summary>
-        public bool HasLimitOnChannel(InputChannelIndex ch) => Instance.HasLimitOnChannel(ch);
+        public bool HasLimitOnChannel(InputChannelIndex ch) => Instance.HasLimitOnChannel((DalleVex.API.InputChannelIndex)ch);
         public bool HasLimitOnChannel(int ch) => Instance.HasLimitOnChannel(ch);
     }
 }

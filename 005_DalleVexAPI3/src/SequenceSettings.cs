@@ -31,13 +31,13 @@ namespace DalleVex.API3
         }
         public SequencePassBehavior AllMeasurementsPassedBehavior
         {
-            get => Instance.AllMeasurementsPassedBehavior;
-            set => Instance.AllMeasurementsPassedBehavior = value;
+            get => (SequencePassBehavior)Instance.AllMeasurementsPassedBehavior;
+            set => Instance.AllMeasurementsPassedBehavior = (DalleVex.API.SequencePassBehavior)value;
         }
         public SequenceFailBehavior AnyMeasurementFailedBehavior
         {
-            get => Instance.AnyMeasurementFailedBehavior;
-            set => Instance.AnyMeasurementFailedBehavior = value;
+            get => (SequenceFailBehavior)Instance.AnyMeasurementFailedBehavior;
+            set => Instance.AnyMeasurementFailedBehavior = (DalleVex.API.SequenceFailBehavior)value;
         }
         /// <summary>
         /// Used together with AnyMeasurementFailedBehavior; any range check is left to the wrapped

@@ -48,11 +48,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.Channels;
+                return (SerialChannels)Instance.Channels;
             }
             set
             {
-                Instance.Channels = value;
+                Instance.Channels = (DalleVex.API.SerialChannels)value;
             }
         }
         /// <summary>
@@ -76,11 +76,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.Format;
+                return (SerialFormat)Instance.Format;
             }
             set
             {
-                Instance.Format = value;
+                Instance.Format = (DalleVex.API.SerialFormat)value;
             }
         }
         /// <summary>
@@ -90,11 +90,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.DataJustification;
+                return (SerialCustomDataJustification)Instance.DataJustification;
             }
             set
             {
-                Instance.DataJustification = value;
+                Instance.DataJustification = (DalleVex.API.SerialCustomDataJustification)value;
             }
         }
         /// <summary>
@@ -174,11 +174,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.ScaleFreqBy;
+                return (ScaleDigitalOutputFreqBy)Instance.ScaleFreqBy;
             }
             set
             {
-                Instance.ScaleFreqBy = value;
+                Instance.ScaleFreqBy = (DalleVex.API.ScaleDigitalOutputFreqBy)value;
             }
         }
         /// <summary>
@@ -202,11 +202,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.MasterClockSource;
+                return (MasterClockSource)Instance.MasterClockSource;
             }
             set
             {
-                Instance.MasterClockSource = value;
+                Instance.MasterClockSource = (DalleVex.API.MasterClockSource)value;
             }
         }
         /// <summary>
@@ -230,11 +230,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.BitFrameClockDirection;
+                return (ClockDirection)Instance.BitFrameClockDirection;
             }
             set
             {
-                Instance.BitFrameClockDirection = value;
+                Instance.BitFrameClockDirection = (DalleVex.API.ClockDirection)value;
             }
         }
         /// <summary>
@@ -244,11 +244,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.BitClkSendEdgeSync;
+                return (EdgeSync)Instance.BitClkSendEdgeSync;
             }
             set
             {
-                Instance.BitClkSendEdgeSync = value;
+                Instance.BitClkSendEdgeSync = (DalleVex.API.EdgeSync)value;
             }
         }
         /// <summary>
@@ -258,11 +258,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.BitClkReceiveEdgeSync;
+                return (EdgeSync)Instance.BitClkReceiveEdgeSync;
             }
             set
             {
-                Instance.BitClkReceiveEdgeSync = value;
+                Instance.BitClkReceiveEdgeSync = (DalleVex.API.EdgeSync)value;
             }
         }
         /// <summary>
@@ -286,11 +286,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.LogicLevel;
+                return (SerialLogicLevel)Instance.LogicLevel;
             }
             set
             {
-                Instance.LogicLevel = value;
+                Instance.LogicLevel = (DalleVex.API.SerialLogicLevel)value;
             }
         }
         /// <summary>
@@ -328,11 +328,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.FrameClockPulseWidth;
+                return (FrameClockPulseWidth)Instance.FrameClockPulseWidth;
             }
             set
             {
-                Instance.FrameClockPulseWidth = value;
+                Instance.FrameClockPulseWidth = (DalleVex.API.FrameClockPulseWidth)value;
             }
         }
         /// <summary>
@@ -405,7 +405,7 @@ namespace DalleVex.API3
         {
             // The documented range is data lines 0 to 7, and it is carried by the SerialDataLine
             // enum.
-            return Instance.GetDataLineEnabled(dataLine);
+            return Instance.GetDataLineEnabled((DalleVex.API.SerialDataLine)dataLine);
         }
         /// <summary>
         /// Sets the data line enables
@@ -415,7 +415,7 @@ namespace DalleVex.API3
         public void SetDataLineEnabled(SerialDataLine dataLine, bool enabled)
         {
             // Enabling is done one line at a time; each call sets a single data line.
-            Instance.SetDataLineEnabled(dataLine, enabled);
+            Instance.SetDataLineEnabled((DalleVex.API.SerialDataLine)dataLine, enabled);
         }
     }
 }

@@ -90,7 +90,7 @@ namespace DalleVex.API3
         {
             // The documented pin range is 0 to 7; this wrapper does no range check, so an
             // out-of-range pin is left to the wrapped step.
-            return Instance.GetPinState(pin);
+            return (AuxControlState)Instance.GetPinState(pin);
         }
         /// <summary>
         /// Sets the state of the specified Aux Control Output pin
@@ -100,7 +100,7 @@ namespace DalleVex.API3
         public void SetPinState(int pin, AuxControlState pinState)
         {
             // Each call sets one pin, so setting a whole port takes one call for each pin.
-            Instance.SetPinState(pin, pinState);
+            Instance.SetPinState(pin, (DalleVex.API.AuxControlState)pinState);
         }
         /// <summary>
         /// Name
@@ -125,7 +125,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (Instance as ISequenceStep).StepType;
+                return (SequenceStepType)(Instance as ISequenceStep).StepType;
             }
         }
         /// <summary>

@@ -47,11 +47,11 @@ namespace DalleVex.API3
             {
                 // The power is one BluetoothTransmitPower enum value, passed through without
                 // checks.
-                return Instance.Power;
+                return (BluetoothTransmitPower)Instance.Power;
             }
             set
             {
-                Instance.Power = value;
+                Instance.Power = (DalleVex.API.BluetoothTransmitPower)value;
             }
         }
         /// <summary>
@@ -77,7 +77,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (Instance as ISequenceStep).StepType;
+                return (SequenceStepType)(Instance as ISequenceStep).StepType;
             }
         }
         /// <summary>

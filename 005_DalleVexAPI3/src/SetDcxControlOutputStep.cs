@@ -61,11 +61,11 @@ namespace DalleVex.API3
             get
             {
                 // The port is passed through with no check.
-                return Instance.Port;
+                return (DcxPort)Instance.Port;
             }
             set
             {
-                Instance.Port = value;
+                Instance.Port = (DalleVex.API.DcxPort)value;
             }
         }
         /// <summary>
@@ -91,7 +91,7 @@ namespace DalleVex.API3
         {
             // The documented pin range here is 0 to 9, unlike the Aux step's 0 to 7; neither range
             // is enforced in this wrapper.
-            return Instance.GetPinState(pin);
+            return (AuxControlState)Instance.GetPinState(pin);
         }
         /// <summary>
         /// Sets the state of the specified DCX Control Output pin
@@ -101,7 +101,7 @@ namespace DalleVex.API3
         public void SetPinState(int pin, AuxControlState pinState)
         {
             // Each call sets one pin, and a bad index is left to the wrapped step.
-            Instance.SetPinState(pin, pinState);
+            Instance.SetPinState(pin, (DalleVex.API.AuxControlState)pinState);
         }
         /// <summary>
         /// Name
@@ -126,7 +126,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (Instance as ISequenceStep).StepType;
+                return (SequenceStepType)(Instance as ISequenceStep).StepType;
             }
         }
         /// <summary>

@@ -60,11 +60,11 @@ namespace DalleVex.API3
             get
             {
                 // Port is typed DcxDcvChannel, not DcxPort as on the control output step.
-                return Instance.Port;
+                return (DcxDcvChannel)Instance.Port;
             }
             set
             {
-                Instance.Port = value;
+                Instance.Port = (DalleVex.API.DcxDcvChannel)value;
             }
         }
         /// <summary>
@@ -134,7 +134,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (Instance as ISequenceStep).StepType;
+                return (SequenceStepType)(Instance as ISequenceStep).StepType;
             }
         }
         /// <summary>

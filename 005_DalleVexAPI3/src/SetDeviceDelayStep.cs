@@ -69,11 +69,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.MeasuredChannel;
+                return (InputChannelIndex)Instance.MeasuredChannel;
             }
             set
             {
-                Instance.MeasuredChannel = value;
+                Instance.MeasuredChannel = (DalleVex.API.InputChannelIndex)value;
             }
         }
         /// <summary>
@@ -99,7 +99,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (Instance as ISequenceStep).StepType;
+                return (SequenceStepType)(Instance as ISequenceStep).StepType;
             }
         }
         /// <summary>

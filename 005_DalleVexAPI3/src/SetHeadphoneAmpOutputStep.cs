@@ -46,11 +46,11 @@ namespace DalleVex.API3
             get
             {
                 // The output is passed through with no check.
-                return Instance.Output;
+                return (HeadphoneAmplifierOutput)Instance.Output;
             }
             set
             {
-                Instance.Output = value;
+                Instance.Output = (DalleVex.API.HeadphoneAmplifierOutput)value;
             }
         }
         /// <summary>
@@ -62,11 +62,11 @@ namespace DalleVex.API3
             {
                 // The sense channel is set separately from Output, and the two are not
                 // cross-checked here.
-                return Instance.ImpedanceSenseChannel;
+                return (AmplifierSenseChannel)Instance.ImpedanceSenseChannel;
             }
             set
             {
-                Instance.ImpedanceSenseChannel = value;
+                Instance.ImpedanceSenseChannel = (DalleVex.API.AmplifierSenseChannel)value;
             }
         }
         /// <summary>
@@ -91,7 +91,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (Instance as ISequenceStep).StepType;
+                return (SequenceStepType)(Instance as ISequenceStep).StepType;
             }
         }
         /// <summary>

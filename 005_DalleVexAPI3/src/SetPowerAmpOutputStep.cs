@@ -46,11 +46,11 @@ namespace DalleVex.API3
             get
             {
                 // The output is passed through with no check.
-                return Instance.Output;
+                return (PowerAmplifierOutput)Instance.Output;
             }
             set
             {
-                Instance.Output = value;
+                Instance.Output = (DalleVex.API.PowerAmplifierOutput)value;
             }
         }
         /// <summary>
@@ -75,7 +75,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (Instance as ISequenceStep).StepType;
+                return (SequenceStepType)(Instance as ISequenceStep).StepType;
             }
         }
         /// <summary>

@@ -33,10 +33,10 @@ namespace DalleVex.API3
         /// <returns>Microphone instrumentation</returns>
         public TransducerMic1 Mic1
         {
-            get { return Instance.Mic1; }
+            get { return (TransducerMic1)Instance.Mic1; }
             // The setter passes the value straight to the backend, with no check against the other
             // input settings.
-            set { Instance.Mic1 = value; }
+            set { Instance.Mic1 = (DalleVex.API.TransducerMic1)value; }
         }
 
         /// <summary>
@@ -45,8 +45,8 @@ namespace DalleVex.API3
         /// <returns>Microphone instrumentation</returns>
         public TransducerMic2 Mic2
         {
-            get { return Instance.Mic2; }
-            set { Instance.Mic2 = value; }
+            get { return (TransducerMic2)Instance.Mic2; }
+            set { Instance.Mic2 = (DalleVex.API.TransducerMic2)value; }
         }
 
         /// <summary>
@@ -55,8 +55,8 @@ namespace DalleVex.API3
         /// <returns>Current Sense</returns>
         public CurrentSense CurrentSense
         {
-            get { return Instance.CurrentSense; }
-            set { Instance.CurrentSense = value; }
+            get { return (CurrentSense)Instance.CurrentSense; }
+            set { Instance.CurrentSense = (DalleVex.API.CurrentSense)value; }
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public SequenceStepType StepType
 		{
-			get { return ((DalleVex.API.ISequenceStep)Instance).StepType; }
+			get { return (SequenceStepType)((DalleVex.API.ISequenceStep)Instance).StepType; }
 		}
 
 		/// <summary>

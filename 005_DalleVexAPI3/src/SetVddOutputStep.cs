@@ -54,9 +54,9 @@ namespace DalleVex.API3
         /// <returns>PDM VDD module</returns>
         public PdmVddSelection Module
         {
-            get { return Instance.Module; }
+            get { return (PdmVddSelection)Instance.Module; }
             // Module is passed through with no check against VddLevel.
-            set { Instance.Module = value; }
+            set { Instance.Module = (DalleVex.API.PdmVddSelection)value; }
         }
 
 		/// <summary>
@@ -75,7 +75,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public SequenceStepType StepType
 		{
-			get { return ((DalleVex.API.ISequenceStep)Instance).StepType; }
+			get { return (SequenceStepType)((DalleVex.API.ISequenceStep)Instance).StepType; }
 		}
 
 		/// <summary>

@@ -28,7 +28,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.Input;
+                return (TelviRixInputSelection)Instance.Input;
             }
         }
         /// <summary>
@@ -38,7 +38,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.MeterType;
+                return (SettlingMeterType)Instance.MeterType;
             }
         }
         /// <summary>

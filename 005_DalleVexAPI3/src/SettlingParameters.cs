@@ -41,7 +41,7 @@ namespace DalleVex.API3
         {
             // Mode has no setter here, so COM callers can read it but cannot change it through
             // this class.
-            get { return Instance.Mode; }
+            get { return (SettlingMode)Instance.Mode; }
         }
 
         /// <summary>
@@ -49,8 +49,8 @@ namespace DalleVex.API3
         /// </summary>
         public SettlingAlgorithm Algorithm
         {
-            get { return Instance.Algorithm; }
-            set { Instance.Algorithm = value; }
+            get { return (SettlingAlgorithm)Instance.Algorithm; }
+            set { Instance.Algorithm = (DalleVex.API.SettlingAlgorithm)value; }
         }
 
         /// <summary>

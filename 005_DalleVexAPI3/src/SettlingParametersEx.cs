@@ -20,7 +20,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets the meter type.
         /// </summary>
-        public SettlingMeterType MeterType { get { return Instance.MeterType; } }
+        public SettlingMeterType MeterType { get { return (SettlingMeterType)Instance.MeterType; } }
 
         /// <summary>
         /// Gets or sets the settling algorithm.
@@ -28,8 +28,8 @@ namespace DalleVex.API3
         /// <returns>updated settling algorithm</returns>
         public SettlingAlgorithmEx Algorithm
         {
-            get { return Instance.Algorithm; }
-            set { Instance.Algorithm = value; }
+            get { return (SettlingAlgorithmEx)Instance.Algorithm; }
+            set { Instance.Algorithm = (DalleVex.API.SettlingAlgorithmEx)value; }
         }
 
         /// <summary>

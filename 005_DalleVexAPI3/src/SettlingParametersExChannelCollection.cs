@@ -21,14 +21,14 @@ namespace DalleVex.API3
         /// </summary>
         /// <returns>input selection</returns>
         public TelviRixInputSelection Input
-        { get { return Instance.Input; } }
+        { get { return (TelviRixInputSelection)Instance.Input; } }
 
         /// <summary>
         /// Gets the meter type.
         /// </summary>
         /// <returns>meter type</returns>
         public SettlingMeterType MeterType
-        { get { return Instance.MeterType; } }
+        { get { return (SettlingMeterType)Instance.MeterType; } }
 
         /// <summary>
         /// Gets the count of items contained in the collection.

@@ -21,7 +21,7 @@ namespace DalleVex.API3
         /// </summary>
         /// <returns>input selection</returns>
         public TelviRixInputSelection Input
-        { get { return Instance.Input; } }
+        { get { return (TelviRixInputSelection)Instance.Input; } }
 
         /// <summary>
         /// Gets or sets the settling meter enabled/disabled state.

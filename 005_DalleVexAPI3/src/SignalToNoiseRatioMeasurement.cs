@@ -31,7 +31,7 @@ namespace DalleVex.API3
 		
 		public bool IsValid { get { return Instance.IsValid; } }
 		
-		public MeasurementType MeasurementType { get { return Instance.MeasurementType; } }
+		public MeasurementType MeasurementType { get { return (MeasurementType)Instance.MeasurementType; } }
 		
 		public string Name { get { return Instance.Name; } set { Instance.Name = value; } }
 		
@@ -59,17 +59,17 @@ namespace DalleVex.API3
 		/// dataType and dataIndex together select one data set; the same pair is used by the
 		/// visibility, notes, timestamp and clear members below.
 		/// </summary>
-		public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible(dataType, dataIndex, show); }
+		public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); }
 
-		public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible(dataType, dataIndex); }
+		public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
 
-		public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes(dataType, dataIndex, notes); }
+		public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); }
 
-		public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes(dataType, dataIndex); }
+		public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
 
-		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp(dataType, dataIndex); }
+		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
 
-		public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData(dataType, dataIndex); }
+		public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); }
 
 		/// <summary>
 		/// The parameterless overload forwards to the wrapped ClearData with no data set selected,
@@ -77,13 +77,13 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ClearData() { Instance.ClearData(); }
 
-		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists); }
+		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); }
 
 		/// <summary>
 		/// Adds an explicit pointCount to the three-argument form; both pass appendIfExists through
 		/// to decide between appending and replacing an existing file.
 		/// </summary>
-		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); }
+		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); }
 
 		/// <summary>
 		/// Unwraps settings to its inner instance, so a null settings argument throws here before
@@ -97,15 +97,15 @@ namespace DalleVex.API3
 		/// </summary>
 		public MeasurementExportSettings CreateExportSettings() { return new MeasurementExportSettings(Instance.CreateExportSettings()); }
 		
-		public WeightingFilterType NoiseWeighting { get { return Instance.NoiseWeighting; } set { Instance.NoiseWeighting = value; } }
+		public WeightingFilterType NoiseWeighting { get { return (WeightingFilterType)Instance.NoiseWeighting; } set { Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value; } }
 		
 		public DoubleSetting LowpassFilterFrequency { get { return new DoubleSetting(Instance.LowpassFilterFrequency); } }
 		
-		public MeasurementLowpassFilterType LowpassFilterType { get { return Instance.LowpassFilterType; } set { Instance.LowpassFilterType = value; } }
+		public MeasurementLowpassFilterType LowpassFilterType { get { return (MeasurementLowpassFilterType)Instance.LowpassFilterType; } set { Instance.LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; } }
 		
 		public DoubleSetting HighpassFilterFrequency { get { return new DoubleSetting(Instance.HighpassFilterFrequency); } }
 		
-		public MeasurementHighpassFilterType HighpassFilterType { get { return Instance.HighpassFilterType; } set { Instance.HighpassFilterType = value; } }
+		public MeasurementHighpassFilterType HighpassFilterType { get { return (MeasurementHighpassFilterType)Instance.HighpassFilterType; } set { Instance.HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; } }
 
 		/// <summary>
 		/// Assigned once in the constructor and never replaced, so this wrapper stays bound to one

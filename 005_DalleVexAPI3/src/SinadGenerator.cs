@@ -17,9 +17,9 @@ namespace DalleVex.API3
 		/// Read-only; unlike On and the filter options, the generator type cannot be set through
 		/// this wrapper.
 		/// </summary>
-		public SinadGeneratorType GeneratorType { get { return Instance.GeneratorType; } }
+		public SinadGeneratorType GeneratorType { get { return (SinadGeneratorType)Instance.GeneratorType; } }
 		
-		public AnalogSineGeneratorMode AnalogSineMode { get { return Instance.AnalogSineMode; } set { Instance.AnalogSineMode = value; } }
+		public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; } set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
 		
 		public bool PrecisionTune { get { return Instance.PrecisionTune; } set { Instance.PrecisionTune = value; } }
 		
@@ -37,7 +37,7 @@ namespace DalleVex.API3
 		
 		public GeneratorLevels Levels { get { return new GeneratorLevels(Instance.Levels); } }
 
-		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
+		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
 
 		/// <summary>
 		/// The int overload takes a raw channel number that this wrapper forwards without range
@@ -45,7 +45,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SetChannelEnabled(int ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
 
-		public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled(ch); }
+		public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
 
 		public bool GetChannelEnabled(int ch) { return Instance.GetChannelEnabled(ch); }
 		

@@ -27,7 +27,7 @@ namespace DalleVex.API3
 		/// NotchTuningMode and NotchFilterFrequency are both forwarded without this wrapper
 		/// checking one against the other.
 		/// </summary>
-		public FilterTuningType NotchTuningMode { get { return Instance.NotchTuningMode; } set { Instance.NotchTuningMode = value; } }
+		public FilterTuningType NotchTuningMode { get { return (FilterTuningType)Instance.NotchTuningMode; } set { Instance.NotchTuningMode = (DalleVex.API.FilterTuningType)value; } }
 		
 		public DoubleSetting NotchFilterFrequency { get { return new DoubleSetting(Instance.NotchFilterFrequency); } }
 		
@@ -35,7 +35,7 @@ namespace DalleVex.API3
 		
 		public bool IsValid { get { return Instance.IsValid; } }
 		
-		public MeasurementType MeasurementType { get { return Instance.MeasurementType; } }
+		public MeasurementType MeasurementType { get { return (MeasurementType)Instance.MeasurementType; } }
 		
 		public string Name { get { return Instance.Name; } set { Instance.Name = value; } }
 		
@@ -63,30 +63,30 @@ namespace DalleVex.API3
 		/// dataType and dataIndex select one data set and are used the same way by the visibility,
 		/// notes, timestamp and clear members.
 		/// </summary>
-		public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible(dataType, dataIndex, show); }
+		public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); }
 
-		public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible(dataType, dataIndex); }
+		public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
 
-		public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes(dataType, dataIndex, notes); }
+		public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); }
 
-		public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes(dataType, dataIndex); }
+		public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
 
-		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp(dataType, dataIndex); }
+		public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
 
-		public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData(dataType, dataIndex); }
+		public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); }
 
 		/// <summary>
 		/// Forwards with no data set selected, unlike the indexed overload above.
 		/// </summary>
 		public void ClearData() { Instance.ClearData(); }
 
-		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists); }
+		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); }
 
 		/// <summary>
 		/// Same as the three-argument form plus an explicit pointCount; appendIfExists is passed
 		/// through unchanged.
 		/// </summary>
-		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); }
+		public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); }
 
 		/// <summary>
 		/// settings.Instance is dereferenced here, so a null settings argument throws before
@@ -96,15 +96,15 @@ namespace DalleVex.API3
 
 		public MeasurementExportSettings CreateExportSettings() { return new MeasurementExportSettings(Instance.CreateExportSettings()); }
 		
-		public WeightingFilterType NoiseWeighting { get { return Instance.NoiseWeighting; } set { Instance.NoiseWeighting = value; } }
+		public WeightingFilterType NoiseWeighting { get { return (WeightingFilterType)Instance.NoiseWeighting; } set { Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value; } }
 		
 		public DoubleSetting LowpassFilterFrequency { get { return new DoubleSetting(Instance.LowpassFilterFrequency); } }
 		
-		public MeasurementLowpassFilterType LowpassFilterType { get { return Instance.LowpassFilterType; } set { Instance.LowpassFilterType = value; } }
+		public MeasurementLowpassFilterType LowpassFilterType { get { return (MeasurementLowpassFilterType)Instance.LowpassFilterType; } set { Instance.LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; } }
 		
 		public DoubleSetting HighpassFilterFrequency { get { return new DoubleSetting(Instance.HighpassFilterFrequency); } }
 		
-		public MeasurementHighpassFilterType HighpassFilterType { get { return Instance.HighpassFilterType; } set { Instance.HighpassFilterType = value; } }
+		public MeasurementHighpassFilterType HighpassFilterType { get { return (MeasurementHighpassFilterType)Instance.HighpassFilterType; } set { Instance.HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; } }
 
 		/// <summary>
 		/// Bound once at construction and never replaced.

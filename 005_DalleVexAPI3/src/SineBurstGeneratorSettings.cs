@@ -13,7 +13,7 @@ namespace DalleVex.API3
 		/// Cycle-based and seconds-based burst lengths are all exposed; this wrapper forwards each
 		/// without checking it against LengthType.
 		/// </summary>
-		public SineBurstLengthType LengthType { get { return Instance.LengthType; } set { Instance.LengthType = value; } }
+		public SineBurstLengthType LengthType { get { return (SineBurstLengthType)Instance.LengthType; } set { Instance.LengthType = (DalleVex.API.SineBurstLengthType)value; } }
 		
 		/// <summary>
 		/// Integer cycle counts are forwarded without a range check here.

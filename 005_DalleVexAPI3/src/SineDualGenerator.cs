@@ -26,15 +26,15 @@ namespace DalleVex.API3
 		/// Channel assignment is per output channel; reads and writes go straight to the wrapped
 		/// generator.
 		/// </summary>
-		public OutputChannelAssignment GetOutputChannelAssignment(OutputChannelIndex ch) { return Instance.GetOutputChannelAssignment(ch); }
+		public OutputChannelAssignment GetOutputChannelAssignment(OutputChannelIndex ch) { return (OutputChannelAssignment)Instance.GetOutputChannelAssignment((DalleVex.API.OutputChannelIndex)ch); }
 
-		public void SetOutputChannelAssignment(OutputChannelIndex ch, OutputChannelAssignment assignment) { Instance.SetOutputChannelAssignment(ch, assignment); }
+		public void SetOutputChannelAssignment(OutputChannelIndex ch, OutputChannelAssignment assignment) { Instance.SetOutputChannelAssignment((DalleVex.API.OutputChannelIndex)ch, (DalleVex.API.OutputChannelAssignment)assignment); }
 
 		/// <summary>
 		/// Resets every channel at once from a single OutputChannelAssignments value, replacing any
 		/// per-channel assignments made above.
 		/// </summary>
-		public void ResetChannelAssignments(OutputChannelAssignments setting) { Instance.ResetChannelAssignments(setting); }
+		public void ResetChannelAssignments(OutputChannelAssignments setting) { Instance.ResetChannelAssignments((DalleVex.API.OutputChannelAssignments)setting); }
 
 		/// <summary>
 		/// Set once in the constructor; all members delegate to it.

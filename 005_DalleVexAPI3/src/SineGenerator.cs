@@ -24,20 +24,20 @@ namespace DalleVex.API3
 		/// </summary>
 		public bool On { get { return Instance.On; } set { Instance.On = value; } }
 		
-		public AnalogSineGeneratorMode AnalogSineMode { get { return Instance.AnalogSineMode; } set { Instance.AnalogSineMode = value; } }
+		public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; } set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
 		
 		public bool PrecisionTune { get { return Instance.PrecisionTune; } set { Instance.PrecisionTune = value; } }
 		
 		public GeneratorLevels Levels { get { return new GeneratorLevels(Instance.Levels); } }
 
-		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
+		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
 
 		/// <summary>
 		/// The int overload forwards a raw channel number with no range check here.
 		/// </summary>
 		public void SetChannelEnabled(int ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
 
-		public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled(ch); }
+		public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
 
 		public bool GetChannelEnabled(int ch) { return Instance.GetChannelEnabled(ch); }
 

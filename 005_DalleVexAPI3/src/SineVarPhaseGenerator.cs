@@ -21,14 +21,14 @@ namespace DalleVex.API3
 		/// <summary>
 		/// Assignments are held per output channel by the wrapped generator.
 		/// </summary>
-		public OutputChannelAssignment GetOutputChannelAssignment(OutputChannelIndex ch) { return Instance.GetOutputChannelAssignment(ch); }
+		public OutputChannelAssignment GetOutputChannelAssignment(OutputChannelIndex ch) { return (OutputChannelAssignment)Instance.GetOutputChannelAssignment((DalleVex.API.OutputChannelIndex)ch); }
 
-		public void SetOutputChannelAssignment(OutputChannelIndex ch, OutputChannelAssignment assignment) { Instance.SetOutputChannelAssignment(ch, assignment); }
+		public void SetOutputChannelAssignment(OutputChannelIndex ch, OutputChannelAssignment assignment) { Instance.SetOutputChannelAssignment((DalleVex.API.OutputChannelIndex)ch, (DalleVex.API.OutputChannelAssignment)assignment); }
 
 		/// <summary>
 		/// Replaces all per-channel assignments in one call.
 		/// </summary>
-		public void ResetChannelAssignments(OutputChannelAssignments setting) { Instance.ResetChannelAssignments(setting); }
+		public void ResetChannelAssignments(OutputChannelAssignments setting) { Instance.ResetChannelAssignments((DalleVex.API.OutputChannelAssignments)setting); }
 
 		/// <summary>
 		/// Set once in the constructor.

@@ -37,8 +37,8 @@ namespace DalleVex.API3
         {
             // Reads and writes go straight through with no caching. A value set here is visible at
             // once through any other wrapper around the same instance.
-            get { return Instance.OctaveSmoothing; }
-            set { Instance.OctaveSmoothing = value; }
+            get { return (OctaveSmoothingType)Instance.OctaveSmoothing; }
+            set { Instance.OctaveSmoothing = (DalleVex.API.OctaveSmoothingType)value; }
         }
 
         #region IXYGraph interface functions and properties
@@ -58,7 +58,7 @@ namespace DalleVex.API3
             // This overload and the int overload below forward to the same-named call. A COM
             // client can pass either the enum or a plain channel number and reach the same
             // underlying data.
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace DalleVex.API3
         {
             // The int form does no range check of its own. Any out-of-range channel number is
             // passed through unchanged, and the underlying graph decides what happens.
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets y-values for a specific channel and using the default x unit
@@ -87,7 +87,7 @@ namespace DalleVex.API3
         {
             // Without units, the underlying graph chooses which x and y units the points are
             // reported in.
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets y-values for a specific channel and using the default x unit
@@ -100,7 +100,7 @@ namespace DalleVex.API3
         {
             // This is the int counterpart of the overload above, kept so late-bound COM callers
             // without the enum type can use it.
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace DalleVex.API3
         {
             // Returns the formatted text form of each point rather than the numbers. The caller
             // gets whatever formatting the underlying graph applies for the given units.
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace DalleVex.API3
         public API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
             // This is the int-channel counterpart of the text overload above.
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace DalleVex.API3
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the text form using the graph's default units.
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace DalleVex.API3
         public API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the int-channel counterpart of the default-unit text overload.
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace DalleVex.API3
         {
             // The x and y arrays come from separate calls. Pairing them by index assumes both
             // calls see the same acquisition state.
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace DalleVex.API3
         {
             // The xUnit string goes to the underlying graph unchecked. An unknown unit name is
             // handled there, not here.
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace DalleVex.API3
         /// <returns></returns>
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // This is the text counterpart of GetXValues with an explicit unit.
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // The yUnit string goes to the underlying graph unchecked, as in the x-unit overloads.
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // This is the text counterpart of GetYValues with an explicit unit.
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion
 
@@ -318,7 +318,7 @@ namespace DalleVex.API3
         {
             // A new XYValues wrapper is built on every call, so two calls never return the same
             // object even when the data has not changed.
-            return new XYValues(Instance.GetData(dataType, dataIndex));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace DalleVex.API3
         {
             // The wrapper is created fresh here too, so a result kept from an earlier call is not
             // refreshed when the graph changes.
-            return new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace DalleVex.API3
         {
             // The query goes straight to the underlying graph with no local check that the graph
             // has a right axis.
-            return Instance.HasDataOnAxis(dataType, dataIndex, axis);
+            return Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
 
@@ -386,7 +386,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets or sets the criteria for a sequencer test to pass or fail based on the limits.
         /// </summary>
-        public FailureConditionType FailureCondition { get { return Instance.FailureCondition; } set { Instance.FailureCondition = value; } }
+        public FailureConditionType FailureCondition { get { return (FailureConditionType)Instance.FailureCondition; } set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; } }
 
         /// <summary>
         /// Clear the graph's upper and lower limits.
@@ -444,7 +444,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Returns the axis that this result is charted on
         /// </summary>
-        public VerticalAxis VerticalAxisType { get { return Instance.VerticalAxisType; } }
+        public VerticalAxis VerticalAxisType { get { return (VerticalAxis)Instance.VerticalAxisType; } }
 
         #endregion
 
@@ -461,7 +461,7 @@ namespace DalleVex.API3
         {
             // This group takes no acquisition number, unlike the similarly named overloads above.
             // It is a separate call on the underlying graph, not a default of zero.
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         }
         /// <summary>
         /// This is the int-channel counterpart of the overload above, with no doc block of its own.
@@ -479,7 +479,7 @@ namespace DalleVex.API3
         public API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This form uses the default units and has no acquisition number.
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
         }
         /// <summary>
         /// This is the int-channel counterpart, forwarded unchanged.
@@ -499,7 +499,7 @@ namespace DalleVex.API3
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // This is the text form with explicit units and no acquisition number.
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         }
         /// <summary>
         /// This is the int-channel counterpart of the text overload above.
@@ -517,7 +517,7 @@ namespace DalleVex.API3
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the text form with default units and no acquisition number.
-            return Instance.GetText(ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
         }
         /// <summary>
         /// This is the int-channel counterpart of the default-unit text overload.
@@ -545,7 +545,7 @@ namespace DalleVex.API3
         /// <param name="axis">Axis that the values are displayed on</param>
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -566,7 +566,7 @@ namespace DalleVex.API3
         /// <param name="axis">Axis that the values are displayed on</param>
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -587,7 +587,7 @@ namespace DalleVex.API3
         /// <param name="axis">Axis that the values are displayed on</param>
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -608,7 +608,7 @@ namespace DalleVex.API3
         /// <param name="axis">Axis that the values are displayed on</param>
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -629,7 +629,7 @@ namespace DalleVex.API3
         /// <param name="axis">Axis that the values are displayed on</param>
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -650,7 +650,7 @@ namespace DalleVex.API3
         /// <param name="axis">Axis that the values are displayed on</param>
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -671,7 +671,7 @@ namespace DalleVex.API3
         /// <param name="axis">Axis that the values are displayed on</param>
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -692,7 +692,7 @@ namespace DalleVex.API3
         /// <param name="axis">Axis that the values are displayed on</param>
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -702,7 +702,7 @@ namespace DalleVex.API3
         {
             // This is a separate call from GetXValues on the underlying graph. Going by the name,
             // it returns the complete set of x-values rather than a reduced one.
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -710,7 +710,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -718,7 +718,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -726,7 +726,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -735,7 +735,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
             // This is the y-value counterpart of GetAllXValues, also forwarded unchanged.
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -743,7 +743,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -751,7 +751,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -759,7 +759,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -774,7 +774,7 @@ namespace DalleVex.API3
         {
             // selectedChannels is declared ref with [In], so COM marshals the array to this method
             // only. Any change made by the callee is not copied back to the COM caller.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace DalleVex.API3
         {
             // This overload is the same as above but adds the axis the exported data is taken
             // from.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -807,7 +807,7 @@ namespace DalleVex.API3
         {
             // With append set to false the existing file's contents are not kept; with true the
             // data is added to the end. The underlying graph does the file work.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -818,7 +818,7 @@ namespace DalleVex.API3
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
             // The channel index is zero-based. It is forwarded with no bounds check.
-            Instance.SetChannelVisible(ch, visible);
+            Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         /// <summary>
@@ -840,7 +840,7 @@ namespace DalleVex.API3
         public bool GetChannelVisible(InputChannelIndex ch)
         {
             // This is the visibility read for the enum channel form.
-            return Instance.GetChannelVisible(ch);
+            return Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -875,7 +875,7 @@ namespace DalleVex.API3
         {
             // The input selects the reference channel for relative derived results and is
             // forwarded unchanged.
-            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         /// <summary>
@@ -912,7 +912,7 @@ namespace DalleVex.API3
         {
             // This has the same conversion and argument order as above, with the reference input
             // placed between source and derived.
-            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
         #endregion
 
@@ -951,7 +951,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets or sets whether the graph indicators are displayed.
         /// </summary>
-        public ShowIndicatorsType ShowIndicators { get { return Instance.ShowIndicators; } set { Instance.ShowIndicators = value; } }
+        public ShowIndicatorsType ShowIndicators { get { return (ShowIndicatorsType)Instance.ShowIndicators; } set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; } }
 
         /// <summary>
         /// Gets the number of acquisitions that this Graph represents, not including overhead.
@@ -961,7 +961,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets or sets how many graph points are displayed.
         /// </summary>
-        public NumberOfGraphPoints NumberOfDataPoints { get { return Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = value; } }
+        public NumberOfGraphPoints NumberOfDataPoints { get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; } }
 
         /// <summary>
         /// Gets or sets the number of data points if calling SetNumberOfGraphPoints with "Auto".
@@ -990,7 +990,7 @@ namespace DalleVex.API3
         /// <param name="dataType">The type of data being graphed on this axis</param>
         /// <param name="dataIndex">The index of the associated measurement results</param>
         /// <param name="axis">The axis that the traces being requested live on</param>
-        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) { return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis)); }
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) { return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis)); }
 
         /// <summary>
         /// Clear the graph data at the specified index.
@@ -1005,14 +1005,14 @@ namespace DalleVex.API3
         /// to the index of the specific Measurement Result chart, as indexed by the GetMeasurementResultCount() functions
         /// on the SequenceInterface object</param>
         /// <param name="index">The index of the graph data to clear</param>
-        public void ClearData(SourceDataType dataType, int index) { Instance.ClearData(dataType, index); }
+        public void ClearData(SourceDataType dataType, int index) { Instance.ClearData((DalleVex.API.SourceDataType)dataType, index); }
 
         /// <summary>
         /// Gets the type of data that this zero-based array index points to.
         /// </summary>
         /// <param name="index">The trace index</param>
         /// <returns></returns>
-        public SourceDataType GetDataType(int index) { return Instance.GetDataType(index); }
+        public SourceDataType GetDataType(int index) { return (SourceDataType)Instance.GetDataType(index); }
 
         /// <summary>
         /// Gets the index of the data into the associated set that this zero-based array index points to.
@@ -1046,7 +1046,7 @@ namespace DalleVex.API3
         /// such as FrequencyResponse.CombinedAmplitude_dB, this is based on the value of MultiResultChannelInput.
         /// If the source result is a stereo result, this input object will have the stereo flag set.
         /// </summary>
-        public TelviRixInputSelection Input { get { return Instance.Input; } }
+        public TelviRixInputSelection Input { get { return (TelviRixInputSelection)Instance.Input; } }
 
         /// <summary>
         /// Gets a list of all valid value-types that this result can serve as as
@@ -1100,7 +1100,7 @@ namespace DalleVex.API3
         {
             // The file name and image type go through unchecked. Path and overwrite behavior
             // belong to the underlying graph.
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>
@@ -1114,7 +1114,7 @@ namespace DalleVex.API3
         {
             // Width and height are forwarded as given. Zero or negative sizes are left for the
             // underlying graph to reject.
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <summary>
@@ -1125,7 +1125,7 @@ namespace DalleVex.API3
         public void SaveReport(string fileName, ReportExportFormat format)
         {
             // This writes a report, which is a separate operation from Save's plain image output.
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>
@@ -1278,7 +1278,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
             // dataType and dataIndex narrow the export to one data source.
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -1293,7 +1293,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
             // This adds the axis to pick which side's data is exported.
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -1310,7 +1310,7 @@ namespace DalleVex.API3
         {
             // This is the full form. The overloads above are narrower entry points to the same
             // export.
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -1360,7 +1360,7 @@ namespace DalleVex.API3
         /// </summary>
         /// <param name="fileName"></param>
         /// <param name="axis"></param>
-        public void ImportData(string fileName, VerticalAxis axis) { Instance.ImportData(fileName, axis); }
+        public void ImportData(string fileName, VerticalAxis axis) { Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis); }
 
         #endregion
 

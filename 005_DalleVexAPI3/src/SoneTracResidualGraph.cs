@@ -37,52 +37,52 @@ namespace DalleVex.API3
         public DoubleSetting LpFilterFrequency => new DoubleSetting(Instance.LpFilterFrequency);
 
         // IWaveformDataGraph
-        public void ExportWav(string fileName, FileAudioType audioFileType, SavedAcquisitionBitDepthType bitDepth, SourceDataType dataType, int dataIndex, bool replaceFileIfExists) => ((API.IWaveformDataGraph)Instance).ExportWav(fileName, audioFileType, bitDepth, dataType, dataIndex, replaceFileIfExists);
+        public void ExportWav(string fileName, FileAudioType audioFileType, SavedAcquisitionBitDepthType bitDepth, SourceDataType dataType, int dataIndex, bool replaceFileIfExists) => ((API.IWaveformDataGraph)Instance).ExportWav(fileName, (DalleVex.API.FileAudioType)audioFileType, (DalleVex.API.SavedAcquisitionBitDepthType)bitDepth, (DalleVex.API.SourceDataType)dataType, dataIndex, replaceFileIfExists);
 
         // IXYGraph
-        public API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+        public API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// The int and InputChannelIndex overloads come in pairs because COM clients cannot pick
         /// overloads by type. Both forward to the engine unchanged, and the channel range is
         /// checked there.
         /// </summary>
-        public API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+        public API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// Without explicit units the values come back in the engine's current units for this axis.
         /// </summary>
-        public API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
-        public API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
-        public API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
-        public API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
-        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
-        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
-        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
-        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
-        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
-        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
-        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
-        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
-        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
-        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+        public API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) => ((API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// The engine result is wrapped in a fresh XYValues each call, so repeated calls do not
         /// share state through the wrapper.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex) => new XYValues(((API.IXYGraph)Instance).GetData(dataType, dataIndex));
+        public XYValues GetData(SourceDataType dataType, int dataIndex) => new XYValues(((API.IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         /// <summary>
         /// pointCount is passed along together with numberOfGraphPoints. Whether it is used depends
         /// on that mode inside the engine.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) => new XYValues(((API.IXYGraph)Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
-        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((API.IXYGraph)Instance).HasDataOnAxis(dataType, dataIndex, axis);
+        public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount) => new XYValues(((API.IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
+        public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((API.IXYGraph)Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
         // IXYGraphWithLimits
         public bool TrackFirstLimitChannel { get => ((API.IXYGraphWithLimits)Instance).TrackFirstLimitChannel; set => ((API.IXYGraphWithLimits)Instance).TrackFirstLimitChannel = value; }
@@ -94,7 +94,7 @@ namespace DalleVex.API3
         public GraphLimit UpperLimit => new GraphLimit(((API.IXYGraphWithLimits)Instance).UpperLimit);
         public GraphLimit LowerLimitRight => new GraphLimit(((API.IXYGraphWithLimits)Instance).LowerLimitRight);
         public GraphLimit UpperLimitRight => new GraphLimit(((API.IXYGraphWithLimits)Instance).UpperLimitRight);
-        public FailureConditionType FailureCondition { get => ((API.IXYGraphWithLimits)Instance).FailureCondition; set => ((API.IXYGraphWithLimits)Instance).FailureCondition = value; }
+        public FailureConditionType FailureCondition { get => (FailureConditionType)((API.IXYGraphWithLimits)Instance).FailureCondition; set => ((API.IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; }
         /// <summary>
         /// Clears limits in the engine, which owns that state. This class holds no cached limit
         /// data that could go stale.
@@ -119,63 +119,63 @@ namespace DalleVex.API3
         /// </summary>
         public DynamicResultGraph RightAxisResult => new DynamicResultGraph(((API.IBaseXYGraph)Instance).RightAxisResult);
         public bool IsRightAxisResult => ((API.IBaseXYGraph)Instance).IsRightAxisResult;
-        public VerticalAxis VerticalAxisType => ((API.IBaseXYGraph)Instance).VerticalAxisType;
+        public VerticalAxis VerticalAxisType => (VerticalAxis)((API.IBaseXYGraph)Instance).VerticalAxisType;
         /// <summary>
         /// These overloads leave out acquisitionNumber and forward to IBaseXYGraph, not IXYGraph.
         /// Overloads with the same name can therefore reach different engine interfaces depending
         /// on the parameters given.
         /// </summary>
-        public API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
-        public API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
-        public API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetValues(ch, axis);
-        public API.GraphPoint[] GetValues(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetValues(ch, axis);
-        public API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
-        public API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
-        public API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetText(ch, axis);
-        public API.GraphStringPoint[] GetText(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetText(ch, axis);
-        public double[] GetXValues(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXValues(ch, axis);
-        public double[] GetXValues(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
-        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXValues(ch, axis);
-        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
-        public string[] GetXText(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXText(ch, axis);
-        public string[] GetXText(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXText(ch, unit, axis);
-        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXText(ch, axis);
-        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXText(ch, unit, axis);
-        public double[] GetYValues(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYValues(ch, axis);
-        public double[] GetYValues(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
-        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYValues(ch, axis);
-        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
-        public string[] GetYText(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYText(ch, axis);
-        public string[] GetYText(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYText(ch, unit, axis);
-        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYText(ch, axis);
-        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+        public API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphPoint[] GetValues(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public API.GraphStringPoint[] GetText(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// The GetAll* variants forward to separate engine methods from GetXValues/GetYValues. Any
         /// difference between them is decided by the engine.
         /// </summary>
-        public double[] GetAllXValues(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllXValues(ch, axis);
-        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllXValues(ch, axis);
-        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
-        public double[] GetAllYValues(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllYValues(ch, axis);
-        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllYValues(ch, axis);
-        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+        public double[] GetAllXValues(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(int ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// The array is declared [In] ref so COM clients can pass a SAFEARRAY of booleans by
         /// reference. The wrapper never writes it back, and only the array's contents reach the
         /// engine.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) => ((API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) => ((API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// append is forwarded as given. Whether an existing file is overwritten or extended is
         /// decided by the engine.
         /// </summary>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
-        public void SetChannelVisible(InputChannelIndex ch, bool visible) => ((API.IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
+        public void SetChannelVisible(InputChannelIndex ch, bool visible) => ((API.IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         public void SetChannelVisible(int ch, bool visible) => ((API.IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
-        public bool GetChannelVisible(InputChannelIndex ch) => ((API.IBaseXYGraph)Instance).GetChannelVisible(ch);
+        public bool GetChannelVisible(InputChannelIndex ch) => ((API.IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         public bool GetChannelVisible(int ch) => ((API.IBaseXYGraph)Instance).GetChannelVisible(ch);
         /// <summary>
         /// The COM-friendly enum is converted to the engine's MeasurementResultType before the
@@ -183,14 +183,14 @@ namespace DalleVex.API3
         /// reached.
         /// </summary>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType) => ((API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType());
-        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => ((API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => ((API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         public void ClearRightAxisResult() => ((API.IBaseXYGraph)Instance).ClearRightAxisResult();
         /// <summary>
         /// Both the source and the derived result types pass through the same conversion, so each
         /// must map on its own.
         /// </summary>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, MeasurementResultTypeEnum derivedResultType) => ((API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType());
-        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => ((API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => ((API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 
         // IXYGraphSettings
         public GraphAxis XAxis => new GraphAxis(((API.IXYGraphSettings)Instance).XAxis);
@@ -199,24 +199,24 @@ namespace DalleVex.API3
         public bool ShowMarkers { get => ((API.IXYGraphSettings)Instance).ShowMarkers; set => ((API.IXYGraphSettings)Instance).ShowMarkers = value; }
         public bool ShowXLabels { get => ((API.IXYGraphSettings)Instance).ShowXLabels; set => ((API.IXYGraphSettings)Instance).ShowXLabels = value; }
         public bool ShowYLabels { get => ((API.IXYGraphSettings)Instance).ShowYLabels; set => ((API.IXYGraphSettings)Instance).ShowYLabels = value; }
-        public ShowIndicatorsType ShowIndicators { get => ((API.IXYGraphSettings)Instance).ShowIndicators; set => ((API.IXYGraphSettings)Instance).ShowIndicators = value; }
+        public ShowIndicatorsType ShowIndicators { get => (ShowIndicatorsType)((API.IXYGraphSettings)Instance).ShowIndicators; set => ((API.IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         public int AcquisitionCount => ((API.IXYGraphSettings)Instance).AcquisitionCount;
-        public NumberOfGraphPoints NumberOfDataPoints { get => ((API.IXYGraphSettings)Instance).NumberOfDataPoints; set => ((API.IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+        public NumberOfGraphPoints NumberOfDataPoints { get => (NumberOfGraphPoints)((API.IXYGraphSettings)Instance).NumberOfDataPoints; set => ((API.IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         public int NumberOfDataPointsCount { get => ((API.IXYGraphSettings)Instance).NumberOfDataPointsCount; set => ((API.IXYGraphSettings)Instance).NumberOfDataPointsCount = value; }
         public int ChannelCount => ((API.IXYGraphSettings)Instance).ChannelCount;
         public string[] ChannelNames => ((API.IXYGraphSettings)Instance).ChannelNames;
         public void FitDataToView() => ((API.IXYGraphSettings)Instance).FitDataToView();
-        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(((API.IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(((API.IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         public void ClearData(int index) => ((API.IXYGraphSettings)Instance).ClearData(index);
-        public void ClearData(SourceDataType dataType, int index) => ((API.IXYGraphSettings)Instance).ClearData(dataType, index);
-        public SourceDataType GetDataType(int index) => ((API.IXYGraphSettings)Instance).GetDataType(index);
+        public void ClearData(SourceDataType dataType, int index) => ((API.IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
+        public SourceDataType GetDataType(int index) => (SourceDataType)((API.IXYGraphSettings)Instance).GetDataType(index);
         public int GetDataIndex(int index) => ((API.IXYGraphSettings)Instance).GetDataIndex(index);
 
         // IGraph
         public bool IsVisible => ((API.IGraph)Instance).IsVisible;
         public GraphTitle Title => new GraphTitle(((API.IGraph)Instance).Title);
         public DynamicResultGraph Result => new DynamicResultGraph(((API.IGraph)Instance).Result);
-        public TelviRixInputSelection Input => ((API.IGraph)Instance).Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)((API.IGraph)Instance).Input;
         /// <summary>
         /// Converts each engine result type back to the COM enum one item at a time. An empty
         /// engine list gives an empty array, never null, because the list always exists.
@@ -226,9 +226,9 @@ namespace DalleVex.API3
         public DateTime TimeStamp => ((API.IGraph)Instance).TimeStamp;
         public string Message => ((API.IGraph)Instance).Message;
         public void Show() => ((API.IGraph)Instance).Show();
-        public void Save(string filename, GraphImageType type) => ((API.IGraph)Instance).Save(filename, type);
-        public void Save(string filename, GraphImageType type, int width, int height) => ((API.IGraph)Instance).Save(filename, type, width, height);
-        public void SaveReport(string fileName, ReportExportFormat format) => ((API.IGraph)Instance).SaveReport(fileName, format);
+        public void Save(string filename, GraphImageType type) => ((API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
+        public void Save(string filename, GraphImageType type, int width, int height) => ((API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
+        public void SaveReport(string fileName, ReportExportFormat format) => ((API.IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         public void CopyToClipboard() => ((API.IGraph)Instance).CopyToClipboard();
         /// <summary>
         /// The returned Graph wraps whatever graph the engine creates for the derived result. Each
@@ -271,9 +271,9 @@ namespace DalleVex.API3
         public string ExportSpecification { get => ((API.IXYGraphExport)Instance).ExportSpecification; set => ((API.IXYGraphExport)Instance).ExportSpecification = value; }
         public XyDataExportSpecification CreateExportSpecification() => new XyDataExportSpecification(((API.IXYGraphExport)Instance).CreateExportSpecification());
         public void ExportData(string fileName, string xUnit, string yUnit) => ((API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit);
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => ((API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) => ((API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) => ((API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) => ((API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         /// <summary>
         /// The returned specification wraps the engine object loaded from the file. replaceIfExists
         /// is passed along without being read here.
@@ -296,6 +296,6 @@ namespace DalleVex.API3
         /// The file overload reads from disk through the engine and places the data on the chosen
         /// vertical axis.
         /// </summary>
-        public void ImportData(string fileName, VerticalAxis axis) => ((API.IXYGraphDataImport)Instance).ImportData(fileName, axis);
+        public void ImportData(string fileName, VerticalAxis axis) => ((API.IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
     }
 }

@@ -35,8 +35,8 @@ namespace DalleVex.API3
 
         public ScaleDigitalOutputFreqBy ScaleFreqBy
         {
-            get { return Instance.ScaleFreqBy; }
-            set { Instance.ScaleFreqBy = value; }
+            get { return (ScaleDigitalOutputFreqBy)Instance.ScaleFreqBy; }
+            set { Instance.ScaleFreqBy = (DalleVex.API.ScaleDigitalOutputFreqBy)value; }
         }
 
         public double ScaleFreqByFixedRate
@@ -68,11 +68,11 @@ namespace DalleVex.API3
         /// </summary>
         public ValidityBitType GetValidityBit(ValidityBitSide side)
         {
-            return (Instance as API.IDigitalOutputSettings).GetValidityBit(side);
+            return (ValidityBitType)(Instance as API.IDigitalOutputSettings).GetValidityBit((DalleVex.API.ValidityBitSide)side);
         }
         public void SetValidityBit(ValidityBitSide side, ValidityBitType txValid)
         {
-            (Instance as API.IDigitalOutputSettings).SetValidityBit(side, txValid);
+            (Instance as API.IDigitalOutputSettings).SetValidityBit((DalleVex.API.ValidityBitSide)side, (DalleVex.API.ValidityBitType)txValid);
         }
     }
 }

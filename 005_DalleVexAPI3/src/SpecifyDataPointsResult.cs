@@ -38,8 +38,8 @@ namespace DalleVex.API3
         /// and not in this class.
         /// </summary>
         public Int32 NumberOfPoints { get => Instance.NumberOfPoints; set => Instance.NumberOfPoints = value; }
-        public SweepStepType StepType { get => Instance.StepType; set => Instance.StepType = value; }
-        public IsoRSpacingType IsoSpacing { get => Instance.IsoSpacing; set => Instance.IsoSpacing = value; }
+        public SweepStepType StepType { get => (SweepStepType)Instance.StepType; set => Instance.StepType = (DalleVex.API.SweepStepType)value; }
+        public IsoRSpacingType IsoSpacing { get => (IsoRSpacingType)Instance.IsoSpacing; set => Instance.IsoSpacing = (DalleVex.API.IsoRSpacingType)value; }
         /// <summary>
         /// Each read builds a new DoubleSetting around the current StepSize. Holding onto one
         /// wrapper instead of reading the property again gives no caching benefit.
@@ -58,47 +58,47 @@ namespace DalleVex.API3
         /// zero count, are left to the wrapped object.
         /// </summary>
         public void ConfigureDataPoints(Double min, Double max, Int32 numPoints, Boolean isLog) => Instance.ConfigureDataPoints(min, max, numPoints, isLog);
-        public void ConfigureIsoDataPoints(Double min, Double max, IsoRSpacingType isoSpacing) => Instance.ConfigureIsoDataPoints(min, max, isoSpacing);
+        public void ConfigureIsoDataPoints(Double min, Double max, IsoRSpacingType isoSpacing) => Instance.ConfigureIsoDataPoints(min, max, (DalleVex.API.IsoRSpacingType)isoSpacing);
         /// <summary>
         /// The overloads from here on come in pairs: one takes an InputChannelIndex and one takes a
         /// plain Int32 channel. Both forms are forwarded as received, and this class converts
         /// neither one into the other.
         /// </summary>
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public DalleVex.API.GraphPoint[] GetValues(Int32 ch, Int32 acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
-        public DalleVex.API.GraphPoint[] GetValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, Int32 acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphPoint[] GetValues(Int32 ch, Int32 acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphPoint[] GetValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, Int32 acquisitionNumber, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// The X and Y value and text overloads differ only in whether a unit string is passed.
         /// When it is left out, the wrapped object chooses the unit.
         /// </summary>
-        public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
-        public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
-        public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
-        public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
-        public String[] GetXText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
-        public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
-        public String[] GetXText(Int32 ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
-        public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
-        public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
-        public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
-        public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
-        public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
-        public String[] GetYText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
-        public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
-        public String[] GetYText(Int32 ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
-        public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+        public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(Int32 ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(Int32 ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// Each call wraps a new XYValues around the result. Two calls for the same data return
         /// separate wrapper objects.
         /// </summary>
-        public XYValues GetData(SourceDataType dataType, Int32 dataIndex) => new XYValues(((DalleVex.API.IXYGraph)Instance).GetData(dataType, dataIndex));
-        public XYValues GetData(SourceDataType dataType, Int32 dataIndex, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount) => new XYValues(((DalleVex.API.IXYGraph)Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
-        public Boolean HasDataOnAxis(SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).HasDataOnAxis(dataType, dataIndex, axis);
+        public XYValues GetData(SourceDataType dataType, Int32 dataIndex) => new XYValues(((DalleVex.API.IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
+        public XYValues GetData(SourceDataType dataType, Int32 dataIndex, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount) => new XYValues(((DalleVex.API.IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
+        public Boolean HasDataOnAxis(SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// Limit members use IXYGraphWithLimits. Each limit property returns a new GraphLimit
         /// around the object supplied at the time of the call.
@@ -108,7 +108,7 @@ namespace DalleVex.API3
         public GraphLimit UpperLimit => new GraphLimit(((DalleVex.API.IXYGraphWithLimits)Instance).UpperLimit);
         public GraphLimit LowerLimitRight => new GraphLimit(((DalleVex.API.IXYGraphWithLimits)Instance).LowerLimitRight);
         public GraphLimit UpperLimitRight => new GraphLimit(((DalleVex.API.IXYGraphWithLimits)Instance).UpperLimitRight);
-        public FailureConditionType FailureCondition { get => ((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition; set => ((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition = value; }
+        public FailureConditionType FailureCondition { get => (FailureConditionType)((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition; set => ((DalleVex.API.IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; }
         public void ClearLimits() => ((DalleVex.API.IXYGraphWithLimits)Instance).ClearLimits();
         /// <summary>
         /// Cursor, axis and right-axis members use IBaseXYGraph instead.
@@ -126,59 +126,59 @@ namespace DalleVex.API3
         /// </summary>
         public DynamicResultGraph RightAxisResult => new DynamicResultGraph(((DalleVex.API.IBaseXYGraph)Instance).RightAxisResult);
         public Boolean IsRightAxisResult => ((DalleVex.API.IBaseXYGraph)Instance).IsRightAxisResult;
-        public VerticalAxis VerticalAxisType => ((DalleVex.API.IBaseXYGraph)Instance).VerticalAxisType;
+        public VerticalAxis VerticalAxisType => (VerticalAxis)((DalleVex.API.IBaseXYGraph)Instance).VerticalAxisType;
         /// <summary>
         /// These GetValues, GetText and GetX/GetY overloads have no acquisitionNumber parameter and
         /// go through IBaseXYGraph. The overloads above that do take one go through IXYGraph. The
         /// two sets sit on different interfaces, so each set can fail the cast on its own.
         /// </summary>
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
-        public DalleVex.API.GraphPoint[] GetValues(Int32 ch, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, axis);
-        public DalleVex.API.GraphPoint[] GetValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, axis);
-        public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, axis);
-        public Double[] GetXValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, axis);
-        public Double[] GetXValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
-        public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, axis);
-        public Double[] GetXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
-        public String[] GetXText(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, axis);
-        public String[] GetXText(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, axis);
-        public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, axis);
-        public String[] GetXText(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, axis);
-        public Double[] GetYValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, axis);
-        public Double[] GetYValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
-        public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, axis);
-        public Double[] GetYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
-        public String[] GetYText(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, axis);
-        public String[] GetYText(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, axis);
-        public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, axis);
-        public String[] GetYText(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphPoint[] GetValues(Int32 ch, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphPoint[] GetValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, String xUnit, String yUnit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// GetAllXValues and GetAllYValues are separate calls on the wrapped object from GetXValues
         /// and GetYValues. This class does not derive one set from the other.
         /// </summary>
-        public Double[] GetAllXValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, axis);
-        public Double[] GetAllXValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
-        public Double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, axis);
-        public Double[] GetAllXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
-        public Double[] GetAllYValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, axis);
-        public Double[] GetAllYValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
-        public Double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, axis);
-        public Double[] GetAllYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+        public Double[] GetAllXValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllXValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllYValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllYValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// selectedChannels is declared [In] ref so that COM clients can pass an array by
         /// reference. The array is passed on as it is, and nothing is written back to the caller's
         /// variable.
         /// </summary>
-        public void ExportData(String fileName, String exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, Int32 dataIndex) => ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
-        public void ExportData(String fileName, String exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
-        public void ExportData(String fileName, String exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis, Boolean append) => ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
-        public void SetChannelVisible(InputChannelIndex ch, Boolean visible) => ((DalleVex.API.IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+        public void ExportData(String fileName, String exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, Int32 dataIndex) => ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public void ExportData(String fileName, String exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
+        public void ExportData(String fileName, String exportSpecification, [In] ref Boolean[] selectedChannels, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis, Boolean append) => ((DalleVex.API.IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
+        public void SetChannelVisible(InputChannelIndex ch, Boolean visible) => ((DalleVex.API.IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         public void SetChannelVisible(Int32 ch, Boolean visible) => ((DalleVex.API.IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
-        public Boolean GetChannelVisible(InputChannelIndex ch) => ((DalleVex.API.IBaseXYGraph)Instance).GetChannelVisible(ch);
+        public Boolean GetChannelVisible(InputChannelIndex ch) => ((DalleVex.API.IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         public Boolean GetChannelVisible(Int32 ch) => ((DalleVex.API.IBaseXYGraph)Instance).GetChannelVisible(ch);
         /// <summary>
         /// The COM-facing MeasurementResultTypeEnum is converted to the internal
@@ -186,10 +186,10 @@ namespace DalleVex.API3
         /// ToMeasurementResultType, before the wrapped object is called.
         /// </summary>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType) => ((DalleVex.API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType());
-        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => ((DalleVex.API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) => ((DalleVex.API.IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         public void ClearRightAxisResult() => ((DalleVex.API.IBaseXYGraph)Instance).ClearRightAxisResult();
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, MeasurementResultTypeEnum derivedResultType) => ((DalleVex.API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType());
-        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => ((DalleVex.API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) => ((DalleVex.API.IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         /// <summary>
         /// Display members use IXYGraphSettings. XAxis and YAxis wrap fresh GraphAxis objects on
         /// each read, the same as LeftAxis and RightAxis.
@@ -200,21 +200,21 @@ namespace DalleVex.API3
         public Boolean ShowMarkers { get => ((DalleVex.API.IXYGraphSettings)Instance).ShowMarkers; set => ((DalleVex.API.IXYGraphSettings)Instance).ShowMarkers = value; }
         public Boolean ShowXLabels { get => ((DalleVex.API.IXYGraphSettings)Instance).ShowXLabels; set => ((DalleVex.API.IXYGraphSettings)Instance).ShowXLabels = value; }
         public Boolean ShowYLabels { get => ((DalleVex.API.IXYGraphSettings)Instance).ShowYLabels; set => ((DalleVex.API.IXYGraphSettings)Instance).ShowYLabels = value; }
-        public ShowIndicatorsType ShowIndicators { get => ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators; set => ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators = value; }
+        public ShowIndicatorsType ShowIndicators { get => (ShowIndicatorsType)((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators; set => ((DalleVex.API.IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         public Int32 AcquisitionCount => ((DalleVex.API.IXYGraphSettings)Instance).AcquisitionCount;
-        public NumberOfGraphPoints NumberOfDataPoints { get => ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints; set => ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+        public NumberOfGraphPoints NumberOfDataPoints { get => (NumberOfGraphPoints)((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints; set => ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         public Int32 NumberOfDataPointsCount { get => ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPointsCount; set => ((DalleVex.API.IXYGraphSettings)Instance).NumberOfDataPointsCount = value; }
         public Int32 ChannelCount => ((DalleVex.API.IXYGraphSettings)Instance).ChannelCount;
         public String[] ChannelNames => ((DalleVex.API.IXYGraphSettings)Instance).ChannelNames;
         public void FitDataToView() => ((DalleVex.API.IXYGraphSettings)Instance).FitDataToView();
-        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(((DalleVex.API.IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => new XYTraceStyleCollection(((DalleVex.API.IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         /// <summary>
         /// The single-argument ClearData passes only the index. The second overload also passes a
         /// SourceDataType, and the wrapped object decides what each one clears.
         /// </summary>
         public void ClearData(Int32 index) => ((DalleVex.API.IXYGraphSettings)Instance).ClearData(index);
-        public void ClearData(SourceDataType dataType, Int32 index) => ((DalleVex.API.IXYGraphSettings)Instance).ClearData(dataType, index);
-        public SourceDataType GetDataType(Int32 index) => ((DalleVex.API.IXYGraphSettings)Instance).GetDataType(index);
+        public void ClearData(SourceDataType dataType, Int32 index) => ((DalleVex.API.IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
+        public SourceDataType GetDataType(Int32 index) => (SourceDataType)((DalleVex.API.IXYGraphSettings)Instance).GetDataType(index);
         public Int32 GetDataIndex(Int32 index) => ((DalleVex.API.IXYGraphSettings)Instance).GetDataIndex(index);
         /// <summary>
         /// Members from here to Message go through IGraph and are common to every graph result.
@@ -222,7 +222,7 @@ namespace DalleVex.API3
         public Boolean IsVisible => ((DalleVex.API.IGraph)Instance).IsVisible;
         public GraphTitle Title => new GraphTitle(((DalleVex.API.IGraph)Instance).Title);
         public DynamicResultGraph Result => new DynamicResultGraph(((DalleVex.API.IGraph)Instance).Result);
-        public TelviRixInputSelection Input => ((DalleVex.API.IGraph)Instance).Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)((DalleVex.API.IGraph)Instance).Input;
         /// <summary>
         /// Each internal result type is converted to the COM-facing enum in the order the wrapped
         /// object returns them. The result is a new array on every read, and it is empty when there
@@ -242,9 +242,9 @@ namespace DalleVex.API3
         public DateTime TimeStamp => ((DalleVex.API.IGraph)Instance).TimeStamp;
         public String Message => ((DalleVex.API.IGraph)Instance).Message;
         public void Show() => ((DalleVex.API.IGraph)Instance).Show();
-        public void Save(String filename, GraphImageType type) => ((DalleVex.API.IGraph)Instance).Save(filename, type);
-        public void Save(String filename, GraphImageType type, Int32 width, Int32 height) => ((DalleVex.API.IGraph)Instance).Save(filename, type, width, height);
-        public void SaveReport(String fileName, ReportExportFormat format) => ((DalleVex.API.IGraph)Instance).SaveReport(fileName, format);
+        public void Save(String filename, GraphImageType type) => ((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
+        public void Save(String filename, GraphImageType type, Int32 width, Int32 height) => ((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
+        public void SaveReport(String fileName, ReportExportFormat format) => ((DalleVex.API.IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         public void CopyToClipboard() => ((DalleVex.API.IGraph)Instance).CopyToClipboard();
         /// <summary>
         /// The new derived result comes back as a general Graph, not as this type. Members specific
@@ -282,9 +282,9 @@ namespace DalleVex.API3
         /// </summary>
         public XyDataExportSpecification CreateExportSpecification() => new XyDataExportSpecification(((DalleVex.API.IXYGraphExport)Instance).CreateExportSpecification());
         public void ExportData(String fileName, String xUnit, String yUnit) => ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit);
-        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex) => ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
-        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
-        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis, Boolean append) => ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex) => ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
+        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) => ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
+        public void ExportData(String fileName, String xUnit, String yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis, Boolean append) => ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         public XyDataExportSpecification LoadExportSpecification(String fileName, Boolean replaceIfExists) => new XyDataExportSpecification(((DalleVex.API.IXYGraphExport)Instance).LoadExportSpecification(fileName, replaceIfExists));
         public void ExportData(String fileName, String exportSpecification) => ((DalleVex.API.IXYGraphExport)Instance).ExportData(fileName, exportSpecification);
         /// <summary>
@@ -294,7 +294,7 @@ namespace DalleVex.API3
         /// </summary>
         public XYImportData CreateImportDataObject(String xUnit, String yUnit) => new XYImportData(((DalleVex.API.IXYGraphDataImport)Instance).CreateImportDataObject(xUnit, yUnit));
         public void ImportData(XYImportData importData) => ((DalleVex.API.IXYGraphDataImport)Instance).ImportData(importData.Instance);
-        public void ImportData(String fileName, VerticalAxis axis) => ((DalleVex.API.IXYGraphDataImport)Instance).ImportData(fileName, axis);
+        public void ImportData(String fileName, VerticalAxis axis) => ((DalleVex.API.IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// Source casts to IDerivedResult, so it is only usable when the wrapped object implements
         /// that interface. Otherwise the read throws InvalidCastException. Each read wraps the

@@ -333,7 +333,7 @@ namespace DalleVex.API3
             get
             {
                 // Returned as-is from IGraph, with no wrapper.
-                return ((DalleVex.API.IGraph)this.Instance).Input;
+                return (TelviRixInputSelection)((DalleVex.API.IGraph)this.Instance).Input;
             }
         }
         
@@ -409,7 +409,7 @@ namespace DalleVex.API3
         ///</summary>
         public void Save(string filename, GraphImageType type)
         {
-            ((DalleVex.API.IGraph)this.Instance).Save(filename, type);
+            ((DalleVex.API.IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
         
         /// <summary>
@@ -417,7 +417,7 @@ namespace DalleVex.API3
         ///</summary>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((DalleVex.API.IGraph)this.Instance).Save(filename, type, width, height);
+            ((DalleVex.API.IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         
         /// <summary>
@@ -425,7 +425,7 @@ namespace DalleVex.API3
         ///</summary>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((DalleVex.API.IGraph)this.Instance).SaveReport(fileName, format);
+            ((DalleVex.API.IGraph)this.Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         
         /// <summary>
@@ -613,7 +613,7 @@ namespace DalleVex.API3
             {
                 // Read-only here; the selection is changed through SelectAllChannelsOneTrace and
                 // SelectAllTracesOneChannel.
-                return ((DalleVex.API.IDerivedMeterFromLevelAndDistortionSettings)this.Instance).DataSelection;
+                return (LevelAndDistortionDataSelection)((DalleVex.API.IDerivedMeterFromLevelAndDistortionSettings)this.Instance).DataSelection;
             }
         }
         
@@ -625,7 +625,7 @@ namespace DalleVex.API3
             get
             {
                 // Meaningful only in Distortion vs. Channel mode, according to the summary above.
-                return ((DalleVex.API.IDerivedMeterFromLevelAndDistortionSettings)this.Instance).Channel;
+                return (SignalPathSetupOutputChannelIndex)((DalleVex.API.IDerivedMeterFromLevelAndDistortionSettings)this.Instance).Channel;
             }
         }
         
@@ -637,7 +637,7 @@ namespace DalleVex.API3
             get
             {
                 // Meaningful only in Distortion vs. Harmonic mode, according to the summary above.
-                return ((DalleVex.API.IDerivedMeterFromLevelAndDistortionSettings)this.Instance).HarmonicIndex;
+                return (DistortionHarmonicIndex)((DalleVex.API.IDerivedMeterFromLevelAndDistortionSettings)this.Instance).HarmonicIndex;
             }
         }
         
@@ -650,7 +650,7 @@ namespace DalleVex.API3
         ///</param>
         public void SelectAllChannelsOneTrace(DistortionHarmonicIndex harmonicIndex)
         {
-            ((DalleVex.API.IDerivedMeterFromLevelAndDistortionSettings)this.Instance).SelectAllChannelsOneTrace(harmonicIndex);
+            ((DalleVex.API.IDerivedMeterFromLevelAndDistortionSettings)this.Instance).SelectAllChannelsOneTrace((DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
         
         /// <summary>
@@ -662,7 +662,7 @@ namespace DalleVex.API3
         ///</param>
         public void SelectAllTracesOneChannel(InputChannelIndex channelIndex)
         {
-            ((DalleVex.API.IDerivedMeterFromLevelAndDistortionSettings)this.Instance).SelectAllTracesOneChannel(channelIndex);
+            ((DalleVex.API.IDerivedMeterFromLevelAndDistortionSettings)this.Instance).SelectAllTracesOneChannel((DalleVex.API.InputChannelIndex)channelIndex);
         }
     }
 }

@@ -54,11 +54,11 @@ namespace DalleVex.API3
             get
             {
                 // Writable here; the set goes straight to the underlying result.
-                return this.Instance.DataSetType;
+                return (MeterDataSetType)this.Instance.DataSetType;
             }
             set
             {
-                this.Instance.DataSetType = value;
+                this.Instance.DataSetType = (DalleVex.API.MeterDataSetType)value;
             }
         }
         
@@ -88,11 +88,11 @@ namespace DalleVex.API3
             get
             {
                 // Set and get pass straight through.
-                return this.Instance.SourceDataSetType;
+                return (SourceDataType)this.Instance.SourceDataSetType;
             }
             set
             {
-                this.Instance.SourceDataSetType = value;
+                this.Instance.SourceDataSetType = (DalleVex.API.SourceDataType)value;
             }
         }
         
@@ -375,7 +375,7 @@ namespace DalleVex.API3
             get
             {
                 // Returned as-is.
-                return ((DalleVex.API.IGraph)this.Instance).Input;
+                return (TelviRixInputSelection)((DalleVex.API.IGraph)this.Instance).Input;
             }
         }
         
@@ -449,7 +449,7 @@ namespace DalleVex.API3
         ///</summary>
         public void Save(string filename, GraphImageType type)
         {
-            ((DalleVex.API.IGraph)this.Instance).Save(filename, type);
+            ((DalleVex.API.IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
         
         /// <summary>
@@ -457,7 +457,7 @@ namespace DalleVex.API3
         ///</summary>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((DalleVex.API.IGraph)this.Instance).Save(filename, type, width, height);
+            ((DalleVex.API.IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         
         /// <summary>
@@ -465,7 +465,7 @@ namespace DalleVex.API3
         ///</summary>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((DalleVex.API.IGraph)this.Instance).SaveReport(fileName, format);
+            ((DalleVex.API.IGraph)this.Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         
         /// <summary>

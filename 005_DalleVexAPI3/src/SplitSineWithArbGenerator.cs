@@ -32,7 +32,7 @@ namespace DalleVex.API3
             get
             {
                 // Read-only; the type is fixed by the underlying generator.
-                return this.Instance.Type;
+                return (SplitSineWithFileGeneratorType)this.Instance.Type;
             }
         }
         
@@ -74,11 +74,11 @@ namespace DalleVex.API3
             get
             {
                 // Passed through; no mapping here.
-                return ((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode;
+                return (AnalogSineGeneratorMode)((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode;
             }
             set
             {
-                ((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode = value;
+                ((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value;
             }
         }
         
@@ -123,7 +123,7 @@ namespace DalleVex.API3
         ///</param>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled(ch, enabled);
+            ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
         
         /// <summary>
@@ -154,7 +154,7 @@ namespace DalleVex.API3
         {
             // The enum and int overloads both call straight through; neither checks the channel
             // range.
-            return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled(ch);
+            return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
         
         /// <summary>

@@ -31,7 +31,7 @@ namespace DalleVex.API3
             get
             {
                 // Read-only.
-                return this.Instance.Type;
+                return (SquarewaveGeneratorType)this.Instance.Type;
             }
         }
         
@@ -74,11 +74,11 @@ namespace DalleVex.API3
             get
             {
                 // Passed through.
-                return ((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode;
+                return (AnalogSineGeneratorMode)((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode;
             }
             set
             {
-                ((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode = value;
+                ((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value;
             }
         }
         
@@ -123,7 +123,7 @@ namespace DalleVex.API3
         ///</param>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled(ch, enabled);
+            ((DalleVex.API.IGenerator)this.Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
         
         /// <summary>
@@ -153,7 +153,7 @@ namespace DalleVex.API3
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
             // No range check on the channel.
-            return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled(ch);
+            return ((DalleVex.API.IGenerator)this.Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
         
         /// <summary>

@@ -78,7 +78,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.ISequenceStep)this.Instance).StepType;
+                return (SequenceStepType)((DalleVex.API.ISequenceStep)this.Instance).StepType;
             }
         }
         
@@ -145,11 +145,11 @@ namespace DalleVex.API3
             get
             {
                 // The monitor settings below cast to IAnalogOutputMonitorSettings.
-                return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).Connector;
+                return (OutputConnectorType)((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).Connector;
             }
             set
             {
-                ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).Connector = value;
+                ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).Connector = (DalleVex.API.OutputConnectorType)value;
             }
         }
         
@@ -235,11 +235,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).BalancedSourceImpedance;
+                return (AnalogBalancedSourceImpedance)((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).BalancedSourceImpedance;
             }
             set
             {
-                ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).BalancedSourceImpedance = value;
+                ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).BalancedSourceImpedance = (DalleVex.API.AnalogBalancedSourceImpedance)value;
             }
         }
         
@@ -253,11 +253,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).UnbalancedSourceImpedance;
+                return (AnalogUnbalancedSourceImpedance)((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).UnbalancedSourceImpedance;
             }
             set
             {
-                ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).UnbalancedSourceImpedance = value;
+                ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).UnbalancedSourceImpedance = (DalleVex.API.AnalogUnbalancedSourceImpedance)value;
             }
         }
         
@@ -353,7 +353,7 @@ namespace DalleVex.API3
         ///</param>
         public void SetLevel(OutputChannelIndex ch, double level)
         {
-            ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).SetLevel(ch, level);
+            ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).SetLevel((DalleVex.API.OutputChannelIndex)ch, level);
         }
         
         /// <summary>
@@ -368,7 +368,7 @@ namespace DalleVex.API3
         ///</param>
         public void SetLevel(OutputChannelIndex ch, string level)
         {
-            ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).SetLevel(ch, level);
+            ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).SetLevel((DalleVex.API.OutputChannelIndex)ch, level);
         }
         
         /// <summary>
@@ -387,7 +387,7 @@ namespace DalleVex.API3
         public double GetLevel(OutputChannelIndex ch, string unit)
         {
             // The unit passed here is used for this call; the overload without one uses Unit.
-            return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).GetLevel(ch, unit);
+            return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).GetLevel((DalleVex.API.OutputChannelIndex)ch, unit);
         }
         
         /// <summary>
@@ -403,7 +403,7 @@ namespace DalleVex.API3
         public double GetLevel(OutputChannelIndex ch)
         {
             // Uses the current Unit property.
-            return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).GetLevel(ch);
+            return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).GetLevel((DalleVex.API.OutputChannelIndex)ch);
         }
         
         /// <summary>
@@ -422,7 +422,7 @@ namespace DalleVex.API3
         public string GetText(OutputChannelIndex ch, string unit)
         {
             // Returns the display text rather than a number.
-            return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).GetText(ch, unit);
+            return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).GetText((DalleVex.API.OutputChannelIndex)ch, unit);
         }
         
         /// <summary>
@@ -438,7 +438,7 @@ namespace DalleVex.API3
         public string GetText(OutputChannelIndex ch)
         {
             // Uses the current Unit property.
-            return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).GetText(ch);
+            return ((DalleVex.API.IAnalogOutputMonitorSettings)this.Instance).GetText((DalleVex.API.OutputChannelIndex)ch);
         }
     }
 }

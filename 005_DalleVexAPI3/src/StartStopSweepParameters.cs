@@ -29,8 +29,8 @@ namespace DalleVex.API3
 
         public SweepStepType StepType
         {
-            get => Instance.StepType;
-            set => Instance.StepType = value;
+            get => (SweepStepType)Instance.StepType;
+            set => Instance.StepType = (DalleVex.API.SweepStepType)value;
         }
 
         public DoubleSetting StepSize => new DoubleSetting(Instance.StepSize);

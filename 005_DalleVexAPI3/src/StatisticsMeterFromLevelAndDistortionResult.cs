@@ -17,14 +17,14 @@ namespace DalleVex.API3
         internal API.IStatisticsMeterFromLevelAndDistortionResult Instance { get; }
         public MeterStatisticsFunctionType Function
         {
-            get => Instance.Function;
-            set => Instance.Function = value;
+            get => (MeterStatisticsFunctionType)Instance.Function;
+            set => Instance.Function = (DalleVex.API.MeterStatisticsFunctionType)value;
         }
 
         public MeterDataSetType DataSetType
         {
-            get => Instance.DataSetType;
-            set => Instance.DataSetType = value;
+            get => (MeterDataSetType)Instance.DataSetType;
+            set => Instance.DataSetType = (DalleVex.API.MeterDataSetType)value;
         }
 
         public Int32 SourceDataSet
@@ -35,8 +35,8 @@ namespace DalleVex.API3
 
         public SourceDataType SourceDataSetType
         {
-            get => Instance.SourceDataSetType;
-            set => Instance.SourceDataSetType = value;
+            get => (SourceDataType)Instance.SourceDataSetType;
+            set => Instance.SourceDataSetType = (DalleVex.API.SourceDataType)value;
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace DalleVex.API3
         /// Enum-like values such as Input, DataSelection, Channel and HarmonicIndex pass through
         /// unconverted, unlike ViewType.
         /// </summary>
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 
         /// <summary>
         /// Each type is converted through ToEnum into a new array on every read. Order follows the
@@ -126,12 +126,12 @@ namespace DalleVex.API3
 
         public void Show() => Instance.Show();
 
-        public void Save(string filename, GraphImageType type) => Instance.Save(filename, type);
+        public void Save(string filename, GraphImageType type) => Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 
         public void Save(string filename, GraphImageType type, int width, int height) =>
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 
-        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, format);
+        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 
         public void CopyToClipboard() => Instance.CopyToClipboard();
 
@@ -181,20 +181,20 @@ namespace DalleVex.API3
         /// </summary>
         public Graph Source => new Graph(Instance.Source);
 
-        public LevelAndDistortionDataSelection DataSelection => Instance.DataSelection;
+        public LevelAndDistortionDataSelection DataSelection => (LevelAndDistortionDataSelection)Instance.DataSelection;
 
-        public SignalPathSetupOutputChannelIndex Channel => Instance.Channel;
+        public SignalPathSetupOutputChannelIndex Channel => (SignalPathSetupOutputChannelIndex)Instance.Channel;
 
-        public DistortionHarmonicIndex HarmonicIndex => Instance.HarmonicIndex;
+        public DistortionHarmonicIndex HarmonicIndex => (DistortionHarmonicIndex)Instance.HarmonicIndex;
 
         /// <summary>
         /// The harmonic index selects one trace that is applied across all channels. The next
         /// method selects all traces for one input channel.
         /// </summary>
         public void SelectAllChannelsOneTrace(DistortionHarmonicIndex harmonicIndex) =>
-            Instance.SelectAllChannelsOneTrace(harmonicIndex);
+            Instance.SelectAllChannelsOneTrace((DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
 
         public void SelectAllTracesOneChannel(InputChannelIndex channelIndex) =>
-            Instance.SelectAllTracesOneChannel(channelIndex);
+            Instance.SelectAllTracesOneChannel((DalleVex.API.InputChannelIndex)channelIndex);
     }
 }

@@ -15,8 +15,8 @@ namespace DalleVex.API3
         internal API.IStatisticsMeterFromMeterResult Instance { get; }
         public MeterStatisticsFunctionType Function
         {
-            get => Instance.Function;
-            set => Instance.Function = value;
+            get => (MeterStatisticsFunctionType)Instance.Function;
+            set => Instance.Function = (DalleVex.API.MeterStatisticsFunctionType)value;
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace DalleVex.API3
 
         public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
 
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 
         /// <summary>
         /// The array is rebuilt with ToEnum on every read, so callers that loop should cache it.
@@ -100,12 +100,12 @@ namespace DalleVex.API3
 
         public void Show() => Instance.Show();
 
-        public void Save(string filename, GraphImageType type) => Instance.Save(filename, type);
+        public void Save(string filename, GraphImageType type) => Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 
         public void Save(string filename, GraphImageType type, int width, int height) =>
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 
-        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, format);
+        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 
         public void CopyToClipboard() => Instance.CopyToClipboard();
 

@@ -15,8 +15,8 @@ namespace DalleVex.API3
         internal API.IStatisticsMeterFromXYResult Instance { get; }
         public MeterStatisticsFunctionType Function
         {
-            get => Instance.Function;
-            set => Instance.Function = value;
+            get => (MeterStatisticsFunctionType)Instance.Function;
+            set => Instance.Function = (DalleVex.API.MeterStatisticsFunctionType)value;
         }
 
         /// <summary>
@@ -25,8 +25,8 @@ namespace DalleVex.API3
         /// </summary>
         public MeterDataSetType DataSetType
         {
-            get => Instance.DataSetType;
-            set => Instance.DataSetType = value;
+            get => (MeterDataSetType)Instance.DataSetType;
+            set => Instance.DataSetType = (DalleVex.API.MeterDataSetType)value;
         }
 
         public Int32 SourceDataSet
@@ -37,8 +37,8 @@ namespace DalleVex.API3
 
         public SourceDataType SourceDataSetType
         {
-            get => Instance.SourceDataSetType;
-            set => Instance.SourceDataSetType = value;
+            get => (SourceDataType)Instance.SourceDataSetType;
+            set => Instance.SourceDataSetType = (DalleVex.API.SourceDataType)value;
         }
 
         public GraphAxis Axis => new GraphAxis(Instance.Axis);
@@ -89,7 +89,7 @@ namespace DalleVex.API3
 
         public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
 
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
 
         /// <summary>
         /// This builds a new array on every access by converting each wrapped type with ToEnum. An
@@ -117,12 +117,12 @@ namespace DalleVex.API3
 
         public void Show() => Instance.Show();
 
-        public void Save(string filename, GraphImageType type) => Instance.Save(filename, type);
+        public void Save(string filename, GraphImageType type) => Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 
         public void Save(string filename, GraphImageType type, int width, int height) =>
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 
-        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, format);
+        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 
         public void CopyToClipboard() => Instance.CopyToClipboard();
 

@@ -41,10 +41,10 @@ namespace DalleVex.API3
         {
             // Passed straight through; valid values are whatever the analyzer's
             // XYStatisticsFunctionType accepts.
-            get { return Instance.Function;  }
+            get { return (XYStatisticsFunctionType)Instance.Function;  }
             // Writes go straight to the analyzer with no local validation or caching, so a later
             // read returns the analyzer's state, not a value kept here.
-            set { Instance.Function = value; }
+            set { Instance.Function = (DalleVex.API.XYStatisticsFunctionType)value; }
         }
         /// <summary>
         /// Gets the collection of data traces contained in the result.
@@ -87,7 +87,7 @@ namespace DalleVex.API3
         /// Setting the stop on failure behavior to <see cref="FailureConditionType.NoFailure"/> will prevent the measurement from failing no matter how
         /// much the Analyzer measurement data exceeded the lower or upper limit.
         /// </remarks>
-        public FailureConditionType FailureCondition { get { return Instance.FailureCondition; } set { Instance.FailureCondition = value; } }
+        public FailureConditionType FailureCondition { get { return (FailureConditionType)Instance.FailureCondition; } set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; } }
 	    /// <summary>
 	    /// Clears the limits
 	    /// </summary>
@@ -149,7 +149,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets the vertical axis type of the graph.
         /// </summary>
-        public VerticalAxis VerticalAxisType { get { return Instance.VerticalAxisType; } }	    
+        public VerticalAxis VerticalAxisType { get { return (VerticalAxis)Instance.VerticalAxisType; } }	    
 	    // IBaseXYGraph methods
         /// <summary>
         /// Gets the specified left axis data for the series based on the X and Y axis units.
@@ -159,7 +159,7 @@ namespace DalleVex.API3
         /// <param name="yUnit">Type string, Y-axis unit to conver to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>Array of GraphPoint objects.</returns>
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetValues(ch, xUnit, yUnit, axis); }
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified left axis data for the series based on the X and Y axis units.
@@ -169,7 +169,7 @@ namespace DalleVex.API3
         /// <param name="yUnit">Type string, Y-axis unit to conver to</param>
         /// <param name="axis">The vertical axis to extract data from.</param>
         /// <returns>An array of GraphPoint objects.</returns>
-        public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetValues(ch, xUnit, yUnit, axis); }
+        public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified data for the series.
@@ -177,7 +177,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>Array of GraphPoint objects.</returns>
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetValues(ch, axis); }
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified data for the series.
@@ -185,7 +185,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <param name="axis">The vertical axis to extract data from.</param>
         /// <returns>Array of GraphPoint objects.</returns>
-        public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis) { return Instance.GetValues(ch, axis); }
+        public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis) { return Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified text strings for the series.
@@ -195,7 +195,7 @@ namespace DalleVex.API3
         /// <param name="yUnit">Type string, Y-axis unit to conver to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>Array of GraphStringPoint objects.</returns>
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetText(ch, xUnit, yUnit, axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified text strings for the series.
@@ -205,7 +205,7 @@ namespace DalleVex.API3
         /// <param name="yUnit">Type string, Y-axis unit to conver to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>  
         /// <returns>Array of GraphStringPoint objects.</returns>
-        public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetText(ch, xUnit, yUnit, axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) { return Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified text strings for the series.
@@ -213,7 +213,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>Array of GraphStringPoint objects.</returns>
-        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetText(ch, axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified text strings for the series.
@@ -221,7 +221,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>Array of GraphStringPoint objects.</returns>
-        public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis) { return Instance.GetText(ch, axis); }
+        public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis) { return Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified X axis data for the series.
@@ -229,24 +229,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of double.</returns>
-        public double[] GetXValues(int ch, VerticalAxis axis) { return Instance.GetXValues(ch, axis); }
-
-        /// <summary>
-        /// Gets the specified X axis data for the series.
-        /// </summary>
-        /// <param name="ch">Type int, Channel name of the data to obtain.</param>
-        /// <param name="unit">Type string, X-axis unit to convert to</param>
-        /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
-        /// <returns>An array of double.</returns>
-        public double[] GetXValues(int ch, string unit, VerticalAxis axis) { return Instance.GetXValues(ch, unit, axis); }
-
-        /// <summary>
-        /// Gets the specified X axis data for the series.
-        /// </summary>
-        /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
-        /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
-        /// <returns>An array of double.</returns>
-        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetXValues(ch, axis); }
+        public double[] GetXValues(int ch, VerticalAxis axis) { return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified X axis data for the series.
@@ -255,7 +238,24 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, X-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>An array of double.</returns>
-        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetXValues(ch, unit, axis); }
+        public double[] GetXValues(int ch, string unit, VerticalAxis axis) { return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+
+        /// <summary>
+        /// Gets the specified X axis data for the series.
+        /// </summary>
+        /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
+        /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
+        /// <returns>An array of double.</returns>
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis); }
+
+        /// <summary>
+        /// Gets the specified X axis data for the series.
+        /// </summary>
+        /// <param name="ch">Type int, Channel name of the data to obtain.</param>
+        /// <param name="unit">Type string, X-axis unit to convert to</param>
+        /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
+        /// <returns>An array of double.</returns>
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified X axis text strings for the series.
@@ -263,7 +263,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of strings.</returns>
-        public string[] GetXText(int ch, VerticalAxis axis) { return Instance.GetXText(ch, axis); }
+        public string[] GetXText(int ch, VerticalAxis axis) { return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified X axis text strings for the series.
@@ -272,7 +272,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, X-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>An array of strings.</returns>
-        public string[] GetXText(int ch, string unit, VerticalAxis axis) { return Instance.GetXText(ch, unit, axis); }
+        public string[] GetXText(int ch, string unit, VerticalAxis axis) { return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified X axis text strings for the series.
@@ -280,7 +280,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of strings.</returns>
-        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetXText(ch, axis); }
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified X axis text strings for the series.
@@ -289,7 +289,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, X-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>An array of strings.</returns>
-        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetXText(ch, unit, axis); }
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y values for the series.
@@ -297,7 +297,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of double.</returns>
-        public double[] GetYValues(int ch, VerticalAxis axis) { return Instance.GetYValues(ch, axis); }
+        public double[] GetYValues(int ch, VerticalAxis axis) { return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y values for the series.
@@ -306,7 +306,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, Y-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>  
         /// <returns>An array of double.</returns>
-        public double[] GetYValues(int ch, string unit, VerticalAxis axis) { return Instance.GetYValues(ch, unit, axis); }
+        public double[] GetYValues(int ch, string unit, VerticalAxis axis) { return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y values for the series.
@@ -314,7 +314,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of double.</returns>
-        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetYValues(ch, axis); }
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y values for the series.
@@ -323,7 +323,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, Y-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>  
         /// <returns>An array of double.</returns>
-        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetYValues(ch, unit, axis); }
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y text strings for the series.
@@ -331,7 +331,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of strings.</returns>
-        public string[] GetYText(int ch, VerticalAxis axis) { return Instance.GetYText(ch, axis); }
+        public string[] GetYText(int ch, VerticalAxis axis) { return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y text strings for the series.
@@ -340,7 +340,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, Y-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>  
         /// <returns>An array of strings.</returns>
-        public string[] GetYText(int ch, string unit, VerticalAxis axis) { return Instance.GetYText(ch, unit, axis); }
+        public string[] GetYText(int ch, string unit, VerticalAxis axis) { return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y text strings for the series.
@@ -348,7 +348,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of strings.</returns>
-        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetYText(ch, axis); }
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y text strings for the series.
@@ -357,7 +357,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, Y-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>  
         /// <returns>An array of strings.</returns>
-        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetYText(ch, unit, axis); }
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Retrieves all X values (rather than just the defined points) for a single channel from the graph.
@@ -365,24 +365,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of double</returns>
-        public double[] GetAllXValues(int ch, VerticalAxis axis) { return Instance.GetAllXValues(ch, axis); }
-
-        /// <summary>
-        /// Retrieves all X values (rather than just the defined points) for a single channel from the graph.
-        /// </summary>
-        /// <param name="ch">Type int, Channel name of the data to obtain.</param>
-        /// <param name="unit">Type string, X-axis unit to convert to</param>
-        /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
-        /// <returns>An array of double</returns>
-        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) { return Instance.GetAllXValues(ch, unit, axis); }
-
-        /// <summary>
-        /// Retrieves all X values (rather than just the defined points) for a single channel from the graph.
-        /// </summary>
-        /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
-        /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
-        /// <returns>An array of double</returns>
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetAllXValues(ch, axis); }
+        public double[] GetAllXValues(int ch, VerticalAxis axis) { return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Retrieves all X values (rather than just the defined points) for a single channel from the graph.
@@ -391,7 +374,24 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, X-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>An array of double</returns>
-        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetAllXValues(ch, unit, axis); }
+        public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) { return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+
+        /// <summary>
+        /// Retrieves all X values (rather than just the defined points) for a single channel from the graph.
+        /// </summary>
+        /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
+        /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
+        /// <returns>An array of double</returns>
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis); }
+
+        /// <summary>
+        /// Retrieves all X values (rather than just the defined points) for a single channel from the graph.
+        /// </summary>
+        /// <param name="ch">Type int, Channel name of the data to obtain.</param>
+        /// <param name="unit">Type string, X-axis unit to convert to</param>
+        /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
+        /// <returns>An array of double</returns>
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Retrieves all Y values (rather than just the defined points) for a single channel from the graph.
@@ -399,7 +399,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of double</returns>
-        public double[] GetAllYValues(int ch, VerticalAxis axis) { return Instance.GetAllYValues(ch, axis); }
+        public double[] GetAllYValues(int ch, VerticalAxis axis) { return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Retrieves all Y values (rather than just the defined points) for a single channel from the graph.
@@ -408,7 +408,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, Y-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>An array of double</returns>
-        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) { return Instance.GetAllYValues(ch, unit, axis); } 
+        public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) { return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); } 
 
         /// <summary>
         /// Retrieves all Y values (rather than just the defined points) for a single channel from the graph.
@@ -416,7 +416,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of double</returns>
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetAllYValues(ch, axis); }
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Retrieves all Y values (rather than just the defined points) for a single channel from the graph.
@@ -425,7 +425,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, Y-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>An array of double</returns>
-        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetAllYValues(ch, unit, axis); }
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Export the contents of the graph to a file
@@ -437,7 +437,7 @@ namespace DalleVex.API3
         /// <param name="dataType">DataType being exported</param>
         /// <param name="dataIndex">Index of specific data trace to export</param>
         /// <exception cref="System.ArgumentException">If the bitwise mask larger than the number of measurement traces in display.</exception>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) { Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex); }    
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex) { Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex); }    
         /// <summary>
         /// Export the contents of the graph to a file
         /// </summary>  
@@ -449,7 +449,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">Index of specific data trace to export</param>
         /// <param name="axis">Vertical axis to operate on</param>
         /// <exception cref="System.ArgumentException">If the bitwise mask larger than the number of measurement traces in display.</exception>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) { Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis); }    
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis) { Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis); }    
         /// <summary>
         /// Export the contents of the graph to a file
         /// </summary>  
@@ -462,14 +462,14 @@ namespace DalleVex.API3
         /// <param name="axis">Vertical axis to operate on</param>
         /// <param name="append">True to append, false to overwrite the existing file.</param>
         /// <exception cref="System.ArgumentException">If the bitwise mask larger than the number of measurement traces in display.</exception>
-        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) { Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append); }
+        public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) { Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append); }
 
         /// <summary>
         /// Sets the visibility of the data for the specified channel.
         /// </summary>  
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <param name="visible">Type bool, True to make channel visible</param>
-        public void SetChannelVisible(InputChannelIndex ch, bool visible) { Instance.SetChannelVisible(ch, visible); }
+        public void SetChannelVisible(InputChannelIndex ch, bool visible) { Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible); }
 
         /// <summary>
         /// Sets the visibility of the data for the specified channel.
@@ -483,7 +483,7 @@ namespace DalleVex.API3
         /// </summary>
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <returns>Type bool, Visible flag of the specified channel</returns>
-        public bool GetChannelVisible(InputChannelIndex ch) { return Instance.GetChannelVisible(ch); }
+        public bool GetChannelVisible(InputChannelIndex ch) { return Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch); }
 
         /// <summary>
         /// Gets whether the data for a particular series is visible or not.
@@ -502,7 +502,7 @@ namespace DalleVex.API3
         /// </summary>
         /// <param name="resultType">An enumeration representing the type of result to be resulted on the right axis</param>
         /// <param name="input">Determines which input will be resulted on</param>
-        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) { Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input); }
+        public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) { Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input); }
         /// <summary>
         /// Clears the right axis result.
         /// </summary>
@@ -519,7 +519,7 @@ namespace DalleVex.API3
         /// <param name="sourceResultType">An enumeration representing the type of result on which the result will be based</param>
         /// <param name="sourceResultInput">Determines which input will be on which the result will based</param>
         /// <param name="derivedResultType">An enumeration representing the type of derived result</param>
-        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) { Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType()); }
+        public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) { Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType()); }
 	    // IXYGraphSettings
         /// <summary>
         /// Gets the graph's horizontal axis.
@@ -558,7 +558,7 @@ namespace DalleVex.API3
         /// Gets/Sets indicates whether the graph limit indicators are shown or not.
         /// </summary>
         /// <value>An enumeration representing how the limit indicators are shown.</value>
-        public ShowIndicatorsType ShowIndicators { get { return Instance.ShowIndicators; } set { Instance.ShowIndicators = value; } }
+        public ShowIndicatorsType ShowIndicators { get { return (ShowIndicatorsType)Instance.ShowIndicators; } set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; } }
         /// <summary>
         /// Gets the number of data points acquired by the analyzer.
         /// </summary>
@@ -568,7 +568,7 @@ namespace DalleVex.API3
         /// Gets/Sets the number of data points.
         /// </summary>
         /// <value>Type #NumberOfGraphPoints#, The number of data poinst TelviRix makes per sweep step for statistics, sweep tones or frequency sweeps</value>
-        public NumberOfGraphPoints NumberOfDataPoints { get { return Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = value; } }
+        public NumberOfGraphPoints NumberOfDataPoints { get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; } }
         /// <summary>
         /// Gets/Sets the number of data points.
         /// </summary>
@@ -592,7 +592,7 @@ namespace DalleVex.API3
         /// Gets the trace style collection contained in the result.
         /// </summary>
         /// <returns>An XYTraceStyleCollection object.</returns>
-        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) { return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis)); }
+        public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis) { return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis)); }
         /// <summary>
         /// Clears the graph of the verticle data
         /// </summary>
@@ -605,14 +605,14 @@ namespace DalleVex.API3
         /// <param name="index">Single source data index to clear, applies to Statistics and Signal path Noise </param>
         /// <param name="dataType">DataType being cleared</param>
         /// <exception cref="System.ArgumentException">If the source data index is invalid.</exception>
-        public void ClearData(SourceDataType dataType, int index) { Instance.ClearData(dataType, index); }
+        public void ClearData(SourceDataType dataType, int index) { Instance.ClearData((DalleVex.API.SourceDataType)dataType, index); }
         /// <summary>
         /// Gets the type of data associated with the trace
         /// </summary>
         /// <param name="index">The index of the trace</param>
         /// <returns>An enumeration representing the type of data associated with the result</returns>
         /// <exception cref="System.ArgumentException">If the source data index is invalid.</exception>
-        public SourceDataType GetDataType(int index) { return Instance.GetDataType(index); }
+        public SourceDataType GetDataType(int index) { return (SourceDataType)Instance.GetDataType(index); }
         /// <summary>
         /// Gets the index associated with the trace
         /// </summary>
@@ -640,7 +640,7 @@ namespace DalleVex.API3
         /// Gets an TelviRixInputSelection object related to the owning Graph window. 
         /// </summary>
         /// <value>And enumeration describing the Analyzer input channels associated with this window.</value>
-        public TelviRixInputSelection Input { get { return Instance.Input; } }
+        public TelviRixInputSelection Input { get { return (TelviRixInputSelection)Instance.Input; } }
         /// <summary>
         /// Gets an array of #MeasurementResultTypeEnum objects that contains all the measurement results that can be derived.
         /// </summary>
@@ -693,7 +693,7 @@ namespace DalleVex.API3
         /// </summary>
         /// <param name="filename">Where to store the graph.</param>
         /// <param name="type">Type of image to save as, either .png or .bmp</param>
-        public void Save(string filename, GraphImageType type) { Instance.Save(filename, type); }
+        public void Save(string filename, GraphImageType type) { Instance.Save(filename, (DalleVex.API.GraphImageType)type); }
         /// <summary>
         /// Saves the graph window as a graphic.
         /// </summary>
@@ -701,14 +701,14 @@ namespace DalleVex.API3
         /// <param name="type">Type of image to save as, either .png or .bmp</param>
         /// <param name="width">Width of the png</param> 
         /// <param name="height">Height of the png</param>
-        public void Save(string filename, GraphImageType type, int width, int height) { Instance.Save(filename, type, width, height); }
+        public void Save(string filename, GraphImageType type, int width, int height) { Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height); }
         /// <summary>
         /// Generates a report of the graph
         /// </summary>
         /// <param name="fileName">Full path for report file to be created</param>
         /// <param name="format">Format for the report (HTML or CSV)</param>
         /// <exception cref="System.ArgumentException">If the file name is invalid.</exception>
-        public void SaveReport(string fileName, ReportExportFormat format) { Instance.SaveReport(fileName, format); }
+        public void SaveReport(string fileName, ReportExportFormat format) { Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format); }
         /// <summary>
         /// Copies all measurement data to the Windows clipboard. 
         /// </summary>
@@ -812,7 +812,7 @@ namespace DalleVex.API3
         /// <param name="yUnit">The type of Y-axis unit to convert the exported values to.</param>
         /// <param name="dataType">An enumeration representing the type of source data to export</param>
         /// <param name="dataIndex">Zero-indexed value of the data to export</param>
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) { Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex); }
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex) { Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex); }
         /// <summary>
         /// Exports the data acording to the then active #XYExportSpecification.
         /// </summary> 
@@ -822,7 +822,7 @@ namespace DalleVex.API3
         /// <param name="dataType">An enumeration representing the type of source data to export</param>
         /// <param name="dataIndex">Zero-indexed value of the data to export</param>
         /// <param name="axis">Vertical axis to operate on</param>
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) { Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis); }
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis) { Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// Exports the data acording to the then active #XYExportSpecification.
         /// </summary> 
@@ -833,7 +833,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">Zero-indexed value of the data to export</param>
         /// <param name="axis">Vertical axis to operate on</param>
         /// <param name="append">True to append, false to overwrite the existing file.</param>
-        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) { Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append); }
+        public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append) { Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append); }
         /// <summary>
         /// Loads an export specification from a file.
         /// </summary>
@@ -871,7 +871,7 @@ namespace DalleVex.API3
         /// <param name="axis">The axis to import data to.</param>
         /// <exception cref="System.ArgumentException">If the importable graph is not found, or if the file is invalid.</exception>
         /// <exception cref="System.IO.FileNotFoundException">If the file name is not found.</exception>
-        public void ImportData(string fileName, VerticalAxis axis) { Instance.ImportData(fileName, axis); }
+        public void ImportData(string fileName, VerticalAxis axis) { Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis); }
         //IDerivedResult
         /// <summary>
         /// Gets the Graph whose statistics data is the basis for the currently selected derived result

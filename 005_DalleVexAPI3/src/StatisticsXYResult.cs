@@ -28,8 +28,8 @@ namespace DalleVex.API3
         //Wraps Function
         public XYStatisticsFunctionType Function
         {
-            get => Instance.Function;
-            set => Instance.Function = value;
+            get => (XYStatisticsFunctionType)Instance.Function;
+            set => Instance.Function = (DalleVex.API.XYStatisticsFunctionType)value;
         }
         //Wraps Traces
         public XYDataTraceCollection Traces => new XYDataTraceCollection(Instance.Traces);
@@ -53,8 +53,8 @@ namespace DalleVex.API3
         //Wraps FailureCondition
         public FailureConditionType FailureCondition
         {
-            get => ((IXYGraphWithLimits)Instance).FailureCondition;
-            set => ((IXYGraphWithLimits)Instance).FailureCondition = value;
+            get => (FailureConditionType)((IXYGraphWithLimits)Instance).FailureCondition;
+            set => ((IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value;
         }
         //Wraps ClearLimits()
         public void ClearLimits()
@@ -84,189 +84,189 @@ namespace DalleVex.API3
         //Wraps IsRightAxisResult
         public bool IsRightAxisResult => ((IBaseXYGraph)Instance).IsRightAxisResult;
         //Wraps VerticalAxisType
-        public VerticalAxis VerticalAxisType => ((IBaseXYGraph)Instance).VerticalAxisType;
+        public VerticalAxis VerticalAxisType => (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType;
         //Wraps GetValues(ch, xUnit, yUnit, axis)
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // The int and InputChannelIndex overloads both exist because COM clients cannot always
             // pass the enum type; both forward unchanged, so channel range checking is left to the
             // wrapped graph.
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetValues(ch, xUnit, yUnit, axis)
         public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetValues(ch, axis)
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetValues(ch, axis)
         public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetText(ch, xUnit, yUnit, axis)
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetText(ch, xUnit, yUnit, axis)
         public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetText(ch, axis)
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetText(ch, axis)
         public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetXValues(ch, axis)
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetXValues(ch, unit, axis)
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetXValues(ch, axis)
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetXValues(ch, unit, axis)
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetXText(ch, axis)
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetXText(ch, unit, axis)
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetXText(ch, axis)
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetXText(ch, unit, axis)
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetYValues(ch, axis)
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetYValues(ch, unit, axis)
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetYValues(ch, axis)
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetYValues(ch, unit, axis)
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetYText(ch, axis)
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetYText(ch, unit, axis)
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetYText(ch, axis)
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetYText(ch, unit, axis)
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetAllXValues(ch, axis)
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetAllXValues(ch, unit, axis)
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetAllXValues(ch, axis)
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetAllXValues(ch, unit, axis)
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetAllYValues(ch, axis)
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetAllYValues(ch, unit, axis)
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetAllYValues(ch, axis)
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps GetAllYValues(ch, unit, axis)
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex)
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         //Wraps ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis)
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis_, append)
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         //Wraps SetChannelVisible(ch, visible)
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            ((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+            ((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
         //Wraps SetChannelVisible(ch, visible)
         public void SetChannelVisible(int ch, bool visible)
@@ -278,7 +278,7 @@ namespace DalleVex.API3
         {
             // Visibility is per channel and independent of data; hiding a channel here does not
             // clear its values from GetValues or the export calls.
-            return ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+            return ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
         //Wraps GetChannelVisible(ch)
         public bool GetChannelVisible(int ch)
@@ -293,7 +293,7 @@ namespace DalleVex.API3
         //Wraps DefineRightAxisResult(resultType, input)
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
         //Wraps ClearRightAxisResult()
         public void ClearRightAxisResult()
@@ -308,7 +308,7 @@ namespace DalleVex.API3
         //Wraps DefineDerivedRightAxisResult(sourceResultType, sourceResultInput, derivedResultType)
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
-            ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
         //Wraps XAxis
         public GraphAxis XAxis => new GraphAxis(((IXYGraphSettings)Instance).XAxis);
@@ -343,8 +343,8 @@ namespace DalleVex.API3
         //Wraps ShowIndicators
         public ShowIndicatorsType ShowIndicators
         {
-            get => ((IXYGraphSettings)Instance).ShowIndicators;
-            set => ((IXYGraphSettings)Instance).ShowIndicators = value;
+            get => (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators;
+            set => ((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
         }
         //Wraps AcquisitionCount
         public int AcquisitionCount => ((IXYGraphSettings)Instance).AcquisitionCount;
@@ -353,8 +353,8 @@ namespace DalleVex.API3
         {
             // NumberOfDataPoints selects a mode while NumberOfDataPointsCount holds a count, and
             // the two are exposed as separate settable properties.
-            get => ((IXYGraphSettings)Instance).NumberOfDataPoints;
-            set => ((IXYGraphSettings)Instance).NumberOfDataPoints = value;
+            get => (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints;
+            set => ((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
         }
         //Wraps NumberOfDataPointsCount
         public int NumberOfDataPointsCount
@@ -376,7 +376,7 @@ namespace DalleVex.API3
         {
             // A new wrapper is created on every call, so two calls give distinct objects over
             // whatever the graph returns; compare underlying state, not wrapper identity.
-            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
         //Wraps ClearData(index)
         public void ClearData(int index)
@@ -386,12 +386,12 @@ namespace DalleVex.API3
         //Wraps ClearData(dataType, index)
         public void ClearData(SourceDataType dataType, int index)
         {
-            ((IXYGraphSettings)Instance).ClearData(dataType, index);
+            ((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
         //Wraps GetDataType(index)
         public SourceDataType GetDataType(int index)
         {
-            return ((IXYGraphSettings)Instance).GetDataType(index);
+            return (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
         }
         //Wraps GetDataIndex(index)
         public int GetDataIndex(int index)
@@ -405,7 +405,7 @@ namespace DalleVex.API3
         //Wraps Result
         public DynamicResultGraph Result => new DynamicResultGraph(((IGraph)Instance).Result);
         //Wraps Input
-        public TelviRixInputSelection Input => ((IGraph)Instance).Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)((IGraph)Instance).Input;
         //Wraps DerivedResultTypes
         public MeasurementResultTypeEnum[] DerivedResultTypes
         {
@@ -435,17 +435,17 @@ namespace DalleVex.API3
         //Wraps Save(filename, type)
         public void Save(string filename, GraphImageType type)
         {
-            ((IGraph)Instance).Save(filename, type);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
         //Wraps Save(filename, type, width, height)
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)Instance).Save(filename, type, width, height);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         //Wraps SaveReport(fileName, format)
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((IGraph)Instance).SaveReport(fileName, format);
+            ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         //Wraps CopyToClipboard()
         public void CopyToClipboard()
@@ -526,17 +526,17 @@ namespace DalleVex.API3
         //Wraps ExportData(fileName, xUnit, yUnit, dataType, dataIndex)
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         //Wraps ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis)
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis_, append)
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         //Wraps LoadExportSpecification(fileName, replaceIfExists)
         public XyDataExportSpecification LoadExportSpecification(string fileName, bool replaceIfExists)
@@ -566,7 +566,7 @@ namespace DalleVex.API3
         //Wraps ImportData(fileName, axis)
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            ((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+            ((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
         //Wraps Source
         public Graph Source => new Graph(((IDerivedResult)Instance).Source);

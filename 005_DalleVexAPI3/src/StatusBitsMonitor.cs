@@ -31,9 +31,9 @@ namespace DalleVex.API3
         //Wraps StatusBitsB
         public StatusBitsValues StatusBitsB => new StatusBitsValues(Instance.StatusBitsB);
         //Wraps ValidityA
-        public ChannelStatusValidity ValidityA => Instance.ValidityA;
+        public ChannelStatusValidity ValidityA => (ChannelStatusValidity)Instance.ValidityA;
         //Wraps ValidityB
-        public ChannelStatusValidity ValidityB => Instance.ValidityB;
+        public ChannelStatusValidity ValidityB => (ChannelStatusValidity)Instance.ValidityB;
         //Wraps IsVisible
         public bool IsVisible => ((ISignalMonitorWindow)Instance).IsVisible;
         //Wraps Name

@@ -19,7 +19,7 @@ namespace DalleVex.API3
         }
 
         //Wraps Application
-        public StatusBitsApplication Application => Instance.Application;
+        public StatusBitsApplication Application => (StatusBitsApplication)Instance.Application;
         //Wraps StatusBytes
         public byte[] StatusBytes => Instance.StatusBytes;
         //Wraps ConsumerValues

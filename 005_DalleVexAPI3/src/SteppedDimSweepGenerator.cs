@@ -32,15 +32,15 @@ namespace DalleVex.API3
         //Wraps Waveform
         public DimWaveform Waveform
         {
-            get => Instance.Waveform;
-            set => Instance.Waveform = value;
+            get => (DimWaveform)Instance.Waveform;
+            set => Instance.Waveform = (DalleVex.API.DimWaveform)value;
         }
         //Wraps SetChannelEnabled(ch, enabled)
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
             // Both channel overloads forward unchanged; the channel index is not range checked
             // here.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
         //Wraps SetChannelEnabled(ch, enabled)
         public void SetChannelEnabled(int ch, bool enabled)
@@ -50,7 +50,7 @@ namespace DalleVex.API3
         //Wraps GetChannelEnabled(ch)
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
         //Wraps GetChannelEnabled(ch)
         public bool GetChannelEnabled(int ch)

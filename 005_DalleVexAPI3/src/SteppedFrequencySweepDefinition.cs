@@ -24,7 +24,7 @@ namespace DalleVex.API3
         //Wraps NumberOfPoints
         public int NumberOfPoints => Instance.NumberOfPoints;
         //Wraps StepType
-        public SweepStepType StepType => Instance.StepType;
+        public SweepStepType StepType => (SweepStepType)Instance.StepType;
         //Wraps StepSize
         public double StepSize => Instance.StepSize;
         //Wraps SweepPoints
@@ -47,7 +47,7 @@ namespace DalleVex.API3
         {
             // Sample rate and bit depth are passed through unchecked; the wrapped definition
             // decides whether a rate is valid.
-            Instance.ExportWav(fileName, sampleRate, bitDepth);
+            Instance.ExportWav(fileName, sampleRate, (DalleVex.API.WavExportBitDepth)bitDepth);
         }
     }
 }

@@ -42,8 +42,8 @@ namespace DalleVex.API3 {
         public AnalogSineGeneratorMode AnalogSineMode {
             // Reads and writes pass straight through, so any range or instrument check happens in
             // the wrapped object and not here.
-            get { return Instance.AnalogSineMode; }
-            set { Instance.AnalogSineMode = value; }
+            get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; }
+            set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
         }
 
         ///<summary>Address the uneven response of some TelviRix instruments. Valid for FenmeVio, TelviRix525 and TelviRix585 instruments only.</summary>
@@ -97,14 +97,14 @@ namespace DalleVex.API3 {
 
         ///<summary>Gets the select <see cref="GeneratorType"/> value, which describes the loaded signal generator.</summary>
         ///<remarks>Read-only.</remarks>
-        public GeneratorType Type { get { return Instance.Type; } }
+        public GeneratorType Type { get { return (GeneratorType)Instance.Type; } }
 
         ///<summary>Gets or sets which <see cref="NoiseShape"/> is the source, which is relevant only if the sine <see cref="Type" /> is set to <see cref="GeneratorType.BandLimitedWhiteNoise"/> or <see cref="GeneratorType.PinkNoise"/>.</summary>
         public NoiseShape NoiseShape {
             // The shape is forwarded whatever the current Type is; this wrapper does not check
             // that a noise generator is loaded.
-            get { return Instance.NoiseShape; }
-            set { Instance.NoiseShape = value; }
+            get { return (NoiseShape)Instance.NoiseShape; }
+            set { Instance.NoiseShape = (DalleVex.API.NoiseShape)value; }
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace DalleVex.API3 {
         /// </summary>
         /// <param name="ch">The generator channel to change or query to change</param>
         /// <param name="enabled">True to enable the channel, false to disable the channel</param>
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { ((IGenerator)Instance).SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { ((IGenerator)Instance).SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
         ///<summary>A single generator channel to be enabled or disabled.</summary>
         ///<param name="ch">The generator channel to change or query to change.</param>
         ///<param name="enabled">True to enable the channel, false to disable the channel.</param>
@@ -194,7 +194,7 @@ namespace DalleVex.API3 {
         /// </summary>
         /// <param name="ch">The generator channel to change or query to change</param>
         /// <returns>Returns true if the channel is enabled, false if it is disabled</returns>
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return ((IGenerator)Instance).GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return ((IGenerator)Instance).GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         ///<summary>Query whether the named generator channel is engaged.</summary>
         ///<param name="ch">The generator channel to change or query to change.</param>
         ///<returns>True if the channel is enabled, false if it is disabled.</returns>

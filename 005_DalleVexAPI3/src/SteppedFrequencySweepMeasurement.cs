@@ -68,7 +68,7 @@ namespace DalleVex.API3 {
         ///TelviRix.Pause();
         ///</code>
         ///</example>
-        public InputChannelIndex PhaseReferenceChannel { get { return Instance.PhaseReferenceChannel; } set { Instance.PhaseReferenceChannel = value; } }
+        public InputChannelIndex PhaseReferenceChannel { get { return (InputChannelIndex)Instance.PhaseReferenceChannel; } set { Instance.PhaseReferenceChannel = (DalleVex.API.InputChannelIndex)value; } }
 
         ///<summary>Gets the noise level graph object.</summary>
         public XYGraph NoiseLevel { get { return new XYGraph(Instance.NoiseLevel); } }
@@ -103,7 +103,7 @@ namespace DalleVex.API3 {
         /// Get or set the signal to track during the generator sweep operation. 
         /// This applies only to frequency sweeps and RTA level sweeps.
         /// </summary>
-        public TrackInputChannelIndex TrackChannel { get { return ((ISteppedFrequencySweepMeasurementBase)Instance).TrackChannel; } set { ((ISteppedFrequencySweepMeasurementBase)Instance).TrackChannel = value; } }
+        public TrackInputChannelIndex TrackChannel { get { return (TrackInputChannelIndex)((ISteppedFrequencySweepMeasurementBase)Instance).TrackChannel; } set { ((ISteppedFrequencySweepMeasurementBase)Instance).TrackChannel = (DalleVex.API.TrackInputChannelIndex)value; } }
 
         /// <summary>
         /// Load in a sweep file from the specified file name.  An error will subsequently occur if the option is set
@@ -187,7 +187,7 @@ namespace DalleVex.API3 {
         ///TelviRix.Trace("TelviRix.Measurements['" + meas.Name + "'].MeasurementType = " + meas.MeasurementType.ToString());
         ///</code>
         ///</example>
-        public MeasurementType MeasurementType { get { return ((IMeasurement)Instance).MeasurementType; } }
+        public MeasurementType MeasurementType { get { return (MeasurementType)((IMeasurement)Instance).MeasurementType; } }
         ///<summary>Gets or sets the measurement name.</summary>
         ///<example>
         ///<code lang="cs">
@@ -297,7 +297,7 @@ namespace DalleVex.API3 {
         /// </code>
         /// </example>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) {
-            ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+            ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace DalleVex.API3 {
         public bool GetDataVisible(SourceDataType dataType, int dataIndex) {
             // dataIndex counts from 0 at the earliest data set of the given type and is passed on
             // without a range check.
-            return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace DalleVex.API3 {
         /// </code>
         /// </example>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) {
-            ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace DalleVex.API3 {
         /// </example>
         public string GetDataNotes(SourceDataType dataType, int dataIndex) {
             // Notes come back as stored, so CR LF pairs stay in the returned string.
-            return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace DalleVex.API3 {
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) {
             // The index is forwarded unchecked; an index past the last data set is handled by the
             // wrapped object.
-            return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -384,7 +384,7 @@ namespace DalleVex.API3 {
         /// </code>
         /// </example>
         public void ClearData(SourceDataType dataType, int dataIndex) {
-            ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace DalleVex.API3 {
         /// <param name="numberOfGraphPoints">Specifies which points on the graph to export</param>
         /// <param name="appendIfExists">True if exported values are to be appended to an existing file, otherwise existing files are overwritten</param>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace DalleVex.API3 {
         /// <param name="pointCount">Specifies a fixed number of points to export.  Only used when numberOfGraphPoints is set to export the selected number of points.</param>
         /// <param name="appendIfExists">True if exported values are to be appended to an existing file, otherwise existing files are overwritten</param>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>
@@ -446,21 +446,21 @@ namespace DalleVex.API3 {
         ///TelviRix.BatchManager.Active.NoiseWeighting = TelviRix.WeightingFilterType.AWeighting;
         ///</code>
         ///</example>
-        public WeightingFilterType NoiseWeighting { get { return ((INoiseWeightingMeasurement)Instance).NoiseWeighting; } set { ((INoiseWeightingMeasurement)Instance).NoiseWeighting = value; } 
+        public WeightingFilterType NoiseWeighting { get { return (WeightingFilterType)((INoiseWeightingMeasurement)Instance).NoiseWeighting; } set { ((INoiseWeightingMeasurement)Instance).NoiseWeighting = (DalleVex.API.WeightingFilterType)value; } 
         }
 
         ///<summary>Gets the low-pass frequency.</summary>
         public DoubleSetting LowpassFilterFrequency { get { return new DoubleSetting(((ILowpassFilterMeasurement)Instance).LowpassFilterFrequency); } 
         }
         ///<summary>Gets or sets the <see cref="MeasurementLowpassFilterType">LowpassFilterType</see>, which constrains the spectrum of the measurement by filtering its source signal to its right.</summary>
-        public MeasurementLowpassFilterType LowpassFilterType { get { return ((ILowpassFilterMeasurement)Instance).LowpassFilterType; } set { ((ILowpassFilterMeasurement)Instance).LowpassFilterType = value; } 
+        public MeasurementLowpassFilterType LowpassFilterType { get { return (MeasurementLowpassFilterType)((ILowpassFilterMeasurement)Instance).LowpassFilterType; } set { ((ILowpassFilterMeasurement)Instance).LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; } 
         }
 
         ///<summary>Gets the high-pass frequency.</summary>
         public DoubleSetting HighpassFilterFrequency { get { return new DoubleSetting(((IHighpassFilterMeasurement)Instance).HighpassFilterFrequency); } 
         }
         ///<summary>Gets or sets the <see cref="MeasurementHighpassFilterType">HighpassFilterType</see>, which constrains the spectrum of the measurement by filtering its source signal to its left.</summary>
-        public MeasurementHighpassFilterType HighpassFilterType { get { return ((IHighpassFilterMeasurement)Instance).HighpassFilterType; } set { ((IHighpassFilterMeasurement)Instance).HighpassFilterType = value; } 
+        public MeasurementHighpassFilterType HighpassFilterType { get { return (MeasurementHighpassFilterType)((IHighpassFilterMeasurement)Instance).HighpassFilterType; } set { ((IHighpassFilterMeasurement)Instance).HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; } 
         }
     }
 }

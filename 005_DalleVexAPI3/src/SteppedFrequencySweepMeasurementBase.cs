@@ -50,7 +50,7 @@ namespace DalleVex.API3 {
         /// Get or set the signal to track during the generator sweep operation. 
         /// This applies only to frequency sweeps and RTA level sweeps.
         /// </summary>
-        public TrackInputChannelIndex TrackChannel { get { return Instance.TrackChannel; } set { Instance.TrackChannel = value; } }
+        public TrackInputChannelIndex TrackChannel { get { return (TrackInputChannelIndex)Instance.TrackChannel; } set { Instance.TrackChannel = (DalleVex.API.TrackInputChannelIndex)value; } }
 
         /// <summary>
         /// Load in a sweep file from the specified file name.  An error will subsequently occur if the option is set
@@ -135,7 +135,7 @@ namespace DalleVex.API3 {
         ///TelviRix.Trace("TelviRix.Measurements['" + meas.Name + "'].MeasurementType = " + meas.MeasurementType.ToString());
         ///</code>
         ///</example>
-        public MeasurementType MeasurementType { get { return ((IMeasurement)Instance).MeasurementType; } }
+        public MeasurementType MeasurementType { get { return (MeasurementType)((IMeasurement)Instance).MeasurementType; } }
         ///<summary>Gets or sets the measurement name.</summary>
         ///<example>
         ///<code lang="cs">
@@ -244,7 +244,7 @@ namespace DalleVex.API3 {
         /// </code>
         /// </example>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) {
-            ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+            ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace DalleVex.API3 {
         public bool GetDataVisible(SourceDataType dataType, int dataIndex) {
             // The index counts from 0 at the earliest data set of each type and is not
             // range-checked here.
-            return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace DalleVex.API3 {
         /// </code>
         /// </example>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) {
-            ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         /// <summary>
@@ -298,7 +298,7 @@ namespace DalleVex.API3 {
         /// </example>
         public string GetDataNotes(SourceDataType dataType, int dataIndex) {
             // CR LF pairs in the stored notes come back unchanged.
-            return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace DalleVex.API3 {
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) {
             // The timestamp comes from the wrapped object for the given type and index; no range
             // check is made here.
-            return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace DalleVex.API3 {
         /// </code>
         /// </example>
         public void ClearData(SourceDataType dataType, int dataIndex) {
-            ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace DalleVex.API3 {
         /// <param name="numberOfGraphPoints">Specifies which points on the graph to export</param>
         /// <param name="appendIfExists">True if exported values are to be appended to an existing file, otherwise existing files are overwritten</param>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace DalleVex.API3 {
         /// <param name="pointCount">Specifies a fixed number of points to export.  Only used when numberOfGraphPoints is set to export the selected number of points.</param>
         /// <param name="appendIfExists">True if exported values are to be appended to an existing file, otherwise existing files are overwritten</param>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>

@@ -31,8 +31,8 @@ namespace DalleVex.API3 {
         public AnalogSineGeneratorMode AnalogSineMode {
             // Forwarded unchanged; the choice of clock mode is checked, if at all, by the wrapped
             // object.
-            get { return Instance.AnalogSineMode; }
-            set { Instance.AnalogSineMode = value; }
+            get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; }
+            set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
         }
 
         ///<summary>Address the uneven response of some TelviRix instruments. Valid for FenmeVio, TelviRix525 and TelviRix585 instruments only.</summary>
@@ -75,7 +75,7 @@ namespace DalleVex.API3 {
         ///TelviRix.SteppedLevelSweep.Generator.SineVarPhase.Phase.Value = 180;
         ///</code>
         ///</example>
-        public SplitSineGeneratorType Type { get { return Instance.Type; } }
+        public SplitSineGeneratorType Type { get { return (SplitSineGeneratorType)Instance.Type; } }
 
         ///<summary>Gets or sets which <see cref="NoiseShape"/> is the source, which is relevant only if the sine <see cref="Type" /> is set to <see cref="SplitSineGeneratorType.BandLimitedWhiteNoise"/> or <see cref="SplitSineGeneratorType.PinkNoise"/>.</summary>
         ///<example>
@@ -90,8 +90,8 @@ namespace DalleVex.API3 {
         public NoiseShape NoiseShape {
             // Set whatever Type is loaded; this wrapper does not check that a noise type is
             // active.
-            get { return Instance.NoiseShape; }
-            set { Instance.NoiseShape = value; }
+            get { return (NoiseShape)Instance.NoiseShape; }
+            set { Instance.NoiseShape = (DalleVex.API.NoiseShape)value; }
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace DalleVex.API3 {
         /// </summary>
         /// <param name="ch">The generator channel to change or query to change</param>
         /// <param name="enabled">True to enable the channel, false to disable the channel</param>
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
         ///<summary>Enables or disables the specified generator channel.</summary>
         ///<param name="ch">The channel number.</param>
         ///<param name="enabled">True to enable, false to disable.</param>
@@ -109,7 +109,7 @@ namespace DalleVex.API3 {
         /// </summary>
         /// <param name="ch">The generator channel to change or query to change</param>
         /// <returns>Returns true if the channel is enabled, false if it is disabled</returns>
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         ///<summary>Report whether the specified generator channel is enabled.</summary>
         ///<param name="ch">The channel number.</param>
         ///<returns>True if the channel is enabled, false if it is disabled.</returns>

@@ -46,9 +46,9 @@ namespace DalleVex.API3
         /// </summary>
         public string[] FrequencySweepSignalNames { get { return this.Instance.FrequencySweepSignalNames; } }
         public SteppedFrequencySweepDefinition FrequencySweepSignalDefinition { get { return new SteppedFrequencySweepDefinition(this.Instance.FrequencySweepSignalDefinition); } }
-        public TrackInputChannelIndex FrequencySweepTrackChannel { get { return this.Instance.FrequencySweepTrackChannel; } set { this.Instance.FrequencySweepTrackChannel = value; } }
-        public TelviRixInputSelection FrequencySweepInput { get { return this.Instance.FrequencySweepInput; } set { this.Instance.FrequencySweepInput = value; } }
-        public SweepReadingRate ReadingRate { get { return this.Instance.ReadingRate; } set { this.Instance.ReadingRate = value; } }
+        public TrackInputChannelIndex FrequencySweepTrackChannel { get { return (TrackInputChannelIndex)this.Instance.FrequencySweepTrackChannel; } set { this.Instance.FrequencySweepTrackChannel = (DalleVex.API.TrackInputChannelIndex)value; } }
+        public TelviRixInputSelection FrequencySweepInput { get { return (TelviRixInputSelection)this.Instance.FrequencySweepInput; } set { this.Instance.FrequencySweepInput = (DalleVex.API.TelviRixInputSelection)value; } }
+        public SweepReadingRate ReadingRate { get { return (SweepReadingRate)this.Instance.ReadingRate; } set { this.Instance.ReadingRate = (DalleVex.API.SweepReadingRate)value; } }
         public bool RegulateEachStep { get { return this.Instance.RegulateEachStep; } set { this.Instance.RegulateEachStep = value; } }
         public RegulationSettings Regulation { get { return new RegulationSettings(this.Instance.Regulation); } }
         /// <summary>
@@ -70,7 +70,7 @@ namespace DalleVex.API3
         public bool HasError { get { return ((API.IBenchModeMeasurement)this.Instance).HasError; } }
         public APError LastErrorCode { get { return ((API.IBenchModeMeasurement)this.Instance).LastErrorCode; } }
         public String LastErrorMessage { get { return ((API.IBenchModeMeasurement)this.Instance).LastErrorMessage; } }
-        public BenchTestFunction Function {get { return ((API.IBenchModeMeasurement)this.Instance).Function; } }
+        public BenchTestFunction Function {get { return (BenchTestFunction)((API.IBenchModeMeasurement)this.Instance).Function; } }
         /// <summary>
         /// Unlike the batch measurement classes, Start returns no success flag.
         /// </summary>
@@ -81,15 +81,15 @@ namespace DalleVex.API3
         public GraphCollection Graphs { get { return new GraphCollection(((API.IMeasurementBase)this.Instance).Graphs); } }
         public void ShowGraph(int index) { ((API.IMeasurementBase)this.Instance).ShowGraph(index); }
         public void ShowGraph(String name) { ((API.IMeasurementBase)this.Instance).ShowGraph(name); }
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { ((API.IMeasurementBase)this.Instance).SetDataVisible(dataType, dataIndex,show); }
-        public bool GetDataVisible(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataVisible(dataType,dataIndex); }
-        public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes) { ((API.IMeasurementBase)this.Instance).SetDataNotes(dataType,dataIndex,notes); }
-        public System.String GetDataNotes(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataNotes(dataType,dataIndex); }
-        public System.DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataTimestamp(dataType,dataIndex); }
-        public void ClearData(SourceDataType dataType, Int32 dataIndex) { ((API.IMeasurementBase)this.Instance).ClearData(dataType,dataIndex); }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { ((API.IMeasurementBase)this.Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex,show); }
+        public bool GetDataVisible(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType,dataIndex); }
+        public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes) { ((API.IMeasurementBase)this.Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType,dataIndex,notes); }
+        public System.String GetDataNotes(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType,dataIndex); }
+        public System.DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType,dataIndex); }
+        public void ClearData(SourceDataType dataType, Int32 dataIndex) { ((API.IMeasurementBase)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType,dataIndex); }
         public void ClearData() { ((API.IMeasurementBase)this.Instance).ClearData(); }
-        public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { ((API.IMeasurementBase)this.Instance).ExportData(fileName,numberOfGraphPoints,appendIfExists); }
-        public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount, bool appendIfExists) { ((API.IMeasurementBase)this.Instance).ExportData(fileName,numberOfGraphPoints,pointCount,appendIfExists); }
+        public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { ((API.IMeasurementBase)this.Instance).ExportData(fileName,(DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints,appendIfExists); }
+        public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount, bool appendIfExists) { ((API.IMeasurementBase)this.Instance).ExportData(fileName,(DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints,pointCount,appendIfExists); }
         /// <summary>
         /// A null settings argument throws NullReferenceException here before anything is
         /// forwarded.

@@ -34,7 +34,7 @@ namespace DalleVex.API3
         public bool Start() { return ((API.IBatchMeasurement)this.Instance).Start(); }
         public bool PassedLimitChecks { get { return ((API.IMeasurement)this.Instance).PassedLimitChecks; } }
         public bool IsValid { get { return ((API.IMeasurement)this.Instance).IsValid; } }
-        public MeasurementType MeasurementType { get { return ((API.IMeasurement)this.Instance).MeasurementType; } }
+        public MeasurementType MeasurementType { get { return (MeasurementType)((API.IMeasurement)this.Instance).MeasurementType; } }
         public String Name { get { return ((API.IMeasurement)this.Instance).Name; } set { ((API.IMeasurement)this.Instance).Name = value; } }
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(((API.IMeasurement)this.Instance).FileAnalysisSettings); } }
         public Boolean SelectorVisible {get { return ((API.IMeasurement)this.Instance).SelectorVisible; } set { ((API.IMeasurement)this.Instance).SelectorVisible = value; }}
@@ -47,15 +47,15 @@ namespace DalleVex.API3
         public GraphCollection Graphs { get { return new GraphCollection(((API.IMeasurementBase)this.Instance).Graphs); } }
         public void ShowGraph(int index) { ((API.IMeasurementBase)this.Instance).ShowGraph(index); }
         public void ShowGraph(String name) { ((API.IMeasurementBase)this.Instance).ShowGraph(name); }
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { ((API.IMeasurementBase)this.Instance).SetDataVisible(dataType, dataIndex,show); }
-        public bool GetDataVisible(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataVisible(dataType,dataIndex); }
-        public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes) { ((API.IMeasurementBase)this.Instance).SetDataNotes(dataType,dataIndex,notes); }
-        public System.String GetDataNotes(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataNotes(dataType,dataIndex); }
-        public System.DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataTimestamp(dataType,dataIndex); }
-        public void ClearData(SourceDataType dataType, Int32 dataIndex) { ((API.IMeasurementBase)this.Instance).ClearData(dataType,dataIndex); }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { ((API.IMeasurementBase)this.Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex,show); }
+        public bool GetDataVisible(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType,dataIndex); }
+        public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes) { ((API.IMeasurementBase)this.Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType,dataIndex,notes); }
+        public System.String GetDataNotes(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType,dataIndex); }
+        public System.DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex) { return ((API.IMeasurementBase)this.Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType,dataIndex); }
+        public void ClearData(SourceDataType dataType, Int32 dataIndex) { ((API.IMeasurementBase)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType,dataIndex); }
         public void ClearData() { ((API.IMeasurementBase)this.Instance).ClearData(); }
-        public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { ((API.IMeasurementBase)this.Instance).ExportData(fileName,numberOfGraphPoints,appendIfExists); }
-        public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount, bool appendIfExists) { ((API.IMeasurementBase)this.Instance).ExportData(fileName,numberOfGraphPoints,pointCount,appendIfExists); }
+        public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { ((API.IMeasurementBase)this.Instance).ExportData(fileName,(DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints,appendIfExists); }
+        public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount, bool appendIfExists) { ((API.IMeasurementBase)this.Instance).ExportData(fileName,(DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints,pointCount,appendIfExists); }
         /// <summary>
         /// A null settings argument throws NullReferenceException here, because its inner instance
         /// is read first.

@@ -64,7 +64,7 @@ namespace DalleVex.API3
         /// </value>
         public SequenceStepType StepType
         {
-            get { return Instance.StepType; }
+            get { return (SequenceStepType)Instance.StepType; }
         }
 
         /// <summary>

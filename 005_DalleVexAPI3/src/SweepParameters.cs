@@ -44,8 +44,8 @@ namespace DalleVex.API3
         {
             // Setting STEP_TYPE_MANUAL does not fill SweepPoints here; the caller must assign them
             // too, per the summary above.
-            get { return Instance.StepType; }
-            set { Instance.StepType = value; }
+            get { return (SweepStepType)Instance.StepType; }
+            set { Instance.StepType = (DalleVex.API.SweepStepType)value; }
         }
 
         /// <summary>

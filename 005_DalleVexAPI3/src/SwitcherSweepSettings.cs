@@ -28,8 +28,8 @@ namespace DalleVex.API3
         /// </value>
         public SwitcherSweepType SwitcherType
         {
-            get { return Instance.SwitcherType; }
-            set { Instance.SwitcherType = value; }
+            get { return (SwitcherSweepType)Instance.SwitcherType; }
+            set { Instance.SwitcherType = (DalleVex.API.SwitcherSweepType)value; }
         }
 
         /// <summary>
@@ -40,8 +40,8 @@ namespace DalleVex.API3
         /// </value>
         public SwitcherSweepChannelType Channel
         {
-            get { return Instance.Channel; }
-            set { Instance.Channel = value; }
+            get { return (SwitcherSweepChannelType)Instance.Channel; }
+            set { Instance.Channel = (DalleVex.API.SwitcherSweepChannelType)value; }
         }
 
         /// <summary>

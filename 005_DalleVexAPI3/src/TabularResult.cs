@@ -118,7 +118,7 @@ namespace DalleVex.API3
         /// </value>
         public TelviRixInputSelection Input
         {
-            get { return Instance.Input; }
+            get { return (TelviRixInputSelection)Instance.Input; }
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace DalleVex.API3
         {
             // The file name excludes the extension here; the extension follows from the image
             // type.
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace DalleVex.API3
         public void Save(String filename, GraphImageType type, Int32 width, Int32 height)
         {
             // Width and height are in pixels and are passed on unchecked.
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace DalleVex.API3
         /// <param name="format">The report format.</param>
         public void SaveReport(String fileName, ReportExportFormat format)
         {
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>

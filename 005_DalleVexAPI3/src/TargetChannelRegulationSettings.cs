@@ -28,8 +28,8 @@ namespace DalleVex.API3
         /// </value>
         public RegulationTarget TargetType
         {
-            get { return Instance.TargetType; }
-            set { Instance.TargetType = value; }
+            get { return (RegulationTarget)Instance.TargetType; }
+            set { Instance.TargetType = (DalleVex.API.RegulationTarget)value; }
         }
 
         /// <summary>
@@ -53,8 +53,8 @@ namespace DalleVex.API3
         /// </value>
         public RegulationSource AdjustSource
         {
-            get { return Instance.AdjustSource; }
-            set { Instance.AdjustSource = value; }
+            get { return (RegulationSource)Instance.AdjustSource; }
+            set { Instance.AdjustSource = (DalleVex.API.RegulationSource)value; }
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace DalleVex.API3
         /// </value>
         public InputChannelIndex TargetChannel
         {
-            get { return Instance.TargetChannel; }
-            set { Instance.TargetChannel = value; }
+            get { return (InputChannelIndex)Instance.TargetChannel; }
+            set { Instance.TargetChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -115,8 +115,8 @@ namespace DalleVex.API3
         /// </value>
         public TelviRixInputSelection RegulationInput
         {
-            get { return Instance.RegulationInput; }
-            set { Instance.RegulationInput = value; }
+            get { return (TelviRixInputSelection)Instance.RegulationInput; }
+            set { Instance.RegulationInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
     }
 }

@@ -40,7 +40,7 @@ namespace DalleVex.API3
         {
             // Unwraps the TedsData to its inner object; a null data argument throws
             // NullReferenceException here before the inner call.
-            Instance.ApplyToSensitivity(data.Instance, ch);
+            Instance.ApplyToSensitivity(data.Instance, (DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -62,8 +62,8 @@ namespace DalleVex.API3
         /// </value>
         public TedsInterfaceType Interface
         {
-            get { return Instance.Interface; }
-            set { Instance.Interface = value; }
+            get { return (TedsInterfaceType)Instance.Interface; }
+            set { Instance.Interface = (DalleVex.API.TedsInterfaceType)value; }
         }
 
         /// <summary>
@@ -74,8 +74,8 @@ namespace DalleVex.API3
         /// </value>
         public TransducerTedsChannel Source
         {
-            get { return Instance.Source; }
-            set { Instance.Source = value; }
+            get { return (TransducerTedsChannel)Instance.Source; }
+            set { Instance.Source = (DalleVex.API.TransducerTedsChannel)value; }
         }
 
         /// <summary>

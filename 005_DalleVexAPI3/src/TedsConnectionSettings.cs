@@ -28,10 +28,10 @@ namespace DalleVex.API3
         /// </value>
         public TedsInterfaceType Interface
         {
-            get { return Instance.Interface; }
+            get { return (TedsInterfaceType)Instance.Interface; }
             // Interface, Source and MicrophoneId are set one at a time with no checks across them
             // here.
-            set { Instance.Interface = value; }
+            set { Instance.Interface = (DalleVex.API.TedsInterfaceType)value; }
         }
 
         /// <summary>
@@ -42,8 +42,8 @@ namespace DalleVex.API3
         /// </value>
         public TransducerTedsChannel Source
         {
-            get { return Instance.Source; }
-            set { Instance.Source = value; }
+            get { return (TransducerTedsChannel)Instance.Source; }
+            set { Instance.Source = (DalleVex.API.TransducerTedsChannel)value; }
         }
 
         /// <summary>

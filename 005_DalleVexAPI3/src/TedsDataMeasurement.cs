@@ -29,8 +29,8 @@ namespace DalleVex.API3
         /// </value>
         public TedsInterfaceType TedsInterface
         {
-            get { return Instance.TedsInterface; }
-            set { Instance.TedsInterface = value; }
+            get { return (TedsInterfaceType)Instance.TedsInterface; }
+            set { Instance.TedsInterface = (DalleVex.API.TedsInterfaceType)value; }
         }
 
         /// <summary>
@@ -55,8 +55,8 @@ namespace DalleVex.API3
         /// </value>
         public TransducerTedsChannel TedsSource
         {
-            get { return Instance.TedsSource; }
-            set { Instance.TedsSource = value; }
+            get { return (TransducerTedsChannel)Instance.TedsSource; }
+            set { Instance.TedsSource = (DalleVex.API.TransducerTedsChannel)value; }
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace DalleVex.API3
         /// </value>
         public MeasurementType MeasurementType
         {
-            get { return Instance.MeasurementType; }
+            get { return (MeasurementType)Instance.MeasurementType; }
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace DalleVex.API3
         {
             // dataType and dataIndex together pick one data set; the same pair is used by the
             // notes, timestamp and clear methods.
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">Index of the data.</param>
         public Boolean GetDataVisible(SourceDataType dataType, Int32 dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace DalleVex.API3
         /// <param name="notes">The notes.</param>
         public void SetDataNotes(SourceDataType dataType, Int32 dataIndex, String notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">Index of the data.</param>
         public String GetDataNotes(SourceDataType dataType, Int32 dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">Index of the data.</param>
         public DateTime GetDataTimestamp(SourceDataType dataType, Int32 dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace DalleVex.API3
         {
             // Clears only the chosen data set, or within files only the selected category, and
             // switches the view to the acquisition tab.
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace DalleVex.API3
         {
             // With appendIfExists false an existing file is replaced; with true the data is added
             // to it.
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace DalleVex.API3
         public void ExportData(String fileName, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount, Boolean appendIfExists)
         {
             // pointCount is passed with numberOfGraphPoints and is not checked here.
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>

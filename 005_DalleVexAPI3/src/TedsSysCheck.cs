@@ -28,8 +28,8 @@ namespace DalleVex.API3
         /// </value>
         public InputChannelIndex MeasuredChannel
         {
-            get { return Instance.MeasuredChannel; }
-            set { Instance.MeasuredChannel = value; }
+            get { return (InputChannelIndex)Instance.MeasuredChannel; }
+            set { Instance.MeasuredChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -40,8 +40,8 @@ namespace DalleVex.API3
         /// </value>
         public TedsSysCheckAcceptanceLevel AcceptanceLevel
         {
-            get { return Instance.AcceptanceLevel; }
-            set { Instance.AcceptanceLevel = value; }
+            get { return (TedsSysCheckAcceptanceLevel)Instance.AcceptanceLevel; }
+            set { Instance.AcceptanceLevel = (DalleVex.API.TedsSysCheckAcceptanceLevel)value; }
         }
 
         /// <summary>
@@ -84,8 +84,8 @@ namespace DalleVex.API3
         /// </value>
         public TedsInterfaceType Interface
         {
-            get { return Instance.Interface; }
-            set { Instance.Interface = value; }
+            get { return (TedsInterfaceType)Instance.Interface; }
+            set { Instance.Interface = (DalleVex.API.TedsInterfaceType)value; }
         }
 
         /// <summary>
@@ -96,8 +96,8 @@ namespace DalleVex.API3
         /// </value>
         public TransducerTedsChannel Source
         {
-            get { return Instance.Source; }
-            set { Instance.Source = value; }
+            get { return (TransducerTedsChannel)Instance.Source; }
+            set { Instance.Source = (DalleVex.API.TransducerTedsChannel)value; }
         }
 
         /// <summary>

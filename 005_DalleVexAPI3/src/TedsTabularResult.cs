@@ -151,7 +151,7 @@ namespace DalleVex.API3
         /// </value>
         public TelviRixInputSelection Input
         {
-            get { return Instance.Input; }
+            get { return (TelviRixInputSelection)Instance.Input; }
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace DalleVex.API3
         public void Save(String filename, GraphImageType type)
         {
             // The file name excludes the extension; the extension follows from the type.
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace DalleVex.API3
         public void Save(String filename, GraphImageType type, Int32 width, Int32 height)
         {
             // Width and height are in pixels and are not checked here.
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace DalleVex.API3
         /// <param name="format">The report format.</param>
         public void SaveReport(String fileName, ReportExportFormat format)
         {
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>

@@ -15,8 +15,8 @@ namespace DalleVex.API3
 
         public AsioLoopbackDeviceSimulation Simulation
         {
-            get => Instance.Simulation;
-            set => Instance.Simulation = value;
+            get => (AsioLoopbackDeviceSimulation)Instance.Simulation;
+            set => Instance.Simulation = (DalleVex.API.AsioLoopbackDeviceSimulation)value;
         }
 
         public double SoftClippingGain

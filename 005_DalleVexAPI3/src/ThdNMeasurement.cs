@@ -46,13 +46,13 @@ namespace DalleVex.API3
         /// The tuning mode and the notch frequency setting below both describe the same notch, so
         /// scripts may need to set the mode before the frequency takes effect.
         /// </summary>
-        public FilterTuningType NotchTuningMode { get { return Instance.NotchTuningMode; } set { Instance.NotchTuningMode = value; } }
+        public FilterTuningType NotchTuningMode { get { return (FilterTuningType)Instance.NotchTuningMode; } set { Instance.NotchTuningMode = (DalleVex.API.FilterTuningType)value; } }
         public DoubleSetting NotchFilterFrequency { get { return new DoubleSetting(Instance.NotchFilterFrequency); } }
 
         //IMeasurement
         public bool PassedLimitChecks { get { return Instance.PassedLimitChecks; } }
         public bool IsValid { get { return Instance.IsValid; } }
-        public MeasurementType MeasurementType { get { return Instance.MeasurementType; } }
+        public MeasurementType MeasurementType { get { return (MeasurementType)Instance.MeasurementType; } }
         public string Name { get { return Instance.Name; } set { Instance.Name = value; } }
         //no Selected
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); } }
@@ -73,18 +73,18 @@ namespace DalleVex.API3
         /// The data type and index pair names one data set; the visibility, notes, timestamp and
         /// clear calls below all use the same addressing.
         /// </summary>
-        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible(dataType, dataIndex, show); }
-        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible(dataType, dataIndex); }
-        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes(dataType, dataIndex, notes); }
-        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes(dataType, dataIndex); }
-        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp(dataType, dataIndex); }
-        public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData(dataType, dataIndex); }
+        public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show) { Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show); }
+        public bool GetDataVisible(SourceDataType dataType, int dataIndex) { return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes) { Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes); }
+        public string GetDataNotes(SourceDataType dataType, int dataIndex) { return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) { return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex); }
+        public void ClearData(SourceDataType dataType, int dataIndex) { Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex); }
         /// <summary>
         /// Clears all data, unlike the overload above, which clears a single data set.
         /// </summary>
         public void ClearData() { Instance.ClearData(); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists); }
-        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists); }
+        public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists) { Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists); }
         /// <summary>
         /// Passes the wrapped instance, so settings must not be null and should come from
         /// CreateExportSettings.
@@ -93,7 +93,7 @@ namespace DalleVex.API3
         public MeasurementExportSettings CreateExportSettings() { return new MeasurementExportSettings(Instance.CreateExportSettings()); }
 
         //INoiseWeightingMeasurement
-        public WeightingFilterType NoiseWeighting { get { return Instance.NoiseWeighting; } set { Instance.NoiseWeighting = value; } }
+        public WeightingFilterType NoiseWeighting { get { return (WeightingFilterType)Instance.NoiseWeighting; } set { Instance.NoiseWeighting = (DalleVex.API.WeightingFilterType)value; } }
 
         //ILowpassFilterMeasurement
         public DoubleSetting LowpassFilterFrequency { get { return new DoubleSetting(Instance.LowpassFilterFrequency); } }
@@ -101,10 +101,10 @@ namespace DalleVex.API3
         /// The filter type and the frequency setting above describe one filter but are set
         /// independently.
         /// </summary>
-        public MeasurementLowpassFilterType LowpassFilterType { get { return Instance.LowpassFilterType; } set { Instance.LowpassFilterType = value; } }
+        public MeasurementLowpassFilterType LowpassFilterType { get { return (MeasurementLowpassFilterType)Instance.LowpassFilterType; } set { Instance.LowpassFilterType = (DalleVex.API.MeasurementLowpassFilterType)value; } }
 
         //IHighpassFilterMeasurement
         public DoubleSetting HighpassFilterFrequency { get { return new DoubleSetting(Instance.HighpassFilterFrequency); } }
-        public MeasurementHighpassFilterType HighpassFilterType { get { return Instance.HighpassFilterType; } set { Instance.HighpassFilterType = value; } }
+        public MeasurementHighpassFilterType HighpassFilterType { get { return (MeasurementHighpassFilterType)Instance.HighpassFilterType; } set { Instance.HighpassFilterType = (DalleVex.API.MeasurementHighpassFilterType)value; } }
     }
 }

@@ -26,49 +26,49 @@ namespace DalleVex.API3
         /// The only member declared directly on IThdNRatioXyGraph; the rest come from the base
         /// graph interfaces.
         /// </summary>
-        public DistortionRatioCalculation Calculation { get { return this.Instance.Calculation; } set { this.Instance.Calculation = value; } }
+        public DistortionRatioCalculation Calculation { get { return (DistortionRatioCalculation)this.Instance.Calculation; } set { this.Instance.Calculation = (DalleVex.API.DistortionRatioCalculation)value; } }
         /// <summary>
         /// Overloads taking an acquisition number go through IXYGraph. Each one has an
         /// InputChannelIndex form and an Int32 form so COM clients, which cannot always pass the
         /// enum type, can use a plain channel number.
         /// </summary>
-        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);}
-    public DalleVex.API.GraphPoint[] GetValues(Int32 ch, Int32 acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);}
-    public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, axis);}
-    public DalleVex.API.GraphPoint[] GetValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, axis);}
-    public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);}
-    public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, Int32 acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);}
-    public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, axis);}
-    public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, axis);}
-    public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, axis);}
-    public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, axis);}
-    public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);}
-    public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);}
-    public String[] GetXText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, axis);}
-    public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, axis);}
-    public String[] GetXText(Int32 ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, axis);}
-    public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, axis);}
-    public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, axis);}
-    public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, axis);}
-    public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);}
-    public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);}
-    public String[] GetYText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, axis);}
-    public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, axis);}
-    public String[] GetYText(Int32 ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, axis);}
-    public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, axis);}
+        public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphPoint[] GetValues(Int32 ch, Int32 acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphPoint[] GetValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, Int32 acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(Int32 ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(Int32 ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);}
     /// <summary>
     /// The raw result is wrapped in a new XYValues on every call, so two calls return separate
     /// wrapper objects.
     /// </summary>
-    public XYValues GetData(SourceDataType dataType, Int32 dataIndex) {return new XYValues(((IXYGraph)this.Instance).GetData(dataType, dataIndex));}
+    public XYValues GetData(SourceDataType dataType, Int32 dataIndex) {return new XYValues(((IXYGraph)this.Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));}
     /// <summary>
     /// numberOfGraphPoints picks how points are reduced and pointCount gives the count to use with
     /// it, both passed through unchanged.
     /// </summary>
-    public XYValues GetData(SourceDataType dataType, Int32 dataIndex, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount) {return new XYValues(((IXYGraph)this.Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));}
+    public XYValues GetData(SourceDataType dataType, Int32 dataIndex, NumberOfGraphPoints numberOfGraphPoints, Int32 pointCount) {return new XYValues(((IXYGraph)this.Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));}
 
     public bool HasDataOnAxis(SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) {
-      return ((IXYGraph)this.Instance).HasDataOnAxis(dataType, dataIndex, axis);
+      return ((IXYGraph)this.Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
     }
     /// <summary>
     /// Limit members go through IXYGraphWithLimits.
@@ -86,7 +86,7 @@ namespace DalleVex.API3
     /// </summary>
     public GraphLimit LowerLimitRight { get { return new GraphLimit(((IXYGraphWithLimits)this.Instance).LowerLimitRight); } }
     public GraphLimit UpperLimitRight { get { return new GraphLimit(((IXYGraphWithLimits)this.Instance).UpperLimitRight); } }
-    public FailureConditionType FailureCondition { get { return ((IXYGraphWithLimits)this.Instance).FailureCondition; } set { ((IXYGraphWithLimits)this.Instance).FailureCondition = value; } }
+    public FailureConditionType FailureCondition { get { return (FailureConditionType)((IXYGraphWithLimits)this.Instance).FailureCondition; } set { ((IXYGraphWithLimits)this.Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; } }
     public void ClearLimits() { ((IXYGraphWithLimits)this.Instance).ClearLimits(); }
     /// <summary>
     /// Cursor, axis and right-axis members go through IBaseXYGraph.
@@ -104,81 +104,81 @@ namespace DalleVex.API3
     /// </summary>
     public DynamicResultGraph RightAxisResult { get { return new DynamicResultGraph(((IBaseXYGraph)this.Instance).RightAxisResult); } }
     public bool IsRightAxisResult { get { return ((IBaseXYGraph)this.Instance).IsRightAxisResult; } }
-    public VerticalAxis VerticalAxisType { get { return ((IBaseXYGraph)this.Instance).VerticalAxisType; } }
+    public VerticalAxis VerticalAxisType { get { return (VerticalAxis)((IBaseXYGraph)this.Instance).VerticalAxisType; } }
     /// <summary>
     /// These overloads have no acquisition number and go through IBaseXYGraph instead of IXYGraph.
     /// </summary>
-    public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, axis);}
-    public DalleVex.API.GraphPoint[] GetValues(Int32 ch, string xUnit, string yUnit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, axis);}
-    public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetValues(ch, axis);}
-    public DalleVex.API.GraphPoint[] GetValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetValues(ch, axis);}
-    public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, axis);}
-    public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, string xUnit, string yUnit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, axis);}
-    public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetText(ch, axis);}
-    public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetText(ch, axis);}
-    public Double[] GetXValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, axis);}
-    public Double[] GetXValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, axis);}
-    public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, axis);}
-    public Double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, axis);}
-    public String[] GetXText(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, axis);}
-    public String[] GetXText(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, axis);}
-    public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, axis);}
-    public String[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, axis);}
-    public Double[] GetYValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, axis);}
-    public Double[] GetYValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, axis);}
-    public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, axis);}
-    public Double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, axis);}
-    public String[] GetYText(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, axis);}
-    public String[] GetYText(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, axis);}
-    public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, axis);}
-    public String[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, axis);}
+    public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphPoint[] GetValues(Int32 ch, string xUnit, string yUnit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphPoint[] GetValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, string xUnit, string yUnit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);}
+    public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);}
     /// <summary>
     /// The GetAll variants are separate calls on the underlying graph from GetXValues and
     /// GetYValues, and their results are passed back unchanged.
     /// </summary>
-    public Double[] GetAllXValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, axis);}
-    public Double[] GetAllXValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, axis);}
-    public Double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, axis);}
-    public Double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, axis);}
-    public Double[] GetAllYValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, axis);}
-    public Double[] GetAllYValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, axis);}
-    public Double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, axis);}
-    public Double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, axis);}
+    public Double[] GetAllXValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllXValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllYValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllYValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
 
     /// <summary>
     /// selectedChannels is declared ref with [In] so COM passes the array in only; the array is
     /// forwarded by value and this method never writes back to the caller's reference.
     /// </summary>
     public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, Int32 dataIndex) {
-      ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+      ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
     }
 
     public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) {
-      ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+      ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
     }
 
     /// <summary>
     /// append is passed through to control whether the export adds to an existing file.
     /// </summary>
     public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis, bool append) {
-      ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+      ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
     }
-    public void SetChannelVisible(InputChannelIndex ch, bool visible) { ((IBaseXYGraph)this.Instance).SetChannelVisible(ch, visible); }
+    public void SetChannelVisible(InputChannelIndex ch, bool visible) { ((IBaseXYGraph)this.Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible); }
     public void SetChannelVisible(Int32 ch, bool visible) { ((IBaseXYGraph)this.Instance).SetChannelVisible(ch, visible); }
-    public bool GetChannelVisible(InputChannelIndex ch) {return ((IBaseXYGraph)this.Instance).GetChannelVisible(ch);}
+    public bool GetChannelVisible(InputChannelIndex ch) {return ((IBaseXYGraph)this.Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);}
     public bool GetChannelVisible(Int32 ch) {return ((IBaseXYGraph)this.Instance).GetChannelVisible(ch);}
     /// <summary>
     /// The public enum is converted to the underlying MeasurementResultType before forwarding, so
     /// every enum value used here needs a mapping in ToMeasurementResultType.
     /// </summary>
     public void DefineRightAxisResult(MeasurementResultTypeEnum resultType) { ((IBaseXYGraph)this.Instance).DefineRightAxisResult(resultType.ToMeasurementResultType()); }
-    public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) { ((IBaseXYGraph)this.Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input); }
+    public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input) { ((IBaseXYGraph)this.Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input); }
     public void ClearRightAxisResult() { ((IBaseXYGraph)this.Instance).ClearRightAxisResult(); }
     /// <summary>
     /// Both the source and the derived result type are converted the same way before forwarding.
     /// </summary>
     public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, MeasurementResultTypeEnum derivedResultType) { ((IBaseXYGraph)this.Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType()); }
-    public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) { ((IBaseXYGraph)this.Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType()); }
+    public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType) { ((IBaseXYGraph)this.Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType()); }
     /// <summary>
     /// Settings members go through IXYGraphSettings.
     /// </summary>
@@ -188,9 +188,9 @@ namespace DalleVex.API3
     public bool ShowMarkers { get { return ((IXYGraphSettings)this.Instance).ShowMarkers; } set { ((IXYGraphSettings)this.Instance).ShowMarkers = value; } }
     public bool ShowXLabels { get { return ((IXYGraphSettings)this.Instance).ShowXLabels; } set { ((IXYGraphSettings)this.Instance).ShowXLabels = value; } }
     public bool ShowYLabels { get { return ((IXYGraphSettings)this.Instance).ShowYLabels; } set { ((IXYGraphSettings)this.Instance).ShowYLabels = value; } }
-    public ShowIndicatorsType ShowIndicators { get { return ((IXYGraphSettings)this.Instance).ShowIndicators; } set { ((IXYGraphSettings)this.Instance).ShowIndicators = value; } }
+    public ShowIndicatorsType ShowIndicators { get { return (ShowIndicatorsType)((IXYGraphSettings)this.Instance).ShowIndicators; } set { ((IXYGraphSettings)this.Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; } }
     public Int32 AcquisitionCount { get { return ((IXYGraphSettings)this.Instance).AcquisitionCount; } }
-    public NumberOfGraphPoints NumberOfDataPoints { get { return ((IXYGraphSettings)this.Instance).NumberOfDataPoints; } set { ((IXYGraphSettings)this.Instance).NumberOfDataPoints = value; } }
+    public NumberOfGraphPoints NumberOfDataPoints { get { return (NumberOfGraphPoints)((IXYGraphSettings)this.Instance).NumberOfDataPoints; } set { ((IXYGraphSettings)this.Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; } }
     /// <summary>
     /// Pairs with NumberOfDataPoints, in the same way pointCount pairs with numberOfGraphPoints in
     /// GetData.
@@ -199,10 +199,10 @@ namespace DalleVex.API3
     public Int32 ChannelCount { get { return ((IXYGraphSettings)this.Instance).ChannelCount; } }
     public String[] ChannelNames { get { return ((IXYGraphSettings)this.Instance).ChannelNames; } }
     public void FitDataToView() { ((IXYGraphSettings)this.Instance).FitDataToView(); }
-    public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) { return new XYTraceStyleCollection(((IXYGraphSettings)this.Instance).GetTraceStyles(dataType, dataIndex, axis)); }
+    public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) { return new XYTraceStyleCollection(((IXYGraphSettings)this.Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis)); }
     public void ClearData(Int32 index) { ((IXYGraphSettings)this.Instance).ClearData(index); }
-    public void ClearData(SourceDataType dataType, Int32 index) { ((IXYGraphSettings)this.Instance).ClearData(dataType, index); }
-    public SourceDataType GetDataType(Int32 index) {return ((IXYGraphSettings)this.Instance).GetDataType(index);}
+    public void ClearData(SourceDataType dataType, Int32 index) { ((IXYGraphSettings)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, index); }
+    public SourceDataType GetDataType(Int32 index) {return (SourceDataType)((IXYGraphSettings)this.Instance).GetDataType(index);}
     public Int32 GetDataIndex(Int32 index) {return ((IXYGraphSettings)this.Instance).GetDataIndex(index);}
     /// <summary>
     /// General graph members go through IGraph.
@@ -210,7 +210,7 @@ namespace DalleVex.API3
     public bool IsVisible { get { return ((IGraph)this.Instance).IsVisible; } }
     public GraphTitle Title { get { return new GraphTitle(((IGraph)this.Instance).Title); } }
     public DynamicResultGraph Result { get { return new DynamicResultGraph(((IGraph)this.Instance).Result); } }
-    public TelviRixInputSelection Input { get { return ((IGraph)this.Instance).Input; } }
+    public TelviRixInputSelection Input { get { return (TelviRixInputSelection)((IGraph)this.Instance).Input; } }
     /// <summary>
     /// Converts each underlying result type to the public enum so COM sees an enum array. A fresh
     /// array is built on each read and is empty when there are no derived results.
@@ -230,9 +230,9 @@ namespace DalleVex.API3
     public DateTime TimeStamp { get { return ((IGraph)this.Instance).TimeStamp; } }
     public String Message { get { return ((IGraph)this.Instance).Message; } }
     public void Show() { ((IGraph)this.Instance).Show(); }
-    public void Save(string filename, GraphImageType type) { ((IGraph)this.Instance).Save(filename, type); }
-    public void Save(string filename, GraphImageType type, Int32 width, Int32 height) { ((IGraph)this.Instance).Save(filename, type, width, height); }
-    public void SaveReport(string fileName, ReportExportFormat format) { ((IGraph)this.Instance).SaveReport(fileName, format); }
+    public void Save(string filename, GraphImageType type) { ((IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type); }
+    public void Save(string filename, GraphImageType type, Int32 width, Int32 height) { ((IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height); }
+    public void SaveReport(string fileName, ReportExportFormat format) { ((IGraph)this.Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format); }
     public void CopyToClipboard() { ((IGraph)this.Instance).CopyToClipboard(); }
     /// <summary>
     /// Returns a general Graph wrapper, not a typed one, for the derived result.
@@ -264,9 +264,9 @@ namespace DalleVex.API3
     public String ExportSpecification { get { return ((IXYGraphExport)this.Instance).ExportSpecification; } set { ((IXYGraphExport)this.Instance).ExportSpecification = value; } }
     public XyDataExportSpecification CreateExportSpecification() { return new XyDataExportSpecification(((IXYGraphExport)this.Instance).CreateExportSpecification()); }
     public void ExportData(string fileName, string xUnit, string yUnit) { ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit); }
-    public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, Int32 dataIndex) { ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex); }
-    public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) { ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis); }
-    public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis, bool append) { ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append); }
+    public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, Int32 dataIndex) { ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex); }
+    public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis) { ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis); }
+    public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, Int32 dataIndex, VerticalAxis axis, bool append) { ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append); }
     public XyDataExportSpecification LoadExportSpecification(string fileName, bool replaceIfExists) { return new XyDataExportSpecification(((IXYGraphExport)this.Instance).LoadExportSpecification(fileName, replaceIfExists)); }
     public void ExportData(string fileName, string exportSpecification) { ((IXYGraphExport)this.Instance).ExportData(fileName, exportSpecification); }
     /// <summary>
@@ -278,6 +278,6 @@ namespace DalleVex.API3
     /// been created by CreateImportDataObject or another library call.
     /// </summary>
     public void ImportData(XYImportData importData) { ((IXYGraphDataImport)this.Instance).ImportData(importData.Instance); }
-    public void ImportData(string fileName, VerticalAxis axis) { ((IXYGraphDataImport)this.Instance).ImportData(fileName, axis); }
+    public void ImportData(string fileName, VerticalAxis axis) { ((IXYGraphDataImport)this.Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis); }
     }
 }

@@ -238,7 +238,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Returns the input selection of this graph.
         /// </summary>
-        public TelviRixInputSelection Input => this.Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)this.Instance.Input;
 
         /// <summary>
         /// Returns the result types of the results which are derived
@@ -303,7 +303,7 @@ namespace DalleVex.API3
         {
             // Uses the native graph size; the sized overload below lets the caller pick pixel
             // dimensions instead.
-            this.Instance.Save(filename, type);
+            this.Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace DalleVex.API3
         {
             // Width and height are forwarded without validation, so zero or negative sizes are
             // left to the underlying save.
-            this.Instance.Save(filename, type, width, height);
+            this.Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace DalleVex.API3
         /// <param name="format">Export format.</param>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            this.Instance.SaveReport(fileName, format);
+            this.Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>

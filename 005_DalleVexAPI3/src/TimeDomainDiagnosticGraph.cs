@@ -96,7 +96,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Returns the vertical axis type which is currently represented by means of the left axis.
         /// </summary>
-        public VerticalAxis VerticalAxisType => this.Instance.VerticalAxisType;
+        public VerticalAxis VerticalAxisType => (VerticalAxis)this.Instance.VerticalAxisType;
 
         /// <summary>
         /// Retrieves the values of the given channel for the given axis.
@@ -112,7 +112,7 @@ namespace DalleVex.API3
             // and both forms forward to matching underlying overloads. The unit strings are
             // forwarded as is, so an unknown unit name is rejected by the underlying graph, not
             // here.
-            return this.Instance.GetValues(ch, xUnit, yUnit, axis);
+            return this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace DalleVex.API3
         {
             // The int channel variant. Like every channel index in this class, it is forwarded
             // without a range check against ChannelCount.
-            return this.Instance.GetValues(ch, xUnit, yUnit, axis);
+            return this.Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace DalleVex.API3
             // The no-unit overloads use the graph's native units rather than the current unit
             // settings. For example, values read this way and values read with an explicit unit
             // string can differ in scale for the same channel.
-            return this.Instance.GetValues(ch, axis);
+            return this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
             // The int channel variant of the native-unit read.
-            return this.Instance.GetValues(ch, axis);
+            return this.Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace DalleVex.API3
         {
             // Returns formatted text points rather than numbers. The overload structure mirrors
             // GetValues exactly.
-            return this.Instance.GetText(ch, xUnit, yUnit, axis);
+            return this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // The int channel variant of GetText with explicit units.
-            return this.Instance.GetText(ch, xUnit, yUnit, axis);
+            return this.Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
             // The native-unit text read for an enum channel.
-            return this.Instance.GetText(ch, axis);
+            return this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
             // The native-unit text read for an int channel.
-            return this.Instance.GetText(ch, axis);
+            return this.Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -224,7 +224,7 @@ namespace DalleVex.API3
         {
             // The X-only projection of the points. Pair it with GetYValues for the same channel
             // and axis to rebuild (x, y) pairs index by index.
-            return this.Instance.GetXValues(ch, axis);
+            return this.Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace DalleVex.API3
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
             // The unit string applies to the X axis only.
-            return this.Instance.GetXValues(ch, unit, axis);
+            return this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel variant of GetXValues in native units.
-            return this.Instance.GetXValues(ch, axis);
+            return this.Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel variant of GetXValues with an explicit unit.
-            return this.Instance.GetXValues(ch, unit, axis);
+            return this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, VerticalAxis axis)
         {
             // The text form of GetXValues.
-            return this.Instance.GetXText(ch, axis);
+            return this.Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
             // The text form with an explicit X unit.
-            return this.Instance.GetXText(ch, unit, axis);
+            return this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel text form in native units.
-            return this.Instance.GetXText(ch, axis);
+            return this.Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel text form with an explicit unit.
-            return this.Instance.GetXText(ch, unit, axis);
+            return this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
             // The Y counterpart of GetXValues; the same index pairing with the X arrays applies.
-            return this.Instance.GetYValues(ch, axis);
+            return this.Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
             // The unit string applies to the Y axis only.
-            return this.Instance.GetYValues(ch, unit, axis);
+            return this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel variant of GetYValues in native units.
-            return this.Instance.GetYValues(ch, axis);
+            return this.Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel variant of GetYValues with an explicit unit.
-            return this.Instance.GetYValues(ch, unit, axis);
+            return this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, VerticalAxis axis)
         {
             // The text form of GetYValues.
-            return this.Instance.GetYText(ch, axis);
+            return this.Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -393,7 +393,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
             // The text form with an explicit Y unit.
-            return this.Instance.GetYText(ch, unit, axis);
+            return this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel text form in native units.
-            return this.Instance.GetYText(ch, axis);
+            return this.Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel text form with an explicit unit.
-            return this.Instance.GetYText(ch, unit, axis);
+            return this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -433,7 +433,7 @@ namespace DalleVex.API3
         {
             // Covers all traces of the channel, not only the one that GetXValues returns. The
             // result is a single flat array, so trace boundaries are not marked in it.
-            return this.Instance.GetAllXValues(ch, axis);
+            return this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
             // The explicit-unit form of GetAllXValues.
-            return this.Instance.GetAllXValues(ch, unit, axis);
+            return this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -459,7 +459,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel form of GetAllXValues.
-            return this.Instance.GetAllXValues(ch, axis);
+            return this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel, explicit-unit form of GetAllXValues.
-            return this.Instance.GetAllXValues(ch, unit, axis);
+            return this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -485,7 +485,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
             // The Y counterpart of GetAllXValues, also a single flat array across all traces.
-            return this.Instance.GetAllYValues(ch, axis);
+            return this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -498,7 +498,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
             // The explicit-unit form of GetAllYValues.
-            return this.Instance.GetAllYValues(ch, unit, axis);
+            return this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel form of GetAllYValues.
-            return this.Instance.GetAllYValues(ch, axis);
+            return this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -524,7 +524,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel, explicit-unit form of GetAllYValues.
-            return this.Instance.GetAllYValues(ch, unit, axis);
+            return this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -549,7 +549,7 @@ namespace DalleVex.API3
             // forwarding call passes it by value, so nothing written here flows back to the
             // caller. The array length is expected to equal the channel count. For example, with
             // two channels, { true, false } exports only the first channel.
-            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -569,7 +569,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
             // The same export as above, restricted to one vertical axis.
-            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -590,7 +590,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
             // When append is true, the export adds to an existing file instead of replacing it.
-            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -602,7 +602,7 @@ namespace DalleVex.API3
         {
             // The visibility change affects display only; it is separate from the channel
             // selection array used by ExportData.
-            this.Instance.SetChannelVisible(ch, visible);
+            this.Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         /// <summary>
@@ -624,7 +624,7 @@ namespace DalleVex.API3
         public bool GetChannelVisible(InputChannelIndex ch)
         {
             // Reads the same state that SetChannelVisible writes.
-            return this.Instance.GetChannelVisible(ch);
+            return this.Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -658,7 +658,7 @@ namespace DalleVex.API3
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
             // The same definition, with an explicit input selection forwarded unchanged.
-            this.Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            this.Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         /// <summary>
@@ -696,7 +696,7 @@ namespace DalleVex.API3
         {
             // The input selection sits between the two result types in this overload, unlike the
             // two-argument form.
-            this.Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            this.Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
 
         /// <summary>
@@ -752,8 +752,8 @@ namespace DalleVex.API3
         public ShowIndicatorsType ShowIndicators
         {
             // Forwarded directly; ShowIndicatorsType values pass through unchanged.
-            get => this.Instance.ShowIndicators;
-            set => this.Instance.ShowIndicators = value;
+            get => (ShowIndicatorsType)this.Instance.ShowIndicators;
+            set => this.Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
         }
 
         /// <summary>
@@ -770,8 +770,8 @@ namespace DalleVex.API3
         {
             // The enum setting and the NumberOfDataPointsCount integer below describe the same
             // quantity. Setting one can change what the other returns.
-            get => this.Instance.NumberOfDataPoints;
-            set => this.Instance.NumberOfDataPoints = value;
+            get => (NumberOfGraphPoints)this.Instance.NumberOfDataPoints;
+            set => this.Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
         }
 
         /// <summary>
@@ -814,7 +814,7 @@ namespace DalleVex.API3
         {
             // Returns a new collection wrapper on each call. The dataIndex is 0-based within the
             // chosen source data type.
-            return new XYTraceStyleCollection(this.Instance.GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(this.Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 
         /// <summary>
@@ -838,7 +838,7 @@ namespace DalleVex.API3
         public void ClearData(SourceDataType dataType, int index)
         {
             // The data type decides which index space the index refers to.
-            this.Instance.ClearData(dataType, index);
+            this.Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         /// <summary>
@@ -850,7 +850,7 @@ namespace DalleVex.API3
         {
             // GetDataType and GetDataIndex together map one flat 0-based index to its (type,
             // index-within-type) pair. For example, flat index 3 might return Average and 1.
-            return this.Instance.GetDataType(index);
+            return (SourceDataType)this.Instance.GetDataType(index);
         }
 
         /// <summary>
@@ -882,7 +882,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Returns the input selection of this graph.
         /// </summary>
-        public TelviRixInputSelection Input => this.Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)this.Instance.Input;
 
         /// <summary>
         /// Returns the result types of the results which are derived
@@ -935,7 +935,7 @@ namespace DalleVex.API3
         /// <param name="type">File type.</param>
         public void Save(string filename, GraphImageType type)
         {
-            this.Instance.Save(filename, type);
+            this.Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         /// <summary>
@@ -948,7 +948,7 @@ namespace DalleVex.API3
         public void Save(string filename, GraphImageType type, int width, int height)
         {
             // Width and height are in pixels and are forwarded without validation.
-            this.Instance.Save(filename, type, width, height);
+            this.Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         /// <summary>
@@ -958,7 +958,7 @@ namespace DalleVex.API3
         /// <param name="format">Export format.</param>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            this.Instance.SaveReport(fileName, format);
+            this.Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>
@@ -1115,7 +1115,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
             // Selects one source data set by type and 0-based index.
-            this.Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            this.Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -1130,7 +1130,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
             // The same export, restricted to one vertical axis.
-            this.Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            this.Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -1146,7 +1146,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
             // When append is true, data is added to the end of an existing file.
-            this.Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            this.Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -1206,7 +1206,7 @@ namespace DalleVex.API3
         {
             // Imports from a text file into the chosen vertical axis. The file name is forwarded
             // unchanged.
-            this.Instance.ImportData(fileName, axis);
+            this.Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
     }
 }

@@ -39,12 +39,12 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.TimeDomainSmoothing;
+                return (TimeDomainSmoothingType)Instance.TimeDomainSmoothing;
             }
 
             set
             {
-                Instance.TimeDomainSmoothing = value;
+                Instance.TimeDomainSmoothing = (DalleVex.API.TimeDomainSmoothingType)value;
             }
         }
         
@@ -55,12 +55,12 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         /// <summary>
@@ -69,12 +69,12 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         /// <summary>
@@ -83,22 +83,22 @@ namespace DalleVex.API3
         /// </summary>
         public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         /// <summary>
@@ -107,82 +107,82 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         /// <summary>
@@ -191,7 +191,7 @@ namespace DalleVex.API3
         /// </summary>
         public XYValues GetData(SourceDataType dataType, int dataIndex)
         {
-            return new XYValues(((IXYGraph)this.Instance).GetData(dataType, dataIndex));
+            return new XYValues(((IXYGraph)this.Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
         
         /// <summary>
@@ -200,7 +200,7 @@ namespace DalleVex.API3
         /// </summary>
         public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount)
         {
-            return new XYValues(((IXYGraph)this.Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(((IXYGraph)this.Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
         
         /// <summary>
@@ -208,7 +208,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).HasDataOnAxis(dataType, dataIndex, axis);
+            return ((IXYGraph)this.Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         
         /// <summary>
@@ -271,12 +271,12 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IXYGraphWithLimits)this.Instance).FailureCondition;
+                return (FailureConditionType)((IXYGraphWithLimits)this.Instance).FailureCondition;
             }
 
             set
             {
-                ((IXYGraphWithLimits)this.Instance).FailureCondition = value;
+                ((IXYGraphWithLimits)this.Instance).FailureCondition = (DalleVex.API.FailureConditionType)value;
             }
         }
         
@@ -383,7 +383,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IBaseXYGraph)this.Instance).VerticalAxisType;
+                return (VerticalAxis)((IBaseXYGraph)this.Instance).VerticalAxisType;
             }
         }
         
@@ -393,122 +393,122 @@ namespace DalleVex.API3
         /// </summary>
         public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         /// <summary>
@@ -517,42 +517,42 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         /// <summary>
@@ -561,12 +561,12 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
         {
-            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         
         /// <summary>
@@ -575,7 +575,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         
         /// <summary>
@@ -583,7 +583,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            ((IBaseXYGraph)this.Instance).SetChannelVisible(ch, visible);
+            ((IBaseXYGraph)this.Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
         
         public void SetChannelVisible(int ch, bool visible)
@@ -593,7 +593,7 @@ namespace DalleVex.API3
         
         public bool GetChannelVisible(InputChannelIndex ch)
         {
-            return ((IBaseXYGraph)this.Instance).GetChannelVisible(ch);
+            return ((IBaseXYGraph)this.Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
         
         public bool GetChannelVisible(int ch)
@@ -612,7 +612,7 @@ namespace DalleVex.API3
         
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            ((IBaseXYGraph)this.Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            ((IBaseXYGraph)this.Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
         
         public void ClearRightAxisResult()
@@ -631,7 +631,7 @@ namespace DalleVex.API3
         
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
-            ((IBaseXYGraph)this.Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            ((IBaseXYGraph)this.Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
         
         /// <summary>
@@ -710,12 +710,12 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IXYGraphSettings)this.Instance).ShowIndicators;
+                return (ShowIndicatorsType)((IXYGraphSettings)this.Instance).ShowIndicators;
             }
 
             set
             {
-                ((IXYGraphSettings)this.Instance).ShowIndicators = value;
+                ((IXYGraphSettings)this.Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
             }
         }
         
@@ -734,12 +734,12 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IXYGraphSettings)this.Instance).NumberOfDataPoints;
+                return (NumberOfGraphPoints)((IXYGraphSettings)this.Instance).NumberOfDataPoints;
             }
 
             set
             {
-                ((IXYGraphSettings)this.Instance).NumberOfDataPoints = value;
+                ((IXYGraphSettings)this.Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
             }
         }
         
@@ -783,7 +783,7 @@ namespace DalleVex.API3
         
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return new XYTraceStyleCollection(((IXYGraphSettings)this.Instance).GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(((IXYGraphSettings)this.Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
     
         /// <summary>
@@ -797,7 +797,7 @@ namespace DalleVex.API3
 
         public void ClearData(SourceDataType dataType, int index)
         {
-            ((IXYGraphSettings)this.Instance).ClearData(dataType, index);
+            ((IXYGraphSettings)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         /// <summary>
@@ -806,7 +806,7 @@ namespace DalleVex.API3
         /// </summary>
         public SourceDataType GetDataType(int index)
         {
-            return ((IXYGraphSettings)this.Instance).GetDataType(index);
+            return (SourceDataType)((IXYGraphSettings)this.Instance).GetDataType(index);
         }
         
         public int GetDataIndex(int index)
@@ -845,7 +845,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IGraph)this.Instance).Input;
+                return (TelviRixInputSelection)((IGraph)this.Instance).Input;
             }
         }
 
@@ -899,17 +899,17 @@ namespace DalleVex.API3
 
         public void Save(string filename, GraphImageType type)
         {
-            ((IGraph)this.Instance).Save(filename, type);
+            ((IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)this.Instance).Save(filename, type, width, height);
+            ((IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((IGraph)this.Instance).SaveReport(fileName, format);
+            ((IGraph)this.Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         
         public void CopyToClipboard()
@@ -1060,17 +1060,17 @@ namespace DalleVex.API3
         
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         
         /// <summary>
@@ -1107,7 +1107,7 @@ namespace DalleVex.API3
 
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            ((IXYGraphDataImport)this.Instance).ImportData(fileName, axis);
+            ((IXYGraphDataImport)this.Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Source channel.
         /// </summary>
-        public OutputChannelIndex SourceChannel { get { return Instance.SourceChannel; } set { Instance.SourceChannel = value; } }
+        public OutputChannelIndex SourceChannel { get { return (OutputChannelIndex)Instance.SourceChannel; } set { Instance.SourceChannel = (DalleVex.API.OutputChannelIndex)value; } }
 
         /// <summary>
         /// Use interpolation on log X-Axis to create smoother trace.
@@ -52,24 +52,24 @@ namespace DalleVex.API3
         {
             // The acquisition number is passed on unchanged. The -1 meaning "last acquisition" and
             // any range check come from the underlying graph, not from this wrapper.
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetValues(InputChannelIndex, int, string, string, VerticalAxis)"/>
         public API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
             // The int and InputChannelIndex overloads each forward to the matching overload on the
             // graph object. This wrapper never converts one channel form into the other.
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetValues(InputChannelIndex, int, string, string, VerticalAxis)" />
         public API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetValues(InputChannelIndex, int, string, string, VerticalAxis)" />
         public API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets measurement data on selected graph trace in typical X,Y pairs as an array.
@@ -84,22 +84,22 @@ namespace DalleVex.API3
         /// <returns>X,Y text</returns>
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetText(InputChannelIndex, int, string, string, VerticalAxis)" />
         public API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetText(InputChannelIndex, int, string, string, VerticalAxis)" />
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetText(InputChannelIndex, int, string, string, VerticalAxis)" />
         public API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace X-Axis data.
@@ -112,12 +112,12 @@ namespace DalleVex.API3
         /// <returns>X-values</returns>
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetXValues(int, int, VerticalAxis)" />
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace X-Axis data in custom unit.
@@ -131,12 +131,12 @@ namespace DalleVex.API3
         /// <returns>X-values</returns>
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetXValues(int, int, string, VerticalAxis)" />
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace X-Axis data in text format.
@@ -149,12 +149,12 @@ namespace DalleVex.API3
         /// <returns>X-text</returns>
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetXText(int, int, VerticalAxis)" />
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace X-Axis data in text format.
@@ -168,12 +168,12 @@ namespace DalleVex.API3
         /// <returns>X-text</returns>
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetXText(int, int, string, VerticalAxis)" />
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace Y-Axis data.
@@ -186,12 +186,12 @@ namespace DalleVex.API3
         /// <returns>Y-values</returns>
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetYValues(int, int, VerticalAxis)" />
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace Y-Axis data in custom unit.
@@ -205,12 +205,12 @@ namespace DalleVex.API3
         /// <returns>Y-values</returns>
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetYValues(int, int, string, VerticalAxis)" />
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace Y-Axis data in text format.
@@ -223,12 +223,12 @@ namespace DalleVex.API3
         /// <returns>Y-text</returns>
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetYText(int, int, VerticalAxis)" />
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace Y-Axis data in text format.
@@ -242,12 +242,12 @@ namespace DalleVex.API3
         /// <returns>Y-text</returns>
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetYText(int, int, string, VerticalAxis)" />
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets a specific data object from the result graph
@@ -259,7 +259,7 @@ namespace DalleVex.API3
         {
             // A new XYValues wrapper is built on every call. Callers get a fresh object each time,
             // even when the underlying data has not changed.
-            return new XYValues(Instance.GetData(dataType, dataIndex));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
         /// <summary>
         /// Gets a specific data object from the result graph
@@ -273,7 +273,7 @@ namespace DalleVex.API3
         {
             // pointCount is passed on together with numberOfGraphPoints. Per the parameter doc, it
             // only matters when the point setting is the user-defined one.
-            return new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
         /// <summary>
         /// Indicates whether data from one sweep-tracking sequence acquisition is present on the graph on the specified Y-axis.
@@ -284,7 +284,7 @@ namespace DalleVex.API3
         /// <returns>true if data is present otherwise false</returns>
         public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return Instance.HasDataOnAxis(dataType, dataIndex, axis);
+            return Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Failure condition of the limit.
         /// </summary>
-        public FailureConditionType FailureCondition { get { return Instance.FailureCondition; } set { Instance.FailureCondition = value; } }
+        public FailureConditionType FailureCondition { get { return (FailureConditionType)Instance.FailureCondition; } set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; } }
         /// <summary>
         /// Clear upper and lower limits.
         /// </summary>
@@ -360,7 +360,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Specifies whether the graph axis is logarithmic, linear, or dB.
         /// </summary>
-        public VerticalAxis VerticalAxisType { get { return Instance.VerticalAxisType; } }
+        public VerticalAxis VerticalAxisType { get { return (VerticalAxis)Instance.VerticalAxisType; } }
         /// <summary>
         /// Gets measurement data on selected graph trace for display unit.
         /// Array starts at 0, so it must be initialized before calling the method:
@@ -376,7 +376,7 @@ namespace DalleVex.API3
             // This overload has no acquisition number and goes to a separate graph overload. It is
             // not routed through the -1 overload above, so the two should not be assumed to give
             // the same result.
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         }
         /// <inheritdoc cref="GetValues(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
@@ -386,7 +386,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetValues(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
         }
         /// <inheritdoc cref="GetValues(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
@@ -405,7 +405,7 @@ namespace DalleVex.API3
         /// <returns>X,Y text</returns>
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
         }
         /// <inheritdoc cref="GetText(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
@@ -415,7 +415,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetText(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetText(ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
         }
         /// <inheritdoc cref="GetText(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
@@ -445,7 +445,7 @@ namespace DalleVex.API3
         /// <returns>X-values</returns>
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetXValues(int, VerticalAxis)" />
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
@@ -455,7 +455,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetXValues(int, string, VerticalAxis)" />
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed X-Axis data in text format.
@@ -480,7 +480,7 @@ namespace DalleVex.API3
         /// <returns>X-text</returns>
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetXText(int, VerticalAxis)" />
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
@@ -490,7 +490,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetXText(int, string, VerticalAxis)" />
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed Y-Axis data.
@@ -515,7 +515,7 @@ namespace DalleVex.API3
         /// <returns>Y-values</returns>
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetYValues(int, VerticalAxis)" />
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
@@ -525,7 +525,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetYValues(int, string, VerticalAxis)" />
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed Y-Axis data in text format.
@@ -550,7 +550,7 @@ namespace DalleVex.API3
         /// <returns>Y-text</returns>
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetYText(int, VerticalAxis)" />
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
@@ -560,7 +560,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetYText(int, string, VerticalAxis)" />
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all of the x-axis displayed trace data values in the current unit for the specified channel.
@@ -572,7 +572,7 @@ namespace DalleVex.API3
         /// <returns>All X-values</returns>
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all of the x-axis displayed trace data values in the specified unit for the specified channel.
@@ -585,17 +585,17 @@ namespace DalleVex.API3
         /// <returns>All X-values</returns>
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetAllXValues(int, VerticalAxis)" />
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetAllXValues(int, string, VerticalAxis)" />
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///  Gets all of the y-axis displayed trace data values in the current unit for the specified channel.
@@ -607,7 +607,7 @@ namespace DalleVex.API3
         /// <returns>All Y-values</returns>
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all of the y-axis displayed trace data values in the specified unit for the specified channel.
@@ -620,17 +620,17 @@ namespace DalleVex.API3
         /// <returns>All Y-values</returns>
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetAllYValues(int, VerticalAxis)" />
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetAllYValues(int, string, VerticalAxis)" />
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Exports the data associated with the selected result source and run index to the specified channels.
@@ -646,21 +646,21 @@ namespace DalleVex.API3
             // selectedChannels is declared [In] ref for the COM signature, but it is handed on as
             // a plain value, so this wrapper never writes back into the caller's variable. Per the
             // parameter doc, null selects all channels.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <inheritdoc cref="ExportData(string, string, ref bool[], SourceDataType, int)" />
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
             // Same forwarding as above, with the vertical axis stated explicitly instead of the
             // current left axis.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="ExportData(string, string, ref bool[], SourceDataType, int, VerticalAxis)" />
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
             // The append flag is only forwarded. Whether the file is appended to or overwritten is
             // decided by the graph object.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         /// <summary>
         /// Sets whether the specified trace is visible.
@@ -669,7 +669,7 @@ namespace DalleVex.API3
         /// <param name="visible">true if the trace is visible, false otherwise</param>
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            Instance.SetChannelVisible(ch, visible);
+            Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
         /// <inheritdoc cref="SetChannelVisible(InputChannelIndex, bool)" />
         public void SetChannelVisible(int ch, bool visible)
@@ -683,7 +683,7 @@ namespace DalleVex.API3
         /// <returns>true if the trace is visible, false otherwise</returns>
         public bool GetChannelVisible(InputChannelIndex ch)
         {
-            return Instance.GetChannelVisible(ch);
+            return Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
         /// <inheritdoc cref="GetChannelVisible(InputChannelIndex)" />
         public bool GetChannelVisible(int ch)
@@ -705,7 +705,7 @@ namespace DalleVex.API3
         /// <param name="input">Input panel to use on dual panel analyzers.</param>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
         /// <summary>
         /// Clears the right axis result.
@@ -729,7 +729,7 @@ namespace DalleVex.API3
         /// <param name="sourceResultInput">Input panel to use for source result defined on dual panel analyzers.</param>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
-            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
 
         /// <summary>
@@ -759,7 +759,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Determines how the graph interprets input clips, overload, and rough signal indicators
         /// </summary>
-        public ShowIndicatorsType ShowIndicators { get { return Instance.ShowIndicators; } set { Instance.ShowIndicators = value; } }
+        public ShowIndicatorsType ShowIndicators { get { return (ShowIndicatorsType)Instance.ShowIndicators; } set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; } }
         /// <summary>
         /// Gets the number of acquisitions on the graph.
         /// </summary>
@@ -767,7 +767,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets or sets the number of graph points per trace.
         /// </summary>
-        public NumberOfGraphPoints NumberOfDataPoints { get { return Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = value; } }
+        public NumberOfGraphPoints NumberOfDataPoints { get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; } }
         /// <summary>
         /// Gets or sets the number of graph points when <see cref="NumberOfDataPoints"/> is UserDefined.
         /// </summary>
@@ -796,7 +796,7 @@ namespace DalleVex.API3
         /// <returns>XY trace styles</returns>
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
         /// <summary>
         /// Clear result, processed result, or undefined data-source.
@@ -813,7 +813,7 @@ namespace DalleVex.API3
         /// <param name="index">For magnitude this should be -1 (not used, but data type must be defined).</param>
         public void ClearData(SourceDataType dataType, int index)
         {
-            Instance.ClearData(dataType, index);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
         /// <summary>
         /// Gets data type from array index or complete magnitude if present.
@@ -822,7 +822,7 @@ namespace DalleVex.API3
         /// <returns>Returns magnitude if present otherwise last data defined</returns>
         public SourceDataType GetDataType(int index)
         {
-            return Instance.GetDataType(index);
+            return (SourceDataType)Instance.GetDataType(index);
         }
         /// <summary>
         /// Gets size of data type array from data type index. If only magnitude is present -1 will be returned.
@@ -849,7 +849,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets the input that's used for the result (only applicable for duals).
         /// </summary>
-        public TelviRixInputSelection Input { get { return Instance.Input; } }
+        public TelviRixInputSelection Input { get { return (TelviRixInputSelection)Instance.Input; } }
         /// <summary>
         /// Gets the result types that the user can select from for derived graphs.
         /// </summary>
@@ -893,7 +893,7 @@ namespace DalleVex.API3
         {
             // This two-argument overload calls the graph's own two-argument Save. It does not fill
             // in a width and height and call the four-argument overload.
-            Instance.Save(filename, type);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type);
         }
         /// <summary>
         /// Save the result graph in the specified format.
@@ -904,7 +904,7 @@ namespace DalleVex.API3
         /// <param name = "height" >Image height in pixels.</param>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            Instance.Save(filename, type, width, height);
+            Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         /// <summary>
         /// Saves the result in the specified report format
@@ -913,7 +913,7 @@ namespace DalleVex.API3
         /// <param name="format">Export format</param>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         /// <summary>
         /// Copies the image to the clipboard.
@@ -1031,19 +1031,19 @@ namespace DalleVex.API3
         /// <param name="dataIndex">Specific data index: -1 for average/all or specific index for minimum, maximum or magnitude.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <inheritdoc cref="ExportData(string, string, string, SourceDataType, int)" />
         /// <param name="axis">Axis to export</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="ExportData(string, string, string, SourceDataType, int, VerticalAxis)" />
         /// <param name="append">Appends a sequence to an existing file. If the export sequence changes an error is generated.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         /// <summary>
         /// Create an export specification that was saved to a fileName in a prior version of the software.
@@ -1099,7 +1099,7 @@ namespace DalleVex.API3
         public void ImportData(string fileName, VerticalAxis axis)
         {
             // The file is forwarded by path, and the axis selects which vertical axis is replaced.
-            Instance.ImportData(fileName, axis);
+            Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
     }
 }

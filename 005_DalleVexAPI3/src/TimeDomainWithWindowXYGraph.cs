@@ -79,11 +79,11 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		get
 		{
-			return Instance.TaperType;
+			return (TaperType)Instance.TaperType;
 		}
 		set
 		{
-			Instance.TaperType = value;
+			Instance.TaperType = (DalleVex.API.TaperType)value;
 		}
 	}
 	/// <summary>
@@ -117,11 +117,11 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		get
 		{
-			return Instance.TimeWindowType;
+			return (TimeWindowType)Instance.TimeWindowType;
 		}
 		set
 		{
-			Instance.TimeWindowType = value;
+			Instance.TimeWindowType = (DalleVex.API.TimeWindowType)value;
 		}
 	}
 	/// <summary>
@@ -151,7 +151,7 @@ public sealed class TimeDomainWithWindowXYGraph
 		// Each of the channel-indexed overloads exists twice, once taking InputChannelIndex and
 		// once taking a plain int, so that both script and typed callers can name a channel. Both
 		// forms forward the channel unchanged.
-		return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the data values for a given input channel and acquisition number on the specified axis.
@@ -161,7 +161,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the data values for a given input channel and acquisition number, converted to the specified units, on the specified axis.
@@ -173,7 +173,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+		return ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the data values for a given input channel and acquisition number, converted to the specified units, on the specified axis.
@@ -185,7 +185,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+		return ((IXYGraph)Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the string data values for a given input channel and acquisition number, with units as defined by the currently selected graph units.
@@ -195,7 +195,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the string data values for a given input channel and acquisition number, with units as defined by the currently selected graph units.
@@ -205,7 +205,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the string data values for a given input channel and acquisition number, converted to the specified units.
@@ -217,7 +217,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+		return ((IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the string data values for a given input channel and acquisition number, converted to the specified units.
@@ -229,7 +229,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+		return ((IXYGraph)Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -239,7 +239,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -249,7 +249,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (in the specified units) for the specified channel and acquisition number on the specified axis.
@@ -260,7 +260,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+		return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (in the specified units) for the specified channel and acquisition number on the specified axis.
@@ -271,7 +271,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+		return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -281,7 +281,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -291,7 +291,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values, converted to the specified units, for the specified channel and acquisition number on the specified axis.
@@ -302,7 +302,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+		return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values, converted to the specified units, for the specified channel and acquisition number on the specified axis.
@@ -313,7 +313,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+		return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 
 	/// <summary>
@@ -324,7 +324,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -334,7 +334,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values (in the specified units) for the specified channel and acquisition number on the specified axis.
@@ -345,7 +345,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+		return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values (in the specified units) for the specified channel and acquisition number on the specified axis.
@@ -356,7 +356,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+		return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -366,7 +366,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -376,7 +376,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, axis);
+		return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values, converted to the specified units, for the specified channel and acquisition number on the specified axis.
@@ -387,7 +387,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+		return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values, converted to the specified units, for the specified channel and acquisition number on the specified axis.
@@ -398,7 +398,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+		return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets XYValues object, which provides all info this graph displayed.
@@ -409,7 +409,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		// The result is wrapped in a new XYValues on every call. For continuous data, dataIndex is
 		// passed through even though it is documented as ignored.
-		return new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex));
+		return new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
 	}
 
 	/// <summary>
@@ -423,7 +423,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		// The pointCount is passed through without any check. A zero or negative count reaches the
 		// underlying graph as given.
-		return new XYValues(((IXYGraph)Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+		return new XYValues(((IXYGraph)Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
 	}
 
 	/// <summary>
@@ -434,7 +434,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Which axis to check for data.</param>
 	public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).HasDataOnAxis(dataType, dataIndex, axis);
+		return ((IXYGraph)Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 	}
 
 
@@ -503,11 +503,11 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		get
 		{
-			return ((IXYGraphWithLimits)Instance).FailureCondition;
+			return (FailureConditionType)((IXYGraphWithLimits)Instance).FailureCondition;
 		}
 		set
 		{
-			((IXYGraphWithLimits)Instance).FailureCondition = value;
+			((IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value;
 		}
 	}
 	/// <summary>
@@ -622,7 +622,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		get
 		{
-			return ((IBaseXYGraph)Instance).VerticalAxisType;
+			return (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType;
 		}
 	}
 
@@ -635,7 +635,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		// These overloads take no acquisition number and forward to the base graph interface. The
 		// overloads above take one and forward to IXYGraph instead.
-		return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+		return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -644,7 +644,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphPoint[] GetValues(int ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+		return ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the data values, converted to the specified units, for the specified channel on the specified axis.
@@ -655,7 +655,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+		return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the data values, converted to the specified units, for the specified channel on the specified axis.
@@ -666,7 +666,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+		return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the string data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -675,7 +675,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetText(ch, axis);
+		return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the string data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -684,7 +684,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetText(ch, axis);
+		return ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the string data values, converted to the specified units, for the specified channel on the specified axis.
@@ -695,7 +695,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+		return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the string data values, converted to the specified units, for the specified channel on the specified axis.
@@ -706,7 +706,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+		return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -715,7 +715,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+		return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -724,7 +724,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(int ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+		return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values in the specified units for the specified channel on the specified axis.
@@ -734,7 +734,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values in the specified units for the specified channel on the specified axis.
@@ -744,7 +744,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(int ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -753,7 +753,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+		return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -762,7 +762,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(int ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+		return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values, converted to the specified units, for the specified channel on the specified axis.
@@ -772,7 +772,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values, converted to the specified units, for the specified channel on the specified axis.
@@ -782,7 +782,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(int ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 
 	/// <summary>
@@ -792,7 +792,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+		return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -801,7 +801,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(int ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+		return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values, converted to the specified units, for the specified channel on the specified axis.
@@ -811,7 +811,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values, converted to the specified units, for the specified channel on the specified axis.
@@ -821,7 +821,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(int ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -830,7 +830,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+		return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -839,7 +839,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(int ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+		return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values, converted to the specified units, for the specified channel on the specified axis.
@@ -849,7 +849,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values, converted to the specified units, for the specified channel on the specified axis.
@@ -859,7 +859,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(int ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 
 	/// <summary>
@@ -871,7 +871,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		// The GetAll forms ignore the NumberOfDataPoints setting, as documented, so the arrays
 		// they return can be much longer than the ones from GetXValues.
-		return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+		return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis. This method will obtain all the data points (if available) and does not utilize the Number Of Graph Points setting.
@@ -880,7 +880,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetAllXValues(int ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+		return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values in the specified units for the specified channel on the specified axis. This method will obtain all the data points (if available) and does not utilize the Number Of Graph Points setting.
@@ -890,7 +890,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values in the specified units for the specified channel on the specified axis. This method will obtain all the data points (if available) and does not utilize the Number Of Graph Points setting.
@@ -900,7 +900,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 
 	/// <summary>
@@ -910,7 +910,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+		return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis. This method will obtain all the data points (if available) and does not utilize the Number Of Graph Points setting.
@@ -919,7 +919,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetAllYValues(int ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+		return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values, converted to the specified units, for the specified channel on the specified axis. This method will obtain all the data points (if available) and does not utilize the Number Of Graph Points setting.
@@ -929,7 +929,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values, converted to the specified units, for the specified channel on the specified axis. This method will obtain all the data points (if available) and does not utilize the Number Of Graph Points setting.
@@ -939,7 +939,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+		return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 
 	/// <summary>
@@ -952,7 +952,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="dataIndex">(For results) the result index. (For throughputs) the throughput index. Ignored for continuous.</param>
 	public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
 	{
-		((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+		((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
 	}
 	/// <summary>
 	/// Exports data for the specified channels to the given folder using the specified export specification and data type, index and orientation.
@@ -965,7 +965,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Which axis to export data from.</param>
 	public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
 	{
-		((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+		((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Exports data for the specified channels to the given folder using the specified export specification and data type, index and orientation.
@@ -979,7 +979,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="append">File will be appended if True and creates file if it does not yet exists, if False the file will by overwritten</param>
 	public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
 	{
-		((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+		((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 	}
 
 	/// <summary>
@@ -989,7 +989,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="visible">Specifies whether or not the channel is shown in the graph.</param>
 	public void SetChannelVisible(InputChannelIndex ch, bool visible)
 	{
-		((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+		((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
 	}
 	/// <summary>
 	/// Sets the visibility of the channel index in the graph
@@ -1007,7 +1007,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="ch">The input channel index.</param>
 	public bool GetChannelVisible(InputChannelIndex ch)
 	{
-		return ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+		return ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
 	}
 	/// <summary>
 	/// Gets the visibility of the channel index in the graph
@@ -1033,7 +1033,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="input">The input selection. If this parameter is null or an empty string, then only measurements on the first available input channel will be processed.</param>
 	public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
 	{
-		((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+		((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
 	}
 	/// <summary>
 	/// Clears the already defined right axis result.
@@ -1060,7 +1060,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="derivedResultType">The derived measurement result type - Frequency plot</param>
 	public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
 	{
-		((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+		((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 	}
 
 	/// <summary>
@@ -1148,11 +1148,11 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		get
 		{
-			return ((IXYGraphSettings)Instance).ShowIndicators;
+			return (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators;
 		}
 		set
 		{
-			((IXYGraphSettings)Instance).ShowIndicators = value;
+			((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
 		}
 	}
 
@@ -1173,11 +1173,11 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		get
 		{
-			return ((IXYGraphSettings)Instance).NumberOfDataPoints;
+			return (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints;
 		}
 		set
 		{
-			((IXYGraphSettings)Instance).NumberOfDataPoints = value;
+			((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
 		}
 	}
 	/// <summary>
@@ -1234,7 +1234,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
 	{
 		// The collection is wrapped anew on every call.
-		return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+		return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 	}
 
 	/// <summary>
@@ -1252,7 +1252,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="index">The index of the result or throughput to clear.</param>
 	public void ClearData(SourceDataType dataType, int index)
 	{
-		((IXYGraphSettings)Instance).ClearData(dataType, index);
+		((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
 	}
 
 	/// <summary>
@@ -1261,7 +1261,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="index">The index for which to get the data type.</param>
 	public SourceDataType GetDataType(int index)
 	{
-		return ((IXYGraphSettings)Instance).GetDataType(index);
+		return (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
 	}
 	/// <summary>
 	/// Gets the data type index from which the graph obtains its data for the specified index.
@@ -1322,7 +1322,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		get
 		{
-			return ((IGraph)Instance).Input;
+			return (TelviRixInputSelection)((IGraph)Instance).Input;
 		}
 	}
 	/// <summary>
@@ -1409,7 +1409,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <exception cref="FormatException">The filename is empty or null, or is 260 or more characters long.</exception>
 	public void Save(string filename, GraphImageType type)
 	{
-		((IGraph)Instance).Save(filename, type);
+		((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
 	}
 	/// <summary>
 	/// Saves this graph object to disk.
@@ -1421,7 +1421,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <exception cref="FormatException">The filename is empty or null, or is 260 or more characters long.</exception>
 	public void Save(string filename, GraphImageType type, int width, int height)
 	{
-		((IGraph)Instance).Save(filename, type, width, height);
+		((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 	}
 
 	/// <summary>
@@ -1432,7 +1432,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <exception cref="FormatException">The filename is empty or null, or is 260 or more characters long.</exception>
 	public void SaveReport(string fileName, ReportExportFormat format)
 	{
-		((IGraph)Instance).SaveReport(fileName, format);
+		((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 	}
 
 	/// <summary>
@@ -1628,7 +1628,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="dataIndex">(For results) the result index. (For throughputs) the throughput index. Ignored for continuous.</param>
 	public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
 	{
-		((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+		((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 	}
 	/// <summary>
 	/// Exports the data of the specified type and index to the given folder.
@@ -1641,7 +1641,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Which axis to export data from.</param>
 	public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
 	{
-		((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+		((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Exports the data of the specified type and index to the given folder.
@@ -1655,7 +1655,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="append">File will be appended if True and creates file if it does not yet exists, if False the file will by overwritten</param>
 	public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
 	{
-		((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+		((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 	}
 	/// <summary>
 	/// Loads the export specification for the specified file name.
@@ -1705,7 +1705,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Axis of the graph on which to import the data.</param>
 	public void ImportData(string fileName, VerticalAxis axis)
 	{
-		((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+		((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
 	}
 }
 

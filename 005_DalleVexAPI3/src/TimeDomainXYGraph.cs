@@ -40,97 +40,97 @@ namespace DalleVex.API3
         /// down, which take no acquisition, forward to the base graph interface instead.
         /// </summary>
         public TelviRix.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The int channel overloads sit beside the InputChannelIndex ones, so clients can pass
         /// either a plain number or the enum value.
         /// </summary>
         public TelviRix.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetText(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetText(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// A new wrapper is built on every call, so two calls give two distinct objects even when
         /// the underlying data is the same.
         /// </summary>
         public XYValues GetData(SourceDataType dataType, int dataIndex)
-            => new XYValues(((TelviRix.IXYGraph)this.Instance).GetData(dataType, dataIndex));
+            => new XYValues(((TelviRix.IXYGraph)this.Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
 
         /// <summary>
         /// Asks for a given number of graph points. NumberOfGraphPoints and pointCount are passed
         /// through together and unchanged.
         /// </summary>
         public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount)
-            => new XYValues(((TelviRix.IXYGraph)this.Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            => new XYValues(((TelviRix.IXYGraph)this.Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
 
         public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).HasDataOnAxis(dataType, dataIndex, axis);
+            => ((TelviRix.IXYGraph)this.Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
         public bool TrackFirstLimitChannel
         {
@@ -152,8 +152,8 @@ namespace DalleVex.API3
 
         public FailureConditionType FailureCondition
         {
-            get => ((TelviRix.IXYGraphWithLimits)this.Instance).FailureCondition;
-            set => ((TelviRix.IXYGraphWithLimits)this.Instance).FailureCondition = value;
+            get => (FailureConditionType)((TelviRix.IXYGraphWithLimits)this.Instance).FailureCondition;
+            set => ((TelviRix.IXYGraphWithLimits)this.Instance).FailureCondition = (DalleVex.API.FailureConditionType)value;
         }
 
         public void ClearLimits()
@@ -189,111 +189,111 @@ namespace DalleVex.API3
 
         public bool IsRightAxisResult => ((TelviRix.IBaseXYGraph)this.Instance).IsRightAxisResult;
 
-        public VerticalAxis VerticalAxisType => ((TelviRix.IBaseXYGraph)this.Instance).VerticalAxisType;
+        public VerticalAxis VerticalAxisType => (VerticalAxis)((TelviRix.IBaseXYGraph)this.Instance).VerticalAxisType;
 
         /// <summary>
         /// These overloads take no acquisition number and go through the base graph interface.
         /// Which acquisition they use is left to the wrapped graph.
         /// </summary>
         public TelviRix.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetValues(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphPoint[] GetValues(int ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetValues(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetText(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         public TelviRix.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetText(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(int ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The GetAll overloads are kept separate from GetXValues and GetYValues and forward to
         /// their own calls on the wrapped graph.
         /// </summary>
         public double[] GetAllXValues(int ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllYValues(int ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The selected channels come in by reference only so COM can marshal the array as input.
@@ -301,26 +301,26 @@ namespace DalleVex.API3
         /// to the wrapped graph as is.
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
-            => ((TelviRix.IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            => ((TelviRix.IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
 
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The append flag is passed on unchanged. Whether the file is extended or replaced is up
         /// to the wrapped graph.
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
-            => ((TelviRix.IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            => ((TelviRix.IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
-            => ((TelviRix.IBaseXYGraph)this.Instance).SetChannelVisible(ch, visible);
+            => ((TelviRix.IBaseXYGraph)this.Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
 
         public void SetChannelVisible(int ch, bool visible)
             => ((TelviRix.IBaseXYGraph)this.Instance).SetChannelVisible(ch, visible);
 
         public bool GetChannelVisible(InputChannelIndex ch)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetChannelVisible(ch);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
 
         public bool GetChannelVisible(int ch)
             => ((TelviRix.IBaseXYGraph)this.Instance).GetChannelVisible(ch);
@@ -333,7 +333,7 @@ namespace DalleVex.API3
             => ((TelviRix.IBaseXYGraph)this.Instance).DefineRightAxisResult(resultType.ToMeasurementResultType());
 
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
-            => ((TelviRix.IBaseXYGraph)this.Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            => ((TelviRix.IBaseXYGraph)this.Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
 
         public void ClearRightAxisResult()
             => ((TelviRix.IBaseXYGraph)this.Instance).ClearRightAxisResult();
@@ -346,7 +346,7 @@ namespace DalleVex.API3
             => ((TelviRix.IBaseXYGraph)this.Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), derivedResultType.ToMeasurementResultType());
 
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
-            => ((TelviRix.IBaseXYGraph)this.Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            => ((TelviRix.IBaseXYGraph)this.Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 
         /// <summary>
         /// XAxis and YAxis come from the settings interface, while LeftAxis and RightAxis above
@@ -382,8 +382,8 @@ namespace DalleVex.API3
 
         public ShowIndicatorsType ShowIndicators
         {
-            get => ((TelviRix.IXYGraphSettings)this.Instance).ShowIndicators;
-            set => ((TelviRix.IXYGraphSettings)this.Instance).ShowIndicators = value;
+            get => (ShowIndicatorsType)((TelviRix.IXYGraphSettings)this.Instance).ShowIndicators;
+            set => ((TelviRix.IXYGraphSettings)this.Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
         }
 
         public int AcquisitionCount => ((TelviRix.IXYGraphSettings)this.Instance).AcquisitionCount;
@@ -394,8 +394,8 @@ namespace DalleVex.API3
         /// </summary>
         public NumberOfGraphPoints NumberOfDataPoints
         {
-            get => ((TelviRix.IXYGraphSettings)this.Instance).NumberOfDataPoints;
-            set => ((TelviRix.IXYGraphSettings)this.Instance).NumberOfDataPoints = value;
+            get => (NumberOfGraphPoints)((TelviRix.IXYGraphSettings)this.Instance).NumberOfDataPoints;
+            set => ((TelviRix.IXYGraphSettings)this.Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
         }
 
         public int NumberOfDataPointsCount
@@ -412,7 +412,7 @@ namespace DalleVex.API3
             => ((TelviRix.IXYGraphSettings)this.Instance).FitDataToView();
 
         public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
-            => new XYTraceStyleCollection(((TelviRix.IXYGraphSettings)this.Instance).GetTraceStyles(dataType, dataIndex, axis));
+            => new XYTraceStyleCollection(((TelviRix.IXYGraphSettings)this.Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 
         /// <summary>
         /// This overload takes only an index. The one below also takes a data type and passes both
@@ -422,7 +422,7 @@ namespace DalleVex.API3
             => ((TelviRix.IXYGraphSettings)this.Instance).ClearData(index);
 
         public void ClearData(SourceDataType dataType, int index)
-            => ((TelviRix.IXYGraphSettings)this.Instance).ClearData(dataType, index);
+            => ((TelviRix.IXYGraphSettings)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
 
         /// <summary>
         /// GetDataType and GetDataIndex take the same index, so together they describe one data set
@@ -430,7 +430,7 @@ namespace DalleVex.API3
         /// expect.
         /// </summary>
         public SourceDataType GetDataType(int index)
-            => ((TelviRix.IXYGraphSettings)this.Instance).GetDataType(index);
+            => (SourceDataType)((TelviRix.IXYGraphSettings)this.Instance).GetDataType(index);
 
         public int GetDataIndex(int index)
             => ((TelviRix.IXYGraphSettings)this.Instance).GetDataIndex(index);
@@ -441,7 +441,7 @@ namespace DalleVex.API3
 
         public DynamicResultGraph Result => new DynamicResultGraph(((TelviRix.IGraph)this.Instance).Result);
 
-        public TelviRixInputSelection Input => ((TelviRix.IGraph)this.Instance).Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)((TelviRix.IGraph)this.Instance).Input;
 
         /// <summary>
         /// Each returned item is converted with ToEnum, and a new array is built on every read, so
@@ -459,13 +459,13 @@ namespace DalleVex.API3
             => ((TelviRix.IGraph)this.Instance).Show();
 
         public void Save(string filename, GraphImageType type)
-            => ((TelviRix.IGraph)this.Instance).Save(filename, type);
+            => ((TelviRix.IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type);
 
         public void Save(string filename, GraphImageType type, int width, int height)
-            => ((TelviRix.IGraph)this.Instance).Save(filename, type, width, height);
+            => ((TelviRix.IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 
         public void SaveReport(string fileName, ReportExportFormat format)
-            => ((TelviRix.IGraph)this.Instance).SaveReport(fileName, format);
+            => ((TelviRix.IGraph)this.Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 
         public void CopyToClipboard()
             => ((TelviRix.IGraph)this.Instance).CopyToClipboard();
@@ -536,13 +536,13 @@ namespace DalleVex.API3
             => ((TelviRix.IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit);
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
-            => ((TelviRix.IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            => ((TelviRix.IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
-            => ((TelviRix.IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            => ((TelviRix.IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
-            => ((TelviRix.IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            => ((TelviRix.IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 
         /// <summary>
         /// replaceIfExists is forwarded as given. How a name clash with an existing specification
@@ -565,6 +565,6 @@ namespace DalleVex.API3
             => ((TelviRix.IXYGraphDataImport)this.Instance).ImportData(importData.Instance);
 
         public void ImportData(string fileName, VerticalAxis axis)
-            => ((TelviRix.IXYGraphDataImport)this.Instance).ImportData(fileName, axis);
+            => ((TelviRix.IXYGraphDataImport)this.Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
     }
 }

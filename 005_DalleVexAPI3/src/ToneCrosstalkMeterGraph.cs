@@ -131,7 +131,7 @@ namespace DalleVex.API3
 		/// <summary>
 		/// Input is returned as the library type itself, with no wrapper.
 		/// </summary>
-		public TelviRixInputSelection Input => ((DalleVex.API.IGraph)Instance).Input;
+		public TelviRixInputSelection Input => (TelviRixInputSelection)((DalleVex.API.IGraph)Instance).Input;
 				
 		/// <summary>
 		/// The underlying result types are mapped one by one to the COM-visible enum; an empty
@@ -164,17 +164,17 @@ namespace DalleVex.API3
 
 		public void Save(string filename, GraphImageType type)
 		{
-			((DalleVex.API.IGraph)Instance).Save(filename, type);
+			((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 
 		public void Save(string filename, GraphImageType type, int width, int height)
 		{
-			((DalleVex.API.IGraph)Instance).Save(filename, type, width, height);
+			((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 
 		public void SaveReport(string fileName, ReportExportFormat format)
 		{
-			((DalleVex.API.IGraph)Instance).SaveReport(fileName, format);
+			((DalleVex.API.IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 
 		public void CopyToClipboard()

@@ -133,7 +133,7 @@ namespace DalleVex.API3
 		/// <summary>
 		/// Input is returned as the library type itself, with no wrapper.
 		/// </summary>
-		public TelviRixInputSelection Input => ((DalleVex.API.IGraph)Instance).Input;
+		public TelviRixInputSelection Input => (TelviRixInputSelection)((DalleVex.API.IGraph)Instance).Input;
 				
 		/// <summary>
 		/// Maps each underlying result type to the COM-visible enum; an empty source yields an
@@ -165,17 +165,17 @@ namespace DalleVex.API3
 
 		public void Save(string filename, GraphImageType type)
 		{
-			((DalleVex.API.IGraph)Instance).Save(filename, type);
+			((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 
 		public void Save(string filename, GraphImageType type, int width, int height)
 		{
-			((DalleVex.API.IGraph)Instance).Save(filename, type, width, height);
+			((DalleVex.API.IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 
 		public void SaveReport(string fileName, ReportExportFormat format)
 		{
-			((DalleVex.API.IGraph)Instance).SaveReport(fileName, format);
+			((DalleVex.API.IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 
 		public void CopyToClipboard()

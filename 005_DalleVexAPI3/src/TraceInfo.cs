@@ -17,9 +17,9 @@ namespace DalleVex.API3
 			this.Instance = instance;
 		}
 
-		public SourceDataType DataType => Instance.DataType;
+		public SourceDataType DataType => (SourceDataType)Instance.DataType;
 		public int DataIndex => Instance.DataIndex;
-		public CursorChannelIndex Channel => Instance.Channel;
+		public CursorChannelIndex Channel => (CursorChannelIndex)Instance.Channel;
 	}
 	#endregion // TraceInfo
 }

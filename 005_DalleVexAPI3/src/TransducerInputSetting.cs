@@ -19,20 +19,20 @@ namespace DalleVex.API3
 
 		public TransducerMic1 Mic1 
 		{
-			get { return Instance.Mic1; }
-			set { Instance.Mic1 = value; }
+			get { return (TransducerMic1)Instance.Mic1; }
+			set { Instance.Mic1 = (DalleVex.API.TransducerMic1)value; }
 		}
 
 		public TransducerMic2 Mic2 
 		{
-			get { return Instance.Mic2; }
-			set { Instance.Mic2 = value; }
+			get { return (TransducerMic2)Instance.Mic2; }
+			set { Instance.Mic2 = (DalleVex.API.TransducerMic2)value; }
 		}
 
 		public CurrentSense CurrentSense 
 		{
-			get { return Instance.CurrentSense; }
-			set { Instance.CurrentSense = value; }
+			get { return (CurrentSense)Instance.CurrentSense; }
+			set { Instance.CurrentSense = (DalleVex.API.CurrentSense)value; }
 		}
 
 		public bool PhantomPower 

@@ -126,7 +126,7 @@ namespace DalleVex.API3
         {
             // Read-only: the type comes from the wrapped measurement and this wrapper gives no way
             // to change it.
-            get { return ((IMeasurement)Instance).MeasurementType; }
+            get { return (MeasurementType)((IMeasurement)Instance).MeasurementType; }
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace DalleVex.API3
         /// <param name="show">True to select the data, otherwise false.</param>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            ((IMeasurementBase)Instance).SetDataVisible(dataType, dataIndex, show);
+            ((IMeasurementBase)Instance).SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace DalleVex.API3
         {
             // Returns false, not an exception, for an index with no data entry, so a false result
             // cannot tell a hidden entry from a missing one.
-            return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace DalleVex.API3
         /// </remarks>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            ((IMeasurementBase)Instance).SetDataNotes(dataType, dataIndex, notes);
+            ((IMeasurementBase)Instance).SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace DalleVex.API3
         {
             // Returns null for a missing data entry, but throws OperationException when asked for
             // graph notes, so callers must handle both cases.
-            return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace DalleVex.API3
         {
             // A missing entry yields DateTime.MinValue instead of throwing; test for that value
             // before treating the result as a real capture time. The value is in local time.
-            return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
+            return ((IMeasurementBase)Instance).GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">The index of the data entry.</param>
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            ((IMeasurementBase)Instance).ClearData(dataType, dataIndex);
+            ((IMeasurementBase)Instance).ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace DalleVex.API3
         /// </exception>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -359,7 +359,7 @@ namespace DalleVex.API3
         /// </param>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            ((IMeasurementBase)Instance).ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            ((IMeasurementBase)Instance).ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>
@@ -393,8 +393,8 @@ namespace DalleVex.API3
             // From here on, the transfer-function settings are reached by casting the same
             // instance to ITransferFunctionSettings, mirroring the standalone
             // TransferFunctionSettings wrapper.
-            get { return ((ITransferFunctionSettings)Instance).FFTLength; }
-            set { ((ITransferFunctionSettings)Instance).FFTLength = value; }
+            get { return (FFTLength)((ITransferFunctionSettings)Instance).FFTLength; }
+            set { ((ITransferFunctionSettings)Instance).FFTLength = (DalleVex.API.FFTLength)value; }
         }
 
         /// <summary>
@@ -414,8 +414,8 @@ namespace DalleVex.API3
         /// </summary>
         public TransferFunctionOverlapPercent OverlapPercent
         {
-            get { return ((ITransferFunctionSettings)Instance).OverlapPercent; }
-            set { ((ITransferFunctionSettings)Instance).OverlapPercent = value; }
+            get { return (TransferFunctionOverlapPercent)((ITransferFunctionSettings)Instance).OverlapPercent; }
+            set { ((ITransferFunctionSettings)Instance).OverlapPercent = (DalleVex.API.TransferFunctionOverlapPercent)value; }
         }
 
         /// <summary>
@@ -423,8 +423,8 @@ namespace DalleVex.API3
         /// </summary>
         public WindowType WindowType
         {
-            get { return ((ITransferFunctionSettings)Instance).WindowType; }
-            set { ((ITransferFunctionSettings)Instance).WindowType = value; }
+            get { return (WindowType)((ITransferFunctionSettings)Instance).WindowType; }
+            set { ((ITransferFunctionSettings)Instance).WindowType = (DalleVex.API.WindowType)value; }
         }
 
         /// <summary>
@@ -432,8 +432,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex MatchChannel
         {
-            get { return ((ITransferFunctionSettings)Instance).MatchChannel; }
-            set { ((ITransferFunctionSettings)Instance).MatchChannel = value; }
+            get { return (InputChannelIndex)((ITransferFunctionSettings)Instance).MatchChannel; }
+            set { ((ITransferFunctionSettings)Instance).MatchChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -441,8 +441,8 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection MatchInput
         {
-            get { return ((ITransferFunctionSettings)Instance).MatchInput; }
-            set { ((ITransferFunctionSettings)Instance).MatchInput = value; }
+            get { return (TelviRixInputSelection)((ITransferFunctionSettings)Instance).MatchInput; }
+            set { ((ITransferFunctionSettings)Instance).MatchInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         /// <summary>
@@ -451,8 +451,8 @@ namespace DalleVex.API3
         public TransferFunctionSignalMatchConfidence Match
         {
             // MatchChannel and MatchInput only take effect when Match is not Disabled.
-            get { return ((ITransferFunctionSettings)Instance).Match; }
-            set { ((ITransferFunctionSettings)Instance).Match = value; }
+            get { return (TransferFunctionSignalMatchConfidence)((ITransferFunctionSettings)Instance).Match; }
+            set { ((ITransferFunctionSettings)Instance).Match = (DalleVex.API.TransferFunctionSignalMatchConfidence)value; }
         }
 
         /// <summary>
@@ -473,8 +473,8 @@ namespace DalleVex.API3
         {
             // What this selects depends on Match: with level matching it sets the trigger
             // direction, and with crosstalk matching it sets the capture trigger type.
-            get { return ((ITransferFunctionSettings)Instance).Trigger; }
-            set { ((ITransferFunctionSettings)Instance).Trigger = value; }
+            get { return (TransferFunctionTriggerType)((ITransferFunctionSettings)Instance).Trigger; }
+            set { ((ITransferFunctionSettings)Instance).Trigger = (DalleVex.API.TransferFunctionTriggerType)value; }
         }
 
         /// <summary>
@@ -482,8 +482,8 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection TriggerInput
         {
-            get { return ((ITransferFunctionSettings)Instance).TriggerInput; }
-            set { ((ITransferFunctionSettings)Instance).TriggerInput = value; }
+            get { return (TelviRixInputSelection)((ITransferFunctionSettings)Instance).TriggerInput; }
+            set { ((ITransferFunctionSettings)Instance).TriggerInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         /// <summary>
@@ -504,8 +504,8 @@ namespace DalleVex.API3
         {
             // Shares one stored value with FrequencyResponse.MatchLevelTriggerSlope, so changing
             // either changes both.
-            get { return ((ITransferFunctionSettings)Instance).LevelTriggerSlope; }
-            set { ((ITransferFunctionSettings)Instance).LevelTriggerSlope = value; }
+            get { return (LevelSlopeType)((ITransferFunctionSettings)Instance).LevelTriggerSlope; }
+            set { ((ITransferFunctionSettings)Instance).LevelTriggerSlope = (DalleVex.API.LevelSlopeType)value; }
         }
 
         /// <summary>
@@ -513,8 +513,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex TriggerChannel
         {
-            get { return ((ITransferFunctionSettings)Instance).TriggerChannel; }
-            set { ((ITransferFunctionSettings)Instance).TriggerChannel = value; }
+            get { return (InputChannelIndex)((ITransferFunctionSettings)Instance).TriggerChannel; }
+            set { ((ITransferFunctionSettings)Instance).TriggerChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -533,8 +533,8 @@ namespace DalleVex.API3
         /// </summary>
         public TransferFunctionCalculationMode CalculationMode
         {
-            get { return ((ITransferFunctionSettings)Instance).CalculationMode; }
-            set { ((ITransferFunctionSettings)Instance).CalculationMode = value; }
+            get { return (TransferFunctionCalculationMode)((ITransferFunctionSettings)Instance).CalculationMode; }
+            set { ((ITransferFunctionSettings)Instance).CalculationMode = (DalleVex.API.TransferFunctionCalculationMode)value; }
         }
 
         /// <summary>
@@ -579,8 +579,8 @@ namespace DalleVex.API3
         public OutputChannelIndex GeneratorReferenceChannel
         {
             // Ignored unless ReferenceType is "Generator Reference".
-            get { return ((ITransferFunctionSettings)Instance).GeneratorReferenceChannel; }
-            set { ((ITransferFunctionSettings)Instance).GeneratorReferenceChannel = value; }
+            get { return (OutputChannelIndex)((ITransferFunctionSettings)Instance).GeneratorReferenceChannel; }
+            set { ((ITransferFunctionSettings)Instance).GeneratorReferenceChannel = (DalleVex.API.OutputChannelIndex)value; }
         }
 
         /// <summary>
@@ -590,8 +590,8 @@ namespace DalleVex.API3
         public InputChannelIndex ReferenceInputChannel
         {
             // Shares one stored value with FrequencyResponse.ReferenceInputChannelIndex.
-            get { return ((ITransferFunctionSettings)Instance).ReferenceInputChannel; }
-            set { ((ITransferFunctionSettings)Instance).ReferenceInputChannel = value; }
+            get { return (InputChannelIndex)((ITransferFunctionSettings)Instance).ReferenceInputChannel; }
+            set { ((ITransferFunctionSettings)Instance).ReferenceInputChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -599,8 +599,8 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection ReferenceInput
         {
-            get { return ((ITransferFunctionSettings)Instance).ReferenceInput; }
-            set { ((ITransferFunctionSettings)Instance).ReferenceInput = value; }
+            get { return (TelviRixInputSelection)((ITransferFunctionSettings)Instance).ReferenceInput; }
+            set { ((ITransferFunctionSettings)Instance).ReferenceInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         /// <summary>
@@ -615,8 +615,8 @@ namespace DalleVex.API3
         {
             // TimeAlignChannel and TimeAlignInput only matter when this is Auto; Manual relies on
             // DistanceSpeedPercent instead.
-            get { return ((ITransferFunctionSettings)Instance).TimeAlign; }
-            set { ((ITransferFunctionSettings)Instance).TimeAlign = value; }
+            get { return (TransferFunctionTimeAlignType)((ITransferFunctionSettings)Instance).TimeAlign; }
+            set { ((ITransferFunctionSettings)Instance).TimeAlign = (DalleVex.API.TransferFunctionTimeAlignType)value; }
         }
 
         /// <summary>
@@ -624,8 +624,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex TimeAlignChannel
         {
-            get { return ((ITransferFunctionSettings)Instance).TimeAlignChannel; }
-            set { ((ITransferFunctionSettings)Instance).TimeAlignChannel = value; }
+            get { return (InputChannelIndex)((ITransferFunctionSettings)Instance).TimeAlignChannel; }
+            set { ((ITransferFunctionSettings)Instance).TimeAlignChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -634,8 +634,8 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection TimeAlignInput
         {
-            get { return ((ITransferFunctionSettings)Instance).TimeAlignInput; }
-            set { ((ITransferFunctionSettings)Instance).TimeAlignInput = value; }
+            get { return (TelviRixInputSelection)((ITransferFunctionSettings)Instance).TimeAlignInput; }
+            set { ((ITransferFunctionSettings)Instance).TimeAlignInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         /// <summary>

@@ -32,8 +32,8 @@ namespace DalleVex.API3
         {
             // The FFT length also sets FrequencyResolution and AcquisitionLength, so read those
             // again after changing it.
-            get { return Instance.FFTLength; }
-            set { Instance.FFTLength = value; }
+            get { return (FFTLength)Instance.FFTLength; }
+            set { Instance.FFTLength = (DalleVex.API.FFTLength)value; }
         }
 
         /// <summary>
@@ -52,8 +52,8 @@ namespace DalleVex.API3
         public TransferFunctionOverlapPercent OverlapPercent
         {
             // Per the doc comment, overlap only matters when the calculation mode averages.
-            get { return Instance.OverlapPercent; }
-            set { Instance.OverlapPercent = value; }
+            get { return (TransferFunctionOverlapPercent)Instance.OverlapPercent; }
+            set { Instance.OverlapPercent = (DalleVex.API.TransferFunctionOverlapPercent)value; }
         }
 
         /// <summary>
@@ -61,8 +61,8 @@ namespace DalleVex.API3
         /// </summary>
         public WindowType WindowType
         {
-            get { return Instance.WindowType; }
-            set { Instance.WindowType = value; }
+            get { return (WindowType)Instance.WindowType; }
+            set { Instance.WindowType = (DalleVex.API.WindowType)value; }
         }
 
         /// <summary>
@@ -70,8 +70,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex MatchChannel
         {
-            get { return Instance.MatchChannel; }
-            set { Instance.MatchChannel = value; }
+            get { return (InputChannelIndex)Instance.MatchChannel; }
+            set { Instance.MatchChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -79,8 +79,8 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection MatchInput
         {
-            get { return Instance.MatchInput; }
-            set { Instance.MatchInput = value; }
+            get { return (TelviRixInputSelection)Instance.MatchInput; }
+            set { Instance.MatchInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace DalleVex.API3
         public TransferFunctionSignalMatchConfidence Match
         {
             // When Match is Disabled, MatchChannel and MatchInput have no effect.
-            get { return Instance.Match; }
-            set { Instance.Match = value; }
+            get { return (TransferFunctionSignalMatchConfidence)Instance.Match; }
+            set { Instance.Match = (DalleVex.API.TransferFunctionSignalMatchConfidence)value; }
         }
 
         /// <summary>
@@ -110,8 +110,8 @@ namespace DalleVex.API3
         public TransferFunctionTriggerType Trigger
         {
             // The meaning of this setting depends on the Match mode (level or crosstalk).
-            get { return Instance.Trigger; }
-            set { Instance.Trigger = value; }
+            get { return (TransferFunctionTriggerType)Instance.Trigger; }
+            set { Instance.Trigger = (DalleVex.API.TransferFunctionTriggerType)value; }
         }
 
         /// <summary>
@@ -119,8 +119,8 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection TriggerInput
         {
-            get { return Instance.TriggerInput; }
-            set { Instance.TriggerInput = value; }
+            get { return (TelviRixInputSelection)Instance.TriggerInput; }
+            set { Instance.TriggerInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         /// <summary>
@@ -140,8 +140,8 @@ namespace DalleVex.API3
         public LevelSlopeType LevelTriggerSlope
         {
             // Shares one stored value with FrequencyResponse.MatchLevelTriggerSlope.
-            get { return Instance.LevelTriggerSlope; }
-            set { Instance.LevelTriggerSlope = value; }
+            get { return (LevelSlopeType)Instance.LevelTriggerSlope; }
+            set { Instance.LevelTriggerSlope = (DalleVex.API.LevelSlopeType)value; }
         }
 
         /// <summary>
@@ -149,8 +149,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex TriggerChannel
         {
-            get { return Instance.TriggerChannel; }
-            set { Instance.TriggerChannel = value; }
+            get { return (InputChannelIndex)Instance.TriggerChannel; }
+            set { Instance.TriggerChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -168,8 +168,8 @@ namespace DalleVex.API3
         /// </summary>
         public TransferFunctionCalculationMode CalculationMode
         {
-            get { return Instance.CalculationMode; }
-            set { Instance.CalculationMode = value; }
+            get { return (TransferFunctionCalculationMode)Instance.CalculationMode; }
+            set { Instance.CalculationMode = (DalleVex.API.TransferFunctionCalculationMode)value; }
         }
 
         /// <summary>
@@ -210,9 +210,9 @@ namespace DalleVex.API3
         /// </summary>
         public OutputChannelIndex GeneratorReferenceChannel
         {
-            get { return Instance.GeneratorReferenceChannel; }
+            get { return (OutputChannelIndex)Instance.GeneratorReferenceChannel; }
             // Ignored unless ReferenceType is "Generator Reference".
-            set { Instance.GeneratorReferenceChannel = value; }
+            set { Instance.GeneratorReferenceChannel = (DalleVex.API.OutputChannelIndex)value; }
         }
 
         /// <summary>
@@ -221,8 +221,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex ReferenceInputChannel
         {
-            get { return Instance.ReferenceInputChannel; }
-            set { Instance.ReferenceInputChannel = value; }
+            get { return (InputChannelIndex)Instance.ReferenceInputChannel; }
+            set { Instance.ReferenceInputChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -230,8 +230,8 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection ReferenceInput
         {
-            get { return Instance.ReferenceInput; }
-            set { Instance.ReferenceInput = value; }
+            get { return (TelviRixInputSelection)Instance.ReferenceInput; }
+            set { Instance.ReferenceInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         /// <summary>
@@ -244,9 +244,9 @@ namespace DalleVex.API3
         /// </summary>
         public TransferFunctionTimeAlignType TimeAlign
         {
-            get { return Instance.TimeAlign; }
+            get { return (TransferFunctionTimeAlignType)Instance.TimeAlign; }
             // Auto uses TimeAlignChannel and TimeAlignInput; Manual uses DistanceSpeedPercent.
-            set { Instance.TimeAlign = value; }
+            set { Instance.TimeAlign = (DalleVex.API.TransferFunctionTimeAlignType)value; }
         }
 
         /// <summary>
@@ -254,8 +254,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex TimeAlignChannel
         {
-            get { return Instance.TimeAlignChannel; }
-            set { Instance.TimeAlignChannel = value; }
+            get { return (InputChannelIndex)Instance.TimeAlignChannel; }
+            set { Instance.TimeAlignChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -264,8 +264,8 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection TimeAlignInput
         {
-            get { return Instance.TimeAlignInput; }
-            set { Instance.TimeAlignInput = value; }
+            get { return (TelviRixInputSelection)Instance.TimeAlignInput; }
+            set { Instance.TimeAlignInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         /// <summary>

@@ -35,8 +35,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex Channel
         {
-            get { return Instance.Channel; }
-            set { Instance.Channel = value; }
+            get { return (InputChannelIndex)Instance.Channel; }
+            set { Instance.Channel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -44,8 +44,8 @@ namespace DalleVex.API3
         /// </summary>
         public TelviRixInputSelection Input
         {
-            get { return Instance.Input; }
-            set { Instance.Input = value; }
+            get { return (TelviRixInputSelection)Instance.Input; }
+            set { Instance.Input = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         /// <summary>

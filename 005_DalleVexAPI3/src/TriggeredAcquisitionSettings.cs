@@ -28,8 +28,8 @@ namespace DalleVex.API3
         {
             // Decides whether AcquisitionSamples or AcquisitionSeconds is used; the other one is
             // ignored.
-            get { return Instance.AcquisitionType; }
-            set { Instance.AcquisitionType = value; }
+            get { return (AcqLengthType)Instance.AcquisitionType; }
+            set { Instance.AcquisitionType = (DalleVex.API.AcqLengthType)value; }
         }
 
         /// <summary>
@@ -66,8 +66,8 @@ namespace DalleVex.API3
         /// </summary>
         public InputChannelIndex TriggerChannel
         {
-            get { return Instance.TriggerChannel; }
-            set { Instance.TriggerChannel = value; }
+            get { return (InputChannelIndex)Instance.TriggerChannel; }
+            set { Instance.TriggerChannel = (DalleVex.API.InputChannelIndex)value; }
         }
 
         /// <summary>
@@ -77,8 +77,8 @@ namespace DalleVex.API3
         public TelviRixInputSelection TriggerInput
         {
             // Per the doc comment, this selection only stays valid until FormatChanged fires.
-            get { return Instance.TriggerInput; }
-            set { Instance.TriggerInput = value; }
+            get { return (TelviRixInputSelection)Instance.TriggerInput; }
+            set { Instance.TriggerInput = (DalleVex.API.TelviRixInputSelection)value; }
         }
 
         /// <summary>
@@ -96,8 +96,8 @@ namespace DalleVex.API3
         public LevelSlopeType LevelTriggerSlope
         {
             // Only available when the trigger type is TriggerType.AnalogLevel.
-            get { return Instance.LevelTriggerSlope; }
-            set { Instance.LevelTriggerSlope = value; }
+            get { return (LevelSlopeType)Instance.LevelTriggerSlope; }
+            set { Instance.LevelTriggerSlope = (DalleVex.API.LevelSlopeType)value; }
         }
 
         /// <summary>
@@ -146,8 +146,8 @@ namespace DalleVex.API3
         /// </summary>
         public PdmSignalSource PdmSignalSource
         {
-            get { return Instance.PdmSignalSource; }
-            set { Instance.PdmSignalSource = value; }
+            get { return (PdmSignalSource)Instance.PdmSignalSource; }
+            set { Instance.PdmSignalSource = (DalleVex.API.PdmSignalSource)value; }
         }
 
         /// <summary>
@@ -156,8 +156,8 @@ namespace DalleVex.API3
         public SignalAnalyzerBandwidthType AnalogInputBandwidth
         {
             // Per the doc comment, some companion hardware does not support this setting.
-            get { return Instance.AnalogInputBandwidth; }
-            set { Instance.AnalogInputBandwidth = value; }
+            get { return (SignalAnalyzerBandwidthType)Instance.AnalogInputBandwidth; }
+            set { Instance.AnalogInputBandwidth = (DalleVex.API.SignalAnalyzerBandwidthType)value; }
         }
 
         /// <summary>

@@ -91,8 +91,8 @@ namespace DalleVex.API3
         /// </summary>
         public MessageBoxIcon Icon
         {
-            get { return ((IPromptStepBase)Instance).Icon; }
-            set { ((IPromptStepBase)Instance).Icon = value; }
+            get { return (MessageBoxIcon)((IPromptStepBase)Instance).Icon; }
+            set { ((IPromptStepBase)Instance).Icon = (DalleVex.API.MessageBoxIcon)value; }
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace DalleVex.API3
         /// </summary>
         public SequenceStepType StepType
         {
-            get { return ((ISequenceStep)Instance).StepType; }
+            get { return (SequenceStepType)((ISequenceStep)Instance).StepType; }
         }
 
         /// <summary>

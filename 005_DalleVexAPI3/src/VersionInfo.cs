@@ -24,7 +24,7 @@ namespace DalleVex.API3
 
         public String InstrumentID { get { return this.Instance.InstrumentID; } }
 
-        public HwModel HwModel { get { return this.Instance.HwModel; } }
+        public HwModel HwModel { get { return (HwModel)this.Instance.HwModel; } }
 
         /// <summary>
         /// AdjustmentDate is passed through as a string, not parsed, so its format is whatever the
@@ -61,7 +61,7 @@ namespace DalleVex.API3
 
         public Boolean IsOptionPresent(TelviRixOption option)
         {
-            return this.Instance.IsOptionPresent(option);
+            return this.Instance.IsOptionPresent((DalleVex.API.TelviRixOption)option);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace DalleVex.API3
 
         public Boolean DoesOptionHaveExpiration(TelviRixOption option)
         {
-            return this.Instance.DoesOptionHaveExpiration(option);
+            return this.Instance.DoesOptionHaveExpiration((DalleVex.API.TelviRixOption)option);
         }
 
         /// <summary>
@@ -84,17 +84,17 @@ namespace DalleVex.API3
         /// </summary>
         public DateTime GetOptionExpiration(TelviRixOption option)
         {
-            return this.Instance.GetOptionExpiration(option);
+            return this.Instance.GetOptionExpiration((DalleVex.API.TelviRixOption)option);
         }
 
         public Boolean IsMeasurementLicensed(MeasurementType measurementType)
         {
-            return this.Instance.IsMeasurementLicensed(measurementType);
+            return this.Instance.IsMeasurementLicensed((DalleVex.API.MeasurementType)measurementType);
         }
 
         public DateTime GetMeasurementExpiration(MeasurementType measurementType)
         {
-            return this.Instance.GetMeasurementExpiration(measurementType);
+            return this.Instance.GetMeasurementExpiration((DalleVex.API.MeasurementType)measurementType);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace DalleVex.API3
 
         public GraphAxis Axis { get { return new GraphAxis(this.Instance.Axis); } }
 
-        public InputChannelIndex DisplayChannel { get { return this.Instance.DisplayChannel; } set { this.Instance.DisplayChannel = value; } }
+        public InputChannelIndex DisplayChannel { get { return (InputChannelIndex)this.Instance.DisplayChannel; } set { this.Instance.DisplayChannel = (DalleVex.API.InputChannelIndex)value; } }
 
         public Int32 ChannelCount { get { return this.Instance.ChannelCount; } }
 
@@ -37,7 +37,7 @@ namespace DalleVex.API3
         /// </summary>
         public API.GraphPoint[] GetValues(InputChannelIndex ch, String xUnit, String yUnit)
         {
-            return this.Instance.GetValues(ch, xUnit, yUnit);
+            return this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit);
         }
 
         public API.GraphPoint[] GetValues(Int32 ch, String xUnit, String yUnit)
@@ -47,7 +47,7 @@ namespace DalleVex.API3
 
         public API.GraphPoint[] GetValues(InputChannelIndex ch)
         {
-            return this.Instance.GetValues(ch);
+            return this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace DalleVex.API3
 
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, String xUnit, String yUnit)
         {
-            return this.Instance.GetText(ch, xUnit, yUnit);
+            return this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit);
         }
 
         public API.GraphStringPoint[] GetText(Int32 ch, String xUnit, String yUnit)
@@ -71,7 +71,7 @@ namespace DalleVex.API3
 
         public API.GraphStringPoint[] GetText(InputChannelIndex ch)
         {
-            return this.Instance.GetText(ch);
+            return this.Instance.GetText((DalleVex.API.InputChannelIndex)ch);
         }
 
         public API.GraphStringPoint[] GetText(Int32 ch)
@@ -113,7 +113,7 @@ namespace DalleVex.API3
 
         public DynamicResultGraph Result => new DynamicResultGraph(((DalleVex.API.IGraph)this.Instance).Result);
 
-        public TelviRixInputSelection Input => ((DalleVex.API.IGraph)this.Instance).Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)((DalleVex.API.IGraph)this.Instance).Input;
 
         /// <summary>
         /// Each underlying type is converted with ToEnum into a new array on every read; an empty
@@ -147,17 +147,17 @@ namespace DalleVex.API3
 
         public void Save(String filename, GraphImageType type)
         {
-            ((DalleVex.API.IGraph)this.Instance).Save(filename, type);
+            ((DalleVex.API.IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         public void Save(String filename, GraphImageType type, Int32 width, Int32 height)
         {
-            ((DalleVex.API.IGraph)this.Instance).Save(filename, type, width, height);
+            ((DalleVex.API.IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         public void SaveReport(String fileName, ReportExportFormat format)
         {
-            ((DalleVex.API.IGraph)this.Instance).SaveReport(fileName, format);
+            ((DalleVex.API.IGraph)this.Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         public void CopyToClipboard()

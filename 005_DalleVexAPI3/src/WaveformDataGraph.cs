@@ -46,7 +46,7 @@ namespace DalleVex.API3
         {
             // The arguments are passed through unchanged; the checks on file type, bit depth and
             // data type are made by the wrapped instance.
-            Instance.ExportWav(fileName, audioFileType, bitDepth, dataType, dataIndex, replaceFileIfExists);
+            Instance.ExportWav(fileName, (DalleVex.API.FileAudioType)audioFileType, (DalleVex.API.SavedAcquisitionBitDepthType)bitDepth, (DalleVex.API.SourceDataType)dataType, dataIndex, replaceFileIfExists);
         }
         #endregion
         #region IXYGraph implementation
@@ -77,7 +77,7 @@ namespace DalleVex.API3
             // The IXYGraph overloads take an acquisition number; the IBaseXYGraph overloads
             // further down have no such argument. Pick the overload by whether a particular
             // acquisition is wanted.
-            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// The int overload forwards the raw channel number, while the InputChannelIndex overload
@@ -85,7 +85,7 @@ namespace DalleVex.API3
         /// </summary>
         public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Without unit strings, the values come back in whatever units the wrapped graph uses by
@@ -93,11 +93,11 @@ namespace DalleVex.API3
         /// </summary>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         public DalleVex.API.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///	Return all stored labels of the input channel.
@@ -110,30 +110,30 @@ namespace DalleVex.API3
         /// </param>
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///	Return all stored x-values of the input channel.
         /// </summary>
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -144,38 +144,38 @@ namespace DalleVex.API3
         /// </param>
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, axis);
+            return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///	Return all stored y-values of the input channel.
         /// </summary>
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -186,34 +186,34 @@ namespace DalleVex.API3
         /// </param>
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, axis);
+            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, axis);
+            return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public XYValues GetData(SourceDataType dataType, int dataIndex)
         {
             // Each call builds a new XYValues wrapper around the returned data.
-            return new XYValues(((IXYGraph)this.Instance).GetData(dataType, dataIndex));
+            return new XYValues(((IXYGraph)this.Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
         /// <summary>
         /// numberOfGraphPoints and pointCount are passed through as given. Their meaning as a pair
@@ -221,14 +221,14 @@ namespace DalleVex.API3
         /// </summary>
         public XYValues GetData(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount)
         {
-            return new XYValues(((IXYGraph)this.Instance).GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(((IXYGraph)this.Instance).GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
         /// <summary>
         /// Lets a caller check an axis before reading it through the Get* methods.
         /// </summary>
         public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            return ((IXYGraph)this.Instance).HasDataOnAxis(dataType, dataIndex, axis);
+            return ((IXYGraph)this.Instance).HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         #endregion
@@ -299,11 +299,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IXYGraphWithLimits)this.Instance).FailureCondition;
+                return (FailureConditionType)((IXYGraphWithLimits)this.Instance).FailureCondition;
             }
             set
             {
-                ((IXYGraphWithLimits)this.Instance).FailureCondition = value;
+                ((IXYGraphWithLimits)this.Instance).FailureCondition = (DalleVex.API.FailureConditionType)value;
             }
         }
 
@@ -426,7 +426,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IBaseXYGraph)this.Instance).VerticalAxisType;
+                return (VerticalAxis)((IBaseXYGraph)this.Instance).VerticalAxisType;
             }
         }
         /// <summary>
@@ -451,19 +451,19 @@ namespace DalleVex.API3
         {
             // These overloads have no acquisition argument and go through IBaseXYGraph rather than
             // IXYGraph.
-            return ((IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)this.Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///	Return all stored labels of the input channel.
@@ -473,26 +473,26 @@ namespace DalleVex.API3
         /// </param>
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)this.Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///	Return all stored x-values of the input channel.
         /// </summary>
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///	Return all stored x-values of the input channel.
@@ -502,38 +502,38 @@ namespace DalleVex.API3
         /// </param>
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///	Return all stored y-values of the input channel.
         /// </summary>
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
 
@@ -545,33 +545,33 @@ namespace DalleVex.API3
         /// </param>
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
       
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace DalleVex.API3
         {
             // GetAllXValues and GetAllYValues forward to methods separate from GetXValues and
             // GetYValues. The difference between them is decided by the wrapped graph.
-            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///	Return all stored x-values of the input channel.
@@ -591,15 +591,15 @@ namespace DalleVex.API3
         /// </param>
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -607,7 +607,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -618,15 +618,15 @@ namespace DalleVex.API3
         /// </param>
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///	Exports the data points of the graph to a file using the specified exporter. <br />
@@ -643,7 +643,7 @@ namespace DalleVex.API3
         /// </param>
         public void ExportData(string fileName, string exportSpecification, [In]ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
         {
-            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// selectedChannels is declared [In] ref so COM clients can pass the array by reference.
@@ -651,7 +651,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In]ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// append is forwarded as given. Whether an existing file is extended or replaced depends
@@ -659,7 +659,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, string exportSpecification, [In]ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            ((IBaseXYGraph)this.Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -673,7 +673,7 @@ namespace DalleVex.API3
         /// </param>
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            ((IBaseXYGraph)this.Instance).SetChannelVisible(ch, visible);
+            ((IBaseXYGraph)this.Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
         /// <summary>
         /// The int overload forwards the channel number without any range check.
@@ -684,7 +684,7 @@ namespace DalleVex.API3
         }
         public bool GetChannelVisible(InputChannelIndex ch)
         {
-            return ((IBaseXYGraph)this.Instance).GetChannelVisible(ch);
+            return ((IBaseXYGraph)this.Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
         public bool GetChannelVisible(int ch)
         {
@@ -710,7 +710,7 @@ namespace DalleVex.API3
         /// </summary>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            ((IBaseXYGraph)this.Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            ((IBaseXYGraph)this.Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         /// <summary>
@@ -743,7 +743,7 @@ namespace DalleVex.API3
             TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
             ((IBaseXYGraph)this.Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), 
-                sourceResultInput, derivedResultType.ToMeasurementResultType());
+                (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
         #endregion
         #region IXYGraphSettings implementation
@@ -834,11 +834,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IXYGraphSettings)this.Instance).ShowIndicators;
+                return (ShowIndicatorsType)((IXYGraphSettings)this.Instance).ShowIndicators;
             }
             set
             {
-                ((IXYGraphSettings)this.Instance).ShowIndicators = value;
+                ((IXYGraphSettings)this.Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value;
             }
         }
         /// <summary>
@@ -850,13 +850,13 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IXYGraphSettings)this.Instance).NumberOfDataPoints;
+                return (NumberOfGraphPoints)((IXYGraphSettings)this.Instance).NumberOfDataPoints;
             }
             // Set this together with NumberOfDataPointsCount, because the meaning of the count
             // depends on this value.
             set
             {
-                ((IXYGraphSettings)this.Instance).NumberOfDataPoints = value;
+                ((IXYGraphSettings)this.Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value;
             }
         }
         /// <summary>
@@ -935,7 +935,7 @@ namespace DalleVex.API3
         {
             // The returned collection is a new wrapper around the list returned by the wrapped
             // graph.
-            return new XYTraceStyleCollection(((IXYGraphSettings)this.Instance).GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(((IXYGraphSettings)this.Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
 
         /// <summary>
@@ -960,7 +960,7 @@ namespace DalleVex.API3
         /// </param>
         public void ClearData(SourceDataType dataType, int index)
         {
-            ((IXYGraphSettings)this.Instance).ClearData(dataType, index);
+            ((IXYGraphSettings)this.Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         /// <summary>
@@ -973,7 +973,7 @@ namespace DalleVex.API3
         {
             // Used with GetDataIndex to find the (dataType, dataIndex) pair for the graph at a
             // given position. That pair is what ClearData, GetData and ExportData accept.
-            return ((IXYGraphSettings)this.Instance).GetDataType(index);
+            return (SourceDataType)((IXYGraphSettings)this.Instance).GetDataType(index);
         }
 
         /// <summary>
@@ -1024,7 +1024,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IGraph)this.Instance).Input;
+                return (TelviRixInputSelection)((IGraph)this.Instance).Input;
             }
         }
         /// <summary>
@@ -1097,11 +1097,11 @@ namespace DalleVex.API3
         /// </param>
         public void Save(string filename, GraphImageType type)
         {
-            ((IGraph)this.Instance).Save(filename, type);
+            ((IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)this.Instance).Save(filename, type, width, height);
+            ((IGraph)this.Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         /// <summary>
         ///	Saves the last generated global report data.
@@ -1119,7 +1119,7 @@ namespace DalleVex.API3
         ///	<seealso cref="SequenceExecutive.GenerateReportForSerialNumber" />
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((IGraph)this.Instance).SaveReport(fileName, format);
+            ((IGraph)this.Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         /// <summary>
@@ -1353,7 +1353,7 @@ namespace DalleVex.API3
         /// </exception>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// Same as the five-argument overload, plus a choice of vertical axis.
@@ -1361,7 +1361,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, 
             VerticalAxis axis)
         {
-            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Same as the six-argument overload, plus the append flag.
@@ -1369,7 +1369,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex,
             VerticalAxis axis, bool append)
         {
-            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            ((IXYGraphExport)this.Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -1445,7 +1445,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            ((IXYGraphDataImport)this.Instance).ImportData(fileName, axis);
+            ((IXYGraphDataImport)this.Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion
     }

@@ -61,30 +61,30 @@ namespace DalleVex.API3 {
 			set { ((APAPI.ICursor)Instance).Color = value.ToColor(); } 
 		}
 		public CursorShape Shape {
-			get { return ((APAPI.ICursor)Instance).Shape; }
-			set { ((APAPI.ICursor)Instance).Shape = value; } 
+			get { return (CursorShape)((APAPI.ICursor)Instance).Shape; }
+			set { ((APAPI.ICursor)Instance).Shape = (DalleVex.API.CursorShape)value; } 
 		}
 		public bool Selected {
 			get { return ((APAPI.ICursor)Instance).Selected; }
 			set { ((APAPI.ICursor)Instance).Selected = value; } 
 		}
 		public Graticule HorizontalGraticule {
-			get { return ((APAPI.ICursor)Instance).HorizontalGraticule; }
-			set { ((APAPI.ICursor)Instance).HorizontalGraticule = value; } 
+			get { return (Graticule)((APAPI.ICursor)Instance).HorizontalGraticule; }
+			set { ((APAPI.ICursor)Instance).HorizontalGraticule = (DalleVex.API.Graticule)value; } 
 		}
 		public Graticule VerticalGraticule {
-			get { return ((APAPI.ICursor)Instance).VerticalGraticule; }
-			set { ((APAPI.ICursor)Instance).VerticalGraticule = value; } 
+			get { return (Graticule)((APAPI.ICursor)Instance).VerticalGraticule; }
+			set { ((APAPI.ICursor)Instance).VerticalGraticule = (DalleVex.API.Graticule)value; } 
 		}
 
 		/// <summary>
 		/// The four Attach overloads only differ in how the channel and the source data are given.
 		/// The integer and InputChannelIndex forms are passed on unchanged.
 		/// </summary>
-		public void Attach(int channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach(channel, axis); }
-		public void Attach(InputChannelIndex channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach(channel, axis); }
-		public void Attach(SourceDataType dataType, int dataIndex, int channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach(dataType, dataIndex, channel, axis); }
-		public void Attach(SourceDataType dataType, int dataIndex, InputChannelIndex channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach(dataType, dataIndex, channel, axis); }
+		public void Attach(int channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach(channel, (DalleVex.API.VerticalAxis)axis); }
+		public void Attach(InputChannelIndex channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach(channel, (DalleVex.API.VerticalAxis)axis); }
+		public void Attach(SourceDataType dataType, int dataIndex, int channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach((DalleVex.API.SourceDataType)dataType, dataIndex, channel, (DalleVex.API.VerticalAxis)axis); }
+		public void Attach(SourceDataType dataType, int dataIndex, InputChannelIndex channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach((DalleVex.API.SourceDataType)dataType, dataIndex, channel, (DalleVex.API.VerticalAxis)axis); }
 		public void Detach() { ((APAPI.ICursor)Instance).Detach(); }
 		public void Center() { ((APAPI.ICursor)Instance).Center(); }
 	}

@@ -19,8 +19,8 @@ namespace DalleVex.API3 {
 		}
 
 		public XYDataSetType DataSetType {
-			get { return Instance.DataSetType; }
-			set { Instance.DataSetType = value; }
+			get { return (XYDataSetType)Instance.DataSetType; }
+			set { Instance.DataSetType = (DalleVex.API.XYDataSetType)value; }
 		}
 		
 		public int SourceDataSet {
@@ -29,8 +29,8 @@ namespace DalleVex.API3 {
 		}
 		
 		public SourceDataType SourceDataSetType {
-			get { return Instance.SourceDataSetType; }
-			set { Instance.SourceDataSetType = value; }
+			get { return (SourceDataType)Instance.SourceDataSetType; }
+			set { Instance.SourceDataSetType = (DalleVex.API.SourceDataType)value; }
 		}
 		
 		public bool AllChannels {
@@ -39,7 +39,7 @@ namespace DalleVex.API3 {
 		}
 		
 		public void SelectChannel(InputChannelIndex ch, bool selected) {
-			Instance.SelectChannel(ch, selected);
+			Instance.SelectChannel((DalleVex.API.InputChannelIndex)ch, selected);
 		}
 		
 		public void SelectChannel(int ch, bool selected) {
@@ -47,7 +47,7 @@ namespace DalleVex.API3 {
 		}
 		
 		public bool IsChannelSelected(InputChannelIndex ch) {
-			return Instance.IsChannelSelected(ch);
+			return Instance.IsChannelSelected((DalleVex.API.InputChannelIndex)ch);
 		}
 		
 		public bool IsChannelSelected(int ch) {

@@ -66,7 +66,7 @@ namespace DalleVex.API3
         /// explicit count. Both are forwarded separately, so any dependency between them is decided
         /// by the wrapped graph.
         /// </summary>
-        public NumberOfGraphPoints NumberOfDataPoints { get => Instance.NumberOfDataPoints; set => Instance.NumberOfDataPoints = value; }
+        public NumberOfGraphPoints NumberOfDataPoints { get => (NumberOfGraphPoints)Instance.NumberOfDataPoints; set => Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
 
         public int NumberOfDataPointsCount { get => Instance.NumberOfDataPointsCount; set => Instance.NumberOfDataPointsCount = value; }
 
@@ -78,7 +78,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName,string xUnit, string yUnit,SourceDataType dataType, int dataIndex)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetHarmonicVisible(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, bool visible)
         {
-            Instance.SetHarmonicVisible(channel, harmonicIndex, visible);
+            Instance.SetHarmonicVisible((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, visible);
         }
 
         public void SetHarmonicVisible(int channel, int harmonicIndex, bool visible)
@@ -98,7 +98,7 @@ namespace DalleVex.API3
 
         public bool GetHarmonicVisible(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetHarmonicVisible(channel, harmonicIndex);
+            return Instance.GetHarmonicVisible((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public bool GetHarmonicVisible(int channel, int harmonicIndex)
@@ -325,7 +325,7 @@ namespace DalleVex.API3
 
         public void SetActiveAcquisition(SourceDataType dataType, int index)
         {
-            Instance.SetActiveAcquisition(dataType, index);
+            Instance.SetActiveAcquisition((DalleVex.API.SourceDataType)dataType, index);
         }
 
         public void ClearData(int index)
@@ -335,7 +335,7 @@ namespace DalleVex.API3
 
         public void ClearData(SourceDataType dataType, int index)
         {
-            Instance.ClearData(dataType, index);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace DalleVex.API3
         /// </summary>
         public SourceDataType GetDataType(int index)
         {
-            return Instance.GetDataType(index);
+            return (SourceDataType)Instance.GetDataType(index);
         }
 
         public int GetDataIndex(int index)
@@ -358,7 +358,7 @@ namespace DalleVex.API3
         /// </summary>
         public XyDistortionValues GetValues(SourceDataType dataType, int dataIndex)
         {
-            return new XyDistortionValues(Instance.GetValues(dataType, dataIndex));
+            return new XyDistortionValues(Instance.GetValues((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
 
         /// <summary>
@@ -367,17 +367,17 @@ namespace DalleVex.API3
         /// </summary>
         public XyDistortionValues GetValues(SourceDataType dataType, int dataIndex, NumberOfGraphPoints numberOfGraphPoints, int pointCount)
         {
-            return new XyDistortionValues(Instance.GetValues(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XyDistortionValues(Instance.GetValues((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
 
         public XYDistortionTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex)
         {
-            return new XYDistortionTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex));
+            return new XYDistortionTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
 
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            Instance.ImportData(fileName, axis);
+            Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
 
         public void FitDataToView()
@@ -396,7 +396,7 @@ namespace DalleVex.API3
 
         public DynamicResultGraph Result => new DynamicResultGraph(((IGraph)Instance).Result);
 
-        public TelviRixInputSelection Input => ((IGraph)Instance).Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)((IGraph)Instance).Input;
 
         /// <summary>
         /// Converts each MeasurementResultType to its enum form so COM clients get a plain enum
@@ -429,17 +429,17 @@ namespace DalleVex.API3
 
         public void Save(string filename, GraphImageType type)
         {
-            ((IGraph)Instance).Save(filename, type);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
 
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)Instance).Save(filename, type, width, height);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
 
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((IGraph)Instance).SaveReport(fileName, format);
+            ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
         public void CopyToClipboard()

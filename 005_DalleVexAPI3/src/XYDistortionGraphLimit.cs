@@ -34,7 +34,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, [In] ref double[]xValues, [In] ref double[]yValues)
         {
-            Instance.SetValues(ch, harmonicIndex,xValues,yValues);
+            Instance.SetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex,xValues,yValues);
         }
 
         /// <summary>
@@ -43,27 +43,27 @@ namespace DalleVex.API3
         /// </summary>
         public void SetValues(int ch, DistortionHarmonicIndex harmonicIndex, [In] ref double[]xValues, [In] ref double [] yValues)
         {
-            Instance.SetValues(ch, harmonicIndex, xValues, yValues);
+            Instance.SetValues(ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, xValues, yValues);
         }
 
         public double[] GetXValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetXValues(ch, harmonicIndex);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public double[] GetYValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetYValues(ch, harmonicIndex);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public double[] GetXValues(int ch, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetXValues(ch, harmonicIndex);
+            return Instance.GetXValues(ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public double[] GetYValues(int ch, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetYValues(ch, harmonicIndex);
+            return Instance.GetYValues(ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         /// <summary>
@@ -72,22 +72,22 @@ namespace DalleVex.API3
         /// </summary>
         public void SetX(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, int index, double x)
         {
-            Instance.SetX(ch, harmonicIndex, index, x);
+            Instance.SetX((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, index, x);
         }
 
         public void SetX(int ch, DistortionHarmonicIndex harmonicIndex, int index, double x)
         {
-            Instance.SetX(ch, harmonicIndex, index, x);
+            Instance.SetX(ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, index, x);
         }
 
         public void SetY(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, int index, double y)
         {
-            Instance.SetY(ch, harmonicIndex, index, y);
+            Instance.SetY((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, index, y);
         }
 
         public void SetY(int ch, DistortionHarmonicIndex harmonicIndex, int index, double y)
         {
-            Instance.SetY(ch, harmonicIndex, index, y);
+            Instance.SetY(ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, index, y);
         }
 
         public void Clear()
@@ -97,7 +97,7 @@ namespace DalleVex.API3
 
         public void RemoveChannel(InputChannelIndex ch)
         {
-            Instance.RemoveChannel(ch);
+            Instance.RemoveChannel((DalleVex.API.InputChannelIndex)ch);
         }
 
         public void RemoveChannel(int ch)
@@ -107,7 +107,7 @@ namespace DalleVex.API3
 
         public void RemoveHarmonic(DistortionHarmonicIndex harmonicIndex)
         {
-            Instance.RemoveHarmonic(harmonicIndex);
+            Instance.RemoveHarmonic((DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public void RemoveHarmonic(int harmonicIndex)
@@ -131,7 +131,7 @@ namespace DalleVex.API3
         /// </summary>
         public void CopyFromGraphData(NumberOfGraphPoints dataPoints)
         {
-            Instance.CopyFromGraphData(dataPoints);
+            Instance.CopyFromGraphData((DalleVex.API.NumberOfGraphPoints)dataPoints);
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace DalleVex.API3
         /// </summary>
         public void OffsetValues(InputChannelIndex ch, [In] ref double[]adjustment)
         {
-            Instance.OffsetValues(ch, adjustment);
+            Instance.OffsetValues((DalleVex.API.InputChannelIndex)ch, adjustment);
         }
 
         public void OffsetValues(int ch, [In] ref double[]adjustment)
@@ -159,17 +159,17 @@ namespace DalleVex.API3
 
         public void OffsetValue(InputChannelIndex ch, DistortionHarmonicIndex harmonic, double adjustment)
         {
-            Instance.OffsetValue(ch, harmonic, adjustment);
+            Instance.OffsetValue((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonic, adjustment);
         }
 
         public void OffsetValue(int ch, DistortionHarmonicIndex harmonic, double adjustment)
         {
-            Instance.OffsetValue(ch,harmonic, adjustment);
+            Instance.OffsetValue(ch,(DalleVex.API.DistortionHarmonicIndex)harmonic, adjustment);
         }
 
         public void OffsetValue(InputChannelIndex ch,int harmonic, double adjustment)
         {
-            Instance.OffsetValue(ch, harmonic, adjustment);
+            Instance.OffsetValue((DalleVex.API.InputChannelIndex)ch, harmonic, adjustment);
         }
 
         public void OffsetValue(int ch, int harmonic, double adjustment)
@@ -183,7 +183,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool PassedLimitCheckOnChannel(InputChannelIndex ch)
         {
-            return Instance.PassedLimitCheckOnChannel(ch);
+            return Instance.PassedLimitCheckOnChannel((DalleVex.API.InputChannelIndex)ch);
         }
 
         public bool PassedLimitCheckOnChannel(int ch)
@@ -193,15 +193,15 @@ namespace DalleVex.API3
 
         public bool PassedLimitCheckOnHarmonic(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.PassedLimitCheckOnHarmonic(ch, harmonicIndex);
+            return Instance.PassedLimitCheckOnHarmonic((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
         public bool PassedLimitCheckOnHarmonic(int ch, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.PassedLimitCheckOnHarmonic(ch, harmonicIndex);
+            return Instance.PassedLimitCheckOnHarmonic(ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
         public bool PassedLimitCheckOnHarmonic(InputChannelIndex ch,int harmonicIndex)
         {
-            return Instance.PassedLimitCheckOnHarmonic(ch, harmonicIndex);
+            return Instance.PassedLimitCheckOnHarmonic((DalleVex.API.InputChannelIndex)ch, harmonicIndex);
         }
         public bool PassedLimitCheckOnHarmonic(int ch, int harmonicIndex)
         {
@@ -210,7 +210,7 @@ namespace DalleVex.API3
 
         public bool HasLimitOnChannel(InputChannelIndex ch)
         {
-            return Instance.HasLimitOnChannel(ch);
+            return Instance.HasLimitOnChannel((DalleVex.API.InputChannelIndex)ch);
         }
 
         public bool HasLimitOnChannel(int ch)
@@ -220,17 +220,17 @@ namespace DalleVex.API3
 
         public bool HasLimitOnHarmonic(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.HasLimitOnHarmonic(ch, harmonicIndex);
+            return Instance.HasLimitOnHarmonic((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public bool HasLimitOnHarmonic(int ch, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.HasLimitOnHarmonic(ch, harmonicIndex);
+            return Instance.HasLimitOnHarmonic(ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public bool HasLimitOnHarmonic(InputChannelIndex ch, int harmonicIndex)
         {
-            return Instance.HasLimitOnHarmonic(ch, harmonicIndex);
+            return Instance.HasLimitOnHarmonic((DalleVex.API.InputChannelIndex)ch, harmonicIndex);
         }
 
         public bool HasLimitOnHarmonic(int ch, int harmonicIndex)

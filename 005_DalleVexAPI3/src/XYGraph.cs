@@ -51,7 +51,7 @@ namespace DalleVex.API3
             // The enum and int overloads of this method both call the same member on the wrapped
             // object. Keeping both lets script callers pass either a named channel or a raw
             // number, including -1 for all channels.
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace DalleVex.API3
         {
             // A raw int channel is passed through unchanged, so the wrapped object decides what to
             // do with -1 and out-of-range values.
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace DalleVex.API3
         {
             // This overload leaves out the units, so the values come back in whatever units the
             // wrapped graph is currently using.
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace DalleVex.API3
         {
             // This is the int form of the unit-less overload above. Its values likewise come back
             // in the graph's current units.
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <overloads>
@@ -114,7 +114,7 @@ namespace DalleVex.API3
         {
             // Returns the formatted text rather than the numbers, so unit conversion and number
             // formatting happen in the wrapped graph and not here.
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace DalleVex.API3
         {
             // The int channel is forwarded without validation, so -1 reaches the wrapped graph as
             // the request for all channels.
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace DalleVex.API3
         {
             // This is the unit-less text overload, and it formats the text in the graph's current
             // units.
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the int form of the unit-less text overload.
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <overloads>
@@ -174,7 +174,7 @@ namespace DalleVex.API3
         {
             // This overload has no unit argument, so the X values are reported in the current X
             // unit.
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace DalleVex.API3
         {
             // This is the enum-channel form of the X-value overload above. It calls the same
             // member on the wrapped graph.
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace DalleVex.API3
         {
             // An empty xUnit string is passed through as-is, and the wrapped graph treats it as a
             // request for the current unit.
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // This is the enum-channel form of the unit-bearing X-value overload.
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <overloads>
@@ -233,7 +233,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This overload returns X text formatted in the current X unit.
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel form of the X-text overload.
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -260,7 +260,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // The xUnit string is forwarded untouched, and an empty string keeps the current unit.
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // This is the enum-channel form of the unit-bearing X-text overload.
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <overloads>
@@ -290,7 +290,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This overload returns Y values in the current unit of the chosen axis.
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel form of the Y-value overload.
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // The yUnit string is forwarded untouched, and an empty string keeps the current unit.
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // This is the enum-channel form of the unit-bearing Y-value overload.
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <overloads>
@@ -347,7 +347,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This overload returns Y text formatted in the current unit.
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -360,7 +360,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel form of the Y-text overload.
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -374,7 +374,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // The yUnit string is forwarded untouched, and an empty string keeps the current unit.
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // This is the enum-channel form of the unit-bearing Y-text overload.
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace DalleVex.API3
             // object even when the underlying data is the same. How dataIndex is read depends on
             // dataType: it is an acquisition index for Data and a zero-based function index for
             // Setting.
-            return new XYValues(Instance.GetData(dataType, dataIndex));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
         }
 
         /// <summary>
@@ -424,7 +424,7 @@ namespace DalleVex.API3
         {
             // pointCount applies only when numberOfGraphPoints selects Defined. Both arguments are
             // forwarded as given, so the wrapped graph resolves any mismatch between them.
-            return new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+            return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace DalleVex.API3
         {
             // Callers can check this before calling GetData, so they avoid asking for an axis that
             // holds no data.
-            return Instance.HasDataOnAxis(dataType, dataIndex, axis);
+            return Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
 #region IXYGraphWithLimits
@@ -505,10 +505,10 @@ namespace DalleVex.API3
         {
             // The failure condition is read and written straight through the limits interface. The
             // wrapper keeps no copy of it.
-            get { return (((IXYGraphWithLimits)Instance).FailureCondition); }
+            get { return ((FailureConditionType)((IXYGraphWithLimits)Instance).FailureCondition); }
             // The value is assigned without a range check, so enum values that are not defined are
             // passed on as they are.
-            set { ((IXYGraphWithLimits)Instance).FailureCondition = value; }
+            set { ((IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; }
         }
         /// <summary>
         /// Removes existing limits from the graph.
@@ -611,7 +611,7 @@ namespace DalleVex.API3
         public VerticalAxis VerticalAxisType
         {
             // This property is read-only and reports which vertical axes the graph exposes.
-            get { return ((IBaseXYGraph)Instance).VerticalAxisType; }
+            get { return (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType; }
         }
         /// <summary>
         /// Gets an array of GraphPoint, which contains the X and Y values for a specified dataset.
@@ -624,7 +624,7 @@ namespace DalleVex.API3
         public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // This overload has no acquisition number, so it reads the graph's current data.
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of GraphPoint, which contains the X and Y values for a specified dataset.
@@ -637,7 +637,7 @@ namespace DalleVex.API3
         public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // This is the int form of the current-data overload. It forwards -1 unchanged.
-            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of GraphPoints, which contains the X and Y values for a specified dataset.
@@ -648,7 +648,7 @@ namespace DalleVex.API3
         public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This overload reads the current data in the current units.
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of GraphPoints, which contains the X and Y values for a specified dataset.
@@ -659,7 +659,7 @@ namespace DalleVex.API3
         public GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
             // This is the int form of the unit-less current-data overload.
-            return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of GraphStringPoint, which contains the X and Y text values for a specified dataset.
@@ -672,7 +672,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // This overload reads the current data as text, converted to the given units.
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of GraphStringPoints, which contains the X and Y text values for a specified dataset.
@@ -685,7 +685,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // This is the int form of the current-data text overload.
-            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of GraphStringPoints, which contains the X and Y text values for a specified dataset.
@@ -696,7 +696,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
             // This overload reads the current data as text in the current units.
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of GraphStringPoints, which contains the X and Y text values for a specified dataset.
@@ -707,7 +707,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
             // This is the int form of the unit-less text overload.
-            return ((IBaseXYGraph)Instance).GetText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of X values for a specified dataset.
@@ -718,7 +718,7 @@ namespace DalleVex.API3
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
             // This overload returns the X values of the current data in the current unit.
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of X values for a specified dataset.
@@ -730,7 +730,7 @@ namespace DalleVex.API3
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
             // The unit string is forwarded untouched, and an empty string keeps the current unit.
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of X values for a specified dataset.
@@ -741,7 +741,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form of the current-data X-value overload.
-            return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of X values for a specified dataset.
@@ -753,7 +753,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit argument.
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of X text values for a specified dataset.
@@ -764,7 +764,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, VerticalAxis axis)
         {
             // This overload returns the X text of the current data.
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of X text values for a specified dataset.
@@ -776,7 +776,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
             // The unit string is forwarded untouched, and an empty string keeps the current unit.
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of X text values for a specified dataset.
@@ -787,7 +787,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form of the current-data X-text overload.
-            return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of X text values for a specified dataset.
@@ -799,7 +799,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form of the X-text overload with a unit argument.
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of Y values for a specified dataset.
@@ -810,7 +810,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
             // This overload returns the Y values of the current data in the current unit.
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of Y values for a specified dataset.
@@ -822,7 +822,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
             // The unit string is forwarded untouched, and an empty string keeps the current unit.
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of Y values for a specified dataset.
@@ -833,7 +833,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form of the current-data Y-value overload.
-            return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of Y values for a specified dataset.
@@ -845,7 +845,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form of the Y-value overload with a unit argument.
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of Y text values for a specified dataset.
@@ -856,7 +856,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, VerticalAxis axis)
         {
             // This overload returns the Y text of the current data.
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of Y text values for a specified dataset.
@@ -868,7 +868,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
             // The unit string is forwarded untouched, and an empty string keeps the current unit.
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of Y text values for a specified dataset.
@@ -879,7 +879,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form of the current-data Y-text overload.
-            return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets an array of Y text values for a specified dataset.
@@ -891,7 +891,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form of the Y-text overload with a unit argument.
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all x values including values that cannot be seen in the current zoom area.
@@ -903,7 +903,7 @@ namespace DalleVex.API3
         {
             // Unlike GetXValues, this returns the points outside the current zoom as well. That
             // means the array can be longer than the visible trace.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all x values including values that cannot be seen in the current zoom area.
@@ -916,7 +916,7 @@ namespace DalleVex.API3
         {
             // This returns every X value, including those outside the zoom, converted to the given
             // unit. An empty string keeps the current unit.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all x values including values that cannot be seen in the current zoom area.
@@ -927,7 +927,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form of GetAllXValues.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all x values including values that cannot be seen in the current zoom area.
@@ -939,7 +939,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form of GetAllXValues with a unit argument.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all y values including values that cannot be seen in the current zoom area.
@@ -950,7 +950,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
             // Like GetAllXValues, this includes the points outside the current zoom.
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all y values including values that cannot be seen in the current zoom area.
@@ -963,7 +963,7 @@ namespace DalleVex.API3
         {
             // This returns every Y value, including those outside the zoom, converted to the given
             // unit.
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all y values including values that cannot be seen in the current zoom area.
@@ -974,7 +974,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form of GetAllYValues.
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all y values including values that cannot be seen in the current zoom area.
@@ -986,7 +986,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form of GetAllYValues with a unit argument.
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Saves the results displayed in the XY graph to a text file. This uses the default export specification.
@@ -998,7 +998,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">The AcquisitionIndex when using DataType.Data or a zero-based index to each of the functions when using DataType.Setting.</param>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// Saves the results displayed in the XY graph to a text file using the ExportSpecification object.
@@ -1011,7 +1011,7 @@ namespace DalleVex.API3
         /// <param name="axis">Indicates whether to get data from the right axis or the left axis (VerticalAxisType.Right, VerticalAxisType.Left, or VerticalAxisType.Both).</param>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Saves the results displayed in the XY graph to a text file using the ExportSpecification object.
@@ -1025,7 +1025,7 @@ namespace DalleVex.API3
         /// <param name="append">Indicates that the new data should be appended to an existing file, as opposed to replacing.</param>
         public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            ((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         /// <summary>
         /// Provides a method for hiding and unhiding specific channels. A hidden channel is still present in the data but is simpily filtered out of the display until it is unhidden.
@@ -1034,7 +1034,7 @@ namespace DalleVex.API3
         /// <param name="visible">Indicates whether or not the channel should be shown, where TRUE is show and FALSE is hide.</param>
         public void SetChannelVisible(InputChannelIndex ch, bool visible)
         {
-            ((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+            ((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
         /// <summary>
         /// Provides a method for hiding and unhiding specific channels. A hidden channel is still present in the data but is simpily filtered out of the display until it is unhidden.
@@ -1054,7 +1054,7 @@ namespace DalleVex.API3
         {
             // This reads the per-channel visibility that SetChannelVisible sets. A hidden channel
             // still keeps its data.
-            return ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+            return ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
         /// <summary>
         /// Gets the visible property of a channel.
@@ -1086,7 +1086,7 @@ namespace DalleVex.API3
         /// <param name="input">The Input Channels and/or Input Spectrums to use for the measurement.</param>
         public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
         {
-            ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            ((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
         /// <summary>
         /// Deletes the right axis result associated with the graph.
@@ -1118,7 +1118,7 @@ namespace DalleVex.API3
         /// <param name="derivedResultType">The data type to display on the right axis.</param>
         public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
         {
-            ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            ((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
 #endregion
 
@@ -1190,8 +1190,8 @@ namespace DalleVex.API3
         public ShowIndicatorsType ShowIndicators
         {
             // This selects markers, lines or both. The enum value is forwarded without a check.
-            get { return ((IXYGraphSettings)Instance).ShowIndicators; }
-            set { ((IXYGraphSettings)Instance).ShowIndicators = value; }
+            get { return (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators; }
+            set { ((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         }
         /// <summary>
         /// The number of acquisitions associated with the graph.
@@ -1212,8 +1212,8 @@ namespace DalleVex.API3
         {
             // This selects the mode for the number of points. NumberOfDataPointsCount matters only
             // when the mode is Defined.
-            get { return ((IXYGraphSettings)Instance).NumberOfDataPoints; }
-            set { ((IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+            get { return (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints; }
+            set { ((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         }
         /// <summary>
         /// Gets/sets the number of data points to be displayed for each of the channels on the specified graph.
@@ -1268,7 +1268,7 @@ namespace DalleVex.API3
         {
             // Each call wraps the trace styles in a new collection object. Note that the dataIndex
             // doc says 1-based for Setting, while other members say zero-based.
-            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+            return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
         }
         /// <overloads>
         /// Provides a method to clear the data from the specified graph.
@@ -1288,7 +1288,7 @@ namespace DalleVex.API3
         /// <param name="index">Set the AcquisitionIndex if DataType = DataType.Data, set to 0 for all other param combos</param>
         public void ClearData(SourceDataType dataType, int index)
         {
-            ((IXYGraphSettings)Instance).ClearData(dataType, index);
+            ((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
         }
         /// <summary>
         /// Gets the dataset at the given index.
@@ -1298,7 +1298,7 @@ namespace DalleVex.API3
         public SourceDataType GetDataType(int index)
         {
             // The index selects a dataset on the graph. It is not an acquisition number.
-            return ((IXYGraphSettings)Instance).GetDataType(index);
+            return (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
         }
         /// <summary>
         /// Gets the AcquisitionIndex (if DataType.Data is the dataset type), or gets the zero-based index to the functions (if DataType.Setting is the dataset type).
@@ -1353,7 +1353,7 @@ namespace DalleVex.API3
         public TelviRixInputSelection Input
         {
             // This returns the input selection as the graph reports it, with no wrapper.
-            get { return ((IGraph)Instance).Input; }
+            get { return (TelviRixInputSelection)((IGraph)Instance).Input; }
         }
 
         /// <summary>
@@ -1424,7 +1424,7 @@ namespace DalleVex.API3
         /// <param name="type">The type of graphic file format to use.</param>
         public void Save(string filename, GraphImageType type)
         {
-            ((IGraph)Instance).Save(filename, type);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
         }
         /// <summary>
         /// Saves the Graph as a bitmap or other graphic type using the specified image size.
@@ -1435,7 +1435,7 @@ namespace DalleVex.API3
         /// <param name="height">The desired image height.</param>
         public void Save(string filename, GraphImageType type, int width, int height)
         {
-            ((IGraph)Instance).Save(filename, type, width, height);
+            ((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
         }
         /// <summary>
         /// Saves a Listing, Level Meter, or Ascii Control File to the desired text file format.
@@ -1444,7 +1444,7 @@ namespace DalleVex.API3
         /// <param name="format">Desired file format.</param>
         public void SaveReport(string fileName, ReportExportFormat format)
         {
-            ((IGraph)Instance).SaveReport(fileName, format);
+            ((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
         /// <summary>
         /// Copies the graph to the Window's clipboard.
@@ -1625,7 +1625,7 @@ namespace DalleVex.API3
         /// <param name="dataIndex">The AcquisitionIndex when using DataType.Data or a zero-based index to each of the functions when using DataType.Setting.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// Saves the results displayed in the XY graph to a text file.
@@ -1638,7 +1638,7 @@ namespace DalleVex.API3
         /// <param name="axis">Indicates whether to get data from the right axis or the left axis (VerticalAxisType.Right, VerticalAxisType.Left, or VerticalAxisType.Both).</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Saves the results displayed in the XY graph to a text file.
@@ -1652,7 +1652,7 @@ namespace DalleVex.API3
         /// <param name="append">Indicates that the new data should be appended to an existing file, as opposed to replacing.</param>
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            ((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         /// <summary>
         /// Provides a method to load in export specifications from ap2 files.<para/>
@@ -1716,7 +1716,7 @@ namespace DalleVex.API3
         /// <param name="axis">The axis that data will be imported to.</param>
         public void ImportData(string fileName, VerticalAxis axis)
         {
-            ((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+            ((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
 #endregion
     }

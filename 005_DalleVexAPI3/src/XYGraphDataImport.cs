@@ -62,7 +62,7 @@ namespace DalleVex.API3
         public void ImportData(string fileName, VerticalAxis axis)
         {
             // Loading from a file also clears the existing data and the added functions.
-            Instance.ImportData(fileName, axis);
+            Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
         }
     }
 }

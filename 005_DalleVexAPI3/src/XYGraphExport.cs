@@ -78,7 +78,7 @@ namespace DalleVex.API3
         {
             // dataIndex is an acquisition index for Data and a zero-based function index for
             // Setting.
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// Saves the results displayed in the XY graph to a text file.
@@ -92,7 +92,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
             // The axis argument picks which vertical axis's data is written.
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Saves the results displayed in the XY graph to a text file.
@@ -108,7 +108,7 @@ namespace DalleVex.API3
         {
             // When append is false, an existing file is replaced. When it is true, the new data is
             // added to that file.
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
         /// <summary>
         /// Provides a method to load in export specifications from ap2 files.<para/>

@@ -97,8 +97,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public ShowIndicatorsType ShowIndicators
 		{
-			get { return Instance.ShowIndicators; }
-			set { Instance.ShowIndicators = value; }
+			get { return (ShowIndicatorsType)Instance.ShowIndicators; }
+			set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
 		}
 
 		///<summary>
@@ -117,10 +117,10 @@ namespace DalleVex.API3
 		/// </summary>
 		public NumberOfGraphPoints NumberOfDataPoints
 		{
-			get { return Instance.NumberOfDataPoints; }
+			get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; }
 			// The value passes through unchecked. Whether NumberOfDataPointsCount takes effect is
 			// decided by the underlying graph, not by this wrapper.
-			set { Instance.NumberOfDataPoints = value; }
+			set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
 		}
 
 		/// <summary>
@@ -171,7 +171,7 @@ namespace DalleVex.API3
 		{
 			// The returned collection wraps whatever the underlying call yields. A new wrapper is
 			// made per call, so identity is not preserved.
-			return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+			return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 		}
 
 		///<summary>
@@ -191,7 +191,7 @@ namespace DalleVex.API3
 		/// <param name="index">The index of the result</param>
 		public void ClearData(SourceDataType dataType, int index)
 		{
-			Instance.ClearData(dataType, index);
+			Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
 		}
 
 		///<summary>
@@ -203,7 +203,7 @@ namespace DalleVex.API3
 		{
 			// GetDataType and GetDataIndex take the same graph index. Together they map one graph
 			// position to its result type and its position inside that result.
-			return Instance.GetDataType(index);
+			return (SourceDataType)Instance.GetDataType(index);
 		}
 
 		///<summary>
@@ -251,7 +251,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public TelviRixInputSelection Input
 		{
-			get { return ((IGraph)Instance).Input; }
+			get { return (TelviRixInputSelection)((IGraph)Instance).Input; }
 		}
 
 		///<summary>
@@ -317,7 +317,7 @@ namespace DalleVex.API3
 		/// <param name="type">The image type</param>
 		public void Save(string filename, GraphImageType type)
 		{
-			((IGraph)Instance).Save(filename, type);
+			((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 
 		///<summary>
@@ -329,7 +329,7 @@ namespace DalleVex.API3
 		/// <param name="height">The desired height</param>
 		public void Save(string filename, GraphImageType type, int width, int height)
 		{
-			((IGraph)Instance).Save(filename, type, width, height);
+			((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 
 		/// <summary>
@@ -339,7 +339,7 @@ namespace DalleVex.API3
 		/// <param name="format">format of data to export</param>
 		public void SaveReport(string fileName, ReportExportFormat format)
 		{
-			((IGraph)Instance).SaveReport(fileName, format);
+			((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 
 		///<summary>

@@ -85,8 +85,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public FailureConditionType FailureCondition
 		{
-			get { return Instance.FailureCondition; }
-			set { Instance.FailureCondition = value; }
+			get { return (FailureConditionType)Instance.FailureCondition; }
+			set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; }
 		}
 
 		/// <summary>
@@ -187,7 +187,7 @@ namespace DalleVex.API3
 		{
 			// Per the summary, this value only carries meaning when several views are shown. With
 			// a single view the returned axis should not be relied on.
-			get { return ((IBaseXYGraph)Instance).VerticalAxisType; }
+			get { return (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType; }
 		}
 
 		/// <summary>
@@ -203,7 +203,7 @@ namespace DalleVex.API3
 			// Each GetValues, GetText, GetXValues, GetYValues, GetXText, GetYText, GetAllXValues
 			// and GetAllYValues overload comes in an int form and an InputChannelIndex form. Both
 			// must stay in step, since scripts may call either.
-			return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+			return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -218,7 +218,7 @@ namespace DalleVex.API3
 		{
 			// Unit strings pass through unchecked. An unknown unit is handled, or rejected, by the
 			// underlying graph.
-			return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, axis);
+			return ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -231,7 +231,7 @@ namespace DalleVex.API3
 		{
 			// The unitless overloads return values in the graph's native units, unlike the ones
 			// taking xUnit and yUnit.
-			return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -242,7 +242,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public GraphPoint[] GetValues(int ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -255,7 +255,7 @@ namespace DalleVex.API3
 		/// <returns>Array of strings</returns>
 		public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+			return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -268,7 +268,7 @@ namespace DalleVex.API3
 		/// <returns>Array of strings</returns>
 		public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, axis);
+			return ((IBaseXYGraph)Instance).GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -279,7 +279,7 @@ namespace DalleVex.API3
 		/// <returns>Array of strings</returns>
 		public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -290,7 +290,7 @@ namespace DalleVex.API3
 		/// <returns>Array of strings</returns>
 		public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -303,7 +303,7 @@ namespace DalleVex.API3
 		{
 			// GetXValues returns only the visible points. GetAllXValues further down returns every
 			// point, so the two can differ in length for the same channel.
-			return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -315,7 +315,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x values</returns>
 		public double[] GetXValues(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -326,7 +326,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x values</returns>
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -338,7 +338,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x values</returns>
 		public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -349,7 +349,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x strings</returns>
 		public string[] GetXText(int ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -361,7 +361,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x strings</returns>
 		public string[] GetXText(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -372,7 +372,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x strings</returns>
 		public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -384,7 +384,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x strings</returns>
 		public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -395,7 +395,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetYValues(int ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -407,7 +407,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetYValues(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -418,7 +418,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -430,7 +430,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -441,7 +441,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y strings</returns>
 		public string[] GetYText(int ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -453,7 +453,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y strings</returns>
 		public string[] GetYText(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -464,7 +464,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y strings</returns>
 		public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, axis);
+			return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -476,7 +476,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y strings</returns>
 		public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -489,7 +489,7 @@ namespace DalleVex.API3
 		{
 			// Unlike GetXValues, this returns all points, including those outside the current
 			// view.
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -501,7 +501,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x values</returns>
 		public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -512,7 +512,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x values</returns>
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -524,7 +524,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x values</returns>
 		public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -535,7 +535,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetAllYValues(int ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -547,7 +547,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -558,7 +558,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -570,7 +570,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -583,7 +583,7 @@ namespace DalleVex.API3
 		/// <param name="dataIndex">The index of data to export</param>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex)
 		{
-			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -597,7 +597,7 @@ namespace DalleVex.API3
 		/// <param name="axis">The axis to export</param>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
-			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -612,7 +612,7 @@ namespace DalleVex.API3
 		/// <param name="append">Append to existing file</param>
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
 		{
-			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+			((IBaseXYGraph)Instance).ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 		}
 
 		/// <summary>
@@ -622,7 +622,7 @@ namespace DalleVex.API3
 		/// <param name="visible">If set to <c>true</c>, make channel visible; otherwise <c>false</c>.</param>
 		public void SetChannelVisible(InputChannelIndex ch, bool visible)
 		{
-			((IBaseXYGraph)Instance).SetChannelVisible(ch, visible);
+			((IBaseXYGraph)Instance).SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
 		}
 
 		/// <summary>
@@ -644,7 +644,7 @@ namespace DalleVex.API3
 		{
 			// Channel visibility set above and read here is the same underlying state. The int and
 			// enum overloads address the same channel set.
-			return ((IBaseXYGraph)Instance).GetChannelVisible(ch);
+			return ((IBaseXYGraph)Instance).GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
 		}
 
 		/// <summary>
@@ -673,7 +673,7 @@ namespace DalleVex.API3
 		/// <param name="input">The input to use</param>
 		public void DefineRightAxisResult(MeasurementResultTypeEnum resultType, TelviRixInputSelection input)
 		{
-			((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+			((IBaseXYGraph)Instance).DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
 		}
 
 		/// <summary>
@@ -702,7 +702,7 @@ namespace DalleVex.API3
 		/// <param name="derivedResultType">The derived measurement result type to use</param>
 		public void DefineDerivedRightAxisResult(MeasurementResultTypeEnum sourceResultType, TelviRixInputSelection sourceResultInput, MeasurementResultTypeEnum derivedResultType)
 		{
-			((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+			((IBaseXYGraph)Instance).DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 		}
 
 		/// <summary>
@@ -766,8 +766,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public ShowIndicatorsType ShowIndicators
 		{
-			get { return ((IXYGraphSettings)Instance).ShowIndicators; }
-			set { ((IXYGraphSettings)Instance).ShowIndicators = value; }
+			get { return (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators; }
+			set { ((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
 		}
 
 		///<summary>
@@ -784,8 +784,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public NumberOfGraphPoints NumberOfDataPoints
 		{
-			get { return ((IXYGraphSettings)Instance).NumberOfDataPoints; }
-			set { ((IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+			get { return (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints; }
+			set { ((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
 		}
 
 		/// <summary>
@@ -831,7 +831,7 @@ namespace DalleVex.API3
 		public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
 			// This wraps a fresh collection per call, matching XYGraphSettings.GetTraceStyles.
-			return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles(dataType, dataIndex, axis));
+			return new XYTraceStyleCollection(((IXYGraphSettings)Instance).GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 		}
 
 		///<summary>
@@ -849,7 +849,7 @@ namespace DalleVex.API3
 		/// <param name="index">The index of the result</param>
 		public void ClearData(SourceDataType dataType, int index)
 		{
-			((IXYGraphSettings)Instance).ClearData(dataType, index);
+			((IXYGraphSettings)Instance).ClearData((DalleVex.API.SourceDataType)dataType, index);
 		}
 
 		///<summary>
@@ -861,7 +861,7 @@ namespace DalleVex.API3
 		{
 			// GetDataType and GetDataIndex share one graph index and map it to a result type and
 			// an index within that result.
-			return ((IXYGraphSettings)Instance).GetDataType(index);
+			return (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
 		}
 
 		///<summary>
@@ -906,7 +906,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public TelviRixInputSelection Input
 		{
-			get { return ((IGraph)Instance).Input; }
+			get { return (TelviRixInputSelection)((IGraph)Instance).Input; }
 		}
 
 		///<summary>
@@ -967,7 +967,7 @@ namespace DalleVex.API3
 		/// <param name="type">The image type</param>
 		public void Save(string filename, GraphImageType type)
 		{
-			((IGraph)Instance).Save(filename, type);
+			((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 
 		///<summary>
@@ -979,7 +979,7 @@ namespace DalleVex.API3
 		/// <param name="height">The desired height</param>
 		public void Save(string filename, GraphImageType type, int width, int height)
 		{
-			((IGraph)Instance).Save(filename, type, width, height);
+			((IGraph)Instance).Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 
 		/// <summary>
@@ -989,7 +989,7 @@ namespace DalleVex.API3
 		/// <param name="format">format of data to export</param>
 		public void SaveReport(string fileName, ReportExportFormat format)
 		{
-			((IGraph)Instance).SaveReport(fileName, format);
+			((IGraph)Instance).SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 
 		///<summary>
@@ -1168,7 +1168,7 @@ namespace DalleVex.API3
 		/// <param name="dataIndex">The data index to export</param>
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
 		{
-			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -1182,7 +1182,7 @@ namespace DalleVex.API3
 		/// <param name="axis">The vertical axis type to use</param>
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
-			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -1197,7 +1197,7 @@ namespace DalleVex.API3
 		/// <param name="append">Append to the file</param>
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
 		{
-			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+			((IXYGraphExport)Instance).ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 		}
 
 		/// <summary>
@@ -1253,7 +1253,7 @@ namespace DalleVex.API3
 		/// <param name="axis">The axis type to use</param>
 		public void ImportData(string fileName, VerticalAxis axis)
 		{
-			((IXYGraphDataImport)Instance).ImportData(fileName, axis);
+			((IXYGraphDataImport)Instance).ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		#endregion Public API

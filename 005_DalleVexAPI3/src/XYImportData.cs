@@ -67,7 +67,7 @@ namespace DalleVex.API3
 			// The arrays are passed by ref with [In], so COM marshals them into the call but does
 			// not copy changes back to the caller. Length agreement between xValues and yValues is
 			// not checked here.
-			Instance.SetChannelData(ch, xValues, yValues);
+			Instance.SetChannelData((DalleVex.API.InputChannelIndex)ch, xValues, yValues);
 		}
 
 		/// <summary>
@@ -89,7 +89,7 @@ namespace DalleVex.API3
 		/// <param name="ch">The channel index</param>
 		public double[] GetXValues(InputChannelIndex ch)
 		{
-			return Instance.GetXValues(ch);
+			return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch);
 		}
 
 		/// <summary>
@@ -109,7 +109,7 @@ namespace DalleVex.API3
 		/// <param name="ch">The channel index</param>
 		public double[] GetYValues(InputChannelIndex ch)
 		{
-			return Instance.GetYValues(ch);
+			return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch);
 		}
 
 		/// <summary>

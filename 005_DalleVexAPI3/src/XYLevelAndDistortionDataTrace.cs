@@ -38,7 +38,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SelectHarmonic(DistortionHarmonicIndex harmIndex, bool selected)
 		{
-			Instance.SelectHarmonic((DistortionHarmonicIndex)harmIndex, (Boolean)selected);
+			Instance.SelectHarmonic((DalleVex.API.DistortionHarmonicIndex)((DistortionHarmonicIndex)harmIndex), (Boolean)selected);
 		}
 		public void SelectHarmonic(Int32 harmIndex, bool selected)
 		{
@@ -46,7 +46,7 @@ namespace DalleVex.API3
 		}
 		public bool IsHarmonicSelected(DistortionHarmonicIndex harmIndex)
 		{
-			Boolean retVal = Instance.IsHarmonicSelected((DistortionHarmonicIndex)harmIndex);
+			Boolean retVal = Instance.IsHarmonicSelected((DalleVex.API.DistortionHarmonicIndex)((DistortionHarmonicIndex)harmIndex));
 			return retVal;
 		}
 		public bool IsHarmonicSelected(Int32 harmIndex)
@@ -60,7 +60,7 @@ namespace DalleVex.API3
 			// or IDerivedDataTrace, so the wrapped object must implement those interfaces or the
 			// cast throws InvalidCastException.
 			get { return (XYDataSetType)((IXYDataTrace)Instance).DataSetType; }
-			set { ((IXYDataTrace)Instance).DataSetType = (XYDataSetType)value; }
+			set { ((IXYDataTrace)Instance).DataSetType = (DalleVex.API.XYDataSetType)((XYDataSetType)value); }
 		}
 		public Int32 SourceDataSet
 		{
@@ -70,7 +70,7 @@ namespace DalleVex.API3
 		public SourceDataType SourceDataSetType
 		{
 			get { return (SourceDataType)((IXYDataTrace)Instance).SourceDataSetType; }
-			set { ((IXYDataTrace)Instance).SourceDataSetType = (SourceDataType)value; }
+			set { ((IXYDataTrace)Instance).SourceDataSetType = (DalleVex.API.SourceDataType)((SourceDataType)value); }
 		}
 		/// <summary>
 		/// AllChannels is read and written on the wrapped trace itself; this class keeps no copy,
@@ -87,7 +87,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SelectChannel(InputChannelIndex ch, Boolean selected)
 		{
-			((IXYDataTrace)Instance).SelectChannel((InputChannelIndex)ch, (Boolean)selected);
+			((IXYDataTrace)Instance).SelectChannel((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (Boolean)selected);
 		}
 		public void SelectChannel(Int32 ch, Boolean selected)
 		{
@@ -95,7 +95,7 @@ namespace DalleVex.API3
 		}
 		public bool IsChannelSelected(InputChannelIndex ch)
 		{
-			Boolean retVal = ((IXYDataTrace)Instance).IsChannelSelected((InputChannelIndex)ch);
+			Boolean retVal = ((IXYDataTrace)Instance).IsChannelSelected((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch));
 			return retVal;
 		}
 		public bool IsChannelSelected(Int32 ch)

@@ -55,14 +55,14 @@ namespace DalleVex.API3
 		/// </summary>
 		public Double[] GetXValues(Int32 ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((Int32)ch, (VerticalAxis)axis);
+			Double[] retVal = Instance.GetXValues((Int32)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			// The Double[] cast does nothing at runtime; the array is returned as the wrapped
 			// object supplied it, so a null or empty result passes through as is.
 			return (Double[])(retVal);
 		}
 		public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((InputChannelIndex)ch, (VerticalAxis)axis);
+			Double[] retVal = Instance.GetXValues((InputChannelIndex)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		/// <summary>
@@ -71,12 +71,12 @@ namespace DalleVex.API3
 		/// </summary>
 		public Double[] GetXValues(Int32 ch, String xUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((Int32)ch, (String)xUnit, (VerticalAxis)axis);
+			Double[] retVal = Instance.GetXValues((Int32)ch, (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		public Double[] GetXValues(InputChannelIndex ch, String xUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((InputChannelIndex)ch, (String)xUnit, (VerticalAxis)axis);
+			Double[] retVal = Instance.GetXValues((InputChannelIndex)ch, (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		/// <summary>
@@ -85,69 +85,69 @@ namespace DalleVex.API3
 		/// </summary>
 		public String[] GetXText(Int32 ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((Int32)ch, (VerticalAxis)axis);
+			String[] retVal = Instance.GetXText((Int32)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public String[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((InputChannelIndex)ch, (VerticalAxis)axis);
+			String[] retVal = Instance.GetXText((InputChannelIndex)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public String[] GetXText(Int32 ch, String xUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((Int32)ch, (String)xUnit, (VerticalAxis)axis);
+			String[] retVal = Instance.GetXText((Int32)ch, (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public String[] GetXText(InputChannelIndex ch, String xUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((InputChannelIndex)ch, (String)xUnit, (VerticalAxis)axis);
+			String[] retVal = Instance.GetXText((InputChannelIndex)ch, (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public Double[] GetYValues(Int32 ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((Int32)ch, (VerticalAxis)axis);
+			Double[] retVal = Instance.GetYValues((Int32)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((InputChannelIndex)ch, (VerticalAxis)axis);
+			Double[] retVal = Instance.GetYValues((InputChannelIndex)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		public Double[] GetYValues(Int32 ch, String yUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((Int32)ch, (String)yUnit, (VerticalAxis)axis);
+			Double[] retVal = Instance.GetYValues((Int32)ch, (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		public Double[] GetYValues(InputChannelIndex ch, String yUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((InputChannelIndex)ch, (String)yUnit, (VerticalAxis)axis);
+			Double[] retVal = Instance.GetYValues((InputChannelIndex)ch, (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		public String[] GetYText(Int32 ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((Int32)ch, (VerticalAxis)axis);
+			String[] retVal = Instance.GetYText((Int32)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public String[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((InputChannelIndex)ch, (VerticalAxis)axis);
+			String[] retVal = Instance.GetYText((InputChannelIndex)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public String[] GetYText(Int32 ch, String yUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((Int32)ch, (String)yUnit, (VerticalAxis)axis);
+			String[] retVal = Instance.GetYText((Int32)ch, (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public String[] GetYText(InputChannelIndex ch, String yUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((InputChannelIndex)ch, (String)yUnit, (VerticalAxis)axis);
+			String[] retVal = Instance.GetYText((InputChannelIndex)ch, (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public TimeoutData GetTimeoutData(Int32 ch, VerticalAxis axis)
 		{
 			// Timeout data is offered only by Int32 channel, and each call wraps the result in a
 			// new TimeoutData.
-			return new TimeoutData(Instance.GetTimeoutData((Int32)ch, (VerticalAxis)axis));
+			return new TimeoutData(Instance.GetTimeoutData((Int32)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis)));
 		}
 	}
 }

@@ -17,8 +17,8 @@ namespace DalleVex.API3 {
 		}
 
 		public XyDataRange RangeType {
-			get { return Instance.RangeType; }
-			set { Instance.RangeType = value; }
+			get { return (XyDataRange)Instance.RangeType; }
+			set { Instance.RangeType = (DalleVex.API.XyDataRange)value; }
 		}
 
 		public double From {
@@ -32,8 +32,8 @@ namespace DalleVex.API3 {
 		}
 
 		public SweepStepType StepType {
-			get { return Instance.StepType; }
-			set { Instance.StepType = value; }
+			get { return (SweepStepType)Instance.StepType; }
+			set { Instance.StepType = (DalleVex.API.SweepStepType)value; }
 		}
 
 		/// <summary>

@@ -25,12 +25,12 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetXValues(int ch, int harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, harmonicIndex, axis);
+            return Instance.GetXValues(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, harmonicIndex, axis);
+            return Instance.GetXValues(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -39,12 +39,12 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetXValues(int ch, int harmonicIndex, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, harmonicIndex, xUnit, axis);
+            return Instance.GetXValues(ch, harmonicIndex, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, harmonicIndex, xUnit, axis);
+            return Instance.GetXValues(ch, harmonicIndex, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -53,32 +53,32 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetXText(int ch, int harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, harmonicIndex, axis);
+            return Instance.GetXText(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, harmonicIndex, axis);
+            return Instance.GetXText(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, int harmonicIndex, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, harmonicIndex, xUnit, axis);
+            return Instance.GetXText(ch, harmonicIndex, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, harmonicIndex, xUnit, axis);
+            return Instance.GetXText(ch, harmonicIndex, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, int harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, harmonicIndex, axis);
+            return Instance.GetYValues(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, harmonicIndex, axis);
+            return Instance.GetYValues(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -86,32 +86,32 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetYValues(int ch, int harmonicIndex, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, harmonicIndex, yUnit, axis);
+            return Instance.GetYValues(ch, harmonicIndex, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, harmonicIndex, yUnit, axis);
+            return Instance.GetYValues(ch, harmonicIndex, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, int harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, harmonicIndex, axis);
+            return Instance.GetYText(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, harmonicIndex, axis);
+            return Instance.GetYText(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, int harmonicIndex, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, harmonicIndex, yUnit, axis);
+            return Instance.GetYText(ch, harmonicIndex, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, harmonicIndex, yUnit, axis);
+            return Instance.GetYText(ch, harmonicIndex, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
     }

@@ -4,6 +4,11 @@ using System.Runtime.InteropServices;
 
 namespace DalleVex.API3
 {
+    // Most enums of this namespace repeat a DalleVex.API enum of the same name, member for member
+    // and with the same values, so that COM clients see them in this type library. The wrappers
+    // cast between the two where a value crosses to or from the DalleVex.API object; the cast keeps
+    // the member's name because the values agree.
+
     /// <summary>
     /// Enumerates HDMI video resolutions
     /// </summary>
