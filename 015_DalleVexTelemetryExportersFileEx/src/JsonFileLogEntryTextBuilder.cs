@@ -103,7 +103,10 @@ namespace DalleVex.Telemetry.Exporters.FileExporter
                 }
                 else
                 {
+                    // Inside the array a property needs its own object, as the key/value scopes have.
+                    writer.WriteStartObject();
                     writer.WriteString("Scope", logScope.Scope?.ToString());
+                    writer.WriteEndObject();
                 }
             }
         }
