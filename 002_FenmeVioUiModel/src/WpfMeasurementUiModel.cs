@@ -6,7 +6,7 @@ using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.Common.InvokeServices;
+using InvokeServices = DalleVex.Common.InvokeServices;
 using FenmeVio.UiModel.Commands;
 using FenmeVio.UiModel.Common;
 using FenmeVio.UiModel.Results;

@@ -5,7 +5,7 @@ using IBoolKind = DalleVex.Om.Common.IBoolKind_ReadWrite;
 using IBoolKind_Ro = DalleVex.Om.Common.IBoolKind_ReadOnly;
 
 using DalleVex.API;
-using DalleVex.Common.InvokeServices;
+using static DalleVex.Common.InvokeServices;
 
 using DalleVex.Om.StatebaseServices;
 using DalleVex.FenmeVio.State.Facade;

@@ -1,6 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.Common.InvokeServices;
+using InvokeServices = DalleVex.Common.InvokeServices;
 
 namespace DalleVex.FenmeVio.UserModel
 {

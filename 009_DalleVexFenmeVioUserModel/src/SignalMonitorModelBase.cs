@@ -4,7 +4,7 @@ using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.Common.InvokeServices;
+using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.Om;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 

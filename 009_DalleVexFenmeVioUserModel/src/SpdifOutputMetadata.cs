@@ -6,7 +6,7 @@ using DalleVex.Core;
 using DalleVex.Core.Commands;
 using DalleVex.Om;
 using DalleVex.Om.Common;
-using DalleVex.Common.InvokeServices;
+using InvokeServices = DalleVex.Common.InvokeServices;
 
 namespace DalleVex.FenmeVio.UserModel
 {

@@ -1,5 +1,5 @@
 using DalleVex.API;
-using DalleVex.Common.InvokeServices;
+using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.Om.Common;
 using System;
 using DataType = DalleVex.Om.DataType;

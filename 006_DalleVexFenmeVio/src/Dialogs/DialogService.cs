@@ -33,7 +33,7 @@ using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Common.Controls;
-using DalleVex.Common.InvokeServices;
+using static DalleVex.Common.InvokeServices;
 using DalleVex.Components;
 using DalleVex.Components.Themes;
 using DalleVex.Components.WPF;

@@ -14,7 +14,7 @@ using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModel.UserServices;
 using DalleVex.Common.Controls;
-using DalleVex.Common.InvokeServices;
+using static DalleVex.Common.InvokeServices;
 using DalleVex.Component.Data;
 using DalleVex.Components;
 using DalleVex.Core;

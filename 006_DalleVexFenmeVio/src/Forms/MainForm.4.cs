@@ -17,7 +17,7 @@ using DalleVex.FenmeVio.UiModel.Controls.ReportEditor.Models;
 using DalleVex.FenmeVio.Win32;
 using DalleVex.Common;
 using DalleVex.Common.Controls;
-using DalleVex.Common.InvokeServices;
+using static DalleVex.Common.InvokeServices;
 using DalleVex.Components;
 using DalleVex.Components.Themes;
 using DalleVex.Compute;

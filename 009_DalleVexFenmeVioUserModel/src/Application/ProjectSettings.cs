@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.Common.InvokeServices;
+using static DalleVex.Common.InvokeServices;
 using DalleVex.Om.Common;
 using DalleVex.Om.SbServices;
 using DalleVex.Om.StatebaseServices;

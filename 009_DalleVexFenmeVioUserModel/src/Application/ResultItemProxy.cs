@@ -6,7 +6,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.Common.InvokeServices;
+using static DalleVex.Common.InvokeServices;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.Om.SbServices;

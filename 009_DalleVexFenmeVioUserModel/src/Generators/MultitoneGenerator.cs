@@ -11,7 +11,7 @@ using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.SignalAnalysis;
-using DalleVex.Common.InvokeServices;
+using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using AS = DalleVex.FenmeVio.State;

@@ -4,7 +4,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.SignalAnalysis;
-using DalleVex.Common.InvokeServices;
+using static DalleVex.Common.InvokeServices;
 using R = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using OM = DalleVex.Core.UserModel;
 using RPT = DalleVex.FenmeVio.Reports;

@@ -8,7 +8,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.SignalAnalysis;
 using DalleVex.Common.Canon;
-using DalleVex.Common.InvokeServices;
+using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using AS = DalleVex.FenmeVio.State;

@@ -1,6 +1,6 @@
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.Common.InvokeServices;
+using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using System;

@@ -2,7 +2,7 @@ using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;
-using DalleVex.Common.InvokeServices;
+using InvokeServices = DalleVex.Common.InvokeServices;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements
 {

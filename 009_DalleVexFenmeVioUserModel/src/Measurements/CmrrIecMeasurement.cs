@@ -1,7 +1,7 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;
-using DalleVex.Common.InvokeServices;
+using static DalleVex.Common.InvokeServices;
 using DalleVex.Core;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements

@@ -12,7 +12,7 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
   using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
   using DalleVex.FenmeVio.UserModel.Properties;
   using DalleVex.FenmeVio.UserModel.Services;
-  using DalleVex.Common.InvokeServices;
+  using static DalleVex.Common.InvokeServices;
   using DalleVex.Core;
   using DalleVex.Om.Common;
   using DalleVex.Om.StatebaseServices.ConcreteKinds;
