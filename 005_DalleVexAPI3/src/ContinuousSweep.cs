@@ -122,7 +122,7 @@ namespace DalleVex.API3
         public bool Repeat { get { return ((DalleVex.API.IBenchModeMeasurement)this.Instance).Repeat; } set { ((DalleVex.API.IBenchModeMeasurement)this.Instance).Repeat = value; } }
         public bool IsStarted { get { return ((DalleVex.API.IBenchModeMeasurement)this.Instance).IsStarted; } }
         public bool HasError { get { return ((DalleVex.API.IBenchModeMeasurement)this.Instance).HasError; } }
-        public APError LastErrorCode { get { return ((DalleVex.API.IBenchModeMeasurement)this.Instance).LastErrorCode; } }
+        public DalleVex.API.APError LastErrorCode { get { return ((DalleVex.API.IBenchModeMeasurement)this.Instance).LastErrorCode; } }
         public string LastErrorMessage { get { return ((DalleVex.API.IBenchModeMeasurement)this.Instance).LastErrorMessage; } }
         public BenchTestFunction Function { get { return (BenchTestFunction)((DalleVex.API.IBenchModeMeasurement)this.Instance).Function; } }
         /// <summary>

@@ -198,7 +198,7 @@ namespace DalleVex.API3
 
         public bool HasError => Instance.HasError;
 
-        public APError LastErrorCode => Instance.LastErrorCode;
+        public DalleVex.API.APError LastErrorCode => Instance.LastErrorCode;
 
         public string LastErrorMessage => Instance.LastErrorMessage;
 

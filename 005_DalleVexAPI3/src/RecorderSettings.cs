@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using DalleVex.API;
-using DalleVex.API.Internal;
 
 namespace DalleVex.API3
 {
@@ -113,7 +112,7 @@ namespace DalleVex.API3
 			get { return this.Instance.HasError; }
 		}
 
-		public DalleVex.API3.APError LastErrorCode
+		public DalleVex.API.APError LastErrorCode
 		{
 			get { return this.Instance.LastErrorCode; }
 		}

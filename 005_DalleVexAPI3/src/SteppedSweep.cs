@@ -68,7 +68,7 @@ namespace DalleVex.API3
         /// returns nothing.
         /// </summary>
         public bool HasError { get { return ((API.IBenchModeMeasurement)this.Instance).HasError; } }
-        public APError LastErrorCode { get { return ((API.IBenchModeMeasurement)this.Instance).LastErrorCode; } }
+        public API.APError LastErrorCode { get { return ((API.IBenchModeMeasurement)this.Instance).LastErrorCode; } }
         public String LastErrorMessage { get { return ((API.IBenchModeMeasurement)this.Instance).LastErrorMessage; } }
         public BenchTestFunction Function {get { return (BenchTestFunction)((API.IBenchModeMeasurement)this.Instance).Function; } }
         /// <summary>
