@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using DalleVex.API;
-using DalleVex.API3.GPIB;
 
 namespace DalleVex.API3
 {	
