@@ -1,0 +1,162 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+using DalleVex.Om.Common;
+
+namespace DalleVex.Om.StatebaseServices.ConcreteKinds
+{
+    /// <summary>
+    /// A kind holding a value of any other type. Arrays are compared by their elements. In XML a
+    /// text-like value (number, enum, text) is the element's text, an array one Item element per
+    /// element, and any other value what XmlSerializer writes; <see cref="Writer"/> and
+    /// <see cref="Reader"/> replace that for types that write themselves.
+    /// </summary>
+    public class CustomKind<T> : ScalarKind<T>, ICustomKind_ReadWrite<T>
+    {
+        private const string ItemElement = "Item";
+
+        public CustomKind(string name, T defaultValue = default(T))
+            : base(name, defaultValue)
+        {
+        }
+
+        /// <summary>Writes a value into the kind's element, in place of the default.</summary>
+        public Action<XmlElement, T> Writer { get; set; }
+
+        /// <summary>Reads a value from the kind's element, in place of the default.</summary>
+        public Func<XmlElement, T> Reader { get; set; }
+
+        protected internal override string ToXmlText()
+        {
+            return IsText(typeof(T)) ? ToText(Value) : null;
+        }
+
+        protected internal override object FromXmlText(string text)
+        {
+            return FromText(typeof(T), text);
+        }
+
+        protected override void WriteValue(XmlElement element)
+        {
+            T value = Value;
+            if (Writer != null)
+                Writer(element, value);
+            else if (value != null)
+                WriteDefault(element, value);
+        }
+
+        private static void WriteDefault(XmlElement element, T value)
+        {
+            if (IsText(typeof(T)))
+            {
+                element.InnerText = ToText(value);
+            }
+            else if (typeof(T).IsArray && IsText(typeof(T).GetElementType()))
+            {
+                foreach (object item in (IEnumerable)value)
+                {
+                    XmlElement child = element.OwnerDocument.CreateElement(ItemElement);
+                    child.InnerText = ToText(item);
+                    element.AppendChild(child);
+                }
+            }
+            else
+            {
+                var serializer = new XmlSerializer(typeof(T));
+                var sw = new StringWriter(CultureInfo.InvariantCulture);
+                using (XmlWriter writer = XmlWriter.Create(sw, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                    serializer.Serialize(writer, value);
+                var fragment = new XmlDocument();
+                fragment.LoadXml(sw.ToString());
+                element.AppendChild(element.OwnerDocument.ImportNode(fragment.DocumentElement, true));
+            }
+        }
+
+        protected override object ReadValue(XmlElement element)
+        {
+            if (Reader != null)
+                return Reader(element);
+            if (IsText(typeof(T)))
+                return FromText(typeof(T), element.InnerText);
+            if (typeof(T).IsArray && IsText(typeof(T).GetElementType()))
+            {
+                Type elementType = typeof(T).GetElementType();
+                XmlNodeList items = element.SelectNodes(ItemElement);
+                Array array = Array.CreateInstance(elementType, items.Count);
+                for (int i = 0; i < items.Count; i++)
+                    array.SetValue(FromText(elementType, items[i].InnerText), i);
+                return array;
+            }
+            XmlElement content = null;
+            foreach (XmlNode child in element.ChildNodes)
+            {
+                if (child is XmlElement e)
+                {
+                    content = e;
+                    break;
+                }
+            }
+            if (content == null)
+                return default(T);
+            using (var reader = new XmlNodeReader(content))
+                return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
+        }
+
+        private static bool IsText(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(Guid);
+        }
+
+        private static string ToText(object value)
+        {
+            switch (value)
+            {
+                case null:
+                    return string.Empty;
+                case double d:
+                    return XmlConvert.ToString(d);
+                case float f:
+                    return XmlConvert.ToString(f);
+                case bool b:
+                    return XmlConvert.ToString(b);
+                case DateTime t:
+                    return XmlConvert.ToString(t, XmlDateTimeSerializationMode.RoundtripKind);
+                case IFormattable formattable:
+                    return formattable.ToString(null, CultureInfo.InvariantCulture);
+                default:
+                    return value.ToString();
+            }
+        }
+
+        private static object FromText(Type type, string text)
+        {
+            Type inner = Nullable.GetUnderlyingType(type);
+            if (inner != null)
+            {
+                if (string.IsNullOrEmpty(text))
+                    return null;
+                type = inner;
+            }
+            if (type == typeof(string))
+                return text;
+            text = text.Trim();
+            if (type.IsEnum)
+                return Enum.Parse(type, text, true);
+            if (type == typeof(double))
+                return XmlConvert.ToDouble(text);
+            if (type == typeof(float))
+                return XmlConvert.ToSingle(text);
+            if (type == typeof(bool))
+                return XmlConvert.ToBoolean(text.ToLowerInvariant());
+            if (type == typeof(DateTime))
+                return XmlConvert.ToDateTime(text, XmlDateTimeSerializationMode.RoundtripKind);
+            if (type == typeof(Guid))
+                return new Guid(text);
+            return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+    }
+}
