@@ -5,6 +5,7 @@ using System.IO;
 
 using DalleVex.Common.Asio;
 using DalleVex.Common;
+using Buffer = DalleVex.Common.Asio.Buffer;
 
 namespace DalleVex.Asio
 {

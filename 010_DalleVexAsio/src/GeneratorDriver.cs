@@ -202,6 +202,22 @@ namespace DalleVex.Asio
       m_lastPhaseZx = 0;
     }
 
+    // Fills numFrames samples of a sine of sineFreq Hz, with a peak of sineLevel times full
+    // scale, and reports each positive-going zero crossing as a trigger. The phase runs on from
+    // one call to the next.
+    public unsafe void GenerateSamples(double sineFreq, double sineLevel, double sampleRate, int* pBuffer, int numFrames)
+    {
+      uint phaseInc = QuantizeFreq(sineFreq, sampleRate);
+      double peak = sineLevel * 2147483647.0;
+      for (int x = 0; x < numFrames; x++)
+      {
+        // The phase is a fraction of a cycle in units of 2^-32.
+        pBuffer[x] = (int)Math.Round(peak * Math.Sin(m_sinePhase1 * (2.0 * Math.PI / 4294967296.0)));
+        m_sinePhase1 += phaseInc;
+      }
+      SearchZx(pBuffer, (uint)numFrames);
+    }
+
     static uint QuantizeFreq(double freq, double sampleRate)
     {
       // The phase accumulator is 32-bit, so calculating the phase increment needs to use 64-bit.

@@ -15,6 +15,19 @@ namespace DalleVex.Asio
         int _stageIterator;
         int _gainShift;
 
+        // A filter of numStages sections, all active, passing the signal unchanged until
+        // SetCoefficients is called for them.
+        public unsafe IirFilter(int numStages)
+        {
+            _s = Functions.AllocStages(numStages);
+            _numStagesMax = numStages;
+            _numStagesActive = numStages;
+            for (int stageIndex = 0; stageIndex < numStages; stageIndex++)
+            {
+                _s[stageIndex]->SetCoefficients(1, 0, 0, 0, 0, true);
+            }
+        }
+
         private unsafe void DeleteStages()
         {
             // Every allocated stage is freed, not only the active ones, and then the pointer

@@ -12,6 +12,18 @@ namespace DalleVex.Asio
         readonly IirFilter m_iecFilter2;
         double m_prevSr;
 
+        // The pink filters have four sections, set here; the IEC filters have three, set for each
+        // sample rate.
+        public NoiseGen()
+        {
+            m_pinkFilter1 = new IirFilter(4);
+            m_pinkFilter2 = new IirFilter(4);
+            m_iecFilter1 = new IirFilter(3);
+            m_iecFilter2 = new IirFilter(3);
+            SetPinkFilterCoeffs(m_pinkFilter1);
+            SetPinkFilterCoeffs(m_pinkFilter2);
+        }
+
         /// <summary>
         /// pBuf holds numFrames*2 samples in two halves, first channel then second, and each half
         /// is filtered with stride 1.

@@ -2,9 +2,7 @@ namespace DalleVex.WindowsCoreAudio
 {
     using System;
     using DalleVex.Common;
-    using DalleVex.Common.Asio.Interfaces;
     using DalleVex.Common.Asio;
-    using DalleVex.Common.Asio.Base;
     using DalleVex.Asio;
     using System.Runtime.InteropServices;
     using System.Runtime.ExceptionServices;

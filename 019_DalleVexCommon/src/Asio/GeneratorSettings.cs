@@ -49,7 +49,7 @@ namespace DalleVex.Common.Asio
 
         /// <summary>A new nonzero value starts the arbitrary waveform; 0 stops it.</summary>
         public int arbGo;
-        /// <summary>Number of loops; 0 plays once, UInt32.MaxValue loops without end.</summary>
+        /// <summary>How many times the waveform plays; 0 and 1 play it once, UInt32.MaxValue without end.</summary>
         public uint arbLoopFlag;
         /// <summary>Frames from one start of the waveform to the next.</summary>
         public int arbLoopTime;
