@@ -293,7 +293,7 @@ namespace DalleVex.API3
 		/// <returns>True if the measurement by the type exists, otherwise a false value</returns>
 		public bool Contains(MeasurementType measurementType)
 		{
-			return Instance.Contains(measurementType);
+			return Instance.Contains((DalleVex.API.MeasurementType)measurementType);
 		}
 
 		/// <summary>

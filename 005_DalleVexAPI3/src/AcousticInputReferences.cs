@@ -42,7 +42,7 @@ namespace DalleVex.API3 {
 			Instance.SetSensitivity(channel, voltsPerPascal);
 		}
 		public void SetSensitivity(int channel, TransducerTedsChannel tedsChannel) {
-			Instance.SetSensitivity(channel, tedsChannel);
+			Instance.SetSensitivity(channel, (DalleVex.API.TransducerTedsChannel)tedsChannel);
 		}
 		public double GetSensitivity(int channel) {
 			return Instance.GetSensitivity(channel);
@@ -51,7 +51,7 @@ namespace DalleVex.API3 {
 			Instance.SetExpectedSensitivity(channel, voltsPerPascal);
 		}
 		public void SetExpectedSensitivity(int channel, TransducerTedsChannel tedsChannel) {
-			Instance.SetExpectedSensitivity(channel, tedsChannel);
+			Instance.SetExpectedSensitivity(channel, (DalleVex.API.TransducerTedsChannel)tedsChannel);
 		}
 		public double GetExpectedSensitivity(int channel) {
 			return Instance.GetExpectedSensitivity(channel);

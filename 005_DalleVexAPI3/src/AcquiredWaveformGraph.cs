@@ -102,7 +102,7 @@ namespace DalleVex.API3
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
@@ -112,7 +112,7 @@ namespace DalleVex.API3
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
@@ -122,7 +122,7 @@ namespace DalleVex.API3
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
@@ -132,7 +132,7 @@ namespace DalleVex.API3
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
@@ -142,7 +142,7 @@ namespace DalleVex.API3
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
@@ -152,7 +152,7 @@ namespace DalleVex.API3
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
@@ -162,7 +162,7 @@ namespace DalleVex.API3
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
@@ -172,7 +172,7 @@ namespace DalleVex.API3
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -355,12 +355,12 @@ namespace DalleVex.API3
 
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, VerticalAxis axis)
@@ -375,12 +375,12 @@ namespace DalleVex.API3
 
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, VerticalAxis axis)
@@ -395,12 +395,12 @@ namespace DalleVex.API3
 
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, VerticalAxis axis)
@@ -415,12 +415,12 @@ namespace DalleVex.API3
 
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -439,12 +439,12 @@ namespace DalleVex.API3
 
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(int ch, VerticalAxis axis)
@@ -459,12 +459,12 @@ namespace DalleVex.API3
 
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>

@@ -370,7 +370,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -378,7 +378,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -442,7 +442,7 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -466,7 +466,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -474,7 +474,7 @@ namespace DalleVex.API3
         /// </summary>
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -507,7 +507,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -518,7 +518,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -549,7 +549,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace DalleVex.API3
         /// <param name="axis">VerticalAxis enum value identifying the vertical axis to query.</param>
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>

@@ -153,12 +153,12 @@ namespace DalleVex.API3
 
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, VerticalAxis axis)
@@ -173,12 +173,12 @@ namespace DalleVex.API3
 
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, VerticalAxis axis)
@@ -193,12 +193,12 @@ namespace DalleVex.API3
 
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, VerticalAxis axis)
@@ -213,12 +213,12 @@ namespace DalleVex.API3
 
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -237,12 +237,12 @@ namespace DalleVex.API3
 
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(int ch, VerticalAxis axis)
@@ -257,12 +257,12 @@ namespace DalleVex.API3
 
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace DalleVex.API3
             // This single-meter form is built on the batch query by passing a one-element array.
             // The result is then looked up by the requested meter type, so the collection indexer
             // must be able to find that type among the returned readings.
-            var readings = new SettledResultCollection(Instance.GetSettledMeterReadings(new SettlingMeterType[] { meterType }));
+            var readings = new SettledResultCollection(Instance.GetSettledMeterReadings(new DalleVex.API.SettlingMeterType[] { (DalleVex.API.SettlingMeterType)meterType }));
             return readings[meterType];
         }
 
@@ -109,12 +109,12 @@ namespace DalleVex.API3
             // The caller's array is copied element by element into a new list. The array that goes
             // to the underlying query is therefore never the caller's own. A null array throws
             // when the foreach loop starts. An empty array produces an empty request.
-            var types = new List<SettlingMeterType>();
+            var types = new List<DalleVex.API.SettlingMeterType>();
 
             // Duplicates and order are kept as given. No filtering is done in this wrapper.
             foreach (var type in meterType)
             {
-                types.Add(type);
+                types.Add((DalleVex.API.SettlingMeterType)type);
             }
 
             // The copy is passed as a fresh array. Any change the underlying call makes to it

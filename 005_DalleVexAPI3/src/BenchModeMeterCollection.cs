@@ -168,7 +168,7 @@ namespace DalleVex.API3 {
 		/// <param name="meterType">Calculation instrumented by the meter.</param>
 		/// <param name="input">Indicates the measurement channel/analyzer the meter will connect to.</param>
 		/// <returns>The current display value as a mathematical unit-less scalar.</returns>
-		public Double[] GetReadings(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return Instance.GetReadings(meterType.ToBenchModeMeterType(), input); }
+		public Double[] GetReadings(BenchModeMeterTypeEnum meterType, TelviRixInputSelection input) { return Instance.GetReadings(meterType.ToBenchModeMeterType(), (DalleVex.API.TelviRixInputSelection)input); }
 		/// <summary>
 		/// Returns any warnings that may have occurred since the last call.
 		/// This assumes that the calculation on CH-1 will also exist on any other CH-x. If

@@ -345,12 +345,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.  </param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List X axis of data for the specified trace</returns>
-        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the X values.
         /// </summary>
-        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel.  This function is useful for retrieving data on only the X axis of a graph.
@@ -368,12 +368,12 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets the X text.
         /// </summary>
-        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the X text.
         /// </summary>
-        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis in native units.  This function is useful for retrieving data on only the Y axis of a graph.
@@ -398,12 +398,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.  </param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List Y axis of data for the specified trace</returns>
-        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the Y values.
         /// </summary>
-        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific channel and axis.  This function is useful for retrieving data from the Y axis of a graph.
@@ -424,12 +424,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.</param>
         /// <param name="axis">Specifies the axis from which to return data.</param>
         /// <returns>List Y axis of string data for the specified trace</returns>
-        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets the Y text.
         /// </summary>
-        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return all the trace data for a specific axis and channel.  This function returns data that is used to draw the trace and could include data that is outside the view area of the graph window.
@@ -454,12 +454,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.  </param>
         /// <param name="axis">Specifies the axis from which to return data.  </param>
         /// <returns>List X axis of data for the specified trace</returns>
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets all X values.
         /// </summary>
-        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Overloaded function to return the trace data for a specific axis and channel.  This function returns data that is drawn to the trace including data that might be outside the window of the current graph view.
@@ -484,12 +484,12 @@ namespace DalleVex.API3
         /// <param name="ch">Specifies the channel bandpass filter against which to grab the specified data.</param>
         /// <param name="axis">Specifies the axis from which to return data.</param>
         /// <returns>List Y axis of data for the specified trace</returns>
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Gets all Y values.
         /// </summary>
-        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Write the trace data for multiple channels to file. 

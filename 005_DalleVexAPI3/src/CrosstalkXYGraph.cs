@@ -95,7 +95,7 @@ namespace DalleVex.API3
 
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
@@ -105,7 +105,7 @@ namespace DalleVex.API3
 
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
@@ -115,7 +115,7 @@ namespace DalleVex.API3
 
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
@@ -125,7 +125,7 @@ namespace DalleVex.API3
 
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
@@ -135,7 +135,7 @@ namespace DalleVex.API3
 
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
@@ -145,7 +145,7 @@ namespace DalleVex.API3
 
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
@@ -155,7 +155,7 @@ namespace DalleVex.API3
 
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
@@ -165,7 +165,7 @@ namespace DalleVex.API3
 
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -314,12 +314,12 @@ namespace DalleVex.API3
 
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public string[] GetXText(int ch, VerticalAxis axis)
@@ -334,12 +334,12 @@ namespace DalleVex.API3
 
 		public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public double[] GetYValues(int ch, VerticalAxis axis)
@@ -354,12 +354,12 @@ namespace DalleVex.API3
 
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public string[] GetYText(int ch, VerticalAxis axis)
@@ -374,12 +374,12 @@ namespace DalleVex.API3
 
 		public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -398,12 +398,12 @@ namespace DalleVex.API3
 
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public double[] GetAllYValues(int ch, VerticalAxis axis)
@@ -418,12 +418,12 @@ namespace DalleVex.API3
 
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>

@@ -111,7 +111,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void Attach(InputChannelIndex channel, VerticalAxis axis)
 		{
-			Instance.Attach(channel, (DalleVex.API.VerticalAxis)axis);
+			Instance.Attach((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -125,7 +125,7 @@ namespace DalleVex.API3
 
 		public void Attach(SourceDataType dataType, int dataIndex, InputChannelIndex channel, VerticalAxis axis)
 		{
-			Instance.Attach((DalleVex.API.SourceDataType)dataType, dataIndex, channel, (DalleVex.API.VerticalAxis)axis);
+			Instance.Attach((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.InputChannelIndex)channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public void Detach()

@@ -38,7 +38,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void AttachHarmonic(SourceDataType dataType, int dataIndex, InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex)
 		{
-			Instance.AttachHarmonic((DalleVex.API.SourceDataType)dataType, dataIndex, channel, harmonicIndex);
+			Instance.AttachHarmonic((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
 		}
 
 		/// <summary>
@@ -143,7 +143,7 @@ namespace DalleVex.API3
 
 		public void Attach(InputChannelIndex channel, VerticalAxis axis)
 		{
-			((API.ICursor)Instance).Attach(channel, (DalleVex.API.VerticalAxis)axis);
+			((API.ICursor)Instance).Attach((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public void Attach(SourceDataType dataType, int dataIndex, int channel, VerticalAxis axis)
@@ -153,7 +153,7 @@ namespace DalleVex.API3
 
 		public void Attach(SourceDataType dataType, int dataIndex, InputChannelIndex channel, VerticalAxis axis)
 		{
-			((API.ICursor)Instance).Attach((DalleVex.API.SourceDataType)dataType, dataIndex, channel, (DalleVex.API.VerticalAxis)axis);
+			((API.ICursor)Instance).Attach((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.InputChannelIndex)channel, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public void Detach()

@@ -156,11 +156,11 @@ namespace DalleVex.API3
         }
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(int ch, VerticalAxis axis)
         {
@@ -172,11 +172,11 @@ namespace DalleVex.API3
         }
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
@@ -188,11 +188,11 @@ namespace DalleVex.API3
         }
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(int ch, VerticalAxis axis)
         {
@@ -204,11 +204,11 @@ namespace DalleVex.API3
         }
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// The GetAll variants are separate calls on the wrapped object from GetXValues and
@@ -224,11 +224,11 @@ namespace DalleVex.API3
         }
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
@@ -240,11 +240,11 @@ namespace DalleVex.API3
         }
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// The channel mask is declared ref with the In attribute so COM marshals the array in

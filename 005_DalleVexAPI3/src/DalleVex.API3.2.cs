@@ -56,21 +56,21 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
         public DalleVex.API.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
-        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
-        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis); }
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
-        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) { return ((DalleVex.API.IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// The result is wrapped in a fresh XYValues on every call. Values read from it reflect
         /// what the inner graph returned for this dataType and dataIndex at call time.
@@ -129,32 +129,32 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetXValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetXValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
         public string[] GetXText(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis); }
         public string[] GetXText(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
-        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis); }
-        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetYValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetYValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
         public string[] GetYText(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis); }
         public string[] GetYText(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
-        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis); }
-        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// GetAllXValues and GetAllYValues are separate inner calls from GetXValues and GetYValues.
         /// This class does not merge or filter any values itself.
         /// </summary>
         public double[] GetAllXValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetAllXValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetAllYValues(int ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis); }
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis); }
-        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
         /// <summary>
         /// The array is declared [In] ref so COM clients can hand over a SAFEARRAY by reference.
         /// [In] means changes are not marshaled back to the caller. The array itself, not the

@@ -107,11 +107,11 @@ namespace DalleVex.API3
 		}
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetXText(int ch, VerticalAxis axis)
 		{
@@ -123,11 +123,11 @@ namespace DalleVex.API3
 		}
 		public String[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetXText(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(int ch, VerticalAxis axis)
 		{
@@ -139,11 +139,11 @@ namespace DalleVex.API3
 		}
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetYText(int ch, VerticalAxis axis)
 		{
@@ -155,11 +155,11 @@ namespace DalleVex.API3
 		}
 		public String[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetYText(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// GetAllXValues and GetAllYValues are separate calls on the wrapped object from GetXValues
@@ -175,11 +175,11 @@ namespace DalleVex.API3
 		}
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllXValues(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(int ch, VerticalAxis axis)
 		{
@@ -191,11 +191,11 @@ namespace DalleVex.API3
 		}
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(InputChannelIndex ch, String unit, VerticalAxis axis)
 		{
-			return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// selectedChannels is declared [In] ref so the array marshals in from COM callers, but

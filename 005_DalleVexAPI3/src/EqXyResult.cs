@@ -284,7 +284,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location of the data points on the XY plot.</summary>
@@ -294,7 +294,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location text of the data points on the XY plot.</summary>
@@ -322,7 +322,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the X axis location text of the data points on the XY plot.</summary>
@@ -332,7 +332,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location of the data points on the XY plot in X YGraphBase unit.</summary>
@@ -362,7 +362,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location of the data points on the XY plot.</summary>
@@ -372,7 +372,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location text of the data points on the XY plot.</summary>
@@ -400,7 +400,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns the Y axis location text of the data points on the XY plot.</summary>
@@ -410,7 +410,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of X YGraph data points.</returns>
 		public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all X axis values on the graph for the specified channel, in ascending order by value. Displays changes in these values result in invalidation of this graph.</summary>
@@ -441,7 +441,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of double containing the X axis values.</returns>
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all X axis values on the graph for the specified channel, in ascending order by value, expressed
@@ -452,7 +452,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of double containing the X axis values.</returns>
 		public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all Y axis values on the graph for the specified channel, in ascending order by value. Displays changes in these values result in invalidation of this graph.</summary>
@@ -482,7 +482,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of double containing the Y axis values.</returns>
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Returns all Y axis values on the graph for the specified channel, in ascending order by value, expressed
@@ -493,7 +493,7 @@ namespace DalleVex.API3
 		/// <returns>An enumerable collection of double containing the Y axis values.</returns>
 		public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>Exports XY data to the specified file name using the specified template file.</summary>

@@ -66,49 +66,49 @@ namespace DalleVex.API3
 			=> Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 			=> Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-			=> Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
 			=> Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 			=> Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-			=> Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
 			=> Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 			=> Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-			=> Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
 			=> Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-			=> Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 			=> Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-			=> Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		/// <summary>
 		/// The raw data object is wrapped in a new XYValues on each call.
@@ -199,76 +199,76 @@ namespace DalleVex.API3
 			=> (VerticalAxis)Instance.VerticalAxisType;
 
 		public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
-			=> Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+			=> Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
-			=> Instance.GetValues(ch, xUnit, yUnit, axis);
+			=> Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
+			=> Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphPoint[] GetValues(int ch, VerticalAxis axis)
-			=> Instance.GetValues(ch, axis);
+			=> Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
-			=> Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+			=> Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
-			=> Instance.GetText(ch, xUnit, yUnit, axis);
+			=> Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
+			=> Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
 		public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
-			=> Instance.GetText(ch, axis);
+			=> Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(int ch, VerticalAxis axis)
-			=> Instance.GetXValues(ch, axis);
+			=> Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(int ch, string unit, VerticalAxis axis)
 			=> Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetXValues(ch, axis);
+			=> Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(int ch, VerticalAxis axis)
-			=> Instance.GetXText(ch, axis);
+			=> Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(int ch, string unit, VerticalAxis axis)
 			=> Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetXText(ch, axis);
+			=> Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(int ch, VerticalAxis axis)
-			=> Instance.GetYValues(ch, axis);
+			=> Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(int ch, string unit, VerticalAxis axis)
 			=> Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetYValues(ch, axis);
+			=> Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(int ch, VerticalAxis axis)
-			=> Instance.GetYText(ch, axis);
+			=> Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(int ch, string unit, VerticalAxis axis)
 			=> Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetYText(ch, axis);
+			=> Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
 		public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllXValues(int ch, VerticalAxis axis)
 			=> Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
@@ -277,10 +277,10 @@ namespace DalleVex.API3
 			=> Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllYValues(int ch, VerticalAxis axis)
 			=> Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
@@ -289,10 +289,10 @@ namespace DalleVex.API3
 			=> Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
-			=> Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
 		public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-			=> Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			=> Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
 		/// <summary>
 		/// The ref on selectedChannels is there only for COM marshalling of the script's array;

@@ -107,49 +107,49 @@ namespace DalleVex.API3 {
 			return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) {
 			return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) {
-			return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) {
 			return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) {
 			return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) {
-			return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) {
 			return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) {
 			return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) {
-			return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) {
 			return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) {
-			return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) {
 			return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) {
-			return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		public XYValues GetData(SourceDataType dataType, int dataIndex) {
@@ -278,76 +278,76 @@ namespace DalleVex.API3 {
 		/// by AcquisitionCount.
 		/// </summary>
 		public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) {
-			return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+			return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) {
-			return Instance.GetValues(ch, xUnit, yUnit, axis);
+			return Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
+			return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphPoint[] GetValues(int ch, VerticalAxis axis) {
-			return Instance.GetValues(ch, axis);
+			return Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) {
-			return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+			return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis) {
-			return Instance.GetText(ch, xUnit, yUnit, axis);
+			return Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
+			return Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public GraphStringPoint[] GetText(int ch, VerticalAxis axis) {
-			return Instance.GetText(ch, axis);
+			return Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(int ch, VerticalAxis axis) {
-			return Instance.GetXValues(ch, axis);
+			return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(int ch, string unit, VerticalAxis axis) {
 			return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetXValues(ch, axis);
+			return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(int ch, VerticalAxis axis) {
-			return Instance.GetXText(ch, axis);
+			return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(int ch, string unit, VerticalAxis axis) {
 			return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetXText(ch, axis);
+			return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(int ch, VerticalAxis axis) {
-			return Instance.GetYValues(ch, axis);
+			return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(int ch, string unit, VerticalAxis axis) {
 			return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetYValues(ch, axis);
+			return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(int ch, VerticalAxis axis) {
-			return Instance.GetYText(ch, axis);
+			return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(int ch, string unit, VerticalAxis axis) {
 			return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetYText(ch, axis);
+			return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// Unlike GetXValues, these forward to GetAllXValues on the underlying graph; what "all"
@@ -360,10 +360,10 @@ namespace DalleVex.API3 {
 			return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(int ch, VerticalAxis axis) {
 			return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
@@ -372,10 +372,10 @@ namespace DalleVex.API3 {
 			return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) {
-			return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {
-			return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// The selection array is passed by reference only to satisfy the COM signature; [In] marks

@@ -233,7 +233,7 @@ namespace DalleVex.API3
         {
             // Typed-channel counterpart of the int overload above. Both must remain to keep the
             // COM dual interface complete.
-            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace DalleVex.API3
         {
             // Same as the previous overload with a typed channel. No conversion takes place
             // between the channel representations.
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // Forwarded with the typed channel, in the graph's current X units.
-            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // Typed-channel, explicit-unit text overload. It is pure forwarding, like the rest.
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // Typed-channel Y values. This is a thin forward with no local bounds checks.
-            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -374,7 +374,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // Typed-channel Y values in a requested unit.
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // Typed-channel Y text, forwarded as is.
-            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -429,7 +429,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // Typed-channel Y text in a requested unit.
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -602,7 +602,7 @@ namespace DalleVex.API3
         {
             // No pass index here, unlike the overloads above. Which pass the underlying graph
             // returns is decided there.
-            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -616,7 +616,7 @@ namespace DalleVex.API3
         public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // Int-channel form of the no-pass overload. The channel is forwarded unchanged.
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -628,7 +628,7 @@ namespace DalleVex.API3
         public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // The simplest form: the channel and axis only, in graph units.
-            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -640,7 +640,7 @@ namespace DalleVex.API3
         public GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
             // Int-channel counterpart of the overload above.
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -654,7 +654,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // Text form without a pass index, with explicit units.
-            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -668,7 +668,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
             // Int-channel text form with explicit units.
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -680,7 +680,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
             // Typed-channel text in graph units.
-            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -692,7 +692,7 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
             // Int-channel text in graph units.
-            return Instance.GetText(ch, axis);
+            return Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -704,7 +704,7 @@ namespace DalleVex.API3
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
             // X values without a pass index. The underlying graph chooses the pass.
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // Typed-channel X values in graph units.
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -742,7 +742,7 @@ namespace DalleVex.API3
         {
             // Typed-channel X values in a requested unit. The parameter is named unit, as in the
             // int form.
-            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -754,7 +754,7 @@ namespace DalleVex.API3
         public string[] GetXText(int ch, VerticalAxis axis)
         {
             // X text in graph units, with no pass index.
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -778,7 +778,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
             // Typed-channel X text in graph units.
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // Typed-channel X text in a requested unit.
-            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -802,7 +802,7 @@ namespace DalleVex.API3
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
             // Y values in graph units, with no pass index.
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -826,7 +826,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // Typed-channel Y values in graph units.
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -838,7 +838,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // Typed-channel Y values in a requested unit.
-            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -850,7 +850,7 @@ namespace DalleVex.API3
         public string[] GetYText(int ch, VerticalAxis axis)
         {
             // Y text in graph units.
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -874,7 +874,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
             // Typed-channel Y text in graph units.
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -886,7 +886,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // Typed-channel Y text in a requested unit.
-            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -923,7 +923,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // Typed-channel form of the all-X-values query.
-            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -935,7 +935,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // Typed-channel all-X-values query in a requested unit.
-            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -971,7 +971,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // Typed-channel all-Y-values query.
-            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -983,7 +983,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // Typed-channel all-Y-values query in a requested unit.
-            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>

@@ -190,7 +190,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel counterpart of the overload above.
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -219,7 +219,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // This is the enum-channel form with an x unit.
-            return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -246,7 +246,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -274,7 +274,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -301,7 +301,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -329,7 +329,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // This is the enum-channel form with a y unit.
-            return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -355,7 +355,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -383,7 +383,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return ((IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -781,7 +781,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -794,7 +794,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -831,7 +831,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -844,7 +844,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -881,7 +881,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -894,7 +894,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -931,7 +931,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -943,7 +943,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -981,7 +981,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -994,7 +994,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -1031,7 +1031,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // This is the enum-channel form.
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>
@@ -1044,7 +1044,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // This is the enum-channel form with a unit.
-            return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         
         ///<summary>

@@ -24,7 +24,7 @@ namespace DalleVex.API3
 		/// Same lookup as the int indexer but keyed by channel enum; range checks happen in the
 		/// wrapped collection.
 		/// </summary>
-		public InputEqSettings this[InputChannelIndex index] { get { return new InputEqSettings(Instance[index]); } }
+		public InputEqSettings this[InputChannelIndex index] { get { return new InputEqSettings(Instance[(DalleVex.API.InputChannelIndex)index]); } }
 		public bool TrackFirst { get { return Instance.TrackFirst; } set { Instance.TrackFirst = value; } }
 		#endregion
 	}

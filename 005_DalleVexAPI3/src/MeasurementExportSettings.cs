@@ -31,9 +31,9 @@ namespace DalleVex.API3
         /// enum.
         /// </summary>
         public void SetChannelEnabled(int ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
-        public void SetChannelEnabled(InputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(InputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled((DalleVex.API.InputChannelIndex)ch, enabled); }
         public bool GetChannelEnabled(int ch) { return Instance.GetChannelEnabled(ch); }
-        public bool GetChannelEnabled(InputChannelIndex ch) { return Instance.GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(InputChannelIndex ch) { return Instance.GetChannelEnabled((DalleVex.API.InputChannelIndex)ch); }
         /// <summary>
         /// Results are keyed by name. ResultNames lists the names the underlying settings report;
         /// this wrapper does not check a name against that list.

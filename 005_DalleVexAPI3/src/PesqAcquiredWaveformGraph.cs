@@ -186,7 +186,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values</returns>
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values</returns>
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values as formatted text</returns>
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace DalleVex.API3
         /// <returns>An array of all X values as formatted text</returns>
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values</returns>
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values</returns>
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values formatted as text strings</returns>
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace DalleVex.API3
         /// <returns>An array of all Y values formatted as text strings</returns>
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }        
 
         /// <summary>
@@ -615,7 +615,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values</returns>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -625,7 +625,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values</returns>
         public DalleVex.API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -635,7 +635,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values</returns>
         public DalleVex.API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -645,7 +645,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values</returns>
         public DalleVex.API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }  
 
         /// <summary>
@@ -657,7 +657,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values as formatted text</returns>
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -669,7 +669,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values as formatted text</returns>
         public DalleVex.API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -679,7 +679,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values as formatted text</returns>
         public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -689,7 +689,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x and y values as formatted text</returns>
         public DalleVex.API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return Instance.GetText(ch, axis);
+            return Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }        
 
         /// <summary>
@@ -699,7 +699,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -720,7 +720,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -731,7 +731,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -741,7 +741,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x values as formatted text</returns>
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -762,7 +762,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x values as formatted text</returns>
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -773,7 +773,7 @@ namespace DalleVex.API3
         /// <returns>An array of all x values as formatted text</returns>
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }             
 
         /// <summary>
@@ -783,7 +783,7 @@ namespace DalleVex.API3
         /// <returns>An array of all y values</returns>
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -804,7 +804,7 @@ namespace DalleVex.API3
         /// <returns>An array of all y values</returns>
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -815,7 +815,7 @@ namespace DalleVex.API3
         /// <returns>An array of all y values</returns>
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -825,7 +825,7 @@ namespace DalleVex.API3
         /// <returns>An array of all y values formatted as text strings</returns>
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -846,7 +846,7 @@ namespace DalleVex.API3
         /// <returns>An array of all y values formatted as text strings</returns>
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -857,7 +857,7 @@ namespace DalleVex.API3
         /// <returns>An array of all y values formatted as text strings</returns>
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }           
 
         /// <summary>
@@ -888,7 +888,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -899,7 +899,7 @@ namespace DalleVex.API3
         /// <returns>An array of the x values</returns>
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -930,7 +930,7 @@ namespace DalleVex.API3
         /// <returns>An array of the Y values</returns>
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -941,7 +941,7 @@ namespace DalleVex.API3
         /// <returns>An array of the Y values</returns>
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }            
 
         /// <summary>

@@ -54,24 +54,24 @@ namespace DalleVex.API3
         public GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         public double[] GetXValues(int ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
-        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public String[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         public String[] GetXText(int ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetXText(InputChannelIndex ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, int acquisitionNumber, String xUnit, VerticalAxis axis) => this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         public double[] GetYValues(int ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
-        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public String[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) => this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         public String[] GetYText(int ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetYText(InputChannelIndex ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, int acquisitionNumber, String yUnit, VerticalAxis axis) => this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// A new XYValues wrapper is created per call around whatever GetData returns.
@@ -125,35 +125,35 @@ namespace DalleVex.API3
         /// These overloads have no acquisitionNumber. They are separate members on the wrapped
         /// graph, not defaults for the overloads above.
         /// </summary>
-        public GraphPoint[] GetValues(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
-        public GraphPoint[] GetValues(Int32 ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues(ch, xUnit, yUnit, axis);
-        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
-        public GraphPoint[] GetValues(Int32 ch, VerticalAxis axis) => this.Instance.GetValues(ch, axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(Int32 ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public GraphPoint[] GetValues(Int32 ch, VerticalAxis axis) => this.Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
 
-        public GraphStringPoint[] GetText(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
-        public GraphStringPoint[] GetText(Int32 ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText(ch, xUnit, yUnit, axis);
-        public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
-        public GraphStringPoint[] GetText(Int32 ch, VerticalAxis axis) => this.Instance.GetText(ch, axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(Int32 ch, String xUnit, String yUnit, VerticalAxis axis) => this.Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public GraphStringPoint[] GetText(Int32 ch, VerticalAxis axis) => this.Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetXValues(Int32 ch, VerticalAxis axis) => this.Instance.GetXValues(ch, axis);
+        public double[] GetXValues(Int32 ch, VerticalAxis axis) => this.Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         public double[] GetXValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetXValues(ch, axis);
-        public double[] GetXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
-        public String[] GetXText(Int32 ch, VerticalAxis axis) => this.Instance.GetXText(ch, axis);
+        public String[] GetXText(Int32 ch, VerticalAxis axis) => this.Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         public String[] GetXText(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetXText(ch, axis);
-        public String[] GetXText(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
-        public double[] GetYValues(Int32 ch, VerticalAxis axis) => this.Instance.GetYValues(ch, axis);
+        public double[] GetYValues(Int32 ch, VerticalAxis axis) => this.Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         public double[] GetYValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetYValues(ch, axis);
-        public double[] GetYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
-        public String[] GetYText(Int32 ch, VerticalAxis axis) => this.Instance.GetYText(ch, axis);
+        public String[] GetYText(Int32 ch, VerticalAxis axis) => this.Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         public String[] GetYText(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetYText(ch, axis);
-        public String[] GetYText(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// GetAllXValues and GetAllYValues are separate calls from GetXValues and GetYValues on the
@@ -161,13 +161,13 @@ namespace DalleVex.API3
         /// </summary>
         public double[] GetAllXValues(Int32 ch, VerticalAxis axis) => this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         public double[] GetAllXValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
-        public double[] GetAllXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllYValues(Int32 ch, VerticalAxis axis) => this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         public double[] GetAllYValues(Int32 ch, String unit, VerticalAxis axis) => this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
-        public double[] GetAllYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => this.Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public double[] GetAllYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => this.Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The ref on selectedChannels is only for COM marshalling. With [In], changes made by the

@@ -91,13 +91,13 @@ namespace DalleVex.API3
             Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
             Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
-            Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Text counterparts of GetXValues, with the same argument order.
@@ -106,13 +106,13 @@ namespace DalleVex.API3
             Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
             Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis) =>
-            Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// Y column of the selected acquisition. See GetXValues for the pairing rule.
@@ -121,25 +121,25 @@ namespace DalleVex.API3
             Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) =>
             Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) =>
-            Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis) =>
             Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis) =>
-            Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis) =>
             Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis) =>
-            Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/Graph/GetData/Doc2/*" />
         public XYValues GetData(SourceDataType dataType, int dataIndex)
@@ -296,25 +296,25 @@ namespace DalleVex.API3
         {
             // This overload and the ones after it take no acquisition number, unlike the IXYGraph
             // overloads above.
-            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/IsDataVisibleOnAxis/Doc2/*" />
         public API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/IsDataVisibleOnAxis/Doc1/*" />
         public API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/IsDataVisibleOnAxis/Doc1/*" />
         public API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         #endregion IsDataVisibleOnAxis(...)
@@ -323,25 +323,25 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetValueText/Doc2/*" />
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetValueText/Doc2/*" />
         public API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetValueText/Doc1/*" />
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetValueText/Doc1/*" />
         public API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return Instance.GetText(ch, axis);
+            return Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion GetValueText(...)
 
@@ -349,7 +349,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXValues/Doc1/*" />
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXValues/Doc2/*" />
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
@@ -359,17 +359,17 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXValues/Doc1/*" />
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXValues/Doc2/*" />
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXText/Doc1/*" />
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXText/Doc2/*" />
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
@@ -379,12 +379,12 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXText/Doc1/*" />
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetXText/Doc2/*" />
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion GetXValues(...)
 
@@ -392,7 +392,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYValues/Doc1/*" />
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYValues/Doc1/*" />
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
@@ -402,17 +402,17 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYValues/Doc1/*" />
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYValues/Doc1/*" />
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYText/Doc1/*" />
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYText/Doc1/*" />
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
@@ -422,12 +422,12 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYText/Doc1/*" />
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetYText/Doc1/*" />
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion GetYValues(...)
 
@@ -445,12 +445,12 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllXValues/Doc1/*" />
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllXValues/Doc1/*" />
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion GetAllXValues(...)
 
@@ -468,12 +468,12 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllYValues/Doc1/*" />
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/BaseXYGraph/GetAllYValues/Doc1/*" />
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         #endregion GetAllYValues(...)
 

@@ -109,7 +109,7 @@ namespace DalleVex.API3
         /// This overload picks a statistic by its type rather than by position; both overloads wrap
         /// whatever the underlying indexer returns.
         /// </summary>
-        public SequenceStatistic this[SequenceStatisticType index] => new SequenceStatistic(Instance[index]);
+        public SequenceStatistic this[SequenceStatisticType index] => new SequenceStatistic(Instance[(DalleVex.API.SequenceStatisticType)index]);
 
         /// <summary>
         /// As with the other collections, enumeration hands out the underlying items unwrapped,

@@ -105,7 +105,7 @@ namespace DalleVex.API3
         /// Takes a ReportUpdateBehavior instead of the append flag, the same type
         /// AutoSaveUpdateBehavior uses.
         /// </summary>
-        public void ExportCustom(string fileName, ReportUpdateBehavior updateBehavior) => Instance.ExportCustom(fileName, updateBehavior);
+        public void ExportCustom(string fileName, ReportUpdateBehavior updateBehavior) => Instance.ExportCustom(fileName, (DalleVex.API.ReportUpdateBehavior)updateBehavior);
         public void LoadCustomReportLayout(string layoutFileName) => Instance.LoadCustomReportLayout(layoutFileName);
         public void Reset() => Instance.Reset();
     }

@@ -52,7 +52,7 @@ namespace DalleVex.API3
             {
                 // Lookup by meter type goes to the backend's own indexer, not to a search of the
                 // integer-indexed items.
-                return new SettledResult(Instance[index]);
+                return new SettledResult(Instance[(DalleVex.API.SettlingMeterType)index]);
             }
         }
 

@@ -50,7 +50,7 @@ namespace DalleVex.API3
         /// <param name="index">channel index</param>
         /// <returns>parameters</returns>
         public SettlingParametersEx this[InputChannelIndex index]
-        { get { return new SettlingParametersEx(Instance[index]); } }
+        { get { return new SettlingParametersEx(Instance[(DalleVex.API.InputChannelIndex)index]); } }
 
         /// <summary>
         /// Resets the settings to factory defaults.

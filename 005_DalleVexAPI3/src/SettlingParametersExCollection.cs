@@ -80,7 +80,7 @@ namespace DalleVex.API3
         /// <param name="index">meter type</param>
         /// <returns>channel collection</returns>
         public SettlingParametersExChannelCollection this[SettlingMeterType index]
-        { get { return new SettlingParametersExChannelCollection(Instance[index]); } }
+        { get { return new SettlingParametersExChannelCollection(Instance[(DalleVex.API.SettlingMeterType)index]); } }
 
         /// <summary>
         /// Gets the count of items contained in the collection.

@@ -77,21 +77,21 @@ namespace DalleVex.API3
         /// When it is left out, the wrapped object chooses the unit.
         /// </summary>
         public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         public String[] GetXText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         public String[] GetXText(Int32 ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, String xUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         public String[] GetYText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         public String[] GetYText(Int32 ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, String yUnit, VerticalAxis axis) => ((DalleVex.API.IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// Each call wraps a new XYValues around the result. Two calls for the same data return
         /// separate wrapper objects.
@@ -142,32 +142,32 @@ namespace DalleVex.API3
         public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);
         public Double[] GetXValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         public Double[] GetXValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         public String[] GetXText(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         public String[] GetXText(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetXText(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetXText(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         public Double[] GetYValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         public Double[] GetYValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         public String[] GetYText(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         public String[] GetYText(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
-        public String[] GetYText(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public String[] GetYText(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// GetAllXValues and GetAllYValues are separate calls on the wrapped object from GetXValues
         /// and GetYValues. This class does not derive one set from the other.
         /// </summary>
         public Double[] GetAllXValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         public Double[] GetAllXValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetAllXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllXValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         public Double[] GetAllYValues(Int32 ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         public Double[] GetAllYValues(Int32 ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
-        public Double[] GetAllYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+        public Double[] GetAllYValues(InputChannelIndex ch, String unit, VerticalAxis axis) => ((DalleVex.API.IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         /// <summary>
         /// selectedChannels is declared [In] ref so that COM clients can pass an array by
         /// reference. The array is passed on as it is, and nothing is written back to the caller's

@@ -246,7 +246,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of double.</returns>
-        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified X axis data for the series.
@@ -255,7 +255,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, X-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>An array of double.</returns>
-        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified X axis text strings for the series.
@@ -280,7 +280,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of strings.</returns>
-        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified X axis text strings for the series.
@@ -289,7 +289,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, X-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>An array of strings.</returns>
-        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y values for the series.
@@ -314,7 +314,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of double.</returns>
-        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y values for the series.
@@ -323,7 +323,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, Y-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>  
         /// <returns>An array of double.</returns>
-        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y text strings for the series.
@@ -348,7 +348,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of strings.</returns>
-        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Gets the specified Y text strings for the series.
@@ -357,7 +357,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, Y-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>  
         /// <returns>An array of strings.</returns>
-        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Retrieves all X values (rather than just the defined points) for a single channel from the graph.
@@ -382,7 +382,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param> 
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of double</returns>
-        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Retrieves all X values (rather than just the defined points) for a single channel from the graph.
@@ -391,7 +391,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, X-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>An array of double</returns>
-        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Retrieves all Y values (rather than just the defined points) for a single channel from the graph.
@@ -416,7 +416,7 @@ namespace DalleVex.API3
         /// <param name="ch">Type int, Channel name of the data to obtain.</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param> 
         /// <returns>An array of double</returns>
-        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) { return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Retrieves all Y values (rather than just the defined points) for a single channel from the graph.
@@ -425,7 +425,7 @@ namespace DalleVex.API3
         /// <param name="unit">Type string, Y-axis unit to convert to</param>
         /// <param name="axis">An enumeration representing the Left or Right vertical axis to request data from.</param>
         /// <returns>An array of double</returns>
-        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis); }
+        public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) { return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis); }
 
         /// <summary>
         /// Export the contents of the graph to a file

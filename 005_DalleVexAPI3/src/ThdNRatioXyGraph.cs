@@ -41,21 +41,21 @@ namespace DalleVex.API3
     public DalleVex.API.GraphStringPoint[] GetText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
     public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetXValues(Int32 ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);}
     public String[] GetXText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
-    public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
     public String[] GetXText(Int32 ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);}
-    public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(InputChannelIndex ch, Int32 acquisitionNumber, string xUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetYValues(Int32 ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(InputChannelIndex ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);}
     public String[] GetYText(Int32 ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
-    public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);}
     public String[] GetYText(Int32 ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);}
-    public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(InputChannelIndex ch, Int32 acquisitionNumber, string yUnit, VerticalAxis axis) {return ((IXYGraph)this.Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);}
     /// <summary>
     /// The raw result is wrapped in a new XYValues on every call, so two calls return separate
     /// wrapper objects.
@@ -118,32 +118,32 @@ namespace DalleVex.API3
     public DalleVex.API.GraphStringPoint[] GetText(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetText(ch, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetXValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetXValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);}
     public String[] GetXText(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);}
     public String[] GetXText(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);}
-    public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);}
-    public String[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetYValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetYValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);}
     public String[] GetYText(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);}
     public String[] GetYText(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);}
-    public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);}
-    public String[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);}
+    public String[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);}
     /// <summary>
     /// The GetAll variants are separate calls on the underlying graph from GetXValues and
     /// GetYValues, and their results are passed back unchanged.
     /// </summary>
     public Double[] GetAllXValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetAllXValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetAllYValues(Int32 ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);}
     public Double[] GetAllYValues(Int32 ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);}
-    public Double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);}
+    public Double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis) {return ((IBaseXYGraph)this.Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);}
 
     /// <summary>
     /// selectedChannels is declared ref with [In] so COM passes the array in only; the array is

@@ -250,7 +250,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel variant of GetXValues in native units.
-            return this.Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace DalleVex.API3
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel variant of GetXValues with an explicit unit.
-            return this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel text form in native units.
-            return this.Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace DalleVex.API3
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel text form with an explicit unit.
-            return this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel variant of GetYValues in native units.
-            return this.Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace DalleVex.API3
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel variant of GetYValues with an explicit unit.
-            return this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel text form in native units.
-            return this.Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace DalleVex.API3
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel text form with an explicit unit.
-            return this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -459,7 +459,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel form of GetAllXValues.
-            return this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace DalleVex.API3
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel, explicit-unit form of GetAllXValues.
-            return this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
             // The enum channel form of GetAllYValues.
-            return this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -524,7 +524,7 @@ namespace DalleVex.API3
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
             // The enum channel, explicit-unit form of GetAllYValues.
-            return this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return this.Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>

@@ -117,7 +117,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetXValues(int, int, VerticalAxis)" />
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace X-Axis data in custom unit.
@@ -136,7 +136,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetXValues(int, int, string, VerticalAxis)" />
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace X-Axis data in text format.
@@ -154,7 +154,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetXText(int, int, VerticalAxis)" />
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace X-Axis data in text format.
@@ -173,7 +173,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetXText(int, int, string, VerticalAxis)" />
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace Y-Axis data.
@@ -191,7 +191,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetYValues(int, int, VerticalAxis)" />
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace Y-Axis data in custom unit.
@@ -210,7 +210,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetYValues(int, int, string, VerticalAxis)" />
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace Y-Axis data in text format.
@@ -228,7 +228,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetYText(int, int, VerticalAxis)" />
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets selected graph trace Y-Axis data in text format.
@@ -247,7 +247,7 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetYText(int, int, string, VerticalAxis)" />
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets a specific data object from the result graph
@@ -376,22 +376,22 @@ namespace DalleVex.API3
             // This overload has no acquisition number and goes to a separate graph overload. It is
             // not routed through the -1 overload above, so the two should not be assumed to give
             // the same result.
-            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetValues(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetValues(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetValues(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets measurement data on selected graph trace in typical X,Y pairs as an array.
@@ -405,22 +405,22 @@ namespace DalleVex.API3
         /// <returns>X,Y text</returns>
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetText(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetText(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetText(InputChannelIndex, string, string, VerticalAxis)"/>
         public API.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return Instance.GetText(ch, axis);
+            return Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed X-Axis data.
@@ -432,7 +432,7 @@ namespace DalleVex.API3
         /// <returns>X-values</returns>
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed X-Axis data in custom unit.
@@ -450,12 +450,12 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetXValues(int, VerticalAxis)" />
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetXValues(int, string, VerticalAxis)" />
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed X-Axis data in text format.
@@ -467,7 +467,7 @@ namespace DalleVex.API3
         /// <returns>X-text</returns>
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed X-Axis data in text format.
@@ -485,12 +485,12 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetXText(int, VerticalAxis)" />
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetXText(int, string, VerticalAxis)" />
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed Y-Axis data.
@@ -502,7 +502,7 @@ namespace DalleVex.API3
         /// <returns>Y-values</returns>
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed Y-Axis data in custom unit.
@@ -520,12 +520,12 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetYValues(int, VerticalAxis)" />
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetYValues(int, string, VerticalAxis)" />
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed Y-Axis data in text format.
@@ -537,7 +537,7 @@ namespace DalleVex.API3
         /// <returns>Y-text</returns>
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets the displayed Y-Axis data in text format.
@@ -555,12 +555,12 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetYText(int, VerticalAxis)" />
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetYText(int, string, VerticalAxis)" />
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Gets all of the x-axis displayed trace data values in the current unit for the specified channel.
@@ -590,12 +590,12 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetAllXValues(int, VerticalAxis)" />
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetAllXValues(int, string, VerticalAxis)" />
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         ///  Gets all of the y-axis displayed trace data values in the current unit for the specified channel.
@@ -625,12 +625,12 @@ namespace DalleVex.API3
         /// <inheritdoc cref="GetAllYValues(int, VerticalAxis)" />
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
         /// <inheritdoc cref="GetAllYValues(int, string, VerticalAxis)" />
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
         /// <summary>
         /// Exports the data associated with the selected result source and run index to the specified channels.

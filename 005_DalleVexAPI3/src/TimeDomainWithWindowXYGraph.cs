@@ -239,7 +239,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+		return ((IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -260,7 +260,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+		return ((IXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (in the specified units) for the specified channel and acquisition number on the specified axis.
@@ -281,7 +281,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+		return ((IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -302,7 +302,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+		return ((IXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values, converted to the specified units, for the specified channel and acquisition number on the specified axis.
@@ -324,7 +324,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+		return ((IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -345,7 +345,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+		return ((IXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values (in the specified units) for the specified channel and acquisition number on the specified axis.
@@ -366,7 +366,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+		return ((IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values (with units as defined by the currently selected graph units) for the specified channel and acquisition number on the specified axis.
@@ -387,7 +387,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 	{
-		return ((IXYGraph)Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+		return ((IXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values, converted to the specified units, for the specified channel and acquisition number on the specified axis.
@@ -715,7 +715,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -734,7 +734,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values in the specified units for the specified channel on the specified axis.
@@ -753,7 +753,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -772,7 +772,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X string data values, converted to the specified units, for the specified channel on the specified axis.
@@ -792,7 +792,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -811,7 +811,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values, converted to the specified units, for the specified channel on the specified axis.
@@ -830,7 +830,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis.
@@ -849,7 +849,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y string data values, converted to the specified units, for the specified channel on the specified axis.
@@ -871,7 +871,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	{
 		// The GetAll forms ignore the NumberOfDataPoints setting, as documented, so the arrays
 		// they return can be much longer than the ones from GetXValues.
-		return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis. This method will obtain all the data points (if available) and does not utilize the Number Of Graph Points setting.
@@ -890,7 +890,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the X data values in the specified units for the specified channel on the specified axis. This method will obtain all the data points (if available) and does not utilize the Number Of Graph Points setting.
@@ -910,7 +910,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values (with units as defined by the currently selected graph units) for the specified channel on the specified axis. This method will obtain all the data points (if available) and does not utilize the Number Of Graph Points setting.
@@ -929,7 +929,7 @@ public sealed class TimeDomainWithWindowXYGraph
 	/// <param name="axis">Vertical axis type.</param>
 	public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 	{
-		return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+		return ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 	}
 	/// <summary>
 	/// Gets the Y data values, converted to the specified units, for the specified channel on the specified axis. This method will obtain all the data points (if available) and does not utilize the Number Of Graph Points setting.

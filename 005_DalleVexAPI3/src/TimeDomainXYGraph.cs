@@ -71,49 +71,49 @@ namespace DalleVex.API3
             => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
             => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
             => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
             => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
             => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
             => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
             => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
             => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
-            => ((TelviRix.IXYGraph)this.Instance).GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IXYGraph)this.Instance).GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// A new wrapper is built on every call, so two calls give two distinct objects even when
@@ -226,10 +226,10 @@ namespace DalleVex.API3
             => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(int ch, VerticalAxis axis)
             => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
@@ -238,10 +238,10 @@ namespace DalleVex.API3
             => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(int ch, VerticalAxis axis)
             => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
@@ -250,10 +250,10 @@ namespace DalleVex.API3
             => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(int ch, VerticalAxis axis)
             => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
@@ -262,10 +262,10 @@ namespace DalleVex.API3
             => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The GetAll overloads are kept separate from GetXValues and GetYValues and forward to
@@ -278,10 +278,10 @@ namespace DalleVex.API3
             => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllYValues(int ch, VerticalAxis axis)
             => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
@@ -290,10 +290,10 @@ namespace DalleVex.API3
             => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
-            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+            => ((TelviRix.IBaseXYGraph)this.Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 
         /// <summary>
         /// The selected channels come in by reference only so COM can marshal the array as input.

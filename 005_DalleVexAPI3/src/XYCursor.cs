@@ -82,9 +82,9 @@ namespace DalleVex.API3 {
 		/// The integer and InputChannelIndex forms are passed on unchanged.
 		/// </summary>
 		public void Attach(int channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach(channel, (DalleVex.API.VerticalAxis)axis); }
-		public void Attach(InputChannelIndex channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach(channel, (DalleVex.API.VerticalAxis)axis); }
+		public void Attach(InputChannelIndex channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.VerticalAxis)axis); }
 		public void Attach(SourceDataType dataType, int dataIndex, int channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach((DalleVex.API.SourceDataType)dataType, dataIndex, channel, (DalleVex.API.VerticalAxis)axis); }
-		public void Attach(SourceDataType dataType, int dataIndex, InputChannelIndex channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach((DalleVex.API.SourceDataType)dataType, dataIndex, channel, (DalleVex.API.VerticalAxis)axis); }
+		public void Attach(SourceDataType dataType, int dataIndex, InputChannelIndex channel, VerticalAxis axis) { ((APAPI.ICursor)Instance).Attach((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.InputChannelIndex)channel, (DalleVex.API.VerticalAxis)axis); }
 		public void Detach() { ((APAPI.ICursor)Instance).Detach(); }
 		public void Center() { ((APAPI.ICursor)Instance).Center(); }
 	}

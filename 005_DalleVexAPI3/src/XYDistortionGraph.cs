@@ -126,12 +126,12 @@ namespace DalleVex.API3
 
         public double[] GetHarmonicXValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetHarmonicXValues(channel, harmonicIndex);
+            return Instance.GetHarmonicXValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public double[] GetHarmonicXValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, string unit)
         {
-            return Instance.GetHarmonicXValues(channel, harmonicIndex, unit);
+            return Instance.GetHarmonicXValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, unit);
         }
 
         public string[] GetHarmonicXText(int channel, int harmonicIndex)
@@ -146,12 +146,12 @@ namespace DalleVex.API3
 
         public string[] GetHarmonicXText(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetHarmonicXText(channel, harmonicIndex);
+            return Instance.GetHarmonicXText((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public string[] GetHarmonicXText(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, string unit)
         {
-            return Instance.GetHarmonicXText(channel, harmonicIndex, unit);
+            return Instance.GetHarmonicXText((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, unit);
         }
 
         public double[] GetHarmonicYValues(int channel, int harmonicIndex)
@@ -166,12 +166,12 @@ namespace DalleVex.API3
 
         public double[] GetHarmonicYValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetHarmonicYValues(channel, harmonicIndex);
+            return Instance.GetHarmonicYValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public double[] GetHarmonicYValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, string unit)
         {
-            return Instance.GetHarmonicYValues(channel, harmonicIndex,unit);
+            return Instance.GetHarmonicYValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex,unit);
         }
 
         public string[] GetHarmonicYText(int channel, int harmonicIndex)
@@ -186,12 +186,12 @@ namespace DalleVex.API3
 
         public string[] GetHarmonicYText(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetHarmonicYText(channel, harmonicIndex);
+            return Instance.GetHarmonicYText((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public string[] GetHarmonicYText(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, string unit)
         {
-            return Instance.GetHarmonicYText(channel, harmonicIndex, unit);
+            return Instance.GetHarmonicYText((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, unit);
         }
 
         /// <summary>
@@ -210,12 +210,12 @@ namespace DalleVex.API3
 
         public double[] GetAllHarmonicXValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetAllHarmonicXValues(channel, harmonicIndex);
+            return Instance.GetAllHarmonicXValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public double[] GetAllHarmonicXValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, string unit)
         {
-            return Instance.GetAllHarmonicXValues(channel, harmonicIndex, unit);
+            return Instance.GetAllHarmonicXValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, unit);
         }
 
         public double[] GetAllHarmonicYValues(int channel, int harmonicIndex)
@@ -230,12 +230,12 @@ namespace DalleVex.API3
 
         public double[] GetAllHarmonicYValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex)
         {
-            return Instance.GetAllHarmonicYValues(channel, harmonicIndex);
+            return Instance.GetAllHarmonicYValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex);
         }
 
         public double[] GetAllHarmonicYValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, string unit)
         {
-            return Instance.GetAllHarmonicYValues(channel, harmonicIndex,unit);
+            return Instance.GetAllHarmonicYValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex,unit);
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace DalleVex.API3
 
         public double[] GetHarmonicXValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, int acquisitionNumber)
         {
-            return Instance.GetHarmonicXValues(channel, harmonicIndex, acquisitionNumber);
+            return Instance.GetHarmonicXValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, acquisitionNumber);
         }
 
         public double[] GetHarmonicXValues(int channel, int harmonicIndex, int acquisitionNumber, string xUnit)
@@ -260,7 +260,7 @@ namespace DalleVex.API3
 
         public double[] GetHarmonicXValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, int acquisitionNumber, string xUnit)
         {
-            return Instance.GetHarmonicXValues(channel, harmonicIndex, acquisitionNumber, xUnit);
+            return Instance.GetHarmonicXValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, acquisitionNumber, xUnit);
         }
 
         public string[] GetHarmonicXText(int channel, int harmonicIndex, int acquisitionNumber)
@@ -270,7 +270,7 @@ namespace DalleVex.API3
 
         public string[] GetHarmonicXText(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, int acquisitionNumber)
         {
-            return Instance.GetHarmonicXText(channel, harmonicIndex, acquisitionNumber);
+            return Instance.GetHarmonicXText((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, acquisitionNumber);
         }
 
         public string[] GetHarmonicXText(int channel, int harmonicIndex, int acquisitionNumber, string xUnit)
@@ -280,7 +280,7 @@ namespace DalleVex.API3
 
         public string[] GetHarmonicXText(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, int acquisitionNumber, string xUnit)
         {
-            return Instance.GetHarmonicXText(channel, harmonicIndex, acquisitionNumber, xUnit);
+            return Instance.GetHarmonicXText((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, acquisitionNumber, xUnit);
         }
 
         public double[] GetHarmonicYValues(int channel, int harmonicIndex, int acquisitionNumber)
@@ -290,7 +290,7 @@ namespace DalleVex.API3
 
         public double[] GetHarmonicYValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, int acquisitionNumber)
         {
-            return Instance.GetHarmonicYValues(channel, harmonicIndex, acquisitionNumber);
+            return Instance.GetHarmonicYValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, acquisitionNumber);
         }
 
         public double[] GetHarmonicYValues(int channel, int harmonicIndex, int acquisitionNumber, string yUnit)
@@ -300,7 +300,7 @@ namespace DalleVex.API3
 
         public double[] GetHarmonicYValues(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, int acquisitionNumber, string yUnit)
         {
-            return Instance.GetHarmonicYValues(channel, harmonicIndex, acquisitionNumber, yUnit);
+            return Instance.GetHarmonicYValues((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, acquisitionNumber, yUnit);
         }
 
         public string[] GetHarmonicYText(int channel, int harmonicIndex, int acquisitionNumber)
@@ -310,7 +310,7 @@ namespace DalleVex.API3
 
         public string[] GetHarmonicYText(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, int acquisitionNumber)
         {
-            return Instance.GetHarmonicYText(channel, harmonicIndex, acquisitionNumber);
+            return Instance.GetHarmonicYText((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, acquisitionNumber);
         }
 
         public string[] GetHarmonicYText(int channel, int harmonicIndex, int acquisitionNumber, string yUnit)
@@ -320,7 +320,7 @@ namespace DalleVex.API3
 
         public string[] GetHarmonicYText(InputChannelIndex channel, DistortionHarmonicIndex harmonicIndex, int acquisitionNumber, string yUnit)
         {
-            return Instance.GetHarmonicYText(channel, harmonicIndex, acquisitionNumber, yUnit);
+            return Instance.GetHarmonicYText((DalleVex.API.InputChannelIndex)channel, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, acquisitionNumber, yUnit);
         }
 
         public void SetActiveAcquisition(SourceDataType dataType, int index)

@@ -326,7 +326,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x values</returns>
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -338,7 +338,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x values</returns>
 		public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -372,7 +372,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x strings</returns>
 		public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -384,7 +384,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x strings</returns>
 		public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -418,7 +418,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -430,7 +430,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -464,7 +464,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y strings</returns>
 		public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -476,7 +476,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y strings</returns>
 		public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -512,7 +512,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x values</returns>
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -524,7 +524,7 @@ namespace DalleVex.API3
 		/// <returns>Array of x values</returns>
 		public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -558,7 +558,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -570,7 +570,7 @@ namespace DalleVex.API3
 		/// <returns>Array of y values</returns>
 		public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return ((IBaseXYGraph)Instance).GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
+			return ((IBaseXYGraph)Instance).GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>

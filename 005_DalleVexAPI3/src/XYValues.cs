@@ -62,7 +62,7 @@ namespace DalleVex.API3
 		}
 		public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((InputChannelIndex)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
+			Double[] retVal = Instance.GetXValues((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		/// <summary>
@@ -76,7 +76,7 @@ namespace DalleVex.API3
 		}
 		public Double[] GetXValues(InputChannelIndex ch, String xUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((InputChannelIndex)ch, (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
+			Double[] retVal = Instance.GetXValues((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		/// <summary>
@@ -90,7 +90,7 @@ namespace DalleVex.API3
 		}
 		public String[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((InputChannelIndex)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
+			String[] retVal = Instance.GetXText((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public String[] GetXText(Int32 ch, String xUnit, VerticalAxis axis)
@@ -100,7 +100,7 @@ namespace DalleVex.API3
 		}
 		public String[] GetXText(InputChannelIndex ch, String xUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((InputChannelIndex)ch, (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
+			String[] retVal = Instance.GetXText((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public Double[] GetYValues(Int32 ch, VerticalAxis axis)
@@ -110,7 +110,7 @@ namespace DalleVex.API3
 		}
 		public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((InputChannelIndex)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
+			Double[] retVal = Instance.GetYValues((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		public Double[] GetYValues(Int32 ch, String yUnit, VerticalAxis axis)
@@ -120,7 +120,7 @@ namespace DalleVex.API3
 		}
 		public Double[] GetYValues(InputChannelIndex ch, String yUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((InputChannelIndex)ch, (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
+			Double[] retVal = Instance.GetYValues((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (Double[])(retVal);
 		}
 		public String[] GetYText(Int32 ch, VerticalAxis axis)
@@ -130,7 +130,7 @@ namespace DalleVex.API3
 		}
 		public String[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((InputChannelIndex)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
+			String[] retVal = Instance.GetYText((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public String[] GetYText(Int32 ch, String yUnit, VerticalAxis axis)
@@ -140,7 +140,7 @@ namespace DalleVex.API3
 		}
 		public String[] GetYText(InputChannelIndex ch, String yUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((InputChannelIndex)ch, (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
+			String[] retVal = Instance.GetYText((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
 			return (String[])(retVal);
 		}
 		public TimeoutData GetTimeoutData(Int32 ch, VerticalAxis axis)

@@ -30,7 +30,7 @@ namespace DalleVex.API3
 
         public double[] GetXValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace DalleVex.API3
 
         public double[] GetXValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, harmonicIndex, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace DalleVex.API3
 
         public string[] GetXText(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetXText(int ch, int harmonicIndex, string xUnit, VerticalAxis axis)
@@ -68,7 +68,7 @@ namespace DalleVex.API3
 
         public string[] GetXText(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, harmonicIndex, xUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public double[] GetYValues(int ch, int harmonicIndex, VerticalAxis axis)
@@ -78,7 +78,7 @@ namespace DalleVex.API3
 
         public double[] GetYValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace DalleVex.API3
 
         public double[] GetYValues(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, harmonicIndex, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, int harmonicIndex, VerticalAxis axis)
@@ -101,7 +101,7 @@ namespace DalleVex.API3
 
         public string[] GetYText(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, harmonicIndex, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         public string[] GetYText(int ch, int harmonicIndex, string yUnit, VerticalAxis axis)
@@ -111,7 +111,7 @@ namespace DalleVex.API3
 
         public string[] GetYText(InputChannelIndex ch, DistortionHarmonicIndex harmonicIndex, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, harmonicIndex, yUnit, (DalleVex.API.VerticalAxis)axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.DistortionHarmonicIndex)harmonicIndex, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
     }
