@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using DalleVex.API;
+using DalleVex.API.Internal;
 
 namespace DalleVex.API3
 {
