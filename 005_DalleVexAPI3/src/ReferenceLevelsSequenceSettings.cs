@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using DalleVex.API;
-using DalleVex.API.Internal;
 
 namespace DalleVex.API3
 {
