@@ -5,6 +5,7 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Facade;
 using DalleVex.FenmeVio.UserModel.Meter;
 using DalleVex.Common;
+using FenmeVio.UiModel.Commands;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Statebase;
