@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Security;
+using DalleVex.API.Exceptions;
 
 namespace DalleVex.API
 {
@@ -93,6 +94,34 @@ namespace DalleVex.API
         {
             this.errorCode = errorCode;
             LastException = this;
+        }
+
+        /// <summary>
+        /// Use only by API NodeGen... Not meant for external use.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public APException(string message, APError errorCode, FaultCode faultCode) : this(message, errorCode, 3)
+        {
+            this.faultCode = faultCode;
+        }
+
+        /// <summary>
+        /// Use only by API NodeGen... Not meant for external use.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public APException(string message, APError errorCode, Exception inner, FaultCode faultCode) : this(message, errorCode, inner, 3)
+        {
+            this.faultCode = faultCode;
+        }
+
+        private readonly FaultCode faultCode;
+
+        /// <summary>
+        /// How severe the fault is; <see cref="Exceptions.FaultCode.Fatal"/> for a <see cref="FatalAPException"/>.
+        /// </summary>
+        public FaultCode Fault
+        {
+            get { return faultCode; }
         }
 
         /// <summary>

@@ -1521,9 +1521,10 @@ namespace DalleVex.API
 	#region ProjectAPI_DataTypes.h
 
 	/// <summary>
-	/// Specifies the trigger mode for pre-trigger data capturing. 
+	/// Specifies the trigger mode for pre-trigger data capturing. Named PreTriggerType because
+	/// TriggerType is the trigger source of an acquisition (DalleVex.API.5.cs).
 	/// </summary>
-	public enum TriggerType
+	public enum PreTriggerType
 	{
 		/// <summary>
 		/// Pre-trigger capturing is enabled only for each sequence step.

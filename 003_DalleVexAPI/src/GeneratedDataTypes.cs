@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Security.Permissions;
+using DalleVex.API.Exceptions;
 
 namespace DalleVex.API
 {

@@ -1,4 +1,5 @@
 #region UsedNamespaces
+using System.ComponentModel;
 using DalleVex.API.Attributes;
 #endregion
 namespace DalleVex.API

@@ -2,6 +2,7 @@
 using System;
 using System.Windows.Forms;
 using DalleVex.API.Attributes;
+using PRINENO.DataRecording.API;
 #endregion
 namespace DalleVex.API
 {

@@ -2,6 +2,7 @@
 using System.CodeDom.Compiler;
 using System.Collections;
 using DalleVex.API.Attributes;
+using PRINENO.DataRecording.API;
 #endregion
 namespace DalleVex.API
 {

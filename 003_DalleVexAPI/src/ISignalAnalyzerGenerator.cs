@@ -1,6 +1,7 @@
 #region UsedNamespaces
 using System.Windows.Forms;
 using DalleVex.API.Attributes;
+using PRINENO.DataRecording.API;
 #endregion
 namespace DalleVex.API
 {

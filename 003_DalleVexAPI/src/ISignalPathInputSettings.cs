@@ -3,6 +3,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Windows.Forms;
 using DalleVex.API.Attributes;
+using PRINENO.DataRecording.API;
 #endregion
 namespace DalleVex.API
 {

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using DisplayNameAttribute = DalleVex.API.Attributes.DisplayNameAttribute;
 
 namespace DalleVex.API
 {

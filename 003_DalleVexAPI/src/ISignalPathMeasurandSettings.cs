@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using DalleVex.API.Attributes;
+using PRINENO.DataRecording.API;
 
 namespace DalleVex.API
 {

@@ -4,6 +4,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DalleVex.API.Attributes;
+using PRINENO.DataRecording.API;
 #endregion
 namespace DalleVex.API
 {

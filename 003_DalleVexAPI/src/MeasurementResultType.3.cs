@@ -10,6 +10,9 @@ namespace DalleVex.API
     public partial class MeasurementResultType : MarshalByRefObject
     {
         //! Force Initialization
+        // Marked obsolete so that it may build the result types that are obsolete as errors
+        // (PolqaFileMos, PolqaMosAverageMeter, PolqaMosMeter); nothing calls it by name.
+        [Obsolete]
         static MeasurementResultType()
         {
             // The static constructor builds every instance before the lookup table is filled,

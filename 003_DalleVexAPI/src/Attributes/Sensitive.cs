@@ -1,0 +1,3 @@
+namespace DalleVex.API.Attributes.Sensitive
+{
+}

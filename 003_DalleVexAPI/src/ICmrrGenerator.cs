@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the CMRR measurement.
+	/// </summary>
+	public interface ICmrrGenerator : IBatchSplitSineGenerator
+	{
+	}
+}

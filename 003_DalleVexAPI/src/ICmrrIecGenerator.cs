@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the CMRR (IEC) measurement.
+	/// </summary>
+	public interface ICmrrIecGenerator : IBatchSplitSineGenerator
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the crosstalk (custom) measurement.
+	/// </summary>
+	public interface ICrosstalkCustomGenerator : ISineWithArbGenerator
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the crosstalk (one channel driven) measurement.
+	/// </summary>
+	public interface ICrosstalkOneChannelDrivenGenerator : ISineWithArbGenerator
+	{
+	}
+}

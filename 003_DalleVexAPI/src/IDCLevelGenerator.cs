@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the DC level measurement.
+	/// </summary>
+	public interface IDCLevelGenerator : ISineWithArbGenerator
+	{
+	}
+}

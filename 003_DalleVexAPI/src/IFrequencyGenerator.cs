@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the frequency measurement.
+	/// </summary>
+	public interface IFrequencyGenerator : ISquareWithArbGenerator
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Graph of an impulse response with a time window.
+	/// </summary>
+	public interface IImpulseResponseWithWindowGraph : ITimeDomainWithWindowXYGraph, IWaveformDataGraph
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the level ratio measurement.
+	/// </summary>
+	public interface ILevelRatioGenerator : ISineWithArbGenerator
+	{
+	}
+}

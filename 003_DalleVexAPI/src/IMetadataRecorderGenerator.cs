@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the metadata recorder measurement.
+	/// </summary>
+	public interface IMetadataRecorderGenerator : IBatchSineWithArbGenerator
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the modulated noise measurement.
+	/// </summary>
+	public interface IModulatedNoiseGenerator : ISineGenerator
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the PESQ average measurement.
+	/// </summary>
+	public interface IPesqAverageGenerator : IGenerator
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the POLQA average measurement.
+	/// </summary>
+	public interface IPolqaAverageGenerator : IGenerator
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Meter of a POLQA result.
+	/// </summary>
+	public interface IPolqaMeterGraph : IMeterGraph
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the sample rate measurement.
+	/// </summary>
+	public interface ISampleRateGenerator : ISineWithArbGenerator
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// A data trace of a statistics meter result.
+	/// </summary>
+	public interface IStatisticsMeterDataTrace : IMeterDataFromXyTrace
+	{
+	}
+}

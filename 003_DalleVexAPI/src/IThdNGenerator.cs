@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Generator of the THD+N measurement.
+	/// </summary>
+	public interface IThdNGenerator : ISplitSineWithArbGenerator
+	{
+	}
+}

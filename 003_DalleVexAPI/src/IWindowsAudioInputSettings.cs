@@ -1,0 +1,9 @@
+namespace DalleVex.API
+{
+	/// <summary>
+	/// Settings of the Windows audio input.
+	/// </summary>
+	public interface IWindowsAudioInputSettings : IWindowsAudioSettings
+	{
+	}
+}

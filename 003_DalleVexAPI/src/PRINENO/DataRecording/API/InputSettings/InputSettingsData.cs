@@ -1,0 +1,3 @@
+namespace PRINENO.DataRecording.API.InputSettings
+{
+}
