@@ -11,6 +11,7 @@ namespace DalleVex.Asio
     {
         // state of the noise source (xorshift64*)
         static ulong _noiseState = 0x9E3779B97F4A7C15UL;
+        internal static int NoiseShift = 3;
 
         /// <summary>A filter section in native memory, with zero coefficients and history.</summary>
         public static SosDigital* NewStage()
@@ -44,8 +45,9 @@ namespace DalleVex.Asio
 
         /// <summary>
         /// Fills count samples with zero-mean white noise of triangular distribution, the sum of two
-        /// independent uniform values, which peaks at full scale. Every noise shape starts from this:
-        /// WhiteTriangular plays it as it is, Pink and IEC filter it.
+        /// independent uniform values, which peaks at a quarter of full scale (-12 dB): the headroom
+        /// that the Pink and IEC filters need. Every noise shape starts from this: WhiteTriangular
+        /// plays it as it is, Pink and IEC filter it.
         /// </summary>
         public static void FillZero(Int32* pBuf, Int32 count)
         {
@@ -59,7 +61,8 @@ namespace DalleVex.Asio
                 // two uniform values in [-2^30, 2^30) from the two halves of r
                 long u1 = (long)(r >> 33) - (1L << 30);
                 long u2 = (long)((r >> 2) & 0x7FFFFFFF) - (1L << 30);
-                pBuf[i] = (Int32)(u1 + u2);
+                // the sum, at a quarter of its range
+                pBuf[i] = (Int32)((u1 + u2) >> 2);
             }
             _noiseState = state;
         }
