@@ -171,6 +171,12 @@ namespace FarPoint.Win.Spread
         public int ColumnSpan { get; set; } = 1;
         public int RowSpan { get; set; } = 1;
 
+        /// <summary>The cell can take the focus (become the active cell).</summary>
+        public bool CanFocus { get; set; } = true;
+
+        /// <summary>Drops the cell's own cell type, so the row's or column's applies.</summary>
+        public void ResetCellType() => this.SetAll(c => c.Style.CellType = null);
+
         public void Invalidate() => this.area.Sheet.Invalidate();
     }
 
@@ -199,6 +205,15 @@ namespace FarPoint.Win.Spread
         public bool Locked { get { return this.Style.Locked; } set { this.Style.Locked = value; this.Changed?.Invoke(); } }
         public CellHorizontalAlignment HorizontalAlignment { get { return this.Style.HorizontalAlignment; } set { this.Style.HorizontalAlignment = value; this.Changed?.Invoke(); } }
         public CellVerticalAlignment VerticalAlignment { get { return this.Style.VerticalAlignment; } set { this.Style.VerticalAlignment = value; this.Changed?.Invoke(); } }
+        public Color NoteIndicatorColor { get { return this.Style.NoteIndicatorColor; } set { this.Style.NoteIndicatorColor = value; this.Changed?.Invoke(); } }
+        public Size NoteIndicatorSize { get; set; } = new Size(5, 5);
+        public bool CanFocus { get; set; } = true;
+        public bool ShowSortIndicator { get; set; }
+        public FarPoint.Win.VisualStyles VisualStyles { get; set; }
+
+        public void ResetCellType() { this.Style.CellType = null; this.Changed?.Invoke(); }
+
+        public void Invalidate() => this.Changed?.Invoke();
     }
 
     public class Column : Band
@@ -238,6 +253,12 @@ namespace FarPoint.Win.Spread
             get { return this.height ?? this.owner?.Default.height ?? 20f; }
             set { this.height = value; this.Changed?.Invoke(); }
         }
+
+        /// <summary>Takes the default height again.</summary>
+        public void ResetHeight() { this.height = null; this.Changed?.Invoke(); }
+
+        /// <summary>The height that shows every cell of the row whole.</summary>
+        public float GetPreferredHeight() => this.owner.Area.Sheet.GetPreferredRowHeight(this.owner.Area, this.Index);
     }
 
     public class Columns
@@ -274,7 +295,7 @@ namespace FarPoint.Win.Spread
         internal void Clear() => this.items.Clear();
     }
 
-    public class Rows
+    public class Rows : System.Collections.IEnumerable
     {
         readonly Dictionary<int, Row> items = new Dictionary<int, Row>();
         readonly Func<int> count;
@@ -302,6 +323,11 @@ namespace FarPoint.Win.Spread
             if (!this.items.TryGetValue(index, out Row r))
                 this.items[index] = r = new Row(this, index);
             return r;
+        }
+
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            for (int i = 0; i < this.Count; i++) yield return this.Get(i);
         }
 
         internal void Shift(int at, int count)

@@ -503,6 +503,10 @@ namespace FarPoint.Win.Spread
             this.Focus();
         }
 
+        internal bool IsEditing(SheetView sheet, int row, int column) => this.EditingControl != null && sheet == this.Sheet && row == this.editRow && column == this.editColumn;
+
+        internal void CancelEditing() => this.StopEditing(false);
+
         protected virtual void OnEditModeOn(EventArgs e) => this.EditModeOn?.Invoke(this, e);
 
         protected virtual void OnEditModeOff(EventArgs e) => this.EditModeOff?.Invoke(this, e);

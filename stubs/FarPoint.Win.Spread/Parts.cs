@@ -40,6 +40,11 @@ namespace FarPoint.Win.Spread
             foreach (SheetView s in sheets) this.Add(s);
         }
 
+        public void Clear()
+        {
+            foreach (SheetView s in this.items.ToList()) this.Remove(s);
+        }
+
         public void Remove(SheetView sheet)
         {
             if (!this.items.Remove(sheet)) return;

@@ -26,6 +26,20 @@ namespace FarPoint.Win.Spread
     }
 
     public delegate void SheetViewEventHandler(object sender, SheetViewEventArgs e);
+
+    /// <summary>The editing of a cell under way.</summary>
+    public class CellEditor
+    {
+        readonly FpSpread spread;
+
+        internal CellEditor(FpSpread spread)
+        {
+            this.spread = spread;
+        }
+
+        /// <summary>Ends the editing and drops what was typed.</summary>
+        public void CancelEditing() => this.spread.CancelEditing();
+    }
 }
 
 namespace FarPoint.Win.Spread.Model
@@ -86,6 +100,8 @@ namespace FarPoint.Win.Spread.Model
         }
 
         public bool IsSelected(int row, int column) => this.ranges.Any(r => r.Contains(row, column));
+
+        public int Count => this.ranges.Count;
     }
 
     public class SheetViewModels
@@ -302,6 +318,19 @@ namespace FarPoint.Win.Spread
         }
 
         public float GetPreferredColumnWidth(int column) => this.GetPreferredColumnWidth(this.data, column);
+
+        internal float GetPreferredRowHeight(CellArea area, int row)
+        {
+            using (var bmp = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                int columns = area == this.rowHeaderArea ? this.rowHeaderColumnCount : this.columnCount;
+                return Enumerable.Range(0, columns).Select(c => this.PreferredSize(g, area, row, c).Height).DefaultIfEmpty(0).Max();
+            }
+        }
+
+        /// <summary>The editor of a cell while it is being edited, else null.</summary>
+        public CellEditor GetEditor(int row, int column) => this.Owner != null && this.Owner.IsEditing(this, row, column) ? new CellEditor(this.Owner) : null;
 
         internal float GetPreferredColumnWidth(CellArea area, int column)
         {
