@@ -79,7 +79,9 @@ namespace DalleVex.API
 		/// <summary>
 		/// None
 		/// </summary>
-		None
+		None,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Hanning,
 	};
 
 
@@ -143,7 +145,9 @@ namespace DalleVex.API
 		/// <summary>Known Volume</summary>
 		KnownVolume,
 		/// <summary>Known Mmd</summary>
-		KnownMmd
+		KnownMmd,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Open,
 	};
 
 
@@ -155,7 +159,11 @@ namespace DalleVex.API
 		/// <summary>LR2</summary>
 		LR2,
 		/// <summary>Wright</summary>
-		Wright
+		Wright,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		BiquadraticModel,
+		LinearModel,
+		ModifiedFataModel,
 	};
 
 
@@ -201,7 +209,24 @@ namespace DalleVex.API
 		/// <summary>-</summary>
 		Bl,
 		/// <summary>-</summary>
-		Eta0
+		Eta0,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		A02,
+		C2,
+		f01,
+		f02,
+		FataEcd,
+		k,
+		Le_Fs,
+		Le_Qes,
+		Lm,
+		Lm_Fs,
+		Lm_Qts,
+		R02,
+		Rm,
+		SecondResonanceMagniture,
+		SecondResonanceQ,
+		Xmax,
 	};
 
 
@@ -293,7 +318,9 @@ namespace DalleVex.API
 		/// <summary>Fixed run</summary>
 		Fixed,
 		/// <summary>Run until it is stopped</summary>
-		RunUntilStop
+		RunUntilStop,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		ContinuousUntil,
 	};
 
 
@@ -309,7 +336,9 @@ namespace DalleVex.API
 		/// <summary>
 		/// Fixed window
 		/// </summary>
-		Fixed
+		Fixed,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Rectangular,
 	};
 
 
@@ -321,7 +350,11 @@ namespace DalleVex.API
 		/// <summary> XLR reference </summary>
 		XLR,
 		/// <summary> BNC reference </summary>
-		BNC
+		BNC,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AESReference,
+		ExternalSync,
+		Generator,
 	};
 
 
@@ -383,7 +416,10 @@ namespace DalleVex.API
 		/// <summary>Abort measurement</summary>
 		AbortMeasurement,
 		/// <summary>To not detect transducer mis-connection and continue measurement</summary>
-		ContinueMeasurement
+		ContinueMeasurement,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Abort,
+		Continue,
 	};
 
 
@@ -554,7 +590,10 @@ namespace DalleVex.API
 		/// <summary>Analog-Sin generator</summary>
 		AnalogSinGenerator,
 		/// <summary>Digital IO</summary>
-		JitterGenerator
+		JitterGenerator,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Generator,
+		Internal,
 	};
 
 
@@ -605,7 +644,10 @@ namespace DalleVex.API
 		/// <summary> Left vertical axis </summary>
 		Left,
 		/// <summary> Right vertical axis </summary>
-		Right
+		Right,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Default,
+		Primary,
 	};
 	
 
@@ -627,7 +669,18 @@ namespace DalleVex.API
 		/// <summary>Power amplifier ">Level +/-200V"</summary>
 		PowerAmplifier,
 		/// <summary>Headphone amplifier ">Level +/-200V"</summary>
-		HeadphoneAmplifier
+		HeadphoneAmplifier,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AtaLevel,
+		AtaNegativeOffset,
+		AtaPositiveOffset,
+		DigitalAtaLevel,
+		DigitalAtaOffsetNegative,
+		DigitalAtaOffsetPositive,
+		HeadPhoneAmp,
+		HeadphoneConnector,
+		PowerAmp,
+		PowerAmplifierInput,
 	};
 
 
@@ -639,7 +692,13 @@ namespace DalleVex.API
 		/// <summary> Wav file 24-bit </summary>
 		BitDepth24,
 		/// <summary> Wav file 32-bit </summary>
-		BitDepth32
+		BitDepth32,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Bit24,
+		Bits16,
+		Extended,
+		Pcm16,
+		Unknown,
 	};
 
 
@@ -717,7 +776,10 @@ namespace DalleVex.API
 		/// <summary> Waveform applies to all generator channels, but file must contain the correct number of channels - play 'as-is' </summary>
 		AllCh15,
 		/// <summary> Waveform applies to all generator channels, but file must contain the correct number of channels - play 'as-is' </summary>
-		AllCh16
+		AllCh16,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AB,
+		MultiDefault,
 	};
 
 
@@ -747,7 +809,10 @@ namespace DalleVex.API
 		/// <summary>IEC CD A-weighted De-Emphasis Weighting filter</summary>
 		wt_Deemph50usA,
 		/// <summary>C-Message De-Emphasis Weighting filter</summary>
-		wt_Deemph75usA
+		wt_Deemph75usA,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Ltass_Ieee3044,
+		M_Eia_Rs2015Extra,
 	};
 
 
@@ -793,7 +858,9 @@ namespace DalleVex.API
 		/// <summary>
 		/// If requested measurement settings don't exactly align, auto-correct
 		/// </summary>
-		NoneMoveToBinCenter
+		NoneMoveToBinCenter,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Other,
 	};
 
 
@@ -805,6 +872,8 @@ namespace DalleVex.API
 
 		/// <summary>Analog Scale </summary>
 				Analog = 1,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		SPL = 2,
 	}
 
 
@@ -861,7 +930,10 @@ namespace DalleVex.API
 		/// <summary> All points in the range are retrieved and invalid values will be denoted by NaN</summary>
 		AllPointsInRange,
 		/// <summary> Custom range</summary>
-		Custom
+		Custom,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		All,
+		MinToMax,
 	};
 
 

@@ -45,6 +45,11 @@ namespace DalleVex.API
         BittestRandom,
         
         File,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        ArbitraryWaveformType,
+        DcOffset,
+        PrbsType,
+        Pulse50,
     }
 
     public enum DimMode {
@@ -65,6 +70,11 @@ namespace DalleVex.API
         DIM_B,
         
         DIM_B8,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        DinWaveform,
+        Smpte_Itot_11k_60Hz_ref250Hz_1to1,
+        Smpte_Itot_35k_70Hz_ref70Hz_4to1,
+        SmpteWaveform,
     }
 
     /// <summary>
@@ -92,6 +102,8 @@ namespace DalleVex.API
         H9 = 128,
         
         H10 = 256,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        NoHarmonics = None,
     }
     
     /// <summary>
@@ -113,6 +125,8 @@ namespace DalleVex.API
         SingleHarmonic,
         
         SumOfHarmonics,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        UserSelected,
     }
 
     public enum DistortionRatioCalculation {
@@ -120,6 +134,8 @@ namespace DalleVex.API
         IEC,
         
         IEEE,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        FundamentalRatio,
     }
 
     /// <summary>
@@ -161,6 +177,16 @@ namespace DalleVex.API
         Relative,
         
         Absolute,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        AbsoluteCurve,
+        DirectUserValues,
+        eqNone,
+        Frequency,
+        NoEq,
+        OutputEQ,
+        RelativeCurve,
+        Unspecified,
+        Ushaped,
     }
 
     /// <summary>
@@ -171,6 +197,9 @@ namespace DalleVex.API
         RisingEdge,
         
         FallingEdge,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Rising,
+        SYNC_ON_FALLING,
     }
     
     public enum EdidStatus {
@@ -182,6 +211,8 @@ namespace DalleVex.API
         ReceiverNotConnected,
         
         DdcError,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Valid,
     }
 
     /// <summary>
@@ -242,6 +273,10 @@ namespace DalleVex.API
         FFT_1248000,
 
         Custom,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        _4k,
+        LARGER_THAN_MAX_FFT_LENGTH_SETTING,
+        Length_8M,
     }
 
     public enum FailureConditionType {
@@ -249,6 +284,9 @@ namespace DalleVex.API
         LeftOrRight,
         
         LeftAndRight,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Ignore,
+        NotSet,
     }
 
     public enum FastFrequencyResponseSweepType {
@@ -256,6 +294,8 @@ namespace DalleVex.API
         LogChirp,
         
         FastSweep,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        BasicSweep,
     }
 
     public enum FileAnalysisSampleRateMode {
@@ -265,6 +305,8 @@ namespace DalleVex.API
         UseRateFromFirstFile,
         
         UseFixedRate,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Fixed,
     }
 
     /// <summary>
@@ -297,6 +339,9 @@ namespace DalleVex.API
         MeasuredFrequency,
         
         FixedFrequency,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Fixed,
+        FundamentalTracking,
     }
 
     /// <summary>
@@ -309,6 +354,10 @@ namespace DalleVex.API
         OneSubframe,
         
         FiftyPercentDutyCycle,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        ChannelWidth,
+        ChannelWordWidth,
+        WordWidth,
     }
 
     /// <summary>
@@ -321,6 +370,9 @@ namespace DalleVex.API
         OneBitFrameDutyCycle,
         
         CustomFrameDutyCycle,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        NumActiveDataBits,
+        Width50Percent,
     }
 
     /// <summary>
@@ -333,6 +385,9 @@ namespace DalleVex.API
         OneBitShift,
         
         ShiftCustom,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        OneBit,
+        UserDefined,
     }
 
     /// <summary>
@@ -397,6 +452,11 @@ namespace DalleVex.API
         
         [EditorBrowsable(EditorBrowsableState.Never)]
         UserDefined,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Ansi,
+        Custom,
+        ExternalTable,
+        NotchJig,
     }
 
     public enum FrfPhaseMode {
@@ -425,6 +485,10 @@ namespace DalleVex.API
         Sine,
         
         File,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Arb,
+        Custom,
+        Impd,
     }
     
     /// <summary>
@@ -441,6 +505,8 @@ namespace DalleVex.API
         PNG,
         
         PDF,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Preview = 6,
     }
     
     public enum GraphRangeType {
@@ -450,6 +516,12 @@ namespace DalleVex.API
         Fixed,
         
         Scrolling,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Auto,
+        AutoRange,
+        FixedScrolling,
+        Full,
+        Range,
     }
     
     public enum Graticule {
@@ -459,6 +531,10 @@ namespace DalleVex.API
         Normal,
         
         Full,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Centered,
+        OnNone,
+        Spanning,
     }
 
     public enum HdcpState {
@@ -488,6 +564,11 @@ namespace DalleVex.API
         ColorDepth_10Bit,
         
         ColorDepth_12Bit,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Cd8,
+        Eight,
+        Select,
+        Ten,
     }
 
     /// <summary>
@@ -508,6 +589,22 @@ namespace DalleVex.API
         Rate_100,
         
         Rate_120,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Five,
+        Four,
+        Hz23,
+        Hz24,
+        Hz25,
+        Hz29Point97,
+        Hz30,
+        Hz50,
+        Hz60,
+        Hz60p,
+        One,
+        Six,
+        Three,
+        Two,
+        Zero,
     }
 
     /// <summary>
@@ -530,6 +627,15 @@ namespace DalleVex.API
         Rate_100,
         
         Rate_120,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Hz23,
+        Hz24,
+        Hz25,
+        Hz29Point97,
+        Hz30,
+        Hz50,
+        Hz60,
+        NotAvailable,
     }
 
     /// <summary>
@@ -562,6 +668,15 @@ namespace DalleVex.API
         Resolution_4096x2160,
         
         Resolution_7680x4320,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Native1080P60Hz,
+        Native4K30Hz,
+        Native4K60Hz,
+        Native720P60Hz,
+        NativeOtherThan4KUhd,
+        NotAvailable,
+        NoVideo,
+        Other,
     }
 
     public enum HdmiSinkEdidType {
@@ -1090,6 +1205,8 @@ namespace DalleVex.API
         SpeakerFE,
         
         SpeakerFF,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        CrLsFlColFhFc,
     }
 
     public enum HdmiVideoFormat {
@@ -1141,6 +1258,22 @@ namespace DalleVex.API
         Resolution_4096x2160,
         
         Resolution_7680x4320,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        dataCvt1080,
+        dataCvt4K,
+        dataHd1080,
+        dataHd720,
+        dataUhd2160,
+        dataUhd2160Smpte4kAPart3,
+        dataUhd2160Smpte4kAPart4,
+        Native1280x720x60Hz,
+        Native1920x1080x60Hz,
+        Native3840x2160x30Hz,
+        Native3840x2160x60Hz,
+        NativeOtherThan4KUhd,
+        NoVideo,
+        Other,
+        Resolution1080p,
     }
 
     public enum HeadphoneAmplifierOutput {
@@ -1178,6 +1311,12 @@ namespace DalleVex.API
         Elliptic,
         
         JitterAes3,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        Bypass,
+        Hpf20Hz,
+        Hpf400Hz,
+        HpfFS80,
+        HpfUserDefined,
     }
     
     /// <summary>
@@ -1208,6 +1347,15 @@ namespace DalleVex.API
         TelviRix516,
         
         Unrecognized = 255,
+        // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+        AP2722 = 11,
+        HwmAuxInOut = 12,
+        MiniAndBroom = 13,
+        Sa = 14,
+        Scorpion = 15,
+        TelviRix515_A = 16,
+        TelviRix525_A = 17,
+        TelviRix581 = 18,
     }
 
     /// <summary>

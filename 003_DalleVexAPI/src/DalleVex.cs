@@ -33,13 +33,32 @@ namespace DalleVex.API
 	public enum TelviRixInputSelection
 	{
 		Input1,
-		Input2
+		Input2,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		A,
+		B,
+		Ch1,
+		Default,
+		InputA,
+		Left,
+		Right,
+		TelviRixInput1,
+		TelviRixInput2,
 	}
 
 	public enum TelviRixOperatingMode
 	{
 		BenchMode,
-		SequenceMode
+		SequenceMode,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Advanced,
+		Basic,
+		BenchThroughputTest,
+		FenmeVio_AllModes,
+		Normal,
+		Production,
+		Sequence,
+		SignalAnalyzer,
 	}
 
 	/// <summary>
@@ -121,7 +140,71 @@ namespace DalleVex.API
 		CMRR_IEC,
 		PSIOModule,
 		PSIOPod,
-		Bluetooth5Module
+		Bluetooth5Module,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AdaptiveSpeedIncrease,
+		ADCMeasurements,
+		AtaTestStation,
+		AudioAnalyzerModule,
+		AudioMeterModule,
+		Aux2ChSwitcher,
+		Aux4ChSwitcher,
+		AuxD2DModuleHidden,
+		AuxDalleVexSerialInterface,
+		AuxFiscoAnalog,
+		AuxGpibInterface,
+		AuxGpioInterface,
+		AuxHdmi2p1ModuleHidden,
+		AuxInputLevelLimiting,
+		AuxInputResponseSwitcherAnalog,
+		AuxInputResponseSwitcherUsbHs,
+		AuxMultiInputModuleAnalog,
+		AuxMultiInputModuleUsbHs,
+		AuxMultiOutputModuleAnalog,
+		AuxMultiOutputModuleUsbHs,
+		AuxSidePanelGpio,
+		AuxSolderStationPadAudioSp,
+		AuxSwitchBox,
+		AuxTekscanFscan,
+		AuxTekscanFscanAxialDrive,
+		AuxTekscanRadialDrive,
+		AuxUsbHsProtocol,
+		AuxUsbHsProtocolPlus,
+		AuxUsbHsProtocolPlusPlus,
+		BluetoothHostModule,
+		BluetoothHostModule2,
+		BluetoothHostModuleV2,
+		Cmrr = CMRR,
+		DataFoundry,
+		DcxInputOption,
+		DelayModule,
+		DigitalAudioModule,
+		DigitalReferenceLoad,
+		ExternalSyncAdc,
+		ExternalTriggerOut,
+		FastDac,
+		FourSlotChassis,
+		FreeAirTSParams,
+		FreeFieldTSParams,
+		Hdmi2p1ModuleHidden,
+		HdmiCecModule,
+		HdmiCecModuleN2,
+		HdmiExtendedModule,
+		HdmiExtendedModuleHidden,
+		IecCmrr,
+		LowFrequencyReferoutArea,
+		MidBandwidth,
+		MultiChannelPdmOut,
+		PdmAnalyzerModule,
+		PdmExtraFeaturesModule,
+		PdmVExtendedReference,
+		PdmVLowReference,
+		Pesq,
+		Polqa,
+		PsioConnectionDetected,
+		SampleRateConverter,
+		TelviRix701,
+		WordJitterInjectModule,
 	}
 
 	public enum AcqLengthType
@@ -187,7 +270,23 @@ namespace DalleVex.API
 		Recorder,
 		ContinuousSweep,
 		AcousticResponse,
-		TransferFunction
+		TransferFunction,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Chirp,
+		FastSweep,
+		FrequencyResponse,
+		MeasureNone,
+		None,
+		Record,
+		SignalAnalyzer,
+		SINGLE_SHOT_FFT,
+		SteppedSweep,
+		SteppedSweepFunction,
+		StepResponse,
+		SweptSine,
+		TimeRecorder,
+		TimeRecording,
+		Undefined,
 	}
 
 	public enum BandpassSelectivityType
@@ -199,7 +298,9 @@ namespace DalleVex.API
 		Octave6,
 		Octave3,
 		Octave1,
-		RectangularBand
+		RectangularBand,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Rectangular,
 	}
 
 	/// <summary>
@@ -265,7 +366,11 @@ namespace DalleVex.API
 	{
 		AutoGenerate,
 		PromptUser,
-		CustomPrefix
+		CustomPrefix,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		ModelName,
+		Prefix,
+		UserPrompt,
 	}
 }
 
@@ -286,7 +391,10 @@ namespace DalleVex.API
 	public enum AsioScalingMode
 	{
 		Digital,
-		Analog
+		Analog,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Customer,
+		OutputVoltage,
 	}
 
 	public enum AsioLoopbackDeviceSimulation
@@ -335,7 +443,9 @@ namespace DalleVex.API
 	public enum ChannelStatusValidity
 	{
 		Valid,
-		Invalid
+		Invalid,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		None,
 	}
 }
 
@@ -389,7 +499,12 @@ namespace DalleVex.API
 	public enum BitClockAndFrameDir
 	{
 		In,
-		Out
+		Out,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Input,
+		Output,
+		Sink,
+		Source,
 	}
 
 	/// <summary>
@@ -398,7 +513,9 @@ namespace DalleVex.API
 	public enum BitClockEdgeSync
 	{
 		Rising,
-		Falling
+		Falling,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		RisingEdge,
 	}
 
 
@@ -431,7 +548,9 @@ namespace DalleVex.API
 	{
 		Unknown,
 		Found,
-		Connected
+		Connected,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Ready,
 	}
 
 	public enum BluetoothSbcChannelMode
@@ -456,7 +575,16 @@ namespace DalleVex.API
 		HSPAudioGateway = 4,
 		HSPHeadset = 5,
 		AvrcpController = 6,
-		AvrcpTarget = 7
+		AvrcpTarget = 7,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		A2dp = 8,
+		A2dpSource = A2DPSource,
+		Avrcp = 9,
+		BluetoothProfile_A2dp = 10,
+		Hfp = 11,
+		HfpAudioGateway = HFPAudioGateway,
+		Hsp = 12,
+		HspAudioGateway = HSPAudioGateway,
 	}
 
 	public enum BluetoothRetransmissionEffort
@@ -498,7 +626,10 @@ namespace DalleVex.API
 	public enum BluetoothClockRecovery
 	{
 		Auto,
-		Fixed
+		Fixed,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		ActiveFrequencyHopping,
+		Adaptive,
 	}
 
 	public enum BluetoothDeviceAutoConnectType
@@ -528,23 +659,39 @@ namespace DalleVex.API
 		SampleRate_32k,
 		SampleRate_44k,
 		SampleRate_48k,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Khz16000,
+		Khz32000,
+		Khz44100,
+		Khz48000,
 	}
 	public enum BluetoothAptxLowLatencySampleRate
 	{
 		SampleRate_44k,
-		SampleRate_48k
+		SampleRate_48k,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Khz44100,
+		Khz48000,
 	}
 	public enum BluetoothAptxHdSampleRate
 	{
 		SampleRate_44k,
-		SampleRate_48k
+		SampleRate_48k,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Khz44100,
+		Khz48000,
 	}
 	public enum BluetoothAptxSampleRate
 	{
 		SampleRate_16k,
 		SampleRate_32k,
 		SampleRate_44k,
-		SampleRate_48k
+		SampleRate_48k,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Khz16000,
+		Khz32000,
+		Khz44100,
+		Khz48000,
 	}
 	public enum BluetoothAacMpegVersion
 	{
@@ -577,7 +724,13 @@ namespace DalleVex.API
 		APTx,
 		AptxLowLatency,
 		AptxHd,
-		AAC
+		AAC,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Aac = AAC,
+		AptX = APTx,
+		AptXHD = AptxHd,
+		AptXLL,
+		Sbc = SBC,
 	}
 
 	public enum BluetoothA2dpStreamStatus
@@ -606,7 +759,14 @@ namespace DalleVex.API
 		None,
 		BluetoothModuleFirstGeneration,
 		BluetoothModuleFirstGenerationWithWidebandSpeech,
-		BluetoothModuleSecondGeneration
+		BluetoothModuleSecondGeneration,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AzulJunior,
+		Bluetooth52,
+		Bluetooth53,
+		HostOnly,
+		Legacy,
+		LegacyWithAvrcp,
 	}
 
 	/// <summary>Specify the connection requests that take place in the connect sequence</summary>
@@ -617,6 +777,16 @@ namespace DalleVex.API
 		AVRCP,		// Include AVRCP connection requests in the connect sequence
 		HFP,		// Include HFP connection requests in the connect sequence
 		HSP,		// Include HSP connection requests in the connect sequence
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		A2dp = A2DP,
+		A2Dp = A2DP,
+		Auto,
+		Avrcp = AVRCP,
+		ConnectAllEnabled,
+		Hfp = HFP,
+		HfpHf,
+		Hsp = HSP,
+		Sink,
 	}
 
 	public enum BluetoothProfileSet
@@ -625,7 +795,32 @@ namespace DalleVex.API
 		A2dpSourceHfpGatewayAvrcp,
 		A2dpSourceHspGatewayAvrcp,
 		A2dpSinkHfpHandsFreeAvrcp,
-		A2dpSinkHspHeadsetAvrcp
+		A2dpSinkHspHeadsetAvrcp,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		A2DP_Sink,
+		A2DPDevice,
+		A2DPHost,
+		A2dpSink_HfpHandsFree,
+		A2dpSink_HspHeadset,
+		A2dpSinkAvrcp,
+		A2dpSinkHfpHandsFree,
+		A2dpSinkHsHeadset,
+		A2dpSource,
+		A2dpSource_HfpAudioGateway,
+		A2dpSource_HspdAudioGateway,
+		A2dpSourceAgHfpAg,
+		A2dpSourceAvrcp,
+		A2dpSourceHsAg,
+		Avrcp,
+		HandsFree,
+		NoneProfileSet,
+		PrivateAssessed,
+		Sink_HFP,
+		Sink_HSP,
+		Source_HFP,
+		Source_HSP,
+		TwoWay,
+		Unknown,
 	}
 
 	public enum BluetoothAvrcpVersion
@@ -637,14 +832,21 @@ namespace DalleVex.API
 	public enum BluetoothAvrcpCommandInfoDisplayType
 	{
 		Command,
-		EventStatus
+		EventStatus,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		GeneralPurposeCommandType10,
+		OperationIdType,
 	}
 
 	public enum BluetoothAvrcpCommandInfoFilter
 	{
 		All,
 		Commands,
-		EventsAndStatus
+		EventsAndStatus,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		GpCommands,
+		None,
+		PassThroughCommands,
 	}
 
 	public enum BluetoothAvrcpEvent
@@ -676,27 +878,39 @@ namespace DalleVex.API
 		AvrcpPlayStatusPaused,
 		AvrcpPlayStatusFwdSeek,
 		AvrcpPlayStatusRevSeek,
-		AvrcpPlayStatusError
+		AvrcpPlayStatusError,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Unknown,
 	}
 
 	public enum BluetoothAtCommandInfoType
 	{
 		Sent,
-		Received
+		Received,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Transmitted,
 	}
 
 	public enum BluetoothAtCommandWait
 	{
 		Auto,
 		WaitForResponse,
-		DoNotWait
+		DoNotWait,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AwaitResponse,
+		Default,
+		NoWait,
 	}
 
 	public enum BluetoothDeviceListType
 	{
 		All,
 		PairedDevices,
-		UnpairedDevices
+		UnpairedDevices,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Known,
+		NonPairedDevicesOnly,
+		PairedDevicesOnly,
 	}
 
 	public enum BluetoothHfpHspCallStatus
@@ -722,7 +936,12 @@ namespace DalleVex.API
 		Hangup,
 		Reject,
 		OpenSco,
-		CloseSco
+		CloseSco,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		CloseAudio,
+		HangUp = Hangup,
+		OpenAudio,
+		RejectCall,
 	}
 
 	public enum BluetoothHfpAgCommand
@@ -731,21 +950,32 @@ namespace DalleVex.API
 		Ring,
 		OpenSco,
 		Hangup,
-		CloseSco
+		CloseSco,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		CloseAudio,
+		HangUp = Hangup,
+		OpenAudio,
 	}
 
 	public enum BluetoothHspHsCommand
 	{
 		Button,
 		OpenSco,
-		CloseSco
+		CloseSco,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		CloseAudio,
+		OpenAudio,
 	}
 
 	public enum BluetoothHspAgCommand
 	{
 		OpenSco,
 		CloseSco,
-		Ring
+		Ring,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Button,
+		CloseAudio,
+		OpenAudio,
 	}
 
 	/// <summary>
@@ -757,7 +987,12 @@ namespace DalleVex.API
 		Nothing = 0,
 		UTXM = 256,
 		UTXV = 512,
-		BTX1 = 4096
+		BTX1 = 4096,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Broadcast = 4097,
+		Music = 4098,
+		None = 4099,
+		Voice = 4100,
 	}
 
 	public enum BleFrameDuration
@@ -774,8 +1009,13 @@ namespace DalleVex.API
 		SampleFreq48 = 48,
 		SampleFreq32 = 32,
 		SampleFreq24 = 24,
-		SampleFreq16 = 16
+		SampleFreq16 = 16,
 
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		F16000 = SampleFreq16,
+		F24000 = SampleFreq24,
+		F32000 = SampleFreq32,
+		F48000 = SampleFreq48,
 	}
 	/// <summary>
 	/// The value equals the channel count, and 0 names no member.
@@ -813,7 +1053,10 @@ namespace DalleVex.API
 	public enum CecMessageSendType
 	{
 		Ping,
-		Custom
+		Custom,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		TypeId,
+		UserSpecific,
 	}
 
 	public enum CecMessageSendFrom
@@ -836,7 +1079,9 @@ namespace DalleVex.API
 		DataByteNak,
 		SendError,
 		Timeout,
-		Unknown
+		Unknown,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Success,
 	}
 
 	/// <summary>
@@ -851,7 +1096,16 @@ namespace DalleVex.API
 		RequestARCInitiation_0xC3,
 		RequestARCTermination_0xC4,
 		TerminateARC_0xC5,
-		Ping
+		Ping,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		GivePhysicalAddress,
+		InitializeArc,
+		InitiateArc,
+		ReportArcInitiated,
+		ReportArcTerminated,
+		RequestArcInitiation,
+		RequestArcTermination,
+		TerminateArc,
 	}
 	/// <summary>
 	/// Numbering is implicit from 0, so DeviceTypeBroadcast is 15 and every value fits in four
@@ -874,7 +1128,11 @@ namespace DalleVex.API
 		DeviceTypeRsvd1,
 		DeviceTypeRsvd2,
 		DeviceTypeSpec,
-		DeviceTypeBroadcast
+		DeviceTypeBroadcast,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Audiosystem = 16,
+		Free = 17,
+		Source = 18,
 	}
 }
 
@@ -899,7 +1157,9 @@ namespace DalleVex.API
 		Ch10,
 		Ch11,
 		Ch12,
-		AllButChA
+		AllButChA,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		NotInUse,
 	}
 }
 
@@ -939,7 +1199,13 @@ namespace DalleVex.API
 		CMTST,
 		CMTST_Pin2,
 		CMTST_Pin3,
-		SingleEnded
+		SingleEnded,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Cmtst = CMTST,
+		CmtstIecPin2,
+		CmtstIecPin3,
+		Type1,
+		Type2,
 	}
 }
 
@@ -955,7 +1221,10 @@ namespace DalleVex.API
 		SourceImpedance_200,
 		SourceImpedance_600,
 		SourceImpedance_0p2,
-		SourceImpedance_0p3
+		SourceImpedance_0p3,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		R150,
+		Unconstrained,
 	}
 
 	public enum AveragingType
@@ -963,7 +1232,9 @@ namespace DalleVex.API
 		Power,
 		Synchronous,
 		MaxHold,
-		MinHold
+		MinHold,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		SYNCHRONOUS = Synchronous,
 	}
 
 }
@@ -977,7 +1248,10 @@ namespace DalleVex.API
 	{
 		Unbalanced,		// Unbalanced connector
 		Balanced,		// Balanced connector
-		Loopback		// Loopback connector
+		Loopback,		// Loopback connector
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Daisy,
+		UnBalanced = Unbalanced,
 	}
 
 }
@@ -990,7 +1264,12 @@ namespace DalleVex.API
 		InputTermination_300,
 		InputTermination_600,
 		InputTermination_Unbal_100k,
-		InputTermination_Bal_200k
+		InputTermination_Bal_200k,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Auto,
+		AutoBalanced,
+		AutoLoad,
+		FixedLoad,
 	}
 
 	public enum AnalogInputFaultStatus
@@ -1023,13 +1302,21 @@ namespace DalleVex.API
 		SourceImpedance_100,
 		SourceImpedance_600,
 		SourceImpedance_0p2,
-		SourceImpedance_0p3
+		SourceImpedance_0p3,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		_100,
+		R50,
 	}
 
 	public enum AnalogSineGeneratorMode
 	{
 		HighPerformanceSineGenerator,
-		DacGenerator
+		DacGenerator,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Dac,
+		Fantom,
+		HighPerformance,
+		HighPrecision,
 	}
 
 }
@@ -1053,7 +1340,10 @@ namespace DalleVex.API
 	public enum AudibleMonitorSignalType
 	{
 		FullInputSignal,
-		ThdNResidual
+		ThdNResidual,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		FullSignal,
+		ThdNSignal,
 	}
 
 }
@@ -1117,7 +1407,10 @@ namespace DalleVex.API
 		MAT,
 		DST,
 		WMAPro,
-		Reserved
+		Reserved,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		NotIndicated,
+		Pcm,
 	}
 
 	public enum AudioInfoFrameInhibitDownmixFlag
@@ -1168,7 +1461,12 @@ namespace DalleVex.API
 	{
 		DontCare,
 		On,
-		Off
+		Off,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Disabled,
+		High,
+		Inactive,
+		Low,
 	}
 }
 
@@ -1177,7 +1475,13 @@ namespace DalleVex.API
 	public enum ClockDirection
 	{
 		In,
-		Out
+		Out,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Generator,
+		Input,
+		Master,
+		Measured,
+		Output,
 	}
 }
 
@@ -1193,7 +1497,14 @@ namespace DalleVex.API
 		/// </summary>
 		X = 0,
 		Left = 1,
-		Right = 2
+		Right = 2,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Horizontal = 3,
+		LeftYAxis = 4,
+		RightYAxis = 5,
+		XAxis = 6,
+		Y = 7,
+		Y2 = 8,
 	}
 
 	/// <summary>
@@ -1346,7 +1657,36 @@ namespace DalleVex.API
 		AnsiS322FitLimits,			// Fit Limits as defined in "ANSI/ASA S3.22-2014", which is also the basis of IEC-60118-7 
 		HOHD,						// Hearing Impaired HD in Hz, @500, 1000, 2000, 3000, 4000, 6000
 		Phons,
-		SoneTracRubAndBuzz // Tonality in Sone/Aures for Moving/rotating off-axis or on-axis content.
+		SoneTracRubAndBuzz, // Tonality in Sone/Aures for Moving/rotating off-axis or on-axis content.
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Amplitude = 139,
+		AmplitudeAmps = 140,
+		AmplitudeChangePercent = 141,
+		AmplitudeDecibelsr = 142,
+		AmplitudeFullScale = 143,
+		AmplitudeFullScaleRms = 144,
+		AmplitudeOhms = 145,
+		AmplitudePascals = 146,
+		AmplitudeSiemens = 147,
+		AmplitudeVoltage = 148,
+		AmplitudeVoltsPeak = 149,
+		AmplitudeVoltsPeakToPeak = 150,
+		AmplitudeVoltsVAC = 151,
+		AmplitudeVoltsVDC = 152,
+		AmplitudeWatts = 153,
+		BytesRaw = 154,
+		DcReactance = 155,
+		DcxAngle = 156,
+		Distance = 157,
+		EdgeLevel = 158,
+		Hashes = 159,
+		IoBit = 160,
+		MetaData = Metadata,
+		PulseWidth = 161,
+		Scaled = 162,
+		TimeOffset = 163,
+		TimeToFreqCcif = 164,
+		Toi = 165,
 	}
 
 }
@@ -1386,7 +1726,14 @@ namespace DalleVex.API
 		dBrA,
 		dBrB,
 		dBSpl1,
-		dBSpl2
+		dBSpl2,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		A,
+		B,
+		dBr_A = dBrA,
+		dBr_B = dBrB,
+		dBSpl_A,
+		dBSpl_B,
 	}
 
 }
@@ -1526,7 +1873,11 @@ namespace DalleVex.API
 	public enum CustomProcessingSourceDataType
 	{
 		Meter,	// Data sourced originally from a Meter
-		Xy		// Data sourced originally from an Xy Source
+		Xy,		// Data sourced originally from an Xy Source
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		TabularSourceData,
+		XYGraph,
+		XySourceData,
 	}
 
 	/// <summary>
@@ -1585,7 +1936,9 @@ namespace DalleVex.API
 		Diamond,
 		X,
 		Plus,
-		Asterisk
+		Asterisk,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Standard,
 	}
 
 }

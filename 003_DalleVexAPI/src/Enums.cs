@@ -549,7 +549,97 @@ public enum MeasurementType
 	[EditorBrowsable(EditorBrowsableState.Never)]
 	DelayCalibration = 10000,
 	[EditorBrowsable(EditorBrowsableState.Never)]
-	DelayChirpCalibration = 10001
+	DelayChirpCalibration = 10001,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	ACLevelAndGainMeasurement = 67,
+	AmplifierEfficiency = 68,
+	Analyzer = 69,
+	BandpassFreqSweep = 70,
+	BandpassLevelMeasurement = 71,
+	CMRR = Cmrr,
+	CMRR_IEC = CmrrIec,
+	CmrrI = 72,
+	CmrrIecMeasurement = 73,
+	CmrrIX = 74,
+	CmrrO = 75,
+	CmrrOX = 76,
+	CompareBitstreams = 77,
+	CompareBitstreamToReference = 78,
+	ContinuousFrequencySweep = 79,
+	Custom = 80,
+	DataLog = 81,
+	DcLevel = DCLevel,
+	DcResistance = 82,
+	DcxLevel = 83,
+	DcxOhms = 84,
+	DcxVolts = 85,
+	Delay = 86,
+	DelayChirpCal = 87,
+	DelayMeasurement = 88,
+	Dim = 89,
+	DimLevelSweepMeasurement = 90,
+	DimMeasurement = 91,
+	DspProgram = 92,
+	DynamicRangeView = 93,
+	ElectricalImpedance = 94,
+	ElectricalImpedance_Swept = 95,
+	FreqResp = 96,
+	FrequencyResponseRepeating = 97,
+	FrequencyView = 98,
+	Generator = 99,
+	GeneratorBlockSize = 100,
+	Imd_CCIF = 101,
+	IMD_DFD = 102,
+	IMD_MOD = 103,
+	IMD_SMPTE = 104,
+	ImdFrequencySweep_Ccif = 105,
+	ImdFrequencySweep_Dfd = 106,
+	ImdFrequencySweep_Mod = 107,
+	ImdFrequencySweep_Smpte = 108,
+	ImdLevelSweep_CCIF = 109,
+	ImdLevelSweep_Dfd = 110,
+	ImdLevelSweep_Mod = 111,
+	ImdLevelSweep_Smpte = 112,
+	ImdSweepLevel = 113,
+	ImpedanceThieleSmallMeasurement = 114,
+	ImpulseResponse = 115,
+	Invalid = 116,
+	JitterFrequencySweepMeasurement = 117,
+	JitterLevelSweepMeasurement = 118,
+	LevelRatioMeasurement = 119,
+	LoudspeakerTestMeasurement = 120,
+	MaxOutputBurstMeasurement = 121,
+	MaxOutputMeasurement = 122,
+	MOLSweep = 123,
+	Multitone = 124,
+	MultiTone = 125,
+	NoiseFilter = 126,
+	NoiseView = 127,
+	PassFailMeasurement = 128,
+	PesqMeasurement = 129,
+	Phase = 130,
+	PolqaAveraging = 131,
+	PsrMeasurement = 132,
+	PsrSweepMeasurement = 133,
+	QPeakNoiseMeasurement = 134,
+	ScopeFFTView = 135,
+	Setup = 136,
+	SignalPath = 137,
+	SignalPathSetupMeasurement = 138,
+	SignalToNoiseRatioMeasurement = 139,
+	SINAD = Sinad,
+	SinadMeasurement = 140,
+	SNR = 141,
+	Stacked = 142,
+	SteppedAmplitudeSweep = 143,
+	SteppedFreqSweep = 144,
+	Sweep = 145,
+	TedsDataTable = 146,
+	THD = 147,
+	THDN = ThdN,
+	TriLevelAnalyzer = 148,
+	Txp = 149,
+	Undefined = 150,
 }
 /// <summary>
 /// A separate type from the Windows Forms MessageBoxIcon. A file that imports both namespaces must
@@ -565,7 +655,10 @@ public enum MessageBoxIcon
 	Information,
 	Question,
 	Stop,
-	Warning
+	Warning,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	Critical,
+	Text,
 }
 /// <summary>
 /// The CsA_ fields take values 6 to 37 and the CsB_ fields take 38 to 69, in the same order. A
@@ -682,7 +775,35 @@ public enum MetadataField
 	DolbyLtRtSurMixLev = 105,
 	DolbyLoRoSurMixLev = 106,
 	DolbyPgmScl = 107,
-	DolbyCompr = 108
+	DolbyCompr = 108,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	Application = 109,
+	Application2 = 110,
+	AudioCodingType = 111,
+	AudioMode = 112,
+	AudioMode2 = 113,
+	ChannelStatusValidity = 114,
+	ChannelStatusValidity2 = 115,
+	FrameRate = 116,
+	Fs = 117,
+	Fs2 = 118,
+	MetadataInfoFrameAudioLayout = 119,
+	MetadataInfoFrameAvMute = 120,
+	MetadataInfoFrameCts = 121,
+	MetadataInfoFrameHbr = 122,
+	MetadataInfoFrameHdcpDecrypting = 123,
+	MetadataInfoFrameN = 124,
+	Reliability = 125,
+	Reliability2 = 126,
+	Reliability3 = 127,
+	Reliability4 = 128,
+	ReliabilityChA_L = 129,
+	ReliabilityChA_R = 130,
+	ReliabilityChB_L = 131,
+	ReliabilityChB_R = 132,
+	SamplingFrequency = 133,
+	Unknown = 134,
+	VideoResolution = 135,
 }
 /// <summary>
 /// MostRecent is 0, so it is the default when no data set is chosen.
@@ -690,7 +811,10 @@ public enum MetadataField
 public enum MeterDataSetType
 {
 	MostRecent,
-	Specific
+	Specific,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	SpecificAcq,
+	SpecificAcquisition,
 }
 /// <summary>
 /// These values are implicit, starting at Min = 0. Inserting a member anywhere but at the end
@@ -706,7 +830,10 @@ public enum MeterStatisticsFunctionType
 	StdDev,
 	MaxDiffFromGeometricMean,
 	MaxDiffFromArithmeticMean,
-	PowerAverage
+	PowerAverage,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	LogarithmicMean,
+	RootMeanSquare,
 }
 /// <summary>
 /// Follows the usual (sender, args) event pattern. Handlers receive the changed meter values in the
@@ -731,7 +858,9 @@ public enum MicInputFaultStatus
 {
 	Okay = 0,
 	MicInputCh1Fault,
-	MicInputCh2Fault
+	MicInputCh2Fault,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	None = 3,
 }
 /// <summary>
 /// None is 0 in both mic power enums, so power is off by default. Balanced inputs offer only
@@ -779,7 +908,10 @@ public enum MultiChPdmModulatorOsr
 public enum MultitoneGeneratorType
 {
 	Multitone_32,
-	File
+	File,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	Arb,
+	Multi,
 }
 /// <summary>
 /// Values are explicit, so RmsLevel stays 0 and is the default.
@@ -822,7 +954,15 @@ public enum MultitoneSignalType
 	[EditorBrowsable(EditorBrowsableState.Never)]
 	Unknown,
 	[EditorBrowsable(EditorBrowsableState.Never)]
-	UserDefined
+	UserDefined,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	Ansi,
+	BlobFile,
+	Custom,
+	External,
+	ExternalSignal,
+	NotchJig,
+	UnknownSignal,
 }
 /// <summary>
 /// Signal is 0 and is the default trigger. FreeRun is last.
@@ -832,7 +972,9 @@ public enum MultitoneTriggerType
 	Signal,
 	Generator,
 	Level,
-	FreeRun
+	FreeRun,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	ExternalTrigger,
 }
 /// <summary>
 /// None is 0, so a nested sweep parameter left unset means no nested sweep.
@@ -860,7 +1002,33 @@ public enum NestedSweepParameterType
 	JitterLevelUi,
 	JitterLevelSec,
 	BluetoothAbsoluteVolume,
-	VBias
+	VBias,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	AnalyzerFilterSort,
+	AnalyzerInputRange,
+	AnalyzerInputRoute,
+	AnalyzerSampleRate,
+	AnalyzerTimeWindow,
+	DcxPortNumber,
+	JitterLevelSecSweep,
+	JitterLevelUiSweep,
+	Off,
+	StimulusChannel,
+	StimulusCommonMode,
+	StimulusCurrent,
+	StimulusDcxSweep,
+	StimulusFilterSort,
+	StimulusInternalDCOffset,
+	StimulusLeftLevel,
+	StimulusLeftVoltage,
+	StimulusLevel,
+	StimulusPower,
+	StimulusResistance,
+	StimulusRightLevel,
+	StimulusRightVoltage,
+	StimulusSwitcherSweep,
+	StimulusSymmetry,
+	StimulusVoltage,
 }
 /// <summary>
 /// White is 0 and is the default shape. The values are implicit, so the order must be kept.
@@ -870,7 +1038,12 @@ public enum NoiseShape
 	White,
 	Pink,
 	Iec,
-	Bs
+	Bs,
+	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+	Brickwall16,
+	Brickwall20,
+	Flat,
+	Psophometric,
 }
 /// <summary>
 /// Normalize is 0 and is the default mode.

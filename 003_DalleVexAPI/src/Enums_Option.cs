@@ -35,6 +35,13 @@ namespace DalleVex.API
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AllDataPoints,
+		AllPoints,
+		DataPointsToBeExported,
+		Manual,
+		Max,
+		N256,
 	}
 
 	/// <summary>
@@ -52,11 +59,13 @@ namespace DalleVex.API
 		Octave9,
 		Octave6,
 		Octave3,
-		Octave1
+		Octave1,
 
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Thirds,
 	}
 }

@@ -114,12 +114,77 @@ namespace DalleVex.API
 		/// <summary>
 		/// Routes tone generator to one or more Windows Audio devices
 		/// </summary>
-		WindowsAudio
+		WindowsAudio,
 
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AcousticPlayback,
+		Aes,
+		Aes_Ebu,
+		Aes3UserSupplied,
+		AesEbuDiffNeg,
+		AesEbuDiffPos,
+		Analog,
+		Analog_Bal,
+		Analog_Unbal,
+		Analog_Unbal_Vbias,
+		AnalogAdcTest,
+		ArcStream,
+		Asio = ASIO,
+		Ata,
+		BleTx,
+		BmHeadphoneDriver,
+		BmLineOutput,
+		BmPowerAmp,
+		BmSpeaker,
+		BNC75,
+		BtAnalog,
+		BtDigital,
+		Dante,
+		DanteAnalog,
+		DanteDigital,
+		Digital,
+		DigitalEssentialB,
+		DigitalExtLoopback,
+		DigitalIntLoopback,
+		DigitalUnbalancedAux,
+		DtSerialLoopback,
+		External1,
+		Hdmi,
+		HDMI,
+		Hdmi2,
+		Hdmi2ArcRx,
+		Hdmi2ArcStream,
+		Hdmi2Earc = Hdmi2EArc,
+		Hdmi2eArcStream,
+		HdmiArc2,
+		HdmiArcOut,
+		HdmiAudio,
+		HeadphoneAmplifier,
+		Headphones,
+		MonoTestOut,
+		Optical,
+		Output,
+		OutputPA,
+		Pdm = PDM,
+		PdmTx,
+		PowerAmplifier,
+		Precision1,
+		Psio = PSIO,
+		PsioLoopback,
+		RCA,
+		RfTx,
+		SerDes,
+		SerialTx,
+		Spdif,
+		Transducer,
+		UsbDigital,
+		WinAudio,
+		XLR,
+		XyBalancedThreeWay,
 	}
 
 	/// <summary>
@@ -148,6 +213,15 @@ namespace DalleVex.API
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		A_B,
+		AB,
+		All_A,
+		All_B,
+		AllA,
+		AllB,
+		B_A,
+		BA,
 	}
 
 	/// <summary>
@@ -168,6 +242,9 @@ namespace DalleVex.API
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		A,
+		B,
 	}
 
 	/// <summary>
@@ -290,12 +367,15 @@ namespace DalleVex.API
 		/// <summary>
 		/// The main sync output of corresponding index port mapping.
 		/// </summary>
-		SyncOut
+		SyncOut,
 
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		RefTerminal,
+		SyncTerminal,
 	}
 
 	/// <summary>
@@ -352,7 +432,9 @@ namespace DalleVex.API
 		///<summary>
 		///DataRateMeasured relative to DataRateNominal. (DataRateRatio).
 		///</summary>
-		MeasuredRate
+		MeasuredRate,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Fixed32FS,
 	}
 
 	// Settling
@@ -374,6 +456,8 @@ namespace DalleVex.API
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Instantaneous,
 	}
 
 	/// <summary>
@@ -392,12 +476,14 @@ namespace DalleVex.API
 		/// <summary>
 		/// The Phase portion of the settling meter is checked for settling.
 		/// </summary>
-		Phase
+		Phase,
 
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Degrees,
 	}
 
 	/// <summary>
@@ -416,12 +502,16 @@ namespace DalleVex.API
 		/// <summary>
 		/// SplitIndex is used as the oracle source.
 		/// </summary>
-		SplitPhase
+		SplitPhase,
 
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		SineType,
+		SpectrumPhaseType,
+		SpectrumType,
 	}
 
 	/// <summary>
@@ -536,12 +626,49 @@ namespace DalleVex.API
 		/// <summary>
 		/// Audio file can be imported to the sequence and used as the generator output. Use the generator's FileName property to specify the audio file to be used.
 		/// </summary>
-		File
+		File,
 
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AddOne,
+		ArbWfm,
+		BatchSinesSweptLevelType,
+		BitTestRandom = BittestRandom,
+		BrowseForFile,
+		Burst,
+		Constant,
+		ConstantValues,
+		Dc,
+		Dim,
+		FastSinad,
+		GroupDelaySineSweptLevelType,
+		Linear_Ramp,
+		LogNoiseSweptLevelType,
+		Mono,
+		NarrowBand,
+		Normal,
+		Pulse_Burst,
+		Pulse_Single_Burst,
+		PulseTrain50,
+		PWM_Square_Burst,
+		SamplesPerStep,
+		ShortPulse,
+		SignalAnalyzerWithCustomSignal,
+		Sinad,
+		Sine_Burst = SineBurst,
+		SineSweptLevelType,
+		SpectrumSinesSweptLevelType,
+		Split,
+		Square_Alternate_Burst,
+		Square_Burst,
+		Square_Burst_Dual,
+		Square_Single_Burst,
+		SquareBasic,
+		Stereo,
+		TwoSineSpectrumSweptLevelType,
 	}
 
 	/// <summary>
@@ -698,12 +825,15 @@ namespace DalleVex.API
 		/// <summary>
 		/// Indicate smoothed/unsmoothed points above the graph (but below the sequence). Point number 0 is below the left-most region. All other smoothed points are calculated for the first point of the smoothed region. Unsmoothed points are numbered below all other smoothed points.
 		/// </summary>
-		Bottom
+		Bottom,
 
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		None,
+		TraceX,
 	}
 	#endregion // GraphSettingsData.h
 
@@ -951,12 +1081,14 @@ namespace DalleVex.API
 		/// <summary>
 		/// This is automatically set by the TelviRix application and it cannot be set via API.
 		/// </summary>
-		TrackSetup
+		TrackSetup,
 
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		MinSampleRate,
 	}
 
 	/// <summary>
@@ -1076,12 +1208,14 @@ namespace DalleVex.API
 		[ObsoleteInVersion("6.0")]
 		Xls,
 		Text,
-		Matlab
+		Matlab,
 
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Model,
 	}
 
 	/// <summary>
@@ -1096,7 +1230,11 @@ namespace DalleVex.API
 		/// <summary>
 		/// The report that uses Microsoft Word.
 		/// </summary>
-		MsWord
+		MsWord,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		CustomResultLayout,
+		CustomWordDocument,
+		Standard,
 	}
 	public enum ReportUpdateBehavior
 	{
@@ -1106,11 +1244,14 @@ namespace DalleVex.API
 		MakeNew,
 		Replace,
 		Append,
-		Update
+		Update,
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		ExportAndAppendCumulative,
+		ExportAsSeparateReports,
 	}
 
 	/// <summary>
@@ -1139,12 +1280,17 @@ namespace DalleVex.API
 		/// <summary>
 		/// The data will exported after offsetting by the relative data mode.
 		/// </summary>
-		Offset
+		Offset,
 
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Dbu,
+		Gain,
+		GainAsReference,
+		OffsetAsReference,
 	}
 
 	#endregion // ReportExportSettingsData.h
@@ -1171,11 +1317,17 @@ namespace DalleVex.API
 		/// <summary>
 		/// The results will be alphabetically sorted by input and then measurement.
 		/// </summary>
-		InputThenAlphabetical
+		InputThenAlphabetical,
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Alpha,
+		DefaultUI,
+		Importance,
+		InputThenAlpha,
+		InputThenAlphab,
 	}
 
 	#endregion // ResultSortSettingsData.h
@@ -1202,11 +1354,20 @@ namespace DalleVex.API
 		/// <summary>
 		/// The analyzer bit depth will be automatically set based on the bit depth in the calibration zip results file (.aptzip).
 		/// </summary>
-		BitDepthAuto
+		BitDepthAuto,
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AllBits,
+		Audio32BitIntAes3,
+		Bit16,
+		Bits24,
+		FloatingPoint,
+		Max,
+		SixteenBit,
+		TwentyFourBit,
 	}
 
 	#endregion // SavedAcquisitionSettingsData.h
@@ -1457,7 +1618,9 @@ namespace DalleVex.API
 		Xy,
 		Meter,
 		VerticalBar,
-		DataTable
+		DataTable,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Pictorial,
 	}
 
 	#endregion // TelviRixConverterResultsAPI.h
@@ -1481,11 +1644,18 @@ namespace DalleVex.API
 		/// <summary>
 		/// Upon completion of the test sequence, the result of the program will be written to the output file defined in IProgram_API.SetOutputFile and the application will quit.
 		/// </summary>
-		ReadFile
+		ReadFile,
 
 		// **** There should be no more adding to this list except for the very last entry.
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AfterMeasurement,
+		AsProgramStep,
+		Program,
+		ReadAsTextOrCsvFile,
+		Text,
+		TextFile,
 	}
 
 
@@ -1509,7 +1679,10 @@ namespace DalleVex.API
 		/// <summary>
 		/// Waiting for the external program to exit, and the program must exits normally and have to return 1 string.
 		/// </summary>
-		WaitForExitStoreOutputInVariable
+		WaitForExitStoreOutputInVariable,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		WaitForExit,
+		WaitForExitAndValidate,
 	}
 
 	#endregion // IProgram_API.h
@@ -1636,7 +1809,56 @@ namespace DalleVex.API
 		JitterLevelSec,
 		DcxDcv1Level,
 		DcxDcv2Level,
-		VBias
+		VBias,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AcLevel,
+		CurrentJitterTune,
+		CurrentTune11M,
+		Da2,
+		DBiasLevel,
+		Dcv1,
+		Dcv1Level,
+		Dcv2,
+		Dcv2Level,
+		DigitalOutputSampleRate,
+		DigitalOutSampleRate,
+		FreqB_FreqA,
+		FreqFixedRatio,
+		FreqFixedRatio2,
+		FreqFixedRatioGeneral,
+		Frequency,
+		FrequencyBSetting,
+		FrequencyGeneral,
+		FrequencyRatio,
+		FrequencyRatioInverse,
+		FrequencySetting,
+		FrequencySum,
+		Hfg,
+		ImdSetAmplCh1,
+		ImdSetF21Hz,
+		ImdSetF21kHz,
+		ImdSetF21rHz,
+		ImdSetF22Hz,
+		ImdSetF22kHz,
+		ImdSetF22rHz,
+		ImdSetK2,
+		ImdSetOffsetCh1,
+		Input1Ratio,
+		Input2Ratio,
+		InternalMeasuringDevice,
+		InverseFrequency,
+		Level,
+		MaximumLevelSetting,
+		Measurement,
+		MeasurementB,
+		MeasuringDevice,
+		None,
+		Offset,
+		OffsetSetting,
+		PhaseDifference,
+		StartLevel,
+		TuneExtSync,
+		TuneOutputFs,
 	}
 
 	/// <summary>
@@ -1678,7 +1900,10 @@ namespace DalleVex.API
 		/// <summary>
 		/// The first control code is sent indefinitely until SendPdmControlCodeIndefinitely is run.
 		/// </summary>
-		SingleCodeIndefinitely
+		SingleCodeIndefinitely,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Continuously,
+		SingleBurst,
 	}
 	
 	public enum PdmControlCodeEdge
@@ -1847,7 +2072,11 @@ namespace DalleVex.API
 	{
 		Narrowband,
 		Wideband,
-		SuperWideband
+		SuperWideband,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		NarrowBand = Narrowband,
+		SuperWideBand = SuperWideband,
+		WideBand = Wideband,
 	}
 
 	public enum PolqaItuVersion
@@ -1991,7 +2220,10 @@ namespace DalleVex.API
 		/// <summary>
 		/// RAW Encoded Bitstream
 		/// </summary>
-		RawEncodedBitStream
+		RawEncodedBitStream,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Analog,
+		MultiChannel,
 	}
 
 	public enum RegulatedFrequencySweepMode
@@ -2058,7 +2290,10 @@ namespace DalleVex.API
 		JitterLevelSec,
 		DcxDcv1Level,
 		DcxDcv2Level,
-		VBias
+		VBias,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		ExternalAnalog,
+		RmsMeter,
 	}
 
 	/// <summary>
@@ -2292,7 +2527,10 @@ namespace DalleVex.API
 		Ch13,
 		Ch14,
 		Ch15,
-		Ch16
+		Ch16,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Channel1,
+		Channel2,
 	}
 
 	/// <summary>
@@ -2331,7 +2569,9 @@ namespace DalleVex.API
 		/// </summary>
 		UseConnectedDevice,
 		AlwaysChooseNewDevice,
-		AutoConnect
+		AutoConnect,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		UseCustomDevice,
 	}
 
 	/// <summary>
@@ -2351,7 +2591,21 @@ namespace DalleVex.API
 		SequenceCompletedWithErrors,
 		SequenceAbortedByRegulationFailure,
 		SequenceFailedByUser,
-		SequenceFailedToSetReferences
+		SequenceFailedToSetReferences,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Abort,
+		Aborted,
+		Completed,
+		Error,
+		FailedMaximumLimit,
+		FailedMinimumLimit,
+		GoToMeasurementRequested,
+		InvalidSequenceSelection,
+		NotCompleted,
+		SequenceFailedTest,
+		SequenceSetupFailure,
+		Stopped,
+		Timeout,
 	}
 
 	/// <summary>
@@ -2469,7 +2723,72 @@ namespace DalleVex.API
 		ExportWavFile,
 		ClearBluetoothDeviceList,
 		SetWindowsOutputDeviceVolume,
-		SetWindowsInputDeviceVolume
+		SetWindowsInputDeviceVolume,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AnalogSineWaveGeneratorStep,
+		AnalogSineWaveGeneratorStopStep,
+		BluetoothA2dpStartStopStreaming,
+		BluetoothAudioGateway,
+		BluetoothAvrcpSendCommand,
+		BluetoothAvrcpSetAbsoluteVolumeCommand,
+		BluetoothClearDeviceList,
+		BluetoothConnectDevice,
+		BluetoothDisconnectDevice,
+		BluetoothEnableWideBandSpeech = BluetoothEnableWidebandSpeech,
+		BluetoothHspAudioGateway,
+		BluetoothSendHandsFreeCommand,
+		BluetoothSendHsSendResultCommand,
+		CECPing,
+		DelayStep,
+		DigitalSyncDelayStep,
+		EnableGeneratorStep,
+		EnablevBiasStep,
+		ExeStep,
+		ExportDataStep,
+		ExportResultDataStep,
+		ExportResultToWavStep,
+		ImportAmplifierCorrectionEqCurveStep,
+		ImportGeneratorEqCurveStep,
+		ImportLimitsDataStep,
+		ImportOutputEqCurveStep,
+		ImportResultDataStep,
+		InputStep,
+		Invalid,
+		LoadUserFilterData,
+		MeasurementStep,
+		MicSensiivityElectricalTestStep,
+		MicSensivityAcousticTestStep,
+		PassFail,
+		PowerOut,
+		PromptStep,
+		ResultExtraction,
+		SaveGeneratorWaveformStep,
+		SelectInputEqCurveStep,
+		SendAtCommand,
+		SendAtIgnoreErrorCommand,
+		SendAtZCommand,
+		SendCommandPingStep,
+		SendDataDacIndefiniteStep,
+		SendDataDacIndefiniteStopStep,
+		SendDataDacStep,
+		SetAtaInputStep,
+		SetAtaOutputStep,
+		SetAuxControlStep,
+		SetBluetoothTransmitPowerStep,
+		SetDcxAuxOut,
+		SetDcxDcOut,
+		SetDeviceDelayStep,
+		SetHeadphoneAmpOutputStep,
+		SetPowerAmpOutputStep,
+		SetSwitcherConfigurationStep,
+		SetVddOutputStep,
+		SetWindowsInputDeviceVolumeStep,
+		SetWindowsOutputDeviceVolumeStep,
+		ShowAdwResultStep,
+		StepSendCECCommand,
+		Unset,
+		VariableClearValueStep,
+		WaitAtCommand,
 	}
 
 	/// <summary>
@@ -2487,13 +2806,18 @@ namespace DalleVex.API
 		Four = 4,
 		Six = 6,
 		Eight = 8,
-		Sixteen = 16
+		Sixteen = 16,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		MonoChannel = 17,
+		SixteenChannel = 18,
 	}
 
 	public enum SerialCustomDataJustification
 	{
 		LeftJustified,
-		RightJustified
+		RightJustified,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		LSBFirst,
 	}
 
 	public enum SerialDataLine
@@ -2504,7 +2828,12 @@ namespace DalleVex.API
 		DataLine1,
 		DataLine2,
 		DataLine3,
-		DataLine4
+		DataLine4,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Slot1,
+		Slot2,
+		Slot3,
+		Slot4,
 	}
 
 	public enum SerialFormat
@@ -2533,7 +2862,9 @@ namespace DalleVex.API
 		NotSettled,
 		Settled,
 		Timeout,
-		NotMeasured
+		NotMeasured,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		SettlerTimeout,
 	}
 
 	public enum SettlingAlgorithmEx
@@ -2584,7 +2915,11 @@ namespace DalleVex.API
 		/// </summary>
 		Sinad400Hz,
 		Sinad1Khz,
-		File
+		File,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		NarrowBand,
+		Normal,
+		ShortPulse,
 	}
 
 	public enum SingleInputChannelIndex
@@ -2633,7 +2968,27 @@ namespace DalleVex.API
 	{
 		Measured,
 		Imported,
-		CustomData
+		CustomData,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Abort,
+		AbsMagnitude,
+		CurrentData,
+		Display,
+		FreeRunOutput,
+		FreqResponseAmplitude,
+		FreqResponseDb,
+		FreqResponseDeg,
+		FreqResponsePhase,
+		FreqResponseRadians,
+		Harmonic,
+		Harmonics,
+		Input,
+		MostRecent,
+		NonAveragedIndividualBlocks,
+		Overall,
+		Sample,
+		Table,
+		XYData,
 	}
 
 	public enum StatusBitsAlignmentLevel
@@ -2657,7 +3012,12 @@ namespace DalleVex.API
 	public enum StatusBitsAudioMode
 	{
 		Audio,
-		NonAudio
+		NonAudio,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AudioMode,
+		NonAudioMode,
+		PcmPcm,
+		Professional,
 	}
 
 	public enum StatusBitsAuxSampleBit
@@ -2669,7 +3029,11 @@ namespace DalleVex.API
 		MainAudio = 4,
 		Coord = 2,
 		UserDefined = 6,
-		Reserved = 1
+		Reserved = 1,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Aux0to3 = MainAudio,
+		AuxNotUsed = NotDefined,
+		Sample24BitMSBs = MainAudio,
 	}
 
 	public enum StatusBitsCategoryCode
@@ -2974,7 +3338,11 @@ namespace DalleVex.API
 		/// Bits20 is 0, so it is the default.
 		/// </summary>
 		Bits20,
-		Bits24
+		Bits24,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Bits16Or20,
+		Use20BitWordLength,
+		Use24BitWordLength,
 	}
 
 	public enum StatusBitsWordLength20Bits
@@ -3037,6 +3405,21 @@ namespace DalleVex.API
 		Log,
 		Lin,
 		Custom,
-		ISO_R
+		ISO_R,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		Crosstalk,
+		Decade,
+		EqualLogTones,
+		External,
+		Freeform,
+		IsoR = ISO_R,
+		IsoSpacing,
+		Linear,
+		LinearSteps,
+		Logarithmic,
+		SubjectivelyOptimized,
+		Table,
+		UserDefined,
+		UserTable,
 	}
 }

@@ -8,5 +8,7 @@ namespace DalleVex.API {
     /// </summary>
     Frequency1,
     Frequency2,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    SweepStart2,
   }
 }

@@ -9,5 +9,9 @@ namespace DalleVex.API {
     VdrvrOnly,
     VdrvrAndVsense,
     VsenseOnly,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    Vdrvr_Only = VdrvrOnly,
+    VdrvrVsense,
+    Vsense_Only = VsenseOnly,
   }
 }

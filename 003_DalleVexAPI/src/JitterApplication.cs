@@ -9,5 +9,7 @@ namespace DalleVex.API {
     DigitalOutput,
     RefSync,
     DigitalInput,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    Analog,
   }
 }

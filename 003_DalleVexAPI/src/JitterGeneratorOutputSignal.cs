@@ -8,5 +8,8 @@ namespace DalleVex.API {
     /// </summary>
     JitterSec,
     JitterUI,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    Seconds,
+    UI,
   }
 }

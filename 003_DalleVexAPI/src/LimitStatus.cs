@@ -9,5 +9,12 @@ namespace DalleVex.API {
     Passed,
     Warning,
     Failed,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    Fail,
+    LimitFail,
+    NA,
+    NotRun,
+    PartiallyComplete,
+    Pass,
   }
 }

@@ -9,5 +9,9 @@ namespace DalleVex.API {
     TopLeft,
     TopCenter,
     TopRight,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    Center,
+    Left,
+    Right,
   }
 }

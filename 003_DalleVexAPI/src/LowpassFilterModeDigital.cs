@@ -9,5 +9,9 @@ namespace DalleVex.API {
     LpFsOver2,
     Butterworth,
     Elliptic,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    UserSetting,
+    WidebandFs40,
+    WidebandFs50,
   }
 }

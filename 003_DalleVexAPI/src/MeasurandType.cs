@@ -12,5 +12,9 @@ namespace DalleVex.API {
     Acoustic,
     Current,
     Jitter,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    AcousticMeasurement,
+    Analog,
+    AnalogMeasurement,
   }
 }

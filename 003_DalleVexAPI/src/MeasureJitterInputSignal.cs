@@ -9,5 +9,7 @@ namespace DalleVex.API {
     Audio,
     JitterUI,
     JitterSec,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    Off,
   }
 }

@@ -20,5 +20,8 @@ namespace DalleVex.API {
     Perceptual = 32,
     Acoustic = 64,
     All = 128,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    BasicMeasurement = Basic,
+    Custom = 256,
   }
 }

@@ -13,5 +13,13 @@ namespace DalleVex.API {
     /// </summary>
     BitDepth16,
     BitDepth24,
+    // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+    Bits24,
+    Bits32,
+    Single,
+    SixteenBit,
+    ThirtyTwoBit,
+    TwentyFour,
+    TwentyFourBit,
   }
 }

@@ -102,6 +102,22 @@ namespace DalleVex.API
     }
 
     /// <summary>
+    ///    True for a result type shown as a meter.
+    /// </summary>
+    public bool IsMeter()
+    {
+      return DisplayType == ResultDisplayType.Meter;
+    }
+
+    /// <summary>
+    ///    True for a result type shown as an XY graph.
+    /// </summary>
+    public bool IsXy()
+    {
+      return DisplayType == ResultDisplayType.Xy;
+    }
+
+    /// <summary>
     ///    Converts to string.
     /// </summary>
     /// <returns>The string value of the result type.</returns>

@@ -24,5 +24,11 @@ namespace DalleVex.API
         LimitOffsetCurve,
 		CapabilityDataStructure,
 		Edid,
+		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
+		AmplifierCorrectionCurveDefinition,
+		CapabilityDataStruct,
+		LimitOffsetCurveDefinition,
+		MremDataSpecification,
+		OutputEqualizationDefinition,
 	}
 }
