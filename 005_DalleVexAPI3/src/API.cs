@@ -220,9 +220,9 @@ namespace DalleVex.API3
 		/// Read-only. The generator type is decided by the underlying object and cannot be changed
 		/// through this wrapper.
 		/// </summary>
-		public SplitSineGeneratorType Type { get { return Instance.Type; } }
+		public SplitSineGeneratorType Type { get { return (SplitSineGeneratorType)Instance.Type; } }
 		public DoubleSetting Frequency { get { return new DoubleSetting(Instance.Frequency); } }
-		public AnalogSineGeneratorMode AnalogSineMode { get { return Instance.AnalogSineMode; } set { Instance.AnalogSineMode = value; } }
+		public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; } set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
 		public Boolean PrecisionTune { get { return Instance.PrecisionTune; } set { Instance.PrecisionTune = value; } }
 		public GeneratorLevels Levels { get { return new GeneratorLevels(Instance.Levels); } }
 		/// <summary>
@@ -231,7 +231,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SetChannelEnabled(OutputChannelIndex ch, Boolean enabled)
 		{
-			Instance.SetChannelEnabled(ch, enabled);
+			Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 		}
 		/// <summary>
 		/// COM clients that cannot pass the enum use this overload. Out-of-range values reach the
@@ -243,7 +243,7 @@ namespace DalleVex.API3
 		}
 		public Boolean GetChannelEnabled(OutputChannelIndex ch)
 		{
-			return Instance.GetChannelEnabled(ch);
+			return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 		}
 		public Boolean GetChannelEnabled(Int32 ch)
 		{
@@ -265,9 +265,9 @@ namespace DalleVex.API3
 	{
 		internal DalleVex.API.ICmrrIecGenerator Instance { get; }
 		internal CmrrIecGenerator(DalleVex.API.ICmrrIecGenerator instance) { Instance = instance; }
-		public SplitSineGeneratorType Type { get { return Instance.Type; } }
+		public SplitSineGeneratorType Type { get { return (SplitSineGeneratorType)Instance.Type; } }
 		public DoubleSetting Frequency { get { return new DoubleSetting(Instance.Frequency); } }
-		public AnalogSineGeneratorMode AnalogSineMode { get { return Instance.AnalogSineMode; } set { Instance.AnalogSineMode = value; } }
+		public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; } set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
 		public Boolean PrecisionTune { get { return Instance.PrecisionTune; } set { Instance.PrecisionTune = value; } }
 		public GeneratorLevels Levels { get { return new GeneratorLevels(Instance.Levels); } }
 		/// <summary>
@@ -275,7 +275,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SetChannelEnabled(OutputChannelIndex ch, Boolean enabled)
 		{
-			Instance.SetChannelEnabled(ch, enabled);
+			Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 		}
 		public void SetChannelEnabled(Int32 ch, Boolean enabled)
 		{
@@ -283,7 +283,7 @@ namespace DalleVex.API3
 		}
 		public Boolean GetChannelEnabled(OutputChannelIndex ch)
 		{
-			return Instance.GetChannelEnabled(ch);
+			return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 		}
 		public Boolean GetChannelEnabled(Int32 ch)
 		{

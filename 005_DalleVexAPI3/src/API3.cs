@@ -833,8 +833,8 @@ namespace DalleVex.API3
 
         public BluetoothAtCommandWait Wait
         {
-            set { Instance.Wait = value; }
-            get { return Instance.Wait; }
+            set { Instance.Wait = (DalleVex.API.BluetoothAtCommandWait)value; }
+            get { return (BluetoothAtCommandWait)Instance.Wait; }
         }
 
         public string Name
@@ -845,7 +845,7 @@ namespace DalleVex.API3
 
         public SequenceStepType StepType
         {
-            get { return Instance.StepType; }
+            get { return (SequenceStepType)Instance.StepType; }
         }
 
         public bool CanDelete
@@ -1077,8 +1077,8 @@ namespace DalleVex.API3
 
         public BluetoothAtCommandWait Wait
         {
-            set { Instance.Wait = value; }
-            get { return Instance.Wait; }
+            set { Instance.Wait = (DalleVex.API.BluetoothAtCommandWait)value; }
+            get { return (BluetoothAtCommandWait)Instance.Wait; }
         }
 
         public string Name
@@ -1089,7 +1089,7 @@ namespace DalleVex.API3
 
         public SequenceStepType StepType
         {
-            get { return Instance.StepType; }
+            get { return (SequenceStepType)Instance.StepType; }
         }
 
         public bool CanDelete

@@ -235,8 +235,8 @@ namespace DalleVex.API3
 
         public FailureConditionType FailureCondition
         {
-            get { return ((IXYGraphWithLimits)Instance).FailureCondition; }
-            set { ((IXYGraphWithLimits)Instance).FailureCondition = value; }
+            get { return (FailureConditionType)((IXYGraphWithLimits)Instance).FailureCondition; }
+            set { ((IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; }
         }
 
         public void ClearLimits()
@@ -296,7 +296,7 @@ namespace DalleVex.API3
 
         public VerticalAxis VerticalAxisType
         {
-            get { return ((IBaseXYGraph)Instance).VerticalAxisType; }
+            get { return (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType; }
         }
 
         /// <summary>
@@ -583,8 +583,8 @@ namespace DalleVex.API3
 
         public ShowIndicatorsType ShowIndicators
         {
-            get { return ((IXYGraphSettings)Instance).ShowIndicators; }
-            set { ((IXYGraphSettings)Instance).ShowIndicators = value; }
+            get { return (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators; }
+            set { ((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         }
 
         /// <summary>
@@ -598,8 +598,8 @@ namespace DalleVex.API3
 
         public NumberOfGraphPoints NumberOfDataPoints
         {
-            get { return ((IXYGraphSettings)Instance).NumberOfDataPoints; }
-            set { ((IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+            get { return (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints; }
+            set { ((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         }
 
         /// <summary>
@@ -644,7 +644,7 @@ namespace DalleVex.API3
 
         public SourceDataType GetDataType(int index)
         {
-            return ((IXYGraphSettings)Instance).GetDataType(index);
+            return (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
         }
 
         public int GetDataIndex(int index)
@@ -669,7 +669,7 @@ namespace DalleVex.API3
 
         public TelviRixInputSelection Input
         {
-            get { return ((IGraph)Instance).Input; }
+            get { return (TelviRixInputSelection)((IGraph)Instance).Input; }
         }
 
         /// <summary>

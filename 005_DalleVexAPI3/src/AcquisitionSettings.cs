@@ -54,8 +54,8 @@ namespace DalleVex.API3
         // Property Get/Let handlers for: TriggerType
         public TriggerType TriggerType
         {
-            get { return Instance.TriggerType; }
-            set { Instance.TriggerType = value; }
+            get { return (TriggerType)Instance.TriggerType; }
+            set { Instance.TriggerType = (DalleVex.API.TriggerType)value; }
         }
         // Property Get/Let handlers for: TriggerChannel
         public InputChannelIndex TriggerChannel

@@ -325,7 +325,7 @@ namespace DalleVex.API3
 
         public WindowsAudioStatus Status
         {
-            get => Instance.Status;
+            get => (WindowsAudioStatus)Instance.Status;
         }
 
         /// <summary>

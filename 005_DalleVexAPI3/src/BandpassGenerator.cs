@@ -36,7 +36,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public SquarewaveGeneratorType Type
 		{
-			get { return this.Instance.Type; }
+			get { return (SquarewaveGeneratorType)this.Instance.Type; }
 		}
 
 		#endregion
@@ -70,8 +70,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public AnalogSineGeneratorMode AnalogSineMode
 		{
-			get { return this.Instance.AnalogSineMode; }
-			set { this.Instance.AnalogSineMode = value; }
+			get { return (AnalogSineGeneratorMode)this.Instance.AnalogSineMode; }
+			set { this.Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
 		}
 
 		/// <summary>
@@ -112,7 +112,7 @@ namespace DalleVex.API3
 			// Both overloads forward unchanged. The enum form and the int form reach separate
 			// overloads of the underlying interface, and any range check on the index happens
 			// there.
-			this.Instance.SetChannelEnabled(ch, enabled);
+			this.Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
 		}
 
 		/// <summary>
@@ -132,7 +132,7 @@ namespace DalleVex.API3
 		/// <returns>Boolean indicating whether channel is enabled</returns>
 		public bool GetChannelEnabled(OutputChannelIndex ch)
 		{
-			return this.Instance.GetChannelEnabled(ch);
+			return this.Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
 		}
 
 		/// <summary>

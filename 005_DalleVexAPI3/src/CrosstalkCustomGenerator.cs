@@ -22,7 +22,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((ISineWithArbGenerator)this.Instance).Type;
+                return (GeneratorType)((ISineWithArbGenerator)this.Instance).Type;
             }
         }
         //ISineGenerator
@@ -48,11 +48,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((ISineGenerator)this.Instance).AnalogSineMode;
+                return (AnalogSineGeneratorMode)((ISineGenerator)this.Instance).AnalogSineMode;
             }
             set
             {
-                ((ISineGenerator)this.Instance).AnalogSineMode = value;
+                ((ISineGenerator)this.Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value;
             }
         }
         public bool PrecisionTune

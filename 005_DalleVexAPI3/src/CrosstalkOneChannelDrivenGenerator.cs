@@ -22,7 +22,7 @@ namespace DalleVex.API3
         
         /// <summary>Gets the type of this generator</summary>
         /// <returns>An instance of type GeneratorType</returns>
-        public GeneratorType Type { get { return this.Instance.Type; } }
+        public GeneratorType Type { get { return (GeneratorType)this.Instance.Type; } }
         
         /// <summary>Gets the Frequency</summary>
         /// <value>An instance of type DoubleSetting</value>
@@ -32,7 +32,7 @@ namespace DalleVex.API3
         public bool On { get { return this.Instance.On; } set { this.Instance.On = value; } }
         /// <summary>Gets or sets the AnalogSineMode</summary>
         /// <value>An instance of type AnalogSineGeneratorMode</value>
-        public AnalogSineGeneratorMode AnalogSineMode { get { return this.Instance.AnalogSineMode; } set { this.Instance.AnalogSineMode = value; } }
+        public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)this.Instance.AnalogSineMode; } set { this.Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
         /// <summary>Gets or sets the PrecisionTune</summary>
         /// <value>bool</value>
         public bool PrecisionTune { get { return this.Instance.PrecisionTune; } set { this.Instance.PrecisionTune = value; } }
@@ -43,7 +43,7 @@ namespace DalleVex.API3
         /// <summary>Enables or disables the generator on a specified output channel</summary>
         /// <param name="ch">The channel to set enable state on</param>
         /// <param name="enabled">True to enable, false to disable</param>
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { this.Instance.SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { this.Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
         /// <summary>Enables or disables the generator on a specified output channel</summary>
         /// <param name="ch">The channel to set enable state on</param>
         /// <param name="enabled">True to enable, false to disable</param>
@@ -51,7 +51,7 @@ namespace DalleVex.API3
         /// <summary>Returns whether the generator is enabled on a given output channel</summary>
         /// <param name="ch">The channel to query</param>
         /// <returns>bool</returns>
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return this.Instance.GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return this.Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         /// <summary>Returns whether the generator is enabled on a given output channel</summary>
         /// <param name="ch">The channel to query</param>
         /// <returns>bool</returns>

@@ -23,7 +23,7 @@ namespace DalleVex.API3
         public DoubleSetting Frequency { get { return new DoubleSetting(Instance.Frequency); } }
         /// <summary>Gets or sets the AnalogSineMode</summary>
         /// <value>An instance of type AnalogSineGeneratorMode</value>
-        public AnalogSineGeneratorMode AnalogSineMode { get { return this.Instance.AnalogSineMode; } set { this.Instance.AnalogSineMode = value; } }
+        public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)this.Instance.AnalogSineMode; } set { this.Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
         /// <summary>Gets or sets the PrecisionTune</summary>
         /// <value>bool</value>
         public bool PrecisionTune { get { return this.Instance.PrecisionTune; } set { this.Instance.PrecisionTune = value; } }
@@ -34,7 +34,7 @@ namespace DalleVex.API3
         /// <summary>Enables or disables the generator on a specified output channel</summary>
         /// <param name="ch">The channel to set enable state on</param>
         /// <param name="enabled">True to enable, false to disable</param>
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { this.Instance.SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { this.Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
         /// <summary>Enables or disables the generator on a specified output channel</summary>
         /// <param name="ch">The channel to set enable state on</param>
         /// <param name="enabled">True to enable, false to disable</param>
@@ -42,7 +42,7 @@ namespace DalleVex.API3
         /// <summary>Returns whether the generator is enabled on a given output channel</summary>
         /// <param name="ch">The channel to query</param>
         /// <returns>bool</returns>
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return this.Instance.GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return this.Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         /// <summary>Returns whether the generator is enabled on a given output channel</summary>
         /// <param name="ch">The channel to query</param>
         /// <returns>bool</returns>

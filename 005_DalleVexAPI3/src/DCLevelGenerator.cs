@@ -26,7 +26,7 @@ namespace DalleVex.API3
         /// </summary>
         public GeneratorType Type
         {
-            get { return Instance.Type; }
+            get { return (GeneratorType)Instance.Type; }
         }
 
         /// <summary>
@@ -52,8 +52,8 @@ namespace DalleVex.API3
         /// </summary>
         public AnalogSineGeneratorMode AnalogSineMode
         {
-            get { return Instance.AnalogSineMode; }
-            set { Instance.AnalogSineMode = value; }
+            get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; }
+            set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace DalleVex.API3
         {
             // Two overloads exist so COM scripts can pass either the enum or a plain integer
             // channel number; both forward unchanged.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>

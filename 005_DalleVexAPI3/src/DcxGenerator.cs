@@ -27,7 +27,7 @@ namespace DalleVex.API3
         /// </summary>
         public GeneratorType Type
         {
-            get { return Instance.Type; }
+            get { return (GeneratorType)Instance.Type; }
         }
 
         /// <summary>
@@ -52,8 +52,8 @@ namespace DalleVex.API3
         /// </summary>
         public AnalogSineGeneratorMode AnalogSineMode
         {
-            get { return Instance.AnalogSineMode; }
-            set { Instance.AnalogSineMode = value; }
+            get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; }
+            set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace DalleVex.API3
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
             // Two overloads accept either the enum or an integer channel; both forward unchanged.
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace DalleVex.API3
         public bool IsValid => Instance.IsValid;
 
         /// <summary>Returns the type of measurement.</summary>
-        public MeasurementType MeasurementType => Instance.MeasurementType;
+        public MeasurementType MeasurementType => (MeasurementType)Instance.MeasurementType;
 
         /// <summary>Gets or sets the name of the measurement. This is the name that appears on the measurement selector.</summary>
         public string Name
@@ -96,7 +96,7 @@ namespace DalleVex.API3
         {
             // The index is passed on unchecked; its valid range depends on how many items of that
             // data type the inner measurement holds.
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         /// <summary>Gets the visibility for the specified data.</summary>
@@ -105,7 +105,7 @@ namespace DalleVex.API3
         /// <returns>Whether or not the data is visible.</returns>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>Sets the notes for the specified data.</summary>
@@ -114,7 +114,7 @@ namespace DalleVex.API3
         /// <param name="notes">The notes to be written.</param>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         /// <summary>Gets the notes for the specified data.</summary>
@@ -123,7 +123,7 @@ namespace DalleVex.API3
         /// <returns>Notes for the data.</returns>
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>Gets the timestamp for the specified data.</summary>
@@ -132,7 +132,7 @@ namespace DalleVex.API3
         /// <returns>The timestamp of the data.</returns>
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace DalleVex.API3
         {
             // Only the one item of the given type and index is cleared; the overload without
             // arguments clears everything.
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace DalleVex.API3
         {
             // This overload supplies no point count, so a Custom choice of graph points has no
             // count from this call.
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace DalleVex.API3
         {
             // The point count matters only when the number of graph points is Custom, as the
             // parameter text says.
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>

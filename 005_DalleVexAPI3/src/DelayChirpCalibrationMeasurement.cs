@@ -31,7 +31,7 @@ namespace DalleVex.API3
         public bool IsValid => Instance.IsValid;
 
         /// <summary>Returns the type of measurement.</summary>
-        public MeasurementType MeasurementType => Instance.MeasurementType;
+        public MeasurementType MeasurementType => (MeasurementType)Instance.MeasurementType;
 
         /// <summary>Gets or sets the name of the measurement. This is the name that appears on the measurement selector.</summary>
         public string Name
@@ -94,7 +94,7 @@ namespace DalleVex.API3
         {
             // The index is forwarded without a range check; the inner measurement decides which
             // indices are valid.
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         /// <summary>Gets the visibility for the specified data.</summary>
@@ -103,7 +103,7 @@ namespace DalleVex.API3
         /// <returns>Whether or not the data is visible.</returns>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>Sets the notes for the specified data.</summary>
@@ -112,7 +112,7 @@ namespace DalleVex.API3
         /// <param name="notes">The notes to be written.</param>
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         /// <summary>Gets the notes for the specified data.</summary>
@@ -121,7 +121,7 @@ namespace DalleVex.API3
         /// <returns>Notes for the data.</returns>
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>Gets the timestamp for the specified data.</summary>
@@ -130,7 +130,7 @@ namespace DalleVex.API3
         /// <returns>The timestamp of the data.</returns>
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace DalleVex.API3
         {
             // Clears one item of the given type and index; the overload without arguments clears
             // all data.
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace DalleVex.API3
         {
             // No point count is supplied by this overload, so a Custom setting has no count from
             // this call.
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
             // The point count is used only when the number of graph points is Custom.
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace DalleVex.API3 {
     }
 
     /// <summary>return the input that was configured when this result was aquired.</summary>
-    public TelviRixInputSelection Input {get {return Instance.Input;}}
+    public TelviRixInputSelection Input {get {return (TelviRixInputSelection)Instance.Input;}}
 
     /// <summary>Specifies if the results contain any meter values.</summary>
     public bool HasMeterValues { get { return Instance.HasMeterValues; } }
@@ -60,7 +60,7 @@ namespace DalleVex.API3 {
     public string SignalPathName { get {return Instance.SignalPathName;} }
     public string MeasurementName { get {return Instance.MeasurementName;} }
     /// <summary>The <see cref="MeasurementType"/> of the data. This determines how the data should be parsed.</summary>
-    public MeasurementType MeasurementType { get {return Instance.MeasurementType;} }
+    public MeasurementType MeasurementType { get {return (MeasurementType)Instance.MeasurementType;} }
 
     /// <summary>Specifies if the measurement passed the limit check or not</summary>
     public bool PassedResult { get {return Instance.PassedResult;} }
@@ -121,58 +121,58 @@ namespace DalleVex.API3 {
     public string[] GetMeterLowerLimitText() { return Instance.GetMeterLowerLimitText(); }
 
     /// <summary>Returns true if the data specified exists in the result</summary>
-    public bool HasData(SourceDataType dataType, int index) { return Instance.HasData(dataType, index);}
+    public bool HasData(SourceDataType dataType, int index) { return Instance.HasData((DalleVex.API.SourceDataType)dataType, index);}
 
     /// <summary>Returns an array of all points in the specified data + axis + set.</summary>
-    public DalleVex.API.GraphPoint[] GetXYValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXYValues(ch, axis, dataType, dataIndex);}
+    public DalleVex.API.GraphPoint[] GetXYValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);}
     /// <summary>Returns an array of all points in the specified data + axis + set based on the specified channel.</summary>
-    public DalleVex.API.GraphPoint[] GetXYValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXYValues(ch, axis, dataType, dataIndex);}
+    public DalleVex.API.GraphPoint[] GetXYValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXYValues(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);}
     /// <summary>Returns an array of the x axis values in the specified trace.</summary>
-    public double[] GetXValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXValues(ch, axis, dataType, dataIndex);}
+    public double[] GetXValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);}
     /// <summary>Returns an array of the x axis values in the specified trace based on the specified channel.</summary>
-    public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXValues(ch, axis, dataType, dataIndex);}
+    public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);}
     /// <summary>Returns an array of the x axis text in the specified trace.</summary>
-    public string[] GetXText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXText(ch, axis, dataType, dataIndex);}
+    public string[] GetXText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);}
     /// <summary>Returns an array of the x axis text in the specified trace based on the specified channel.</summary>
-    public string[] GetXText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXText(ch, axis, dataType, dataIndex);}
+    public string[] GetXText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);}
     /// <summary>Returns an array of the y axis values in the specified trace.</summary>
-    public double[] GetYValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetYValues(ch, axis, dataType, dataIndex);}
+    public double[] GetYValues(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);}
     /// <summary>Returns an array of the y axis values in the specified trace based on the specified channel.</summary>
-    public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetYValues(ch, axis, dataType, dataIndex);}
+    public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);}
     /// <summary>Returns an array of the y axis text in the specified trace.</summary>
-    public string[] GetYText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetYText(ch, axis, dataType, dataIndex);}
+    public string[] GetYText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);}
     /// <summary>Returns an array of the y axis text in the specified trace based on the specified channel.</summary>
-    public string[] GetYText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetYText(ch, axis, dataType, dataIndex);}
+    public string[] GetYText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex);}
     /// <summary>Returns an array of all data points in the specified data + axis + trace.</summary>
-    public DalleVex.API.GraphStringPoint[] GetXYText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXYText(ch, axis, dataType, dataIndex); }
+    public DalleVex.API.GraphStringPoint[] GetXYText(InputChannelIndex ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex); }
     /// <summary>Returns an array of all data points in the specified data + axis + trace based on the specified channel.</summary>
-    public DalleVex.API.GraphStringPoint[] GetXYText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXYText(ch, axis, dataType, dataIndex); }
+    public DalleVex.API.GraphStringPoint[] GetXYText(int ch, VerticalAxis axis, SourceDataType dataType, int dataIndex) { return Instance.GetXYText(ch, (DalleVex.API.VerticalAxis)axis, (DalleVex.API.SourceDataType)dataType, dataIndex); }
     
     /// <summary>Returns true if the result passed the upper limit test for the specified channel.</summary>
-    public bool PassedUpperLimitCheckOnChannel(InputChannelIndex ch) { return Instance.PassedUpperLimitCheckOnChannel(ch); }
+    public bool PassedUpperLimitCheckOnChannel(InputChannelIndex ch) { return Instance.PassedUpperLimitCheckOnChannel((DalleVex.API.InputChannelIndex)ch); }
     /// <summary>Returns true if the result passed the upper limit test for the specified channel.</summary>
     public bool PassedUpperLimitCheckOnChannel(int ch) { return Instance.PassedUpperLimitCheckOnChannel(ch); }
     /// <summary>Returns true if the result passed the lower limit test for the specified channel.</summary>
-    public bool PassedLowerLimitCheckOnChannel(InputChannelIndex ch) { return Instance.PassedLowerLimitCheckOnChannel(ch); }
+    public bool PassedLowerLimitCheckOnChannel(InputChannelIndex ch) { return Instance.PassedLowerLimitCheckOnChannel((DalleVex.API.InputChannelIndex)ch); }
     /// <summary>Returns true if the result passed the lower limit test for the specified channel.</summary>
     public bool PassedLowerLimitCheckOnChannel(int ch) { return Instance.PassedLowerLimitCheckOnChannel(ch); }
     /// <summary>Returns true if the specified limit test was enabled at the time of the measurement.</summary>
-    public bool LimitCheckEnabled(LimitType limit, VerticalAxis axis) { return Instance.LimitCheckEnabled(limit, axis); }
+    public bool LimitCheckEnabled(LimitType limit, VerticalAxis axis) { return Instance.LimitCheckEnabled((DalleVex.API.LimitType)limit, (DalleVex.API.VerticalAxis)axis); }
     /// <summary>Returns true if the result passed the specified limit test.</summary>
-    public bool PassedLimitCheck(LimitType limit, VerticalAxis axis) { return Instance.PassedLimitCheck(limit, axis); }
+    public bool PassedLimitCheck(LimitType limit, VerticalAxis axis) { return Instance.PassedLimitCheck((DalleVex.API.LimitType)limit, (DalleVex.API.VerticalAxis)axis); }
     /// <summary>Returns true if the result passed the specified limit test for the specified channel.</summary>
-    public bool PassedLimitCheckOnChannel(InputChannelIndex ch, LimitType limit, VerticalAxis axis) { return Instance.PassedLimitCheckOnChannel(ch, limit, axis); }
+    public bool PassedLimitCheckOnChannel(InputChannelIndex ch, LimitType limit, VerticalAxis axis) { return Instance.PassedLimitCheckOnChannel((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.LimitType)limit, (DalleVex.API.VerticalAxis)axis); }
     /// <summary>Returns true if the result passed the specified limit test for the specified channel.</summary>
-    public bool PassedLimitCheckOnChannel(int ch, LimitType limit, VerticalAxis axis) { return Instance.PassedLimitCheckOnChannel(ch, limit, axis); }
+    public bool PassedLimitCheckOnChannel(int ch, LimitType limit, VerticalAxis axis) { return Instance.PassedLimitCheckOnChannel(ch, (DalleVex.API.LimitType)limit, (DalleVex.API.VerticalAxis)axis); }
 
     /// <summary>Returns an array containing the names of all channels in the (x, y) graph.</summary>
-    public string[] GetXYChannelNames(VerticalAxis axis) { return Instance.GetXYChannelNames(axis); }
+    public string[] GetXYChannelNames(VerticalAxis axis) { return Instance.GetXYChannelNames((DalleVex.API.VerticalAxis)axis); }
     /// <summary>Returns the number of channels in the (x, y) graph.</summary>
-    public int GetXYChannelCount(VerticalAxis axis) { return Instance.GetXYChannelCount(axis); }
+    public int GetXYChannelCount(VerticalAxis axis) { return Instance.GetXYChannelCount((DalleVex.API.VerticalAxis)axis); }
     /// <summary>Returns an object containing all of the settings for the upper limit test for the specified axis in the graph.</summary>
-    public SequenceResultXyGraphLimit GetXYUpperLimit(VerticalAxis axis) { return new SequenceResultXyGraphLimit( Instance.GetXYUpperLimit(axis)); }
+    public SequenceResultXyGraphLimit GetXYUpperLimit(VerticalAxis axis) { return new SequenceResultXyGraphLimit( Instance.GetXYUpperLimit((DalleVex.API.VerticalAxis)axis)); }
     /// <summary>Returns an object containing all of the settings for the lower limit test for the specified axis in the graph.</summary>
-    public SequenceResultXyGraphLimit GetXYLowerLimit(VerticalAxis axis) { return new SequenceResultXyGraphLimit( Instance.GetXYLowerLimit(axis)); }
+    public SequenceResultXyGraphLimit GetXYLowerLimit(VerticalAxis axis) { return new SequenceResultXyGraphLimit( Instance.GetXYLowerLimit((DalleVex.API.VerticalAxis)axis)); }
 
     /// <summary>Exports the result to file. The result exported will be exactly the same as exported from the graphical control program.</summary>
     public void ExportData(string fileName) { Instance.ExportData(fileName); }

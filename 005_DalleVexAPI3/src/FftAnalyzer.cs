@@ -30,14 +30,14 @@ namespace DalleVex.API3
 
         public AveragingType AveragingType
         {
-            get => Instance.AveragingType;
-            set => Instance.AveragingType = value;
+            get => (AveragingType)Instance.AveragingType;
+            set => Instance.AveragingType = (DalleVex.API.AveragingType)value;
         }
 
         public FFTLength FFTLength
         {
-            get => Instance.FFTLength;
-            set => Instance.FFTLength = value;
+            get => (FFTLength)Instance.FFTLength;
+            set => Instance.FFTLength = (DalleVex.API.FFTLength)value;
         }
 
         public int FFTLengthSamples
@@ -54,8 +54,8 @@ namespace DalleVex.API3
 
         public WindowType WindowType
         {
-            get => Instance.WindowType;
-            set => Instance.WindowType = value;
+            get => (WindowType)Instance.WindowType;
+            set => Instance.WindowType = (DalleVex.API.WindowType)value;
         }
 
         #endregion
@@ -64,8 +64,8 @@ namespace DalleVex.API3
 
         public AcqLengthType AcquisitionType
         {
-            get => Instance.AcquisitionType;
-            set => Instance.AcquisitionType = value;
+            get => (AcqLengthType)Instance.AcquisitionType;
+            set => Instance.AcquisitionType = (DalleVex.API.AcqLengthType)value;
         }
 
         public int AcquisitionSamples
@@ -82,20 +82,20 @@ namespace DalleVex.API3
 
         public TriggerType TriggerType
         {
-            get => Instance.TriggerType;
-            set => Instance.TriggerType = value;
+            get => (TriggerType)Instance.TriggerType;
+            set => Instance.TriggerType = (DalleVex.API.TriggerType)value;
         }
 
         public InputChannelIndex TriggerChannel
         {
-            get => Instance.TriggerChannel;
-            set => Instance.TriggerChannel = value;
+            get => (InputChannelIndex)Instance.TriggerChannel;
+            set => Instance.TriggerChannel = (DalleVex.API.InputChannelIndex)value;
         }
 
         public TelviRixInputSelection TriggerInput
         {
-            get => Instance.TriggerInput;
-            set => Instance.TriggerInput = value;
+            get => (TelviRixInputSelection)Instance.TriggerInput;
+            set => Instance.TriggerInput = (DalleVex.API.TelviRixInputSelection)value;
         }
 
         /// <summary>
@@ -106,8 +106,8 @@ namespace DalleVex.API3
 
         public LevelSlopeType LevelTriggerSlope
         {
-            get => Instance.LevelTriggerSlope;
-            set => Instance.LevelTriggerSlope = value;
+            get => (LevelSlopeType)Instance.LevelTriggerSlope;
+            set => Instance.LevelTriggerSlope = (DalleVex.API.LevelSlopeType)value;
         }
 
         public double TriggerTimeout
@@ -140,14 +140,14 @@ namespace DalleVex.API3
 
         public PdmSignalSource PdmSignalSource
         {
-            get => Instance.PdmSignalSource;
-            set => Instance.PdmSignalSource = value;
+            get => (PdmSignalSource)Instance.PdmSignalSource;
+            set => Instance.PdmSignalSource = (DalleVex.API.PdmSignalSource)value;
         }
 
         public SignalAnalyzerBandwidthType AnalogInputBandwidth
         {
-            get => Instance.AnalogInputBandwidth;
-            set => Instance.AnalogInputBandwidth = value;
+            get => (SignalAnalyzerBandwidthType)Instance.AnalogInputBandwidth;
+            set => Instance.AnalogInputBandwidth = (DalleVex.API.SignalAnalyzerBandwidthType)value;
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace DalleVex.API3
 
         public string LastErrorMessage => Instance.LastErrorMessage;
 
-        public BenchTestFunction Function => Instance.Function;
+        public BenchTestFunction Function => (BenchTestFunction)Instance.Function;
 
         public void Start()
         {
@@ -250,32 +250,32 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            Instance.SetDataVisible(dataType, dataIndex, show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
 
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataVisible(dataType, dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes(dataType, dataIndex, notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
 
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataNotes(dataType, dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return Instance.GetDataTimestamp(dataType, dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            Instance.ClearData(dataType, dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -289,12 +289,12 @@ namespace DalleVex.API3
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
 
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            Instance.ExportData(fileName, numberOfGraphPoints, pointCount, appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
 
         /// <summary>

@@ -76,8 +76,8 @@ namespace DalleVex.API3
 
         public TriggerType TriggerType
         {
-            get => Instance.TriggerType;
-            set => Instance.TriggerType = value;
+            get => (TriggerType)Instance.TriggerType;
+            set => Instance.TriggerType = (DalleVex.API.TriggerType)value;
         }
 
         public InputChannelIndex TriggerChannel

@@ -19,7 +19,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Read-only; the generator type cannot be changed through this wrapper.
         /// </summary>
-        public SquarewaveGeneratorType Type => Instance.Type;
+        public SquarewaveGeneratorType Type => (SquarewaveGeneratorType)Instance.Type;
 
         public DoubleSetting Frequency => new DoubleSetting(Instance.Frequency);
 
@@ -31,8 +31,8 @@ namespace DalleVex.API3
 
         public AnalogSineGeneratorMode AnalogSineMode
         {
-            get => Instance.AnalogSineMode;
-            set => Instance.AnalogSineMode = value;
+            get => (AnalogSineGeneratorMode)Instance.AnalogSineMode;
+            set => Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value;
         }
 
         public bool PrecisionTune
@@ -49,7 +49,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         public void SetChannelEnabled(int ch, bool enabled)
@@ -59,7 +59,7 @@ namespace DalleVex.API3
 
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         public bool GetChannelEnabled(int ch)

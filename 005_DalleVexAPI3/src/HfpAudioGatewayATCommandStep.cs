@@ -27,13 +27,13 @@ namespace DalleVex.API3
       /// </summary>
       public double Delay { get => Instance.Delay; set => Instance.Delay = value; }
 
-      public BluetoothAtCommandWait Wait { get => Instance.Wait; set => Instance.Wait = value; }
+      public BluetoothAtCommandWait Wait { get => (BluetoothAtCommandWait)Instance.Wait; set => Instance.Wait = (DalleVex.API.BluetoothAtCommandWait)value; }
 
       #region ISequenceStep
 
       public string Name { get => Instance.Name; set => Instance.Name = value; }
 
-      public SequenceStepType StepType => Instance.StepType;
+      public SequenceStepType StepType => (SequenceStepType)Instance.StepType;
 
       public bool CanDelete => Instance.CanDelete;
 

@@ -70,7 +70,7 @@ namespace DalleVex.API3
 			// This overload and the int overload below forward the same arguments. The only
 			// difference is how the channel is typed, so both must be kept in step when one
 			// changes.
-			return this.Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+			return this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -86,7 +86,7 @@ namespace DalleVex.API3
 		{
 			// An int channel is passed on without range checking. Any validation is left to the
 			// implementation.
-			return this.Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+			return this.Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -98,7 +98,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public AP.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetValues(ch, acquisitionNumber, axis);
+			return this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -110,7 +110,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public AP.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetValues(ch, acquisitionNumber, axis);
+			return this.Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -124,7 +124,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph text points.</returns>
 		public AP.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+			return this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -138,7 +138,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph text points.</returns>
 		public AP.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+			return this.Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -150,7 +150,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph text points.</returns>
 		public AP.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetText(ch, acquisitionNumber, axis);
+			return this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -162,7 +162,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph text points.</returns>
 		public AP.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetText(ch, acquisitionNumber, axis);
+			return this.Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -174,7 +174,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetXValues(ch, acquisitionNumber, axis);
+			return this.Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -186,7 +186,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetXValues(ch, acquisitionNumber, axis);
+			return this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -199,7 +199,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+			return this.Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -212,7 +212,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+			return this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -224,7 +224,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetXText(ch, acquisitionNumber, axis);
+			return this.Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -236,7 +236,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetXText(ch, acquisitionNumber, axis);
+			return this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -249,7 +249,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+			return this.Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -262,7 +262,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+			return this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -274,7 +274,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetYValues(ch, acquisitionNumber, axis);
+			return this.Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// Returns Y-axis data from specified channel and trace.
@@ -285,7 +285,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetYValues(ch, acquisitionNumber, axis);
+			return this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -298,7 +298,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+			return this.Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -311,7 +311,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+			return this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -323,7 +323,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetYText(ch, acquisitionNumber, axis);
+			return this.Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -335,7 +335,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
 		{
-			return this.Instance.GetYText(ch, acquisitionNumber, axis);
+			return this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -348,7 +348,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+			return this.Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -361,7 +361,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+			return this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -374,7 +374,7 @@ namespace DalleVex.API3
 		{
 			// A new XYValues wrapper is built on every call, so two calls with the same arguments
 			// never return the same object.
-			return new XYValues(this.Instance.GetData(dataType, dataIndex));
+			return new XYValues(this.Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
 		}
 
 		/// <summary>
@@ -389,7 +389,7 @@ namespace DalleVex.API3
 		{
 			// The number-of-points mode and the point count are forwarded together and unchecked.
 			// How pointCount is used under each mode is decided by the implementation.
-			return new XYValues(this.Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+			return new XYValues(this.Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
 		}
 
 		/// <summary>
@@ -401,7 +401,7 @@ namespace DalleVex.API3
 		/// <returns>Returns true if the source has data on the axis.</returns>
 		public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
-			return this.Instance.HasDataOnAxis(dataType, dataIndex, axis);
+			return this.Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		#endregion
@@ -459,8 +459,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public FailureConditionType FailureCondition
 		{
-			get { return this.Instance.FailureCondition; }
-			set { this.Instance.FailureCondition = value; }
+			get { return (FailureConditionType)this.Instance.FailureCondition; }
+			set { this.Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; }
 		}
 
 		/// <summary>
@@ -560,7 +560,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public VerticalAxis VerticalAxisType
 		{
-			get { return this.Instance.VerticalAxisType; }
+			get { return (VerticalAxis)this.Instance.VerticalAxisType; }
 		}
 
 		/// <summary>
@@ -573,7 +573,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public AP.GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetValues(ch, xUnit, yUnit, axis);
+			return this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -586,7 +586,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public AP.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetValues(ch, xUnit, yUnit, axis);
+			return this.Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -597,7 +597,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public AP.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return this.Instance.GetValues(ch, axis);
+			return this.Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -608,7 +608,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public AP.GraphPoint[] GetValues(int ch, VerticalAxis axis)
 		{
-			return this.Instance.GetValues(ch, axis);
+			return this.Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -621,7 +621,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph text points.</returns>
 		public AP.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetText(ch, xUnit, yUnit, axis);
+			return this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -634,7 +634,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph text points.</returns>
 		public AP.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
 		{
-			return this.Instance.GetText(ch, xUnit, yUnit, axis);
+			return this.Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -645,7 +645,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph text points.</returns>
 		public AP.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return this.Instance.GetText(ch, axis);
+			return this.Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -656,7 +656,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph text points.</returns>
 		public AP.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
 		{
-			return this.Instance.GetText(ch, axis);
+			return this.Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -667,7 +667,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetXValues(int ch, VerticalAxis axis)
 		{
-			return this.Instance.GetXValues(ch, axis);
+			return this.Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -679,7 +679,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetXValues(int ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetXValues(ch, unit, axis);
+			return this.Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -690,7 +690,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return this.Instance.GetXValues(ch, axis);
+			return this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -702,7 +702,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetXValues(ch, unit, axis);
+			return this.Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -713,7 +713,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetXText(int ch, VerticalAxis axis)
 		{
-			return this.Instance.GetXText(ch, axis);
+			return this.Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// Returns X-axis text from specified channel and trace.
@@ -724,7 +724,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetXText(int ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetXText(ch, unit, axis);
+			return this.Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -735,7 +735,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return this.Instance.GetXText(ch, axis);
+			return this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// Returns X-axis text from specified channel and trace.
@@ -746,7 +746,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetXText(ch, unit, axis);
+			return this.Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -757,7 +757,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetYValues(int ch, VerticalAxis axis)
 		{
-			return this.Instance.GetYValues(ch, axis);
+			return this.Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -769,7 +769,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetYValues(int ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetYValues(ch, unit, axis);
+			return this.Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -780,7 +780,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return this.Instance.GetYValues(ch, axis);
+			return this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -792,7 +792,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetYValues(ch, unit, axis);
+			return this.Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -803,7 +803,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetYText(int ch, VerticalAxis axis)
 		{
-			return this.Instance.GetYText(ch, axis);
+			return this.Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -814,7 +814,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetYText(int ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetYText(ch, unit, axis);
+			return this.Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -825,7 +825,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return this.Instance.GetYText(ch, axis);
+			return this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -837,7 +837,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetYText(ch, unit, axis);
+			return this.Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -848,7 +848,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetAllXValues(int ch, VerticalAxis axis)
 		{
-			return this.Instance.GetAllXValues(ch, axis);
+			return this.Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -860,7 +860,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetAllXValues(int ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetAllXValues(ch, unit, axis);
+			return this.Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -871,7 +871,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return this.Instance.GetAllXValues(ch, axis);
+			return this.Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -883,7 +883,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetAllXValues(ch, unit, axis);
+			return this.Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -894,7 +894,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetAllYValues(int ch, VerticalAxis axis)
 		{
-			return this.Instance.GetAllYValues(ch, axis);
+			return this.Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -906,7 +906,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetAllYValues(ch, unit, axis);
+			return this.Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -917,7 +917,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			return this.Instance.GetAllYValues(ch, axis);
+			return this.Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -929,7 +929,7 @@ namespace DalleVex.API3
 		/// <returns>Array of graph values.</returns>
 		public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
 		{
-			return this.Instance.GetAllYValues(ch, unit, axis);
+			return this.Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -945,7 +945,7 @@ namespace DalleVex.API3
 			// The [In] ref pair lets COM clients pass the array by reference while marshalling it
 			// into the call only. The array itself is handed on by value, so changes the
 			// implementation makes to its elements are not copied back to a COM caller.
-			this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+			this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -960,7 +960,7 @@ namespace DalleVex.API3
 		public void ExportData(string fileName, string exportSpecification, [In] ref bool[] selectedChannels, SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
 			// This has the same marshalling as the overload above, with the vertical axis added.
-			this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+			this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -977,7 +977,7 @@ namespace DalleVex.API3
 		{
 			// This has the same marshalling as the overloads above. The append flag is forwarded
 			// as given.
-			this.Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+			this.Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 		}
 
 		/// <summary>
@@ -987,7 +987,7 @@ namespace DalleVex.API3
 		/// <param name="visible">True to make the channel visible.</param>
 		public void SetChannelVisible(InputChannelIndex ch, bool visible)
 		{
-			this.Instance.SetChannelVisible(ch, visible);
+			this.Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
 		}
 
 		/// <summary>
@@ -1007,7 +1007,7 @@ namespace DalleVex.API3
 		/// <returns>Returns true if the specified channel is visible.</returns>
 		public bool GetChannelVisible(InputChannelIndex ch)
 		{
-			return this.Instance.GetChannelVisible(ch);
+			return this.Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
 		}
 
 		/// <summary>
@@ -1041,7 +1041,7 @@ namespace DalleVex.API3
 		{
 			// The enum conversion happens first, and the input selection is passed through
 			// unchanged.
-			this.Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+			this.Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
 		}
 
 		/// <summary>
@@ -1074,7 +1074,7 @@ namespace DalleVex.API3
 		{
 			// The same conversion order applies here, and the input selection is forwarded
 			// unconverted.
-			this.Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+			this.Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
 		}
 
 		#endregion
@@ -1139,8 +1139,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public ShowIndicatorsType ShowIndicators
 		{
-			get { return Instance.ShowIndicators; }
-			set { Instance.ShowIndicators = value; }
+			get { return (ShowIndicatorsType)Instance.ShowIndicators; }
+			set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
 		}
 
 		/// <summary>
@@ -1156,10 +1156,10 @@ namespace DalleVex.API3
 		/// </summary>
 		public NumberOfGraphPoints NumberOfDataPoints
 		{
-			get { return Instance.NumberOfDataPoints; }
+			get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; }
 			// NumberOfDataPoints and NumberOfDataPointsCount are set independently here. Any
 			// interaction between the mode and the count is up to the implementation.
-			set { Instance.NumberOfDataPoints = value; }
+			set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
 		}
 
 		/// <summary>
@@ -1205,7 +1205,7 @@ namespace DalleVex.API3
 		public XYTraceStyleCollection GetTraceStyles(SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
 			// A new collection wrapper is built on each call.
-			return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+			return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 		}
 
 		/// <summary>
@@ -1221,7 +1221,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ClearData(SourceDataType dataType, int index)
 		{
-			Instance.ClearData(dataType, index);
+			Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
 		}
 
 		/// <summary>
@@ -1229,7 +1229,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public SourceDataType GetDataType(int index)
 		{
-			return Instance.GetDataType(index);
+			return (SourceDataType)Instance.GetDataType(index);
 		}
 
 		/// <summary>
@@ -1273,7 +1273,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public TelviRixInputSelection Input
 		{
-			get { return Instance.Input; }
+			get { return (TelviRixInputSelection)Instance.Input; }
 		}
 
 		/// <summary>
@@ -1337,7 +1337,7 @@ namespace DalleVex.API3
 		/// <param name="type">File type.</param>
 		public void Save(string filename, GraphImageType type)
 		{
-			Instance.Save(filename, type);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 
 		/// <summary>
@@ -1349,7 +1349,7 @@ namespace DalleVex.API3
 		/// <param name="height">Height.</param>
 		public void Save(string filename, GraphImageType type, int width, int height)
 		{
-			Instance.Save(filename, type, width, height);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 
 		/// <summary>
@@ -1357,7 +1357,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SaveReport(string fileName, ReportExportFormat format)
 		{
-			Instance.SaveReport(fileName, format);
+			Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
 		}
 
 		/// <summary>
@@ -1526,7 +1526,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex)
 		{
-			Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+			Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
 		}
 
 		/// <summary>
@@ -1534,7 +1534,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
-			Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+			Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -1542,7 +1542,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public void ExportData(string fileName, string xUnit, string yUnit, SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
 		{
-			Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+			Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
 		}
 
 		/// <summary>
@@ -1602,7 +1602,7 @@ namespace DalleVex.API3
 		/// <param name="axis">Enum specifiying if the data is to loaded in the left or right y-axis.</param>
 		public void ImportData(string fileName, VerticalAxis axis)
 		{
-			Instance.ImportData(fileName, axis);
+			Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		#endregion
@@ -1622,7 +1622,7 @@ namespace DalleVex.API3
 		{
 			// All arguments are forwarded as given. dataIndex is documented as meaningful only
 			// when dataType is source.
-			Instance.ExportWav(fileName, audioFileType, bitDepth, dataType, dataIndex, replaceFileIfExists);
+			Instance.ExportWav(fileName, (DalleVex.API.FileAudioType)audioFileType, (DalleVex.API.SavedAcquisitionBitDepthType)bitDepth, (DalleVex.API.SourceDataType)dataType, dataIndex, replaceFileIfExists);
 		}
 
 

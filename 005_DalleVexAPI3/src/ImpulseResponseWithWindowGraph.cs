@@ -49,7 +49,7 @@ namespace DalleVex.API3
 		/// <summary>
 		/// Gets or sets the method for tapering the edges of the window.
 		/// </summary>
-		public TaperType TaperType { get { return Instance.TaperType; } set { Instance.TaperType = value; } }
+		public TaperType TaperType { get { return (TaperType)Instance.TaperType; } set { Instance.TaperType = (DalleVex.API.TaperType)value; } }
 
 		/// <summary>
 		/// Gets the tapering distance from the left edge of the window to the end of its constant amplitude
@@ -66,7 +66,7 @@ namespace DalleVex.API3
 		/// <summary>
 		/// Gets or sets the time window type.
 		/// </summary>
-		public TimeWindowType TimeWindowType { get { return Instance.TimeWindowType; } set { Instance.TimeWindowType = value; } }
+		public TimeWindowType TimeWindowType { get { return (TimeWindowType)Instance.TimeWindowType; } set { Instance.TimeWindowType = (DalleVex.API.TimeWindowType)value; } }
 
 		/// <summary>
 		/// Gets or sets whether AP software interpolates data points when displaying FFT data.
@@ -88,7 +88,7 @@ namespace DalleVex.API3
             // GetYValues, GetXText, GetYText, GetAllXValues and GetAllYValues differ only in the
             // channel type. Each forwards its arguments unchanged, with no range check here, so a
             // zero or out-of-range channel or acquisition index is passed on to Instance as is.
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace DalleVex.API3
         public C.GraphPoint[] GetValues(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
             // This forwards the int channel exactly as the InputChannelIndex overload above does.
-            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphPoint[] GetValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, acquisitionNumber, axis);
+            return Instance.GetValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphStringPoint[] GetText(int ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, axis);
+            return Instance.GetText(ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphStringPoint[] GetText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphStringPoint[] GetText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetText(ch, acquisitionNumber, axis);
+            return Instance.GetText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace DalleVex.API3
         /// <returns>Array of X values.</returns>
         public double[] GetXValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace DalleVex.API3
         /// <returns>Array of X values.</returns>
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace DalleVex.API3
         /// <returns>Array of X values.</returns>
         public double[] GetXValues(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace DalleVex.API3
         /// <returns>Array of X values.</returns>
         public double[] GetXValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing X values.</returns>
         public string[] GetXText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing X values.</returns>
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing X values.</returns>
         public string[] GetXText(int ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText(ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing X values.</returns>
         public string[] GetXText(InputChannelIndex ch, int acquisitionNumber, string xUnit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, acquisitionNumber, xUnit, axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetYValues(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetYValues(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetYValues(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing Y values.</returns>
         public string[] GetYText(int ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText(ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing Y values.</returns>
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing Y values.</returns>
         public string[] GetYText(int ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText(ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing Y values.</returns>
         public string[] GetYText(InputChannelIndex ch, int acquisitionNumber, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, acquisitionNumber, yUnit, axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
 		/// <summary>
@@ -391,7 +391,7 @@ namespace DalleVex.API3
 		{
 			// A new XYValues wrapper is made on every call, so two calls with the same arguments
 			// return different wrapper objects.
-			return new XYValues(Instance.GetData(dataType, dataIndex));
+			return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex));
 		}
 
 		/// <summary>
@@ -405,7 +405,7 @@ namespace DalleVex.API3
 		{
 			// pointCount is forwarded even when numberOfGraphPoints is not UserSpecified. This
 			// code does not check the "at least 16" rule that NumberOfDataPointsCount describes.
-			return new XYValues(Instance.GetData(dataType, dataIndex, numberOfGraphPoints, pointCount));
+			return new XYValues(Instance.GetData((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount));
 		}
 
 		/// <summary>
@@ -416,7 +416,7 @@ namespace DalleVex.API3
 		/// <param name="axis">Left or Right Y-axis.</param>
 		public bool HasDataOnAxis(SourceDataType dataType, int dataIndex, VerticalAxis axis)
 		{
-			return Instance.HasDataOnAxis(dataType, dataIndex, axis);
+			return Instance.HasDataOnAxis((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
 		}
 
 		/// <summary>
@@ -447,7 +447,7 @@ namespace DalleVex.API3
 		/// <summary>
 		/// Gets or sets the type of limit check to perform.
 		/// </summary>
-		public FailureConditionType FailureCondition { get { return Instance.FailureCondition; } set { Instance.FailureCondition = value; } }
+		public FailureConditionType FailureCondition { get { return (FailureConditionType)Instance.FailureCondition; } set { Instance.FailureCondition = (DalleVex.API.FailureConditionType)value; } }
 
 		/// <summary>
 		/// Clears the limit lines on both axes for this result.
@@ -508,7 +508,7 @@ namespace DalleVex.API3
         /// Gets the vertical axis type that the Result is assigned to.
         /// Returns NoType if no Result is assigned.
         /// </summary>
-        public VerticalAxis VerticalAxisType { get { return Instance.VerticalAxisType; } }
+        public VerticalAxis VerticalAxisType { get { return (VerticalAxis)Instance.VerticalAxisType; } }
 
         /// <summary>
         /// Returns graph data for specified channel and units.
@@ -522,7 +522,7 @@ namespace DalleVex.API3
         {
             // These overloads take no acquisition number and call the matching shorter form on
             // Instance. They do not pass a default index from this class.
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -535,7 +535,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, xUnit, yUnit, axis);
+            return Instance.GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -546,7 +546,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphPoint[] GetValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -557,7 +557,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphPoint[] GetValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetValues(ch, axis);
+            return Instance.GetValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -570,7 +570,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphStringPoint[] GetText(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -583,7 +583,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphStringPoint[] GetText(int ch, string xUnit, string yUnit, VerticalAxis axis)
         {
-            return Instance.GetText(ch, xUnit, yUnit, axis);
+            return Instance.GetText(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -594,7 +594,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphStringPoint[] GetText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetText(ch, axis);
+            return Instance.GetText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -605,7 +605,7 @@ namespace DalleVex.API3
         /// <returns>Array of points.</returns>
         public C.GraphStringPoint[] GetText(int ch, VerticalAxis axis)
         {
-            return Instance.GetText(ch, axis);
+            return Instance.GetText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -616,7 +616,7 @@ namespace DalleVex.API3
         /// <returns>Array of X values.</returns>
         public double[] GetXValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -628,7 +628,7 @@ namespace DalleVex.API3
         /// <returns>Array of X values.</returns>
         public double[] GetXValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -639,7 +639,7 @@ namespace DalleVex.API3
         /// <returns>Array of X values.</returns>
         public double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -651,7 +651,7 @@ namespace DalleVex.API3
         /// <returns>Array of X values.</returns>
         public double[] GetXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXValues(ch, unit, axis);
+            return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -662,7 +662,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing X values.</returns>
         public string[] GetXText(int ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -674,7 +674,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing X values.</returns>
         public string[] GetXText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -685,7 +685,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing X values.</returns>
         public string[] GetXText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -697,7 +697,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing X values.</returns>
         public string[] GetXText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetXText(ch, unit, axis);
+            return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -708,7 +708,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetYValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -720,7 +720,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -731,7 +731,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -743,7 +743,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYValues(ch, unit, axis);
+            return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -754,7 +754,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing Y values.</returns>
         public string[] GetYText(int ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -766,7 +766,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing Y values.</returns>
         public string[] GetYText(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -777,7 +777,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing Y values.</returns>
         public string[] GetYText(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -789,7 +789,7 @@ namespace DalleVex.API3
         /// <returns>Array of strings representing Y values.</returns>
         public string[] GetYText(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetYText(ch, unit, axis);
+            return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -800,7 +800,7 @@ namespace DalleVex.API3
         /// <returns>Array of X values.</returns>
         public double[] GetAllXValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -814,7 +814,7 @@ namespace DalleVex.API3
         {
             // The axis is forwarded without checking whether it is Left or Right, so any other
             // value reaches Instance as given.
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -825,7 +825,7 @@ namespace DalleVex.API3
         /// <returns>Array of X values.</returns>
         public double[] GetAllXValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -836,7 +836,7 @@ namespace DalleVex.API3
         /// <param name="axis">To acquire a result from the acquisition it must be Left, Right, or else and exception occurs.</param>
         public double[] GetAllXValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllXValues(ch, unit, axis);
+            return Instance.GetAllXValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -847,7 +847,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetAllYValues(int ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues(ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -859,7 +859,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetAllYValues(int ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues(ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -869,7 +869,7 @@ namespace DalleVex.API3
         /// <param name="axis">To acquire a result from the acquisition it must be Left, Right, or else and exception occurs.</param>
         public double[] GetAllYValues(InputChannelIndex ch, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -881,7 +881,7 @@ namespace DalleVex.API3
         /// <returns>Array of Y values.</returns>
         public double[] GetAllYValues(InputChannelIndex ch, string unit, VerticalAxis axis)
         {
-            return Instance.GetAllYValues(ch, unit, axis);
+            return Instance.GetAllYValues((DalleVex.API.InputChannelIndex)ch, unit, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -898,7 +898,7 @@ namespace DalleVex.API3
             // selectedChannels is declared as [In] ref, but this method never assigns it. The
             // caller's variable still points to the same array after the call. The array itself
             // goes to Instance as the same reference, and this code does not touch its contents.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -915,7 +915,7 @@ namespace DalleVex.API3
         {
             // The same rule applies here as in the shorter overload. selectedChannels is never
             // reassigned, so the caller's variable is unchanged after the call.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -933,7 +933,7 @@ namespace DalleVex.API3
         {
             // The same rule applies here as in the shorter overloads. append is forwarded as
             // given, and this code does not check whether fileName already exists.
-            Instance.ExportData(fileName, exportSpecification, selectedChannels, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, exportSpecification, selectedChannels, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -946,7 +946,7 @@ namespace DalleVex.API3
         {
             // The int and InputChannelIndex forms forward in the same way. Neither one checks the
             // channel against ChannelCount.
-            Instance.SetChannelVisible(ch, visible);
+            Instance.SetChannelVisible((DalleVex.API.InputChannelIndex)ch, visible);
         }
 
         /// <summary>
@@ -969,7 +969,7 @@ namespace DalleVex.API3
         public bool GetChannelVisible(InputChannelIndex ch)
         {
             // This only reads the current visibility and does not change it.
-            return Instance.GetChannelVisible(ch);
+            return Instance.GetChannelVisible((DalleVex.API.InputChannelIndex)ch);
         }
 
         /// <summary>
@@ -1003,7 +1003,7 @@ namespace DalleVex.API3
         {
             // This conversion matches the one-argument form. input is forwarded unchanged, with no
             // check that it fits resultType.
-            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), input);
+            Instance.DefineRightAxisResult(resultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)input);
         }
 
         /// <summary>
@@ -1039,7 +1039,7 @@ namespace DalleVex.API3
             // The converted source type, its input selection and the converted derived type are
             // passed in that order. Swapping the two enum arguments still compiles but defines a
             // different overlay.
-            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), sourceResultInput, derivedResultType.ToMeasurementResultType());
+            Instance.DefineDerivedRightAxisResult(sourceResultType.ToMeasurementResultType(), (DalleVex.API.TelviRixInputSelection)sourceResultInput, derivedResultType.ToMeasurementResultType());
         }
 
 		/// <summary>
@@ -1076,7 +1076,7 @@ namespace DalleVex.API3
 		/// <summary>
 		/// Gets or sets whether peak point indicators are displayed on graphs.
 		/// </summary>
-		public ShowIndicatorsType ShowIndicators { get { return Instance.ShowIndicators; } set { Instance.ShowIndicators = value; } }
+		public ShowIndicatorsType ShowIndicators { get { return (ShowIndicatorsType)Instance.ShowIndicators; } set { Instance.ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; } }
 
 		/// <summary>
 		/// Gets the number of acquisitions in a graph.
@@ -1087,7 +1087,7 @@ namespace DalleVex.API3
 		/// Returns or sets the number of data points that are returned by an operation. This is an 
 		/// enum or a value >= 16.
 		/// </summary>
-		public NumberOfGraphPoints NumberOfDataPoints { get { return Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = value; } }
+		public NumberOfGraphPoints NumberOfDataPoints { get { return (NumberOfGraphPoints)Instance.NumberOfDataPoints; } set { Instance.NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; } }
 
         /// <summary>
         /// If <see cref="NumberOfDataPoints"/> is NumberOfGraphPoints::UserSpecified, this value, which is greater than or equal to 16, is the UserSpecified number.
@@ -1124,7 +1124,7 @@ namespace DalleVex.API3
 		{
 			// A new collection wrapper is made on every call. Styles changed through one
 			// collection reach Instance, but this code keeps no cached copy.
-			return new XYTraceStyleCollection(Instance.GetTraceStyles(dataType, dataIndex, axis));
+			return new XYTraceStyleCollection(Instance.GetTraceStyles((DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis));
 		}
 
 		/// <summary>
@@ -1147,7 +1147,7 @@ namespace DalleVex.API3
 		{
 			// This forwards the call like the single-argument form, with the data type added and
 			// no range check on index.
-			Instance.ClearData(dataType, index);
+			Instance.ClearData((DalleVex.API.SourceDataType)dataType, index);
 		}
 
 		/// <summary>
@@ -1160,7 +1160,7 @@ namespace DalleVex.API3
 		{
 			// index is forwarded without a range check. The summary above says when the result is
 			// valid, but this code does not test IsDocked or IsSource before the call.
-			return Instance.GetDataType(index);
+			return (SourceDataType)Instance.GetDataType(index);
 		}
 
         /// <summary>
@@ -1194,7 +1194,7 @@ namespace DalleVex.API3
 		/// <summary>
 		/// The input identifier that applies to the data in this graph.
 		/// </summary>
-		public TelviRixInputSelection Input { get { return Instance.Input; } }
+		public TelviRixInputSelection Input { get { return (TelviRixInputSelection)Instance.Input; } }
 		/// <summary>
 		/// Gets the list of derived results that are available to this block.
 		/// </summary>
@@ -1253,7 +1253,7 @@ namespace DalleVex.API3
 		{
 			// type is forwarded as given, and this code does not compare it with the file
 			// extension.
-			Instance.Save(filename, type);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type);
 		}
 
 		/// <summary>
@@ -1267,7 +1267,7 @@ namespace DalleVex.API3
 		{
 			// width and height are forwarded without checks here, so zero or negative sizes go to
 			// Instance unchanged.
-			Instance.Save(filename, type, width, height);
+			Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
 		}
 
         /// <summary>
@@ -1279,7 +1279,7 @@ namespace DalleVex.API3
         {
             // format is forwarded as given. Any default choice of format happens inside Instance,
             // not here.
-            Instance.SaveReport(fileName, format);
+            Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         }
 
 		/// <summary>
@@ -1426,7 +1426,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit,
             SourceDataType dataType, int dataIndex)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex);
         }
 
         /// <summary>
@@ -1441,7 +1441,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit,
             SourceDataType dataType, int dataIndex, VerticalAxis axis)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis);
         }
 
         /// <summary>
@@ -1457,7 +1457,7 @@ namespace DalleVex.API3
         public void ExportData(string fileName, string xUnit, string yUnit,
             SourceDataType dataType, int dataIndex, VerticalAxis axis, bool append)
         {
-            Instance.ExportData(fileName, xUnit, yUnit, dataType, dataIndex, axis, append);
+            Instance.ExportData(fileName, xUnit, yUnit, (DalleVex.API.SourceDataType)dataType, dataIndex, (DalleVex.API.VerticalAxis)axis, append);
         }
 
         /// <summary>
@@ -1515,7 +1515,7 @@ namespace DalleVex.API3
 		{
 			// The file name and axis are forwarded unchanged, so a missing file is reported by
 			// Instance.
-			Instance.ImportData(fileName, axis);
+			Instance.ImportData(fileName, (DalleVex.API.VerticalAxis)axis);
 		}
 
         /// <summary>
@@ -1533,7 +1533,7 @@ namespace DalleVex.API3
 			// All six arguments are passed in the same order that Instance takes them.
 			// replaceFileIfExists is left to Instance to honour, and this code does not check the
 			// file.
-			Instance.ExportWav(fileName, audioFileType, bitDepth, dataType, dataIndex, replaceFileIfExists);
+			Instance.ExportWav(fileName, (DalleVex.API.FileAudioType)audioFileType, (DalleVex.API.SavedAcquisitionBitDepthType)bitDepth, (DalleVex.API.SourceDataType)dataType, dataIndex, replaceFileIfExists);
 		}
 	}
 }

@@ -19,14 +19,14 @@ namespace DalleVex.API3
 		}
 		#endregion
 		#region Properties
-		public SplitSineWithFileGeneratorType Type { get { return ((API.ISplitSineWithArbGenerator)Instance).Type; } }
+		public SplitSineWithFileGeneratorType Type { get { return (SplitSineWithFileGeneratorType)((API.ISplitSineWithArbGenerator)Instance).Type; } }
 		/// <summary>
 		/// Returns a new DoubleSetting wrapper per read; changes made through it go to the same
 		/// underlying frequency.
 		/// </summary>
 		public DoubleSetting Frequency { get { return new DoubleSetting(((API.ISineGenerator)Instance).Frequency); } }
 		public bool On { get { return ((API.ISineGenerator)Instance).On; } set { ((API.ISineGenerator)Instance).On = value; } }
-		public AnalogSineGeneratorMode AnalogSineMode { get { return ((API.ISineGenerator)Instance).AnalogSineMode; } set { ((API.ISineGenerator)Instance).AnalogSineMode = value; } }
+		public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)((API.ISineGenerator)Instance).AnalogSineMode; } set { ((API.ISineGenerator)Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
 		public bool PrecisionTune { get { return ((API.ISineGenerator)Instance).PrecisionTune; } set { ((API.ISineGenerator)Instance).PrecisionTune = value; } }
 		public GeneratorLevels Levels { get { return new GeneratorLevels(((API.IGenerator)Instance).Levels); } }
 		#endregion

@@ -26,7 +26,7 @@ public sealed class LevelAndGainGenerator
 	/// <summary>
 	/// Read-only. A control object without this interface throws InvalidCastException here.
 	/// </summary>
-	public SquarewaveGeneratorType Type => ((API.ISquareWithArbGenerator)Instance).Type;
+	public SquarewaveGeneratorType Type => (SquarewaveGeneratorType)((API.ISquareWithArbGenerator)Instance).Type;
 
 	public DoubleSetting Frequency => new DoubleSetting(((API.ISineGenerator)Instance).Frequency);
 
@@ -35,7 +35,7 @@ public sealed class LevelAndGainGenerator
 	/// </summary>
 	public bool On { get => ((API.ISineGenerator)Instance).On; set => ((API.ISineGenerator)Instance).On = value; }
 
-	public AnalogSineGeneratorMode AnalogSineMode { get => ((API.ISineGenerator)Instance).AnalogSineMode; set => ((API.ISineGenerator)Instance).AnalogSineMode = value; }
+	public AnalogSineGeneratorMode AnalogSineMode { get => (AnalogSineGeneratorMode)((API.ISineGenerator)Instance).AnalogSineMode; set => ((API.ISineGenerator)Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
 
 	public bool PrecisionTune { get => ((API.ISineGenerator)Instance).PrecisionTune; set => ((API.ISineGenerator)Instance).PrecisionTune = value; }
 

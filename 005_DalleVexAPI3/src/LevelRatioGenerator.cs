@@ -24,7 +24,7 @@ namespace DalleVex.API3
 			{
 				// Type comes from ISineWithArbGenerator, while the frequency and on/off members
 				// come from ISineGenerator.
-				return ((DalleVex.API.ISineWithArbGenerator)this.Instance).Type;
+				return (GeneratorType)((DalleVex.API.ISineWithArbGenerator)this.Instance).Type;
 			}
 		}
 		
@@ -53,12 +53,12 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return ((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode;
+				return (AnalogSineGeneratorMode)((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode;
 			}
 			
 			set
 			{
-				((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode = value;
+				((DalleVex.API.ISineGenerator)this.Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value;
 			}
 		}
 		

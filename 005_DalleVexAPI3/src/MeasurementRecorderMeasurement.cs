@@ -263,11 +263,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.TriggerType;
+                return (TriggerType)Instance.TriggerType;
             }
             set
             {
-                Instance.TriggerType = value;
+                Instance.TriggerType = (DalleVex.API.TriggerType)value;
             }
         }
         public InputChannelIndex TriggerChannel

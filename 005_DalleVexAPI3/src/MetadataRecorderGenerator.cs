@@ -21,7 +21,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.Type;
+                return (GeneratorType)Instance.Type;
             }
         }
         public DoubleSetting Frequency
@@ -35,11 +35,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return Instance.AnalogSineMode;
+                return (AnalogSineGeneratorMode)Instance.AnalogSineMode;
             }
             set
             {
-                Instance.AnalogSineMode = value;
+                Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value;
             }
         }
         public bool PrecisionTune
@@ -67,7 +67,7 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
         public void SetChannelEnabled(int ch, bool enabled)
         {
@@ -76,7 +76,7 @@ namespace DalleVex.API3
 
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
         public bool GetChannelEnabled(int ch)
         {

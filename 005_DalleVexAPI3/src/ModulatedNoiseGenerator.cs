@@ -18,7 +18,7 @@ namespace DalleVex.API3
 
         public bool On { get { return ((ISineGenerator)Instance).On; } set { ((ISineGenerator)Instance).On = value; } }
 
-        public AnalogSineGeneratorMode AnalogSineMode { get { return ((ISineGenerator)Instance).AnalogSineMode; } set { ((ISineGenerator)Instance).AnalogSineMode = value; } }
+        public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)((ISineGenerator)Instance).AnalogSineMode; } set { ((ISineGenerator)Instance).AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
 
         public bool PrecisionTune { get { return ((ISineGenerator)Instance).PrecisionTune; } set { ((ISineGenerator)Instance).PrecisionTune = value; } }
 

@@ -31,7 +31,7 @@ namespace DalleVex.API3
         /// implement that interface as well.
         /// </summary>
         public bool Normalized { get => ((INormalizedDistortionRatioXYGraph)Instance).Normalized; set => ((INormalizedDistortionRatioXYGraph)Instance).Normalized = value; }
-        public DistortionRatioCalculation Calculation { get => ((INormalizedDistortionRatioXYGraph)Instance).Calculation; set => ((INormalizedDistortionRatioXYGraph)Instance).Calculation = value; }
+        public DistortionRatioCalculation Calculation { get => (DistortionRatioCalculation)((INormalizedDistortionRatioXYGraph)Instance).Calculation; set => ((INormalizedDistortionRatioXYGraph)Instance).Calculation = (DalleVex.API.DistortionRatioCalculation)value; }
 
         // IXYGraph pass-through
         public GraphPoint[] GetValues(InputChannelIndex ch, int acquisitionNumber, string xUnit, string yUnit, VerticalAxis axis) => ((IXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, acquisitionNumber, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
@@ -88,7 +88,7 @@ namespace DalleVex.API3
         public GraphLimit UpperLimit => new GraphLimit(((IXYGraphWithLimits)Instance).UpperLimit);
         public GraphLimit LowerLimitRight => new GraphLimit(((IXYGraphWithLimits)Instance).LowerLimitRight);
         public GraphLimit UpperLimitRight => new GraphLimit(((IXYGraphWithLimits)Instance).UpperLimitRight);
-        public FailureConditionType FailureCondition { get => ((IXYGraphWithLimits)Instance).FailureCondition; set => ((IXYGraphWithLimits)Instance).FailureCondition = value; }
+        public FailureConditionType FailureCondition { get => (FailureConditionType)((IXYGraphWithLimits)Instance).FailureCondition; set => ((IXYGraphWithLimits)Instance).FailureCondition = (DalleVex.API.FailureConditionType)value; }
         public void ClearLimits() => ((IXYGraphWithLimits)Instance).ClearLimits();
 
         // IBaseXYGraph pass-through
@@ -105,7 +105,7 @@ namespace DalleVex.API3
         public bool IsRightAxisResultDefined => ((IBaseXYGraph)Instance).IsRightAxisResultDefined;
         public DynamicResultGraph RightAxisResult => new DynamicResultGraph(((IBaseXYGraph)Instance).RightAxisResult);
         public bool IsRightAxisResult => ((IBaseXYGraph)Instance).IsRightAxisResult;
-        public VerticalAxis VerticalAxisType => ((IBaseXYGraph)Instance).VerticalAxisType;
+        public VerticalAxis VerticalAxisType => (VerticalAxis)((IBaseXYGraph)Instance).VerticalAxisType;
 
         public GraphPoint[] GetValues(InputChannelIndex ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues((DalleVex.API.InputChannelIndex)ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
         public GraphPoint[] GetValues(int ch, string xUnit, string yUnit, VerticalAxis axis) => ((IBaseXYGraph)Instance).GetValues(ch, xUnit, yUnit, (DalleVex.API.VerticalAxis)axis);
@@ -182,9 +182,9 @@ namespace DalleVex.API3
         public bool ShowMarkers { get => ((IXYGraphSettings)Instance).ShowMarkers; set => ((IXYGraphSettings)Instance).ShowMarkers = value; }
         public bool ShowXLabels { get => ((IXYGraphSettings)Instance).ShowXLabels; set => ((IXYGraphSettings)Instance).ShowXLabels = value; }
         public bool ShowYLabels { get => ((IXYGraphSettings)Instance).ShowYLabels; set => ((IXYGraphSettings)Instance).ShowYLabels = value; }
-        public ShowIndicatorsType ShowIndicators { get => ((IXYGraphSettings)Instance).ShowIndicators; set => ((IXYGraphSettings)Instance).ShowIndicators = value; }
+        public ShowIndicatorsType ShowIndicators { get => (ShowIndicatorsType)((IXYGraphSettings)Instance).ShowIndicators; set => ((IXYGraphSettings)Instance).ShowIndicators = (DalleVex.API.ShowIndicatorsType)value; }
         public int AcquisitionCount => ((IXYGraphSettings)Instance).AcquisitionCount;
-        public NumberOfGraphPoints NumberOfDataPoints { get => ((IXYGraphSettings)Instance).NumberOfDataPoints; set => ((IXYGraphSettings)Instance).NumberOfDataPoints = value; }
+        public NumberOfGraphPoints NumberOfDataPoints { get => (NumberOfGraphPoints)((IXYGraphSettings)Instance).NumberOfDataPoints; set => ((IXYGraphSettings)Instance).NumberOfDataPoints = (DalleVex.API.NumberOfGraphPoints)value; }
         /// <summary>
         /// Paired with NumberOfDataPoints above. Both are forwarded separately, so setting one does
         /// not set the other here.
@@ -204,14 +204,14 @@ namespace DalleVex.API3
         /// GetDataType and GetDataIndex forward the same index, so a caller can read both for one
         /// data slot.
         /// </summary>
-        public SourceDataType GetDataType(int index) => ((IXYGraphSettings)Instance).GetDataType(index);
+        public SourceDataType GetDataType(int index) => (SourceDataType)((IXYGraphSettings)Instance).GetDataType(index);
         public int GetDataIndex(int index) => ((IXYGraphSettings)Instance).GetDataIndex(index);
 
         // IGraph pass-through
         public bool IsVisible => Instance.IsVisible;
         public GraphTitle Title => new GraphTitle(Instance.Title);
         public DynamicResultGraph Result => new DynamicResultGraph(Instance.Result);
-        public TelviRixInputSelection Input => Instance.Input;
+        public TelviRixInputSelection Input => (TelviRixInputSelection)Instance.Input;
         /// <summary>
         /// The underlying types are converted one by one into the public enum, keeping their order.
         /// A new array is built on every read, and an empty source gives an empty array. A null
@@ -236,9 +236,9 @@ namespace DalleVex.API3
         /// <summary>
         /// The width and height overload forwards the values unchanged, with no size check here.
         /// </summary>
-        public void Save(string filename, GraphImageType type) => Instance.Save(filename, type);
-        public void Save(string filename, GraphImageType type, int width, int height) => Instance.Save(filename, type, width, height);
-        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, format);
+        public void Save(string filename, GraphImageType type) => Instance.Save(filename, (DalleVex.API.GraphImageType)type);
+        public void Save(string filename, GraphImageType type, int width, int height) => Instance.Save(filename, (DalleVex.API.GraphImageType)type, width, height);
+        public void SaveReport(string fileName, ReportExportFormat format) => Instance.SaveReport(fileName, (DalleVex.API.ReportExportFormat)format);
         public void CopyToClipboard() => Instance.CopyToClipboard();
         /// <summary>
         /// The new derived result comes back as a general Graph wrapper, not as this class.
@@ -305,7 +305,7 @@ namespace DalleVex.API3
         /// </summary>
         public int MinHarmonicNumber => ((IHarmonicXYGraph)Instance).MinHarmonicNumber;
         public int MaxHarmonicNumber => ((IHarmonicXYGraph)Instance).MaxHarmonicNumber;
-        public DistortionProductSelection HarmonicSelectionType { get => ((IHarmonicXYGraph)Instance).HarmonicSelectionType; set => ((IHarmonicXYGraph)Instance).HarmonicSelectionType = value; }
+        public DistortionProductSelection HarmonicSelectionType { get => (DistortionProductSelection)((IHarmonicXYGraph)Instance).HarmonicSelectionType; set => ((IHarmonicXYGraph)Instance).HarmonicSelectionType = (DalleVex.API.DistortionProductSelection)value; }
         public bool AllHarmonics { get => ((IHarmonicXYGraph)Instance).AllHarmonics; set => ((IHarmonicXYGraph)Instance).AllHarmonics = value; }
         /// <summary>
         /// harmonicIndex is forwarded unchanged. Its base and range are those of the wrapped graph.

@@ -44,7 +44,7 @@ namespace DalleVex.API3
         /// <param name="enabled">If true, enables the channel. If false, disables the channel.</param>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace DalleVex.API3
         /// <param name="ch">The output channel to set.</param>
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <summary>

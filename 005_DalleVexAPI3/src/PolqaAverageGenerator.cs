@@ -38,7 +38,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/Generator/SetChannelEnabled/Doc1/*" />
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/Generator/SetChannelEnabled/Doc1/*" />
@@ -52,7 +52,7 @@ namespace DalleVex.API3
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/Generator/GetChannelEnabled/Doc1/*" />
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         /// <include file="TelviRixDoc.xml" path="TelviRixDoc/Generator/GetChannelEnabled/Doc1/*" />

@@ -56,7 +56,7 @@ namespace DalleVex.API3
         // Controls wether an output channel is enabled
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            this.Instance.SetChannelEnabled(ch, enabled);
+            this.Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         // Controls wether an output channel is enabled
@@ -70,7 +70,7 @@ namespace DalleVex.API3
         // Returns wether an output channel is enabled
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return this.Instance.GetChannelEnabled(ch);
+            return this.Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         // Returns wether an output channel is enabled

@@ -147,7 +147,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return ((IGraph)Instance).Input;
+                return (TelviRixInputSelection)((IGraph)Instance).Input;
             }
         }
         // The list of the measurement result type that can be derived. Use with the AddDerivedResult methods.

@@ -56,8 +56,8 @@ namespace DalleVex.API3
 
 		public DalleVex.API3.TriggerType Trigger
 		{
-			get { return this.Instance.Trigger; }
-			set { this.Instance.Trigger = value; }
+			get { return (TriggerType)this.Instance.Trigger; }
+			set { this.Instance.Trigger = (DalleVex.API.TriggerType)value; }
 		}
 
 		public DalleVex.API3.TelviRixInputSelection TriggerInput

@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using DalleVex.API;
+using DalleVex.API.Internal;
 
 namespace DalleVex.API3
 {

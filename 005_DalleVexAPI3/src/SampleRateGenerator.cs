@@ -25,7 +25,7 @@ namespace DalleVex.API3
 
         public GeneratorType Type
         {
-            get { return Instance.Type; }
+            get { return (GeneratorType)Instance.Type; }
         }
 
         public DoubleSetting Frequency
@@ -43,8 +43,8 @@ namespace DalleVex.API3
 
         public AnalogSineGeneratorMode AnalogSineMode
         {
-            get { return Instance.AnalogSineMode; }
-            set { Instance.AnalogSineMode = value; }
+            get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; }
+            set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; }
         }
 
         public bool PrecisionTune
@@ -62,7 +62,7 @@ namespace DalleVex.API3
 
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            Instance.SetChannelEnabled(ch, enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace DalleVex.API3
 
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return Instance.GetChannelEnabled(ch);
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
 
         public bool GetChannelEnabled(int ch)

@@ -64,7 +64,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public SequenceStepType StepType
 		{
-			get { return ((DalleVex.API.ISequenceStep)Instance).StepType; }
+			get { return (SequenceStepType)((DalleVex.API.ISequenceStep)Instance).StepType; }
 		}
 
 		/// <summary>

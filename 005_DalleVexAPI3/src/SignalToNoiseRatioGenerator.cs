@@ -18,7 +18,7 @@ namespace DalleVex.API3
 		/// Read-only here; the generator type is reported by the wrapped instance and cannot be
 		/// changed through this wrapper.
 		/// </summary>
-		public SplitSineWithFileGeneratorType Type { get { return Instance.Type; } }
+		public SplitSineWithFileGeneratorType Type { get { return (SplitSineWithFileGeneratorType)Instance.Type; } }
 		
 		/// <summary>
 		/// Each read builds a new DoubleSetting around the wrapped frequency, so two reads give
@@ -26,7 +26,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public DoubleSetting Frequency { get { return new DoubleSetting(Instance.Frequency); } }
 		
-		public AnalogSineGeneratorMode AnalogSineMode { get { return Instance.AnalogSineMode; } set { Instance.AnalogSineMode = value; } }
+		public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; } set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
 		
 		public bool PrecisionTune { get { return Instance.PrecisionTune; } set { Instance.PrecisionTune = value; } }
 		
@@ -36,11 +36,11 @@ namespace DalleVex.API3
 		/// Both overloads forward unchanged; the int form passes a raw channel number with no range
 		/// check in this wrapper.
 		/// </summary>
-		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
+		public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
 
 		public void SetChannelEnabled(int ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
 
-		public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled(ch); }
+		public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
 
 		public bool GetChannelEnabled(int ch) { return Instance.GetChannelEnabled(ch); }
 		

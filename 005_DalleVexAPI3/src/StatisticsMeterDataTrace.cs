@@ -20,11 +20,11 @@ namespace DalleVex.API3
         /// <summary>
         /// The enum and int overloads forward to separate members of the wrapped instance.
         /// </summary>
-        public void SelectChannel(InputChannelIndex ch, bool selected) => Instance.SelectChannel(ch, selected);
+        public void SelectChannel(InputChannelIndex ch, bool selected) => Instance.SelectChannel((DalleVex.API.InputChannelIndex)ch, selected);
 
         public void SelectChannel(int ch, bool selected) => Instance.SelectChannel(ch, selected);
 
-        public bool IsChannelSelected(InputChannelIndex ch) => Instance.IsChannelSelected(ch);
+        public bool IsChannelSelected(InputChannelIndex ch) => Instance.IsChannelSelected((DalleVex.API.InputChannelIndex)ch);
 
         public bool IsChannelSelected(int ch) => Instance.IsChannelSelected(ch);
 

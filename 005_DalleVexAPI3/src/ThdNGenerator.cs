@@ -24,23 +24,23 @@ namespace DalleVex.API3
         }
 
         //ISplitSineWithArbGenerator,ISineGenerator,IGenerator
-        public SplitSineWithFileGeneratorType Type { get { return Instance.Type; } }
+        public SplitSineWithFileGeneratorType Type { get { return (SplitSineWithFileGeneratorType)Instance.Type; } }
         /// <summary>
         /// Each read returns a new wrapper around the current setting, so callers comparing two
         /// reads by reference see different objects.
         /// </summary>
         public DoubleSetting Frequency { get { return new DoubleSetting(Instance.Frequency); } }
         public bool On { get { return Instance.On; } set { Instance.On = value; } }
-        public AnalogSineGeneratorMode AnalogSineMode { get { return Instance.AnalogSineMode; } set { Instance.AnalogSineMode = value; } }
+        public AnalogSineGeneratorMode AnalogSineMode { get { return (AnalogSineGeneratorMode)Instance.AnalogSineMode; } set { Instance.AnalogSineMode = (DalleVex.API.AnalogSineGeneratorMode)value; } }
         public bool PrecisionTune { get { return Instance.PrecisionTune; } set { Instance.PrecisionTune = value; } }
         public GeneratorLevels Levels { get { return new GeneratorLevels(Instance.Levels); } }
-        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
+        public void SetChannelEnabled(OutputChannelIndex ch, bool enabled) { Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled); }
         /// <summary>
         /// Integer overload for script clients that cannot pass the enum; the value goes to the
         /// instrument unchanged.
         /// </summary>
         public void SetChannelEnabled(int ch, bool enabled) { Instance.SetChannelEnabled(ch, enabled); }
-        public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled(ch); }
+        public bool GetChannelEnabled(OutputChannelIndex ch) { return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch); }
         public bool GetChannelEnabled(int ch) { return Instance.GetChannelEnabled(ch); }
 
         //IArbitraryGenerator

@@ -57,8 +57,8 @@ namespace DalleVex.API3
         /// </summary>
         public TriggerType TriggerType
         {
-            get { return Instance.TriggerType; }
-            set { Instance.TriggerType = value; }
+            get { return (TriggerType)Instance.TriggerType; }
+            set { Instance.TriggerType = (DalleVex.API.TriggerType)value; }
         }
 
         /// <summary>
