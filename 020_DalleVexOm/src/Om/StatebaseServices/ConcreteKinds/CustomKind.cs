@@ -10,13 +10,14 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
 {
     /// <summary>
     /// A kind holding a value of any other type. Arrays are compared by their elements. In XML a
-    /// text-like value (number, enum, text) is the element's text, an array one Item element per
-    /// element, and any other value what XmlSerializer writes; <see cref="Writer"/> and
-    /// <see cref="Reader"/> replace that for types that write themselves.
+    /// null value is a Null element, a text-like value (number, enum, text) the element's text, an
+    /// array an ArrayOf{Type} element (arraySize = count) with one {Type} element per value, and
+    /// any other value what XmlSerializer writes; <see cref="Writer"/> and <see cref="Reader"/>
+    /// replace that for types that write themselves.
     /// </summary>
     public class CustomKind<T> : ScalarKind<T>, ICustomKind_ReadWrite<T>
     {
-        private const string ItemElement = "Item";
+        private const string NullElement = "Null";
 
         public CustomKind(string name, T defaultValue = default(T))
             : base(name, defaultValue)
@@ -42,9 +43,11 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
         protected override void WriteValue(XmlElement element)
         {
             T value = Value;
-            if (Writer != null)
+            if (value == null && !IsText(typeof(T)))
+                element.AppendChild(element.OwnerDocument.CreateElement(NullElement));
+            else if (Writer != null)
                 Writer(element, value);
-            else if (value != null)
+            else
                 WriteDefault(element, value);
         }
 
@@ -56,12 +59,16 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
             }
             else if (typeof(T).IsArray && IsText(typeof(T).GetElementType()))
             {
+                string itemName = typeof(T).GetElementType().Name;
+                XmlElement array = element.OwnerDocument.CreateElement("ArrayOf" + itemName);
+                array.SetAttribute("arraySize", XmlConvert.ToString(((Array)(object)value).Length));
                 foreach (object item in (IEnumerable)value)
                 {
-                    XmlElement child = element.OwnerDocument.CreateElement(ItemElement);
+                    XmlElement child = element.OwnerDocument.CreateElement(itemName);
                     child.InnerText = ToText(item);
-                    element.AppendChild(child);
+                    array.AppendChild(child);
                 }
+                element.AppendChild(array);
             }
             else
             {
@@ -77,6 +84,8 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
 
         protected override object ReadValue(XmlElement element)
         {
+            if (element.SelectSingleNode(NullElement) != null && !IsText(typeof(T)))
+                return default(T);
             if (Reader != null)
                 return Reader(element);
             if (IsText(typeof(T)))
@@ -84,7 +93,7 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
             if (typeof(T).IsArray && IsText(typeof(T).GetElementType()))
             {
                 Type elementType = typeof(T).GetElementType();
-                XmlNodeList items = element.SelectNodes(ItemElement);
+                XmlNodeList items = element.SelectNodes("ArrayOf" + elementType.Name + "/" + elementType.Name);
                 Array array = Array.CreateInstance(elementType, items.Count);
                 for (int i = 0; i < items.Count; i++)
                     array.SetValue(FromText(elementType, items[i].InnerText), i);

@@ -1,0 +1,47 @@
+using System;
+
+namespace DalleVex.Om.Common
+{
+    /// <summary>What kind of reading a <see cref="Data"/> is.</summary>
+    public enum DatumType
+    {
+        /// <summary>XY data: one collection, or appended acquisitions of them.</summary>
+        Om,
+        /// <summary>One value per channel.</summary>
+        Meter,
+        /// <summary>Harmonic distortion products.</summary>
+        Harm,
+    }
+
+    /// <summary>
+    /// A reading that a result holds. Each kind of reading is its own class; the As... methods give
+    /// the reading as the kind the caller expects, and refuse another kind.
+    /// </summary>
+    public abstract class Data
+    {
+        public abstract DatumType DatumType { get; }
+
+        /// <summary>The reading as appended XY acquisitions.</summary>
+        public virtual OmDataChannelCollectionList AsAppendedXY()
+        {
+            throw NotA(nameof(OmDataChannelCollectionList));
+        }
+
+        /// <summary>The reading as one XY collection.</summary>
+        public virtual OmDataChannelCollection AsXY()
+        {
+            throw NotA(nameof(OmDataChannelCollection));
+        }
+
+        /// <summary>The reading as meter values.</summary>
+        public virtual OmMeterDataChannelCollection AsMeter()
+        {
+            throw NotA(nameof(OmMeterDataChannelCollection));
+        }
+
+        protected InvalidCastException NotA(string kind)
+        {
+            return new InvalidCastException("The reading is " + GetType().Name + ", not " + kind + ".");
+        }
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Linq;
+using System.Xml;
+using DalleVex.Core;
+using DalleVex.Om.Common;
+using Xunit;
+
+namespace DalleVex.Om.Tests
+{
+    public class DataTests
+    {
+        // Two channels of one trace: 1 V at 100 Hz rising to 2 V at 1 kHz, and 0.5 V flat.
+        private static OmDataChannelCollection TwoChannels()
+        {
+            return new OmDataChannelCollection(new[] { "Left", "Right" }, 1,
+                new[] { new OmDataArray(new[] { 100.0, 1000 }, new[] { 1.0, 2 }), new OmDataArray(new[] { 100.0, 1000, 10000 }, new[] { 0.5, 0.5, 0.5 }) },
+                Unit.Hertz, Unit.Volts, DataType.Measured, new DateTime(2024, 1, 1));
+        }
+
+        [Fact]
+        public void CollectionConvertsItsUnits()
+        {
+            OmDataChannelCollection data = TwoChannels();
+
+            OmDataChannelCollection converted = data.GetConvertedCollection(Unit.KiloHertz, Unit.mV, ReferencedValues.Empty);
+
+            Assert.Equal(Unit.KiloHertz, converted.XUnit);
+            Assert.Equal(new[] { 0.1, 1 }, converted[0].XValues.ToArray());
+            Assert.Equal(new[] { 1000.0, 2000 }, converted[0].YValues.ToArray());
+            Assert.Equal(new[] { 500.0, 500, 500 }, data.GetYValues(1, "mV", ReferencedValues.Empty));
+            Assert.Equal(new[] { 10.0 }, data.GetConvertedArray(1, 0, Unit.KiloHertz, Unit.Volts, ReferencedValues.Empty).XValues.Skip(2));
+            Assert.Equal(new[] { 100.0, 1000 }, data.GetConvertedCollectionInBaseUnits(ReferencedValues.Empty)[0].XValues.ToArray());
+        }
+
+        [Fact]
+        public void CollectionTablesHaveARowPerPointAndTwoColumnsPerArray()
+        {
+            OmDataChannelCollection data = TwoChannels();
+
+            double[,] table = data.ConvertToMultiDimArray();
+            object[,] sheet = data.ConvertToMultiDimArray(new[] { false, true }, Unit.KiloHertz, Unit.Volts, ReferencedValues.Empty);
+
+            Assert.Equal(3, table.GetLength(0));
+            Assert.Equal(4, table.GetLength(1));
+            Assert.Equal(2.0, table[1, 1]);
+            Assert.True(double.IsNaN(table[2, 0]));
+            Assert.Equal(10.0, sheet[2, 0]);
+            Assert.Equal(2, data.ChannelCount);
+            Assert.Equal(3, data.MaxDataLength);
+            Assert.Equal(100, data.MinMaxXValidChannels.Min);
+        }
+
+        [Fact]
+        public void CollectionCachedToDiskGivesBackTheSameData()
+        {
+            OmDataChannelCollection data = TwoChannels();
+            data.CachedToDisk = true;
+
+            Assert.True(data.CachedToDisk);
+            Assert.Equal(new[] { 0.5, 0.5, 0.5 }, data[1].YValues.ToArray());
+            data.CachedToDisk = false;
+            Assert.Equal(new[] { 1.0, 2 }, data[0, 0].YValues.ToArray());
+        }
+
+        [Fact]
+        public void CollectionRoundTripsThroughXml()
+        {
+            OmDataChannelCollection data = TwoChannels();
+            data.DataIndex = 2;
+            var doc = new XmlDocument();
+            doc.AppendChild(doc.CreateElement("Data"));
+            new OmDataChannelCollectionList(data).SerializeToXml(doc.DocumentElement);
+
+            var list = OmDataChannelCollectionList.DeserializeFromXml((XmlElement)doc.DocumentElement.FirstChild);
+
+            OmDataChannelCollection back = list[new DataSet(DataType.Measured, 2)];
+            Assert.Equal(data[1], back[1]);
+            Assert.Equal(new[] { "Left", "Right" }, back.ChannelNames);
+            Assert.Equal(Unit.Volts, back.YUnit);
+            Assert.Equal(data.EndTime, back.EndTime);
+        }
+
+        [Fact]
+        public void ArrayChecksAndSorting()
+        {
+            var array = new OmDataArray(new[] { 3.0, 1, 2, 2 }, new[] { 30.0, 10, 20, double.NaN });
+
+            OmDataArray sorted = OmDataArray.SortAscending(array);
+
+            Assert.Equal(new[] { 1.0, 2, 2, 3 }, sorted.XValues.ToArray());
+            Assert.Equal(new[] { 10.0, 20, double.NaN, 30 }, sorted.YValues.ToArray());
+            Assert.True(sorted.AreXValuesSorted);
+            Assert.False(sorted.AreXvaluesMonotonicallyIncreasing);
+            Assert.False(sorted.AreAllXValuesUnique);
+            Assert.False(sorted.IsAllNonNan);
+            Assert.Equal(3, sorted.WithoutNaN().Length);
+            Assert.Equal(sorted, OmDataArray.SortAscending(array));
+            Assert.Equal(sorted.GetHashCode(), OmDataArray.SortAscending(array).GetHashCode());
+        }
+
+        [Fact]
+        public void DataSetsMatchAndAllMatchesEverySetButNone()
+        {
+            var second = new DataSet(DataType.Measured, 1);
+
+            Assert.True(DataSet.All.Matches(second));
+            Assert.True(second.Matches(new DataSet(DataType.Measured, 1)));
+            Assert.False(second.Matches(DataSet.Default));
+            Assert.False(DataSet.None.Matches(second));
+            Assert.Equal("Measured 2", second.Name);
+        }
+    }
+}
