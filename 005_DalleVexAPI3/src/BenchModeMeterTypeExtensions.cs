@@ -42,15 +42,16 @@ namespace DalleVex.API3
       }
 
       /// <summary>
-      /// Converts from the engine's meter type back to the COM-facing enumeration. The value is
-      /// converted through its name as text, not through a case table.
+      /// Converts from the engine's meter type back to the COM-facing enumeration: the member that
+      /// ToBenchModeMeterType maps to an equal meter type, so one case table serves both ways.
       /// </summary>
       internal static BenchModeMeterTypeEnum ToEnum(this BenchModeMeterType typeVal)
       {
-         // Enum.Parse throws ArgumentException if the name from ToString is not a member of the
-         // type being parsed. This can happen when the value is an integer with no named member,
-         // since ToString then returns digits.
-         return (BenchModeMeterTypeEnum)Enum.Parse(typeof(BenchModeMeterType), typeVal.ToString());
+         // BenchModeMeterType is a class whose ToString is not a member name, so the value is
+         // matched, not parsed. A meter type with no member throws ArgumentException, as above.
+         foreach (BenchModeMeterTypeEnum member in Enum.GetValues(typeof(BenchModeMeterTypeEnum)))
+            if (member.ToBenchModeMeterType().Equals(typeVal)) return member;
+         throw new ArgumentException();
       }
    }
 }

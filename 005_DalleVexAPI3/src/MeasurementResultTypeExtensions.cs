@@ -901,18 +901,15 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// Converts a library result type back to the public enum. Unlike the switch above, this
-        /// never checks names on the public side. It only works correctly when both enums give each
-        /// matching member the same numeric value.
+        /// Converts a library result type back to the public enum member of the same name. The
+        /// numbers differ from DalleVex.API's MeasurementResultTypeEnum past FileMos (three POLQA
+        /// kinds stand only there), so the value goes across by name, never by number.
         /// </summary>
         internal static MeasurementResultTypeEnum ToEnum(this DalleVex.API.MeasurementResultType typeVal)
         {
-            // Enum.Parse gets the library enum type, so the name is looked up in the library enum
-            // and the boxed result is a library value. The cast to the public enum then unboxes by
-            // numeric value, not by name. For example, if a member is 5 in the library enum but 6
-            // in the public enum, this method returns whatever public member is 6. A library value
-            // with no named member turns into a digit string, which Enum.Parse also accepts.
-            return (MeasurementResultTypeEnum)System.Enum.Parse(typeof(DalleVex.API.MeasurementResultType), typeVal.ToString());
+            // ToString gives the result type's internal name, which is its member name here. A
+            // kind the public enum lacks throws ArgumentException, as the switch above does.
+            return (MeasurementResultTypeEnum)System.Enum.Parse(typeof(MeasurementResultTypeEnum), typeVal.ToString());
         }
     }
 }

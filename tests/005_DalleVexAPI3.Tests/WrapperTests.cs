@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using Moq;
 using Xunit;
 using Api = DalleVex.API;
 
@@ -7,14 +8,6 @@ namespace DalleVex.API3.Tests
 {
     public class WrapperTests
     {
-        // The object behind the wrapper: a plain implementation of the DalleVex.API interface.
-        sealed class Connection : Api.ITedsConnectionSettings
-        {
-            public Api.TedsInterfaceType Interface { get; set; }
-            public Api.TransducerTedsChannel Source { get; set; }
-            public int MicrophoneId { get; set; }
-        }
-
         // Wrappers are made by other wrappers only, through their internal constructor.
         static T Wrap<T>(object inner) =>
             (T)Activator.CreateInstance(typeof(T), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { inner }, null);
@@ -22,7 +15,7 @@ namespace DalleVex.API3.Tests
         [Fact]
         public void SettingsPassThroughToTheObjectBehindUnderTheSameNames()
         {
-            var inner = new Connection();
+            var inner = new Mock<Api.ITedsConnectionSettings>().SetupAllProperties().Object;
             var settings = Wrap<TedsConnectionSettings>(inner);
 
             settings.Interface = TedsInterfaceType.MicPowerModule;
@@ -36,6 +29,27 @@ namespace DalleVex.API3.Tests
             inner.Source = Api.TransducerTedsChannel.Mic1Unbalanced;
             Assert.Equal(TedsInterfaceType.TelviRix1701, settings.Interface);
             Assert.Equal(TransducerTedsChannel.Mic1Unbalanced, settings.Source);
+        }
+
+        // Result and meter types are classes in DalleVex.API and enums here; they cross by name.
+        // AcquiredWaveform stands past the three POLQA kinds that only DalleVex.API numbers.
+        [Fact]
+        public void ResultAndMeterTypesCrossByName()
+        {
+            var graph = new Mock<Api.ISequenceResultGraph>();
+            graph.Setup(g => g.ViewType).Returns(Api.MeasurementResultType.AcquiredWaveform);
+            Assert.Equal(MeasurementResultTypeEnum.AcquiredWaveform, Wrap<SequenceResultGraph>(graph.Object).ViewType);
+
+            var results = new Mock<Api.ISequenceResultCollection>();
+            results.Setup(r => r.ContainsResult(Api.MeasurementResultType.AcquiredWaveform)).Returns(true);
+            Assert.True(Wrap<SequenceResultCollection>(results.Object).ContainsResult(MeasurementResultTypeEnum.AcquiredWaveform));
+
+            var meters = new Mock<Api.IBenchModeMeterCollection>();
+            meters.Setup(m => m.GetMeterType(2)).Returns(Api.BenchModeMeterType.ThdNRatioMeter);
+            var collection = Wrap<BenchModeMeterCollection>(meters.Object);
+            Assert.Equal(BenchModeMeterTypeEnum.ThdNRatioMeter, collection.GetMeterType(2));
+            collection.Add(BenchModeMeterTypeEnum.BitsMeter);
+            meters.Verify(m => m.Add(Api.BenchModeMeterType.BitsMeter));
         }
     }
 }
