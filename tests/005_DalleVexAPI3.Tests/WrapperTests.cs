@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using Moq;
 using Xunit;
@@ -50,6 +51,20 @@ namespace DalleVex.API3.Tests
             Assert.Equal(BenchModeMeterTypeEnum.ThdNRatioMeter, collection.GetMeterType(2));
             collection.Add(BenchModeMeterTypeEnum.BitsMeter);
             meters.Verify(m => m.Add(Api.BenchModeMeterType.BitsMeter));
+        }
+
+        // APColor carries System.Drawing colors to the API objects; each named color is the one of its name.
+        [Fact]
+        public void NamedColorsReachTheObjectBehindAsTheDrawingColorOfTheirName()
+        {
+            var inner = new Mock<Api.IGraphFont>().SetupAllProperties().Object;
+            var font = Wrap<GraphFont>(inner);
+            foreach (APColorEnum name in Enum.GetValues(typeof(APColorEnum)))
+            {
+                font.Color = new APColor(name);
+                Assert.Equal(Color.FromName(name.ToString()).ToArgb(), inner.Color.ToArgb());
+                Assert.Equal(inner.Color.ToArgb(), font.Color.ToArgb());
+            }
         }
     }
 }
