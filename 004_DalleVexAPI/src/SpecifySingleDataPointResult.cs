@@ -4,6 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace DalleVex.API
 {
+   using API2 = DalleVex.API;   // the interfaces these wrappers name as API2.IXxx
    /// <summary>
    /// Result class of a Specify Single Data Point sequence step.
    /// </summary>

@@ -4,6 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace DalleVex.API
 {
+   using API2 = DalleVex.API;   // the interfaces these wrappers name as API2.IXxx
    /// <summary>
    /// Class representing a collection of state changes.
    /// </summary>
