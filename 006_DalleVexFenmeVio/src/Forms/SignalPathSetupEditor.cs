@@ -146,7 +146,7 @@ namespace DalleVex.FenmeVio.Forms
         /// <summary>
         /// Dialogs are suppressed during remote API calls and when add-in services disable them.
         /// </summary>
-        public bool AllowShowDialogs => !RemoteTracking.Instance.IsInARemoteCall && InternalAPI.AddinServices.ShowDialogs;
+        public bool AllowShowDialogs => !RemoteTracking.Instance.IsInARemoteCall && AppServices.InternalAPI.AddinServices.ShowDialogs;
 
         public void ShowInputSettingsDialog(InputSettingsUiModel inputModel)
         {

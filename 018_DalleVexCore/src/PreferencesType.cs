@@ -1,0 +1,72 @@
+namespace DalleVex.Core
+{
+    /// <summary>
+    /// The kind of a stored preference, given with each one that is stored (window, dialog and
+    /// monitor layouts, user and machine settings, ...). The preferences store records it with
+    /// the value; the session kinds (InMemory, Session, SessionLevel, CurrentSessionLimited) are
+    /// kept for the running session only and not written to the preferences file.
+    /// </summary>
+    public enum PreferencesType
+    {
+        User,
+        Local,
+        Window,
+        Size,
+        Application,
+        Machine,
+        Location,
+        Global,
+        Dialog,
+        Chassis,
+        WindowState,
+        System,
+        SingleInput,
+        Settings,
+        Session,
+        Production,
+        PersistBetweenUsage,
+        MultiInput,
+        Development,
+        Current,
+        BoundsAndFallback,
+        ApplicationConstant,
+        WindowSizeAndLocation,
+        WindowSize,
+        UserWindow,
+        UserSv,
+        UserScope,
+        UserOnly,
+        UserLevel,
+        Uncommited,
+        UI,
+        TELVIRIX,
+        SystemSettingsAndBenchMode,
+        SystemDirectory,
+        SplitterDistance,
+        Software,
+        SignalMonitors,
+        Signal,
+        SessionLevel,
+        Restoreable,
+        Preferences,
+        Position,
+        Perm,
+        OmManager,
+        Normal,
+        Max,
+        LocationAndSize,
+        Live,
+        Layout,
+        InputSampleRateMonitor,
+        InMemory,
+        General,
+        FormWithoutValues,
+        File,
+        Dynamic,
+        DialogSize,
+        CurrentSessionLimited,
+        Both,
+        ApplicationPreferencesForAnalyzerSetup,
+        Analyzer
+    }
+}
