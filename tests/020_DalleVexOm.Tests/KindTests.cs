@@ -81,7 +81,7 @@ namespace DalleVex.Om.Tests
             int raised = 0;
             step.Enabled.ValueChanged += (s, e) => raised++;
 
-            Assert.Throws<ArgumentOutOfRangeException>(() =>
+            Assert.Throws<DalleVex.API.APException>(() =>
                 ChangeBatch.Commit(new ScalarChange(step.Enabled, false), new ScalarChange(step.Delay, 500)));
 
             Assert.True(step.Enabled.Value);

@@ -1,7 +1,9 @@
 using System;
 using System.Xml;
 using DalleVex.Core;
+using DalleVex.API;
 using DalleVex.Om.Common;
+using DalleVex.Om.Statebase.General;
 
 namespace DalleVex.Om.StatebaseServices.ConcreteKinds
 {
@@ -31,7 +33,7 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
         protected override double Validate(double value)
         {
             if ((Min.HasValue && value < Min.Value) || (Max.HasValue && value > Max.Value))
-                throw new ArgumentOutOfRangeException(Name, value, Name + " must lie between " + (Min?.ToString() ?? "-inf") + " and " + (Max?.ToString() ?? "inf") + " " + Unit.GetUnitString() + ".");
+                throw StatebasePublic.MakeException(Name + " must lie between " + (Min?.ToString() ?? "-inf") + " and " + (Max?.ToString() ?? "inf") + " " + Unit.GetUnitString() + ".", APError.ValueOutOfRange);
             return value;
         }
 

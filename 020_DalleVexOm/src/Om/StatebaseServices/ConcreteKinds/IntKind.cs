@@ -1,6 +1,8 @@
 using System;
 using System.Xml;
+using DalleVex.API;
 using DalleVex.Om.Common;
+using DalleVex.Om.Statebase.General;
 
 namespace DalleVex.Om.StatebaseServices.ConcreteKinds
 {
@@ -24,7 +26,7 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
         protected override int Validate(int value)
         {
             if ((Min.HasValue && value < Min.Value) || (Max.HasValue && value > Max.Value))
-                throw new ArgumentOutOfRangeException(Name, value, Name + " must lie between " + (Min?.ToString() ?? "-inf") + " and " + (Max?.ToString() ?? "inf") + ".");
+                throw StatebasePublic.MakeException(Name + " must lie between " + (Min?.ToString() ?? "-inf") + " and " + (Max?.ToString() ?? "inf") + ".", APError.ValueOutOfRange);
             return value;
         }
 
