@@ -82,6 +82,7 @@ namespace DalleVex.Common
             }
 
             T result = default(T);
+            ExceptionDispatchInfo thrown = null;
             Exception stored = null;
             _invoker.Invoke(new MethodInvoke2(() =>
             {
@@ -90,6 +91,11 @@ namespace DalleVex.Common
                 {
                     result = method();
                 }
+                catch (Exception ex)
+                {
+                    // Handed back to the caller's thread below, as it was thrown.
+                    thrown = ExceptionDispatchInfo.Capture(ex);
+                }
                 finally
                 {
                     _invokeDepth--;
@@ -97,6 +103,7 @@ namespace DalleVex.Common
                     _lastException = null;
                 }
             }));
+            thrown?.Throw();
             if (stored != null)
             {
                 ExceptionDispatchInfo.Capture(stored).Throw();
