@@ -1,4 +1,6 @@
+using DalleVex.Core;
 using DalleVex.Processing.Interpolation;
+using DalleVex.Processing.Measurements.AnsiS322Limits;
 using DalleVex.Processing.Measurements.Multitone;
 using DalleVex.Processing.Vector;
 using Xunit;
@@ -52,6 +54,33 @@ namespace DalleVex.Om.Tests
             MultitoneGenerationLibrary.QuantizeFrequencies(freqs, 48000, 24000, 9600);
 
             Assert.Equal(new[] { 5.0, 995.0, 1005.0, 24000.0 }, freqs);
+        }
+    
+
+        [Fact]
+        public void OffsetCurveMovesTheDataByItsDecibels()
+        {
+            // Data of 1 V at 100, 1000 and 10000 Hz; an offset of +6 dB at 100 Hz falling to 0 dB at
+            // 1 kHz (on a log frequency scale), shown on a dBV axis.
+            double[] x = { 100, 1000, 10000 }, y = { 1, 1, 1 };
+            double[] cx = { 100, 1000 }, cy = { 6, 0 };
+
+            var limit = OffsetLimits.ApplyOffsetCurve(x, y, Unit.Hertz, Unit.Volts, cx, cy, Unit.Hertz, Unit.dB, true, false,
+                false, false, Unit.Hertz, Unit.dBV, ReferencedValues.Empty, true, false);
+
+            Assert.Equal(System.Math.Pow(10, 6.0 / 20), limit.Item2[0], 9);
+            Assert.Equal(1.0, limit.Item2[1], 9);
+            Assert.True(double.IsNaN(limit.Item2[2]));
+
+            // Inverted, the offset pulls the data down by 6 dB, and a mirrored dBV value of 0 stays 0.
+            var inverted = OffsetLimits.ApplyOffsetCurve(x, y, Unit.Hertz, Unit.Volts, cx, cy, Unit.Hertz, Unit.dB, true, false,
+                true, true, Unit.Hertz, Unit.dBV, ReferencedValues.Empty, true, false);
+            Assert.Equal(System.Math.Pow(10, -6.0 / 20), inverted.Item2[0], 9);
+
+            // Merging also takes the curve's points: 316.23 Hz lies halfway, so +3 dB there.
+            var merged = OffsetLimits.MergeDataAndCurve(new[] { 100.0, 1000 }, new[] { 0.0, 0 }, Unit.Hertz, Unit.dBV,
+                new[] { 100.0, 316.227766, 1000 }, new[] { 6.0, 3, 0 }, Unit.Hertz, Unit.dB, true, false, ReferencedValues.Empty, true, false);
+            Assert.Equal(new[] { 6.0, 3, 0 }, merged.Item2);
         }
     }
 }
