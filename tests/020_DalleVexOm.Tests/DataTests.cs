@@ -109,5 +109,19 @@ namespace DalleVex.Om.Tests
             Assert.False(DataSet.None.Matches(second));
             Assert.Equal("Measured 2", second.Name);
         }
+    
+
+        [Fact]
+        public void SettingEnumsInNumbersAndValidReadings()
+        {
+            Assert.Equal(4096, Enums.LengthInSamples(DalleVex.API.FFTLength.FFT_4096));
+            Assert.Equal(DalleVex.API.FFTLength.FFT_24000, Enums.FromSamples(24000));
+            Assert.Equal(DalleVex.API.FFTLength.LARGER_THAN_MAX_FFT_LENGTH_SETTING, Enums.FromSamples(1000));
+            Assert.True(Enums.SampleRate(DalleVex.API.AdcBandwidth.bw20k) < Enums.SampleRate(DalleVex.API.AdcBandwidth.bw45k));
+            Assert.False(Enums.IsValid(DalleVex.API.AxisDataType.Bits, InputDomain.Analog, DalleVex.API.InputConnectorType.AnalogBalanced));
+            Assert.True(Enums.IsValid(DalleVex.API.AxisDataType.Bits, InputDomain.Digital, DalleVex.API.InputConnectorType.DigitalOptical));
+            Assert.False(Enums.IsValid(DalleVex.API.AxisDataType.Cmrr, InputDomain.Analog, DalleVex.API.InputConnectorType.AnalogUnbalanced));
+            Assert.True(Enums.IsValid(DalleVex.API.AxisDataType.Level, InputDomain.Digital, DalleVex.API.InputConnectorType.DigitalOptical));
+        }
     }
 }

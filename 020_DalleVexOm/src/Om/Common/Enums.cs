@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DalleVex.API;
+
+namespace DalleVex.Om.Common
+{
+    /// <summary>What the API's setting enums stand for in numbers, and which readings an input can give.</summary>
+    public static partial class Enums
+    {
+        /// <summary>The number of samples an FFT length names (FFT_4096 is 4096); 0 for a length that names none.</summary>
+        public static int LengthInSamples(FFTLength length)
+        {
+            string name = length.ToString();
+            return name.StartsWith("FFT_", StringComparison.Ordinal) && int.TryParse(name.Substring(4), out int samples) ? samples : 0;
+        }
+
+        /// <summary>The FFT length of a sample count; LARGER_THAN_MAX_FFT_LENGTH_SETTING when no length has that count.</summary>
+        public static FFTLength FromSamples(int samples)
+        {
+            foreach (FFTLength length in Enum.GetValues(typeof(FFTLength)))
+            {
+                if (LengthInSamples(length) == samples && samples > 0)
+                    return length;
+            }
+            return FFTLength.LARGER_THAN_MAX_FFT_LENGTH_SETTING;
+        }
+
+        private static readonly Dictionary<AdcBandwidth, double> BandwidthSampleRates = new Dictionary<AdcBandwidth, double>
+        {
+            { AdcBandwidth.bw1p75k, 4000 },
+            { AdcBandwidth.bw3k, 6400 },
+            { AdcBandwidth.bw3p5k, 8000 },
+            { AdcBandwidth.bw5k, 12000 },
+            { AdcBandwidth.bw7k, 16000 },
+            { AdcBandwidth.bw10k, 24000 },
+            { AdcBandwidth.bw20k44kHz, 44100 },
+            { AdcBandwidth.bw20k, 48000 },
+            { AdcBandwidth.bw40k88kHz, 88200 },
+            { AdcBandwidth.bw45k, 96000 },
+            { AdcBandwidth.bw80k176kHz, 176400 },
+            { AdcBandwidth.bw90k, 192000 },
+            { AdcBandwidth.bw250k, 624000 },
+            { AdcBandwidth.bw500k, 1248000 },
+            { AdcBandwidth.bw1M, 2496000 },
+        };
+
+        /// <summary>The sample rate that the analog input runs at for a bandwidth (a bandwidth is a little under half its rate).</summary>
+        public static double SampleRate(AdcBandwidth bandwidth)
+        {
+            return BandwidthSampleRates[bandwidth];
+        }
+
+        private static readonly AxisDataType[] DigitalOnly = { AxisDataType.Bits, AxisDataType.ErrorRate, AxisDataType.Errors, AxisDataType.Metadata, AxisDataType.AverageJitterLevel };
+
+        /// <summary>
+        /// Whether an input can give readings of a data type: bit, error, metadata and jitter
+        /// readings need a digital input, DC level an analog or current one, and common-mode
+        /// rejection a balanced analog connector; every other reading any input gives.
+        /// </summary>
+        public static bool IsValid(AxisDataType dataType, InputDomain domain, InputConnectorType connector)
+        {
+            if (DigitalOnly.Contains(dataType))
+                return domain.IsDigital();
+            if (dataType == AxisDataType.DcLevel)
+                return !domain.IsDigital();
+            if (dataType == AxisDataType.Cmrr)
+                return connector == InputConnectorType.AnalogBalanced;
+            return true;
+        }
+    }
+}
