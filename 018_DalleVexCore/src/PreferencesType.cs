@@ -39,7 +39,7 @@ namespace DalleVex.Core
         UserLevel,
         Uncommited,
         UI,
-        TELVIRIX,
+        TELVIRIX1,
         SystemSettingsAndBenchMode,
         SystemDirectory,
         SplitterDistance,

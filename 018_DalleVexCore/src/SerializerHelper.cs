@@ -8,7 +8,8 @@ namespace DalleVex.Core
 {
     /// <summary>
     /// Writes and reads arrays and texts in the project file's form: an array is an element
-    /// "ArrayOfX" with an arraySize attribute and one child "X" per item.
+    /// "ArrayOfX" with an arraySize attribute and one child "X" per item; a list of doubles is a
+    /// ListOfDouble element with one value per line.
     /// </summary>
     public static class SerializerHelper
     {
@@ -29,27 +30,38 @@ namespace DalleVex.Core
             return SerializeArray(values ?? new bool[0], elementName, "Bool", XmlProtectedDocument.BoolToXmlString, doc);
         }
 
-        /// <summary>
-        /// Reads doubles held either as "ArrayOfDouble" items under the node or as one text of
-        /// numbers separated by spaces, commas or semicolons.
-        /// </summary>
+        /// <summary>An element named name holding a ListOfDouble of the values: arraySize = count, one value per line.</summary>
+        public static XmlElement SerializeDoubleArrayList(XmlDocument doc, string name, double[] values)
+        {
+            XmlElement element = doc.CreateElement(name);
+            XmlElement list = doc.CreateElement("ListOfDouble");
+            list.SetAttribute(ArraySizeAttribute, XmlConvert.ToString(values.Length));
+            var text = new StringBuilder();
+            foreach (double v in values)
+            {
+                text.Append(XmlConvert.ToString(v)).Append('\n');
+            }
+            list.InnerText = text.ToString();
+            element.AppendChild(list);
+            return element;
+        }
+
+        /// <summary>The values of the ListOfDouble under the node; none when the node is missing.</summary>
         public static double[] DeserializeDoubleArrayList(XmlNode node)
         {
-            if (node == null)
+            XmlNode list = node?.SelectSingleNode("ListOfDouble");
+            if (list == null)
             {
                 return new double[0];
             }
-            XmlElement array = node as XmlElement;
-            if (array != null && !array.Name.StartsWith("ArrayOf", StringComparison.Ordinal))
-            {
-                array = array.ChildNodes.OfType<XmlElement>().FirstOrDefault(e => e.Name.StartsWith("ArrayOf", StringComparison.Ordinal)) ?? array;
-            }
-            if (array != null && array.ChildNodes.OfType<XmlElement>().Any())
-            {
-                return Items(array).Select(XmlProtectedDocument.ParseDouble).ToArray();
-            }
-            return node.InnerText.Split(new[] { ' ', ',', ';', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
+            double[] values = list.InnerText.Split(new[] { '\n', '\r', ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(XmlProtectedDocument.ParseDouble).ToArray();
+            string size = ((XmlElement)list).GetAttribute(ArraySizeAttribute);
+            if (size.Length > 0 && XmlConvert.ToInt32(size) != values.Length)
+            {
+                throw new FormatException("The list " + node.Name + " holds " + values.Length + " values where " + size + " are announced.");
+            }
+            return values;
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace DalleVex.Core
             }
             if (throwException)
             {
-                throw CoreError.InvalidUnitName.MakeException(text);
+                throw CoreUtils.Convert(CoreError.InvalidUnitName.MakeException(text));
             }
             return unitHint;
         }
@@ -205,7 +205,7 @@ namespace DalleVex.Core
             }
             if (from.Quantity != to.Quantity)
             {
-                throw CoreError.UnitsAreIncompatible.MakeException(from.Text, to.Text);
+                throw CoreUtils.Convert(CoreError.UnitsAreIncompatible.MakeException(from.Text, to.Text));
             }
             refs = refs ?? ReferencedValues.Empty;
             return to.FromLinear(refs, from.ToLinear(refs, value));
@@ -392,7 +392,7 @@ namespace DalleVex.Core
             string trimmed = (text ?? string.Empty).Trim();
             if (trimmed.Length == 0)
             {
-                throw CoreError.InvalidFormat.MakeException(text);
+                throw CoreUtils.Convert(CoreError.InvalidFormat.MakeException(text));
             }
             if (trimmed == PrefixedDouble.NotANumberText || string.Equals(trimmed, "NaN", StringComparison.OrdinalIgnoreCase))
             {
@@ -407,7 +407,7 @@ namespace DalleVex.Core
                 TimeSpan span;
                 if (!TimeSpan.TryParse(negative ? trimmed.Substring(1) : trimmed, CultureInfo.CurrentCulture, out span))
                 {
-                    throw CoreError.InvalidFormat.MakeException(text);
+                    throw CoreUtils.Convert(CoreError.InvalidFormat.MakeException(text));
                 }
                 double seconds = negative ? -span.TotalSeconds : span.TotalSeconds;
                 return ConvertTo(refs, seconds, Definition(readIn).Quantity == "Time" ? readIn : Unit.Seconds, unit);
@@ -440,7 +440,7 @@ namespace DalleVex.Core
                     int? prefixOnly = PrefixedDouble.GetPrefixScale(unitText);
                     if (prefixOnly == null || number.Length == 0)
                     {
-                        throw CoreError.InvalidUnit.MakeException(unitText);
+                        throw CoreUtils.Convert(CoreError.InvalidUnit.MakeException(unitText));
                     }
                     scale = prefixOnly.Value;
                 }
@@ -454,7 +454,7 @@ namespace DalleVex.Core
             {
                 if (written == Unit.Reserved || double.IsNaN(previousValue))
                 {
-                    throw CoreError.InvalidFormat.MakeException(text);
+                    throw CoreUtils.Convert(CoreError.InvalidFormat.MakeException(text));
                 }
                 return previousValue;
             }
@@ -547,7 +547,7 @@ namespace DalleVex.Core
                     return definition;
                 }
             }
-            throw CoreError.InvalidUnit.MakeException((int)unit);
+            throw CoreUtils.Convert(CoreError.InvalidUnit.MakeException((int)unit));
         }
 
         private static IEnumerable<UnitDefinition> AllDefinitions()

@@ -32,9 +32,8 @@ namespace DalleVex.Core.Tests
             Assert.Equal("3", bytes.GetAttribute("arraySize"));
             Assert.Equal(new byte[] { 0, 7, 255 }, SerializerHelper.DeserializeByteArray(bytes));
 
-            XmlElement values = doc.CreateElement("XValues");
-            values.InnerText = "1.5 2.5;NaN";
-            Assert.Equal(new[] { 1.5, 2.5, double.NaN }, SerializerHelper.DeserializeDoubleArrayList(values));
+            XmlElement values = SerializerHelper.SerializeDoubleArrayList(doc.Document, "XValues", new[] { 1.5, -2.5e-9, double.NaN });
+            Assert.Equal(new[] { 1.5, -2.5e-9, double.NaN }, SerializerHelper.DeserializeDoubleArrayList(values));
 
             string text = "a\\b\u0001c";
             Assert.Equal(text, SerializerHelper.ParseString(SerializerHelper.StringToXmlString(text)));
