@@ -40,16 +40,16 @@ namespace DalleVex.API3
         public FenmeVio_Application(bool updateFirmwareIfNecessary, string cmdLine) : this(new FenmeVio(updateFirmwareIfNecessary, cmdLine)) { }
 
         /// <summary>Create an instance and launch the FenmeVio Application.</summary>
-        public FenmeVio_Application(TelviRixOperatingMode mode) : this(new FenmeVio(mode)) { }
+        public FenmeVio_Application(TelviRixOperatingMode mode) : this(new FenmeVio((DalleVex.API.TelviRixOperatingMode)mode)) { }
 
         /// <summary>Create an instance and launch the FenmeVio Application.</summary>
-        public FenmeVio_Application(TelviRixOperatingMode mode, bool updateFirmwareIfNecessary) : this(new FenmeVio(mode, updateFirmwareIfNecessary)) { }
+        public FenmeVio_Application(TelviRixOperatingMode mode, bool updateFirmwareIfNecessary) : this(new FenmeVio((DalleVex.API.TelviRixOperatingMode)mode, updateFirmwareIfNecessary)) { }
 
         /// <summary>Create an instance and launch the FenmeVio Application.</summary>
-        public FenmeVio_Application(TelviRixOperatingMode mode, string cmdLine) : this(new FenmeVio(mode, cmdLine)) { }
+        public FenmeVio_Application(TelviRixOperatingMode mode, string cmdLine) : this(new FenmeVio((DalleVex.API.TelviRixOperatingMode)mode, cmdLine)) { }
 
         /// <summary>Create an instance and launch the FenmeVio Application.</summary>
-        public FenmeVio_Application(TelviRixOperatingMode mode, bool updateFirmwareIfNecessary, string cmdLine) : this(new FenmeVio(mode, updateFirmwareIfNecessary, cmdLine)) { }
+        public FenmeVio_Application(TelviRixOperatingMode mode, bool updateFirmwareIfNecessary, string cmdLine) : this(new FenmeVio((DalleVex.API.TelviRixOperatingMode)mode, updateFirmwareIfNecessary, cmdLine)) { }
 
         /// <summary>Gets an APColor from the enumerated value</summary>
         /// <param name="colorEnum">Value from ColorEnum enumeration</param>
