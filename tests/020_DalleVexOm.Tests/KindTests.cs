@@ -171,5 +171,35 @@ namespace DalleVex.Om.Tests
             Assert.False(copy[1].Enabled.Value);
             Assert.NotNull(root.SelectSingleNode("StepList/StepListElements/Step[@Name='Step_0']/Delay[.='42']"));
         }
+    
+
+        [Fact]
+        public void CustomValuesRoundTripThroughXml()
+        {
+            var handle = new CustomKind<DalleVex.Core.BlobHandle>("EqHandle", new DalleVex.Core.BlobHandle("Eq.csv", DalleVex.Core.BlobType.EqFile, new byte[] { 1, 2, 3 }));
+            var points = new CustomKind<double[]>("SourceValues", new[] { 0.5, 100 });
+            var none = new CustomKind<DalleVex.Core.BlobHandle>("ImageHandle");
+            var doc = new XmlDocument();
+            XmlElement root = doc.CreateElement("Settings");
+            doc.AppendChild(root);
+            handle.SerializeToXml(root);
+            points.SerializeToXml(root);
+            none.SerializeToXml(root);
+
+            var copyHandle = new CustomKind<DalleVex.Core.BlobHandle>("EqHandle");
+            var copyPoints = new CustomKind<double[]>("SourceValues");
+            var copyNone = new CustomKind<DalleVex.Core.BlobHandle>("ImageHandle", handle.Value);
+            var changes = new List<StatebaseChange>();
+            copyHandle.DeserializeFromXml(root.SelectSingleNode("EqHandle"), changes);
+            copyPoints.DeserializeFromXml(root.SelectSingleNode("SourceValues"), changes);
+            copyNone.DeserializeFromXml(root.SelectSingleNode("ImageHandle"), changes);
+            ChangeBatch.Commit(changes);
+
+            Assert.Equal(handle.Value, copyHandle.Value);
+            Assert.Equal(new[] { 0.5, 100 }, copyPoints.Value);
+            Assert.Null(copyNone.Value);
+            Assert.NotNull(root.SelectSingleNode("SourceValues/ArrayOfDouble[@arraySize='2']/Double"));
+            Assert.NotNull(root.SelectSingleNode("ImageHandle/Null"));
+        }
     }
 }

@@ -143,8 +143,8 @@ namespace DalleVex.Om.Common
         {
             XmlDocument doc = parent as XmlDocument ?? parent.OwnerDocument;
             XmlElement element = doc.CreateElement(ElementName);
-            element.AppendChild(SerializerHelper.SerializeDoubleArrayList(doc, "XValues", XValues));
-            element.AppendChild(SerializerHelper.SerializeDoubleArrayList(doc, "YValues", YValues));
+            element.AppendChild(SerializeDoubleList(doc, "XValues", XValues));
+            element.AppendChild(SerializeDoubleList(doc, "YValues", YValues));
             XmlElement minMaxX = doc.CreateElement("MinMaxX");
             MinMaxX.SerializeToXml(minMaxX);
             element.AppendChild(minMaxX);
@@ -152,20 +152,48 @@ namespace DalleVex.Om.Common
             MinMaxY.SerializeToXml(minMaxY);
             element.AppendChild(minMaxY);
             double[][] dropOuts = DropOuts ?? new double[0][];
-            element.AppendChild(SerializerHelper.SerializeDoubleArrayList(doc, "StartDropout", dropOuts.Select(d => d[0]).ToArray()));
-            element.AppendChild(SerializerHelper.SerializeDoubleArrayList(doc, "EndDropout", dropOuts.Select(d => d[1]).ToArray()));
+            element.AppendChild(SerializeDoubleList(doc, "StartDropout", dropOuts.Select(d => d[0]).ToArray()));
+            element.AppendChild(SerializeDoubleList(doc, "EndDropout", dropOuts.Select(d => d[1]).ToArray()));
             parent.AppendChild(element);
         }
 
         /// <summary>Reads a DataSegment element (MinMaxX and MinMaxY are worked out again from the values).</summary>
         public static OmDataArray DeserializeFromXml(XmlElement element)
         {
-            double[] x = SerializerHelper.DeserializeDoubleArrayList(element.SelectSingleNode("XValues"));
-            double[] y = SerializerHelper.DeserializeDoubleArrayList(element.SelectSingleNode("YValues"));
-            double[] starts = SerializerHelper.DeserializeDoubleArrayList(element.SelectSingleNode("StartDropout"));
-            double[] ends = SerializerHelper.DeserializeDoubleArrayList(element.SelectSingleNode("EndDropout"));
+            double[] x = DeserializeDoubleList(element.SelectSingleNode("XValues"));
+            double[] y = DeserializeDoubleList(element.SelectSingleNode("YValues"));
+            double[] starts = DeserializeDoubleList(element.SelectSingleNode("StartDropout"));
+            double[] ends = DeserializeDoubleList(element.SelectSingleNode("EndDropout"));
             double[][] dropOuts = starts.Length == 0 ? null : starts.Zip(ends, (s, e) => new[] { s, e }).ToArray();
             return new OmDataArray(x, y, dropOuts);
+        }
+
+        /// <summary>An element named <paramref name="name"/> holding a ListOfDouble (arraySize = count) with one value per line.</summary>
+        private static XmlElement SerializeDoubleList(XmlDocument doc, string name, double[] values)
+        {
+            XmlElement element = doc.CreateElement(name);
+            XmlElement list = doc.CreateElement("ListOfDouble");
+            list.SetAttribute("arraySize", XmlConvert.ToString(values.Length));
+            var text = new System.Text.StringBuilder();
+            foreach (double v in values)
+                text.Append(XmlConvert.ToString(v)).Append('\n');
+            list.InnerText = text.ToString();
+            element.AppendChild(list);
+            return element;
+        }
+
+        /// <summary>The values of the ListOfDouble under <paramref name="node"/>; none when the node is missing.</summary>
+        private static double[] DeserializeDoubleList(XmlNode node)
+        {
+            XmlNode list = node?.SelectSingleNode("ListOfDouble");
+            if (list == null)
+                return new double[0];
+            double[] values = list.InnerText.Split(new[] { '\n', '\r', ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(XmlConvert.ToDouble).ToArray();
+            string size = ((XmlElement)list).GetAttribute("arraySize");
+            if (size.Length > 0 && XmlConvert.ToInt32(size) != values.Length)
+                throw new FormatException("The list " + node.Name + " holds " + values.Length + " values where " + size + " are announced.");
+            return values;
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
+using DalleVex.Core;
 
 namespace DalleVex.Om.StatebaseServices.ConcreteKinds
 {
@@ -107,19 +108,19 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
             return ScalarDescendants.Select(s => s.MakeResetChange()).ToList();
         }
 
-        public override void SerializeToXml(XmlNode parent)
+        public override void SerializeToXml(XmlNode parent, XmlProtectedDocument document)
         {
             XmlElement element = DocumentOf(parent).CreateElement(XmlTag);
             element.SetAttribute(NameAttribute, Name);
             parent.AppendChild(element);
-            WriteContent(element);
+            WriteContent(element, document);
         }
 
         /// <summary>Writes the children into the kind's own element.</summary>
-        protected virtual void WriteContent(XmlElement element)
+        protected virtual void WriteContent(XmlElement element, XmlProtectedDocument document)
         {
             foreach (Kind child in ChildKinds)
-                child.SerializeToXml(element);
+                child.SerializeToXml(element, document);
         }
 
         public override void DeserializeFromXml(XmlNode node, ICollection<StatebaseChange> changes)

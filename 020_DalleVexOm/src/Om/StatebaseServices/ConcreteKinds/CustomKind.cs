@@ -4,6 +4,8 @@ using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
+using System.Reflection;
+using DalleVex.Core;
 using DalleVex.Om.Common;
 
 namespace DalleVex.Om.StatebaseServices.ConcreteKinds
@@ -12,8 +14,10 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
     /// A kind holding a value of any other type. Arrays are compared by their elements. In XML a
     /// null value is a Null element, a text-like value (number, enum, text) the element's text, an
     /// array an ArrayOf{Type} element (arraySize = count) with one {Type} element per value, and
-    /// any other value what XmlSerializer writes; <see cref="Writer"/> and <see cref="Reader"/>
-    /// replace that for types that write themselves.
+    /// a value whose type writes itself (an instance SerializeToXml(XmlProtectedDocument) giving its
+    /// element, and a static DeserializeFromXml(XmlElement), as a blob handle has) that element,
+    /// and any other value what XmlSerializer writes; <see cref="Writer"/> and <see cref="Reader"/>
+    /// replace that.
     /// </summary>
     public class CustomKind<T> : ScalarKind<T>, ICustomKind_ReadWrite<T>
     {
@@ -40,7 +44,10 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
             return FromText(typeof(T), text);
         }
 
-        protected override void WriteValue(XmlElement element)
+        private static readonly MethodInfo SelfWriter = typeof(T).GetMethod("SerializeToXml", BindingFlags.Public | BindingFlags.Instance, null, new[] { typeof(XmlProtectedDocument) }, null);
+        private static readonly MethodInfo SelfReader = typeof(T).GetMethod("DeserializeFromXml", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(XmlElement) }, null);
+
+        protected override void WriteValue(XmlElement element, XmlProtectedDocument document)
         {
             T value = Value;
             if (value == null && !IsText(typeof(T)))
@@ -48,12 +55,16 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
             else if (Writer != null)
                 Writer(element, value);
             else
-                WriteDefault(element, value);
+                WriteDefault(element, value, document);
         }
 
-        private static void WriteDefault(XmlElement element, T value)
+        private static void WriteDefault(XmlElement element, T value, XmlProtectedDocument document)
         {
-            if (IsText(typeof(T)))
+            if (SelfWriter != null && SelfReader != null && typeof(XmlElement).IsAssignableFrom(SelfWriter.ReturnType))
+            {
+                element.AppendChild((XmlElement)SelfWriter.Invoke(value, new object[] { document }));
+            }
+            else if (IsText(typeof(T)))
             {
                 element.InnerText = ToText(value);
             }
@@ -88,6 +99,8 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
                 return default(T);
             if (Reader != null)
                 return Reader(element);
+            if (SelfWriter != null && SelfReader != null && element.FirstChild is XmlElement own)
+                return SelfReader.Invoke(null, new object[] { own });
             if (IsText(typeof(T)))
                 return FromText(typeof(T), element.InnerText);
             if (typeof(T).IsArray && IsText(typeof(T).GetElementType()))

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using DalleVex.Core;
 using DalleVex.Om.Common;
 
 namespace DalleVex.Om.StatebaseServices.ConcreteKinds
@@ -43,7 +44,16 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
         }
 
         /// <summary>Writes this kind as a child element of <paramref name="parent"/>.</summary>
-        public abstract void SerializeToXml(XmlNode parent);
+        public void SerializeToXml(XmlNode parent)
+        {
+            SerializeToXml(parent, new XmlProtectedDocument(DocumentOf(parent)));
+        }
+
+        /// <summary>
+        /// Writes this kind as a child element of <paramref name="parent"/> in a project or file
+        /// document; values that refer to the document's blob store (blob handles) write through it.
+        /// </summary>
+        public abstract void SerializeToXml(XmlNode parent, XmlProtectedDocument document);
 
         /// <summary>
         /// Reads this kind back from its own element, adding the changes that bring the state to

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
+using DalleVex.Core;
 
 namespace DalleVex.Om.StatebaseServices.ConcreteKinds
 {
@@ -213,14 +214,14 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
             return new StatebaseChange[] { change };
         }
 
-        protected override void WriteContent(XmlElement element)
+        protected override void WriteContent(XmlElement element, XmlProtectedDocument document)
         {
             foreach (Kind child in base.ChildKinds.Except(_items))
-                child.SerializeToXml(element);
+                child.SerializeToXml(element, document);
             XmlElement itemsElement = element.OwnerDocument.CreateElement(ItemsElementName);
             element.AppendChild(itemsElement);
             foreach (T item in _items)
-                item.SerializeToXml(itemsElement);
+                item.SerializeToXml(itemsElement, document);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
+using DalleVex.Core;
 using DalleVex.Om.Common;
 
 namespace DalleVex.Om.StatebaseServices.ConcreteKinds
@@ -171,7 +172,7 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
         protected internal abstract object FromXmlText(string text);
 
         /// <summary>Writes the value as the element's content; the default writes <see cref="ToXmlText"/>.</summary>
-        protected virtual void WriteValue(XmlElement element)
+        protected virtual void WriteValue(XmlElement element, XmlProtectedDocument document)
         {
             element.InnerText = ToXmlText() ?? string.Empty;
         }
@@ -182,10 +183,10 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
             return FromXmlText(element.InnerText);
         }
 
-        public override void SerializeToXml(XmlNode parent)
+        public override void SerializeToXml(XmlNode parent, XmlProtectedDocument document)
         {
             XmlElement element = DocumentOf(parent).CreateElement(Name);
-            WriteValue(element);
+            WriteValue(element, document);
             parent.AppendChild(element);
         }
 
