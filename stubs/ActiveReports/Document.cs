@@ -101,6 +101,8 @@ namespace DataDynamics.ActiveReports.Document
         internal float Height { get; }
         internal float MarginLeft { get; set; }
         internal float MarginTop { get; set; }
+        /// <summary>Where the page's body starts, below the page header.</summary>
+        internal float BodyTop { get; set; }
         internal List<RenderItem> Items { get; } = new List<RenderItem>();
 
         public void Dispose()

@@ -429,6 +429,7 @@ namespace DataDynamics.ActiveReports
                     y += header.Height;
                 }
                 bottom = paper.Height - margins.Bottom - (pageFooter != null && pageFooter.Visible ? pageFooter.Height : 0f);
+                page.BodyTop = y;
                 if (report.PageNumber > 1)
                 {
                     foreach (GroupHeader g in openHeaders.Where(h => h != null && h.RepeatStyle != RepeatStyle.None).ToList())

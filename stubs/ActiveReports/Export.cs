@@ -347,9 +347,11 @@ namespace DataDynamics.ActiveReports.Export.Rtf
                 first = false;
                 rtf.AppendFormat("\\sb{0}\\sa0", Math.Max(0, Tw(top - y)));
                 float left = row[0].Bounds.Left - page.MarginLeft;
-                if (row.Count == 1 && row[0] is TextItem single && single.Look.Align != TextAlignment.Left)
+                if (row.Count == 1)
                 {
-                    rtf.Append(single.Look.Align == TextAlignment.Center ? "\\qc" : single.Look.Align == TextAlignment.Right ? "\\qr" : "\\qj");
+                    // One item: the paragraph spans its box, so the text wraps and aligns inside it.
+                    TextAlignment align = (row[0] as TextItem)?.Look.Align ?? TextAlignment.Left;
+                    rtf.Append(align == TextAlignment.Center ? "\\qc" : align == TextAlignment.Right ? "\\qr" : align == TextAlignment.Justify ? "\\qj" : "");
                     rtf.AppendFormat("\\li{0}\\ri{1}", Math.Max(0, Tw(left)), Math.Max(0, Tw(contentWidth - left - row[0].Bounds.Width)));
                 }
                 else

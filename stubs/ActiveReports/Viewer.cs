@@ -126,7 +126,7 @@ namespace DataDynamics.ActiveReports.Viewer
         void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
     }
 
-    /// <summary>The pane beside the pages that lists them (with the start of each page's text) to jump to.</summary>
+    /// <summary>The pane beside the pages that lists them (with the first text under each page's header) to jump to.</summary>
     public class TableOfContents
     {
         bool enabled = true;
@@ -362,7 +362,8 @@ namespace DataDynamics.ActiveReports.Viewer
             tocList.Items.Clear();
             for (int i = 0; i < PageCount; i++)
             {
-                string first = document.Pages[i].Items.OfType<TextItem>().Where(t => !string.IsNullOrWhiteSpace(t.Text))
+                Page page = document.Pages[i];
+                string first = page.Items.OfType<TextItem>().Where(t => !string.IsNullOrWhiteSpace(t.Text) && t.Bounds.Top >= page.BodyTop - 0.001f)
                                        .OrderBy(t => t.Bounds.Top).ThenBy(t => t.Bounds.Left).Select(t => t.Text.Trim()).FirstOrDefault() ?? "";
                 string entry = string.Format("{0}: {1}", i + 1, first.Replace('\n', ' ').Replace('\r', ' '));
                 if (tabTitleLength > 3 && entry.Length > tabTitleLength)
