@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using DalleVex.Common.Controls;
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Results;

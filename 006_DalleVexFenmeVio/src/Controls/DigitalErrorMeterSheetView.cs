@@ -1,5 +1,5 @@
 using DalleVex.FenmeVio.UserModel.Data;
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using System.Diagnostics.CodeAnalysis;
 
 namespace DalleVex.FenmeVio.Controls

@@ -1,4 +1,4 @@
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using System.Diagnostics.CodeAnalysis;
 
 namespace DalleVex.FenmeVio.Controls

@@ -1,6 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;

@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using System.Linq;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using DalleVex.API;
 using DalleVex.FenmeVio.Forms;
 

@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using DalleVex.Core;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;

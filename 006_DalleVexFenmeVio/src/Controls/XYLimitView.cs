@@ -8,7 +8,7 @@ using DalleVex.FenmeVio.UserModel.GraphModel;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Services;
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using DalleVex.Core;
 using DalleVex.Core.Services;
 using DalleVex.Om;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;

@@ -12,7 +12,7 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Monitors;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Common.Controls;
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.Common;

@@ -1,7 +1,7 @@
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Common.Controls;
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using static DalleVex.Common.Controls.Utility;
 using System;
 using System.Linq;

@@ -1,6 +1,6 @@
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.Common.Controls.APSpread;
+using static DalleVex.Common.Controls.APSpread;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 
