@@ -3,11 +3,13 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DalleVex.Common;
+using DalleVex.Core;
 
 namespace DalleVex.AppServices
 {
     /// <summary>Small helpers for the program's windows and controls.</summary>
-    public static partial class AppUtils
+    public static class AppUtils
     {
         /// <summary>
         /// Makes the combo box as wide as its widest item (and its drop-down button); a positive
@@ -55,12 +57,40 @@ namespace DalleVex.AppServices
             }
         }
 
+        /// <summary>The image that the project's blob store holds under the handle; null for no handle.</summary>
+        public static Image ImageFromBlobHandle(BlobHandle handle)
+        {
+            if (handle == null || BlobStore.Instance == null)
+            {
+                return null;
+            }
+            using (var stream = BlobStore.Instance.GetBlob(handle))
+            {
+                return ImageFromStream(stream);
+            }
+        }
+
         /// <summary>Places the window where no screen shows it (it stays open and usable by code).</summary>
         public static void MoveWindowOffscreen(Form form)
         {
             var desktop = Screen.AllScreens.Select(s => s.Bounds).Aggregate(Rectangle.Union);
             form.StartPosition = FormStartPosition.Manual;
             form.Location = new Point(desktop.Left - form.Width - 100, desktop.Top - form.Height - 100);
+        }
+
+        public static void CopyAddressToClipboard(BTDeviceInfo device)
+        {
+            Clipboard.SetText(device.Addr.ToString());
+        }
+
+        public static void CopyLinkKeyToClipboard(BTDeviceInfo device)
+        {
+            Clipboard.SetText(device.LinkKey);
+        }
+
+        public static void CopyNameToClipboard(BTDeviceInfo device)
+        {
+            Clipboard.SetText(device.FriendlyName);
         }
     }
 }
