@@ -420,6 +420,7 @@ namespace DataDynamics.ActiveReports.Viewer
 
             float DeviceDpi()
             {
+                if (!IsHandleCreated) return 96f;
                 using (Graphics g = CreateGraphics()) return g.DpiX;
             }
 
