@@ -82,5 +82,33 @@ namespace DalleVex.Om.Tests
                 new[] { 100.0, 316.227766, 1000 }, new[] { 6.0, 3, 0 }, Unit.Hertz, Unit.dB, true, false, ReferencedValues.Empty, true, false);
             Assert.Equal(new[] { 6.0, 3, 0 }, merged.Item2);
         }
+    
+
+        [Fact]
+        public void WaveFileHoldsTheQuantizedScaledSamples()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "WriteWaveFileTest_" + System.Guid.NewGuid().ToString("N") + ".wav");
+            try
+            {
+                // Every second sample of 48 kHz data, written twice: frames s0, s2, s0, s2 at 24 kHz.
+                // Channel 2 has a gain of 2; 1.2 lies beyond full scale and is clipped to 32767.
+                double[][] channels = { new[] { 0.5, 0.9, -0.25, 0.9 }, new[] { 0.1, 0.9, 0.6, 0.9 } };
+                WriteWaveFile.QuantizeAndWriteWaveFile(48000, 4, file, true, DalleVex.API.WavExportBitDepth.BitDepth16,
+                    DalleVex.API.RecordedAudioType.LinearPcm, 2, 2, false, channels, new[] { 1.0, 2.0 });
+
+                var info = global::WaveReader.WaveReader.GetFileInfo(file);
+                var data = info.CreateReader().ReadSamples(4, 1000);
+                Assert.Equal(24000, info.SampleRate);
+                Assert.Equal(2, info.NumChs);
+                Assert.Equal(16, info.BitsPerSample);
+                Assert.Equal(new[] { 0.5, -0.25, 0.5, -0.25 }, new[] { data.Samples[0, 0], data.Samples[0, 1], data.Samples[0, 2], data.Samples[0, 3] });
+                Assert.Equal(System.Math.Round(0.2 * 32768) / 32768, data.Samples[1, 0], 9);
+                Assert.Equal(32767 / 32768.0, data.Samples[1, 1], 9);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using DalleVex.API;
+
 namespace DalleVex.Om
 {
     /// <summary>What a set of result data holds, and where it came from.</summary>
@@ -44,6 +47,30 @@ namespace DalleVex.Om
                 default:
                     return false;
             }
+        }
+    
+        /// <summary>
+        /// The API's name for the data: the member of the same name, else Measured for measured
+        /// data, CustomData for custom data and Imported for the rest.
+        /// </summary>
+        public static SourceDataType ToSourceDataType(this DataType type)
+        {
+            if (Enum.IsDefined(typeof(SourceDataType), type.ToString()))
+                return (SourceDataType)Enum.Parse(typeof(SourceDataType), type.ToString());
+            if (type == DataType.CustomData)
+                return SourceDataType.CustomData;
+            return type.IsMeasured() || type == DataType.Meter || type == DataType.Monitor ? SourceDataType.Measured : SourceDataType.Imported;
+        }
+
+        /// <summary>
+        /// The data type the API's name stands for: the member of the same name, else XYSpectrum
+        /// for imported data and Measured for the rest.
+        /// </summary>
+        public static DataType ToDataType(this SourceDataType type)
+        {
+            if (Enum.IsDefined(typeof(DataType), type.ToString()))
+                return (DataType)Enum.Parse(typeof(DataType), type.ToString());
+            return type == SourceDataType.Imported ? DataType.XYSpectrum : DataType.Measured;
         }
     }
 }

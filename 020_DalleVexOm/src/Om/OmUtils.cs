@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Text;
+using DalleVex.API;
 using DalleVex.Core;
 
 namespace DalleVex.Om
@@ -21,6 +22,10 @@ namespace DalleVex.Om
         /// base colours repeat).
         /// </summary>
         public static readonly Color[] AP_CHANNEL_COLORS = Enumerable.Range(0, 64).Select(i => BaseChannelColors[i % BaseChannelColors.Length]).ToArray();
+
+        public static SourceDataType ToSourceDataType(DataType type) => type.ToSourceDataType();
+
+        public static DataType ToDataType(SourceDataType type) => type.ToDataType();
 
         /// <summary>
         /// The text that says why a context cannot run: one line per reason in the flags, with
