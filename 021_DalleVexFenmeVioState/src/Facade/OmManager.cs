@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.AppServices;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.StatebaseServices;
+
+namespace DalleVex.FenmeVio.State.Facade
+{
+    /// <summary>
+    /// The state engine of the program: it owns the state tree of the open project
+    /// (<see cref="Statebase"/>), commits changes to it as transactions, and reads and writes it
+    /// in the project file. There is one, made by <see cref="Initialize"/> at start.
+    /// <para>
+    /// The class is written in partial files by subject (changes, the active context, blobs,
+    /// serialization, variables; the instrument in its own).
+    /// </para>
+    /// </summary>
+    public sealed partial class OmManager
+    {
+        private OmManager(SystemPreferences preferences)
+        {
+            Preferences = preferences;
+            Statebase = new CoronaKind();
+        }
+
+        public static OmManager Instance { get; private set; }
+
+        /// <summary>Makes the state engine with an empty project. Called once at start.</summary>
+        public static void Initialize(SystemPreferences preferences)
+        {
+            Instance = new OmManager(preferences);
+        }
+
+        /// <summary>The preferences the engine was started with.</summary>
+        public SystemPreferences Preferences { get; }
+
+        /// <summary>The root of the state tree of the open project.</summary>
+        public CoronaKind Statebase { get; private set; }
+
+        /// <summary>A warning for the user that the engine found while it worked (e.g. a setting it had to change).</summary>
+        public event Action<APError> ReportWarning;
+
+        internal void RaiseWarning(APError warning)
+        {
+            ReportWarning?.Invoke(warning);
+        }
+    }
+}

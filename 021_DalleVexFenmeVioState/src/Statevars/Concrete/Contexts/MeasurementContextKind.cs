@@ -1,0 +1,107 @@
+using System;
+using System.Reflection;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// The settings of one measurement of a signal path. A concrete context derives from
+    /// <see cref="MeasurementContextKind{TSettings}"/> or
+    /// <see cref="MeasurementContextKind{TGenerator, TSettings}"/>, carries
+    /// <see cref="MeasurementContextAttribute"/> with its measurement type, and has a public
+    /// constructor without arguments, which builds it with its defaults; the signal path's context
+    /// list makes it through that constructor, both for a new measurement and when a project is
+    /// read. Its settings, generator and other children are written to the project XML under the
+    /// context's own element (the class name).
+    /// </summary>
+    public abstract class MeasurementContextKind : ContainerKind
+    {
+        protected MeasurementContextKind()
+            : base("Context")
+        {
+            Name = Add(new StringKind("Name", DefaultName));
+            CustomName = Add(new StringKind("CustomName"));
+            CheckedState = Add(new CheckedStateKind());
+            SequenceSteps = Add(new SequenceStepCollectionKind());
+        }
+
+        /// <summary>The measurement's name as the project tree shows it.</summary>
+        public new StringKind Name { get; }
+
+        /// <summary>A name the user gave the measurement, or empty.</summary>
+        public StringKind CustomName { get; }
+
+        public CheckedStateKind CheckedState { get; }
+
+        /// <summary>The steps that run with this measurement in the sequence, the measurement itself among them.</summary>
+        public SequenceStepCollectionKind SequenceSteps { get; }
+
+        /// <summary>The measurement type, from the class's <see cref="MeasurementContextAttribute"/>.</summary>
+        public virtual MeasurementType ContextType
+        {
+            get { return ContextTypeOf(GetType()); }
+        }
+
+        /// <summary>The name a new measurement of this type is given: the type's display name.</summary>
+        protected virtual string DefaultName
+        {
+            get { return ResourceService.GetString(ContextType); }
+        }
+
+        /// <summary>The signal path this measurement belongs to, or null while it belongs to none.</summary>
+        public SignalPathKind SignalPath
+        {
+            get { return FindAncestor<SignalPathKind>(); }
+        }
+
+        /// <summary>The signal path setup of the measurement's signal path.</summary>
+        public virtual SignalPathSetupContext SetupContext
+        {
+            get { return SignalPath?.SignalPathSetup; }
+        }
+
+        /// <summary>The reference values (dBrA, dBSPL, ...) that values of this measurement are shown against.</summary>
+        public virtual ICustomKind_ReadOnly<ReferencedValues> UnitReferences
+        {
+            get { return SetupContext?.UnitReferences; }
+        }
+
+        /// <summary>The measurement type a context class is declared for.</summary>
+        public static MeasurementType ContextTypeOf(Type contextClass)
+        {
+            var attribute = contextClass.GetCustomAttribute<MeasurementContextAttribute>();
+            if (attribute == null)
+                throw new InvalidOperationException(contextClass.Name + " does not name its measurement type.");
+            return attribute.Type;
+        }
+    }
+
+    /// <summary>A measurement context with a settings group, named "Settings".</summary>
+    public abstract class MeasurementContextKind<TSettings> : MeasurementContextKind
+        where TSettings : Kind
+    {
+        protected MeasurementContextKind(TSettings settings)
+        {
+            Settings = Add(settings);
+        }
+
+        public TSettings Settings { get; }
+    }
+
+    /// <summary>A measurement context with a generator ("Generator") and a settings group ("Settings").</summary>
+    public abstract class MeasurementContextKind<TGenerator, TSettings> : MeasurementContextKind<TSettings>
+        where TGenerator : Kind
+        where TSettings : Kind
+    {
+        protected MeasurementContextKind(TGenerator generator, TSettings settings)
+            : base(settings)
+        {
+            Generator = Add(generator);
+        }
+
+        public TGenerator Generator { get; }
+    }
+}
