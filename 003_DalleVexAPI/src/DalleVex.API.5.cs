@@ -609,7 +609,14 @@ namespace DalleVex.API
 		/// <summary>Trigger from an external source in the system.</summary>
 		External,
 		/// <summary>Trigger on the rise or fall of a level in the input signal</summary>
-		Level
+		Level,
+		// The names the measurements give these triggers: the generator's own trigger (internal,
+		// loopback sync, start of a generator sweep), the external analog trigger, the level trigger.
+		InternalFix = Generator,
+		LoopbackSyncTrigger = Generator,
+		TimeGeneratorSweepBegin = Generator,
+		ExternalAnalogTrigger = External,
+		LevelTrigger = Level,
 	};
 
 

@@ -11,6 +11,9 @@ using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Serialization.Formatters;
 using System.Threading;
 
+// The COM entry point of 005 (DalleVex.API3.FenmeVio_Application) is built on the same client.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DalleVex.API3")]
+
 namespace DalleVex.API
 {
     /// <summary>
@@ -20,8 +23,10 @@ namespace DalleVex.API
     /// on <see cref="Telvirix500PortNumbers.TelviRix500ApiPortNumber"/> (the alternate port when that one
     /// is taken), and writes the port to the shared memory "Local\sharedMemoryAP_FenmeVio_PortNum" once
     /// it has loaded (0 while loading or after closing). Every IApplication call goes to the program.
+    /// It is internal so that in the program's own parts, which import DalleVex.API and see this
+    /// assembly, the name FenmeVio stays the namespace DalleVex.FenmeVio.
     /// </summary>
-    public sealed class FenmeVio : IApplication
+    internal sealed class FenmeVio : IApplication
     {
         internal const string ProgramName = "DalleVex.FenmeVio";
         internal const string ObjectUri = "DalleVex.FenmeVio";
