@@ -122,6 +122,9 @@ namespace DalleVex.Om.Tests
             Assert.True(Enums.IsValid(DalleVex.API.AxisDataType.Bits, InputDomain.Digital, DalleVex.API.InputConnectorType.DigitalOptical));
             Assert.False(Enums.IsValid(DalleVex.API.AxisDataType.Cmrr, InputDomain.Analog, DalleVex.API.InputConnectorType.AnalogUnbalanced));
             Assert.True(Enums.IsValid(DalleVex.API.AxisDataType.Level, InputDomain.Digital, DalleVex.API.InputConnectorType.DigitalOptical));
+            Assert.Equal(2, Enums.NumChannels(DalleVex.API.PdmDataEdge.BothLR));
+            Assert.Equal(8.33, Enums.ToRatio(DalleVex.API.PdmDecimationRatio.X8p33));
+            Assert.Equal(DalleVex.API.FileAudioType.LinearPcmMulti, Enums.ToFileAudioType(Enums.ToRecordedAudioType(DalleVex.API.FileAudioType.LinearPcmMulti)));
         }
     }
 }

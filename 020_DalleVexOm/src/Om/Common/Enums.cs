@@ -68,5 +68,31 @@ namespace DalleVex.Om.Common
                 return connector == InputConnectorType.AnalogBalanced;
             return true;
         }
+
+        /// <summary>The channels a PDM line carries: two when data is taken on both clock edges, else one.</summary>
+        public static int NumChannels(PdmDataEdge edge)
+        {
+            return edge == PdmDataEdge.BothLR || edge == PdmDataEdge.BothRL ? 2 : 1;
+        }
+
+        /// <summary>The ratio a PDM decimation names: X64 is 64, X8p33 is 8.33.</summary>
+        public static double ToRatio(PdmDecimationRatio ratio)
+        {
+            return double.Parse(ratio.ToString().Substring(1).Replace('p', '.'), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The recorded audio type of a file audio type (they share the linear PCM names).</summary>
+        public static RecordedAudioType ToRecordedAudioType(FileAudioType type)
+        {
+            return (RecordedAudioType)Enum.Parse(typeof(RecordedAudioType), type.ToString());
+        }
+
+        /// <summary>The file audio type of a recorded one; only the linear PCM types have one.</summary>
+        public static FileAudioType ToFileAudioType(RecordedAudioType type)
+        {
+            if (!Enum.IsDefined(typeof(FileAudioType), type.ToString()))
+                throw new ArgumentOutOfRangeException(nameof(type), type, "Only linear PCM audio is written to a file.");
+            return (FileAudioType)Enum.Parse(typeof(FileAudioType), type.ToString());
+        }
     }
 }

@@ -209,6 +209,20 @@ namespace DalleVex.Om.Common
             return this[index].YValues.Select(v => refs.GetString(v, YUnit, to)).ToArray();
         }
 
+        /// <summary>The points of an array in the units named (the collection's own units when empty).</summary>
+        public GraphPoint[] GetPointArray(int index, string xUnit, string yUnit, IReferencedValues refs)
+        {
+            double[] x = GetXValues(index, xUnit, refs), y = GetYValues(index, yUnit, refs);
+            return x.Select((v, i) => new GraphPoint(v, y[i])).ToArray();
+        }
+
+        /// <summary>The points of an array as text with the units named.</summary>
+        public GraphStringPoint[] GetStringPointArray(int index, string xUnit, string yUnit, IReferencedValues refs)
+        {
+            string[] x = GetXText(index, xUnit, refs), y = GetYText(index, yUnit, refs);
+            return x.Select((v, i) => new GraphStringPoint(v, y[i])).ToArray();
+        }
+
         private static Unit UnitOf(string unit, Unit own)
         {
             return string.IsNullOrEmpty(unit) ? own : UnitServices.GetUnitFromStringExact(unit, own, true);
