@@ -126,5 +126,26 @@ namespace DalleVex.Om.Tests
             Assert.Equal(8.33, Enums.ToRatio(DalleVex.API.PdmDecimationRatio.X8p33));
             Assert.Equal(DalleVex.API.FileAudioType.LinearPcmMulti, Enums.ToFileAudioType(Enums.ToRecordedAudioType(DalleVex.API.FileAudioType.LinearPcmMulti)));
         }
+    
+
+        [Fact]
+        public void CollectionIsInterpolatedOntoTheExportGrid()
+        {
+            // 0 V at 100 Hz, 2 V at 1 kHz, 4 V at 10 kHz: straight on a log frequency axis.
+            var data = new OmDataChannelCollection(new[] { "Ch1" }, 1, new[] { new OmDataArray(new[] { 100.0, 1000, 10000 }, new[] { 0.0, 2, 4 }) },
+                Unit.Hertz, Unit.Volts, DataType.Measured, DateTime.Now);
+            var logAxis = new AxisStruct { DisplayUnit = Unit.Hertz, IsLog = true, Minimum = 10, Maximum = 20000 };
+            var threePoints = new ExportXyDataSpec(Unit.KiloHertz, DalleVex.API.XyDataRange.MinToMax, 0.1, 1, DalleVex.API.SweepStepType.Log,
+                null, DalleVex.API.NumberOfGraphPoints.NumberOfPoints, 3);
+
+            OmDataChannelCollection grid = data.InterpolateOmDataChannelCollection(threePoints, Unit.KiloHertz, logAxis, Unit.mV, logAxis, InterpolationType.Linear, ReferencedValues.Empty);
+
+            Assert.Equal(new[] { 0.1, 0.316228, 1 }, grid[0].XValues.Select(v => Math.Round(v, 6)));
+            Assert.Equal(new[] { 0.0, 1000, 2000 }, grid[0].YValues.Select(v => Math.Round(v, 6)));
+
+            var allPoints = new ExportXyDataSpec(Unit.Hertz, DalleVex.API.XyDataRange.MinToMax, 500, 20000, DalleVex.API.SweepStepType.Log,
+                null, DalleVex.API.NumberOfGraphPoints.GraphPointsAllPoints, 0);
+            Assert.Equal(new[] { 1000.0, 10000 }, data.InterpolateOmDataChannelCollection(allPoints, Unit.Hertz, logAxis, Unit.Volts, logAxis, InterpolationType.Linear, ReferencedValues.Empty)[0].XValues.ToArray());
+        }
     }
 }

@@ -88,8 +88,34 @@ namespace DalleVex.Om.Common
         public static void InterpolatePoints(InterpolationType type, int numPoints, double min, double max, bool log,
             double[] x, double[] y, out double[] xOut, out double[] yOut, bool onlyWithinData = false)
         {
-            var xs = new List<double>(numPoints);
-            var ys = new List<double>(numPoints);
+            double[] grid = new double[numPoints];
+            for (int i = 0; i < numPoints; i++)
+                grid[i] = GraphIdx2XValue(i, min, max, numPoints, log);
+            double[] values = InterpolateAt(type, x, y, grid, log);
+            if (!onlyWithinData)
+            {
+                xOut = grid;
+                yOut = values;
+                return;
+            }
+            int n = Math.Min(x.Length, y.Length);
+            var keep = new List<int>();
+            for (int i = 0; i < numPoints; i++)
+            {
+                if (n > 0 && grid[i] >= x[0] && grid[i] <= x[n - 1])
+                    keep.Add(i);
+            }
+            xOut = keep.ConvertAll(i => grid[i]).ToArray();
+            yOut = keep.ConvertAll(i => values[i]).ToArray();
+        }
+
+        /// <summary>
+        /// The values of the data at the x values <paramref name="at"/>, by the interpolation type
+        /// (see <see cref="InterpolatePoints"/>), spaced by the logarithm of x when
+        /// <paramref name="log"/> is set; NaN outside the data. The data's x values must ascend.
+        /// </summary>
+        public static double[] InterpolateAt(InterpolationType type, double[] x, double[] y, double[] at, bool log)
+        {
             int n = Math.Min(x.Length, y.Length);
             double[] u = log ? Array.ConvertAll(x, v => Math.Log(v)) : x;
             double[] slopes = null;
@@ -98,10 +124,10 @@ namespace DalleVex.Om.Common
             else if (type == InterpolationType.Monotone)
                 slopes = MonotoneSlopes(u, y, n);
 
-            for (int i = 0; i < numPoints; i++)
+            var result = new double[at.Length];
+            for (int i = 0; i < at.Length; i++)
             {
-                double xi = GraphIdx2XValue(i, min, max, numPoints, log);
-                double ui = log ? Math.Log(xi) : xi;
+                double ui = log ? Math.Log(at[i]) : at[i];
                 double yi = double.NaN;
                 if (n > 0 && ui >= u[0] && ui <= u[n - 1])
                 {
@@ -116,15 +142,9 @@ namespace DalleVex.Om.Common
                     else
                         yi = y[lo] + (ui - u[lo]) / (u[hi] - u[lo]) * (y[hi] - y[lo]);
                 }
-                else if (onlyWithinData)
-                {
-                    continue;
-                }
-                xs.Add(xi);
-                ys.Add(yi);
+                result[i] = yi;
             }
-            xOut = xs.ToArray();
-            yOut = ys.ToArray();
+            return result;
         }
 
         /// <summary>

@@ -209,6 +209,32 @@ namespace DalleVex.Om.Common
             return this[index].YValues.Select(v => refs.GetString(v, YUnit, to)).ToArray();
         }
 
+        /// <summary>
+        /// The data at the x values the export spec asks for, in <paramref name="xUnit"/> (the
+        /// spec's unit) and <paramref name="yUnit"/>: converted, and resampled by the interpolation
+        /// type on the scale of the graph's x axis (the data's own points are kept when the spec
+        /// asks for all of them; then only those in its range remain).
+        /// </summary>
+        public OmDataChannelCollection InterpolateOmDataChannelCollection(ExportXyDataSpec spec, Unit xUnit, AxisStruct xAxis,
+            Unit yUnit, AxisStruct yAxis, InterpolationType interpolation, IReferencedValues refs)
+        {
+            OmDataChannelCollection converted = GetConvertedCollection(xUnit, yUnit, refs);
+            MinMaxAccum range = converted.MinMaxXValidChannels;
+            double[] grid = spec.GetGrid(range.Min, range.Max, out double lo, out double hi);
+            var arrays = converted.Arrays().Select(a =>
+            {
+                OmDataArray sorted = OmDataArray.SortAscending(a).WithoutNaN();
+                if (grid == null)
+                {
+                    int[] inRange = Enumerable.Range(0, sorted.Length).Where(i => sorted.XValues[i] >= lo && sorted.XValues[i] <= hi).ToArray();
+                    return new OmDataArray(inRange.Select(i => sorted.XValues[i]).ToArray(), inRange.Select(i => sorted.YValues[i]).ToArray());
+                }
+                bool log = xAxis.IsLog && grid.All(x => x > 0) && sorted.XValues.All(x => x > 0);
+                return new OmDataArray((double[])grid.Clone(), Interpolation.InterpolateAt(interpolation, sorted.XValues, sorted.YValues, grid, log));
+            }).ToArray();
+            return new OmDataChannelCollection(this, arrays, xUnit, yUnit);
+        }
+
         /// <summary>The points of an array in the units named (the collection's own units when empty).</summary>
         public GraphPoint[] GetPointArray(int index, string xUnit, string yUnit, IReferencedValues refs)
         {
