@@ -23,11 +23,14 @@ namespace DalleVex.Core
 
         public static T[] ToArray<T>(T value, int length) => Enumerable.Repeat(value, length).ToArray();
 
-        public static double ClipDouble(double value, double min, double max) => Math.Max(min, Math.Min(max, value));
+        public static double ClipDouble(this double value, double min, double max) => Math.Max(min, Math.Min(max, value));
 
-        public static bool IsNanOrInfinity(double value) => double.IsNaN(value) || double.IsInfinity(value);
+        public static bool IsNanOrInfinity(this double value) => double.IsNaN(value) || double.IsInfinity(value);
 
         public static bool NotNanOrInfinity(double value) => !IsNanOrInfinity(value);
+
+        /// <summary>Whether every value is NaN (true for none).</summary>
+        public static bool IsAllNan(this double[] values) => values.All(double.IsNaN);
 
         /// <summary>Whether an enum member or other member is marked [Obsolete]; false for null.</summary>
         public static bool IsObsolete(MemberInfo member) => member != null && member.IsDefined(typeof(ObsoleteAttribute), false);

@@ -83,7 +83,7 @@ namespace DalleVex.Core
         }
 
         /// <summary>The text with the characters a file name cannot hold left out.</summary>
-        public static string StripInvalidFileChars(string name)
+        public static string StripInvalidFileChars(this string name)
         {
             char[] invalid = Path.GetInvalidFileNameChars();
             return new string((name ?? string.Empty).Where(c => !invalid.Contains(c)).ToArray());

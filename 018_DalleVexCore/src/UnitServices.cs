@@ -93,7 +93,7 @@ namespace DalleVex.Core
         /// family of unitHint wins. Text that names no unit throws when throwException is set, and
         /// otherwise gives unitHint.
         /// </summary>
-        public static Unit GetUnitFromStringExact(string text, Unit unitHint = Unit.None, bool throwException = false)
+        public static Unit GetUnitFromStringExact(this string text, Unit unitHint = Unit.None, bool throwException = false)
         {
             UnitDefinition found = AllDefinitions()
                 .Where(d => d.Text == (text ?? string.Empty))
@@ -226,6 +226,9 @@ namespace DalleVex.Core
         {
             return values?.Select(v => ConvertTo(refs, v, fromUnit, toUnit)).ToArray();
         }
+
+        /// <summary>Converts a value between units that need no reference.</summary>
+        public static double ConvertTo(this double value, Unit fromUnit, Unit toUnit) => ConvertTo(ReferencedValues.Empty, value, fromUnit, toUnit);
 
         public static double GetDouble(this IReferencedValues refs, double value, Unit fromUnit, Unit toUnit) => ConvertTo(refs, value, fromUnit, toUnit);
 
