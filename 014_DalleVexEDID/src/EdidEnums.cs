@@ -78,6 +78,11 @@ namespace DalleVex.EDID
         VendorSpecific = 0x3,
         SpeakerAllocation = 0x4,
         UseExtendedTag = 0x7,
+        // The names the EDID editor uses for the same codes.
+        AudioDataBlock = Audio,
+        VideoDataBlock = Video,
+        VendorSpecificDataBlock = VendorSpecific,
+        SpeakerAllocationDataBlock = SpeakerAllocation,
     }
 
     [TypeConverter(typeof(ResourceEnumTypeConverter))]
@@ -110,6 +115,9 @@ namespace DalleVex.EDID
         None=-1,
         VideoCapability = 0x0,
         Colorimetry=0x5,
+        // The names the EDID editor uses for the same tags.
+        VideoCapabilityDataBlock = VideoCapability,
+        ColorimetryDataBlock = Colorimetry,
     }
 
     [TypeConverter(typeof(ResourceEnumTypeConverter))]
@@ -208,6 +216,10 @@ namespace DalleVex.EDID
     [TypeConverter(typeof(ResourceEnumTypeConverter))]
     public enum VideoCapabilityQuantization
     {
+        /// <summary>
+        /// Zero is the default of an unset field, so NoData is what an uninitialized value reads
+        /// as.
+        /// </summary>
         NoData,
         Reserved,
         SelectableVIA_QS_or_QS_RGB,
@@ -281,7 +293,17 @@ namespace DalleVex.EDID
         StandardTimingData = 0xFA,
         DisplayColorManagement = 0xF9,
         CVT3ByteTimingCodes = 0xF8,
-        EstablishedTimingIII = 0xF7
+        EstablishedTimingIII = 0xF7,
+        // The names the EDID editor uses: the manufacturer-specified tags run 0x00 to 0x0F, Text is
+        // the detailed timing descriptor.
+        ManufacturerSpecified_First = Reserved,
+        ManufacturerSpecified_Last = DefinedByManufacturer15,
+        Text = TELVIRIXTiming,
+        DataString = AsciiString,
+        RangeLimits = MonitorRangeLimits,
+        StandardTimingIdentification = StandardTimingData,
+        WhitePointData = ColorPointData,
+        EstablishedTimingsIII = EstablishedTimingIII
     }
 
     /// <summary>

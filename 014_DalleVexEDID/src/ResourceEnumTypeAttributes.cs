@@ -68,38 +68,4 @@ namespace DalleVex.EDID {
         /// </summary>
         UseYearOfManufacture = 255
     }
-
-    [TypeConverter(typeof(ResourceEnumTypeConverter))]
-    public enum VideoCapabilityPTScanBehavior {
-        NoData = 0,
-        AlwaysOverscanned = 1,
-        AlwaysUnderscanned = 2,
-        SupportsBoth = 3
-    }
-
-    [TypeConverter(typeof(ResourceEnumTypeConverter))]
-    public enum VideoCapabilityITScanBehavior {
-        ITVideoFormatsNotSupported = 0,
-        AlwaysOverscanned = 1,
-        AlwaysUnderscanned = 2,
-        SupportsBoth = 3
-    }
-
-    [TypeConverter(typeof(ResourceEnumTypeConverter))]
-    public enum VideoCapabilityCEScanBehavior {
-        CEVideoFormatsNotSupported = 0,
-        AlwaysOverscanned = 1,
-        AlwaysUnderscanned = 2,
-        SupportsBoth = 3
-    }
-
-    [TypeConverter(typeof(ResourceEnumTypeConverter))]
-    public enum VideoCapabilityQuantization {
-        /// <summary>
-        /// Zero is the default of an unset field, so NoData is what an uninitialized value reads
-        /// as.
-        /// </summary>
-        NoData = 0,
-        SelectableViaQ = 1
-    }
 }

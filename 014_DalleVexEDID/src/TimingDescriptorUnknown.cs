@@ -2,6 +2,7 @@
 
 using System;
 using System.ComponentModel;
+using DalleVex.Core;
 
 #endregion
 
