@@ -174,7 +174,7 @@ namespace DalleVex.FenmeVio.UserModel
         readonly Func<T, bool> _includeFunc;
     }
 
-    public class EnumSetting<T> : Setting, IEnumSetting<T>
+    public class EnumSetting<T> : Setting, IEnumSetting<T>, IEnumSetting
     {
         /// <summary>
         /// Static per closed generic type, so it is filled once by the first instance of each T and

@@ -298,7 +298,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
 
       private static Package CreateTempPackage() => Package.Open(PrepareTempPackageFilePath(), FileMode.Create, FileAccess.ReadWrite);
 
-      private ISystemPreferences SystemPreferences => DalleVex.FenmeVio.UserModel.Services.UserModelServices.SystemPreferences;
+      private ISystemPreferences SystemPreferences => DalleVex.FenmeVio.UserModel.UserModelServices.SystemPreferences;
 
       private readonly List<string> _conversionMessages = new List<string>();
 

@@ -59,7 +59,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 
 
         #region IGeneratorChannelAssignments
-        internal UserModelServices.IEnumSetting<OutputChannelAssignment> GetSetting(int ch)
+        internal FenmeVio.UserModelServices.IEnumSetting<OutputChannelAssignment> GetSetting(int ch)
         {
             return ChannelMap[ch];
         }

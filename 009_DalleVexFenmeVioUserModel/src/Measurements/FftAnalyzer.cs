@@ -192,7 +192,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         /// <summary>
         /// FFT has no inner sweep parameter.
         /// </summary>
-        public override UserModelServices.IEnumSetting InnerSweepParam => null;
+        public override FenmeVio.UserModelServices.IEnumSetting InnerSweepParam => null;
         
         public INestedSweepSettings NestedSweep => Settings.NestedSweep;
         

@@ -35,7 +35,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
         }
 
         /// <inheritDoc/>
-        protected override UserModelServices.IStringSetting TargetResultSetting => TargetSetting;
+        protected override FenmeVio.UserModelServices.IStringSetting TargetResultSetting => TargetSetting;
 
         /// <summary>
         /// Target Result Name

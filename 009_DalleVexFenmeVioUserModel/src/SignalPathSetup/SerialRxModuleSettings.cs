@@ -1,7 +1,7 @@
 namespace DalleVex.FenmeVio.UserModel.SignalPathSetup {
 	using System;
 
-	using UserModelServices;
+	using FenmeVio.UserModelServices;
 
 	using DalleVex.API;
 
