@@ -22,13 +22,22 @@ namespace DalleVex.FenmeVio.State.Facade
         {
             Preferences = preferences;
             Statebase = new CoronaKind();
+            ChangeBatch.Completed += OnBatchCompleted;
         }
 
         public static OmManager Instance { get; private set; }
 
-        /// <summary>Makes the state engine with an empty project. Called once at start.</summary>
+        /// <summary>
+        /// Makes the state engine with an empty project. Called once at start; a second call
+        /// replaces the engine (and its project) by a new one.
+        /// </summary>
         public static void Initialize(SystemPreferences preferences)
         {
+            if (Instance != null)
+            {
+                ChangeBatch.Completed -= Instance.OnBatchCompleted;
+                Instance.Statebase.Dispose();
+            }
             Instance = new OmManager(preferences);
         }
 

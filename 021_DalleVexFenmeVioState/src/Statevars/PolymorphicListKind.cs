@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Xml;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars
@@ -7,7 +10,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars
     /// <summary>
     /// A list whose items are of several classes derived from <typeparamref name="T"/> (steps,
     /// contexts). In the project XML each item is written under its own class's tag, and read back
-    /// by making that class through <see cref="KindFactory"/>.
+    /// by making that class through <see cref="KindFactory"/>. An item of a class this version
+    /// does not know is left out, and the conversion log says so.
     /// </summary>
     public class PolymorphicListKind<T> : ListKind<T>
         where T : Kind
@@ -17,12 +21,51 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars
         {
         }
 
+        /// <summary>The class of the items written under <paramref name="tag"/>, or null when there is none.</summary>
+        protected virtual Type FindItemType(string tag)
+        {
+            return KindFactory.FindByTag(typeof(T), tag);
+        }
+
         protected override T CreateItem(XmlElement element)
         {
-            Type type = KindFactory.FindByTag(typeof(T), element.Name);
+            Type type = FindItemType(element.Name);
             if (type == null)
                 throw new XmlException(Name + " cannot hold an item of type " + element.Name + ".");
             return KindFactory.Create<T>(type);
+        }
+
+        public override void DeserializeFromXml(XmlNode node, ICollection<StatebaseChange> changes)
+        {
+            XmlNode items = node.SelectSingleNode(ItemsElementName);
+            var unknown = new List<XmlElement>();
+            if (items != null)
+            {
+                foreach (XmlNode item in items.ChildNodes)
+                {
+                    if (item is XmlElement element && FindItemType(element.Name) == null)
+                        unknown.Add(element);
+                }
+            }
+            if (unknown.Count > 0)
+            {
+                node = node.CloneNode(true);
+                XmlNode clonedItems = node.SelectSingleNode(ItemsElementName);
+                foreach (XmlElement element in unknown)
+                {
+                    OmManager.Instance?.ReportConversionMessage(
+                        "\"" + element.GetAttribute(NameAttribute) + "\" (" + element.Name + ") is not known and was left out of " + Name + ".");
+                    foreach (XmlNode candidate in clonedItems.ChildNodes)
+                    {
+                        if (candidate is XmlElement e && e.Name == element.Name && e.OuterXml == element.OuterXml)
+                        {
+                            clonedItems.RemoveChild(candidate);
+                            break;
+                        }
+                    }
+                }
+            }
+            base.DeserializeFromXml(node, changes);
         }
     }
 }

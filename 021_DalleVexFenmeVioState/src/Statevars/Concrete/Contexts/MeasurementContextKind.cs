@@ -15,7 +15,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// constructor without arguments, which builds it with its defaults; the signal path's context
     /// list makes it through that constructor, both for a new measurement and when a project is
     /// read. Its settings, generator and other children are written to the project XML under the
-    /// context's own element (the class name).
+    /// context's own element, named after its measurement type.
     /// </summary>
     public abstract class MeasurementContextKind : ContainerKind
     {
@@ -26,6 +26,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             CustomName = Add(new StringKind("CustomName"));
             CheckedState = Add(new CheckedStateKind());
             SequenceSteps = Add(new SequenceStepCollectionKind());
+            SequenceSteps.Add(new MeasurementStepKind());
         }
 
         /// <summary>The measurement's name as the project tree shows it.</summary>
@@ -43,6 +44,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public virtual MeasurementType ContextType
         {
             get { return ContextTypeOf(GetType()); }
+        }
+
+        /// <summary>A context's element in the project XML is named after its measurement type.</summary>
+        public override string XmlTag
+        {
+            get { return ContextType.ToString(); }
         }
 
         /// <summary>The name a new measurement of this type is given: the type's display name.</summary>

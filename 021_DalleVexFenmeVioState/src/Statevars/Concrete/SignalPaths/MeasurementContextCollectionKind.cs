@@ -25,15 +25,31 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return Length; }
         }
 
+        public override string ItemsElementName
+        {
+            get { return "MeasurementContextCollectionElements"; }
+        }
+
         /// <summary>Makes a new context of a measurement type, with its defaults; it is not added.</summary>
         public MeasurementContextKind Create(MeasurementType type)
         {
-            Type contextClass = KindFactory.ConcreteTypesOf(typeof(MeasurementContextKind))
-                .FirstOrDefault(t => Attribute.IsDefined(t, typeof(MeasurementContextAttribute), false)
-                                     && MeasurementContextKind.ContextTypeOf(t) == type);
+            Type contextClass = ContextClassOf(type);
             if (contextClass == null)
                 throw new ArgumentException("There is no measurement of type " + type + ".", nameof(type));
             return KindFactory.Create<MeasurementContextKind>(contextClass);
+        }
+
+        /// <summary>A context is written under its measurement type's name.</summary>
+        protected override Type FindItemType(string tag)
+        {
+            return Enum.TryParse(tag, false, out MeasurementType type) ? ContextClassOf(type) : null;
+        }
+
+        private static Type ContextClassOf(MeasurementType type)
+        {
+            return KindFactory.ConcreteTypesOf(typeof(MeasurementContextKind))
+                .FirstOrDefault(t => Attribute.IsDefined(t, typeof(MeasurementContextAttribute), false)
+                                     && MeasurementContextKind.ContextTypeOf(t) == type);
         }
 
         /// <summary>

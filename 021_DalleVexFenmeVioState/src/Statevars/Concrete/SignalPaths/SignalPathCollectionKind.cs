@@ -10,6 +10,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
         }
 
+        /// <summary>The element name the project file has for it.</summary>
+        public override string XmlTag
+        {
+            get { return "SignalPaths"; }
+        }
+
         /// <summary>
         /// The signal path whose measurement is shown. It is running state: it stands outside the
         /// tree, so it is neither written to the project nor cached.

@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.StatebaseServices;
+
+namespace DalleVex.FenmeVio.State.Facade
+{
+    public sealed partial class OmManager
+    {
+        /// <summary>The signal path of the measurement that is shown.</summary>
+        public SignalPathKind ActiveSignalPath
+        {
+            get { return Statebase.SignalPaths.ActiveSignalPath.Value; }
+        }
+
+        /// <summary>
+        /// Shows another measurement: it becomes the current context, its signal path the active
+        /// one (with the measurement as the path's active measurement), and the path's references
+        /// the project's. One transaction.
+        /// </summary>
+        public void ChangeActiveContext(MeasurementContextKind context)
+        {
+            if (context == null)
+                throw new ArgumentNullException(nameof(context));
+            SignalPathKind signalPath = context.SignalPath;
+            if (signalPath == null || Statebase.SignalPaths.IndexOf(signalPath) < 0)
+                throw new ArgumentException("The measurement does not belong to a signal path of the project.", nameof(context));
+
+            var changes = new List<StatebaseChange>
+            {
+                new ScalarChange(Statebase.CurrentContextRecord, context),
+                new ScalarChange(Statebase.SignalPaths.ActiveSignalPath, signalPath),
+                new ScalarChange(signalPath.Contexts.ActiveMeasurementIndex, signalPath.Contexts.IndexOf(context)),
+                new ScalarChange(Statebase.UnitReferences, context.UnitReferences?.Value ?? Core.ReferencedValues.Empty),
+            };
+            CommitMultipleChanges(changes);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// A step that shows the operator a message and waits for an answer (a prompt, an input
+    /// prompt, a pass/fail evaluation). The program shows it; the step asks through its static
+    /// event.
+    /// </summary>
+    public abstract class PromptStepKindBase : SequenceStepKind
+    {
+        protected PromptStepKindBase(string defaultMessage = "")
+        {
+            Message = Add(new StringKind("Message", defaultMessage));
+        }
+
+        /// <summary>Makes rich text of a plain message; the program supplies it.</summary>
+        public static Func<string, string> TextToRtf { get; set; }
+
+        /// <summary>The message shown to the operator (rich text).</summary>
+        public StringKind Message { get; }
+    }
+}

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using Xunit;
+
+namespace DalleVex.FenmeVio.State.Tests
+{
+    public class OmManagerTests
+    {
+        public OmManagerTests()
+        {
+            OmManager.Initialize(null);
+        }
+
+        private static CoronaKind Statebase => OmManager.Instance.Statebase;
+
+        [Fact]
+        public void BatchNotifiesOncePerChangedKindAfterAllChangesStand()
+        {
+            SignalPathKind path = Statebase.SignalPaths[0];
+            int nameEvents = 0, lockEvents = 0;
+            bool lockSeenWhenNameChanged = false;
+            path.Name.ValueChanged += (s, e) => { nameEvents++; lockSeenWhenNameChanged = Statebase.ProjectLocked.Value; };
+            Statebase.ProjectLocked.ValueChanged += (s, e) => lockEvents++;
+            OmManager.Instance.ClearProjectModifiedFlag();
+
+            OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(path.Name, "Left"),
+                new ScalarChange(path.Name, "Right"),
+                new ScalarChange(Statebase.ProjectLocked, true),
+                new ScalarChange(path.CheckedState.CurrentState, true),
+            });
+
+            Assert.Equal(1, nameEvents);
+            Assert.Equal(1, lockEvents);
+            Assert.True(lockSeenWhenNameChanged);
+            Assert.Equal("Right", path.Name.Value);
+            Assert.True(OmManager.Instance.IsProjectModified);
+        }
+
+        [Fact]
+        public void FailedBatchLeavesStateAsItWas()
+        {
+            SignalPathKind path = Statebase.SignalPaths[0];
+            int events = 0;
+            path.Name.ValueChanged += (s, e) => events++;
+
+            Assert.ThrowsAny<Exception>(() => OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(path.Name, "Changed"),
+                new ScalarChange(path.Contexts.ActiveMeasurementIndex, -1),
+            }));
+
+            Assert.Equal("Signal Path1", path.Name.Value);
+            Assert.Equal(0, events);
+        }
+
+        [Fact]
+        public void WrapperGroupsSettingsIntoOneNotification()
+        {
+            SignalPathKind path = Statebase.SignalPaths[0];
+            int events = 0;
+            path.Name.ValueChanged += (s, e) => events++;
+
+            using (OmManager.Instance.MultipleChangeWrapper)
+            {
+                path.Name.Value = "A";
+                OmManager.Instance.CommitMultipleChanges(new StatebaseChange[] { new ScalarChange(path.Name, "B") }, false);
+                Assert.Equal("B", path.Name.Value);
+                Assert.Equal(0, events);
+            }
+
+            Assert.Equal(1, events);
+        }
+
+        [Fact]
+        public void ProjectStateSerializesToXmlAndBackUnchanged()
+        {
+            Statebase.SignalPaths[0].Name.Value = "Amplifier";
+            Statebase.SignalPaths.Add(new SignalPathKind());
+            Statebase.SignalPaths[1].CheckedState.CurrentState.Value = false;
+            Statebase.UserVariables.Add("Operator").Value.Value = "Kim";
+            var prompt = new PromptStepKind();
+            Statebase.Sequencer.PreSequenceSteps.Add(prompt);
+            prompt.Message.Value = "Connect the device";
+            prompt.TimeoutSeconds.Value = 2.5;
+            Statebase.Sequencer.SequenceProperties.PassMessage.Value = "Passed";
+            string written = Write();
+
+            OmManager.Initialize(null);
+            var document = new XmlDocument();
+            document.LoadXml(written);
+            OmManager.Instance.DeserializeFromXml(document.DocumentElement.FirstChild, 1, Statebase);
+
+            Assert.Equal(written, Write());
+            Assert.Equal(2, Statebase.SignalPaths.Length);
+            Assert.Equal("Amplifier", Statebase.SignalPaths[0].Name.Value);
+            Assert.False(Statebase.SignalPaths[1].CheckedState.CurrentState.Value);
+            Assert.NotNull(Statebase.SignalPaths[1].SignalPathSetup);
+            var readPrompt = Assert.IsType<PromptStepKind>(Statebase.Sequencer.PreSequenceSteps[0]);
+            Assert.Equal(2.5, readPrompt.TimeoutSeconds.Value);
+            Assert.Equal("Kim", OmManager.Instance.ExpandVariableString("$(Operator)"));
+        }
+
+        [Fact]
+        public void StepOfUnknownTypeIsLeftOutAndLogged()
+        {
+            Statebase.Sequencer.PreSequenceSteps.Add(new PromptStepKind());
+            var document = new XmlDocument();
+            document.LoadXml(Write());
+            XmlNode steps = document.SelectSingleNode("//SequenceStepCollection[@Name='PreSequenceSteps']/SequenceStepListElements");
+            XmlElement unknown = document.CreateElement("FutureStep");
+            steps.AppendChild(unknown);
+            var messages = new List<string>();
+            OmManager.Instance.ProjectConversionLogMessage += messages.Add;
+
+            OmManager.Instance.DeserializeFromXml(document.DocumentElement.FirstChild, 1, Statebase);
+
+            Assert.Equal(1, Statebase.Sequencer.PreSequenceSteps.Length);
+            Assert.Single(messages);
+        }
+
+        [Fact]
+        public void ExpandVariableStringReplacesKnownVariablesAndKeepsUnknownOnes()
+        {
+            Statebase.UserVariables.Add("Serial").Value.Value = "SN42";
+            Statebase.UserVariables.DeviceId.Value = "DUT7";
+            Statebase.UserVariables.SetProjectDirLookup(() => @"C:\Projects");
+
+            string expanded = OmManager.Instance.ExpandVariableString(@"$(ProjectDir)\${Serial}_$(DeviceId)_$(Missing).csv");
+
+            Assert.Equal(@"C:\Projects\SN42_DUT7_$(Missing).csv", expanded);
+            Assert.Equal("$(TEMP)", OmManager.Instance.ExpandVariableString("$(TEMP)"));
+            Assert.Equal(Environment.GetEnvironmentVariable("TEMP") ?? "$(TEMP)", OmManager.Instance.ExpandVariableString("$(TEMP)", true));
+            Assert.Equal("Serial-DeviceId", OmManager.Instance.FormatVariableStringForExport("$(Serial)-$(DeviceId)"));
+        }
+
+        [Fact]
+        public void UserVariableNamesAreChecked()
+        {
+            Statebase.UserVariables.Add("Batch");
+
+            Assert.Equal(APError.VariableAlreadyExists, Assert.Throws<APException>(() => Statebase.UserVariables.Add("batch")).ErrorCode);
+            Assert.Equal(APError.VariableAlreadyExists, Assert.Throws<APException>(() => Statebase.UserVariables.Add("DeviceId")).ErrorCode);
+            Assert.Equal(APError.InvalidCharacterInVariableName, Assert.Throws<APException>(() => Statebase.UserVariables.Add("a b")).ErrorCode);
+            Statebase.UserVariables.DeleteUserVariable("Batch");
+            Assert.False(Statebase.UserVariables.IsUserVariable("Batch"));
+        }
+
+        [Fact]
+        public void LockedProjectRefusesWrongPasswordAndProjectSwitching()
+        {
+            Assert.True(Statebase.CanSwitchProjects.IsActive());
+
+            Statebase.LockProject("secret", true, false);
+
+            Assert.True(Statebase.ProjectLocked.Value);
+            Assert.False(Statebase.CanSwitchProjects.IsActive());
+            var refused = Assert.Throws<APException>(() => Statebase.UnlockProject("guess"));
+            Assert.Equal(APError.UnlockProjectPasswordError, refused.ErrorCode);
+            Assert.True(Statebase.ProjectLocked.Value);
+            Assert.Throws<APException>(() => Statebase.CheckPassword("guess", APError.PasswordRequired));
+
+            Statebase.UnlockProject("secret");
+
+            Assert.False(Statebase.ProjectLocked.Value);
+            Assert.True(Statebase.CanSwitchProjects.IsActive());
+        }
+
+        [Fact]
+        public void ActiveContextFollowsTheChosenMeasurement()
+        {
+            Statebase.SignalPaths.Add(new SignalPathKind());
+            SignalPathKind second = Statebase.SignalPaths[1];
+            MeasurementContextKind setup = second.SignalPathSetup;
+
+            OmManager.Instance.ChangeActiveContext(setup);
+
+            Assert.Same(setup, Statebase.CurrentContextRecord.Value);
+            Assert.Same(second, OmManager.Instance.ActiveSignalPath);
+            Assert.Equal(0, second.Contexts.ActiveMeasurementIndex.Value);
+            Assert.Throws<ArgumentException>(() => OmManager.Instance.ChangeActiveContext(new SignalPathSetupContext()));
+        }
+
+        private static string Write()
+        {
+            var document = new XmlDocument();
+            XmlElement envelope = document.CreateElement("OmEnvelope");
+            document.AppendChild(envelope);
+            OmManager.Instance.SerializeToXml(envelope, new XmlProtectedDocument(document));
+            return document.OuterXml;
+        }
+    }
+}
