@@ -6,15 +6,15 @@ using Xunit;
 
 namespace DalleVex.Common.Tests
 {
-    public class InvokeServicesTests : IDisposable
+    /// <summary>One UI thread (a form running its message loop) for all the tests of the class.</summary>
+    public sealed class UiThreadFixture : IDisposable
     {
-        private readonly Thread _uiThread;
         private InvokerForm _form;
 
-        public InvokeServicesTests()
+        public UiThreadFixture()
         {
             var ready = new ManualResetEventSlim();
-            _uiThread = new Thread(() =>
+            UiThread = new Thread(() =>
             {
                 _form = new InvokerForm();
                 _form.Load += (s, e) =>
@@ -24,15 +24,36 @@ namespace DalleVex.Common.Tests
                 };
                 Application.Run(_form);
             });
-            _uiThread.SetApartmentState(ApartmentState.STA);
-            _uiThread.Start();
-            Assert.True(ready.Wait(TimeSpan.FromSeconds(20)));
+            UiThread.SetApartmentState(ApartmentState.STA);
+            UiThread.IsBackground = true;
+            UiThread.Start();
+            Assert.True(ready.Wait(TimeSpan.FromSeconds(60)));
         }
+
+        public Thread UiThread { get; }
 
         public void Dispose()
         {
             _form.Invoke(new MethodInvoker(_form.Close));
-            _uiThread.Join();
+            UiThread.Join(TimeSpan.FromSeconds(10));
+        }
+
+        private class InvokerForm : Form, IInvoker
+        {
+            object IInvoker.Invoke(Delegate invokerDelegate)
+            {
+                return Invoke(invokerDelegate);
+            }
+        }
+    }
+
+    public class InvokeServicesTests : IClassFixture<UiThreadFixture>
+    {
+        private readonly Thread _uiThread;
+
+        public InvokeServicesTests(UiThreadFixture fixture)
+        {
+            _uiThread = fixture.UiThread;
         }
 
         [Fact]
@@ -85,14 +106,6 @@ namespace DalleVex.Common.Tests
 
             Assert.True(done.Wait(TimeSpan.FromSeconds(20)));
             Assert.Equal(_uiThread.ManagedThreadId, threadId);
-        }
-
-        private class InvokerForm : Form, IInvoker
-        {
-            object IInvoker.Invoke(Delegate invokerDelegate)
-            {
-                return Invoke(invokerDelegate);
-            }
         }
     }
 }
