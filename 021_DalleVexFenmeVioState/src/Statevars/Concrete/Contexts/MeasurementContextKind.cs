@@ -16,8 +16,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// list makes it through that constructor, both for a new measurement and when a project is
     /// read. Its settings, generator and other children are written to the project XML under the
     /// context's own element, named after its measurement type.
+    /// <para>
+    /// The class is partial: another subject (results, running) adds its members in its own file,
+    /// and its children as get-only auto-properties with an initializer, which the constructor
+    /// adds (a class either adds a child with Add in its constructor or declares it with an
+    /// initializer, not both).
+    /// </para>
     /// </summary>
-    public abstract class MeasurementContextKind : ContainerKind
+    public abstract partial class MeasurementContextKind : ContainerKind
     {
         protected MeasurementContextKind()
             : base("Context")
@@ -27,6 +33,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             CheckedState = Add(new CheckedStateKind());
             SequenceSteps = Add(new SequenceStepCollectionKind());
             SequenceSteps.Add(new MeasurementStepKind());
+            AddDeclaredChildren();
         }
 
         /// <summary>The measurement's name as the project tree shows it.</summary>

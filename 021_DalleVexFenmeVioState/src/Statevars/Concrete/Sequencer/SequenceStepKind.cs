@@ -14,7 +14,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// constructor whose arguments are all optional, through which it is read back from the
     /// project XML (under its class's element).
     /// </summary>
-    public abstract class SequenceStepKind : ContainerKind
+    public abstract partial class SequenceStepKind : ContainerKind
     {
         protected SequenceStepKind(CheckedStateType checkType = CheckedStateType.Checkable)
             : base("Step")
@@ -22,6 +22,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Name = Add(new StringKind("Name", ResourceService.GetString(StepType)));
             CheckState = Add(new CheckedStateKind(true, checkType));
             Visible = Add(new BoolKind("Visible", true));
+            AddDeclaredChildren();
         }
 
         /// <summary>The type of the step; it must not depend on the step's fields (it is read while the step is built).</summary>

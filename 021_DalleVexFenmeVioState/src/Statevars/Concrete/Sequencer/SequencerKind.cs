@@ -50,6 +50,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             SequenceRunning = AddTransient(new BoolKind("SequenceRunning"));
             StartTime = AddTransient(new CustomKind<DateTime>("StartTime", DateTime.MinValue));
             ExecTime = AddTransient(new CustomKind<TimeSpan>("ExecTime", TimeSpan.Zero));
+            AddDeclaredChildren();
         }
 
         /// <summary>Asks the program to connect the ASIO device before a run; cancelling stops the run.</summary>
