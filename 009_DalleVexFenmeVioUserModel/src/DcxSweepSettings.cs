@@ -7,7 +7,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Common;
 using DalleVex.Core;
-using ResDef = DalleVex.FenmeVio.UserModel.Resources.Properties.Resources; 
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UserModel

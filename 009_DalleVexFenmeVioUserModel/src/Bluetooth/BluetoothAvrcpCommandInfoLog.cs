@@ -7,7 +7,6 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Statebase.Statevars.Concrete;
-using ResourceStrings = DalleVex.FenmeVio.UserModel.Properties.ResourceStrings;
 
 namespace DalleVex.FenmeVio.UserModel.Bluetooth
 {

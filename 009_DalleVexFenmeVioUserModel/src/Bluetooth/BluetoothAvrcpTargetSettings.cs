@@ -4,7 +4,6 @@ using DalleVex.API.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Core;
 using DalleVex.Om.Common;
-using ResourceStrings = DalleVex.FenmeVio.UserModel.Properties.ResourceStrings;
 
 namespace DalleVex.FenmeVio.UserModel.Bluetooth
 {
