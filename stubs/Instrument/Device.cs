@@ -1,0 +1,257 @@
+// Stand-in for the audio analyzer instrument that the program drives over USB. There is no instrument
+// here: DeviceBus finds one only when the setting FENMEVIO_INSTRUMENT (an environment variable) names
+// it, as MODEL:SERIAL (several separated by ';'), and a Device is then a plain instrument in this
+// process, with as many analyzer inputs and generator outputs as the program uses. It reports its
+// model and serial, keeps the firmware versions written to it, and loops its aux control outputs back
+// to its inputs; its analyzer inputs play back its generator outputs (input n hears output n), so
+// what is acquired is the generated signal itself. An instrument that the setting no longer names
+// counts as unplugged. It holds no key box entries and no keys, so it licenses no option and refuses
+// every licence file; it has no stored adjustment, and no accessory (ATA) is attached.
+// DeviceBus.OpenDemo gives the same device for a model without a bus, for the program's demo mode.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace Instrument
+{
+    /// <summary>The bus that the program scans for instruments.</summary>
+    public static class DeviceBus
+    {
+        /// <summary>The environment variable that names the instruments on this machine: MODEL:SERIAL[;MODEL:SERIAL...].</summary>
+        public const string SettingName = "FENMEVIO_INSTRUMENT";
+
+        /// <summary>The instruments on the bus: those that the setting names, none without it.</summary>
+        public static DeviceAddress[] Scan()
+        {
+            string setting = Environment.GetEnvironmentVariable(SettingName);
+            if (string.IsNullOrWhiteSpace(setting))
+            {
+                return new DeviceAddress[0];
+            }
+            var found = new List<DeviceAddress>();
+            foreach (string entry in setting.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = entry.Trim().Split(':');
+                if (parts.Length == 2 && parts[0].Length > 0 && parts[1].Length > 0)
+                {
+                    found.Add(new DeviceAddress(parts[0], parts[1]));
+                }
+            }
+            return found.ToArray();
+        }
+
+        /// <summary>Opens an instrument found by <see cref="Scan"/>; one that is no longer on the bus throws.</summary>
+        public static Device Open(DeviceAddress address)
+        {
+            if (!Scan().Any(a => a.Path == address.Path))
+            {
+                throw new IOException("No instrument at " + address.Path);
+            }
+            return new Device(address.Model, address.SerialNumber, false);
+        }
+
+        /// <summary>An instrument of the given model that is on no bus, for running without hardware.</summary>
+        public static Device OpenDemo(string model)
+        {
+            return new Device(model, string.Empty, true);
+        }
+    }
+
+    /// <summary>Where an instrument is on the bus, and what it says it is.</summary>
+    public sealed class DeviceAddress
+    {
+        public DeviceAddress(string model, string serialNumber)
+        {
+            Model = model;
+            SerialNumber = serialNumber;
+        }
+
+        public string Model { get; }
+        public string SerialNumber { get; }
+        public string Path => "usb:" + Model + ":" + SerialNumber;
+    }
+
+    /// <summary>An entry of the instrument's key box: an option code of a type, valid up to its expiration.</summary>
+    public sealed class KeyEntry
+    {
+        public KeyEntry(int type, int code, DateTime expiration)
+        {
+            Type = type;
+            Code = code;
+            Expiration = expiration;
+        }
+
+        public int Type { get; }
+        public int Code { get; }
+        public DateTime Expiration { get; }
+    }
+
+    /// <summary>An open instrument.</summary>
+    public sealed class Device : IDisposable
+    {
+        private readonly Dictionary<string, string> _firmware = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private readonly object _lock = new object();
+        private double[][] _generator = new double[0][];
+        private long _position;
+        private bool _open = true;
+        private byte _gpo;
+
+        internal Device(string model, string serialNumber, bool isDemo)
+        {
+            Model = model;
+            SerialNumber = serialNumber;
+            IsDemo = isDemo;
+        }
+
+        public string Model { get; }
+        public string SerialNumber { get; }
+        public bool IsDemo { get; }
+        public bool IsOpen => _open;
+
+        /// <summary>The rate at which the generator plays and the inputs are sampled.</summary>
+        public double SampleRate { get; set; } = 48000;
+
+        /// <summary>The key box: the options the instrument is licensed for. This one holds none.</summary>
+        public KeyEntry[] KeyBox => new KeyEntry[0];
+
+        /// <summary>The date of the last stored adjustment; null when none is stored.</summary>
+        public DateTime? AdjustDate => null;
+
+        /// <summary>Whether the adjustment store may be written (the calibration jumper); not on this one.</summary>
+        public bool AdjustmentWritable => false;
+
+        /// <summary>The instrument's clock.</summary>
+        public DateTime Clock
+        {
+            get { CheckOpen(); return DateTime.Now; }
+        }
+
+        /// <summary>Aux control output lines.</summary>
+        public byte GpoData
+        {
+            get { CheckOpen(); return _gpo; }
+            set { CheckOpen(); _gpo = value; }
+        }
+
+        /// <summary>Aux control input lines, wired to the outputs.</summary>
+        public byte GpiData
+        {
+            get { CheckOpen(); return _gpo; }
+        }
+
+        /// <summary>Fault bits that a module reports; none are raised here.</summary>
+        public uint ReadFaults(string module)
+        {
+            CheckOpen();
+            return 0;
+        }
+
+        /// <summary>The fields of the accessory's (ATA) EEPROM by name; null, as none is attached.</summary>
+        public IDictionary<string, string> ReadAccessoryEeprom()
+        {
+            CheckOpen();
+            return null;
+        }
+
+        /// <summary>The firmware version written to a module; null when none was written.</summary>
+        public string GetFirmwareVersion(string module)
+        {
+            CheckOpen();
+            lock (_lock)
+            {
+                return _firmware.TryGetValue(module, out var version) ? version : null;
+            }
+        }
+
+        /// <summary>Writes a firmware image to a module.</summary>
+        public void WriteFirmware(string module, string version, byte[] image)
+        {
+            CheckOpen();
+            if (image == null || image.Length == 0)
+            {
+                throw new IOException("Empty firmware image for " + module);
+            }
+            lock (_lock)
+            {
+                _firmware[module] = version;
+            }
+        }
+
+        /// <summary>Sets what each generator output plays, over and over; an empty set silences them.</summary>
+        public void SetGenerator(double[][] outputs)
+        {
+            CheckOpen();
+            if (outputs == null)
+            {
+                throw new ArgumentNullException(nameof(outputs));
+            }
+            lock (_lock)
+            {
+                _generator = outputs.Select(o => (double[])o.Clone()).ToArray();
+                _position = 0;
+            }
+        }
+
+        /// <summary>
+        /// Acquires the next <paramref name="sampleCount"/> samples of the first
+        /// <paramref name="inputChannels"/> inputs: input n hears generator output n where it plays,
+        /// silence elsewhere.
+        /// </summary>
+        public double[][] Acquire(int inputChannels, int sampleCount)
+        {
+            CheckOpen();
+            var inputs = new double[inputChannels][];
+            lock (_lock)
+            {
+                for (int ch = 0; ch < inputChannels; ch++)
+                {
+                    inputs[ch] = new double[sampleCount];
+                    double[] source = ch < _generator.Length ? _generator[ch] : null;
+                    if (source == null || source.Length == 0)
+                    {
+                        continue;
+                    }
+                    for (int i = 0; i < sampleCount; i++)
+                    {
+                        inputs[ch][i] = source[(int)((_position + i) % source.Length)];
+                    }
+                }
+                _position += sampleCount;
+            }
+            return inputs;
+        }
+
+        /// <summary>The rate measured at each of the first <paramref name="inputs"/> inputs: the generator's rate, as the inputs hear the outputs.</summary>
+        public double[] MeasureInputRates(int inputs)
+        {
+            CheckOpen();
+            return Enumerable.Repeat(SampleRate, inputs).ToArray();
+        }
+
+        /// <summary>Checks a licence file against the keys of the key box; this instrument holds none, so it refuses every file, saying why.</summary>
+        public string CheckLicense(byte[] licenseFile)
+        {
+            CheckOpen();
+            return "The instrument " + Model + " " + SerialNumber + " holds no licence keys to check the file against.";
+        }
+
+        public void Dispose()
+        {
+            _open = false;
+        }
+
+        /// <summary>A call on a closed instrument, or on one no longer on the bus (unplugged), throws.</summary>
+        private void CheckOpen()
+        {
+            if (_open && !IsDemo && !DeviceBus.Scan().Any(a => a.Model == Model && a.SerialNumber == SerialNumber))
+            {
+                _open = false;
+            }
+            if (!_open)
+            {
+                throw new IOException("The instrument " + Model + " " + SerialNumber + " is not connected");
+            }
+        }
+    }
+}
