@@ -1,4 +1,4 @@
-using FenmeVio.UiModel.Common.DialogUtilities;
+using static FenmeVio.UiModel.Common.DialogUtilities;
 using FenmeVio.UiModel.Commands;
 using FenmeVio.UiModel.Common;
 using System;

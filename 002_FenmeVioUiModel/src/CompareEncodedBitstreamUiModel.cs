@@ -2,7 +2,7 @@ using System.ComponentModel;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Properties;
-using FenmeVio.UiModel.Common.DialogUtilities;
+using DialogUtilities = FenmeVio.UiModel.Common.DialogUtilities;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.Om.Wave;

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using FenmeVio.UiModel.Common.DialogUtilities;
+using static FenmeVio.UiModel.Common.DialogUtilities;
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Measurements;

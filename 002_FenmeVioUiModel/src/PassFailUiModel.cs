@@ -1,7 +1,7 @@
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.Core.Services;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using FenmeVio.UiModel.Common.DialogUtilities;
+using static FenmeVio.UiModel.Common.DialogUtilities;
 
 namespace FenmeVio.UiModel
 {

@@ -2,7 +2,7 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Properties;
-using FenmeVio.UiModel.Common.DialogUtilities;
+using static FenmeVio.UiModel.Common.DialogUtilities;
 using DalleVex.Core;
 using DalleVex.Om.Wave;
 

@@ -1,5 +1,5 @@
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using FenmeVio.UiModel.Common.DialogUtilities;
+using static FenmeVio.UiModel.Common.DialogUtilities;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Measurements;

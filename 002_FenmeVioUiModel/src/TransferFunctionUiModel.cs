@@ -5,7 +5,7 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Om.Common;
-using FenmeVio.UiModel.Common.DialogUtilities;
+using static FenmeVio.UiModel.Common.DialogUtilities;
 
 namespace FenmeVio.UiModel
 {

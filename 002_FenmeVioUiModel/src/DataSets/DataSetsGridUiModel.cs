@@ -1,6 +1,6 @@
 using FenmeVio.UiModel.Commands;
 using FenmeVio.UiModel.Common;
-using FenmeVio.UiModel.Common.DialogUtilities;
+using DialogUtilities = FenmeVio.UiModel.Common.DialogUtilities;
 using FenmeVio.UiModel.Properties;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Results;

@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Input;
 using FenmeVio.UiModel.Commands;
 using FenmeVio.UiModel.Common;
-using FenmeVio.UiModel.Common.DialogUtilities;
+using static FenmeVio.UiModel.Common.DialogUtilities;
 using FenmeVio.UiModel.Properties;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;

@@ -5,7 +5,7 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Components;
 using DalleVex.Common.Controls;
-using FenmeVio.UiModel.Common.DialogUtilities;
+using static FenmeVio.UiModel.Common.DialogUtilities;
 
 namespace DalleVex.FenmeVio.Controls
 {

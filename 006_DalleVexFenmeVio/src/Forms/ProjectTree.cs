@@ -11,8 +11,7 @@ namespace DalleVex.FenmeVio.Forms
     using Components;
     using Core;
 
-    using global::FenmeVio.UiModel.Common.DialogUtilities;
-    using global::FenmeVio.UiModel.Common.DialogUtilities.Factory;
+    using static global::FenmeVio.UiModel.Common.DialogUtilities;
 
     using State.Statebase.Statevars.Concrete;
     using UiModel;

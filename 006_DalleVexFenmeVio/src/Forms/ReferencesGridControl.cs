@@ -1,4 +1,4 @@
-using FenmeVio.UiModel.Common.DialogUtilities;
+using DialogUtilities = FenmeVio.UiModel.Common.DialogUtilities;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Controls.EventBindings;

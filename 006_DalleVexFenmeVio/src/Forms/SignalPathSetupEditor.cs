@@ -17,7 +17,7 @@ using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using FenmeVio.UiModel;
-using FenmeVio.UiModel.Common.DialogUtilities;
+using DialogUtilities = FenmeVio.UiModel.Common.DialogUtilities;
 using System;
 using System.IO;
 using System.Reactive.Linq;
