@@ -7,6 +7,7 @@ using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Core;
+using ReportLabels = DalleVex.FenmeVio.Reports.ReportLabel;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {

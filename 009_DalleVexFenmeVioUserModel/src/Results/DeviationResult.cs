@@ -4,6 +4,7 @@ using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;
+using ReportLabels = DalleVex.FenmeVio.Reports.ReportLabel;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {
