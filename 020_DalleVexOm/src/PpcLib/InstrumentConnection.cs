@@ -1,0 +1,438 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om.Common;
+using DalleVex.Om.Csm;
+using DalleVex.Om.HwPrimitives.CoronaDown;
+using DalleVex.Om.PpcLib.Modules;
+using DalleVex.Om.PpcLib.Pipes;
+using SecuritySupport.KeyBoxOptionInfo;
+
+namespace DalleVex.Om.PpcLib
+{
+    /// <summary>Texts of the instrument connection (PpcLib/InstrumentStrings.resx).</summary>
+    public enum InstrumentText
+    {
+        NotActivated,
+        LicensesExpired,
+        OptionExpires,
+        LicenseFileNotApplied,
+        LicenseFileNotFound,
+        NoInstrumentForLicense,
+    }
+
+    /// <summary>
+    /// The program's instrument: it finds instruments on the bus, connects to one (or, in demo mode,
+    /// to the stand-in of the demo model), checks its licence, firmware and faults, reads its
+    /// aux control inputs and measured rates, and plays and acquires signals through it. The
+    /// licence, option and expiry checks read the instrument's key box by its clock; an instrument
+    /// whose key box licenses nothing is not licensed, and demo mode needs no licence.
+    /// </summary>
+    public class InstrumentConnection
+    {
+        /// <summary>How many days ahead an expiring option is announced.</summary>
+        public const int ExpirationWarningDays = 30;
+
+        private InstrumentPipe _pipe;
+        private AtaEepromStruct _ata;
+        private int _gpi;
+        private int? _gpoWritten;
+
+        public InstrumentConnection()
+        {
+            HardwareInfo = new HwInfo(HwModel.Unrecognized, null, DateTime.Now, string.Empty);
+        }
+
+        /// <summary>What the connected instrument is; an unrecognized one before a connection is completed.</summary>
+        public HwInfo HardwareInfo { get; private set; }
+
+        public bool IsDemoMode { get; private set; }
+
+        /// <summary>The options the connection was completed with.</summary>
+        public SystemOptions Options { get; private set; }
+
+        /// <summary>What applying the licence files found at connection; empty when there was nothing to tell.</summary>
+        public string LicenseUpdateMessage { get; private set; } = string.Empty;
+
+        /// <summary>Why the connection to the instrument was lost; null while it holds.</summary>
+        public Exception LostException => _pipe?.LostException;
+
+        public bool ConnectionLost => LostException != null;
+
+        /// <summary>The instruments on the bus.</summary>
+        public UsbDeviceInfo[] EnumerateDevices()
+        {
+            return InstrumentPipe.Enumerate();
+        }
+
+        /// <summary>
+        /// Opens an instrument. With <paramref name="checkFlash"/>, false when its main module's
+        /// firmware is not the one the program carries (the connection stays open for the download).
+        /// </summary>
+        public bool ConnectToDevice(UsbDeviceInfo device, bool checkFlash)
+        {
+            Close();
+            _pipe = InstrumentPipe.Open(device);
+            return !checkFlash || !ModuleNeedsFirmware(FirmwareImage.MainModule);
+        }
+
+        /// <summary>
+        /// Completes the connection: in demo mode on the stand-in of the demo model, licensed as
+        /// demo; otherwise on the instrument that <see cref="ConnectToDevice"/> opened, applying
+        /// the licence files and checking its key box.
+        /// </summary>
+        public AuthStatus FinishConnect(SystemOptions options)
+        {
+            Options = options ?? new SystemOptions();
+            DeviceOptions device = Options.DeviceOptions ?? new DeviceOptions();
+            _ata = null;
+            if (device.IsDemoMode)
+            {
+                Close();
+                _pipe = InstrumentPipe.OpenDemo(device.DemoModel);
+                IsDemoMode = true;
+                LicenseUpdateMessage = string.Empty;
+                HardwareInfo = new HwInfo(device.DemoModel, null, DateTime.Now, string.Empty);
+                return new AuthStatus(string.Empty, true);
+            }
+            if (_pipe == null || _pipe.IsDemo)
+            {
+                throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
+            }
+            IsDemoMode = false;
+            LicenseUpdateMessage = ApplyLicenseFiles();
+            DateTime clock = _pipe.Clock;
+            OptionInfo[] keyBox = _pipe.KeyBox;
+            string message = CheckLicense(keyBox, clock);
+            HardwareInfo = new HwInfo(_pipe.Model, keyBox, clock, message);
+            return new AuthStatus(message, message.Length == 0);
+        }
+
+        /// <summary>Empty when the key box holds an unexpired option, else why the instrument is not licensed.</summary>
+        private string CheckLicense(OptionInfo[] keyBox, DateTime clock)
+        {
+            if (keyBox.Length == 0)
+            {
+                return ResourceService.GetString(InstrumentText.NotActivated, _pipe.Model, _pipe.SerialNumber);
+            }
+            if (keyBox.All(o => o.ExpirationDate <= clock))
+            {
+                return ResourceService.GetString(InstrumentText.LicensesExpired, _pipe.Model, _pipe.SerialNumber,
+                    keyBox.Max(o => o.ExpirationDate).ToShortDateString());
+            }
+            return string.Empty;
+        }
+
+        /// <summary>Has the instrument check each licence file of the Licenses folder; tells of those it refuses.</summary>
+        private string ApplyLicenseFiles()
+        {
+            string folder = FilePath.GetApplicationDataPath("Licenses");
+            if (!Directory.Exists(folder))
+            {
+                return string.Empty;
+            }
+            var refused = new List<string>();
+            foreach (string file in Directory.GetFiles(folder).OrderBy(f => f, StringComparer.OrdinalIgnoreCase))
+            {
+                string error = VerifyLicenseFileInfo(file);
+                if (!string.IsNullOrEmpty(error))
+                {
+                    refused.Add(ResourceService.GetString(InstrumentText.LicenseFileNotApplied, Path.GetFileName(file), error));
+                }
+            }
+            return string.Join(Environment.NewLine, refused);
+        }
+
+        /// <summary>Checks a licence file with the connected instrument: empty when it takes it, else why not.</summary>
+        public string VerifyLicenseFileInfo(string fileName)
+        {
+            if (!File.Exists(fileName))
+            {
+                return ResourceService.GetString(InstrumentText.LicenseFileNotFound, fileName);
+            }
+            if (_pipe == null || _pipe.IsDemo || !_pipe.IsConnected)
+            {
+                return ResourceService.GetString(InstrumentText.NoInstrumentForLicense);
+            }
+            return _pipe.CheckLicense(File.ReadAllBytes(fileName)) ?? string.Empty;
+        }
+
+        /// <summary>The key box's options, unexpired by the instrument's clock.</summary>
+        private IEnumerable<OptionInfo> CurrentOptions => HardwareInfo.GetNonExpiredOptions(GetRTC(true));
+
+        /// <summary>When the licence runs out: the earliest expiration of the unexpired options (DateTime.MaxValue when none expires).</summary>
+        public DateTime AppExpiration
+        {
+            get
+            {
+                DateTime[] dates = CurrentOptions.Select(o => o.ExpirationDate).Where(d => d < DateTime.MaxValue).ToArray();
+                return dates.Length == 0 ? DateTime.MaxValue : dates.Min();
+            }
+        }
+
+        /// <summary>A line for each option that expires within <see cref="ExpirationWarningDays"/> days; empty when none does.</summary>
+        public string GetExpirationMessages()
+        {
+            DateTime now = GetRTC(true);
+            return string.Join(Environment.NewLine, CurrentOptions
+                .Where(o => o.ExpirationDate < now.AddDays(ExpirationWarningDays))
+                .OrderBy(o => o.ExpirationDate)
+                .Select(o => ResourceService.GetString(InstrumentText.OptionExpires, OptionName(o), o.ExpirationDate.ToShortDateString())));
+        }
+
+        /// <summary>The key box as the user sees it.</summary>
+        public IEnumerable<KeyBoxItemInfo> GetKeyBoxItems()
+        {
+            return HardwareInfo.GetNonExpiredOptions(DateTime.MinValue)
+                .Select(o => new KeyBoxItemInfo(OptionName(o), o.Type + " " + o.Code, o.ExpirationDate))
+                .ToArray();
+        }
+
+        private static string OptionName(OptionInfo option)
+        {
+            foreach (TelviRixOption known in Enum.GetValues(typeof(TelviRixOption)))
+            {
+                if (option.Type == OptionType.TelviRix && OptionInfo.CodeOf(known) == option.Code)
+                {
+                    return known.ToString();
+                }
+            }
+            return option.Type + " " + option.Code;
+        }
+
+        /// <summary>Whether a licence option (PESQ, POLQA) is licensed by the key box.</summary>
+        public bool IsLicensed(TelviRixOption option)
+        {
+            return !IsDemoMode && HardwareInfo.IsSoftwareOptionInstalled(option);
+        }
+
+        #region Firmware
+
+        /// <summary>Whether the program carries an image for the module that differs from what the instrument has.</summary>
+        public bool ModuleNeedsFirmware(string module)
+        {
+            FirmwareImage image = FirmwareImage.Find(module);
+            return image != null && _pipe != null && !_pipe.IsDemo && _pipe.GetFirmwareVersion(module) != image.Version;
+        }
+
+        /// <summary>
+        /// Writes the boot loader image (<paramref name="boot0"/>), or every image the instrument
+        /// needs, telling its progress; false when there is no instrument or image, or when the
+        /// progress callback asks to stop.
+        /// </summary>
+        public bool StartDownload(bool boot0, Func<int, bool, bool> progress)
+        {
+            if (_pipe == null || _pipe.IsDemo)
+            {
+                return false;
+            }
+            FirmwareImage[] images = boot0
+                ? FirmwareImage.All().Where(i => i.Module == FirmwareImage.BootModule).ToArray()
+                : FirmwareImage.All().Where(i => ModuleNeedsFirmware(i.Module)).ToArray();
+            if (boot0 && images.Length == 0)
+            {
+                return false;
+            }
+            for (int i = 0; i < images.Length; i++)
+            {
+                if (progress != null && !progress(i * 100 / images.Length, true))
+                {
+                    return false;
+                }
+                _pipe.WriteFirmware(images[i].Module, images[i].Version, images[i].Read());
+            }
+            progress?.Invoke(100, false);
+            return true;
+        }
+
+        #endregion
+
+        #region Modules and status
+
+        /// <summary>The instrument's main module; null in demo mode or before a connection.</summary>
+        public ModuleDetail InstrumentModuleDetail
+        {
+            get
+            {
+                if (_pipe == null || _pipe.IsDemo)
+                {
+                    return null;
+                }
+                return new ModuleDetail(ResourceService.GetString(ResourceString.TelviRixModule), _pipe.SerialNumber,
+                    _pipe.GetFirmwareVersion(FirmwareImage.MainModule), _pipe.AdjustDate);
+            }
+        }
+
+        /// <summary>The instrument's modules: its main module.</summary>
+        public IEnumerable<ModuleDetail> GetModuleDetails(bool refresh)
+        {
+            ModuleDetail main = InstrumentModuleDetail;
+            return main == null ? new ModuleDetail[0] : new[] { main };
+        }
+
+        /// <summary>The auxiliary modules attached to the instrument: the ATA when it answers.</summary>
+        public IEnumerable<ModuleDetail> GetAuxModuleDetails()
+        {
+            AtaEepromStruct ata = GetAtaEepromData(false);
+            if (ata == null || !ata.Online)
+            {
+                return new ModuleDetail[0];
+            }
+            return new[] { new ModuleDetail("TelviRix1701", ata.InstrumentSerialNumber, ata.AvrVersion, ata.InstrumentCalDate) };
+        }
+
+        public string GetModuleAboutBoxInfo(ModuleDetail module)
+        {
+            return module.AboutBoxInfo;
+        }
+
+        /// <summary>The instrument's adjustment store; none can be saved in demo mode.</summary>
+        public HwAdjust HwAdjust => new HwAdjust(_pipe != null && !_pipe.IsDemo && _pipe.AdjustmentWritable);
+
+        /// <summary>The ATA's EEPROM record; null where the model takes no ATA. <paramref name="refresh"/> reads it again.</summary>
+        public AtaEepromStruct GetAtaEepromData(bool refresh)
+        {
+            if (_pipe == null || !HardwareInfo.TelviRix1701Supported)
+            {
+                return null;
+            }
+            if (refresh || _ata == null)
+            {
+                _ata = AtaEepromStruct.FromFields(_pipe.ReadAccessoryEeprom());
+            }
+            return _ata;
+        }
+
+        public AtaStatusEventArgs ATAStatus { get; private set; }
+        public TorusGenGetFaultsStatusEventArgs TorusGenGetFaultsStatus { get; private set; }
+        public TorusMicGetFaultsStatusEventArgs TorusInputFaultStatus { get; private set; }
+        public VelesGenGetFaultsStatusEventArgs VelesGenGetFaultsStatus { get; private set; }
+        public VelesAnlGetFaultsStatusEventArgs VelesInputFaultStatus { get; private set; }
+
+        /// <summary>The aux control input lines, as last read.</summary>
+        public int GpiValue => _gpi;
+
+        /// <summary>The aux control inputs changed.</summary>
+        public event EventHandler GpiValueChanged;
+
+        /// <summary>The instrument's clock (<paramref name="fromInstrument"/>), or this computer's in demo mode or without an instrument.</summary>
+        public DateTime GetRTC(bool fromInstrument)
+        {
+            return fromInstrument && _pipe != null && !_pipe.IsDemo && _pipe.IsConnected ? _pipe.Clock : DateTime.Now;
+        }
+
+        /// <summary>The rates measured at each analyzer input and at the generator output.</summary>
+        public void ReadMeasuredSampleRates(out double[] inputRates, out double outputRate)
+        {
+            int inputs = Math.Max(2, HardwareInfo.MaxInputs);
+            if (_pipe == null || !_pipe.IsConnected)
+            {
+                inputRates = new double[inputs];
+                outputRate = 0;
+                return;
+            }
+            inputRates = _pipe.MeasureInputRates(inputs);
+            outputRate = _pipe.SampleRate;
+        }
+
+        /// <summary>
+        /// Reads what the instrument reports while it runs: writes the aux control outputs when they
+        /// changed, reads the inputs (raising <see cref="GpiValueChanged"/>) and the fault reports of
+        /// the model's modules, and returns the real-time status of the inputs, whose domains and
+        /// fixed rates the caller gives (null: the instrument's first input analog where it has
+        /// analog inputs, the second digital or PDM; no fixed rates). Null when there is no
+        /// instrument or it is gone.
+        /// </summary>
+        public RealTimeStatusInfo Poll(int gpoData, InputDomain[] inputDomains = null, double[] fixedInputRates = null)
+        {
+            if (_pipe == null || !_pipe.IsConnected)
+            {
+                return null;
+            }
+            try
+            {
+                if (_gpoWritten != gpoData)
+                {
+                    _pipe.GpoData = (byte)gpoData;
+                    _gpoWritten = gpoData;
+                }
+                int gpi = _pipe.GpiData;
+                if (gpi != _gpi)
+                {
+                    _gpi = gpi;
+                    GpiValueChanged?.Invoke(this, EventArgs.Empty);
+                }
+                if (HardwareInfo.TelviRix1701Supported)
+                {
+                    ATAStatus = new AtaStatusEventArgs(GetAtaEepromData(false).Online, _pipe.ReadFaults("ATA"));
+                }
+                if (HardwareInfo.Model == HwModel.TelviRix517)
+                {
+                    TorusGenGetFaultsStatus = new TorusGenGetFaultsStatusEventArgs(_pipe.ReadFaults("TORUS_GEN"));
+                    TorusInputFaultStatus = new TorusMicGetFaultsStatusEventArgs(_pipe.ReadFaults("TORUS_MIC"));
+                }
+                if (HardwareInfo.Model == HwModel.TelviRix516)
+                {
+                    VelesGenGetFaultsStatus = new VelesGenGetFaultsStatusEventArgs(_pipe.ReadFaults("VELES_GEN"));
+                    VelesInputFaultStatus = new VelesAnlGetFaultsStatusEventArgs(_pipe.ReadFaults("VELES_ANL"));
+                }
+                ReadMeasuredSampleRates(out double[] inputRates, out double outputRate);
+                inputDomains = inputDomains ?? new[]
+                {
+                    HardwareInfo.IsAnalogInPresent ? InputDomain.Analog : InputDomain.Digital,
+                    HardwareInfo.IsPdmPresent ? InputDomain.Pdm : InputDomain.Digital,
+                };
+                double fullScale = HardwareInfo.MaxUnbalAnalogOutputAmpl(false);
+                return new RealTimeStatusInfo(inputDomains, inputRates, fixedInputRates, outputRate,
+                    Enumerable.Repeat(fullScale, HardwareInfo.MaxAnalogInputChannels).ToArray(),
+                    Enumerable.Repeat(fullScale, HardwareInfo.MaxAnalogOutputChannels).ToArray());
+            }
+            catch (IOException)
+            {
+                return null;
+            }
+        }
+
+        #endregion
+
+        #region Signals
+
+        /// <summary>
+        /// Plays the generator's samples (one array per output, repeated) at
+        /// <paramref name="sampleRate"/> and acquires <paramref name="sampleCount"/> samples of as
+        /// many analyzer inputs: one channel per input, in volts over seconds.
+        /// </summary>
+        public OmDataChannelCollection Acquire(double[][] generatorOutputs, double sampleRate, int sampleCount)
+        {
+            if (_pipe == null)
+            {
+                throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
+            }
+            _pipe.SampleRate = sampleRate;
+            _pipe.SetGenerator(generatorOutputs);
+            double[][] inputs = _pipe.Acquire(generatorOutputs.Length, sampleCount);
+            double[] time = Enumerable.Range(0, sampleCount).Select(i => i / sampleRate).ToArray();
+            OmDataArray[] data = inputs.Select(samples => new OmDataArray(time, samples)).ToArray();
+            string[] names = Enumerable.Range(1, inputs.Length).Select(ch => "Ch" + ch).ToArray();
+            return new OmDataChannelCollection(names, data, Unit.s, Unit.V, DateTime.Now, 0, DataType.Input);
+        }
+
+        #endregion
+
+        /// <summary>Closes the connection to the instrument.</summary>
+        public void Close()
+        {
+            _pipe?.Dispose();
+            _pipe = null;
+            _gpoWritten = null;
+            ATAStatus = null;
+            TorusGenGetFaultsStatus = null;
+            TorusInputFaultStatus = null;
+            VelesGenGetFaultsStatus = null;
+            VelesInputFaultStatus = null;
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Om.Common;
+using DalleVex.Om.Csm;
+using DalleVex.Om.HwPrimitives.CoronaDown;
+using DalleVex.Om.PpcLib;
+using DalleVex.Om.PpcLib.Modules;
+using SecuritySupport.KeyBoxOptionInfo;
+
+namespace DalleVex.FenmeVio.State.Facade
+{
+    /// <summary>
+    /// The instrument: finding and connecting to it (or demo mode), its licence, firmware, modules,
+    /// status and aux control lines, and playing and acquiring signals through it
+    /// (<see cref="InstrumentConnection"/>).
+    /// </summary>
+    public sealed partial class OmManager
+    {
+        private readonly InstrumentConnection _instrument = new InstrumentConnection();
+
+        /// <summary>What the connected instrument (or demo model) is and can do.</summary>
+        public HwInfo HardwareInfo => _instrument.HardwareInfo;
+
+        public bool IsDemoMode => _instrument.IsDemoMode;
+
+        /// <summary>The instruments on the bus.</summary>
+        public UsbDeviceInfo[] EnumerateDevices() => _instrument.EnumerateDevices();
+
+        /// <summary>Opens an instrument; false when its firmware must be updated first (with <paramref name="checkFlash"/>).</summary>
+        public bool ConnectToDevice(UsbDeviceInfo device, bool checkFlash) => _instrument.ConnectToDevice(device, checkFlash);
+
+        /// <summary>Completes the connection (or starts demo mode) and tells the licence status.</summary>
+        public AuthStatus FinishConnect(SystemOptions systemOptions) => _instrument.FinishConnect(systemOptions);
+
+        public bool ModuleNeedsFirmware(string module) => _instrument.ModuleNeedsFirmware(module);
+
+        public bool StartDownload(bool boot0, Func<int, bool, bool> progress) => _instrument.StartDownload(boot0, progress);
+
+        public bool HardwareConnectionLost => _instrument.ConnectionLost;
+
+        public Exception HardwareConnectionLostException => _instrument.LostException;
+
+        #region Licence
+
+        public string LicenseUpdateMessage => _instrument.LicenseUpdateMessage;
+
+        public string VerifyLicenseFileInfo(string fileName) => _instrument.VerifyLicenseFileInfo(fileName);
+
+        public string GetExpirationMessages() => _instrument.GetExpirationMessages();
+
+        public DateTime AppExpiration => _instrument.AppExpiration;
+
+        public IEnumerable<KeyBoxItemInfo> GetKeyBoxItems() => _instrument.GetKeyBoxItems();
+
+        /// <summary>Whether the instrument's key box licenses PESQ.</summary>
+        public static bool IsPesqLicenseAvailable => Instance != null && Instance._instrument.IsLicensed(TelviRixOption.Pesq);
+
+        /// <summary>Whether the instrument's key box licenses POLQA.</summary>
+        public static bool IsPolqaLicenseAvailable => Instance != null && Instance._instrument.IsLicensed(TelviRixOption.Polqa);
+
+        #endregion
+
+        #region Modules and status
+
+        public ModuleDetail InstrumentModuleDetail => _instrument.InstrumentModuleDetail;
+
+        public IEnumerable<ModuleDetail> GetModuleDetails(bool refresh) => _instrument.GetModuleDetails(refresh);
+
+        public IEnumerable<ModuleDetail> GetAuxModuleDetails() => _instrument.GetAuxModuleDetails();
+
+        public string GetModuleAboutBoxInfo(ModuleDetail module) => _instrument.GetModuleAboutBoxInfo(module);
+
+        /// <summary>The version of the instrument's USB driver; null where it cannot be read.</summary>
+        public string DriverVersion => WindowsSignedDriverHelper.GetDriverVersion("FenmeVio Series USB Driver", "DalleVex, Inc.");
+
+        public HwAdjust HwAdjust => _instrument.HwAdjust;
+
+        public AtaEepromStruct GetAtaEepromData(bool refresh) => _instrument.GetAtaEepromData(refresh);
+
+        public AtaStatusEventArgs ATAStatus => _instrument.ATAStatus;
+        public TorusGenGetFaultsStatusEventArgs TorusGenGetFaultsStatus => _instrument.TorusGenGetFaultsStatus;
+        public TorusMicGetFaultsStatusEventArgs TorusInputFaultStatus => _instrument.TorusInputFaultStatus;
+        public VelesGenGetFaultsStatusEventArgs VelesGenGetFaultsStatus => _instrument.VelesGenGetFaultsStatus;
+        public VelesAnlGetFaultsStatusEventArgs VelesInputFaultStatus => _instrument.VelesInputFaultStatus;
+
+        /// <summary>The aux control input lines.</summary>
+        public int GpiValue => _instrument.GpiValue;
+
+        public event EventHandler GpiValueChanged
+        {
+            add => _instrument.GpiValueChanged += value;
+            remove => _instrument.GpiValueChanged -= value;
+        }
+
+        public DateTime GetRTC(bool fromInstrument) => _instrument.GetRTC(fromInstrument);
+
+        public void ReadMeasuredSampleRates(out double[] inputRates, out double outputRate) =>
+            _instrument.ReadMeasuredSampleRates(out inputRates, out outputRate);
+
+        /// <summary>
+        /// The idle work: the instrument's aux control outputs follow Statebase.GpoData, and its
+        /// inputs, faults and real-time status are read (Statebase.RealTimeStatus).
+        /// </summary>
+        public void DoIdleWork()
+        {
+            RealTimeStatusInfo status = _instrument.Poll(Statebase.GpoData.Value);
+            if (status != null)
+            {
+                Statebase.SetRealTimeStatus(status);
+            }
+        }
+
+        /// <summary>Closes the connection to the instrument at the program's end.</summary>
+        public void Shutdown() => _instrument.Close();
+
+        #endregion
+
+        /// <summary>
+        /// Plays the generator's samples (one array per output) on the instrument and acquires as
+        /// many samples of its inputs, one channel per output, in volts over seconds.
+        /// </summary>
+        public OmDataChannelCollection Acquire(double[][] generatorOutputs, double sampleRate, int sampleCount) =>
+            _instrument.Acquire(generatorOutputs, sampleRate, sampleCount);
+    }
+}

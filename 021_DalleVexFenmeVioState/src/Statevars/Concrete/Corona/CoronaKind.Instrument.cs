@@ -1,0 +1,27 @@
+using DalleVex.Om.Common;
+using DalleVex.Om.Csm;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>The root's instrument state: the aux control outputs it drives, and what it reports while it runs.</summary>
+    public partial class CoronaKind
+    {
+        /// <summary>The aux control output lines (a byte).</summary>
+        public IntKind GpoData { get; } = new IntKind("GpoData", 0, 0, 255);
+
+        /// <summary>Held outside the tree (a field of an interface type is no child), as it is running state.</summary>
+        private readonly ICustomKind_ReadWrite<RealTimeStatusInfo> _realTimeStatus = new CustomKind<RealTimeStatusInfo>("RealTimeStatus");
+
+        /// <summary>What the instrument reports of its inputs and outputs while it runs; null before it has.</summary>
+        public ICustomKind_ReadOnly<RealTimeStatusInfo> RealTimeStatus => _realTimeStatus;
+
+        internal void SetRealTimeStatus(RealTimeStatusInfo status)
+        {
+            if (!Equals(_realTimeStatus.Value, status))
+            {
+                _realTimeStatus.Value = status;
+            }
+        }
+    }
+}
