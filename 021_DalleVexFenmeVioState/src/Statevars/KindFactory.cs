@@ -26,9 +26,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars
                 .ToArray());
         }
 
-        /// <summary>The XML tag of a kind class: its name without the generic arity and without "Kind".</summary>
+        /// <summary>The XML tag of a kind class: its <see cref="KindTagAttribute"/>, else its name without the generic arity and without "Kind".</summary>
         public static string TagOf(Type type)
         {
+            KindTagAttribute named = type.GetCustomAttribute<KindTagAttribute>(false);
+            if (named != null)
+                return named.Tag;
             string tag = type.Name;
             int tick = tag.IndexOf('`');
             if (tick >= 0)
@@ -63,5 +66,20 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars
                 throw;
             }
         }
+    }
+
+    /// <summary>
+    /// Gives a kind class the element name that the project file has for it, where that is not
+    /// the class name without "Kind" (a step whose element kept an older name).
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class, Inherited = false)]
+    public sealed class KindTagAttribute : Attribute
+    {
+        public KindTagAttribute(string tag)
+        {
+            Tag = tag;
+        }
+
+        public string Tag { get; }
     }
 }
