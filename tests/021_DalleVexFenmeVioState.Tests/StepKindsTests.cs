@@ -1,0 +1,145 @@
+using System.Collections.Generic;
+using System.Xml;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using Xunit;
+
+// Every test class of this part works on the one OmManager.Instance: they must not run at the same time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DalleVex.FenmeVio.State.Tests
+{
+    public class StepKindsTests
+    {
+        public StepKindsTests()
+        {
+            OmManager.Initialize(null);
+        }
+
+        private static CoronaKind Statebase => OmManager.Instance.Statebase;
+
+        [Fact]
+        public void StepSettingsNotifyAndRoundTripThroughTheProjectXml()
+        {
+            var delay = new SetDcxDcvOutputStepKind();
+            var vdd = new SetVddOutputStepKind();
+            var at = new HspHsATStepKind();
+            var shell = new ShellStepKind();
+            SequenceStepCollectionKind steps = Statebase.Sequencer.PreSequenceSteps;
+            steps.AddRange(new SequenceStepKind[] { delay, vdd, at, shell });
+            int levelEvents = 0;
+            delay.Level.ValueChanged += (s, e) => levelEvents++;
+
+            delay.Level.Value = 2.5;
+            delay.Delay.Value = 250;
+            delay.Port.Value = DcxDcvChannel.Dcv2;
+            vdd.VddLevel.Value = 3.3;
+            vdd.ModuleSelection.Value = PdmVddSelection.PDM16;
+            at.AtCommand.Value = "AT+CKPD=200";
+            at.Wait.Value = BluetoothAtCommandWait.WaitForResponse;
+            shell.ShellCommand.Value = "check.exe";
+            shell.WaitForExit.Value = ProgramStepWaitBehavior.WaitForExitStoreOutputInVariable;
+            shell.ProgramResponse.Value = "running state";
+            string written = Write();
+
+            OmManager.Initialize(null);
+            Read(written);
+
+            Assert.Equal(1, levelEvents);
+            Assert.Equal(written, Write());
+            Assert.Contains("<SetVddOutput ", written);
+            Assert.Contains("<HspHsAtStep ", written);
+            Assert.DoesNotContain("running state", written);
+            steps = Statebase.Sequencer.PreSequenceSteps;
+            var readDelay = Assert.IsType<SetDcxDcvOutputStepKind>(steps[0]);
+            Assert.Equal(2.5, readDelay.Level.Value);
+            Assert.Equal(250, readDelay.Delay.Value);
+            Assert.Equal(DcxDcvChannel.Dcv2, readDelay.Port.Value);
+            var readVdd = Assert.IsType<SetVddOutputStepKind>(steps[1]);
+            Assert.Equal(3.3, readVdd.VddLevel.Value);
+            Assert.Equal(PdmVddSelection.PDM16, readVdd.ModuleSelection.Value);
+            var readAt = Assert.IsType<HspHsATStepKind>(steps[2]);
+            Assert.Equal("AT+CKPD=200", readAt.AtCommand.Value);
+            Assert.Equal(SequenceStepType.HspHsAtCommand, readAt.StepType);
+            var readShell = Assert.IsType<ShellStepKind>(steps[3]);
+            Assert.Equal(ProgramStepWaitBehavior.WaitForExitStoreOutputInVariable, readShell.WaitForExit.Value);
+            Assert.Equal("", readShell.ProgramResponse.Value);
+        }
+
+        [Fact]
+        public void OutOfRangeSettingsAreRefusedAndLeaveTheStepAsItWas()
+        {
+            var vdd = new SetVddOutputStepKind();
+            var volume = new AvrcpSetAbsoluteVolumeStepKind();
+
+            Assert.Throws<APException>(() => vdd.VddLevel.Value = 5);
+            Assert.Throws<APException>(() => volume.AbsoluteVolume.Value = 128);
+
+            Assert.Equal(1.8, vdd.VddLevel.Value);
+            Assert.Equal(127, volume.AbsoluteVolume.Value);
+        }
+
+        [Fact]
+        public void WindowsVolumeStepTakesAsManyChannelsAsVolumesGiven()
+        {
+            var step = new SetWindowsOutputDeviceVolumeStepKind();
+            Statebase.Sequencer.PostSequenceSteps.Add(step);
+            step.SetNumChannels(2);
+            int listEvents = 0;
+            step.Volumes.ListChanged += (s, e) => listEvents++;
+
+            step.SetVolumes(new[] { 0.5, 0.25, 1.0 });
+            Assert.Equal(new[] { 0.5, 0.25, 1.0 }, Volumes(step));
+            Assert.Equal(1, listEvents);
+
+            step.SetVolumes(new[] { 0.75 });
+            Assert.Equal(new[] { 0.75 }, Volumes(step));
+
+            Read(Write());
+            var read = Assert.IsType<SetWindowsOutputDeviceVolumeStepKind>(Statebase.Sequencer.PostSequenceSteps[0]);
+            Assert.Equal(new[] { 0.75 }, Volumes(read));
+        }
+
+        [Fact]
+        public void TedsStepOffersChannelChoiceAndDbsplOnlyWhereTheyApply()
+        {
+            var electrical = new CalibrateFromTedsStepKind();
+            var acoustic = new CalibrateFromTedsAcousticStepKind();
+
+            Assert.True(electrical.DbsplActive.Value);
+            Assert.False(acoustic.DbsplActive.Value);
+            Assert.True(acoustic.IsAcoustic.Value);
+            Assert.True(electrical.ChActive.Value);
+
+            electrical.MaxChannel.Value = 1;
+
+            Assert.False(electrical.ChActive.Value);
+        }
+
+        private static double[] Volumes(SetWindowsDeviceVolumeStepKind step)
+        {
+            var values = new List<double>();
+            foreach (var volume in step.GetVolumes())
+                values.Add(volume.Value);
+            return values.ToArray();
+        }
+
+        private static string Write()
+        {
+            var document = new XmlDocument();
+            XmlElement envelope = document.CreateElement("OmEnvelope");
+            document.AppendChild(envelope);
+            OmManager.Instance.SerializeToXml(envelope, new XmlProtectedDocument(document));
+            return document.OuterXml;
+        }
+
+        private static void Read(string xml)
+        {
+            var document = new XmlDocument();
+            document.LoadXml(xml);
+            OmManager.Instance.DeserializeFromXml(document.DocumentElement.FirstChild, 1, Statebase);
+        }
+    }
+}
