@@ -6,9 +6,6 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using Xunit;
 
-// Every test class of this part works on the one OmManager.Instance: they must not run at the same time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace DalleVex.FenmeVio.State.Tests
 {
     public class StepKindsTests
