@@ -6,7 +6,7 @@
 // to its inputs; its analyzer inputs play back its generator outputs (input n hears output n), so
 // what is acquired is the generated signal itself. An instrument that the setting no longer names
 // counts as unplugged. It holds no key box entries and no keys, so it licenses no option and refuses
-// every licence file; it has no stored adjustment, and no accessory (ATA) is attached.
+// every licence file; it has no stored adjustment, and no accessory (ATA) or TEDS transducer is attached.
 // DeviceBus.OpenDemo gives the same device for a model without a bus, for the program's demo mode.
 using System;
 using System.Collections.Generic;
@@ -152,6 +152,27 @@ namespace Instrument
         {
             CheckOpen();
             return null;
+        }
+
+        /// <summary>The TEDS memory of the transducer on a module's channel; null, as none is attached.</summary>
+        public byte[] ReadTeds(string module, int channel)
+        {
+            CheckOpen();
+            return null;
+        }
+
+        /// <summary>The user area of the TEDS transducer on a module's channel; null, as none is attached.</summary>
+        public byte[] ReadTedsUserArea(string module, int channel)
+        {
+            CheckOpen();
+            return null;
+        }
+
+        /// <summary>Writes the user area of a TEDS transducer; none is attached, so there is nothing to write to.</summary>
+        public void WriteTedsUserArea(string module, int channel, byte[] data)
+        {
+            CheckOpen();
+            throw new InvalidOperationException("No TEDS transducer on " + module + " channel " + channel);
         }
 
         /// <summary>The firmware version written to a module; null when none was written.</summary>

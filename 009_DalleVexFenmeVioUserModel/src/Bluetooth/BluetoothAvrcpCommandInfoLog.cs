@@ -7,6 +7,7 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Statebase.Statevars.Concrete;
+using DalleVex.Om.RealTimeComm;
 
 namespace DalleVex.FenmeVio.UserModel.Bluetooth
 {

@@ -46,6 +46,9 @@ namespace DalleVex.Om.PpcLib
             HardwareInfo = new HwInfo(HwModel.Unrecognized, null, DateTime.Now, string.Empty);
         }
 
+        /// <summary>The connection the program completed last (OmManager's); null before one is.</summary>
+        public static InstrumentConnection Current { get; private set; }
+
         /// <summary>What the connected instrument is; an unrecognized one before a connection is completed.</summary>
         public HwInfo HardwareInfo { get; private set; }
 
@@ -87,6 +90,7 @@ namespace DalleVex.Om.PpcLib
         public AuthStatus FinishConnect(SystemOptions options)
         {
             Options = options ?? new SystemOptions();
+            Current = this;
             DeviceOptions device = Options.DeviceOptions ?? new DeviceOptions();
             _ata = null;
             if (device.IsDemoMode)
@@ -394,6 +398,20 @@ namespace DalleVex.Om.PpcLib
             {
                 return null;
             }
+        }
+
+        /// <summary>The TEDS memory of the transducer on a module's channel; null when none answers or there is no instrument.</summary>
+        public byte[] ReadTeds(string module, int channel) => _pipe?.ReadTeds(module, channel);
+
+        public byte[] ReadTedsUserArea(string module, int channel) => _pipe?.ReadTedsUserArea(module, channel);
+
+        public void WriteTedsUserArea(string module, int channel, byte[] data)
+        {
+            if (_pipe == null)
+            {
+                throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
+            }
+            _pipe.WriteTedsUserArea(module, channel, data);
         }
 
         #endregion

@@ -87,6 +87,12 @@ namespace DalleVex.Om.PpcLib.Pipes
 
         public System.Collections.Generic.IDictionary<string, string> ReadAccessoryEeprom() => Call(d => d.ReadAccessoryEeprom());
 
+        public byte[] ReadTeds(string module, int channel) => Call(d => d.ReadTeds(module, channel));
+
+        public byte[] ReadTedsUserArea(string module, int channel) => Call(d => d.ReadTedsUserArea(module, channel));
+
+        public void WriteTedsUserArea(string module, int channel, byte[] data) => Call(d => d.WriteTedsUserArea(module, channel, data));
+
         public string GetFirmwareVersion(string module) => Call(d => d.GetFirmwareVersion(module));
 
         public void WriteFirmware(string module, string version, byte[] image) => Call(d => d.WriteFirmware(module, version, image));

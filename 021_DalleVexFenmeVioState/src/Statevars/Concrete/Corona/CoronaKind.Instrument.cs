@@ -1,5 +1,6 @@
 using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
+using DalleVex.Om.RealTime;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
@@ -9,6 +10,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     {
         /// <summary>The aux control output lines (a byte).</summary>
         public IntKind GpoData { get; } = new IntKind("GpoData", 0, 0, 255);
+
+        /// <summary>What the instrument's audible monitor plays.</summary>
+        public CustomKind<AudibleMonitorSettings> AudibleMonitorSettings { get; } = new CustomKind<AudibleMonitorSettings>("AudibleMonitorSettings", new AudibleMonitorSettings());
 
         /// <summary>Held outside the tree (a field of an interface type is no child), as it is running state.</summary>
         private readonly ICustomKind_ReadWrite<RealTimeStatusInfo> _realTimeStatus = new CustomKind<RealTimeStatusInfo>("RealTimeStatus");
