@@ -13,6 +13,7 @@ using DalleVex.AppServices;
 using DalleVex.Common.Controls;
 using DalleVex.Components.WPF;
 using FenmeVio.UiModel;
+using FenmeVio.UiModel.Commands;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 

@@ -8,7 +8,7 @@ namespace DalleVex.FenmeVio.UserModel
     using DalleVex.FenmeVio.State.Facade;
     using DalleVex.FenmeVio.UserModelServices;
     using DalleVex.Common;
-    using FenmeVio.UiModel.Commands;
+    using global::FenmeVio.UiModel.Commands;
     using static DalleVex.Common.InvokeServices;
     using DalleVex.Core;
     using DalleVex.Core.Services;
