@@ -189,6 +189,31 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Throws<ArgumentException>(() => OmManager.Instance.ChangeActiveContext(new SignalPathSetupContext()));
         }
 
+        [Fact]
+        public void SetupStateFollowsTheConnectors()
+        {
+            SignalPathSetupContext setup = Statebase.SignalPaths[0].SignalPathSetup;
+            int outputEvents = 0;
+            setup.OutputConnectorChanged += (s, e) => outputEvents++;
+
+            OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(setup.OutputConnector, OutputConnectorType.DigitalOptical),
+                new ScalarChange(setup.InputSettings[0].InputConnector, InputConnectorType.DigitalBalanced),
+                new ScalarChange(setup.InputSettings[1].InputConnector, InputConnectorType.AnalogUnbalanced),
+                new ScalarChange(setup.InputSettings[1].NumTraces, 4),
+            });
+
+            Assert.Equal(1, outputEvents);
+            Assert.Equal(OutputDomain.Digital, setup.OutputDomain.Value);
+            Assert.Equal(0, setup.NumAnalogOutputChannels.Value);
+            Assert.Equal(2, setup.NumActiveInputs.Value);
+            Assert.Equal(1, setup.AnalogInputIndex.Value);
+            Assert.Equal(4, setup.NumAnalogInputChannels.Value);
+            Assert.True(setup.IsInputActive(InputConnectorType.DigitalBalanced));
+            Assert.Equal(new[] { "Ch1", "Ch2", "Ch3", "Ch4" }, setup.Inputs(1).ChannelNames);
+        }
+
         private static string Write()
         {
             var document = new XmlDocument();

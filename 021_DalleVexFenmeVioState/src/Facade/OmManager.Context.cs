@@ -26,13 +26,17 @@ namespace DalleVex.FenmeVio.State.Facade
             if (signalPath == null || Statebase.SignalPaths.IndexOf(signalPath) < 0)
                 throw new ArgumentException("The measurement does not belong to a signal path of the project.", nameof(context));
 
+            MeasurementContextKind previous = Statebase.CurrentContextRecord.Value;
             var changes = new List<StatebaseChange>
             {
+                new ScalarChange(context.IsActive, true),
                 new ScalarChange(Statebase.CurrentContextRecord, context),
                 new ScalarChange(Statebase.SignalPaths.ActiveSignalPath, signalPath),
                 new ScalarChange(signalPath.Contexts.ActiveMeasurementIndex, signalPath.Contexts.IndexOf(context)),
                 new ScalarChange(Statebase.UnitReferences, context.UnitReferences?.Value ?? Core.ReferencedValues.Empty),
             };
+            if (previous != null && previous != context)
+                changes.Insert(0, new ScalarChange(previous.IsActive, false));
             CommitMultipleChanges(changes);
         }
     }

@@ -32,6 +32,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             CustomName = Add(new StringKind("CustomName"));
             CheckedState = Add(new CheckedStateKind());
             SequenceSteps = Add(new SequenceStepCollectionKind());
+            IsActive = AddTransient(new BoolKind("IsActive"));
+            SelectorVisible = Add(new BoolKind("SelectorVisible", true));
             SequenceSteps.Add(new MeasurementStepKind());
             AddDeclaredChildren();
         }
@@ -43,6 +45,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public StringKind CustomName { get; }
 
         public CheckedStateKind CheckedState { get; }
+
+        /// <summary>Whether this is the measurement that is shown (OmManager.ChangeActiveContext).</summary>
+        public BoolKind IsActive { get; }
+
+        /// <summary>Whether the measurement shows its filmstrip (result selector).</summary>
+        public BoolKind SelectorVisible { get; }
 
         /// <summary>The steps that run with this measurement in the sequence, the measurement itself among them.</summary>
         public SequenceStepCollectionKind SequenceSteps { get; }

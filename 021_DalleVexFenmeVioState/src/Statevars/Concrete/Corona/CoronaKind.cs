@@ -31,6 +31,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             SignalPaths.Add(new SignalPathKind());
             SequenceGroups.Add(new SequenceGroupKind());
             InitializeProjectRules();
+            InitializeActiveSetupMirror();
             SequenceGroups.CurrentIndex.ValueChanged += (s, e) => SwitchSequenceGroup();
         }
 
