@@ -1,5 +1,6 @@
 using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
+using DalleVex.Om.DigitalMetaData;
 using DalleVex.Om.RealTime;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
@@ -19,6 +20,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>What the instrument reports of its inputs and outputs while it runs; null before it has.</summary>
         public ICustomKind_ReadOnly<RealTimeStatusInfo> RealTimeStatus => _realTimeStatus;
+
+        private readonly ICustomKind_ReadWrite<DigitalMetaDataReading> _digitalMetadata = new CustomKind<DigitalMetaDataReading>("DigitalMetadata");
+
+        /// <summary>The latest metadata reading of the digital input; null before the instrument has given one. Outside the tree.</summary>
+        public ICustomKind_ReadOnly<DigitalMetaDataReading> DigitalMetadata => _digitalMetadata;
 
         internal void SetRealTimeStatus(RealTimeStatusInfo status)
         {
