@@ -25,6 +25,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             _unitReferences = AddTransient(new CustomKind<ReferencedValues>("UnitReferences", ReferencedValues.Empty));
             AddDeclaredChildren();
             InitializeConnectors();
+            AttachParts();
         }
 
         public override SignalPathSetupContext SetupContext
