@@ -1,0 +1,93 @@
+using System.Xml;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.StatebaseServices;
+using Xunit;
+
+namespace DalleVex.FenmeVio.State.Tests
+{
+    public class SignalPathSetupKindsTests
+    {
+        public SignalPathSetupKindsTests()
+        {
+            OmManager.Initialize(null);
+        }
+
+        private static SignalPathSetupContext Setup => OmManager.Instance.Statebase.SignalPaths[0].SignalPathSetup;
+
+        [Fact]
+        public void SetupSettingsNotifyAndRoundTripThroughTheProjectXml()
+        {
+            int events = 0;
+            Setup.AdvancedAnalogOutputConfiguration.Channel2Invert.ValueChanged += (s, e) => events++;
+            Setup.InputSwitchers.Array[3].ChB.ValueChanged += (s, e) => events++;
+
+            OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(Setup.AdvancedAnalogOutputConfiguration.Channel2Invert, true),
+                new ScalarChange(Setup.InputSwitchers.Array[3].ChB, AllSwitcherChannelSelection.Ch5),
+                new ScalarChange(Setup.InputSwitchers.Enabled, true),
+                new ScalarChange(Setup.DcxSettings.Dcv2Level, -1.5),
+                new ScalarChange(Setup.DcxSettings.PortC[2], AuxControlState.On),
+                new ScalarChange(Setup.TriggerSettings.OutputTriggerSource, TriggerSource.Generator),
+                new ScalarChange(Setup.References.AnalogInput.dBr.A, 0.775),
+                new ScalarChange(Setup.References.DigitalOutput.dBrG, 0.5),
+            });
+            string written = Write();
+            OmManager.Initialize(null);
+            var document = new XmlDocument();
+            document.LoadXml(written);
+            OmManager.Instance.DeserializeFromXml(document.DocumentElement.FirstChild, 1, OmManager.Instance.Statebase);
+
+            Assert.Equal(2, events);
+            Assert.NotNull(document.SelectSingleNode("//References[@Name='References']/AnalogInput/Dbrs/DbrA"));
+            Assert.Equal(written, Write());
+            Assert.True(Setup.AdvancedAnalogOutputConfiguration.Channel2Invert.Value);
+            Assert.Equal(AllSwitcherChannelSelection.Ch5, Setup.InputSwitchers.Array[3].ChB.Value);
+            Assert.True(Setup.InputSwitchers.Enabled.Value);
+            Assert.Equal(-1.5, Setup.DcxSettings.Dcv2Level.Value);
+            Assert.Equal(AuxControlState.On, Setup.DcxSettings.PortC[2].Value);
+            Assert.Equal(TriggerSource.Generator, Setup.TriggerSettings.OutputTriggerSource.Value);
+            Assert.Equal(0.775, Setup.References.AnalogInput.dBr.A.Value);
+            Assert.Equal(0.5, Setup.References.DigitalOutput.dBrG.Value);
+        }
+
+        [Fact]
+        public void ReferencesDriveTheSetupsUnitReferences()
+        {
+            Setup.References.AnalogInput.dBr.A.Value = 2;
+
+            Assert.Same(Setup.References.RefValues.Value, Setup.UnitReferences.Value);
+            Assert.True(Setup.UnitReferences.Value.TryGetReference(ReferenceID.AnalInRefA, out double value, out Unit unit));
+            Assert.Equal(2, value);
+            Assert.Equal(Unit.Volts, unit);
+            Assert.Equal(6.0206, UnitServices.GetDouble(Setup.UnitReferences.Value, 4, Unit.Volts, Unit.dBrA), 3);
+        }
+
+        [Fact]
+        public void ReferenceDomainsInUseFollowTheConnectors()
+        {
+            OutputConnectorType analog = Setup.OutputConnector.Value;
+            Assert.True(Setup.References.AnalogOutput.AreRefsActive.Value);
+            Assert.Same(Setup.References.AnalogInput, Setup.References.RefKindForInput(0));
+
+            Setup.OutputConnector.Value = OutputConnectorType.DigitalBalanced;
+
+            Assert.False(Setup.References.AnalogOutput.AreRefsActive.Value);
+            Assert.True(Setup.References.DigitalOutput.AreRefsActive.Value);
+            Setup.OutputConnector.Value = analog;
+            Assert.True(Setup.References.AnalogOutput.AreRefsActive.Value);
+        }
+
+        private static string Write()
+        {
+            var document = new XmlDocument();
+            XmlElement envelope = document.CreateElement("OmEnvelope");
+            document.AppendChild(envelope);
+            OmManager.Instance.SerializeToXml(envelope, new XmlProtectedDocument(document));
+            return document.OuterXml;
+        }
+    }
+}
