@@ -11,7 +11,6 @@ using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Statebase;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.Core.Calc;
 using DalleVex.Core.Services;
 
 namespace DalleVex.FenmeVio.UserModel

@@ -10,7 +10,6 @@ using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Core;
 using DalleVex.API;
-using DalleVex.API.ResultServices;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.ResultServices;
 using DalleVex.FenmeVio.State.Facade;

@@ -1,6 +1,6 @@
 namespace DalleVex.FenmeVio.UserModel
 {
-    using DalleVex.FenmeVio.State.Facade.OmManager;
+    using static DalleVex.FenmeVio.State.Facade.OmManager;
     using DalleVex.FenmeVio.UserModel.Application;
     using DalleVex.FenmeVio.UserModel.Data;
     using DalleVex.API;

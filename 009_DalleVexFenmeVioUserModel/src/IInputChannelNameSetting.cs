@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using DalleVex.Core.SP;
 
 namespace DalleVex.FenmeVio.UserModel
 {

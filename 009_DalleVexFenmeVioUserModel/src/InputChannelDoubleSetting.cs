@@ -2,7 +2,6 @@ using System;
 using DalleVex.Om.Common;
 using DalleVex.Core;
 using DalleVex.API;
-using DalleVex.API.ResultServices;
 using DalleVex.FenmeVio.State;
 using DalleVex.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;

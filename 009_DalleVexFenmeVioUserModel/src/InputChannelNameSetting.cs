@@ -7,7 +7,6 @@ using DalleVex.Common;
 using DalleVex.Om.Common;
 using OM=DalleVex.Om;
 using M00 = DalleVex.Om;
-using DalleVex.API.Profile;
 using DalleVex.Om.SbServices;
 using DalleVex.FenmeVio.UserModelServices;
 

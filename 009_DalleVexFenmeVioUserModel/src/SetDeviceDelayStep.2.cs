@@ -5,12 +5,8 @@ using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.API;
-using DalleVex.API2;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.Core.Serialization;
-using DalleVex.Core.Services.AppSpecific;
-using DalleVex.Core.Services.Platform;
 using DalleVex.Om.Common;
 
 

@@ -3,7 +3,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Driver;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Core;
-using DalleVex.Core.Commands;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 using InvokeServices = DalleVex.Common.InvokeServices;

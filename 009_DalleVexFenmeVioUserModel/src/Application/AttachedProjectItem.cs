@@ -11,7 +11,6 @@ using DalleVex.Core.Services;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 using DalleVex.FenmeVio.UserModel.Services;
-using DalleVex.API.Extensions;
 using DalleVex.Common;
 
 namespace DalleVex.FenmeVio.UserModel.Application

@@ -10,7 +10,6 @@ using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Common;
-using Environment = DalleVex.Core.Environment;
 
 namespace DalleVex.FenmeVio.UserModel.BenchMode
 {

@@ -5,7 +5,7 @@ using DalleVex.FenmeVio.State;
 using DalleVex.Om.Common;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.Core.Services.FakeSpreadsheet;
+using static DalleVex.Core.Services.FakeSpreadsheet;
 using DalleVex.Core.Services;
 
 namespace DalleVex.FenmeVio.UserModel.Data

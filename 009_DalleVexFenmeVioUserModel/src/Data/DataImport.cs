@@ -10,7 +10,7 @@ using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Core.Services;
-using DalleVex.Core.Services.FakeSpreadsheet;
+using static DalleVex.Core.Services.FakeSpreadsheet;
 using DalleVex.Om.Common;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Version = System.Version;

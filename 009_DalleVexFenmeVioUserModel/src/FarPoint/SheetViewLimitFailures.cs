@@ -5,7 +5,7 @@ using System.Reactive.Linq;
 
 using DalleVex.API;
 using DalleVex.Core.Services;
-using DalleVex.Core.Services.FakeSpreadsheet;
+using static DalleVex.Core.Services.FakeSpreadsheet;
 using DalleVex.FenmeVio.UserModel.Properties;
 
 namespace DalleVex.FenmeVio.UserModel.FarPoint {

@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.SignalAnalysis;
 using static DalleVex.Common.InvokeServices;
 using R = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using OM = DalleVex.Core.UserModel;
 using RPT = DalleVex.FenmeVio.Reports;
 using DalleVex.Core;
 using AS = DalleVex.FenmeVio.State;

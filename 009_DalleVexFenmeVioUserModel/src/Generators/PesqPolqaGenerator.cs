@@ -12,7 +12,6 @@ using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using AS = DalleVex.FenmeVio.State;
-using OM = DalleVex.Core.UserModel;
 using RPT = DalleVex.FenmeVio.Reports;
 
 

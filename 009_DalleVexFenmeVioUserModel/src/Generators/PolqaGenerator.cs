@@ -7,7 +7,6 @@ using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Core;
 using R = DalleVex.Common.Canon.Diff;
-using OM = DalleVex.Core.UserModel;
 using RPT = DalleVex.FenmeVio.Reports;
 using AS = DalleVex.FenmeVio.State;
 using DalleVex.Om.Common;

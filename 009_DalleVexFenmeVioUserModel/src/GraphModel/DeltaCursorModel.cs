@@ -3,7 +3,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.UserModel.Graphs;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.Core.TypeInspecting;
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UserModel.GraphModel

@@ -7,7 +7,6 @@ using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Core.Services;
-using DalleVex.Core.TypeInspecting;
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UserModel.GraphModel

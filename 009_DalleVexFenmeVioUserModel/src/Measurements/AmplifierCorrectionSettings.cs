@@ -7,7 +7,6 @@ using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Core;
-using DalleVex.Core.Ini;
 using DalleVex.Core.Services;
 using DalleVex.Om;
 using DalleVex.Om.Common;

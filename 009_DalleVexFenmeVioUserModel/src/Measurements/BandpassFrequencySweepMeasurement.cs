@@ -3,7 +3,6 @@ using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Unitbase.Statevars.Keyvars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.Core.Near;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.SbServices.Enums;

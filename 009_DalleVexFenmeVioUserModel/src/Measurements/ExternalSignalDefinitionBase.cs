@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Core;
-using DalleVex.Core.AppServices;
 using DalleVex.Core.Services;
 
 

@@ -11,7 +11,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.Core.Serialization;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.DAQs;

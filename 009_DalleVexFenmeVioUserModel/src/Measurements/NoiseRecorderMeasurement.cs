@@ -7,7 +7,6 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.Core.Services.Interfaces;
 using DalleVex.Om;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements

@@ -14,7 +14,6 @@ using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Wave;
-using DalleVex.Core.Disposables;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements {
 	/// <summary>PESQ Average Measurement class for TelviRix option.</summary>

@@ -4,7 +4,7 @@ namespace DalleVex.FenmeVio.UserModel.Results {
     using DalleVex.API;
     using DalleVex.Common;
     using DalleVex.Core;
-    using DalleVex.Core.Services.FakeSpreadsheet;
+    using static DalleVex.Core.Services.FakeSpreadsheet;
     using DalleVex.Om.Common;
     using DalleVex.Om.Common.OmSymRe;
     using DalleVex.FenmeVio;

@@ -10,7 +10,6 @@ using DalleVex.FenmeVio.State.Mementos;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Data;
-using DalleVex.Core.Properties;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 

@@ -7,7 +7,7 @@ namespace DalleVex.FenmeVio.UserModel.Results {
     using DalleVex.Core;
     using DalleVex.CustomProcessing;
     using DalleVex.Common;
-    using DalleVex.Core.Services.FakeSpreadsheet;
+    using static DalleVex.Core.Services.FakeSpreadsheet;
     using DalleVex.FenmeVio.Reports;
     using DalleVex.FenmeVio.UserModel.Data;
     using DalleVex.FenmeVio.UserModel.FarPoint;

@@ -12,7 +12,7 @@ using DalleVex.FenmeVio.UserModel.Reports;
 using System.Text;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.Core.Services.FakeSpreadsheet;
+using static DalleVex.Core.Services.FakeSpreadsheet;
 using DalleVex.Om.Common;
 using DalleVex.Om;
 

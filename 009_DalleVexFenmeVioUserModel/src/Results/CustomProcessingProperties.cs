@@ -6,7 +6,6 @@ using DalleVex.Core;
 using DalleVex.Core.Services;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.API.CommonServices;
 using DalleVex.FenmeVio.State.Statebase;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Om.Common;

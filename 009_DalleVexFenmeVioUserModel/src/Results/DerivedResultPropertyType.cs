@@ -5,8 +5,6 @@ using DalleVex.FenmeVio.State.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase;
-using DalleVex.Core.Services.AppSpecific;
-using DalleVex.Core.Services.Platform;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {

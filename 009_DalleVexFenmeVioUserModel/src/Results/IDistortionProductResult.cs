@@ -6,7 +6,6 @@ using static DalleVex.FenmeVio.UserModel.UserModelService;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.State;
-using DalleVex.Core.Services.AppSpecific;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 

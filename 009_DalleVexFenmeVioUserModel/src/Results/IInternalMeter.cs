@@ -6,11 +6,9 @@ using DalleVex.Common.Serialization;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.State;
-using DalleVex.Core.Services.Platform;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase;
-using DalleVex.Core.Services.AppSpecific;
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UserModel.Results

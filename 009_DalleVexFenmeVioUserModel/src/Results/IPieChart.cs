@@ -4,7 +4,6 @@ using DalleVex.FenmeVio.State.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase;
-using DalleVex.Core.Services.AppSpecific;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {

@@ -7,7 +7,6 @@ using DalleVex.Core.Services;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.FenmeVio.UserModel.Services;
-using DalleVex.API.CommonServices;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Concrete;
 using DalleVex.FenmeVio.State.Statebase;

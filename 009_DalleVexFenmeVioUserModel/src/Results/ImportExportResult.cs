@@ -9,7 +9,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
     using DalleVex.API;
     using DalleVex.FenmeVio.UserModel.Properties;
     using DalleVex.Core;
-    using DalleVex.Core.Services.FakeSpreadsheet;
+    using static DalleVex.Core.Services.FakeSpreadsheet;
     using DalleVex.Om;
     using DalleVex.Om.Common;
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;

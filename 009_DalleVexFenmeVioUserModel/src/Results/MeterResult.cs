@@ -13,7 +13,7 @@ using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Core;
 using DalleVex.Core.Services;
-using DalleVex.Core.Services.FakeSpreadsheet;
+using static DalleVex.Core.Services.FakeSpreadsheet;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 using OmHelperCode;

@@ -5,7 +5,7 @@ using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Core.Services;
-using DalleVex.Core.Services.FakeSpreadsheet;
+using static DalleVex.Core.Services.FakeSpreadsheet;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 

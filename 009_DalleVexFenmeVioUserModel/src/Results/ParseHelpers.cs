@@ -2,7 +2,6 @@ using DalleVex.Core;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.State;
 using DalleVex.Common;
-using DalleVex.Core.Services.AppSpecific;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.Om.Common;
 

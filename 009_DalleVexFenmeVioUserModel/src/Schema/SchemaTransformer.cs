@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using System.Xml;
 using DalleVex.AppServices;
 using DalleVex.Core.Services;

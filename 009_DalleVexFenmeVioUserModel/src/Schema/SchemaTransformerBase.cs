@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.Core;
 
 namespace DalleVex.FenmeVio.UserModel.Schema

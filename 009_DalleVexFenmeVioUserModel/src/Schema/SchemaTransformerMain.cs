@@ -8,10 +8,9 @@ using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Schema.MajorTransforms;
 using DalleVex.API;
 using DalleVex.Core;
-using DalleVex.Core.Common;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.State.Statebase.Repository;
 
 namespace DalleVex.FenmeVio.UserModel.Schema

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.Core;
 using System;
 

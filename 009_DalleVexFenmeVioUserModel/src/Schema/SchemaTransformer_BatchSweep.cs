@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.Core;
 
 namespace DalleVex.FenmeVio.UserModel.Schema

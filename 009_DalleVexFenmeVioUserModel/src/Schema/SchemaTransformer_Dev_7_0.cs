@@ -5,7 +5,7 @@ using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State;
 using DalleVex.Om.Common;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 
 namespace DalleVex.FenmeVio.UserModel.Schema
 {

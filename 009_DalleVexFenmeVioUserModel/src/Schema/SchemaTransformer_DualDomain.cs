@@ -1,5 +1,5 @@
 using DalleVex.FenmeVio.State;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using System;
 using System.Collections.Generic;
 using System.Xml;

@@ -1,5 +1,5 @@
 using System;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.Core;
 using DalleVex.API;
 using System.Xml;

@@ -3,7 +3,7 @@ using DalleVex.Core;
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 
 namespace DalleVex.FenmeVio.UserModel.Schema
 {

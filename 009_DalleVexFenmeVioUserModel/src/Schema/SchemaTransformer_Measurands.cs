@@ -1,6 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.Core;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using System.Xml;
 using DalleVex.Core;
 

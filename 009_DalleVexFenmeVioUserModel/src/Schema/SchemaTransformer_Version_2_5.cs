@@ -1,5 +1,5 @@
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Core;
 using System;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml;
 using System.Collections.Generic;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Core;
 using DalleVex.Om;

@@ -3,7 +3,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Core;
 using DalleVex.Om.Common;

@@ -1,4 +1,4 @@
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.UserModel.Serialization;
 using DalleVex.Common.Xml;
 using DalleVex.Core;

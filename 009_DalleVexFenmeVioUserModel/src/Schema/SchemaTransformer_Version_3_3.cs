@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml;
 using DalleVex.Core;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 
 namespace DalleVex.FenmeVio.UserModel.Schema
 {

@@ -1,6 +1,6 @@
 using DalleVex.API;
 using DalleVex.Core;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using System;
 using System.Xml;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using DalleVex.Core;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om.Common;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.API;
 using System.Resources;
 using DalleVex.FenmeVio.UserModel.Properties;

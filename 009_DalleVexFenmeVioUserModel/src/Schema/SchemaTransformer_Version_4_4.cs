@@ -4,7 +4,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
     using System.Collections.Generic;
     using System.Xml;
     using DalleVex.API;
-    using DalleVex.FenmeVio.State.Facade.OmManager;
+    using static DalleVex.FenmeVio.State.Facade.OmManager;
     using DalleVex.Core;
 
     using Properties;

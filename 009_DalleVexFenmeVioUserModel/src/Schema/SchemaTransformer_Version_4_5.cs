@@ -8,7 +8,7 @@ using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om;
 using DalleVex.FenmeVio.State;
-using DalleVex.FenmeVio.State.Facade.OmManager;
+using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Teds;
 

@@ -9,7 +9,7 @@ namespace DalleVex.FenmeVio.UserModel.Services
     using System.Xml;
     using System.Xml.Xsl;
 
-    using DalleVex.FenmeVio.State.Facade.OmManager;
+    using static DalleVex.FenmeVio.State.Facade.OmManager;
     using DalleVex.FenmeVio.UserModel.Schema;
     using DalleVex.API;
     using DalleVex.Core;

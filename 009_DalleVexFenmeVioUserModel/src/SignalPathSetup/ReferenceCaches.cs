@@ -7,8 +7,6 @@ using DalleVex.Common;
 using DalleVex.Common.Serialization;
 using DalleVex.Core;
 using DalleVex.Core.Services;
-using DalleVex.Core.Services.AppSpecific;
-using DalleVex.Core.Services.Platform;
 
 namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
 {

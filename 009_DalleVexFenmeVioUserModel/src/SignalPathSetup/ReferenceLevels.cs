@@ -8,7 +8,6 @@ using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Common;
-using DalleVex.Core.UserModelBase;
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UserModel.SignalPathSetup

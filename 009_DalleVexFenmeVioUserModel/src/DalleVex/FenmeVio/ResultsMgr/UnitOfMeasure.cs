@@ -1,5 +1,4 @@
 using DalleVex.Core;
-using DalleVex.Core.Services.AppSpecific;
 
 namespace DalleVex.FenmeVio.ResultsMgr
 {
