@@ -11,6 +11,19 @@ namespace DalleVex.FenmeVio.UserModel
         NoSequenceResults,
         SequencePass,
         SequenceFail,
-        SequenceWarning
+        SequenceWarning,
+        Error,
+        Cancel,
+        Pending,
+        Skipped,
+        BitsResult,
+        BitsOpen,
+        BitsClosed,
+
+        // The report shows a pass or fail mark for these; they are the sequence marks.
+        Ok = SequencePass,
+        Fail = SequenceFail,
+        ResultPass = SequencePass,
+        ResultFail = SequenceFail
     }
 }

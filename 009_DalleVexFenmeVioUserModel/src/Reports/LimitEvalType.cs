@@ -9,6 +9,14 @@ namespace DalleVex.FenmeVio.UserModel.Reports
         Passed,
         Failed,
         UserPassed,
-        UserFailed
+        UserFailed,
+        // Pass of a check that has no fail outcome (a fail is reported as None).
+        Pass,
+        // Verdict of a yes/no answer.
+        BoolPass,
+        BoolFail,
+        // Verdict of the instrument's own limit checks of a sequence result.
+        MachinePassed,
+        MachineFailed
     }
 }

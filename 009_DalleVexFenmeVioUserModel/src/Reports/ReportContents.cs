@@ -6,6 +6,10 @@ namespace DalleVex.FenmeVio.UserModel.Reports
     public enum ReportContents
     {
         All,
-        FailedOnly
+        FailedOnly,
+        // The results that have a verdict.
+        Overview,
+        // Everything, for the report of one result's data.
+        Data
     }
 }

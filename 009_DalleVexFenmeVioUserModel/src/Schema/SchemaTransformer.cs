@@ -7,12 +7,19 @@ using DalleVex.Core.Services;
 
 namespace DalleVex.FenmeVio.UserModel.Schema
 {
+    /// <summary>
+    /// Base for one schema-upgrade step; MinVer and MaxVer give the span of file versions a
+    /// subclass handles.
+    /// </summary>
     public abstract class SchemaTransformerBase
     {
         //These first two properties define the range of project file versions that we need to
         //apply this transform to
         public abstract int MinVer { get; }
         public abstract int MaxVer { get; }
+        /// <summary>
+        /// Rewrites the XML held by state in place.
+        /// </summary>
         public abstract void TransformVersion(ProjectFileState projectFileState,
             IList<int> alreadyConverted,
             ProjectConversionLogMessageHandler transformWarningDel);
@@ -113,7 +120,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 	    private static SchemaTransformerBase[]  _transformers;
 
 
-        public static void Initialize(int minMinorVersion, SchemaTransformerBase[] transformers)
+        public static void Initialize(int minMinorVersion, params SchemaTransformerBase[] transformers)
 	    {
 	        _minMinorVersion = minMinorVersion;
 	        _transformers = transformers;

@@ -11,20 +11,13 @@ namespace DalleVex.FenmeVio.UserModel.Schema
     /// <summary>
     /// Provides routines to transform a XML node for Profile Version 4.0
     /// </summary>
-    public class SchemaTransformer_Version_4_0 : SchemaTransformerBase
+    public partial class SchemaTransformer_Version_4_0 : SchemaTransformerBase
     {
-        /// <summary>
-        /// Measurement element names whose legacy notch fields are folded into a NotchFilterTuning
-        /// element by ConvertFrom4148To4149.
-        /// </summary>
-        private static string[] NotchTuneMeasurements = { ImdSettings_4_0.XmlName, ThdSettings_4_0.XmlName, ThdnSettings_4_0.XmlName };
-
         private static void ConvertFrom4148To4149(XmlDocument doc)
         {
             foreach (string measurement in NotchTuneMeasurements)
             {
-                // These names are used as relative XPath expressions against the document, so only
-                // matching elements directly under the document node are visited, not nested ones.
+                // Each entry is an XPath over the whole document.
                 foreach (XmlElement parentElem in doc.SelectNodes(measurement))
                 {
                     // Defaults apply when a legacy field is absent: fixed-frequency tuning at 1000

@@ -493,6 +493,10 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             "GraphMin", "GraphMax", "UserMin", "UserMax", "FixedRange", "ScrollRange"
         };
 
+        /// <summary>
+        /// Measurements whose legacy notch fields are folded into a NotchFilterTuning element by
+        /// ConvertFrom4148To4149.
+        /// </summary>
         static string[] NotchTuneMeasurements = { "//MeasurementRecorder", "//SinadMeasurement" };
 
         static readonly string[] JitterSweeps =
