@@ -6,7 +6,8 @@
 // to its inputs; its analyzer inputs play back its generator outputs (input n hears output n), so
 // what is acquired is the generated signal itself. An instrument that the setting no longer names
 // counts as unplugged. It holds no key box entries and no keys, so it licenses no option and refuses
-// every licence file; it has no stored adjustment, and no accessory (ATA) or TEDS transducer is attached.
+// every licence file; it has no stored adjustment, and no accessory (ATA, pod, DCX, microphone power
+// module) or TEDS transducer is attached.
 // DeviceBus.OpenDemo gives the same device for a model without a bus, for the program's demo mode.
 using System;
 using System.Collections.Generic;
@@ -145,6 +146,19 @@ namespace Instrument
         {
             CheckOpen();
             return 0;
+        }
+
+        /// <summary>The accessories attached (pods, DCX, microphone power modules) by name; none here.</summary>
+        public string[] Accessories
+        {
+            get { CheckOpen(); return new string[0]; }
+        }
+
+        /// <summary>Makes an attached accessory show itself (its channels' lights); there is none to show.</summary>
+        public void IdentifyAccessory(string name, bool[] channels)
+        {
+            CheckOpen();
+            throw new InvalidOperationException("No accessory " + name + " is attached");
         }
 
         /// <summary>The fields of the accessory's (ATA) EEPROM by name; null, as none is attached.</summary>

@@ -106,6 +106,9 @@ namespace DalleVex.FenmeVio.State.Tests
 
             _om.Statebase.GpoData.Value = 0x5A;
             _om.DoIdleWork();
+            Assert.Null(_om.Statebase.RealTimeStatus.Value);
+            _om.StartMonitors();
+            _om.DoIdleWork();
 
             Assert.Equal(0x5A, _om.GpiValue);
             Assert.Equal(1, changes);

@@ -400,6 +400,44 @@ namespace DalleVex.Om.PpcLib
             }
         }
 
+        #region Accessories
+
+        /// <summary>Accessory names: the PDM pod, the PSIO pod, the DCX, and microphone power modules as MICPOWER:serial:channels.</summary>
+        public const string PdmPod = "PDM_POD", PsioPod = "PSIO", Dcx = "DCX", MicPower = "MICPOWER";
+
+        private string[] Accessories => _pipe != null && _pipe.IsConnected ? _pipe.Accessories : new string[0];
+
+        /// <summary>Whether the PDM pod is connected.</summary>
+        public bool PodStatus => HardwareInfo.IsMultiChPdmPresent && Accessories.Contains(PdmPod);
+
+        /// <summary>Whether a PSIO pod is connected.</summary>
+        public bool PsioConnectionStatus => Accessories.Contains(PsioPod);
+
+        /// <summary>Whether the DCX module answers.</summary>
+        public bool IsDcxOnline => HardwareInfo.IsDcxPresent && Accessories.Contains(Dcx);
+
+        /// <summary>The microphone power modules attached: serial number and the ID of each channel.</summary>
+        public MicPowerSupplyInfo[] ScanMicPowerSupplies()
+        {
+            return Accessories
+                .Select(a => a.Split(':'))
+                .Where(p => p.Length == 3 && p[0] == MicPower)
+                .Select(p => new MicPowerSupplyInfo(p[1], p[2].Split(',').Select(byte.Parse).ToArray()))
+                .ToArray();
+        }
+
+        /// <summary>Makes a microphone power module show the given channels; one that is not attached is an error.</summary>
+        public void IdentifyMicPowerSupply(string serialNumber, bool[] channels)
+        {
+            if (!ScanMicPowerSupplies().Any(m => m.SerialNumber == serialNumber))
+            {
+                throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
+            }
+            _pipe.IdentifyAccessory(MicPower + ":" + serialNumber, channels);
+        }
+
+        #endregion
+
         /// <summary>The TEDS memory of the transducer on a module's channel; null when none answers or there is no instrument.</summary>
         public byte[] ReadTeds(string module, int channel) => _pipe?.ReadTeds(module, channel);
 

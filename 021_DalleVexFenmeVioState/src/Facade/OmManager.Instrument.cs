@@ -98,14 +98,37 @@ namespace DalleVex.FenmeVio.State.Facade
         public void ReadMeasuredSampleRates(out double[] inputRates, out double outputRate) =>
             _instrument.ReadMeasuredSampleRates(out inputRates, out outputRate);
 
+        public bool PodStatus => _instrument.PodStatus;
+
+        public bool PsioConnectionStatus => _instrument.PsioConnectionStatus;
+
+        public bool IsDcxOnline => _instrument.IsDcxOnline;
+
+        public MicPowerSupplyInfo[] ScanMicPowerSupplies() => _instrument.ScanMicPowerSupplies();
+
+        public void IdentifyMicPowerSupply(string serialNumber, bool[] channels) => _instrument.IdentifyMicPowerSupply(serialNumber, channels);
+
+        /// <summary>The sample rates that digital inputs and outputs run at, in Hz.</summary>
+        public const double MinDigitalSampleRate = 22000, MaxDigitalSampleRate = 216000;
+
+        private bool _monitorsStarted;
+        private bool _streaming = true;
+
+        /// <summary>Starts reading what the instrument reports while it runs (after the first project is in place).</summary>
+        public void StartMonitors() => _monitorsStarted = true;
+
+        /// <summary>Turns the readings on or off (off while a project is loaded, on once the windows follow it).</summary>
+        public void EnableStreaming(bool enable) => _streaming = enable;
+
         /// <summary>
-        /// The idle work: the instrument's aux control outputs follow Statebase.GpoData, and its
-        /// inputs, faults and real-time status are read (Statebase.RealTimeStatus).
+        /// The idle work: the instrument's aux control outputs follow Statebase.GpoData, its inputs
+        /// and faults are read, and once the monitors run and streaming is on, its real-time status
+        /// (Statebase.RealTimeStatus).
         /// </summary>
         public void DoIdleWork()
         {
             RealTimeStatusInfo status = _instrument.Poll(Statebase.GpoData.Value);
-            if (status != null)
+            if (status != null && _monitorsStarted && _streaming)
             {
                 Statebase.SetRealTimeStatus(status);
             }

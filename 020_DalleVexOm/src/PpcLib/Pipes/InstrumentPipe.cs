@@ -83,6 +83,10 @@ namespace DalleVex.Om.PpcLib.Pipes
 
         public byte GpiData => Call(d => d.GpiData);
 
+        public string[] Accessories => Call(d => d.Accessories);
+
+        public void IdentifyAccessory(string name, bool[] channels) => Call(d => d.IdentifyAccessory(name, channels));
+
         public uint ReadFaults(string module) => Call(d => d.ReadFaults(module));
 
         public System.Collections.Generic.IDictionary<string, string> ReadAccessoryEeprom() => Call(d => d.ReadAccessoryEeprom());
