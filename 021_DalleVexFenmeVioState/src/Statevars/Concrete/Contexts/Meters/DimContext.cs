@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>The context of a DIM intermodulation meter.</summary>
+    [MeasurementContext(MeasurementType.DimImd)]
+    public class DimContext : MeasurementContextKind<DimGeneratorKind, DimSettingsKind>, ISettlingInfo
+    {
+        public DimContext()
+            : base(new DimGeneratorKind(), new DimSettingsKind())
+        {
+            Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.DimSettling));
+        }
+
+        /// <summary>The settling of the readings the measurement settles.</summary>
+        public SettlingParamsCollectionKind Settling { get; }
+
+        public IEnumerable<SettlingItem> SettlingItems
+        {
+            get { return Settling.Items; }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>The context of a SINAD meter.</summary>
+    [MeasurementContext(MeasurementType.Sinad)]
+    public class SinadContext : MeasurementContextKind<SquareGeneratorKind, ThdNSettingsKind>, ISettlingInfo
+    {
+        public SinadContext()
+            : base(new SquareGeneratorKind(), new ThdNSettingsKind())
+        {
+            Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Sinad));
+        }
+
+        /// <summary>The settling of the readings the measurement settles.</summary>
+        public SettlingParamsCollectionKind Settling { get; }
+
+        public IEnumerable<SettlingItem> SettlingItems
+        {
+            get { return Settling.Items; }
+        }
+    }
+}
