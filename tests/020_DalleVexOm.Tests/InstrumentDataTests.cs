@@ -97,6 +97,21 @@ namespace DalleVex.Om.Tests
         }
 
         [Fact]
+        public void AMeasurementNeedsItsHardwareAndLicence()
+        {
+            var clock = new DateTime(2030, 1, 1);
+            var pesq = new[] { new OptionInfo(OptionType.TelviRix, OptionInfo.CodeOf(TelviRixOption.Pesq), DateTime.MaxValue) };
+            var restrictions = MeasurementRestrictionsManager.Instance;
+
+            Assert.True(restrictions.IsSupported(MeasurementType.CmrrI, new HwInfo(HwModel.TelviRix555, null, clock, "")));
+            Assert.False(restrictions.IsSupported(MeasurementType.CmrrI, new HwInfo(HwModel.TelviRix515, null, clock, "")));
+            Assert.NotEmpty(restrictions.GetRequiredOption(MeasurementType.CmrrI, false, new HwInfo(HwModel.TelviRix515, null, clock, "")));
+            Assert.Empty(restrictions.GetRequiredOption(MeasurementType.CmrrI, true, new HwInfo(HwModel.TelviRix515, null, clock, "")));
+            Assert.NotEmpty(restrictions.GetRequiredOption(MeasurementType.Pesq, false, new HwInfo(HwModel.TelviRix515, null, clock, "")));
+            Assert.Empty(restrictions.GetRequiredOption(MeasurementType.Pesq, false, new HwInfo(HwModel.TelviRix515, pesq, clock, "")));
+        }
+
+        [Fact]
         public void AMeasuredRateFarFromItsFixedRateIsOutOfRange()
         {
             var domains = new[] { InputDomain.Digital };

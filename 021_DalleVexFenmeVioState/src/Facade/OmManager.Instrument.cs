@@ -98,6 +98,9 @@ namespace DalleVex.FenmeVio.State.Facade
         public void ReadMeasuredSampleRates(out double[] inputRates, out double outputRate) =>
             _instrument.ReadMeasuredSampleRates(out inputRates, out outputRate);
 
+        /// <summary>Whether the instrument has the hardware a measurement needs.</summary>
+        public bool IsMeasurementSupported(MeasurementType type) => MeasurementRestrictionsManager.Instance.IsSupported(type, HardwareInfo);
+
         public bool PodStatus => _instrument.PodStatus;
 
         public bool PsioConnectionStatus => _instrument.PsioConnectionStatus;
