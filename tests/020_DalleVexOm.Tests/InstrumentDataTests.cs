@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DalleVex.API;
 using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
 using DalleVex.Om.DigitalMetaData;
 using DalleVex.Om.PpcLib;
 using DalleVex.Om.RealTimeComm;
+using DalleVex.TEDS;
 using SecuritySupport.KeyBoxOptionInfo;
 using Xunit;
 
@@ -118,6 +120,48 @@ namespace DalleVex.Om.Tests
             Assert.False(new RealTimeStatusInfo(domains, new[] { 48100.0 }, new[] { 48000.0 }, 48000, null, null).MeasuredInputRateOutOfRangeFromFixedRate);
             Assert.True(new RealTimeStatusInfo(domains, new[] { 44100.0 }, new[] { 48000.0 }, 48000, null, null).MeasuredInputRateOutOfRangeFromFixedRate);
             Assert.False(new RealTimeStatusInfo(domains, new[] { 44100.0 }, new[] { 0.0 }, 48000, null, null).MeasuredInputRateOutOfRangeFromFixedRate);
+        }
+
+        private sealed class Microphone : ITedsDataModule
+        {
+            private readonly Dictionary<string, string> _userArea = new Dictionary<string, string>();
+            public TedsScanModule Module => TedsScanModule.InternalMic;
+            public TransducerTedsChannel Channel => TransducerTedsChannel.Mic1Unbalanced;
+            public byte[] ReadMemory() => new byte[] { 0x12, 0x34, 0x56, 0x78, 0x9A, 0xBC, 0xDE, 0xF0 };
+            public IDictionary<string, string> ReadUserData() => new Dictionary<string, string>(_userArea);
+            public void WriteUserData(IDictionary<string, string> values) { _userArea.Clear(); foreach (var v in values) _userArea[v.Key] = v.Value; }
+        }
+
+        private sealed class Measurer : ISysCheckLevelMeasurer
+        {
+            public double Level;
+            public double AskedFrequency;
+            public SysCheck2.SysCheckResultCode Run(double genFreq, out double measuredFreq, out double measuredLevel)
+            {
+                AskedFrequency = genFreq;
+                measuredFreq = genFreq;
+                measuredLevel = Level;
+                return SysCheck2.SysCheckResultCode.Success;
+            }
+        }
+
+        [Fact]
+        public void ASysCheckPassesWithinItsAcceptanceOfTheReference()
+        {
+            var mic = new Microphone();
+            var measurer = new Measurer { Level = 0.05 };
+
+            Assert.Equal(SysCheck2.SysCheckResultCode.MissingValues, SysCheck2.RunSysCheck(mic, TedsSysCheckAcceptanceLevel.Point5dB, measurer).Code);
+            Assert.Equal(SysCheck2.SysCheckResultCode.Success, SysCheck2.MakeSysCheckReference(mic, measurer).Code);
+            Assert.Equal(SysCheck2.DefaultReferenceFrequency, measurer.AskedFrequency);
+            Assert.Equal(2, SysCheckOperations.ReadSysCheckValues(mic, true).Count());
+
+            measurer.Level = 0.05 * Math.Pow(10, 0.4 / 20);     // 0.4 dB above the reference
+            SysCheckResult passed = SysCheck2.RunSysCheck(mic, TedsSysCheckAcceptanceLevel.Point5dB, measurer);
+            Assert.Equal(SysCheck2.SysCheckResultCode.Success, passed.Code);
+            Assert.NotNull(passed.AcquireResult);
+            Assert.Equal(SysCheck2.SysCheckResultCode.Failure, SysCheck2.RunSysCheck(mic, TedsSysCheckAcceptanceLevel.Point3dB, measurer).Code);
+            Assert.Equal(SysCheck2.SysCheckResultCode.Exception, SysCheck2.RunSysCheck(null, TedsSysCheckAcceptanceLevel.Point3dB, measurer).Code);
         }
 
         [Fact]
