@@ -5,7 +5,6 @@ namespace DalleVex.FenmeVio.UserModel
 
 	using TelviRixSection = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.HfpAgStepKind;
 	using TelviRixCollection = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.SequenceStepCollectionKind;
-	using DalleVex.Common.SystemExtensions.Utilities;
     using DalleVex.Common;
 	using APApi = DalleVex.API;
 

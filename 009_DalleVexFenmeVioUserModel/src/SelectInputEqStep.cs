@@ -3,7 +3,6 @@ using API = DalleVex.API;
 using System.Globalization;
 
 using DalleVex.Common;
-using DalleVex.Common.CommonUtils;
 
 using DalleVex.Core;
 

@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.Common.Utility;
 using TelviRix = DalleVex.API;
 using DalleVex.Common.Controls;
 

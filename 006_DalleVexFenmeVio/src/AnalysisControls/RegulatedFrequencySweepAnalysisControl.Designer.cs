@@ -8,7 +8,6 @@ using DalleVex.FenmeVio.UserModel.Charts.Abstracts;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Common.Controls;
-using DalleVex.Common.Controls.ComboBoxMetadata;
 using DalleVex.Components;
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel;

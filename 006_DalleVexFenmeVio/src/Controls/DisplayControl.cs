@@ -26,7 +26,6 @@ using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Settings;
 using DalleVex.Common;
 using DalleVex.Common.Controls;
-using DalleVex.Common.Controls.WPF;
 using static DalleVex.Common.InvokeServices;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;

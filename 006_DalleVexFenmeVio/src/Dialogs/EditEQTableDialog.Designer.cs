@@ -1,5 +1,4 @@
 using DalleVex.FenmeVio.Controls;
-using DalleVex.Common.TelviRixControls;
 using DalleVex.Common.Controls;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;

@@ -3,7 +3,6 @@ using FenmeVio.UiModel;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DalleVex.Common.Drawing;
 using DalleVex.UiServices;
 
 namespace DalleVex.FenmeVio.Forms

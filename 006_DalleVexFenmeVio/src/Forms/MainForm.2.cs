@@ -31,7 +31,6 @@ using DalleVex.AppServices.InternalAPI;
 using DalleVex.AppServices.UidServices;
 using DalleVex.Common;
 using DalleVex.Common.Controls;
-using DalleVex.Common.Services;
 using DalleVex.Compute;
 using DalleVex.Core;
 using DalleVex.Core.Services;

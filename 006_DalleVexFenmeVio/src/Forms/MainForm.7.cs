@@ -50,7 +50,6 @@ using DalleVex.FenmeVio.UiModel;
 using DalleVex.FenmeVio.ValueTypes;
 using DalleVex.FenmeVio.Visa;
 using DalleVex.FenmeVio.Vohab.Protocol;
-using DalleVex.Common.BroadcastAdvisory;
 using DalleVex.Common.Controls;
 using DalleVex.Core;
 using DalleVex.Core.SafeHandles;
@@ -77,7 +76,6 @@ using DalleVex.Components.Common;
 using DalleVex.Common;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.Forms.SequenceSummarizer;
-using DalleVex.Common.IndigoFormAttempt;
 using ActiveReports.View.WinForm.Internal;
 #region GrasshopperChangesStartHere
 

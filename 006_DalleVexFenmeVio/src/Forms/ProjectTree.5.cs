@@ -10,7 +10,6 @@ namespace DalleVex.FenmeVio.Forms
     using System.Resources;
     using System.Windows.Forms;
     using DalleVex.Common;
-    using DalleVex.Common.Forms;
     using DalleVex.Common.Controls;
     using DalleVex.Components;
     using DalleVex.API.Analyzer;

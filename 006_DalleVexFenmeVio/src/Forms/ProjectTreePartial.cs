@@ -15,7 +15,6 @@ using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Presentation;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModel.Settings;
-using DalleVex.Common.AetUtils;
 using DalleVex.Common.Controls;
 using DalleVex.Compute;
 using DalleVex.Components;

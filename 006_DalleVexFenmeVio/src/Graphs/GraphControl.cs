@@ -11,7 +11,7 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.GraphModel;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Core;
-using DalleVex.Common.Controls.Utility;
+using static DalleVex.Common.Controls.Utility;
 using NativeMethods = DalleVex.FenmeVio.Controls.NativeMethods;
 
 namespace DalleVex.FenmeVio.Graphs

@@ -18,7 +18,6 @@ using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.Common.Controls.Extensions;
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UiModel

@@ -5,7 +5,6 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.Services;
-using DalleVex.Common.KindSetting;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using System.Text;

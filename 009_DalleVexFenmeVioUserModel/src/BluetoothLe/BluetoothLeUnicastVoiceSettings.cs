@@ -2,7 +2,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.Services;
-using DalleVex.Common.KindSetting;
 using DalleVex.Core;
 using System;
 using System.Text;

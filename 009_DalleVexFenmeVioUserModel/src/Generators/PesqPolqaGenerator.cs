@@ -7,7 +7,6 @@ using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.SignalAnalysis;
-using DalleVex.Common.Canon;
 using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.Core;
 using DalleVex.Om.Common;

@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Core;
-using R = DalleVex.Common.Canon.Diff;
 using RPT = DalleVex.FenmeVio.Reports;
 using AS = DalleVex.FenmeVio.State;
 using DalleVex.Om.Common;

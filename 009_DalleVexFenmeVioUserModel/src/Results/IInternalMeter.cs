@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 
 using DalleVex.Common;
-using DalleVex.Common.Serialization;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.State;

@@ -15,7 +15,6 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
 
     using DalleVex.API;
-    using DalleVex.Common.StateServices;
     using DalleVex.Core;
     using DalleVex.Core.Services;
     using DalleVex.Om.Common;

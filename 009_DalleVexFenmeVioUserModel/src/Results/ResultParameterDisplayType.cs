@@ -1,7 +1,6 @@
 using System;
 using DalleVex.API;
 using DalleVex.Common;
-using DalleVex.Common.Serialization;
 
 
 namespace DalleVex.FenmeVio.UserModel.Results

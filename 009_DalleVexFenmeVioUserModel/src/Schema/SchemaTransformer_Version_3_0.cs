@@ -1,6 +1,5 @@
 using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.UserModel.Serialization;
-using DalleVex.Common.Xml;
 using DalleVex.Core;
 using DalleVex.Om;
 using DalleVex.Om.GenericTypes;

@@ -4,7 +4,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
-using DalleVex.Common.Serialization;
 using DalleVex.Core;
 using DalleVex.Core.Services;
 

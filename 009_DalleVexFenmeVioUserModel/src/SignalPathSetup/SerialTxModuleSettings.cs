@@ -17,7 +17,6 @@ using DalleVex.FenmeVio.UserModel.Settings;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Common;
-using DalleVex.Common.Services;
 using DalleVex.Core;
 using DalleVex.MeasurementBase;
 using DalleVex.Om;
