@@ -28,7 +28,6 @@ using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.AppServices;
 using DalleVex.AppServices.InternalAPI;
-using DalleVex.AppServices.UidServices;
 using DalleVex.Common;
 using DalleVex.Common.Controls;
 using DalleVex.Compute;

@@ -8,7 +8,6 @@ using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModelServices.Sequences;
 using DalleVex.Core;
 using DalleVex.Om.SbServices;
-using DalleVex.AppServices.Automation;
 
 using System;
 using System.Collections.Generic;
