@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>The context of a power supply rejection meter.</summary>
+    [MeasurementContext(MeasurementType.Psr)]
+    public class PsrContext : MeasurementContextKind<PsrSettingsKind>, ISettlingInfo
+    {
+        public PsrContext()
+            : base(new PsrSettingsKind())
+        {
+            Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Psr));
+            IsGeneratorOn = Add(new BoolKind("IsGeneratorOn"));
+        }
+
+        /// <summary>The settling of the readings the measurement settles.</summary>
+        public SettlingParamsCollectionKind Settling { get; }
+
+        public IEnumerable<SettlingItem> SettlingItems
+        {
+            get { return Settling.Items; }
+        }
+
+        /// <summary>Whether the supply plays its AC signal.</summary>
+        public BoolKind IsGeneratorOn { get; }
+    }
+}

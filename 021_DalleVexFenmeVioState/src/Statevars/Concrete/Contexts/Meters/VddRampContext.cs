@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>The context of a VDD ramp measurement.</summary>
+    [MeasurementContext(MeasurementType.VddRamp)]
+    public class VddRampContext : MeasurementContextKind<VddRampSettingsKind>
+    {
+        public VddRampContext()
+            : base(new VddRampSettingsKind())
+        {
+        }
+    }
+}

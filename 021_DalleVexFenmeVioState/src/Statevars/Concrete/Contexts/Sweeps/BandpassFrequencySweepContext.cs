@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>The context of a bandpass level frequency sweep.</summary>
+    [MeasurementContext(MeasurementType.BandpassFrequencySweep)]
+    public class BandpassFrequencySweepContext : SteppedFrequencySweepContextBase, ISettlingInfo
+    {
+        public BandpassFrequencySweepContext()
+        {
+            Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Level));
+        }
+
+        /// <summary>The settling of the readings the measurement settles.</summary>
+        public SettlingParamsCollectionKind Settling { get; }
+
+        public IEnumerable<SettlingItem> SettlingItems
+        {
+            get { return Settling.Items; }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// The context of a DC level sweep: a DC output stepped through its sweep, read after a delay
+    /// for an acquisition time.
+    /// </summary>
+    [MeasurementContext(MeasurementType.DcLevelSweep)]
+    public class DcLevelSweepContext : MeasurementContextKind<DcLevelSweepGeneratorKind, AcquisitionTimingSettingsKind>
+    {
+        public DcLevelSweepContext()
+            : base(new DcLevelSweepGeneratorKind(), new AcquisitionTimingSettingsKind())
+        {
+            GeneratorActive = AddTransient(new BoolKind("GeneratorActive", true));
+            GeneratorActive.SetActiveRule(ActiveRuleType.Normal, () => Generator.On.Value, Generator.On);
+        }
+
+        /// <summary>Whether the sweep's generator settings apply: they do while the generator is on.</summary>
+        public BoolKind GeneratorActive { get; }
+    }
+}

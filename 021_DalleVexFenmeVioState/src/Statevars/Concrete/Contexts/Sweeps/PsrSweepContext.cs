@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>The context of a power supply rejection sweep.</summary>
+    [MeasurementContext(MeasurementType.PsrSweep)]
+    public class PsrSweepContext : MeasurementContextKind<PsrSweepSettingsKind>
+    {
+        public PsrSweepContext()
+            : base(new PsrSweepSettingsKind())
+        {
+        }
+    }
+}
