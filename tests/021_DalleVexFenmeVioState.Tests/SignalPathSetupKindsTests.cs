@@ -81,6 +81,30 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.True(Setup.References.AnalogOutput.AreRefsActive.Value);
         }
 
+        [Fact]
+        public void AnalogInputChannelsFollowTheFirstAndOfferTheirConnectorsTerminations()
+        {
+            AnalogInputChannelMappingsKind channels = Setup.AnalogInputChannelMappings;
+            Assert.True(channels[0].ConnectorType.IsActive(Om.Common.ActiveRuleType.UseSelectedApplication));
+            Assert.False(channels[1].ConnectorType.IsActive(Om.Common.ActiveRuleType.UseSelectedApplication));
+
+            channels[0].ConnectorType.Value = AnalogConnectorType.Balanced;
+
+            Assert.Equal(AnalogConnectorType.Balanced, channels[5].ConnectorType.Value);
+            Assert.True(Setup.IncludeTermination(AnalogInputTermination.InputTermination_600));
+            Assert.False(Setup.IncludeTermination(AnalogInputTermination.InputTermination_Unbal_100k));
+
+            int activeChanges = 0;
+            channels.ActiveChanged += (s, e) => activeChanges++;
+            channels.TrackFirst.Value = false;
+            channels[1].ConnectorType.Value = AnalogConnectorType.Unbalanced;
+
+            Assert.True(activeChanges > 0);
+            Assert.True(channels[1].ConnectorType.IsActive(Om.Common.ActiveRuleType.UseSelectedApplication));
+            Assert.Equal(AnalogConnectorType.Balanced, channels[0].ConnectorType.Value);
+            Assert.Equal(AnalogInputChannelSettingsKind.TerminationsFor(AnalogConnectorType.Unbalanced), channels[1].TermList.Value);
+        }
+
         private static string Write()
         {
             var document = new XmlDocument();
