@@ -29,6 +29,9 @@ namespace DalleVex.Core
 
         public static bool NotNanOrInfinity(double value) => !IsNanOrInfinity(value);
 
+        /// <summary>The index of the first element equal to value, or -1.</summary>
+        public static int IndexOf<T>(this T[] values, T value) => Array.IndexOf(values, value);
+
         /// <summary>Whether every value is NaN (true for none).</summary>
         public static bool IsAllNan(this double[] values) => values.All(double.IsNaN);
 

@@ -19,5 +19,10 @@ namespace DalleVex.Core
         public static bool ParseBool(this string text) => XmlProtectedDocument.ParseBool(text);
 
         public static int ParseInt(this string text) => XmlProtectedDocument.ParseInt(text);
+
+        public static string EnumToXmlString(this System.Enum value) => XmlProtectedDocument.EnumToXmlString(value);
+
+        /// <summary>The children that are elements or non-blank text (XmlProtectedDocument.GetNonEmptyChildNodes).</summary>
+        public static System.Collections.Generic.List<System.Xml.XmlNode> GetNonEmptyChildNodes(this System.Xml.XmlNode node) => XmlProtectedDocument.GetNonEmptyChildNodes(node);
     }
 }

@@ -53,14 +53,14 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 			return parentNode.RemoveChild(parentNode.SelectSingleNode(xpath));
 		}
 
-		public static XmlElement MakeSimpleElement(this XmlDocument doc, string elemName, string elemContents)
+		public static XmlElement MakeSimpleElement(XmlDocument doc, string elemName, string elemContents)
 		{
 			var newelem = doc.CreateElement(elemName);
 			newelem.InnerText = elemContents;
 			return newelem;
 		}
 
-		public static XmlElement MakeNamedElement(this XmlDocument doc, string elemType, string elemName)
+		public static XmlElement MakeNamedElement(XmlDocument doc, string elemType, string elemName)
 		{
 			var newelem = doc.CreateElement(elemType);
 			newelem.SetAttribute("Name", elemName);
@@ -73,7 +73,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 		/// <param name="srcNode"></param>
 		/// <param name="doc"></param>
 		/// <returns></returns>
-		public static XmlElement CopyElement(this XmlNode srcNode, XmlDocument doc, string newName = null)
+		public static XmlElement CopyElement(XmlNode srcNode, XmlDocument doc, string newName = null)
 		{
 			// A null or empty newName keeps the source element's name.
 			var newNode = doc.CreateElement(string.IsNullOrEmpty(newName) ? srcNode.Name : newName);
@@ -86,7 +86,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 		/// </summary>
 		/// <param name="targetNode"></param>
 		/// <param name="srcNode"></param>
-		public static void CopyElementContents(this XmlNode targetNode, XmlNode srcNode)
+		public static void CopyElementContents(XmlNode targetNode, XmlNode srcNode)
 		{
 			if (targetNode == null || srcNode == null)
 			{
@@ -117,9 +117,9 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 		/// <param name="srcNode"></param>
 		/// <param name="newName"></param>
 		/// <returns></returns>
-		public static XmlElement CopyElement(this XmlNode srcNode, string newName = null)
+		public static XmlElement CopyElement(XmlNode srcNode, string newName = null)
 		{
-			return srcNode.CopyElement(srcNode.OwnerDocument, newName);
+			return CopyElement(srcNode, srcNode.OwnerDocument, newName);
 		}
 
 		/// <summary>
@@ -127,9 +127,9 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 		/// </summary>
 		/// <param name="srcNode"></param>
 		/// <returns></returns>
-		public static XmlElement CopyElement(this XmlNode srcNode)
+		public static XmlElement CopyElement(XmlNode srcNode)
 		{
-			return srcNode.CopyElement(srcNode.OwnerDocument, null);
+			return CopyElement(srcNode, srcNode.OwnerDocument, null);
 		}
 
 		/// <summary>
@@ -161,7 +161,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 			srcDoc.LoadXml(xmlString);
 			// The parsed element is copied into doc, because a node from srcDoc cannot be inserted
 			// into another document.
-			return srcDoc.DocumentElement.CopyElement(doc);
+			return CopyElement(srcDoc.DocumentElement, doc);
 		}
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 		{
 			var tmpDoc = new XmlDocument();
 			tmpDoc.LoadXml(xmlResource);
-			return tmpDoc.DocumentElement.CopyElement(srcDoc);
+			return CopyElement(tmpDoc.DocumentElement, srcDoc);
 		}
 
         public static string BuildOrQuery(params string[] resultNames)
@@ -264,16 +264,16 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 
         public static XmlNode MakeAuxControlElement(XmlDocument doc, string name, bool includeEnabled)
         {
-            XmlElement newElement = doc.MakeNamedElement("AuxControl", name);
+            XmlElement newElement = MakeNamedElement(doc, "AuxControl", name);
             if (includeEnabled)
             {
-                newElement.AppendChild(doc.MakeSimpleElement("Enabled", "false"));
+                newElement.AppendChild(MakeSimpleElement(doc, "Enabled", "false"));
             }
 
             // There are 8 possible aux control state bits, we want to set them all to dontcare initially.
             for (int i = 0; i < 8; i++)
             {
-                newElement.AppendChild(doc.MakeSimpleElement("AuxControlState_" + i, AuxControlState.DontCare.ToString()));
+                newElement.AppendChild(MakeSimpleElement(doc, "AuxControlState_" + i, AuxControlState.DontCare.ToString()));
             }
             return newElement;
         }
@@ -321,7 +321,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 		/// <param name="elementName"></param>
 		/// <param name="bytes"></param>
 		/// <returns></returns>
-		public static XmlElement MakeByteArray(this XmlDocument doc, string elementName, byte[] bytes)
+		public static XmlElement MakeByteArray(XmlDocument doc, string elementName, byte[] bytes)
 		{
 			var elem = doc.CreateElement(elementName);
 			var protectedDoc = new XmlProtectedDocument(doc, null);

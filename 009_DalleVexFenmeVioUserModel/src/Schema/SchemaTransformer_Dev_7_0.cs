@@ -175,11 +175,11 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             {
                // RenameNode returns a replacement element, so the new children are added to
                // renamedElement and not to the original element.
-               var renamedElement = element.RenameNode("ThdXyResult");
-               renamedElement.AppendChild(xmlDoc.MakeSimpleElement("Normalize", false.ToXmlString()));
+               var renamedElement = SchemaTransformerHelper.RenameNode(element, "ThdXyResult");
+               renamedElement.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "Normalize", false.ToXmlString()));
                // Calculation takes the default value of the DistortionRatioCalculation enum, and
                // Normalize is set to false.
-               renamedElement.AppendChild(xmlDoc.MakeSimpleElement("Calculation", XmlProtectedDocument.EnumToXmlString(default(DistortionRatioCalculation))));
+               renamedElement.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "Calculation", XmlProtectedDocument.EnumToXmlString(default(DistortionRatioCalculation))));
             }
          }
       }
@@ -193,7 +193,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                var sourceElement = element.SelectSingleNode("TriggerInput");
                // If TriggerInput is missing, InsertAfter with a null reference places
                // TriggerTimeout first. The 30.0 default is written as text and is not parsed here.
-               element.InsertAfter(xmlDoc.MakeSimpleElement("TriggerTimeout", "30.0"), sourceElement);
+               element.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "TriggerTimeout", "30.0"), sourceElement);
             }
          }
       }
@@ -213,7 +213,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             }
             else // There are cases where we just need to create a LevelSlope node inside of LevelTrigger. We default it to Positive.
             {
-               element.AppendChild(xmlDoc.MakeSimpleElement("LevelSlope", "Positive"));
+               element.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "LevelSlope", "Positive"));
             }
          }
 		 // TransferFnSettings gets its LevelTrigger here, not in AddLevelTrigger, so this block
@@ -222,11 +222,11 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 		 foreach( XmlElement element in xmlDoc.SelectNodes( "//TransferFnSettings" ) )
          {
             var sourceElement = element.SelectSingleNode("TriggerType");
-            var rightElement = xmlDoc.MakeNamedElement("LevelTrigger", "LevelTrigger");
-            rightElement.AppendChild(xmlDoc.MakeSimpleElement("TriggerLevelDisplayUnit", "InstantaneousVolts"));
-            rightElement.AppendChild(xmlDoc.MakeSimpleElement("TriggerLevel", "0.01")); // default is 0.01 V
-            rightElement.AppendChild(xmlDoc.MakeSimpleElement("InputDomain", "Analog"));
-            rightElement.AppendChild(xmlDoc.MakeSimpleElement("LevelSlope", "Positive"));
+            var rightElement = SchemaTransformerHelper.MakeNamedElement(xmlDoc, "LevelTrigger", "LevelTrigger");
+            rightElement.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "TriggerLevelDisplayUnit", "InstantaneousVolts"));
+            rightElement.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "TriggerLevel", "0.01")); // default is 0.01 V
+            rightElement.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "InputDomain", "Analog"));
+            rightElement.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "LevelSlope", "Positive"));
 
             // If TriggerType is missing, sourceElement is null and InsertAfter puts the new
             // LevelTrigger at the start of the element.
@@ -249,19 +249,19 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             leftElement = element.SelectSingleNode("MatchInputIndex");
             if (leftElement != null)
             {
-               leftElement.RenameNode("TriggerInputIndex");
+               SchemaTransformerHelper.RenameNode(leftElement, "TriggerInputIndex");
             }
 
             leftElement = element.SelectSingleNode("MatchChannel");
             if (leftElement != null)
             {
-               leftElement.RenameNode("TriggerChannel");
+               SchemaTransformerHelper.RenameNode(leftElement, "TriggerChannel");
             }
 
             leftElement = element.SelectSingleNode("MatchTimeout");
             if (leftElement != null)
             {
-               leftElement.RenameNode("TriggerTimeout");
+               SchemaTransformerHelper.RenameNode(leftElement, "TriggerTimeout");
             }
          }
       }
@@ -282,13 +282,13 @@ namespace DalleVex.FenmeVio.UserModel.Schema
       {
          var resultTypeEl = xmlDoc.CreateElement("ResultType");
          // Every added result type gets Id 1, whatever Ids already exist in the list.
-         resultTypeEl.AppendChild(xmlDoc.MakeSimpleElement("Id", "1"));
-         resultTypeEl.AppendChild(xmlDoc.MakeSimpleElement("InternalName", internalName));
-         resultTypeEl.AppendChild(xmlDoc.MakeSimpleElement("DisplayString", displayString));
-         resultTypeEl.AppendChild(xmlDoc.MakeSimpleElement("XAxis", xAxis));
-         resultTypeEl.AppendChild(xmlDoc.MakeSimpleElement("DataAxis", dataAxis));
-         resultTypeEl.AppendChild(xmlDoc.MakeSimpleElement("IsDerived", isDerived.ToXmlString()));
-         resultTypeEl.AppendChild(xmlDoc.MakeSimpleElement("DisplayType", displayType));
+         resultTypeEl.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "Id", "1"));
+         resultTypeEl.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "InternalName", internalName));
+         resultTypeEl.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "DisplayString", displayString));
+         resultTypeEl.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "XAxis", xAxis));
+         resultTypeEl.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "DataAxis", dataAxis));
+         resultTypeEl.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "IsDerived", isDerived.ToXmlString()));
+         resultTypeEl.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "DisplayType", displayType));
          return resultTypeEl;
       }
 
@@ -380,9 +380,9 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                matchval = "None";
             // Each insert goes directly after CalcMode, so the final order is reversed from the
             // order of the calls: CalcMode, TriggerType, LevelTriggerInput, LevelTriggerChannel.
-            element.InsertAfter(xmlDoc.MakeSimpleElement("LevelTriggerChannel", "0"), element.SelectSingleNode("CalcMode"));
-            element.InsertAfter(xmlDoc.MakeSimpleElement("LevelTriggerInput", "0"), element.SelectSingleNode("CalcMode"));
-            element.InsertAfter(xmlDoc.MakeSimpleElement("TriggerType", matchval), element.SelectSingleNode("CalcMode"));
+            element.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "LevelTriggerChannel", "0"), element.SelectSingleNode("CalcMode"));
+            element.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "LevelTriggerInput", "0"), element.SelectSingleNode("CalcMode"));
+            element.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "TriggerType", matchval), element.SelectSingleNode("CalcMode"));
          }
 		 }
 
@@ -393,14 +393,14 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             foreach (XmlElement element in xmlDoc.SelectNodes("//" + kind))
 		    {
                var sourceElement = element.SelectSingleNode("TriggerType");
-               var rightElement = xmlDoc.MakeNamedElement("LevelTrigger", "LevelTrigger");
-               rightElement.AppendChild(xmlDoc.MakeSimpleElement("TriggerLevelDisplayUnit", "InstantaneousVolts"));
-               rightElement.AppendChild(xmlDoc.MakeSimpleElement("TriggerLevel", "0.01"));// default is 0.01 V
-               rightElement.AppendChild(xmlDoc.MakeSimpleElement("InputDomain", "Analog"));
+               var rightElement = SchemaTransformerHelper.MakeNamedElement(xmlDoc, "LevelTrigger", "LevelTrigger");
+               rightElement.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "TriggerLevelDisplayUnit", "InstantaneousVolts"));
+               rightElement.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "TriggerLevel", "0.01"));// default is 0.01 V
+               rightElement.AppendChild(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "InputDomain", "Analog"));
                // LevelSlope is written as a sibling after LevelTrigger, not inside it. MoveSlope,
                // in the next minor version, relocates it into LevelTrigger.
                element.InsertAfter(rightElement, sourceElement);
-               element.InsertAfter(xmlDoc.MakeSimpleElement("LevelSlope", "Positive"), rightElement);
+               element.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "LevelSlope", "Positive"), rightElement);
             }
          }
       }

@@ -1,5 +1,5 @@
 using DalleVex.FenmeVio.State;
-using static DalleVex.FenmeVio.State.Facade.OmManager;
+using DalleVex.FenmeVio.State.Facade;
 using System;
 using System.Collections.Generic;
 using System.Xml;

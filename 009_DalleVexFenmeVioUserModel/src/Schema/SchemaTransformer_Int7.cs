@@ -3,7 +3,9 @@ using DalleVex.Core;
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using static DalleVex.FenmeVio.State.Facade.OmManager;
+using EqType = DalleVex.API.EQType;
+using EqSelection = DalleVex.API.EqStepSelection;
+using DalleVex.FenmeVio.State.Facade;
 
 namespace DalleVex.FenmeVio.UserModel.Schema
 {

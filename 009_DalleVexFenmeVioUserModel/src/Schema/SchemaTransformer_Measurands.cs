@@ -1,6 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State;
-using static DalleVex.FenmeVio.State.Facade.OmManager;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Core;
 using System;
 using System.Collections.Generic;
@@ -48,7 +48,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 				// by the version 5 step, so that step has to have run first.
 				arrayNode.InsertAfter(
 					SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "GainDisplayUnit",
-						nameof(GainSensitivityDisplayUnit.SensitivityDb)),
+						"SensitivityDb"),
 					arrayNode.SelectSingleNode("DisplayUnit"));
 
 				foreach(object channelNode in arrayNode.SelectNodes("SignalPathSetupMeasurandChannelSettings"))
@@ -90,7 +90,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 
 				// A Pressure path keeps its 16 acoustic references as per-channel sensitivities;
 				// every other path gets default sensitivity values.
-				if (measureNode.InnerText == nameof(Measurand.Pressure))
+				if (measureNode.InnerText == "Pressure")
 				{
 					//add each channel to Measurand.Sensitivity - new Sensitivity preserves .Guid
 					XmlNode AcousticRefsArray = pathSetup.ParentNode.SelectSingleNode("References/AcousticRefsArray");
@@ -129,7 +129,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 						XmlElement sensitivity = SchemaTransformerHelper.MakeNamedElement(
 									xmlDoc, "SensitivitySettings", "Sensitivity");
 						sensitivity.AppendChild(SchemaTransformerHelper.MakeSimpleElement(
-								xmlDoc, "DisplayUnit", nameof(Measurand.None)));
+								xmlDoc, "DisplayUnit", "None"));
 						sensitivity.AppendChild(SchemaTransformerHelper.MakeSimpleElement(
 								xmlDoc, "Sensitivity", "1.0"));
 						sensitivity.AppendChild(SchemaTransformerHelper.MakeSimpleElement(
@@ -137,7 +137,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 						sensitivity.AppendChild(SchemaTransformerHelper.MakeSimpleElement(
 								xmlDoc, "NominalLevel", "NaN"));
 						sensitivity.AppendChild(SchemaTransformerHelper.MakeSimpleElement(
-								xmlDoc, "ToleranceDisplayUnit", nameof(RangeDisplayUnit.DynamicRangeDb)));
+								xmlDoc, "ToleranceDisplayUnit", "DynamicRangeDb"));
 						sensitivity.AppendChild(SchemaTransformerHelper.MakeSimpleElement(
 								xmlDoc, "Tolerance", "1"));
 						measChannelArray.SelectSingleNode(string.Format(
@@ -191,7 +191,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 				// When the checkbox was on, the path's Measure becomes Pressure; the checkbox
 				// element is removed in either case.
 				if (XmlProtectedDocument.ParseBool(acousticCheckbox.InnerText))
-					pathSetup.SelectSingleNode("Measure").InnerText = nameof(Measurand.Pressure);
+					pathSetup.SelectSingleNode("Measure").InnerText = "Pressure";
 
 				pathSetup.RemoveChild(acousticCheckbox);
 			}
@@ -253,7 +253,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 				pathSetup.AppendChild(
 					SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "AutoChannels", true.ToXmlString()));
 				pathSetup.AppendChild(
-					SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "Measure", nameof(Measurand.Auto)));
+					SchemaTransformerHelper.MakeSimpleElement(xmlDoc, "Measure", "Auto"));
 
 				XmlElement channelArray = SchemaTransformerHelper.MakeNamedElement(
 						xmlDoc, "SignalPathSetupMeasurandChannelSettingsArray", "SignalPathSetupMeasurandChannelSettingsArray");

@@ -1,9 +1,10 @@
 using DalleVex.FenmeVio.State;
-using static DalleVex.FenmeVio.State.Facade.OmManager;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Core;
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using Point = DalleVex.API.TedsSysCheckAcceptanceLevel;
 
 namespace DalleVex.FenmeVio.UserModel.Schema
 {

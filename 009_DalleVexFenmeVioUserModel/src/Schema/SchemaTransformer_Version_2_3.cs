@@ -6,6 +6,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
     using DalleVex.Common;
     using DalleVex.Core;
     using DalleVex.Core.Services;
+    using DalleVex.Om;
     using DalleVex.Om.Common;
     using System;
     using System.Collections.Generic;

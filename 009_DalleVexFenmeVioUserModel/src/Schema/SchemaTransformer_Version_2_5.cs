@@ -800,7 +800,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         // GeneratorTolerance and MeasuredLevelTolerance ends up after it. The final order is
         // GeneratorTolerance, MeasuredLevelToleranceDisplayUnit, MeasuredLevelTolerance. Swapping
         // these two lines reverses that order.
-        bnd.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "MeasuredLevelToleranceDisplayUnit", nameof(DisplayUnit.ToleranceDb)), afterMe);
+        bnd.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "MeasuredLevelToleranceDisplayUnit", "ToleranceDb"), afterMe);
       }
     }
 
@@ -1066,7 +1066,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
       {
         var xmlNode = (XmlElement)serialElt;
         // insert legacy "Hz" unit as default
-        var oldSampleRateUnitElt = SchemaTransformerHelper.MakeSimpleElement(doc, "SampleRateUnit", nameof(DalleVex.API.DisplayUnit.Hertz));
+        var oldSampleRateUnitElt = SchemaTransformerHelper.MakeSimpleElement(doc, "SampleRateUnit", "Hertz");
         // SampleRateUnit is placed before SampleRate, with the Hertz unit name as its value.
         xmlNode.ParentNode.InsertBefore(oldSampleRateUnitElt, xmlNode);
       }

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
+using HdmiArcPhysicalLayerMode = DalleVex.API.ArcPhysicalLayerMode;
 
 #endregion Using Directives
 

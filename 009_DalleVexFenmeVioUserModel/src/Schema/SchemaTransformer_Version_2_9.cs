@@ -8,6 +8,7 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Core;
+using DalleVex.Om;
 
 namespace DalleVex.FenmeVio.UserModel.Schema
 {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Xml;
 using DalleVex.Core;
+using ApOperatingMode = DalleVex.API.TelviRixOperatingMode;
 
 namespace DalleVex.FenmeVio.UserModel.Schema
 {
@@ -136,7 +137,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 // LpFilterFreqDigital is created by ConvertFrom4011To4012, so that step must
                 // already have run. If the element is missing, InsertAfter with a null reference
                 // puts SignalPathWeighting first among the children.
-                sigPathSetupNode.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, nameof(ApSignalPathSetup.SignalPathWeighting), "wt_None"), sigPathSetupNode.SelectSingleNode("LpFilterFreqDigital"));
+                sigPathSetupNode.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "SignalPathWeighting", "wt_None"), sigPathSetupNode.SelectSingleNode("LpFilterFreqDigital"));
             }
 
             SchemaTransformerHelper.DeleteNodes(doc, "//SignalPathSetup/NoiseWeightingEnabled");
@@ -263,7 +264,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             foreach (XmlElement bodyNode in doc.SelectNodes("//BenchMode"))
             {
                 // Every bench mode gets Fixed, and the existing children are kept as they are.
-                bodyNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "TimeSweepMode", nameof(ApTimeSweepMode.Fixed)));
+                bodyNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "TimeSweepMode", "Fixed"));
             }
         }
         #endregion // Conversion from version 4.0 Dev Build 9 to 4.0 Dev Build 8

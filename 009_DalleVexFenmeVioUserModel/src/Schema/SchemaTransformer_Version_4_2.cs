@@ -6,7 +6,7 @@ using DalleVex.Core;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om.Common;
-using static DalleVex.FenmeVio.State.Facade.OmManager;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.API;
 using System.Resources;
 using DalleVex.FenmeVio.UserModel.Properties;

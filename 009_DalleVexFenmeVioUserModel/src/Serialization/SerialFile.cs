@@ -150,14 +150,14 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
       {
         // Both the receiver and the transmitter get an MckRate of 12288000, written with
         // InvariantCulture so the decimal format does not depend on the local culture.
-        el.ParentNode.InsertAfter(doc.MakeSimpleElement("MckRate", (1.2288e+07).ToString(CultureInfo.InvariantCulture)), el);
+        el.ParentNode.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "MckRate", (1.2288e+07).ToString(CultureInfo.InvariantCulture)), el);
       }
       foreach (XmlElement el in doc.SelectNodes("//SerialTxVars/Dither"))
       {
         // Transmitter settings had no MckSource before this version, so one is added as "Internal"
         // ahead of Dither.
-        el.ParentNode.InsertBefore(doc.MakeSimpleElement("MckSource", "Internal"), el);
-        el.ParentNode.InsertBefore(doc.MakeSimpleElement("MckRate", (1.2288e+07).ToString(CultureInfo.InvariantCulture)), el);
+        el.ParentNode.InsertBefore(SchemaTransformerHelper.MakeSimpleElement(doc, "MckSource", "Internal"), el);
+        el.ParentNode.InsertBefore(SchemaTransformerHelper.MakeSimpleElement(doc, "MckRate", (1.2288e+07).ToString(CultureInfo.InvariantCulture)), el);
       }
     }
 
@@ -173,7 +173,7 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
         // The element is added only where it is missing, so running this more than once adds no
         // duplicates.
         if(justification.ParentNode.SelectSingleNode("FrameAlignAdvanceOneBit") == null)
-          justification.ParentNode.InsertAfter(doc.MakeSimpleElement("FrameAlignAdvanceOneBit", false.ToXmlString()), justification);
+          justification.ParentNode.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "FrameAlignAdvanceOneBit", false.ToXmlString()), justification);
       }
     }
 
@@ -202,9 +202,9 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
       var msbFirstNode = serialVars.SelectSingleNode("MsbFirst");
       // Each insert goes after the one before it, which gives the order MsbFirst, FckInverted,
       // FckClockPulseWidth, Justification.
-      msbFirstNode = serialVars.InsertAfter(doc.MakeSimpleElement("FckInverted", false.ToXmlString()), msbFirstNode);
-      msbFirstNode = serialVars.InsertAfter(doc.MakeSimpleElement("FckClockPulseWidth", "OneSubframe"), msbFirstNode);
-      serialVars.InsertAfter(doc.MakeSimpleElement("Justification", justificationString), msbFirstNode);
+      msbFirstNode = serialVars.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "FckInverted", false.ToXmlString()), msbFirstNode);
+      msbFirstNode = serialVars.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "FckClockPulseWidth", "OneSubframe"), msbFirstNode);
+      serialVars.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "Justification", justificationString), msbFirstNode);
       
     }
 
@@ -223,7 +223,7 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
     private static void AddSampleRateUnitToDocument(XmlDocument doc)
     {
       var sampleRateNode = doc.SelectSingleNode("//SampleRate");
-      var sampleRateUnitNode = doc.MakeSimpleElement("SampleRateUnit", "Hertz");
+      var sampleRateUnitNode = SchemaTransformerHelper.MakeSimpleElement(doc, "SampleRateUnit", "Hertz");
       sampleRateNode.ParentNode.InsertBefore(sampleRateUnitNode, sampleRateNode);
     }
 
@@ -232,7 +232,7 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
       foreach (XmlElement serialVars in doc.SelectNodes("//SerialRxVars|//SerialTxVars"))
       {
         // MsbFirst is set to true directly after ClockDirection.
-        serialVars.InsertAfter(doc.MakeSimpleElement("MsbFirst", XmlProtectedDocument.BoolToXmlString(true)), serialVars.SelectSingleNode("ClockDirection"));
+        serialVars.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "MsbFirst", XmlProtectedDocument.BoolToXmlString(true)), serialVars.SelectSingleNode("ClockDirection"));
       }
     }
 

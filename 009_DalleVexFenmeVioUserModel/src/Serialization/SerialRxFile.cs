@@ -47,7 +47,7 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
       // DcCoupled is inserted after the first MckSource found, and the step from 9 to 10 removes
       // it again.
       var mckSource = doc.SelectSingleNode("//MckSource");
-      var dcCoupled = doc.MakeSimpleElement("DcCoupled", "false");
+      var dcCoupled = SchemaTransformerHelper.MakeSimpleElement(doc, "DcCoupled", "false");
       mckSource.ParentNode.InsertAfter(dcCoupled, mckSource);
     }
 
@@ -67,7 +67,7 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
       foreach (XmlElement serialRxVars in doc.SelectNodes("//SerialRxVars"))
       {
         // Each receiver gets SelectedDataLine set to 0, added as its last child.
-        var selectedDataLine = doc.MakeSimpleElement("SelectedDataLine", XmlProtectedDocument.IntToXmlString(0));
+        var selectedDataLine = SchemaTransformerHelper.MakeSimpleElement(doc, "SelectedDataLine", XmlProtectedDocument.IntToXmlString(0));
         serialRxVars.AppendChild(selectedDataLine);
       }
     }
