@@ -34,6 +34,8 @@ namespace DalleVex.FenmeVio.State.Tests
                 new ScalarChange(Setup.TriggerSettings.OutputTriggerSource, TriggerSource.Generator),
                 new ScalarChange(Setup.References.AnalogInput.dBr.A, 0.775),
                 new ScalarChange(Setup.References.DigitalOutput.dBrG, 0.5),
+                new ScalarChange(Setup.BandpassFilterTuning.Bandwidth, NthOctave.Octave6),
+                new ScalarChange(Setup.AutoGeneratorLevelSettings.NumSteps, 12),
             });
             string written = Write();
             OmManager.Initialize(null);
@@ -52,6 +54,8 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(TriggerSource.Generator, Setup.TriggerSettings.OutputTriggerSource.Value);
             Assert.Equal(0.775, Setup.References.AnalogInput.dBr.A.Value);
             Assert.Equal(0.5, Setup.References.DigitalOutput.dBrG.Value);
+            Assert.Equal(NthOctave.Octave6, Setup.BandpassFilterTuning.Bandwidth.Value);
+            Assert.Equal(12, Setup.AutoGeneratorLevelSettings.NumSteps.Value);
         }
 
         [Fact]
