@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>The context of a device delay measurement; what it acquires can be recorded to a file.</summary>
+    [MeasurementContext(MeasurementType.DutDelay)]
+    public class DelayContext : MeasurementContextKind<DelaySettingsKind>
+    {
+        public DelayContext()
+            : base(new DelaySettingsKind())
+        {
+            RecordFileSettings = Add(new SaveFileSettingsKind());
+        }
+
+        public SaveFileSettingsKind RecordFileSettings { get; }
+
+        /// <summary>Whether the recording can hold an encoded stream: it cannot, the delay is measured on PCM.</summary>
+        public bool AllowEncodedRecordings
+        {
+            get { return false; }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>The context of a noise recorder.</summary>
+    [MeasurementContext(MeasurementType.NoiseRecorder)]
+    public class NoiseRecorderContext : MeasurementContextKind<SquareGeneratorKind, NoiseRecorderSettingsKind>
+    {
+        public NoiseRecorderContext()
+            : base(new SquareGeneratorKind(), new NoiseRecorderSettingsKind())
+        {
+            GeneratorActive = AddTransient(new BoolKind("GeneratorActive", Generator.On.Value));
+            Generator.On.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(GeneratorActive, Generator.On.Value));
+        }
+
+        /// <summary>Whether the measurement\'s generator settings apply: they do while the generator is on.</summary>
+        public BoolKind GeneratorActive { get; }
+    }
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// Whether and where a measurement saves what it records: the file's folder and name, whether
+    /// it replaces a file of that name, and the audio type written.
+    /// </summary>
+    public class SaveFileSettingsKind : ContainerKind
+    {
+        public SaveFileSettingsKind(string name = "RecordFileSettings")
+            : base(name)
+        {
+            RecordToFile = Add(new BoolKind("RecordToFile"));
+            RecordingFolderName = Add(new StringKind("RecordingFolderName", "$(MyDocuments)"));
+            RecordingFileName = Add(new StringKind("RecordingFileName", "TelviRixRecordedAudio"));
+            ReplaceRecordedFile = Add(new BoolKind("ReplaceRecordedFile", true));
+            AudioTypeToRecord = Add(new EnumKind<RecordedAudioType>("AudioTypeToRecord", RecordedAudioType.LinearPcm));
+            Active = AddTransient(new BoolKind("Active", true));
+            foreach (ScalarKind kind in new ScalarKind[] { RecordingFolderName, RecordingFileName, ReplaceRecordedFile, AudioTypeToRecord })
+                kind.SetActiveRule(ActiveRuleType.Normal, () => RecordToFile.Value, RecordToFile);
+        }
+
+        public BoolKind RecordToFile { get; }
+
+        public StringKind RecordingFolderName { get; }
+
+        public StringKind RecordingFileName { get; }
+
+        public BoolKind ReplaceRecordedFile { get; }
+
+        public EnumKind<RecordedAudioType> AudioTypeToRecord { get; }
+
+        /// <summary>Whether the measurement can record; its owner keeps it.</summary>
+        public BoolKind Active { get; }
+    }
+}
