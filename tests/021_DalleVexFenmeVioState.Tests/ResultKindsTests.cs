@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using Xunit;
+
+namespace DalleVex.FenmeVio.State.Tests
+{
+    public class ResultKindsTests
+    {
+        private static OmDataChannelCollectionList Sweep(params double[][] levels)
+        {
+            var frequencies = new[] { 100.0, 1000.0, 10000.0 };
+            OmDataArray[] channels = Array.ConvertAll(levels, l => new OmDataArray(frequencies, l));
+            return new OmDataChannelCollectionList(new OmDataChannelCollection(null, 1, channels, Unit.Hertz, Unit.Volts, DataType.Measured, DateTime.Now));
+        }
+
+        private static OmDataChannelCollection Curve(params double[] levels)
+        {
+            var frequencies = new[] { 20.0, 20000.0 };
+            return new OmDataChannelCollection(null, 1, Array.ConvertAll(levels, l => new OmDataArray(frequencies, new[] { l, l })),
+                Unit.Hertz, Unit.Volts, DataType.Limit, DateTime.Now);
+        }
+
+        [Fact]
+        public void AnXyResultFailsWhereItsDataCrossesAnAppliedLimit()
+        {
+            var result = new DataResultConfigKind(MeasurementResultType.LevelVsFrequency);
+            result.Data.Value = Sweep(new[] { 0.5, 0.9, 0.5 }, new[] { 0.2, 0.3, 0.2 });
+            result.UpperLimit.Data.Value = Curve(0.8, 0.1);
+
+            Assert.Equal(LimitStatus.Pass, result.CheckPassedLimits(null));
+
+            result.UpperLimit.EnableLimit.Value = true;
+            Assert.Equal(LimitStatus.Fail, result.CheckPassedLimits(null));
+            OmDataArray crossed = result.UpperLimit.Crossings(new DataChannelInfo(DataType.Measured, 0, 0, 0));
+            Assert.Equal(new[] { 1000.0 }, crossed.XValues.ToArray());
+            Assert.Equal(3, result.UpperLimit.Crossings(new DataChannelInfo(DataType.Measured, 0, 1, 0)).Length);
+            Assert.False(result.UpperLimit.PassedOnChannel(0));
+
+            result.TrackFirstLimitChannel.Value = true;
+            Assert.Equal(0, result.UpperLimit.Crossings(new DataChannelInfo(DataType.Measured, 0, 1, 0)).Length);
+            Assert.Equal(2, result.ChannelCount.Value);
+
+            result.UpperLimit.Data.Value = Curve(1.0, 1.0);
+            Assert.Equal(LimitStatus.Pass, result.CheckPassedLimits(null));
+        }
+
+        [Fact]
+        public void TheFailureConditionCombinesTheLeftAndRightAxes()
+        {
+            var left = new DataResultConfigKind(MeasurementResultType.LevelVsFrequency);
+            var right = new DataResultConfigKind(MeasurementResultType.GainVsFrequency);
+            left.Data.Value = Sweep(new[] { 0.5, 0.5, 0.5 });
+            right.Data.Value = Sweep(new[] { 0.5, 0.5, 0.5 });
+            left.LowerLimit.Data.Value = Curve(0.6);
+            left.LowerLimit.EnableLimit.Value = true;
+
+            Assert.Equal(LimitStatus.Fail, left.CheckPassedLimits(right));
+            left.FailureCondition.Value = FailureConditionType.LeftAndRight;
+            Assert.Equal(LimitStatus.Pass, left.CheckPassedLimits(right));
+            left.FailureCondition.Value = FailureConditionType.Ignore;
+            Assert.Equal(LimitStatus.Warning, left.CheckPassedLimits(right));
+        }
+
+        [Fact]
+        public void AMeterChannelFailsOutsideItsAppliedLimits()
+        {
+            var meter = new MeterKind(MeasurementResultType.LevelMeter);
+            meter.Data.Value = new OmMeterDataChannelCollection(null, Unit.Volts, new[] { 0.5, 1.5, 0.05 }, DateTime.Now);
+            meter.MeterChannels[0].UpperLimit.Value = 1.0;
+            meter.MeterChannels[2].LowerLimit.Value = 0.1;
+
+            Assert.Empty(meter.GetChannelInfoFailedLimits(ReferencedValues.Empty));
+
+            meter.UpperLimitEnabled.Value = true;
+            meter.LowerLimitEnabled.Value = true;
+            Assert.Equal(new[] { 3 }, meter.GetChannelInfoFailedLimits(ReferencedValues.Empty));
+
+            meter.TrackFirstCh.Value = true;
+            Assert.Equal(new[] { 2 }, meter.GetChannelInfoFailedLimits(ReferencedValues.Empty));
+            Assert.Equal(LimitStatus.Fail, meter.CheckPassedLimits(null));
+        }
+    }
+}
