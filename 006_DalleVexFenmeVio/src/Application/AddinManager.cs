@@ -11,7 +11,6 @@ using DalleVex.AppServices.InternalAPI;
 using DalleVex.FenmeVio.Forms;
 using DalleVex.FenmeVio.Services;
 using DalleVex.Core;
-using DalleVex.Core.Controls;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Services;
 using static DalleVex.API.ApiExtensions;

@@ -159,7 +159,7 @@ namespace DalleVex.FenmeVio.Controls
             var resultYLogY = _importSettings.GetResult().Graph.DataAxis.IsLog.Value;
             // The data-invert and curve-invert flags are taken from the check boxes as they are
             // shown now.
-            return data.ApplyCurve(GetBlobHandle(curveName), settingCheckBoxInvertUpperData.Checked, settingCheckBoxInvertUpper.Checked, Enumerable.Repeat(true, data.ChannelCount).ToArray(), resultXAxisUnit, resultYAxisUnit, _unitReferences.Value, resultXLogX, resultYLogY);
+            return LimitCurve.ApplyCurve(data, GetBlobHandle(curveName), settingCheckBoxInvertUpperData.Checked, settingCheckBoxInvertUpper.Checked, Enumerable.Repeat(true, data.ChannelCount).ToArray(), resultXAxisUnit, resultYAxisUnit, _unitReferences.Value, resultXLogX, resultYLogY);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace DalleVex.FenmeVio.Controls
             var resultYAxisUnit = _importSettings.GetResult().Graph.DataAxis.DisplayUnit.Value;
             var resultXLogX = _importSettings.GetResult().Graph.XAxis.IsLog.Value;
             var resultYLogY = _importSettings.GetResult().Graph.DataAxis.IsLog.Value;
-            return data.ApplyCurve(GetBlobHandle(curveName), settingCheckBoxInvertLowerData.Checked, settingCheckBoxInvertLower.Checked, Enumerable.Repeat(true, data.ChannelCount).ToArray(), resultXAxisUnit, resultYAxisUnit, _unitReferences.Value, resultXLogX, resultYLogY);
+            return LimitCurve.ApplyCurve(data, GetBlobHandle(curveName), settingCheckBoxInvertLowerData.Checked, settingCheckBoxInvertLower.Checked, Enumerable.Repeat(true, data.ChannelCount).ToArray(), resultXAxisUnit, resultYAxisUnit, _unitReferences.Value, resultXLogX, resultYLogY);
         }
 
         /// <summary>

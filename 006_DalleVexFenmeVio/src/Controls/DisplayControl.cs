@@ -32,7 +32,7 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Export.Pdf;
-using EventArgs = DalleVex.Core.EventArgs;
+using PdfExport = DataDynamics.ActiveReports.Export.Pdf.PdfExport;
 using DalleVex.FenmeVio.UiModel.Scaffolding;
 using DalleVex.AppServices;
 using FenmeVio.UiModel.Components;

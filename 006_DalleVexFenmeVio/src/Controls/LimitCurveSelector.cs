@@ -13,7 +13,6 @@ using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Common.Controls;
 using DalleVex.Core;
-using DalleVex.Core.Utility;
 using DalleVex.Om.Common;
 using System;
 using System.Collections.Generic;

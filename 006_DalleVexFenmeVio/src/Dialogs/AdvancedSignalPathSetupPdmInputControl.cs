@@ -16,7 +16,6 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Common;
 using DalleVex.Common.Controls;
 using DalleVex.Core;
-using DalleVex.Core.Controls;
 using DalleVex.Components;
 using DrawMode=System.Windows.Forms.DrawMode;
 

@@ -3,7 +3,6 @@ using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Core;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static DalleVex.Core.CoreConst;
 using Om = DalleVex.Om;
 using SBS = DalleVex.Om.StatebaseServices;
 

@@ -10,7 +10,6 @@ using DalleVex.FenmeVio.Engine;
 using DalleVex.FenmeVio.Forms;
 using DalleVex.Common.Controls;
 using DalleVex.Core;
-using DalleVex.Core.Components;
 using DalleVex.Om.Common;
 using FarPoint.Win.Spread.CellType;
 

@@ -9,7 +9,6 @@ using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Common.Controls;
 using DalleVex.Components;
 using DalleVex.Components.Properties;
-using DalleVex.Core.Util;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using System;

@@ -19,7 +19,6 @@ using DalleVex.Component.Data;
 using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.Common;
-using DalleVex.Core.Runtime.Coreleton;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 

@@ -21,7 +21,6 @@ using DalleVex.Common;
 using DalleVex.Common.Controls;
 using DalleVex.Components.WPF;
 using DalleVex.Core;
-using DalleVex.Core.Collections;
 using DalleVex.Om.Common;
 using DalleVex.Om.PpcLib;
 using DalleVex.Om.StatebaseServices;

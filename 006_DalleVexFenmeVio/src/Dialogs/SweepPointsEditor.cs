@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DalleVex.API;
 using DalleVex.Core;
-using DalleVex.Core.Collections;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;

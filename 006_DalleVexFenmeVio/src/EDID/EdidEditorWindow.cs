@@ -10,6 +10,7 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Common.Controls;
 using DalleVex.Core;
 using DalleVex.EDID;
+using DalleVex.EDID.Forms;
 
 using TreeView = System.Windows.Forms.TreeView;
 using DalleVex.Components;

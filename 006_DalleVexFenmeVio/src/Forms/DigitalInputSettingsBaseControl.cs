@@ -80,7 +80,7 @@ namespace DalleVex.FenmeVio.Forms
             for (var index = 0; realTimeStatusInfo != null && index < realTimeStatusInfo.InputDomains.Length; index++)
             {
                 var domain = realTimeStatusInfo.InputDomains[index];
-                if (domain == InputDomain.ANALOG)
+                if (domain == InputDomain.Analog)
                 {
                     i = index;
                 }

@@ -21,7 +21,6 @@ using DalleVex.Core;
 using Application = System.Windows.Forms.Application;
 using ApplicationServices = DalleVex.FenmeVio.UserModelServices.Application;
 
-using OmFile = DalleVex.Core.FileSystem.File;
 
 using Control = DalleVex.API.Control;
 

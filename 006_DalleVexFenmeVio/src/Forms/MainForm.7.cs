@@ -52,7 +52,6 @@ using DalleVex.FenmeVio.Visa;
 using DalleVex.FenmeVio.Vohab.Protocol;
 using DalleVex.Common.Controls;
 using DalleVex.Core;
-using DalleVex.Core.SafeHandles;
 using DalleVex.Core.Services;
 using DalleVex.FenmeVio.AFH105;
 using DalleVex.FenmeVio.Data.ConfigManager.Facade;
@@ -76,7 +75,6 @@ using DalleVex.Components.Common;
 using DalleVex.Common;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.Forms.SequenceSummarizer;
-using ActiveReports.View.WinForm.Internal;
 #region GrasshopperChangesStartHere
 
 using DalleVex.API3.Sequencer;

@@ -19,7 +19,6 @@ using DalleVex.Common;
 using DalleVex.Common.Controls;
 using DalleVex.Components;
 using DalleVex.Core;
-using DalleVex.Core.Errors;
 using DalleVex.Om;
 using DalleVex.Om.StatebaseServices;
 using APError = DalleVex.API.APError;

@@ -15,7 +15,6 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.Core.PacketModel;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Entities;

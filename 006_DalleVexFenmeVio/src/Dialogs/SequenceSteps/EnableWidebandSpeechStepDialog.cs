@@ -1,6 +1,5 @@
 using System;
 using DalleVex.Core;
-using DalleVex.Core.Extensions;
 using DalleVex.Components;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.FenmeVio.Controls;
