@@ -109,6 +109,25 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(AnalogInputChannelSettingsKind.TerminationsFor(AnalogConnectorType.Unbalanced), channels[1].TermList.Value);
         }
 
+        [Fact]
+        public void SpdifSubframeBFollowsAAndProfessionalModeFollowsTheFirstStatusByte()
+        {
+            SpdifOutputKind spdif = Setup.SpdifOutput;
+            byte[] professional = (byte[])SpdifOutputKind.DefaultCBytes.Clone();
+            professional[0] = 0x01;
+
+            spdif.CBytesA.Value = professional;
+
+            Assert.True(Setup.ComputedProfessionalMode.Value);
+            Assert.Equal(professional, spdif.CBytesB.Value);
+
+            spdif.StatusBitsTrackA.Value = false;
+            spdif.CBytesA.Value = (byte[])SpdifOutputKind.DefaultCBytes.Clone();
+
+            Assert.False(Setup.ComputedProfessionalMode.Value);
+            Assert.Equal(professional, spdif.CBytesB.Value);
+        }
+
         private static string Write()
         {
             var document = new XmlDocument();
