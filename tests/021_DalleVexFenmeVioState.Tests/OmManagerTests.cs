@@ -214,6 +214,41 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(new[] { "Ch1", "Ch2", "Ch3", "Ch4" }, setup.Inputs(1).ChannelNames);
         }
 
+        [Fact]
+        public void PastedSignalPathKeepsSettingsWithASetupOfItsOwn()
+        {
+            SignalPathKind original = Statebase.SignalPaths[0];
+            original.Name.Value = "Amp";
+            original.SignalPathSetup.OutputSampleRate.Value = 96000;
+
+            SignalPathKind pasted = Statebase.SignalPaths.InsertSignalPathFromClipboardData(original.GetClipboardData(), 0);
+
+            Assert.Same(pasted, Statebase.SignalPaths[0]);
+            Assert.Equal("Amp", pasted.Name.Value);
+            Assert.Equal(96000, pasted.SignalPathSetup.OutputSampleRate.Value);
+            Assert.NotEqual(original.SignalPathSetup.ContextGuid, pasted.SignalPathSetup.ContextGuid);
+            Assert.Equal(2, original.FieldNameIndex);
+            Assert.Throws<System.Xml.XmlException>(() => original.Contexts.InsertContextFromClipboardData(original.SignalPathSetup.GetClipboardData(), 1));
+        }
+
+        [Fact]
+        public void StepEditingKeepsTheMeasurementStepInPlace()
+        {
+            SequenceStepCollectionKind steps = Statebase.SignalPaths[0].SignalPathSetup.SequenceSteps;
+            SequenceStepKind own = steps[0];
+            var prompt = new PromptStepKind();
+
+            own.InsertStep(prompt);
+            own.Delete();
+            prompt.Move(-1);
+            SequenceStepKind copy = prompt.InsertStepFromClipboardData(prompt.GetClipboardData());
+
+            Assert.Equal(new SequenceStepKind[] { prompt, copy, own }, steps.Items);
+            Assert.False(steps.CanAddStep(SequenceStepType.Measurement));
+            Assert.False(Statebase.Sequencer.PreSequenceSteps.CanAddStep(SequenceStepType.AppendedMeasurement));
+            Assert.Throws<System.Xml.XmlException>(() => steps.InsertStepFromClipboardData(own.GetClipboardData(), 0));
+        }
+
         private static string Write()
         {
             var document = new XmlDocument();

@@ -27,6 +27,21 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars
             return KindFactory.FindByTag(typeof(T), tag);
         }
 
+        /// <summary>Makes a new item of the class written under <paramref name="tag"/>, or null when there is none.</summary>
+        public T CreateByTag(string tag)
+        {
+            Type type = FindItemType(tag);
+            return type == null ? null : KindFactory.Create<T>(type);
+        }
+
+        /// <summary>Inserts a copy of an item from clipboard text at <paramref name="index"/> (the end when negative) and returns it.</summary>
+        public T InsertFromClipboardData(string data, int index)
+        {
+            T item = KindClipboard.FromClipboardData(data, CreateByTag);
+            Insert(index < 0 || index > Length ? Length : index, item);
+            return item;
+        }
+
         protected override T CreateItem(XmlElement element)
         {
             Type type = FindItemType(element.Name);

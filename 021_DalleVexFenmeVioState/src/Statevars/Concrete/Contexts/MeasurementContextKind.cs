@@ -36,6 +36,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             SelectorVisible = Add(new BoolKind("SelectorVisible", true));
             SequenceSteps.Add(new MeasurementStepKind());
             AddDeclaredChildren();
+            InitializeValidity();
         }
 
         /// <summary>The measurement's name as the project tree shows it.</summary>

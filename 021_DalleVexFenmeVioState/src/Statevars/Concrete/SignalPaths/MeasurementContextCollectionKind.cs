@@ -39,10 +39,34 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return KindFactory.Create<MeasurementContextKind>(contextClass);
         }
 
+        /// <summary>Appends a copy of a measurement from clipboard text and returns it.</summary>
+        public MeasurementContextKind AddContextFromClipboardData(string data)
+        {
+            return InsertContextFromClipboardData(data, Length);
+        }
+
+        /// <summary>
+        /// Inserts a copy of a measurement from clipboard text at <paramref name="index"/> (the end
+        /// when out of range) and returns it. A signal path has one setup: a copied setup is refused.
+        /// </summary>
+        public MeasurementContextKind InsertContextFromClipboardData(string data, int index)
+        {
+            MeasurementContextKind context = KindClipboard.FromClipboardData(data, CreatePasted);
+            Insert(index < 0 || index > Length ? Length : index, context);
+            return context;
+        }
+
         /// <summary>A context is written under its measurement type's name.</summary>
         protected override Type FindItemType(string tag)
         {
             return Enum.TryParse(tag, false, out MeasurementType type) ? ContextClassOf(type) : null;
+        }
+
+        /// <summary>Makes the context a pasted copy is read into; the setup cannot be pasted into a path that has one.</summary>
+        private MeasurementContextKind CreatePasted(string tag)
+        {
+            MeasurementContextKind context = CreateByTag(tag);
+            return context is SignalPathSetupContext && Items.OfType<SignalPathSetupContext>().Any() ? null : context;
         }
 
         private static Type ContextClassOf(MeasurementType type)

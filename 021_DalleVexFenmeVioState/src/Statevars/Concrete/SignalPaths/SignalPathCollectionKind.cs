@@ -22,6 +22,24 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         public CustomKind<SignalPathKind> ActiveSignalPath { get; } = new CustomKind<SignalPathKind>("ActiveSignalPath");
 
+        /// <summary>Appends a copy of a signal path from clipboard text and returns it.</summary>
+        public SignalPathKind AddSignalPathFromClipboardData(string data)
+        {
+            return InsertSignalPathFromClipboardData(data, Length);
+        }
+
+        /// <summary>
+        /// Inserts a copy of a signal path from clipboard text at <paramref name="index"/> (the end
+        /// when out of range) and returns it. The copy's setup is a setup of its own (a new ContextGuid).
+        /// </summary>
+        public SignalPathKind InsertSignalPathFromClipboardData(string data, int index)
+        {
+            SignalPathKind path = KindClipboard.FromClipboardData(data, tag => tag == KindFactory.TagOf(typeof(SignalPathKind)) ? new SignalPathKind() : null);
+            path.SignalPathSetup?.RenewContextGuid();
+            Insert(index < 0 || index > Length ? Length : index, path);
+            return path;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

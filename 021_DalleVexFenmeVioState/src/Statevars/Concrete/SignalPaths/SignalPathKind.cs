@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
@@ -14,7 +17,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Name = Add(new StringKind("Name", "Signal Path1"));
             CheckedState = Add(new CheckedStateKind());
             Contexts = Add(new MeasurementContextCollectionKind());
+            IsValid = AddTransient(new BoolKind("IsValid", true));
             Contexts.Add(new SignalPathSetupContext());
+            Contexts.ListChanged += (s, e) => FollowSetupValidity();
+            FollowSetupValidity();
         }
 
         /// <summary>The file that holds a signal path copied to the clipboard.</summary>
@@ -30,6 +36,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         public MeasurementContextCollectionKind Contexts { get; }
 
+        /// <summary>Whether the instrument offers the connectors of the signal path's setup.</summary>
+        public BoolKind IsValid { get; }
+
+        public IEnumerable<MeasurementContextKind> MeasurementContexts
+        {
+            get { return Contexts.Items; }
+        }
+
         /// <summary>The setup of this signal path (its first context).</summary>
         public SignalPathSetupContext SignalPathSetup
         {
@@ -42,6 +56,45 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 }
                 return null;
             }
+        }
+
+        /// <summary>The position (from 1) of this signal path among those of the project with the same name, as report XPaths count them.</summary>
+        public int FieldNameIndex
+        {
+            get
+            {
+                SignalPathCollectionKind paths = Parent as SignalPathCollectionKind;
+                if (paths == null)
+                    return 1;
+                return paths.Items.TakeWhile(p => p != this).Count(p => p.Name.Value == Name.Value) + 1;
+            }
+        }
+
+        /// <summary>The signal path (with its measurements) as clipboard text.</summary>
+        public string GetClipboardData()
+        {
+            return KindClipboard.ToClipboardData(this);
+        }
+
+        private SignalPathSetupContext _followedSetup;
+
+        /// <summary>The path is valid while its setup's measurement is.</summary>
+        private void FollowSetupValidity()
+        {
+            SignalPathSetupContext setup = SignalPathSetup;
+            if (setup == _followedSetup)
+                return;
+            if (_followedSetup != null)
+                _followedSetup.IsValid.ValueChanged -= OnSetupValidityChanged;
+            _followedSetup = setup;
+            if (setup != null)
+                setup.IsValid.ValueChanged += OnSetupValidityChanged;
+            OnSetupValidityChanged(this, System.EventArgs.Empty);
+        }
+
+        private void OnSetupValidityChanged(object sender, System.EventArgs e)
+        {
+            ChangeBatch.Commit(new ScalarChange(IsValid, _followedSetup?.IsValid.Value ?? true));
         }
     }
 }

@@ -132,6 +132,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 InputOrOutputConnectorChanged?.Invoke(this, EventArgs.Empty);
             };
             NumOutputChannels.ValueChanged += (s, e) => UpdateConnectorState();
+            OutputConnectorValid.ValueChanged += (s, e) => UpdateConnectorState();
             AsioInputScalingMode.ValueChanged += (s, e) =>
             {
                 foreach (SignalPathInputConnectorSettingsKind input in InputSettings)
@@ -147,6 +148,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 };
                 input.NumTraces.ValueChanged += (s, e) => UpdateConnectorState();
                 input.InputDomain.ValueChanged += (s, e) => UpdateConnectorState();
+                input.InputConnectorValid.ValueChanged += (s, e) => UpdateConnectorState();
             }
             UpdateConnectorState();
         }
@@ -160,7 +162,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 i.InputDomain.Value == Om.Common.InputDomain.Analog || i.InputDomain.Value == Om.Common.InputDomain.AnalogAcoustic);
             bool isFile = InputSettings[0].InputConnector.Value == InputConnectorType.AnalogFile || InputSettings[0].InputConnector.Value == InputConnectorType.DigitalFile;
             int analogChannels = analog?.NumTraces.Value ?? 0;
+            ContextValidityFlags flags = ValidFlags.Value & ~(ContextValidityFlags.InvalidInputConnector | ContextValidityFlags.InvalidOutputConnector);
+            if (!OutputConnectorValid.Value)
+                flags |= ContextValidityFlags.InvalidOutputConnector;
+            if (InputSettings.Any(i => !i.InputConnectorValid.Value))
+                flags |= ContextValidityFlags.InvalidInputConnector;
             ChangeBatch.Commit(
+                new ScalarChange(ValidFlags, flags),
                 new ScalarChange(OutputDomain, domain),
                 new ScalarChange(NumActiveInputs, active.Length),
                 new ScalarChange(AnalogInputIndex, analog?.InputIndex ?? 0),

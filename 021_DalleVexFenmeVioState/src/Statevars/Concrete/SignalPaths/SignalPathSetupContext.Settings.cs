@@ -17,6 +17,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return _contextGuid.Value; }
         }
 
+        /// <summary>Gives the setup a ContextGuid of its own (a pasted copy).</summary>
+        public void RenewContextGuid()
+        {
+            Om.StatebaseServices.ChangeBatch.Commit(new Om.StatebaseServices.ScalarChange(_contextGuid, Guid.NewGuid()));
+        }
+
         /// <summary>The setup whose references this one copies in the sequence (its ContextGuid as text), or empty.</summary>
         public StringKind CopyFromGuid { get; } = new StringKind("CopyFromGuid");
 
