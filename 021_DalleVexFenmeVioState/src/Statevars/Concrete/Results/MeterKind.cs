@@ -51,7 +51,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
         /// Whether the reading of a channel passes an applied limit (a channel without a reading,
         /// or a limit that is not applied or not set, passes).
         /// </summary>
-        public bool PassedLimitOnChannel(int channel, bool upper, IReferencedValues refs)
+        public bool ComputePassedLimit(int channel, bool upper, IReferencedValues refs)
         {
             if (!(upper ? UpperLimitEnabled.Value : LowerLimitEnabled.Value))
                 return true;
@@ -72,7 +72,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             int count = Math.Min(Data.Value?.AsMeter()?.Length ?? 0, MeterChannels.Length);
             for (int channel = 0; channel < count; channel++)
             {
-                if (!PassedLimitOnChannel(channel, true, refs) || !PassedLimitOnChannel(channel, false, refs))
+                if (!ComputePassedLimit(channel, true, refs) || !ComputePassedLimit(channel, false, refs))
                     failed.Add(channel + 1);
             }
             return failed;

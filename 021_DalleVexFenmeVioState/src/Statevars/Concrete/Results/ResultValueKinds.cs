@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Xml;
+using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
@@ -11,6 +12,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
     /// </summary>
     internal static class ResultValueKinds
     {
+        /// <summary>A row of flags, written as an ArrayOfBool element of Bool elements.</summary>
+        public static CustomKind<bool[]> BoolArray(string name, int count, bool value)
+        {
+            return new CustomKind<bool[]>(name, Enumerable.Repeat(value, count).ToArray())
+            {
+                Writer = (element, flags) => element.AppendChild(flags.SerializeBoolArray("ArrayOfBool", new XmlProtectedDocument(element.OwnerDocument))),
+                Reader = element => element.SelectNodes("ArrayOfBool/Bool").Cast<XmlNode>().Select(n => XmlProtectedDocument.ParseBool(n.InnerText)).ToArray(),
+            };
+        }
+
         public static CustomKind<TraceStyle> TraceStyle(string name, TraceStyle defaultValue)
         {
             return new CustomKind<TraceStyle>(name, defaultValue)
