@@ -1,0 +1,40 @@
+using DalleVex.API;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// The control codes the PDM monitor sends to the microphone: in series or one continuously,
+    /// on which clock edge, most significant bit first or not; a new list sends the byte 0 64
+    /// times. Whether sending is possible and whether a code is being sent continuously are
+    /// running state, which the instrument's part keeps.
+    /// </summary>
+    [KindTag("OutputControlCodes")]
+    public class PdmOutputControlCodesKind : ContainerKind
+    {
+        public PdmOutputControlCodesKind()
+            : base("OutputControlCodes")
+        {
+            ControlCodeSendType = Add(new EnumKind<PdmControlCodeSendType>("ControlCodeSendType", PdmControlCodeSendType.Series));
+            ControlCodeMsbFirst = Add(new BoolKind("ControlCodeMsbFirst", true));
+            ControlCodes = Add(new CustomKind<PdmControlCode[]>("ControlCodes", new[] { new PdmControlCode { Value = 0, Count = 64 } }));
+            ControlCodeSendEdge = Add(new EnumKind<PdmControlCodeEdge>("ControlCodesEdge", PdmControlCodeEdge.Both));
+            Active = AddTransient(new BoolKind("Active"));
+            SendingContinuousControlCode = AddTransient(new BoolKind("SendingContinuousControlCode"));
+        }
+
+        public EnumKind<PdmControlCodeSendType> ControlCodeSendType { get; }
+
+        public BoolKind ControlCodeMsbFirst { get; }
+
+        public CustomKind<PdmControlCode[]> ControlCodes { get; }
+
+        public EnumKind<PdmControlCodeEdge> ControlCodeSendEdge { get; }
+
+        /// <summary>Whether codes can be sent (the PDM interface is in use).</summary>
+        public BoolKind Active { get; }
+
+        /// <summary>Whether a code is being sent continuously.</summary>
+        public BoolKind SendingContinuousControlCode { get; }
+    }
+}
