@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml;
 using DalleVex.API;
 using DalleVex.Core;
@@ -247,6 +248,31 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.False(steps.CanAddStep(SequenceStepType.Measurement));
             Assert.False(Statebase.Sequencer.PreSequenceSteps.CanAddStep(SequenceStepType.AppendedMeasurement));
             Assert.Throws<System.Xml.XmlException>(() => steps.InsertStepFromClipboardData(own.GetClipboardData(), 0));
+        }
+
+        [Fact]
+        public void MeasurementsAreAddedTogetherAndReadBackByType()
+        {
+            MeasurementContextCollectionKind contexts = Statebase.SignalPaths[0].Contexts;
+            int batches = 0;
+            contexts.ListChanged += (s, e) => batches++;
+
+            contexts.AddRange(new[]
+            {
+                new AddMeasurementParams("THD+N", MeasurementType.ThdN, null),
+                new AddMeasurementParams("Gain", MeasurementType.LevelAndGain, null),
+            }, 1);
+            string written = Write();
+            OmManager.Initialize(null);
+            var document = new XmlDocument();
+            document.LoadXml(written);
+            OmManager.Instance.DeserializeFromXml(document.DocumentElement.FirstChild, 1, Statebase);
+
+            Assert.Equal(1, batches);
+            contexts = Statebase.SignalPaths[0].Contexts;
+            Assert.Equal(new[] { MeasurementType.SignalPathSetup, MeasurementType.ThdN, MeasurementType.LevelAndGain }, contexts.Items.Select(c => c.ContextType).ToArray());
+            Assert.Equal("Gain", contexts[2].Name.Value);
+            Assert.Same(Statebase.SignalPaths[0].SignalPathSetup, contexts[1].SetupContext);
         }
 
         private static string Write()

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
+using DalleVex.Om.StatebaseServices;
+using RegisterCustomProcessingLibrary;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
@@ -33,10 +37,44 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Makes a new context of a measurement type, with its defaults; it is not added.</summary>
         public MeasurementContextKind Create(MeasurementType type)
         {
+            return Create(type, null);
+        }
+
+        /// <summary>
+        /// Makes a new context of a measurement type, with its defaults; it is not added. A custom
+        /// measurement's context class takes the plug-in it comes from in its constructor.
+        /// </summary>
+        public MeasurementContextKind Create(MeasurementType type, CustomMeasurementInfo customMeasurement)
+        {
             Type contextClass = ContextClassOf(type);
             if (contextClass == null)
                 throw new ArgumentException("There is no measurement of type " + type + ".", nameof(type));
+            if (customMeasurement != null)
+            {
+                ConstructorInfo ctor = contextClass.GetConstructor(new[] { typeof(CustomMeasurementInfo) })
+                    ?? throw new ArgumentException(contextClass.Name + " is not made from a custom measurement.", nameof(customMeasurement));
+                return (MeasurementContextKind)ctor.Invoke(new object[] { customMeasurement });
+            }
             return KindFactory.Create<MeasurementContextKind>(contextClass);
+        }
+
+        /// <summary>
+        /// Makes the measurements and inserts them at <paramref name="insertPos"/> in one
+        /// transaction (listeners hear of them together). A measurement whose name differs from its
+        /// type's gets that name.
+        /// </summary>
+        public void AddRange(IEnumerable<AddMeasurementParams> measurements, int insertPos)
+        {
+            var changes = new List<StatebaseChange>();
+            int index = insertPos < 0 || insertPos > Length ? Length : insertPos;
+            foreach (AddMeasurementParams measurement in measurements)
+            {
+                MeasurementContextKind context = Create(measurement.Type, measurement.CustomMeasurement);
+                if (!string.IsNullOrEmpty(measurement.Name) && measurement.Name != context.Name.Value)
+                    ChangeBatch.Commit(new ScalarChange(context.Name, measurement.Name));
+                changes.Add(MakeInsertChange(index++, context));
+            }
+            ChangeBatch.Commit(changes);
         }
 
         /// <summary>Appends a copy of a measurement from clipboard text and returns it.</summary>
