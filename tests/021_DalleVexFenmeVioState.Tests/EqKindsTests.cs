@@ -104,6 +104,26 @@ namespace DalleVex.FenmeVio.State.Tests
             SignalPathSetupContext.CheckEqYValues(new[] { 0.01, 100 }, ReferencedValues.Empty);
         }
 
+        [Fact]
+        public void EqGraphsTakeAnAxisAndRoundTripThroughTheProjectXml()
+        {
+            var axis = new DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Axis.AxisConfigKind("XAxis", true, null, Unit.KiloHertz, 0.1, 10, false);
+
+            OmManager.Instance.Statebase.InitializeLimitOffsetEqGraph(axis);
+            Setup.OutputEqGraph.LeftAxis.Maximum.Value = 12;
+            string written = Write();
+            OmManager.Initialize(null);
+            var document = new XmlDocument();
+            document.LoadXml(written);
+            OmManager.Instance.DeserializeFromXml(document.DocumentElement.FirstChild, 1, OmManager.Instance.Statebase);
+
+            EqGraphKind graph = OmManager.Instance.Statebase.LimitOffsetEqGraph;
+            Assert.Equal(Unit.KiloHertz, graph.XAxis.DisplayUnit.Value);
+            Assert.Equal(10, graph.XAxis.Maximum.Value);
+            Assert.False(graph.XAxis.IsLog.Value);
+            Assert.Equal(12, Setup.OutputEqGraph.LeftAxis.Maximum.Value);
+        }
+
         private static string Write()
         {
             var document = new XmlDocument();

@@ -22,6 +22,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         [RunningState]
         public BoolKind OutputEqEditEnabled { get; } = new BoolKind("OutputEqEditEnabled");
 
+        /// <summary>The graph the output EQ curve is edited on.</summary>
+        public EqGraphKind OutputEqGraph { get; } = new EqGraphKind("OutputEqGraph");
+
         /// <summary>Sets how the program reads EQ files.</summary>
         public static void SetParseEqFileFunction(ParseEqFileFunction parse)
         {
