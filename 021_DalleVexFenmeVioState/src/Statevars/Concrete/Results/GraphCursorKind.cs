@@ -6,8 +6,9 @@ using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
-namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>
     /// A cursor of a result's graph: the trace it sits on (<see cref="DataInfo"/>), where it sits,

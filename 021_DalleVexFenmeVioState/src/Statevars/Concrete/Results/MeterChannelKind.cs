@@ -1,8 +1,9 @@
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
-namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>The limits of one channel of a meter; NaN where a limit is not set.</summary>
     public class MeterChannelKind : ContainerKind

@@ -1,7 +1,8 @@
 using DalleVex.Core;
 using DalleVex.Om.Common;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
-namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>The limits of a meter, channel by channel, for every channel a meter can show.</summary>
     public class MeterChannelsKind : ContainerKind, IArrayLookupKind<MeterChannelKind>

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Xml;
 using DalleVex.API;
@@ -71,6 +72,24 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             var channels = (bool[])SelectedChs.Clone();
             channels[channel] = selected;
             return new MeterDataConfig(Name, DataSetType, SelectedAcq, SourceDataSetType, AllChannels, channels, SelectedTrace);
+        }
+
+        /// <summary>The reading taken from the most recent data instead.</summary>
+        public MeterDataConfig MakeMostRecent()
+        {
+            return new MeterDataConfig(Name, MeterDataSetType.MostRecent, -1, SourceDataSetType, AllChannels, SelectedChs, SelectedTrace);
+        }
+
+        /// <summary>The reading taken from acquisition <paramref name="acqNum"/> (from 1) instead.</summary>
+        public MeterDataConfig MakeSpecific(int acqNum)
+        {
+            return new MeterDataConfig(Name, MeterDataSetType.Specific, acqNum, SourceDataSetType, AllChannels, SelectedChs, SelectedTrace);
+        }
+
+        /// <summary>The reading taken from one acquisition of the source's data of another type.</summary>
+        public MeterDataConfig ChangeSourceDataType(SourceDataType sourceDataSetType)
+        {
+            return new MeterDataConfig(Name, MeterDataSetType.Specific, Math.Max(SelectedAcq, 1), sourceDataSetType, AllChannels, SelectedChs, SelectedTrace);
         }
 
         public override string ToString()

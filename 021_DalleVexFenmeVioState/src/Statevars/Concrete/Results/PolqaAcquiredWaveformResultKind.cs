@@ -2,8 +2,9 @@ using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
-namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>The waveform a POLQA score was worked out from, with its voice activity marked where shown.</summary>
     public class PolqaAcquiredWaveformResultKind : DataResultConfigKind

@@ -1,7 +1,8 @@
 using DalleVex.API;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
-namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>A meter of the level of one tone of a multitone signal against the signal's RMS or highest level.</summary>
     public class RatioToneMeterKind : ToneMeterKind

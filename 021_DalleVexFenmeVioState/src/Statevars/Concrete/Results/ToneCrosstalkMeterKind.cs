@@ -1,7 +1,8 @@
 using DalleVex.API;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
-namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>A meter of the crosstalk at one of the crosstalk tones of a multitone signal.</summary>
     public class ToneCrosstalkMeterKind : MeterKind

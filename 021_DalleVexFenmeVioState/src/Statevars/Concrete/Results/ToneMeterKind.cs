@@ -1,8 +1,9 @@
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
-namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>A meter of one tone of a multitone signal (or of a pair of tones, for crosstalk), picked by its place among the signal's tones.</summary>
     public class ToneMeterKind : MeterKind
