@@ -3,6 +3,7 @@ using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using Xunit;
 
@@ -52,6 +53,26 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(10.0, Statebase.GlobalVmax.SpeakerVmax.Value);
             Assert.False(Statebase.GlobalVmax.HeadPhoneAmpVmaxEnabled.Value);
             Assert.Equal(9.0, Statebase.GlobalVmax.HeadPhoneVmax.Value);
+        }
+
+        [Fact]
+        public void ExportSpecBeingEditedGivesTheSpecificationItStandsFor()
+        {
+            ExportXyDataSpecKind spec = Statebase.ExportXySpecForEditing;
+
+            spec.Reset(20, 20000, Unit.KiloHertz, ReferencedValues.Empty);
+            Assert.Equal(0, spec.ToObject().PointCount);
+            Assert.Equal(Unit.Hertz, spec.ToObject().XUnit);
+
+            spec.RangeType.Value = XyDataRange.MinToMax;
+            spec.SweepParams.Points.Value = 5;
+            ExportXyDataSpec edited = spec.ToObject();
+            Assert.Equal(5, edited.PointCount);
+            Assert.Equal(new[] { 20.0, 20000 }, new[] { edited.GetGrid(1, 2, out _, out _)[0], edited.GetGrid(1, 2, out _, out _)[4] });
+
+            spec.SetFrom(new ExportXyDataSpec(Unit.Seconds, XyDataRange.Custom, 0, 1, SweepStepType.Custom, new[] { 0.1, 0.5 }, NumberOfGraphPoints.NumberOfPoints, 2));
+            Assert.Equal(new[] { 0.1, 0.5 }, spec.ToObject().GetGrid(0, 1, out _, out _));
+            Assert.Equal(Unit.Seconds, spec.XUnit.Value);
         }
 
         private static string Write()
