@@ -64,15 +64,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             SelectedChannel = Add(new IntKind("SelectedChannel", 0, 0, MaxChannels - 1, "Channel"));
             OutputChannelMappings = Add(new OutputChannelMappingsKind());
             ArbWfmSettings = Add(new ArbWfmSettings());
-            WaveformHistory = Add(new CustomKind<BlobHandle[]>("WaveformHistory", new BlobHandle[0])
-            {
-                Writer = (element, handles) =>
-                {
-                    foreach (BlobHandle handle in handles)
-                        element.AppendChild(handle.SerializeToXml(new XmlProtectedDocument(element.OwnerDocument)));
-                },
-                Reader = element => element.ChildNodes.OfType<XmlElement>().Select(BlobHandle.DeserializeFromXml).ToArray(),
-            });
+            WaveformHistory = Add(new BlobHandleArrayKind("WaveformHistory"));
             IsDimImd = AddTransient(new BoolKind("IsDimImd", DimTypes.Contains(ImdGeneratorType.Value)));
 
             PhaseOffsetClip.ValueChanged += (s, e) => SetPhase(PhaseOffsetClip.Value);
@@ -161,7 +153,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public ArbWfmSettings ArbWfmSettings { get; }
 
         /// <summary>The waveform files the generator has played, newest last.</summary>
-        public CustomKind<BlobHandle[]> WaveformHistory { get; }
+        public BlobHandleArrayKind WaveformHistory { get; }
 
         /// <summary>Raised when the waveform files in the waveform list change.</summary>
         public event EventHandler WfmItemListChanged;
