@@ -115,6 +115,24 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.False(electrical.ChActive.Value);
         }
 
+        [Fact]
+        public void DeviceDelayStepOfTheSequenceUsesTheActiveSignalPathsSetup()
+        {
+            var step = new SetDeviceDelayStepKind();
+            Statebase.Sequencer.PreSequenceSteps.Add(step);
+            SignalPathSetupContext setup = Statebase.SignalPaths[0].SignalPathSetup;
+            OmManager.Instance.ChangeActiveContext(setup);
+            setup.NumOutputChannels.Value = 4;
+            step.Settings.AcquisitionLengthSeconds.Value = 2;
+
+            Assert.Same(setup, step.SetupContext);
+            Assert.Equal(4, step.OutputChannelCount);
+
+            Read(Write());
+            var read = Assert.IsType<SetDeviceDelayStepKind>(Statebase.Sequencer.PreSequenceSteps[0]);
+            Assert.Equal(2, read.Settings.AcquisitionLengthSeconds.Value);
+        }
+
         private static double[] Volumes(SetWindowsDeviceVolumeStepKind step)
         {
             var values = new List<double>();
