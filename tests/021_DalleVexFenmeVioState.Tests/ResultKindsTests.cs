@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Xml;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
 using Xunit;
 
 namespace DalleVex.FenmeVio.State.Tests
@@ -83,6 +86,40 @@ namespace DalleVex.FenmeVio.State.Tests
             meter.TrackFirstCh.Value = true;
             Assert.Equal(new[] { 2 }, meter.GetChannelInfoFailedLimits(ReferencedValues.Empty));
             Assert.Equal(LimitStatus.Fail, meter.CheckPassedLimits(null));
+        }
+
+        [Fact]
+        public void AResultIsWrittenToTheProjectXmlAndReadBack()
+        {
+            var result = new XYStatisticalResultKind(MeasurementResultType.LevelVsFrequency, 1);
+            result.CustomName.Value = "Left level";
+            result.UpperLimit.EnableLimit.Value = true;
+            result.UpperLimit.Data.Value = Curve(0.8);
+            result.SecondaryResultGuid.Value = Guid.NewGuid().ToString();
+            result.TraceConfig.SetConfigArray(new IDataConfig[]
+            {
+                TraceConfig.Specific("First", 2, SourceDataType.Imported, false, new[] { true, false }, new[] { true }),
+            });
+            var document = new XmlDocument();
+            document.AppendChild(document.CreateElement("ResultsListElements"));
+            result.SerializeToXml(document.DocumentElement);
+            var element = (XmlElement)document.DocumentElement.FirstChild;
+
+            var read = new XYStatisticalResultKind(MeasurementResultType.None);
+            var changes = new List<StatebaseChange>();
+            read.DeserializeFromXml(element, changes);
+            ChangeBatch.Commit(changes);
+
+            Assert.Equal("XYStatisticalResult", element.Name);
+            Assert.Equal("LevelVsFrequency", element.SelectSingleNode("ResultType/ResultType/InternalName").InnerText);
+            Assert.Equal(result.ResultGuid, read.ResultGuid);
+            Assert.Equal(MeasurementResultType.LevelVsFrequency, read.ResultType);
+            Assert.Equal("Left level", read.Name.Value);
+            Assert.Equal(1, read.InputIndex);
+            Assert.Equal(result.SecondaryResultGuid.Value, read.SecondaryResultGuid.Value);
+            Assert.True(read.UpperLimit.EnableLimit.Value);
+            Assert.Equal(new[] { 0.8, 0.8 }, read.UpperLimit.Data.Value[0, 0].YValues.ToArray());
+            Assert.Equal(result.TraceConfig.TraceConfigs.Value, read.TraceConfig.TraceConfigs.Value);
         }
     }
 }
