@@ -275,6 +275,23 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Same(Statebase.SignalPaths[0].SignalPathSetup, contexts[1].SetupContext);
         }
 
+        [Fact]
+        public void AuxControlSettingDrivesOnlyItsLines()
+        {
+            Statebase.GpoData.Value = 0x0F;
+            AuxControlKind passed = Statebase.SequenceGroups[0].AuxControlForSequencePassed;
+            passed[0].Value = AuxControlState.Off;
+            passed[7].Value = AuxControlState.On;
+
+            Statebase.SetGpoFromAuxControl(passed);
+            Assert.Equal(0x0F, Statebase.GpoData.Value);
+
+            passed.Enabled.Value = true;
+            Statebase.SetGpoFromAuxControl(passed);
+            Assert.Equal(0x8E, Statebase.GpoData.Value);
+            Assert.False(passed.HexValue.IsActive());
+        }
+
         private static string Write()
         {
             var document = new XmlDocument();

@@ -85,6 +85,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return SignalPathInputConnectorSettingsKind.DomainOf(connector, measurand, measureJitter, asioScaling);
         }
 
+        /// <summary>Drives the aux control output lines (GpoData) as an aux control setting says; a disabled setting leaves them.</summary>
+        public void SetGpoFromAuxControl(AuxControlKind auxControl)
+        {
+            if (auxControl == null || !auxControl.Enabled.Value)
+                return;
+            ChangeBatch.Commit(new ScalarChange(GpoData, auxControl.ApplyTo(GpoData.Value)));
+        }
+
         public void SetNavigatorVisible(bool visible)
         {
             ChangeBatch.Commit(new ScalarChange(NavigatorVisible, visible));

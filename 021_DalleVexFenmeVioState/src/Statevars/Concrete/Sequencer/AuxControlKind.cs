@@ -47,6 +47,23 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return _lines[index]; }
         }
 
+        /// <summary>
+        /// The byte <paramref name="current"/> with the lines this setting drives changed: a line
+        /// that is On is set, one that is Off is cleared, and the others keep their level.
+        /// </summary>
+        public int ApplyTo(int current)
+        {
+            int value = current;
+            for (int i = 0; i < LineCount; i++)
+            {
+                if (_lines[i].Value == AuxControlState.On)
+                    value |= 1 << i;
+                else if (_lines[i].Value == AuxControlState.Off)
+                    value &= ~(1 << i);
+            }
+            return value & 0xFF;
+        }
+
         /// <summary>The changes that set every line back to its default and the setting to its default use.</summary>
         public IEnumerable<StatebaseChange> Reset()
         {

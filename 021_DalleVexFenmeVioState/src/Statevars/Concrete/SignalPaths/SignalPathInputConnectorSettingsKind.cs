@@ -11,9 +11,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// <summary>
     /// One input of a signal path setup: its connector, what it measures (analog or acoustic,
     /// jitter), its channels and their names, and its filters. The domain of the signal follows
-    /// from the connector and the measurand.
+    /// from the connector and the measurand. The class is partial: another subject (EQ,
+    /// sensitivities) adds its children in its own file as auto-properties with an initializer.
     /// </summary>
-    public class SignalPathInputConnectorSettingsKind : ContainerKind, ISignalPathSetupInputVars
+    public partial class SignalPathInputConnectorSettingsKind : ContainerKind, ISignalPathSetupInputVars
     {
         public const int MaxChannels = 16;
 
@@ -47,6 +48,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AcousticInputs = AddTransient(new BoolKind("AcousticInputs", Measure.Value == MeasurandType.Acoustic));
             InputConnectorValid = AddTransient(new BoolKind("InputConnectorValid", true));
             ForceChange = AddTransient(new BoolKind("ForceChange"));
+            AddDeclaredChildren();
 
             InputConnector.ValueChanged += (s, e) => UpdateDerived();
             Measure.ValueChanged += (s, e) => UpdateDerived();

@@ -53,6 +53,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         [RunningState]
         public BoolKind IsInputFile { get; } = new BoolKind("IsInputFile");
 
+        /// <summary>Whether the generator or an input uses a Bluetooth connector.</summary>
+        [RunningState]
+        public BoolKind IsBluetoothActive { get; } = new BoolKind("IsBluetoothActive");
+
+        /// <summary>Whether an input measures acoustic signals, so that dBSPL references can be set.</summary>
+        [RunningState]
+        public BoolKind IsSetDbsplActive { get; } = new BoolKind("IsSetDbsplActive");
+
         /// <summary>Raised after a commit that changed the connector of an input.</summary>
         public event EventHandler InputConnectorChanged;
 
@@ -122,6 +130,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
         }
 
+        private static bool IsBluetooth(OutputConnectorType connector)
+        {
+            return connector == OutputConnectorType.Bluetooth || connector == OutputConnectorType.BluetoothLe;
+        }
+
+        private static bool IsBluetooth(InputConnectorType connector)
+        {
+            return connector == InputConnectorType.Bluetooth || connector == InputConnectorType.BluetoothLe;
+        }
+
         /// <summary>Wires the connectors' consequences; called once the children stand.</summary>
         private void InitializeConnectors()
         {
@@ -149,6 +167,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 input.NumTraces.ValueChanged += (s, e) => UpdateConnectorState();
                 input.InputDomain.ValueChanged += (s, e) => UpdateConnectorState();
                 input.InputConnectorValid.ValueChanged += (s, e) => UpdateConnectorState();
+                input.AcousticInputs.ValueChanged += (s, e) => UpdateConnectorState();
             }
             UpdateConnectorState();
         }
@@ -175,7 +194,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 new ScalarChange(NumAnalogInputChannels, analogChannels),
                 new ScalarChange(NumEffectiveAnalogInputChannels, isFile ? 0 : analogChannels),
                 new ScalarChange(NumAnalogOutputChannels, domain == Om.Common.OutputDomain.Analog ? NumOutputChannels.Value : 0),
-                new ScalarChange(IsInputFile, isFile));
+                new ScalarChange(IsInputFile, isFile),
+                new ScalarChange(IsBluetoothActive, IsBluetooth(OutputConnector.Value) || active.Any(i => IsBluetooth(i.InputConnector.Value))),
+                new ScalarChange(IsSetDbsplActive, active.Any(i => i.AcousticInputs.Value)));
         }
     }
 }

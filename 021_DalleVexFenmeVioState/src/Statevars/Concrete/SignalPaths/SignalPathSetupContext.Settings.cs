@@ -93,6 +93,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         public EnumKind<TedsSysCheckAcceptanceLevel> SysCheckAcceptanceLevel { get; } = new EnumKind<TedsSysCheckAcceptanceLevel>("SysCheckAcceptanceLevel");
 
+        /// <summary>How the sequence chooses the Bluetooth device it connects to.</summary>
+        public EnumKind<SelectBluetoothDeviceType> SequenceSelectBluetoothDeviceType { get; } = new EnumKind<SelectBluetoothDeviceType>("SequenceSelectBluetoothDeviceType");
+
+        /// <summary>Whether this is the setup of the bench mode rather than of a signal path of the sequence.</summary>
+        public bool IsBenchMode
+        {
+            get { return FindAncestor<SignalPathKind>() == null && Parent != null; }
+        }
+
         /// <summary>Whether the input frequency scaling applies: only with a digital input.</summary>
         public bool IncludeInputFrequencyScalingType(InputFrequencyScalingType type)
         {
