@@ -24,7 +24,7 @@ using DalleVex.Om;
 using DalleVex.Om.Common;
 using HelpContext=DalleVex.FenmeVio.UserModel.HelpContextId;
 using Resources=DalleVex.FenmeVio.Properties.Resources;
-using Utility=DalleVex.FenmeVio.Services.Utility;
+using Utility=DalleVex.Common.Controls.Utility;
 
 namespace DalleVex.Common.Controls
 {
