@@ -20,7 +20,7 @@ namespace DalleVex.Components
     {
         private const string HelpFileName = "FenmeVio";
 
-        private static readonly ConditionalWeakTable<Control, object> ContextIds = new ConditionalWeakTable<Control, object>();
+        private static readonly ConditionalWeakTable<object, object> ContextIds = new ConditionalWeakTable<object, object>();
 
         public HelpContextProvider()
         {
@@ -68,17 +68,18 @@ namespace DalleVex.Components
 
         [DefaultValue(HelpContextId.NoHelp)]
         [Editor(typeof(HelpContextProviderTypeEditor), typeof(UITypeEditor))]
-        public HelpContextId GetContextId(Control control)
+        public HelpContextId GetContextId(object component)
         {
-            return ContextIds.TryGetValue(control, out object id) ? (HelpContextId)id : HelpContextId.NoHelp;
+            return ContextIds.TryGetValue(component, out object id) ? (HelpContextId)id : HelpContextId.NoHelp;
         }
 
-        public void SetContextId(Control control, HelpContextId contextId)
+        /// <summary>Gives a control (or another part of a window, such as a grid's header) its topic; a control shows it on F1.</summary>
+        public void SetContextId(object component, HelpContextId contextId)
         {
-            bool known = ContextIds.TryGetValue(control, out _);
-            ContextIds.Remove(control);
-            ContextIds.Add(control, contextId);
-            if (!known)
+            bool known = ContextIds.TryGetValue(component, out _);
+            ContextIds.Remove(component);
+            ContextIds.Add(component, contextId);
+            if (!known && component is Control control)
             {
                 control.HelpRequested += OnHelpRequested;
             }

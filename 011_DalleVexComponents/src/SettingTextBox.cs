@@ -226,7 +226,7 @@ namespace DalleVex.Components
                         // character between value and unit. For "1.000 V" with "1.000", the value
                         // side selects "1.000 " (start 0, length 6) and the unit side selects "V"
                         // (start 6, length 1).
-                        if (this.PointToClient(Cursor.Position).X < graphics.MeasureString(withoutUnit, Font).Width)
+                        if (this.PointToClient(System.Windows.Forms.Cursor.Position).X < graphics.MeasureString(withoutUnit, Font).Width)
                         {
                             this.Select(0, withoutUnit.Length + 1);
                         }

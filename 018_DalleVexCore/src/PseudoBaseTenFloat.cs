@@ -43,6 +43,9 @@ namespace DalleVex.Core
 
         public int Exponent { get; }
 
+        /// <summary>10^Exponent: the value of one step of the mantissa.</summary>
+        public double TenToTheExponent => Math.Pow(10, Exponent);
+
         public double Value => Exponent >= 0 ? Mantissa * Math.Pow(10, Exponent) : Mantissa / Math.Pow(10, -Exponent);
 
         /// <summary>
