@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using FenmeVio.UiModel;
 using DalleVex.API;
 using DalleVex.Components.WPF.Common;
-using DalleVex.Components.WPF.SetupPanel;
 
 namespace DalleVex.Components.WPF.SignalPathSetup
 {

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using FenmeVio.UiModel;
 using DalleVex.Components.WPF.Common;
 using DalleVex.Core;
-using DalleVex.Core.Extensions;
 
 namespace DalleVex.Components.WPF.SignalPathSetup
 {

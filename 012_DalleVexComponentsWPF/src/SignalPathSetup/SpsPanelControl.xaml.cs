@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using FenmeVio.UiModel;
 using DalleVex.Components.WPF.Common;
-using DalleVex.Components.WPF.Styles;
 
 namespace DalleVex.Components.WPF.SignalPathSetup
 {
