@@ -2,7 +2,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.Statebase.StringResources;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;

@@ -11,7 +11,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Core;
 using DalleVex.API;
 using DalleVex.FenmeVio.State;
-using DalleVex.FenmeVio.State.ResultServices;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Common;
 using DalleVex.Om.StatebaseServices;
@@ -20,7 +19,6 @@ using DalleVex.Core.Services;
 using DalleVex.FenmeVio.UserModel.Settings;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.FenmeVio.UserModel.Sequence;
 
 namespace DalleVex.FenmeVio.UserModel
 {

@@ -20,7 +20,6 @@ using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om;
 using DalleVex.Om.Common;
-using DalleVex.Om.Persistence;
 using DalleVex.Om.StatebaseServices;
 using ResourceService = DalleVex.Core.ResourceService;
 using DalleVex.FenmeVio.UserModel.Properties;

@@ -1,10 +1,8 @@
 using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
-using DalleVex.FenmeVio.State.Commands;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.Statebase.Statevars.Triggers;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModelServices;

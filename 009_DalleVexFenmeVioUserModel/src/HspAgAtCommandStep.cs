@@ -1,9 +1,7 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State;
-using DalleVex.FenmeVio.State.Statebase.Statevars.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.FenmeVio.UserModelServices.Services;
 
 namespace DalleVex.FenmeVio.UserModel
 { 

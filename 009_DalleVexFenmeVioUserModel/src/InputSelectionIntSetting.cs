@@ -3,7 +3,6 @@ namespace DalleVex.FenmeVio.UserModel
     using System;
     using System.Collections.Generic;
     using DalleVex.API;
-    using DalleVex.FenmeVio.State.Facade.Commands;
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
     using DalleVex.FenmeVio.UserModelServices;
     using DalleVex.FenmeVio.UserModel.Measurements;
@@ -12,7 +11,6 @@ namespace DalleVex.FenmeVio.UserModel
     using DalleVex.Om;
     using DalleVex.Om.Common;
     using DalleVex.Om.StatebaseServices;
-    using DalleVex.Om.StatebaseServices.Cache;
 
     /// <summary>
     /// Integer setting holding an index into the signal path's input list; the text shown is each

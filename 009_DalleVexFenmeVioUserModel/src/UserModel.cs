@@ -9,7 +9,6 @@ using DalleVex.FenmeVio.State.Enums;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
-using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Settings;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Generators;

@@ -11,7 +11,6 @@ using DalleVex.Om.Common;
 using DalleVex.Om.Wave;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModel.Reports;
-using DalleVex.FenmeVio.State.Statebase.Options;
 using System.Collections.Generic;
 using System.Globalization;
 

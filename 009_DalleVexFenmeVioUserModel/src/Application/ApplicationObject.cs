@@ -15,7 +15,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Monitors;
 using DalleVex.FenmeVio.UserModel.Services;
-using DalleVex.FenmeVio.UserModel.SignalAcquisition;
 using DalleVex.API.Attributes;
 using DalleVex.Core;
 using DalleVex.Om.Common;

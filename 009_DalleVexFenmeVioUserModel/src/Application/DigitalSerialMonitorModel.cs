@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Properties;
-using DalleVex.FenmeVio.UserModel.Windows;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 

@@ -7,7 +7,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Common;
 using DalleVex.Om.Common;
-using DalleVex.FenmeVio.State.Attributed.Concrete;
 
 namespace DalleVex.FenmeVio.UserModel.Application
 {

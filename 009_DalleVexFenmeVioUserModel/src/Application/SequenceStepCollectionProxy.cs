@@ -5,7 +5,6 @@ using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.UserModel.Application.Invoke;
 using static DalleVex.Common.InvokeServices;
 using DalleVex.Om.Common;
 using SequenceStepKind = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.SequenceStepKind;

@@ -2,7 +2,6 @@ using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.UserModel.Application.Invoke;
 using static DalleVex.Common.InvokeServices;
 using DalleVex.Om.Common;
 

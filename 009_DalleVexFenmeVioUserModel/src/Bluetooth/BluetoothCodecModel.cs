@@ -4,7 +4,6 @@ using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om;
 using DalleVex.Om.Common;
-using DalleVex.Om.Serialization;
 using DalleVex.Om.Statebase.Statevars.Concrete;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;

@@ -6,7 +6,6 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     using FenmeVio.UserModelServices;
     using Core;
     using Om.Common;
-    using UI.ModelServices;
 
     /// <summary>
     /// Arbitrary-waveform generator that adds level, offset, looping and generator-type selection.

@@ -2,16 +2,11 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 {
     using System;
     using API;
-    using FenmeVio.State.Facade.EAWfForm;
-    using FenmeVio.State.Facade.OmManager;
-    using FenmeVio.State.Facade.WfmRendererManager;
-    using FenmeVio.State.Statebase.State;
     using Application;
     using Core;
     using Om.Common;
     using Om.Services;
     using Om.Wave;
-    using UI.ModelServices;
 
     /// <summary>
     /// Waveform-file generator that raises events when its generator type or its signal changes.

@@ -4,7 +4,6 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     using System.Collections.Generic;
     using API;
     using Core;
-    using UI.ModelServices;
 
     /// <summary>
     /// Maps each output channel to an assignment; changes are reported through AssignmentsChanged.

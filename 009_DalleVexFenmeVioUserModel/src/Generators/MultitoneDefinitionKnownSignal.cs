@@ -12,7 +12,6 @@ using DalleVex.Core;
 using DalleVex.Core.Services;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.UserModel.Measurements;
-using DalleVex.FenmeVio.UserModel.Modules;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModelServices;
 

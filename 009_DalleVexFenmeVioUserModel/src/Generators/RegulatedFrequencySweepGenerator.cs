@@ -7,7 +7,6 @@ using DalleVex.Core;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Measurements;
 using DalleVex.FenmeVio.State.Statebase;
-using DalleVex.FenmeVio.State.Statebase.LeafValues;
 
 namespace DalleVex.FenmeVio.UserModel.Generators
 {

@@ -1,11 +1,9 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
-using DalleVex.FenmeVio.State.Unitbase.Statevars.Keyvars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Om;
 using DalleVex.Om.Common;
-using DalleVex.Om.SbServices.Enums;
 using DalleVex.FenmeVio;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 

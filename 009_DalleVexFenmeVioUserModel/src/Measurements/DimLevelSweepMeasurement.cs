@@ -1,6 +1,5 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
-using DalleVex.FenmeVio.State.Feature;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;

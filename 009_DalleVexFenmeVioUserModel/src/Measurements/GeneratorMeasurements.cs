@@ -1,7 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Om.Common;

@@ -3,8 +3,6 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
     using System;
     using System.Collections.Generic;
     using System.Drawing.Design;
-    using FenmeVio.State.Facade.OmManager;
-    using FenmeVio.State.Statebase.State;
     using Application;
     using Core;
     using Om.Wave;

@@ -4,7 +4,6 @@ using DalleVex.FenmeVio.State.Statebase.Enums;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.Common;
-using DalleVex.Om.SbServices.Enums;
 using ChirpBaseMeasurementKind = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.ChirpBaseMeasurementKind;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements

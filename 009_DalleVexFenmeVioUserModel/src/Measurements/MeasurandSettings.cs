@@ -1,7 +1,6 @@
 using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Hal;
 using DalleVex.Common;
 using DalleVex.Om.Common;
 

@@ -15,7 +15,6 @@ using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.DAQs;
 using DalleVex.Om.StatebaseServices;
-using DalleVex.Om.Utility;
 using DalleVex.Om.SbServices;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Controls;

@@ -19,7 +19,6 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 	using DalleVex.Core.Services;
 	using DalleVex.Om;
 	using DalleVex.Om.Common;
-	using DalleVex.Om.Common.ViewModels;
 	using DalleVex.Om.SbServices;
 	using DalleVex.Om.Statebase;
 

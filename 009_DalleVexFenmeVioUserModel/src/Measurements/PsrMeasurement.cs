@@ -5,7 +5,6 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
     using DalleVex.API;
     using DalleVex.FenmeVio.Reports;
     using DalleVex.FenmeVio.UserModel;
-    using DalleVex.FenmeVio.UserModel.Dispatchers;
     using DalleVex.FenmeVio.UserModel.Generators;
     using DalleVex.FenmeVio.UserModel.Reports;
     using DalleVex.FenmeVio.UserModel.Results;

@@ -4,10 +4,8 @@ using System.Globalization;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel.BluetoothLe;
-using DalleVex.FenmeVio.UserModel.Factories;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Properties;
-using DalleVex.FenmeVio.UserModel.Regulation;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.SignalPathSetup;
@@ -21,16 +19,11 @@ using DalleVex.Core;
 using DalleVex.Core.Services;
 using DalleVex.Om;
 using DalleVex.Om.SbServices;
-using DalleVex.Om.Modules;
-using DalleVex.Om.Tasks;
 using DalleVex.Om.Common;
-using DalleVex.Om.Core;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.ResultFile;
 using static DalleVex.FenmeVio.UserModel.Generators.BaseArbGenerator;
 using static DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.SignalPathSetupContext;
-using DalleVex.FenmeVio.UserModel.WeightingFilters;
-using DalleVex.FenmeVio.UserModel.ModuleSettings.Hdmi;
 using DalleVex.FenmeVio.State.Statebase;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements

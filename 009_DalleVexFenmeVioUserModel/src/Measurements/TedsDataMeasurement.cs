@@ -42,7 +42,7 @@ public class TedsDataMeasurement : BatchMeasurement, ITedsDataMeasurement
         return new TedsDataMeasurement((TedsContext)args[0]);
     }
 
-    public TedsContext ContextRecord => (TedsContext) ((StatebasedMeasurement) this).ContextRecord;
+    public TedsContext ContextRecord => (TedsContext) ((BaseMeasurement) this).ContextRecord;
 
     /// <summary>
     /// Only the data-table result kind gets a TedsTabularResult; every other kind goes to the base

@@ -45,7 +45,7 @@ public class ThdNMeasurement : MeterBaseMeasurement, IThdNMeasurement
         return new ThdNMeasurement((ThdNContext)args[i_context]);
     }
 
-    public ThdNContext ContextRecord => (ThdNContext) ((StatebasedMeasurement) this).ContextRecord;
+    public ThdNContext ContextRecord => (ThdNContext) ((BaseMeasurement) this).ContextRecord;
 
     /// <summary>
     /// Unlike the other measurements, no null checks here: a second Dispose with disposing true

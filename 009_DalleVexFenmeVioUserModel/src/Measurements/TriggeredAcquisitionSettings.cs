@@ -4,7 +4,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Interface;
 using DalleVex.FenmeVio.State.Statevars.Interface;
 using DalleVex.FenmeVio.UserModel.Generators;
-using DalleVex.FenmeVio.UserModel.Measurements.Aal;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Common;

@@ -2,7 +2,6 @@ namespace DalleVex.FenmeVio.UserModel.Monitors
 {
     using DalleVex.API;
     using Om.Common;
-    using UI.ModelServices;
 
     /// <summary>
     /// An input monitor with its active state, its input selection and its result.

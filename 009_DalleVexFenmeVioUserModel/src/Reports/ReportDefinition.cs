@@ -5,7 +5,6 @@ using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using static DalleVex.Common.InvokeServices;
-using DalleVex.Om.Specialized;
 
 namespace DalleVex.FenmeVio.UserModel.Reports
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Scripting;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Common;

@@ -6,7 +6,6 @@ namespace DalleVex.FenmeVio.UserModel.Results {
     using DalleVex.Core;
     using static DalleVex.Core.Services.FakeSpreadsheet;
     using DalleVex.Om.Common;
-    using DalleVex.Om.Common.OmSymRe;
     using DalleVex.FenmeVio;
     using DalleVex.FenmeVio.UserModel.WindowDocking;
     using DalleVex.FenmeVio.State;

@@ -4,7 +4,7 @@ using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UI.DockableWindows.ReportControl;
-using DalleVex.FenmeVio.UserModel.Reports.ReportSection;
+using static DalleVex.FenmeVio.UserModel.Reports.ReportSection;
 using DalleVex.FenmeVio.UserModelServices;
 using static DalleVex.Common.InvokeServices;
 using DalleVex.Core.Services;

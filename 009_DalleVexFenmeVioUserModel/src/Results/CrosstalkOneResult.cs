@@ -1,7 +1,6 @@
 using System;
 using API = DalleVex.API;
 using ResultKinds = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
-using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.StateVar;
 using State = DalleVex.FenmeVio.State.Statebase;
 using DalleVex.FenmeVio.State.Statebase.StateVar;
 using DalleVex.FenmeVio.Reports;

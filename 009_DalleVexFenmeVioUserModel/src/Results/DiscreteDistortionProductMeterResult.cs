@@ -6,7 +6,7 @@ using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Properties;
-using DalleVex.FenmeVio.UserModel.Reports.ReportSection;
+using static DalleVex.FenmeVio.UserModel.Reports.ReportSection;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;

@@ -1,8 +1,6 @@
 using System;
 using DalleVex.API;
 using DalleVex.Om.Common;
-using DalleVex.Om.Common.DotNetApi;
-using DalleVex.Om.Common.DotNetApi.Streams;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {

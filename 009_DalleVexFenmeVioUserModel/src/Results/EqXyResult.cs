@@ -2,7 +2,7 @@ using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
-using DalleVex.FenmeVio.UserModel.Reports.ReportSection;
+using static DalleVex.FenmeVio.UserModel.Reports.ReportSection;
 using DalleVex.FenmeVio.UserModelServices;
 
 namespace DalleVex.FenmeVio.UserModel.Results

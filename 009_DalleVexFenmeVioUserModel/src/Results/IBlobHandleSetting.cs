@@ -9,7 +9,6 @@ using DalleVex.FenmeVio.State.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase;
-using DalleVex.FenmeVio.State.Statebase.Statevars.Suppliers;
 using System.Collections;
 
 namespace DalleVex.FenmeVio.UserModel.Results

@@ -8,7 +8,6 @@ using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.State;
-using DalleVex.FenmeVio.State.Concrete;
 using DalleVex.FenmeVio.State.Statebase;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;

@@ -2,7 +2,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Settings;
-using DalleVex.FenmeVio.UserModel.Units;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om;

@@ -16,7 +16,6 @@ using DalleVex.Core.Services;
 using static DalleVex.Core.Services.FakeSpreadsheet;
 using DalleVex.Om;
 using DalleVex.Om.Common;
-using OmHelperCode;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -25,7 +24,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Lifetime;
-using ToolAccessHelper;
 using GraphChannel = DalleVex.FenmeVio.UserModel.Visualization.GraphChannel;
 
 #endregion

@@ -14,7 +14,6 @@ using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Helpers;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Properties;
-using DalleVex.FenmeVio.UserModel.Results.Helpers;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Core.Services;

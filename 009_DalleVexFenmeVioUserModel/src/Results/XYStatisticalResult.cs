@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
-using DalleVex.FenmeVio.UserModel.Reports.ReportSection;
+using static DalleVex.FenmeVio.UserModel.Reports.ReportSection;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.State.Statevars.TimeDomainReference;

@@ -10,7 +10,6 @@ using DalleVex.Om;
 using DalleVex.FenmeVio.State;
 using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.UserModel.Properties;
-using DalleVex.FenmeVio.UserModel.Teds;
 
 namespace DalleVex.FenmeVio.UserModel.Schema
 {

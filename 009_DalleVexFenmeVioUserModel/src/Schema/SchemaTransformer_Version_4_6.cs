@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using DalleVex.FenmeVio.State;
-using DalleVex.FenmeVio.State.Facade.Data;
 using DalleVex.Core;
 
 #endregion

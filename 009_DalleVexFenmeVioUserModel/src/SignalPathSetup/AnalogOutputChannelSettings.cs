@@ -5,7 +5,6 @@ using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Common;
-using DalleVex.Om.Common.StateVars.Concrete;
 using System;
 using DalleVex.FenmeVio.Reports;
 

@@ -3,7 +3,6 @@ using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.Statebase.Statevars.Managed;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Core;
 using DalleVex.Om.Common;

@@ -18,7 +18,6 @@ using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.MeasurementBase;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 using Unit = DalleVex.Core.Unit;
