@@ -133,6 +133,21 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(2, read.Settings.AcquisitionLengthSeconds.Value);
         }
 
+        [Fact]
+        public void CecRolesFollowTheConnectorsAndANewCecStepTakesAPossibleOne()
+        {
+            Assert.Equal(CecMessageSendFrom.ArcTx, CoronaKind.ValidateCecSendFrom(CecMessageSendFrom.ArcTx, true, OutputConnectorType.HdmiArc, false, false, null));
+            Assert.Equal(CecMessageSendFrom.Sink, CoronaKind.ValidateCecSendFrom(CecMessageSendFrom.Source, false, OutputConnectorType.AnalogBalanced, true, false, null));
+            Assert.Equal(APError.CecSourceMessageNotAvailable,
+                Assert.Throws<APException>(() => CoronaKind.ValidateCecSendFrom(CecMessageSendFrom.Source, true, OutputConnectorType.AnalogBalanced, true, false, null)).ErrorCode);
+
+            SignalPathSetupContext setup = Statebase.SignalPaths[0].SignalPathSetup;
+            setup.OutputConnector.Value = OutputConnectorType.HdmiArc;
+            SendCecMessageStepKind step = SendCecMessageStepKind.CreateStep(setup);
+
+            Assert.Equal(CoronaKind.ValidateCecSendFrom(CecMessageSendFrom.Source, false, OutputConnectorType.HdmiArc, false, false, OmManager.Instance.HardwareInfo), step.SendFrom.Value);
+        }
+
         private static double[] Volumes(SetWindowsDeviceVolumeStepKind step)
         {
             var values = new List<double>();
