@@ -53,6 +53,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ImdSplit = Add(new BoolKind("ImdSplit"));
             ImdGeneratorType = Add(new EnumKind<ImdGeneratorSignalType>("ImdGeneratorType", ImdGeneratorSignalType.Smpte4To1));
             ImdType = Add(new EnumKind<IMDType>("IMDType", IMDType.SMPTE));
+            SmpteAmplitudeRatio = Add(new EnumKind<SmpteGeneratorLevelRatio>("SmpteAmplitudeRatio", SmpteGeneratorLevelRatio.FourToOne));
+            ModAmplitudeRatio = Add(new EnumKind<ModGeneratorLevelRatio>("ModAmplitudeRatio", ModGeneratorLevelRatio.FourToOne));
             NoiseShape = Add(new EnumKind<NoiseShape>("NoiseShape", API.NoiseShape.White));
             BurstLengthType = Add(new EnumKind<SineBurstLengthType>("BurstLengthType", SineBurstLengthType.Cycles));
             BurstCyclesOn = Add(new IntKind("BurstCycles", 5, 1));
@@ -121,6 +123,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The IMD standard a measurement of IMD uses.</summary>
         public EnumKind<IMDType> ImdType { get; }
+
+        /// <summary>The level ratio of an SMPTE signal's low and high tones.</summary>
+        public EnumKind<SmpteGeneratorLevelRatio> SmpteAmplitudeRatio { get; }
+
+        /// <summary>The level ratio of a MOD signal's tones.</summary>
+        public EnumKind<ModGeneratorLevelRatio> ModAmplitudeRatio { get; }
 
         public EnumKind<NoiseShape> NoiseShape { get; }
 

@@ -14,12 +14,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>
     /// The amplifier correction curve an impedance measurement divides out: a curve file of the
-    /// project (gain, and phase, against frequency), read again whenever another one is chosen.
-    /// A workbook holds the gain on its first sheet and the phase on its second; a text file holds
-    /// frequency, gain and phase columns. A gain column headed in dB is taken as a ratio.
+    /// project (gain in dB, and phase in degrees, against frequency), read through
+    /// <see cref="ParseFile"/> again whenever another one is chosen.
     /// </summary>
     public class AmplifierCorrectionCurveSettingsKind : ContainerKind
     {
+        /// <summary>Reads the gain (dB) and phase (degrees) curves of a curve file; throws when it holds none.</summary>
+        public delegate void ParseCurveFile(string fileName, IReferencedValues unitRefs, out OmDataArray gain, out OmDataArray phase);
+
         private OmDataArray _gain;
         private OmDataArray _phase;
 
@@ -33,7 +35,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The curve file (a blob of the project), or null for none.</summary>
         public CustomKind<BlobHandle> AmplifierCorrectionCurveHandle { get; }
 
-        /// <summary>The curve's gain (a ratio) against frequency, or null when no curve is read.</summary>
+        /// <summary>
+        /// Reads curve files; the program sets its own reader at start. Until then a workbook is
+        /// read for the gain on its first sheet and the phase on its second, a text file for
+        /// frequency, gain and phase columns; a gain column not headed in dB is taken as a ratio.
+        /// </summary>
+        public static ParseCurveFile ParseFile { get; set; } = ReadFile;
+
+        /// <summary>The curve's gain (dB) against frequency, or null when no curve is read.</summary>
         public OmDataArray GainData
         {
             get { return _gain; }
@@ -48,7 +57,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Adds a curve file to the project's blobs and chooses it.</summary>
         public void LoadFile(string fileName, bool replaceIfExists, bool fromApi, ReferencedValues unitRefs)
         {
-            ReadFile(fileName, out _, out _);
+            ParseFile(fileName, unitRefs, out _, out _);
             BlobHandle handle = BlobStore.Instance.AddBlobFromFile(fileName, BlobType.AmplifierCorrectionCurveDefinition, replaceIfExists);
             SelectCurve(handle, unitRefs);
         }
@@ -69,7 +78,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             try
             {
                 BlobStore.Instance.SaveBlobToFile(handle, temp);
-                ReadFile(temp, out _gain, out _phase);
+                ParseFile(temp, null, out _gain, out _phase);
             }
             finally
             {
@@ -77,8 +86,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
         }
 
-        /// <summary>Reads the gain and phase curves of a curve file; throws when it holds none.</summary>
-        public static void ReadFile(string fileName, out OmDataArray gain, out OmDataArray phase)
+        private static void ReadFile(string fileName, IReferencedValues unitRefs, out OmDataArray gain, out OmDataArray phase)
         {
             List<List<string>> gainRows, phaseRows;
             if (string.Equals(System.IO.Path.GetExtension(fileName), ".xlsx", StringComparison.OrdinalIgnoreCase))
@@ -98,13 +106,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 phaseRows = gainRows;
             }
             bool gainInDb = gainRows.Any(r => r.Count > 1 && r[1] != null && r[1].IndexOf("dB", StringComparison.OrdinalIgnoreCase) >= 0);
-            gain = Curve(gainRows, 1, gainInDb);
+            gain = Curve(gainRows, 1, !gainInDb);
             phase = Curve(phaseRows, 2, false);
             if (gain.XValues.Length == 0)
                 throw APError.InvalidData.MakeException();
         }
 
-        private static OmDataArray Curve(List<List<string>> rows, int column, bool dB)
+        private static OmDataArray Curve(List<List<string>> rows, int column, bool ratioToDb)
         {
             var x = new List<double>();
             var y = new List<double>();
@@ -113,7 +121,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 if (row.Count > column && TryNumber(row[0], out double f) && TryNumber(row[column], out double v))
                 {
                     x.Add(f);
-                    y.Add(dB ? Math.Pow(10, v / 20) : v);
+                    y.Add(ratioToDb ? 20 * Math.Log10(v) : v);
                 }
             }
             return new OmDataArray(x.ToArray(), y.ToArray());

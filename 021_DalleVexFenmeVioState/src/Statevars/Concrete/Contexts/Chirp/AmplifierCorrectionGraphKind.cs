@@ -46,14 +46,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return ComplexGainResp.Value != null && ComplexGainResp.Value[0].Length > 0; }
         }
 
-        /// <summary>Shows a curve read before (gain as a ratio, phase in degrees), or nothing when <paramref name="gain"/> is null.</summary>
+        /// <summary>Shows a curve read before (gain in dB, phase in degrees), or nothing when <paramref name="gain"/> is null.</summary>
         public void InitializeComplexGainResponse(OmDataArray gain, OmDataArray phase)
         {
             double[][] response = null;
             if (gain != null)
             {
                 double[] phases = gain.XValues.Select(f => phase == null || phase.XValues.Length == 0 ? 0 : PhaseAt(phase, f)).ToArray();
-                response = new[] { gain.XValues.ToArray(), gain.YValues.ToArray(), phases };
+                response = new[] { gain.XValues.ToArray(), gain.YValues.Select(dB => Math.Pow(10, dB / 20)).ToArray(), phases };
             }
             ChangeBatch.Commit(new ScalarChange(ComplexGainResp, response));
         }

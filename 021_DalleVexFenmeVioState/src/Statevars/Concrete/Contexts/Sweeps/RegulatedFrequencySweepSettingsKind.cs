@@ -17,7 +17,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public RegulatedFrequencySweepSettingsKind()
         {
             SweepParams = Add(new FrequencySweepParams());
-            RegulationSettings = Add(new RegulationSettingsKind());
+            RegulationSettings = Add(new RegulationSettingsKind("RegulationSettings", type: RegulationSettingsKind.SettingsType.Sweep));
             MeasureAllChannels = Add(new BoolKind("MeasureAllChannels", true));
         }
 

@@ -13,9 +13,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// </summary>
     public class RegulationSettingsKind : ContainerKind
     {
-        public RegulationSettingsKind(string name = "RegulationSettings", RegulationTarget target = RegulationTarget.ThdNRatio, double targetValue = 1, RegulationSource source = RegulationSource.GeneratorLevel)
+        /// <summary>Whether the regulation sets one level (Normal) or runs at each point of a sweep (Sweep).</summary>
+        public enum SettingsType
+        {
+            Normal,
+            Sweep,
+        }
+
+        public RegulationSettingsKind(string name = "RegulationSettings", RegulationTarget target = RegulationTarget.ThdNRatio, double targetValue = 1,
+            RegulationSource source = RegulationSource.GeneratorLevel, SettingsType type = SettingsType.Normal)
             : base(name)
         {
+            RegulationSettingsType = type;
             Target = Add(new EnumKind<RegulationTarget>("Target", target));
             TargetValueType = Add(new EnumKind<RegulationTargetValueType>("TargetValueType", RegulationTargetValueType.Target));
             TargetDisplayUnit = Add(new EnumKind<Unit>("TargetDisplayUnit", Unit.Percent));
@@ -32,6 +41,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             RegulationInput = Add(new EnumKind<TelviRixInputSelection>("RegulationInput", TelviRixInputSelection.Input1));
             RegulationChannel.SetActiveRule(ActiveRuleType.Normal, () => TargetChannelType.Value == RegulationTargetChannel.SpecificChannel, TargetChannelType);
         }
+
+        public SettingsType RegulationSettingsType { get; }
 
         /// <summary>The reading that is brought to the target value.</summary>
         public EnumKind<RegulationTarget> Target { get; }
