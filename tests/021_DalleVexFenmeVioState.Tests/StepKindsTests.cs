@@ -148,6 +148,55 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(CoronaKind.ValidateCecSendFrom(CecMessageSendFrom.Source, false, OutputConnectorType.HdmiArc, false, false, OmManager.Instance.HardwareInfo), step.SendFrom.Value);
         }
 
+        [Fact]
+        public void APassFailStepKeepsTheOperatorsVerdictAndResultStepsNeedAResult()
+        {
+            var judge = new PassFailStepKind();
+            var limits = new ImportLimitsDataStepKind();
+            Statebase.Sequencer.PostSequenceSteps.AddRange(new SequenceStepKind[] { judge, limits });
+            judge.TimeoutEnabled.Value = true;
+            limits.FileName.Value = "limits.csv";
+            limits.LowerLimit.Value = true;
+            var answers = new Queue<Core.Services.TelviRixDialogResult>(new[] { Core.Services.TelviRixDialogResult.Yes, Core.Services.TelviRixDialogResult.No });
+            var shown = new List<PassFailStepKind>();
+            System.Action<ShowPromptStepEventArgs<PassFailStepKind>> program = args =>
+            {
+                shown.Add(args.Step);
+                args.DialogResult = answers.Dequeue();
+            };
+            PassFailStepKind.OnShowPrompt += program;
+            try
+            {
+                Assert.Equal(Core.Services.TelviRixDialogResult.Yes, judge.ShowPrompt(null));
+                Assert.True(judge.UserPass.Value);
+                Assert.Equal(Core.Services.TelviRixDialogResult.No, judge.ShowPrompt(null));
+                Assert.False(judge.UserPass.Value);
+            }
+            finally
+            {
+                PassFailStepKind.OnShowPrompt -= program;
+            }
+            Assert.Equal(new[] { judge, judge }, shown);
+
+            Assert.Empty(judge.GetResultNames());
+            Assert.Equal(APError.InvalidResult, Assert.Throws<APException>(() => judge.SetSelectedResultName("Level")).ErrorCode);
+            Assert.Equal(APError.StepResultNotSpecified, Assert.Throws<APException>(() => limits.ImportLimits(null)).ErrorCode);
+
+            string written = Write();
+            OmManager.Initialize(null);
+            Read(written);
+
+            Assert.Contains("<PassFailStep ", written);
+            Assert.Contains("<ImportLimitsDataStep ", written);
+            Assert.DoesNotContain("UserPass", written);
+            var readJudge = Assert.IsType<PassFailStepKind>(Statebase.Sequencer.PostSequenceSteps[0]);
+            Assert.True(readJudge.TimeoutEnabled.Value);
+            var readLimits = Assert.IsType<ImportLimitsDataStepKind>(Statebase.Sequencer.PostSequenceSteps[1]);
+            Assert.Equal("limits.csv", readLimits.FileName.Value);
+            Assert.True(readLimits.LowerLimit.Value);
+            Assert.True(readLimits.TrackFirst.Value);
+        }
+
         private static double[] Volumes(SetWindowsDeviceVolumeStepKind step)
         {
             var values = new List<double>();
