@@ -119,8 +119,8 @@ namespace DalleVex.FenmeVio.Reports
             graphControl.Image = BlankImage;
 
             var reportOptions = ReportPackage.Instance.GetReportOptions();
-            graphControl.Width = reportOptions.GraphWidth;
-            graphControl.Height = reportOptions.GraphHeight;
+            graphControl.Width = (float)reportOptions.GraphWidth;
+            graphControl.Height = (float)reportOptions.GraphHeight;
 
             if (graphImageId.Length > 0)
             {

@@ -239,6 +239,10 @@ namespace DalleVex.Components
         /// <summary>
         /// Last member. New members go after it so that existing values do not change.
         /// </summary>
-        CheckboxFilled
+        CheckboxFilled,
+        // The report's pass, fail and error marks (007's ReportController).
+        CheckBoxLightGreenLED,
+        ExpertCheckFailLabelImage,
+        ErrorIcon
     }
 }
