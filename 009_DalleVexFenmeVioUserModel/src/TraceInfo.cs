@@ -24,10 +24,10 @@ namespace DalleVex.FenmeVio.UserModel
                     // throws, so only these traces are supported.
                     switch(Info.Data)
                     {
-                        case DataType.FreqResponseDb: return SourceDataType.FreqResponseAmplitude;
-                        case DataType.FreqResponseDeg:
-                        case DataType.FreqResponseRadians: return SourceDataType.FreqResponsePhase;
-                        case DataType.Harmonics: return SourceDataType.Harmonic;
+                        case DalleVex.Om.DataType.FreqResponseDb: return SourceDataType.FreqResponseAmplitude;
+                        case DalleVex.Om.DataType.FreqResponseDeg:
+                        case DalleVex.Om.DataType.FreqResponseRadians: return SourceDataType.FreqResponsePhase;
+                        case DalleVex.Om.DataType.Harmonics: return SourceDataType.Harmonic;
                         default: throw new ArgumentOutOfRangeException();
                     }
                 } );

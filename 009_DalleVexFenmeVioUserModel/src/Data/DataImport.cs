@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using DalleVex.FenmeVio.Services;
+using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Properties;
@@ -430,7 +430,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
         /// Imports every result in a multi-result export. validate sees the whole list, and if it
         /// throws, the next culture is tried.
         /// </summary>
-        public static IEnumerable<ImportDataResult> ImportData(string filename, Action<IEnumerable<ImportDataResult>> validate, MeasurementProgressEventHandler progress, bool allowExternalSweep = false, bool iscustom = false)
+        public static IEnumerable<ImportDataResult> ImportData(string filename, Action<IEnumerable<ImportDataResult>> validate, MeasurementProgressEventHandler progress = null, bool allowExternalSweep = false, bool iscustom = false)
         {
             var exceptions = new List<Exception>();
             List<ImportDataResult> results = null;

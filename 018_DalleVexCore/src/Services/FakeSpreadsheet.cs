@@ -48,8 +48,38 @@ namespace DalleVex.Core.Services
 
         public sealed class Column
         {
+            private readonly SheetView _sheet;
+
+            internal Column(SheetView sheet)
+            {
+                _sheet = sheet;
+            }
+
             public ICellType CellType { get; set; }
             public string Label { get; set; }
+
+            /// <summary>The column's width in characters; 0 until it is set.</summary>
+            public float Width { get; set; }
+
+            /// <summary>Whether a user may edit the column's cells where the sheet is shown.</summary>
+            public bool Locked { get; set; }
+
+            /// <summary>Whether a user may resize the column where the sheet is shown.</summary>
+            public bool Resizable { get; set; } = true;
+
+            /// <summary>The width (in characters) that shows the longest text of the column, its label included.</summary>
+            public float GetPreferredWidth()
+            {
+                int widest = Label?.Length ?? 0;
+                int column = _sheet.IndexOfColumn(this);
+                for (int r = 0; column >= 0 && r < _sheet.RowCount; r++)
+                {
+                    Cell cell = _sheet.Cells[r, column];
+                    if (cell.ColumnSpan == 1)
+                        widest = Math.Max(widest, cell.Text.Length);
+                }
+                return widest + 1;
+            }
         }
 
         public sealed class Cell
@@ -84,6 +114,8 @@ namespace DalleVex.Core.Services
             public string Note { get; set; }
             public int ColumnSpan { get; set; } = 1;
             public CellHorizontalAlignment HorizontalAlignment { get; set; }
+            public System.Drawing.Color BackColor { get; set; } = System.Drawing.Color.Empty;
+            public System.Drawing.Color ForeColor { get; set; } = System.Drawing.Color.Empty;
 
             internal bool IsEmpty => Value == null && Formula == null || Text.Length == 0;
 
@@ -93,7 +125,7 @@ namespace DalleVex.Core.Services
             internal Cell CopyTo(SheetView sheet, int column) => new Cell(sheet, column)
             {
                 Value = Value, Formula = Formula, CellType = CellType, Tag = Tag, Note = Note,
-                ColumnSpan = ColumnSpan, HorizontalAlignment = HorizontalAlignment
+                ColumnSpan = ColumnSpan, HorizontalAlignment = HorizontalAlignment, BackColor = BackColor, ForeColor = ForeColor
             };
         }
 
@@ -136,7 +168,7 @@ namespace DalleVex.Core.Services
                 set
                 {
                     _columnCount = value;
-                    while (_columns.Count < value) _columns.Add(new Column());
+                    while (_columns.Count < value) _columns.Add(new Column(this));
                     if (_columns.Count > value) _columns.RemoveRange(value, _columns.Count - value);
                     for (int r = 0; r < _rows.Count; r++) _rows[r] = Fit(_rows[r]);
                 }
@@ -223,7 +255,7 @@ namespace DalleVex.Core.Services
             {
                 for (int i = 0; i < count; i++)
                 {
-                    _columns.Insert(column, new Column());
+                    _columns.Insert(column, new Column(this));
                     foreach (var cells in _rows) cells.Insert(column, null);
                 }
                 _columnCount += count;
@@ -257,7 +289,9 @@ namespace DalleVex.Core.Services
                 Renumber();
             }
 
-            internal Column ColumnAt(int column) => column < _columns.Count ? _columns[column] : new Column();
+            internal int IndexOfColumn(Column column) => _columns.IndexOf(column);
+
+            internal Column ColumnAt(int column) => column < _columns.Count ? _columns[column] : new Column(this);
 
             internal Cell CellAt(int row, int column)
             {
@@ -291,13 +325,51 @@ namespace DalleVex.Core.Services
             internal CellIndexer(SheetView sheet) => _sheet = sheet;
 
             public Cell this[int row, int column] => _sheet.CellAt(row, column);
+
+            /// <summary>The cells from [row, column] to [row2, column2], both included.</summary>
+            public CellBlock this[int row, int column, int row2, int column2] => new CellBlock(_sheet, row, column, row2, column2);
+
+            public Cell Get(int row, int column) => _sheet.CellAt(row, column);
         }
 
-        public struct ColumnIndexer
+        /// <summary>A block of cells whose colors are set together.</summary>
+        public sealed class CellBlock
+        {
+            private readonly List<Cell> _cells = new List<Cell>();
+
+            internal CellBlock(SheetView sheet, int row, int column, int row2, int column2)
+            {
+                for (int r = row; r <= row2; r++)
+                    for (int c = column; c <= column2; c++)
+                        _cells.Add(sheet.CellAt(r, c));
+            }
+
+            public System.Drawing.Color BackColor
+            {
+                set { _cells.ForEach(cell => cell.BackColor = value); }
+            }
+
+            public System.Drawing.Color ForeColor
+            {
+                set { _cells.ForEach(cell => cell.ForeColor = value); }
+            }
+        }
+
+        public struct ColumnIndexer : IEnumerable<Column>
         {
             private readonly SheetView _sheet;
 
             internal ColumnIndexer(SheetView sheet) => _sheet = sheet;
+
+            public int Count => _sheet.ColumnCount;
+
+            public IEnumerator<Column> GetEnumerator()
+            {
+                for (int c = 0; c < _sheet.ColumnCount; c++)
+                    yield return _sheet.ColumnAt(c);
+            }
+
+            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
 
             public Column this[int column]
             {

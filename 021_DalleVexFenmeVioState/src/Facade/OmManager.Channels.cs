@@ -18,6 +18,12 @@ namespace DalleVex.FenmeVio.State.Facade
             return names != null && channel >= 0 && channel < names.Length ? names[channel] : DefaultChannelName(channel);
         }
 
+        /// <summary>The name of a channel of the first input of the active signal path.</summary>
+        public string GetInputChannelName(int channel)
+        {
+            return GetInputChannelName(0, channel);
+        }
+
         /// <summary>The name of an output channel of the generator.</summary>
         public string GetOutputChannelName(int channel)
         {

@@ -5,7 +5,7 @@ using DalleVex.Core.Services;
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>Reports how far a measurement, a step or the sequence has got: a percentage and a message.</summary>
-    public delegate void MeasurementProgressEventHandler(int progress, string message);
+    public delegate void MeasurementProgressEventHandler(double progress, string message);
 
     /// <summary>How the sequence ended, handed to the listeners of SequenceStopping.</summary>
     public class SequenceStoppingInfo
