@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.Statebase.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Common;

@@ -7,8 +7,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.Statevars;
-using DalleVex.FenmeVio.State.Statevars.OM;
 using DalleVex.Core;
 using DalleVex.Core.Services;
 using static DalleVex.Core.Services.FakeSpreadsheet;

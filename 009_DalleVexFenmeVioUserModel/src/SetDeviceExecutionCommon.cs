@@ -3,7 +3,6 @@ using System.Reactive.Linq;
 using DalleVex.Core;
 using DalleVex.API;
 using DalleVex.Common;
-using DalleVex.FenmeVio.State.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModelServices;

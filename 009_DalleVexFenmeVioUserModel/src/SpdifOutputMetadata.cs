@@ -1,6 +1,5 @@
 using System;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Driver;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Core;
 using DalleVex.Om;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.State;
-using DalleVex.FenmeVio.State.Enums;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;

@@ -10,7 +10,6 @@ using System.Security.Permissions;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Measurements;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Monitors;

@@ -8,7 +8,6 @@ using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om;
 using DalleVex.Om.Common;
-using DalleVex.Om.StatebaseServices.CollectionServices;
 using System;
 using System.Collections;
 using System.Collections.Generic;

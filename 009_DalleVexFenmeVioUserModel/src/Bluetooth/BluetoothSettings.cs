@@ -17,7 +17,6 @@ using System.Diagnostics.CodeAnalysis;
 using MarshalByRefObject = System.MarshalByRefObject;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.UserModel.Properties;
-using DalleVex.Om.Bluetooth;
 using DalleVex.Om.Common;
 using DalleVex.Om.RealTimeComm;
 using DalleVex.Om.RealTimeComm.Internal;

@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
-using DalleVex.FenmeVio.State.Statebase.Interfaces;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;

@@ -5,7 +5,6 @@ using DalleVex.Common;
 using DalleVex.Om.Common;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State;
-using DalleVex.FenmeVio.State.Measurements;
 using DalleVex.FenmeVio.State.Statebase;
 
 namespace DalleVex.FenmeVio.UserModel.Generators

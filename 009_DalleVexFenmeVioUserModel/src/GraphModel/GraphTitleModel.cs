@@ -1,6 +1,5 @@
 using System;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.HandlingFramework;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Graphs;
 using DalleVex.FenmeVio.UserModelServices;

@@ -2,7 +2,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.Production;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModelServices.Sequences;

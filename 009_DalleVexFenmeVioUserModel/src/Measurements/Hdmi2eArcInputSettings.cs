@@ -8,7 +8,6 @@ using System.Linq;
 using DalleVex.API.Exceptions;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Om.Common;
-using DalleVex.Om.Common.Subscription;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 namespace DalleVex.FenmeVio.UserModel.Measurements
 {

@@ -1,5 +1,4 @@
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Facade.Models;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.Om;

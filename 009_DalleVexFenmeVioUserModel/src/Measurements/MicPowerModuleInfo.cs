@@ -1,7 +1,6 @@
 using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.Facade.Models;
 using DalleVex.Common;
 using DalleVex.Core;
 

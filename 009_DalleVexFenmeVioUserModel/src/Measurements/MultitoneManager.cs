@@ -13,7 +13,6 @@ using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om;
 using DalleVex.Om.Common;
-using DalleVex.Om.DAQs;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.SbServices;
 using DalleVex.FenmeVio.UserModel.Results;

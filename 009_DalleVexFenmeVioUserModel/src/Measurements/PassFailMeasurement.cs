@@ -9,7 +9,6 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 	using DalleVex.FenmeVio.State.Facade;
 	using DalleVex.FenmeVio.State.Statebase;
 	using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-	using DalleVex.FenmeVio.State.Statebase.Statevars.Interfaces;
 	using DalleVex.FenmeVio.UserModel.Generators;
 	using DalleVex.FenmeVio.UserModel.Properties;
 	using DalleVex.FenmeVio.UserModel.Reports;

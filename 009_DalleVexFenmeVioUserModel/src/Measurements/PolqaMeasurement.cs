@@ -14,7 +14,6 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
     using DalleVex.Common;
     using DalleVex.FenmeVio.State.Facade;
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-    using DalleVex.FenmeVio.State.ObjectModel;
     using DalleVex.Core;
     using DalleVex.SbServices;
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;

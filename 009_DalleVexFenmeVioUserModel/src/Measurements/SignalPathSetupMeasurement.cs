@@ -11,7 +11,6 @@ using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.TedsAndSysCheck;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Common;

@@ -7,7 +7,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Common;
-using DalleVex.Om.Statebase.Statebase.Statevars.Concrete;
 
 /// <summary>
 /// Measurement that reads a transducer data sheet and exposes the interface type, source channel

@@ -5,9 +5,8 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.Om.Statebase.Statevars.Concrete;
 using DalleVex.Om.StatebaseServices;
-using ReportLayout = DalleVex.Om.Statebase.Statevars.Concrete.CustomReportLayout;
+using ReportLayout = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.ReportLayout;
 
 namespace DalleVex.FenmeVio.UserModel.Reports
 {

@@ -1,5 +1,4 @@
 using DalleVex.Om;
-using DalleVex.Om.Collections;
 using DalleVex.Common;
 using DalleVex.API;
 using DalleVex.Core;

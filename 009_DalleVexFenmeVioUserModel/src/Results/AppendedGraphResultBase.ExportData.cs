@@ -6,7 +6,6 @@ using DalleVex.Core;
 using DalleVex.Core.Services;
 using static DalleVex.Core.Services.FakeSpreadsheet;
 using DalleVex.Om;
-using DalleVex.FenmeVio.State.Mementos;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Data;

@@ -1,10 +1,8 @@
 using DalleVex.API;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.Om.Collections;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.Mementos;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 
 namespace DalleVex.FenmeVio.UserModel.Results

@@ -5,7 +5,6 @@ using DalleVex.API;
 using DalleVex.Core;
 using static DalleVex.Core.Services.FakeSpreadsheet;
 using DalleVex.Om;
-using DalleVex.Om.Collections;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;

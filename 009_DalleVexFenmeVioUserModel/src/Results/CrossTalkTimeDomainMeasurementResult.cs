@@ -1,7 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
-using DalleVex.FenmeVio.State.Statevars.TimeDomainReference;
 using DalleVex.Common;
 using DalleVex.Core;
 

@@ -2,7 +2,6 @@ using System;
 using API = DalleVex.API;
 using ResultKinds = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using State = DalleVex.FenmeVio.State.Statebase;
-using DalleVex.FenmeVio.State.Statebase.StateVar;
 using DalleVex.FenmeVio.Reports;
 
 namespace DalleVex.FenmeVio.UserModel.Results

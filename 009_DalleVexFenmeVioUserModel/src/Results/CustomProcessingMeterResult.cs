@@ -1,7 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Common;
-using DalleVex.FenmeVio.State.Statebase.Facade;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {

@@ -1,6 +1,5 @@
 using System.Drawing.Design;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Statebase.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Common;

@@ -1,7 +1,6 @@
 using API = DalleVex.API;
 using ResultKinds = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using State = DalleVex.FenmeVio.State.Statebase;
-using DalleVex.FenmeVio.State.Statebase.StateVar;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {

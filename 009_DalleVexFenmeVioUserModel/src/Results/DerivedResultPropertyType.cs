@@ -1,7 +1,6 @@
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase;

@@ -5,7 +5,6 @@ using DalleVex.API;
 using static DalleVex.FenmeVio.UserModel.UserModelService;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.State;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using DalleVex.Common;
 using DalleVex.API;
 using DalleVex.Core;
-using DalleVex.FenmeVio.State.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase;

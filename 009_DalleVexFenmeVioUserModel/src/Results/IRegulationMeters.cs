@@ -1,6 +1,5 @@
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.State;
 using DalleVex.Common;
 using DalleVex.Core;
 

@@ -1,6 +1,5 @@
 using DalleVex.Core;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.State;
 using DalleVex.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.Om.Common;

@@ -3,7 +3,6 @@ using System;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.State;
-using DalleVex.FenmeVio.State.Statebase.Facade;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.FenmeVio.UserModel.Properties;
 using IWarning = DalleVex.FenmeVio.UserModelServices.IWarning;

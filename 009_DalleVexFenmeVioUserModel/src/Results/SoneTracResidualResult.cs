@@ -1,7 +1,6 @@
 namespace DalleVex.FenmeVio.UserModel.Results
 {
 	using DalleVex.API;
-	using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Experts;
 	using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 	using DalleVex.FenmeVio.UserModel;
 

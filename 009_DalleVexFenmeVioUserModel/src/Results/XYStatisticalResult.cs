@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.Reports;
 using static DalleVex.FenmeVio.UserModel.Reports.ReportSection;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
-using DalleVex.FenmeVio.State.Statevars.TimeDomainReference;
 using DalleVex.Common;
 using DalleVex.Core;
 

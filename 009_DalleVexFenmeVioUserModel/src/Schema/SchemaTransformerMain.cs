@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.Statebase.StatevarTypes.Concrete;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Schema.MajorTransforms;
 using DalleVex.API;
@@ -11,7 +10,6 @@ using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Facade;
 using static DalleVex.FenmeVio.State.Facade.OmManager;
-using DalleVex.FenmeVio.State.Statebase.Repository;
 
 namespace DalleVex.FenmeVio.UserModel.Schema
 {

@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Core;
 using DalleVex.Core.Services;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Statebase.Envelopers;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Common;

@@ -2,8 +2,6 @@ using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.UserModel.Serialization;
 using DalleVex.Core;
 using DalleVex.Om;
-using DalleVex.Om.GenericTypes;
-using DalleVex.Om.Impl.Analyzer.Basic;
 using DalleVex.Om.Services;
 using System.Collections.Generic;
 using System.Xml;

@@ -9,6 +9,7 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
   using API;
 
   using DalleVex.FenmeVio.State;
+  using Facade = DalleVex.FenmeVio.State.Facade;
   using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
   using DalleVex.FenmeVio.UserModel.Properties;
   using DalleVex.FenmeVio.UserModel.Services;

@@ -1,4 +1,3 @@
-using DalleVex.FenmeVio.State.State;
 using DalleVex.FenmeVio.UserModelServices;
 
 namespace DalleVex.FenmeVio.UserModel.SignalPathSetup

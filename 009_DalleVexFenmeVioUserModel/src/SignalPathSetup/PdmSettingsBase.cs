@@ -1,7 +1,6 @@
 using System;
 using DalleVex.API;
 using DalleVex.Om.Common;
-using DalleVex.Om.Common.Math.Numeric;
 using DalleVex.Common;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
