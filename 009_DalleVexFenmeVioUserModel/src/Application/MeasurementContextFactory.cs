@@ -29,9 +29,8 @@ namespace DalleVex.FenmeVio.UserModel.Application
             Add(MeasurementType.ThdN,
                 ThdNMeasurement.Create);
 
-            // The key is FreqResp, while the class it maps to is named
-            // FrequencyResponseMeasurement.
-            Add(MeasurementType.FreqResp,
+            // The key is FrequencyResponse, the class it maps to FrequencyResponseMeasurement.
+            Add(MeasurementType.FrequencyResponse,
                 FrequencyResponseMeasurement.Create);
 
             Add(MeasurementType.SignalToNoiseRatio,
@@ -58,10 +57,10 @@ namespace DalleVex.FenmeVio.UserModel.Application
             Add(MeasurementType.ContinuousSweep,
                 ContinuousSweepMeasurement.Create);
 
-            Add(MeasurementType.BandpassFreqSweep,
+            Add(MeasurementType.BandpassFrequencySweep,
                 BandpassFrequencySweepMeasurement.Create);
 
-            Add(MeasurementType.SteppedFreqSweep,
+            Add(MeasurementType.SteppedFrequencySweep,
                 SteppedFrequencySweepMeasurement.Create);
 
             Add(MeasurementType.SteppedLevelSweep,
@@ -79,9 +78,8 @@ namespace DalleVex.FenmeVio.UserModel.Application
             Add(MeasurementType.MetadataRecorder,
                 MetadataRecorderMeasurement.Create);
 
-            // The key name and the class name differ here: MultiTone maps to
-            // MultitoneAnalyzerMeasurement.
-            Add(MeasurementType.MultiTone,
+            // MultitoneAnalyzer maps to MultitoneAnalyzerMeasurement.
+            Add(MeasurementType.MultitoneAnalyzer,
                 MultitoneAnalyzerMeasurement.Create);
 
             Add(MeasurementType.RegulatedFrequencySweep,
