@@ -96,7 +96,7 @@ namespace DalleVex.FenmeVio.State.Tests
         }
 
         [Fact]
-        public void IdleWorkLoopsTheAuxControlLinesAndNoticesAnUnpluggedInstrument()
+        public void IdleWorkFromTheFirstProjectOnLoopsTheAuxControlLinesAndNoticesAnUnpluggedInstrument()
         {
             Environment.SetEnvironmentVariable(Setting, "TelviRix525:1");
             _om.ConnectToDevice(_om.EnumerateDevices()[0], false);
@@ -106,6 +106,9 @@ namespace DalleVex.FenmeVio.State.Tests
 
             _om.Statebase.GpoData.Value = 0x5A;
             _om.DoIdleWork();
+            Assert.Equal(0, changes);
+            _om.FinishStartup();
+            Assert.Equal(1, changes);
             Assert.Null(_om.Statebase.RealTimeStatus.Value);
             _om.StartMonitors();
             _om.DoIdleWork();

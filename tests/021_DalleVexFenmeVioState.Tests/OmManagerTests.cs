@@ -6,8 +6,10 @@ using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
 using Xunit;
 
 namespace DalleVex.FenmeVio.State.Tests
@@ -188,6 +190,21 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Same(second, OmManager.Instance.ActiveSignalPath);
             Assert.Equal(0, second.Contexts.ActiveMeasurementIndex.Value);
             Assert.Throws<ArgumentException>(() => OmManager.Instance.ChangeActiveContext(new SignalPathSetupContext()));
+
+            // Showing a result of the first path's setup: it alone of its list is active, and its measurement is shown.
+            var results = new ListKind<ResultKindBase>("Results");
+            var level = new MeterKind(MeasurementResultType.LevelMeter);
+            var gain = new MeterKind(MeasurementResultType.GainMeter);
+            results.Add(level);
+            results.Add(gain);
+            MeasurementContextKind first = Statebase.SignalPaths[0].SignalPathSetup;
+            OmManager.Instance.ChangeActiveResult(level, first);
+            OmManager.Instance.ChangeActiveResult(gain, first);
+
+            Assert.False(level.IsActive.Value);
+            Assert.True(gain.IsActive.Value);
+            Assert.Same(first, Statebase.CurrentContextRecord.Value);
+            Assert.False(setup.IsActive.Value);
         }
 
         [Fact]

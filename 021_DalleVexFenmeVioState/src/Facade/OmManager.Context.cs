@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.FenmeVio.State.Facade
 {
@@ -38,6 +40,27 @@ namespace DalleVex.FenmeVio.State.Facade
             if (previous != null && previous != context)
                 changes.Insert(0, new ScalarChange(previous.IsActive, false));
             CommitMultipleChanges(changes);
+        }
+
+        /// <summary>
+        /// Shows a result: it becomes the active result of its list (the others of the list are
+        /// no longer active), and its measurement the one that is shown
+        /// (<see cref="ChangeActiveContext"/>). One transaction.
+        /// </summary>
+        public void ChangeActiveResult(ResultKindBase result, MeasurementContextKind context)
+        {
+            if (result == null)
+                throw new ArgumentNullException(nameof(result));
+            if (context == null)
+                throw new ArgumentNullException(nameof(context));
+            using (MultipleChangeWrapper)
+            {
+                IEnumerable<ResultKindBase> list = (result.Parent as ListKind<ResultKindBase>)?.Items ?? new[] { result };
+                foreach (ResultKindBase other in list)
+                    other.SetActive(other == result);
+                if (Statebase.CurrentContextRecord.Value != context)
+                    ChangeActiveContext(context);
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DalleVex.API;
+using DalleVex.Common;
 using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
 using DalleVex.Om.HwPrimitives.CoronaDown;
@@ -114,8 +115,23 @@ namespace DalleVex.FenmeVio.State.Facade
         /// <summary>The sample rates that digital inputs and outputs run at, in Hz.</summary>
         public const double MinDigitalSampleRate = 22000, MaxDigitalSampleRate = 216000;
 
+        private bool _startupFinished;
         private bool _monitorsStarted;
         private bool _streaming = true;
+
+        /// <summary>
+        /// Ends the engine's start once the first project is in place (start-up defers it until
+        /// then): the instrument's aux control outputs take the project's value and its inputs are
+        /// read. The idle work runs only from then on.
+        /// </summary>
+        public void FinishStartup()
+        {
+            _startupFinished = true;
+            _instrument.Poll(Statebase.GpoData.Value);
+        }
+
+        /// <summary>The ASIO drivers installed on this computer.</summary>
+        public RegisteredDriverInfo[] InstalledAsioDrivers => RegisteredDriverInfo.ReadInstalled();
 
         /// <summary>Starts reading what the instrument reports while it runs (after the first project is in place).</summary>
         public void StartMonitors() => _monitorsStarted = true;
@@ -124,12 +140,14 @@ namespace DalleVex.FenmeVio.State.Facade
         public void EnableStreaming(bool enable) => _streaming = enable;
 
         /// <summary>
-        /// The idle work: the instrument's aux control outputs follow Statebase.GpoData, its inputs
+        /// The idle work (once <see cref="FinishStartup"/> has run): the instrument's aux control outputs follow Statebase.GpoData, its inputs
         /// and faults are read, and once the monitors run and streaming is on, its real-time status
         /// (Statebase.RealTimeStatus).
         /// </summary>
         public void DoIdleWork()
         {
+            if (!_startupFinished)
+                return;
             RealTimeStatusInfo status = _instrument.Poll(Statebase.GpoData.Value);
             if (status != null && _monitorsStarted && _streaming)
             {
