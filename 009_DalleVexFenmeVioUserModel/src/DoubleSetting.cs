@@ -14,7 +14,6 @@ using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Common;
 using DalleVex.Om.StatebaseServices;
-using RampMaskStyle = DalleVex.FenmeVio.UserModel.Sequence.RampMask;
 using DalleVex.Core.Services;
 using DalleVex.FenmeVio.UserModel.Settings;
 using DalleVex.FenmeVio.UserModel.Services;
@@ -266,7 +265,7 @@ namespace DalleVex.FenmeVio.UserModel
 				}
 				else
 				{
-					e.Report();
+					e.ReportError();
 				}
 			}
 			catch (Exception e)
@@ -278,7 +277,7 @@ namespace DalleVex.FenmeVio.UserModel
 				}
 				else
 				{
-					apE.Report();
+					apE.ReportError();
 				}
 			}
 		}

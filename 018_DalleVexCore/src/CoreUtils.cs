@@ -36,7 +36,7 @@ namespace DalleVex.Core
         public static bool IsAllNan(this double[] values) => values.All(double.IsNaN);
 
         /// <summary>Whether an enum member or other member is marked [Obsolete]; false for null.</summary>
-        public static bool IsObsolete(MemberInfo member) => member != null && member.IsDefined(typeof(ObsoleteAttribute), false);
+        public static bool IsObsolete(this MemberInfo member) => member != null && member.IsDefined(typeof(ObsoleteAttribute), false);
 
         /// <summary>The member of T named prefix followed by the index, e.g. ("InputChannel", 2) gives InputChannel2.</summary>
         public static T GetIndexedEnum<T>(string prefix, int index) where T : struct =>

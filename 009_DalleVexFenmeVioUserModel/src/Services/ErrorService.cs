@@ -32,7 +32,7 @@ namespace DalleVex.FenmeVio.UserModel.Services
         ///     Pops up a message box with the specified error
         /// </summary>
         /// <param name="ex">The exception to report</param>
-        public static void ReportError(APException ex, bool forceThrowException = false)
+        public static void ReportError(this APException ex, bool forceThrowException = false)
         {
             // The report is marshalled through InvokeServices, while ReportWarning calls the
             // delegate directly on the current thread.
@@ -50,6 +50,15 @@ namespace DalleVex.FenmeVio.UserModel.Services
         public static void ReportWarning(APException ex)
         {
             _doExceptionReport(ex, true, GetWarningDetails(ex));
+        }
+
+        /// <summary>
+        /// The details shown with an error: the exception's type, message and stack, with those of
+        /// its inner exceptions.
+        /// </summary>
+        public static string GetExceptionDetails(this APException ex)
+        {
+            return ex.ToString();
         }
 
         private static string GetWarningDetails(APException ex)

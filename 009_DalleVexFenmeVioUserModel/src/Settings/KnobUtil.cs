@@ -1,6 +1,5 @@
 using System;
 using DalleVex.API;
-using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModelServices;

@@ -16,11 +16,14 @@ namespace DalleVex.AppServices
     /// application data. Each value is stored with its PreferencesType; SaveSettings writes the
     /// file, leaving out the values of the session kinds. A named item's preference and a
     /// preference by path share the same store: "Item/Name" is the path of Name in Item.
+    /// The values stored as UserLevel (the docked state of a project's results) belong to the
+    /// open project: they are saved with it and replaced when another project is registered.
     /// </summary>
-    public class SystemPreferences
+    public class SystemPreferences : ISystemPreferences
     {
         private const int MaxRecentProjects = 10;
         private const string DockedStateItem = "DockedState";
+        private const PreferencesType ProjectType = PreferencesType.UserLevel;
 
         private static readonly PreferencesType[] SessionTypes =
         {
@@ -170,11 +173,7 @@ namespace DalleVex.AppServices
             lock (_lock)
             {
                 root = new XElement("Preferences",
-                    _entries.Where(e => !SessionTypes.Contains(e.Value.Type))
-                            .Select(e => new XElement("Preference",
-                                new XAttribute("path", e.Key),
-                                new XAttribute("type", e.Value.Type),
-                                e.Value.Value)),
+                    ToElements(_entries.Where(e => !SessionTypes.Contains(e.Value.Type))),
                     new XElement("RecentProjects", _recentProjects.Select(f => new XElement("File", f))));
             }
             var directory = Path.GetDirectoryName(FileName);
@@ -183,6 +182,56 @@ namespace DalleVex.AppServices
                 Directory.CreateDirectory(directory);
             }
             new XDocument(root).Save(FileName);
+        }
+
+        /// <summary>Replaces the project's values (UserLevel) with those saved in a project, if any.</summary>
+        public void RegisterProject(Stream projectPreferences)
+        {
+            lock (_lock)
+            {
+                foreach (var path in _entries.Where(e => e.Value.Type == ProjectType).Select(e => e.Key).ToList())
+                {
+                    _entries.Remove(path);
+                }
+            }
+            if (projectPreferences != null)
+            {
+                ReadPreferences(XDocument.Load(projectPreferences));
+            }
+        }
+
+        /// <summary>Writes the project's values (UserLevel) as a preferences document.</summary>
+        public void SaveProjectSettingsToStream(Stream stream)
+        {
+            XElement root;
+            lock (_lock)
+            {
+                root = new XElement("Preferences", ToElements(_entries.Where(e => e.Value.Type == ProjectType)));
+            }
+            new XDocument(root).Save(stream);
+        }
+
+        private static IEnumerable<XElement> ToElements(IEnumerable<KeyValuePair<string, Entry>> entries)
+        {
+            return entries.Select(e => new XElement("Preference",
+                new XAttribute("path", e.Key),
+                new XAttribute("type", e.Value.Type),
+                e.Value.Value)).ToList();
+        }
+
+        private void ReadPreferences(XDocument document)
+        {
+            lock (_lock)
+            {
+                foreach (var preference in document.Root.Elements("Preference"))
+                {
+                    var path = (string)preference.Attribute("path");
+                    if (path != null && Enum.TryParse((string)preference.Attribute("type"), out PreferencesType type))
+                    {
+                        _entries[path] = new Entry(preference.Value, type);
+                    }
+                }
+            }
         }
 
         private void Load()
@@ -201,14 +250,7 @@ namespace DalleVex.AppServices
                 // A damaged file is not read; the next SaveSettings writes a good one.
                 return;
             }
-            foreach (var preference in document.Root.Elements("Preference"))
-            {
-                var path = (string)preference.Attribute("path");
-                if (path != null && Enum.TryParse((string)preference.Attribute("type"), out PreferencesType type))
-                {
-                    _entries[path] = new Entry(preference.Value, type);
-                }
-            }
+            ReadPreferences(document);
             _recentProjects.AddRange(document.Root.Elements("RecentProjects").Elements("File").Select(f => f.Value));
         }
 

@@ -178,7 +178,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         public void SaveGeneratorWaveform(AudioFileState state, MeasurementProgressEventHandler progress)
         {
-            string path = Facade.OmManager.Instance != null ? Facade.OmManager.Instance.ExpandVariableString(state.FullPath, true) : state.FullPath;
+            string path = State.Facade.OmManager.Instance != null ? State.Facade.OmManager.Instance.ExpandVariableString(state.FullPath, true) : state.FullPath;
             if (File.Exists(path) && !state.Replace)
                 throw APError.FileNameAlreadyExists.MakeException();
             progress?.Invoke(0, System.IO.Path.GetFileName(path));

@@ -93,7 +93,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Whether the analyzer is the model that measures impedance through its own module.</summary>
         public bool Is517
         {
-            get { return Facade.OmManager.Instance?.HardwareInfo?.Model == HwModel.TelviRix517; }
+            get { return State.Facade.OmManager.Instance?.HardwareInfo?.Model == HwModel.TelviRix517; }
         }
     }
 }

@@ -60,7 +60,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The channels the instrument's POLQA licence scores (0 without the licence).</summary>
         public int NumberLicensedChannels
         {
-            get { return Facade.OmManager.Instance?.HardwareInfo?.MaxPolqaChannels ?? 0; }
+            get { return State.Facade.OmManager.Instance?.HardwareInfo?.MaxPolqaChannels ?? 0; }
         }
     }
 }
