@@ -1,5 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Facade;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;
