@@ -171,6 +171,12 @@ namespace DalleVex.FenmeVio.UserModel
 		/// <exception cref="System.Exception"> Thrown if the export specification is incompatible with this step (for example, if it was exported from a different result kind) </exception>
 		public string ExportSpecification
 		{
+			get
+			{
+				// The name of the step's export spec, or the long name of its number of points
+				// when it exports at a number of points.
+				return Common.InvokeServices.DoInvoke (() => Step.ExportSpecHandle.Value?.Name ?? ResourceService.GetStringWithModifier (Step.DataSpecNumberOfPoints.Value, "_LongName"));
+			}
 			set
 			{
 				// The x unit is read at the moment of setting, so the spec is checked against

@@ -1,5 +1,6 @@
 using API = DalleVex.API;
 
+using DalleVex.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 
 namespace DalleVex.FenmeVio.UserModel

@@ -16,7 +16,7 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
     /// items stand in a child element named by <see cref="ItemsElementName"/>.
     /// </para>
     /// </summary>
-    public class ListKind<T> : CollectionKind
+    public class ListKind<T> : CollectionKind, IEnumerable<T>
         where T : Kind
     {
         public delegate void InsertedEventHandler(int index, T elem);
@@ -77,6 +77,17 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
         public int IndexOf(T item)
         {
             return _items.IndexOf(item);
+        }
+
+        /// <summary>Goes over the items as they stand when it starts.</summary>
+        public IEnumerator<T> GetEnumerator()
+        {
+            return Items.GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         /// <summary>The element that holds the items in the project XML.</summary>
@@ -183,6 +194,12 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
         public void Move(T item, int newIndex)
         {
             ChangeBatch.Commit(MakeMoveChange(item, newIndex));
+        }
+
+        /// <summary>Moves the item at <paramref name="oldIndex"/> so that it stands at <paramref name="newIndex"/> afterwards.</summary>
+        public void Move(int oldIndex, int newIndex)
+        {
+            Move(_items[oldIndex], newIndex);
         }
 
         public StatebaseChange MakeInsertChange(int index, T item)

@@ -15,7 +15,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public PromptStepKind()
         {
             Icon = Add(new EnumKind<MessageBoxIcon>("Icon", MessageBoxIcon.Information));
-            ImageHandle = Add(new CustomKind<BlobHandle>("ImageHandle"));
             DisplayOK = Add(new BoolKind("DisplayOK", true));
             DisplayCancel = Add(new BoolKind("DisplayCancel", true));
             PlayAlertSound = Add(new BoolKind("PlayAlertSound"));
@@ -45,8 +44,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public static event Action<ShowPromptStepEventArgs<PromptStepKind>> OnShowPromptStep;
 
         public EnumKind<MessageBoxIcon> Icon { get; }
-
-        public CustomKind<BlobHandle> ImageHandle { get; }
 
         public BoolKind DisplayOK { get; }
 

@@ -1,4 +1,5 @@
 using System;
+using DalleVex.Core;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
@@ -13,6 +14,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         protected PromptStepKindBase(string defaultMessage = "")
         {
             Message = Add(new StringKind("Message", defaultMessage));
+            ImageHandle = Add(new CustomKind<BlobHandle>("ImageHandle"));
         }
 
         /// <summary>Makes rich text of a plain message; the program supplies it.</summary>
@@ -20,5 +22,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The message shown to the operator (rich text).</summary>
         public StringKind Message { get; }
+
+        /// <summary>An image of the project shown with the message, or null.</summary>
+        public CustomKind<BlobHandle> ImageHandle { get; }
     }
 }

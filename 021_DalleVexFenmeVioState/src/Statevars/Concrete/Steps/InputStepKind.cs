@@ -18,7 +18,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AskUserForInput = Add(new BoolKind("AskUserForInput", true));
             PassLabel = Add(new StringKind("PassLabel"));
             FailLabel = Add(new StringKind("FailLabel"));
-            ImageHandle = Add(new CustomKind<BlobHandle>("ImageHandle"));
             Input = AddTransient(new StringKind("Input"));
         }
 
@@ -36,9 +35,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public StringKind PassLabel { get; }
 
         public StringKind FailLabel { get; }
-
-        /// <summary>An image shown with the message.</summary>
-        public CustomKind<BlobHandle> ImageHandle { get; }
 
         /// <summary>What the operator typed the last time the step ran.</summary>
         public StringKind Input { get; }

@@ -18,7 +18,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             ResultGuid = Add(new StringKind("ResultGuid"));
             Icon = Add(new EnumKind<MessageBoxIcon>("Icon", MessageBoxIcon.Question));
-            ImageHandle = Add(new CustomKind<BlobHandle>("ImageHandle"));
             PlayAlertSound = Add(new BoolKind("PlayAlertSound"));
             TimeoutEnabled = Add(new BoolKind("TimeoutEnabled"));
             TimeoutSeconds = Add(new DoubleKind("TimeoutSeconds", Unit.Seconds, 10, null, 0));
@@ -37,8 +36,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public StringKind ResultGuid { get; }
 
         public EnumKind<MessageBoxIcon> Icon { get; }
-
-        public CustomKind<BlobHandle> ImageHandle { get; }
 
         public BoolKind PlayAlertSound { get; }
 
