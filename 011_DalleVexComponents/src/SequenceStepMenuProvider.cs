@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
 using DalleVex.API;
+using DalleVex.FenmeVio.State.Statebase.Facade;
 
 namespace DalleVex.Components
 {

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Serialization;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.Statebase.Statevars;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 
 namespace DalleVex.FenmeVio.State.Statebase.Facade
 {
@@ -31,6 +35,23 @@ namespace DalleVex.FenmeVio.State.Statebase.Facade
                 .Where(flag => IsSingleFlag(ToBits(flag)) && (bits & ToBits(flag)) != 0 && (include == null || include(flag)))
                 .ToList();
         }
+
+        /// <summary>
+        /// Whether a step of this type can be added to a sequence at all: a step class stands for
+        /// it, and it is not a fixed step (a measurement's own). Where it may go is the step
+        /// collection's to say (SequenceStepCollectionKind.CanAddStep).
+        /// </summary>
+        public static bool CanAddStep(this SequenceStepType type)
+        {
+            return AddableStepTypes.Value.Contains(type);
+        }
+
+        // A step's type and fixedness do not depend on its fields, so a step not yet built tells them.
+        static readonly Lazy<HashSet<SequenceStepType>> AddableStepTypes = new Lazy<HashSet<SequenceStepType>>(() =>
+            new HashSet<SequenceStepType>(KindFactory.ConcreteTypesOf(typeof(SequenceStepKind))
+                .Select(type => (SequenceStepKind)FormatterServices.GetUninitializedObject(type))
+                .Where(step => !step.IsFixedStep)
+                .Select(step => step.StepType)));
 
         static bool IsSingleFlag(ulong bits) => bits != 0 && (bits & (bits - 1)) == 0;
 
