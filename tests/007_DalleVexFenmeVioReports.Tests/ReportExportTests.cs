@@ -16,6 +16,15 @@ namespace DalleVex.FenmeVio.Reports.Tests
         const string ProjectName = "Amplifier Check";
         const string ResultValue = "1.234 Vrms";
 
+        // The report package is a file of the temp folder: each test process keeps its own.
+        readonly string dir = Path.Combine(Path.GetTempPath(), "reports-tests-" + System.Guid.NewGuid().ToString("N"));
+
+        public ReportExportTests()
+        {
+            Directory.CreateDirectory(dir);
+            System.Environment.SetEnvironmentVariable("TMPDIR", dir);
+        }
+
         /// <summary>
         /// The report data of a project whose signal path has a measurement with one meter
         /// result, as the user model's report sections write it.
@@ -80,8 +89,6 @@ namespace DalleVex.FenmeVio.Reports.Tests
             ReportPackage.Initialize(false);
             ReportPackage.Instance.SaveReportXml(ReportXml());
             ReportPackage.Instance.SaveReportOptions(definition.GetRenderingOptions());
-            string dir = Path.Combine(Path.GetTempPath(), "reports-tests-" + System.Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
             try
             {
                 using (var report = new ActiveReportWrapper(ReportPackage.Instance.GetReportOptions()))
