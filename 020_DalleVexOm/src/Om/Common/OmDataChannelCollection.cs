@@ -114,7 +114,7 @@ namespace DalleVex.Om.Common
         }
 
         /// <summary>The timeouts of each array, in the arrays' order; null when there were none.</summary>
-        public ITimeoutData[] ChannelTimeoutData { get; set; }
+        public TimeoutData[] ChannelTimeoutData { get; set; }
 
         public ChannelWarnings ChannelWarnings { get; set; } = ChannelWarnings.None;
 
