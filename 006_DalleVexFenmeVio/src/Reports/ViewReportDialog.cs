@@ -6,15 +6,12 @@ using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.AppServices;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.Om;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.UiModel.Controls;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.Common;
 using DalleVex.Common.Controls;
 using DalleVex.Components;
-using DalleVex.Components.Dialogs;
 using DalleVex.Core;
 using DalleVex.UiServices;
 
