@@ -111,10 +111,10 @@ namespace DalleVex.FenmeVio.UserModel
         public bool Value
         {
             // The read is marshalled through the command queue, like the setter.
-            get { return CommandQueue.DoInvoke(() => _boolVar.Value); }
+            get { return DoInvoke(() => _boolVar.Value); }
             set
             {
-                CommandQueue.DoInvoke(() =>
+                DoInvoke(() =>
                                       TrySetValue(() =>
                                                       {
                                                           if (value != Value)
