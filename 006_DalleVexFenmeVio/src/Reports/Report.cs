@@ -217,27 +217,63 @@ namespace DalleVex.FenmeVio.Reports
         public abstract void ExportTextOrXls(string fileName, bool append);
 
         /// <summary>
-        /// Saves the last run of the report as PDF, RTF or HTML, where it was laid out.
+        /// The file dialog filter of an export format, e.g. "Pdf (*.pdf)|*.pdf"; with allFiles,
+        /// "All files (*.*)|*.*" follows it.
         /// </summary>
-        public void Export(ReportExportFormat format, string fileName)
+        public static string GetExportFileFilter(ReportExportFormat format, bool allFiles)
         {
-            var report = ActiveReportObject;
+            string extension = GetExportFileExtension(format);
+            string filter = string.Format("{0} (*{1})|*{1}", ResourceService.GetString(format), extension);
+            return allFiles ? filter + "|All files (*.*)|*.*" : filter;
+        }
+
+        private static string GetExportFileExtension(ReportExportFormat format)
+        {
             switch (format)
             {
-                case ReportExportFormat.Pdf:
-                    if (report == null) ReportProcess.ExportPdf(fileName);
-                    else PdfExport.Export(report, Settings.GetRenderingOptions().title, fileName);
-                    break;
-                case ReportExportFormat.Rtf:
-                    if (report == null) ReportProcess.ExportRtf(fileName);
-                    else RtfExport.Export(report, fileName);
-                    break;
-                case ReportExportFormat.Html:
-                    if (report == null) ReportProcess.ExportHtml(fileName);
-                    else HtmlExport.Export(report, Settings.GetRenderingOptions().title, fileName);
-                    break;
-                default:
-                    throw ApiExtensions.MakeException(APError.ReportExportFormatNotSupported);
+                case ReportExportFormat.Pdf: return PdfExport.FileExtension;
+                case ReportExportFormat.Html: return HtmlExport.FileExtension;
+                case ReportExportFormat.Rtf: return RtfExport.FileExtension;
+                case ReportExportFormat.Xlsx: return ".xlsx";
+                case ReportExportFormat.Text: return ".txt";
+                case ReportExportFormat.Matlab: return ".mat";
+                default: throw ApiExtensions.MakeException(APError.ReportExportFormatNotSupported);
+            }
+        }
+
+        /// <summary>
+        /// Saves the last run of the report in the format of the filter (GetExportFileFilter):
+        /// PDF, RTF and HTML where the report was laid out, text and spreadsheets from the
+        /// report's data, text, spreadsheet or MAT file (appended to the file when the behavior
+        /// says so).
+        /// </summary>
+        public void SaveReport(string fileName, string filter, ReportUpdateBehavior behavior)
+        {
+            string extension = filter.Substring(filter.IndexOf("|*", StringComparison.Ordinal) + 2).Split('|')[0];
+            var report = ActiveReportObject;
+            if (extension == PdfExport.FileExtension)
+            {
+                if (report == null) ReportProcess.ExportPdf(fileName);
+                else PdfExport.Export(report, Settings.GetRenderingOptions().title, fileName);
+            }
+            else if (extension == RtfExport.FileExtension)
+            {
+                if (report == null) ReportProcess.ExportRtf(fileName);
+                else RtfExport.Export(report, fileName);
+            }
+            else if (extension == HtmlExport.FileExtension)
+            {
+                if (report == null) ReportProcess.ExportHtml(fileName);
+                else HtmlExport.Export(report, Settings.GetRenderingOptions().title, fileName);
+            }
+            else if (extension == GetExportFileExtension(ReportExportFormat.Xlsx) || extension == GetExportFileExtension(ReportExportFormat.Text)
+                     || extension == GetExportFileExtension(ReportExportFormat.Matlab))
+            {
+                ExportTextOrXls(fileName, behavior == ReportUpdateBehavior.Append);
+            }
+            else
+            {
+                throw ApiExtensions.MakeException(APError.ReportExportFormatNotSupported);
             }
         }
 
