@@ -60,7 +60,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         // Constructors
 
-        protected AppendedGraphResultBase(DalleVex.FenmeVio.UserModel.Results.ResultBase.ResultParameters resultParameters,
+        protected AppendedGraphResultBase(DalleVex.FenmeVio.UserModel.Results.ResultParameters resultParameters,
             DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results.DataResultConfigKind config)
             : base(resultParameters, config)
         {

@@ -16,7 +16,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
     using DalleVex.Om.StatebaseServices;
 
-    using ResultBase = DalleVex.Om.StatebaseServices.ResultBase;
+    using ResultBase = DalleVex.FenmeVio.UserModel.Results.ResultBase;
 
     public class ImportExportResult : INotifyPropertyChanged
     {

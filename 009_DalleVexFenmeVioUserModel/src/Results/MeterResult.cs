@@ -24,7 +24,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Lifetime;
-using GraphChannel = DalleVex.FenmeVio.UserModel.Visualization.GraphChannel;
+using GraphChannel = DalleVex.FenmeVio.UserModel.Results.GraphChannel;
 
 #endregion
 

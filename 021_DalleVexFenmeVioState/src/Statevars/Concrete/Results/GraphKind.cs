@@ -1,12 +1,13 @@
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Axis;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
 {
     /// <summary>
     /// The graph of a result: its x axis and data axis, set up from the axes of the result type,
-    /// and its two cursors.
+    /// its two cursors, its title, whether its legend is shown, and its notes.
     /// </summary>
     public class GraphKind : ContainerKind
     {
@@ -17,6 +18,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             DataAxis = Add(MakeAxis("DataAxis", false, resultType.DataAxis));
             PrimaryCursor = Add(new GraphCursorKind("PrimaryCursor", this));
             SecondaryCursor = Add(new GraphCursorKind("SecondaryCursor", this));
+            Title = Add(new GraphTitleKind(resultType.DisplayType != ResultDisplayType.DataTable));
+            LegendVisible = Add(new BoolKind("LegendVisible", resultType.DisplayType == ResultDisplayType.Xy));
+            Annotations = Add(new AnnotationCollectionKind());
         }
 
         public AxisConfigKind XAxis { get; }
@@ -26,6 +30,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
         public GraphCursorKind PrimaryCursor { get; }
 
         public GraphCursorKind SecondaryCursor { get; }
+
+        public GraphTitleKind Title { get; }
+
+        public BoolKind LegendVisible { get; }
+
+        /// <summary>The notes on the graph.</summary>
+        public AnnotationCollectionKind Annotations { get; }
 
         private static AxisConfigKind MakeAxis(string name, bool horizontal, AxisDataType type)
         {
