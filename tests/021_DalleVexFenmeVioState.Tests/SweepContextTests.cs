@@ -71,5 +71,49 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.True(regulation.RegulationChannel.IsActive());
             Assert.Equal(3, context.SettlingItems.Count());
         }
+    
+
+        [Fact]
+        public void JitterLevelSweepSettingsChangeNotifyAndRoundTripThroughTheProject()
+        {
+            var context = MeterContextTests.AddContext<JitterLevelSweepContext>(MeasurementType.JitterLevelSweep);
+            JitterSettingsKind jitter = context.JitterSettings;
+            int unitEvents = 0;
+            jitter.JitterLevelUnit.ValueChanged += (s, e) => unitEvents++;
+
+            OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(jitter.JitterLevelUnit, JitterGeneratorOutputSignal.UI),
+                new ScalarChange(jitter.JitterLevelUI, 0.25),
+                new ScalarChange(context.SweepParams.To, 2e-6),
+                new ScalarChange(context.FilterTuning.FilterTuningMode, FilterTuningType.JitterGeneratorFrequency),
+            });
+
+            Assert.Equal(1, unitEvents);
+            Assert.False(context.GeneratorActive.IsActive());
+            string written = MeterContextTests.Write();
+
+            Assert.Equal(written, MeterContextTests.ReadBack(written));
+            var read = Assert.IsType<JitterLevelSweepContext>(OmManager.Instance.Statebase.SignalPaths[0].Contexts[1]);
+            Assert.Equal(JitterGeneratorOutputSignal.UI, read.JitterSettings.JitterLevelUnit.Value);
+            Assert.Equal(0.25, read.JitterSettings.JitterLevelUI.Value);
+            Assert.Equal(2e-6, read.SweepParams.To.Value);
+            Assert.Equal(FilterTuningType.JitterGeneratorFrequency, read.FilterTuning.FilterTuningMode.Value);
+        }
+
+        [Fact]
+        public void JitterIsAppliedToTheOutputOfThePathsDomain()
+        {
+            var context = MeterContextTests.AddContext<JitterFrequencySweepContext>(MeasurementType.JitterFrequencySweep);
+            JitterSettingsKind jitter = context.Settings.JitterSettings;
+
+            context.SetupContext.OutputDomain.Value = OutputDomain.Digital;
+
+            Assert.True(jitter.IncludeJitterApp(JitterApplication.DigitalOutput));
+            Assert.False(jitter.IncludeJitterApp(JitterApplication.Analog));
+            Assert.True(jitter.IncludeJitterApp(JitterApplication.RefSync));
+            Assert.Same(context.Settings.NestedSweepSettings, context.NestedSweepSettings);
+            Assert.Equal(3, context.SettlingItems.Count());
+        }
     }
 }

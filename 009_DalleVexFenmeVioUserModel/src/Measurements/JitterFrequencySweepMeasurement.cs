@@ -219,7 +219,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (JitterFrequencySweepContext)(object)((MeasurementBase)this).ContextRecord;
+				return (JitterFrequencySweepContext)(object)((BaseMeasurement)this).ContextRecord;
 			}
 		}
 

@@ -300,7 +300,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (JitterLevelSweepContext)(object)((MeasurementBase)this).ContextRecord;
+				return (JitterLevelSweepContext)(object)((BaseMeasurement)this).ContextRecord;
 			}
 		}
 
