@@ -45,6 +45,42 @@ namespace DalleVex.FenmeVio.State.Tests
         }
 
         [Fact]
+        public void TheSteppedFrequencyGeneratorPlaysThroughAnEqThatIsWrittenAsAmplEq()
+        {
+            var context = MeterContextTests.AddContext<SteppedFrequencySweepContext>(MeasurementType.SteppedFrequencySweep);
+            GenEqSettingsKind eq = context.Generator.Ampl.GenEqSettings;
+            int changes = 0;
+            eq.ValuesChanged += (s, e) => changes++;
+
+            OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(eq.EqType, EQType.Absolute),
+                new ScalarChange(eq.Table, new OmDataArray(new[] { 100.0, 1000.0 }, new[] { 0.2, 0.3 })),
+            });
+
+            Assert.True(eq.EnableTable.Value);
+            Assert.Equal(2, changes);
+            string written = MeterContextTests.Write();
+            Assert.Contains("<AmplEq ", written);
+            Assert.Contains("<GenEQSettings ", written);
+            Assert.Equal(written, MeterContextTests.ReadBack(written));
+            var read = Assert.IsType<SteppedFrequencySweepContext>(OmManager.Instance.Statebase.SignalPaths[0].Contexts[1]);
+            Assert.Equal(EQType.Absolute, read.Generator.Ampl.GenEqSettings.EqType.Value);
+            Assert.Equal(new[] { 0.2, 0.3 }, read.Generator.Ampl.GenEqSettings.Table.Value.YValues);
+        }
+
+        [Fact]
+        public void EqFrequenciesMustBePositiveRisingAndReachTheLowestMaximum()
+        {
+            Core.ReferencedValues refs = OmManager.Instance.Statebase.UnitReferences.Value;
+            GenEqSettingsKind.CheckXValues(new[] { 20.0, 1000.0 }, refs, Core.Unit.Hertz, true, 1000);
+            Assert.Equal(APError.MinimumEqFrequency, Assert.Throws<APException>(() => GenEqSettingsKind.CheckXValues(new[] { 0.0, 10.0 }, refs, Core.Unit.Hertz, true)).ErrorCode);
+            Assert.Equal(APError.MaximumEqFrequency, Assert.Throws<APException>(() => GenEqSettingsKind.CheckXValues(new[] { 20.0, 500.0 }, refs, Core.Unit.Hertz, true, 1000)).ErrorCode);
+            Assert.Equal(APError.GenEquXyFileCannotUseDuplicateXValues, Assert.Throws<APException>(() => GenEqSettingsKind.CheckXValues(new[] { 1.0, 1.0 }, refs, Core.Unit.Seconds)).ErrorCode);
+            Assert.Equal(APError.EqTableXValuesMustBeMonotonicallyIncreasing, Assert.Throws<APException>(() => GenEqSettingsKind.CheckXValues(new[] { 2.0, 1.0 }, refs, Core.Unit.Seconds)).ErrorCode);
+        }
+
+        [Fact]
         public void SweepEndsAreHeldToTheSourceRange()
         {
             var context = MeterContextTests.AddContext<SteppedFrequencySweepContext>(MeasurementType.SteppedFrequencySweep);

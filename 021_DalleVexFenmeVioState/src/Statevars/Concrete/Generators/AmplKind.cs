@@ -22,7 +22,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private bool _levelHeld;
 
         public AmplKind(string name = "Ampl", Unit unit = Unit.Volts, double defaultLevel = 0.1, double minLevel = 0, double maxLevel = double.MaxValue,
-            int channelCount = GeneratorKind.MaxChannels, Unit offsetUnit = Unit.VoltDc, double maxOffset = double.MaxValue)
+            int channelCount = GeneratorKind.MaxChannels, Unit offsetUnit = Unit.VoltDc, double maxOffset = double.MaxValue, bool withEq = false)
             : base(name)
         {
             MinLevel = minLevel;
@@ -32,6 +32,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             DisplayUnit = Add(new EnumKind<Unit>("DisplayUnit", unit));
             Amplitude = Add(new LookupArrayKind<DoubleKind, IDoubleKind_ReadWrite>("AmplArray", channelCount,
                 (n, i) => new DoubleKind(n, unit, defaultLevel, DisplayUnit, minLevel, maxLevel)));
+            if (withEq)
+                GenEqSettings = Add(new GenEqSettingsKind(unit, defaultLevel));
             OffsetDisplayUnit = Add(new EnumKind<Unit>("OffsetDisplayUnit", offsetUnit));
             Offset = Add(new LookupArrayKind<DoubleKind, IDoubleKind_ReadWrite>("OffsetArray", channelCount,
                 (n, i) => new DoubleKind(n, offsetUnit, 0, OffsetDisplayUnit, -maxOffset, maxOffset)));
@@ -47,6 +49,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ClippingOffset.ValueChanged += (s, e) => SetHeld(Offset[0], ClippingOffset.Value, -MaxOffset, MaxOffset, false);
             Amplitude[0].ValueChanged += (s, e) => Mirror(ClippingAmplitude, Amplitude[0].Value);
             Offset[0].ValueChanged += (s, e) => Mirror(ClippingOffset, Offset[0].Value);
+        }
+
+        /// <summary>The EQ the levels are played through (an AmplEq), or null for a generator without one.</summary>
+        public GenEqSettingsKind GenEqSettings { get; }
+
+        /// <summary>A generator's levels with an EQ are written as AmplEq.</summary>
+        public override string XmlTag
+        {
+            get { return GenEqSettings != null ? "AmplEq" : base.XmlTag; }
         }
 
         public double MinLevel { get; }

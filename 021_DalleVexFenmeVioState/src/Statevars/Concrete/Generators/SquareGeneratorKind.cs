@@ -36,8 +36,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ImdGeneratorSignalType.DIM_30, ImdGeneratorSignalType.DIM_100, ImdGeneratorSignalType.DIM_B, ImdGeneratorSignalType.DIM_B8,
         };
 
-        public SquareGeneratorKind(string name = "Generator", SquarewaveGeneratorType[] types = null, SquarewaveGeneratorType defaultType = SquarewaveGeneratorType.Sine, double defaultFrequency = 1000)
-            : base(name)
+        public SquareGeneratorKind(string name = "Generator", SquarewaveGeneratorType[] types = null, SquarewaveGeneratorType defaultType = SquarewaveGeneratorType.Sine, double defaultFrequency = 1000,
+            AmplKind ampl = null)
+            : base(name, ampl)
         {
             Types = (types ?? StandardTypes).ToArray();
             GeneratorType = Add(new EnumKind<SquarewaveGeneratorType>("SquarewaveGeneratorType", defaultType));
