@@ -147,5 +147,30 @@ namespace DalleVex.FenmeVio.State.Tests
             generator.GeneratorType.Value = SquarewaveGeneratorType.SineDual;
             Assert.True(generator.OutputChannelMappings.Active.Value);
         }
+    
+
+        [Fact]
+        public void MeasurementFiltersRoundTripAndTheirCornersCountOnlyForTheirOwnFilter()
+        {
+            var context = AddContext<ThdNContext>(MeasurementType.ThdN);
+            Assert.False(context.HighpassFilterFreq.IsActive());
+            Assert.Null(AddContext<FrequencyContext>(MeasurementType.Frequency).WeightingFilter);
+
+            OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(context.WeightingFilter, WeightingFilterType.wt_A),
+                new ScalarChange(context.HighpassFilterType, MeasurementHighpassFilterType.Elliptic),
+                new ScalarChange(context.HighpassFilterFreq, 100.0),
+            });
+
+            Assert.True(context.HighpassFilterFreq.IsActive());
+            Assert.False(context.LowpassCornerFreq.IsActive());
+            string written = Write();
+            Assert.Equal(written, ReadBack(written));
+            var read = Assert.IsType<ThdNContext>(OmManager.Instance.Statebase.SignalPaths[0].Contexts[1]);
+            Assert.Equal(WeightingFilterType.wt_A, read.WeightingFilter.Value);
+            Assert.Equal(MeasurementHighpassFilterType.Elliptic, read.HighpassFilterType.Value);
+            Assert.Equal(100.0, read.HighpassFilterFreq.Value);
+        }
     }
 }

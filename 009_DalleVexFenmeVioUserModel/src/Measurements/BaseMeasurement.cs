@@ -55,11 +55,15 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             ResultCollection.DataSetEnabledChanged += OnDataSetEnabledChanged;
 
             AnalyzeFileSettings = new FileAnalysisSettings(context.FileAnalysisSettings, context.UnitReferences);
-            WeightingFilterSetting = new WeightingFilterTypeSetting(context.WeightingFilter, IncludeWeighting);
-            LowpassFilterTypeSetting = new EnumSetting<MeasurementLowpassFilterType>(context.LowpassFilterType);
-            LowpassFilterFrequencySetting = new DoubleSetting(context.LowpassCornerFreq, context.UnitReferences);
-            HighpassFilterTypeSetting = new EnumSetting<MeasurementHighpassFilterType>(context.HighpassFilterType, IncludeMeasurementHighpassFilter);
-            HighpassFilterFrequencySetting = new DoubleSetting(context.HighpassFilterFreq, context.UnitReferences);
+            // Only the measurements with filters of their own have filter settings.
+            if (context.WeightingFilter != null)
+            {
+                WeightingFilterSetting = new WeightingFilterTypeSetting(context.WeightingFilter, IncludeWeighting);
+                LowpassFilterTypeSetting = new EnumSetting<MeasurementLowpassFilterType>(context.LowpassFilterType);
+                LowpassFilterFrequencySetting = new DoubleSetting(context.LowpassCornerFreq, context.UnitReferences);
+                HighpassFilterTypeSetting = new EnumSetting<MeasurementHighpassFilterType>(context.HighpassFilterType, IncludeMeasurementHighpassFilter);
+                HighpassFilterFrequencySetting = new DoubleSetting(context.HighpassFilterFreq, context.UnitReferences);
+            }
 
             context.Name.ValueChanged += OnNameChanged;
             context.IsActive.ValueChanged += OnIsActiveChanged;
@@ -242,7 +246,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
         #endregion
 
-        #region Filters
+        #region Filters (null for a measurement without filters of its own)
 
         public WeightingFilterTypeSetting WeightingFilterSetting { get; private set; }
 
@@ -702,11 +706,11 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             ResultCollection.DataSetEnabledChanged -= OnDataSetEnabledChanged;
             ResultCollection.Dispose();
             AnalyzeFileSettings.Dispose();
-            WeightingFilterSetting.Dispose();
-            LowpassFilterTypeSetting.Dispose();
-            LowpassFilterFrequencySetting.Dispose();
-            HighpassFilterTypeSetting.Dispose();
-            HighpassFilterFrequencySetting.Dispose();
+            WeightingFilterSetting?.Dispose();
+            LowpassFilterTypeSetting?.Dispose();
+            LowpassFilterFrequencySetting?.Dispose();
+            HighpassFilterTypeSetting?.Dispose();
+            HighpassFilterFrequencySetting?.Dispose();
             _reportSerializer.Dispose();
             _reportSerializer = null;
         }

@@ -15,6 +15,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public MeasurementRecorderContext()
             : base(new SquareGeneratorKind(), new MeasurementRecorderSettingsKind())
         {
+            AddMeasurementFilters();
         }
     }
 }

@@ -21,6 +21,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             PhaseRefChannel = Add(new IntKind("PhaseRefChannel", 0, 0, null, "Channel"));
             GeneratorActive = AddTransient(new BoolKind("GeneratorActive", true));
             GeneratorActive.SetActiveRule(ActiveRuleType.Normal, () => Generator.On.Value, Generator.On);
+            AddMeasurementFilters();
         }
 
         public SettlingParamsCollectionKind Settling { get; }

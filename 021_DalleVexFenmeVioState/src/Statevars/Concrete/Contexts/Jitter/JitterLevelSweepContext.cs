@@ -24,6 +24,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             NestedSweep = Add(new NestedSweepSettingsKind());
             GeneratorActive = AddTransient(new BoolKind("GeneratorActive", true));
             GeneratorActive.SetActiveRule(ActiveRuleType.Normal, () => Generator.On.Value, Generator.On);
+            AddMeasurementFilters();
         }
 
         public SettlingParamsCollectionKind Settling { get; }

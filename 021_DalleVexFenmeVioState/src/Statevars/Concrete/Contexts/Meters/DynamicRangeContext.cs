@@ -19,6 +19,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             : base(new DynamicRangeGeneratorKind(), new BasicMeasurementSettingsKind())
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Signal, SettlingParametersType.Noise));
+            AddMeasurementFilters();
         }
 
         /// <summary>The settling of the readings the measurement settles.</summary>

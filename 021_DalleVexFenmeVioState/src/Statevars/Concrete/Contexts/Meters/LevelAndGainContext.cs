@@ -15,6 +15,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public LevelAndGainContext()
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Level, SettlingParametersType.RmsLevelAcPlusDc));
+            AddMeasurementFilters();
         }
 
         /// <summary>The settling of the readings the measurement settles.</summary>

@@ -15,6 +15,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public NoiseContext()
             : base(new SquareGeneratorKind(), new AcquisitionTimingSettingsKind())
         {
+            AddMeasurementFilters();
         }
     }
 }

@@ -17,6 +17,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Psr));
             IsGeneratorOn = Add(new BoolKind("IsGeneratorOn"));
+            AddMeasurementFilters();
         }
 
         /// <summary>The settling of the readings the measurement settles.</summary>

@@ -16,6 +16,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             : base(new SquareGeneratorKind(), new ThdNSettingsKind())
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Sinad));
+            AddMeasurementFilters();
         }
 
         /// <summary>The settling of the readings the measurement settles.</summary>

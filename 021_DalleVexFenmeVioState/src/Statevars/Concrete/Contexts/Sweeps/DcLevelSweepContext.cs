@@ -20,6 +20,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             GeneratorActive = AddTransient(new BoolKind("GeneratorActive", true));
             GeneratorActive.SetActiveRule(ActiveRuleType.Normal, () => Generator.On.Value, Generator.On);
+            AddMeasurementFilters();
         }
 
         /// <summary>Whether the sweep's generator settings apply: they do while the generator is on.</summary>

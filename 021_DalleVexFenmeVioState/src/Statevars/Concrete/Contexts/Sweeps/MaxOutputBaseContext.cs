@@ -11,6 +11,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             : base(generator, new MaxOutputSettingsKind())
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.ThdN, SettlingParametersType.Amplitude, SettlingParametersType.RmsLevelAcPlusDc));
+            AddMeasurementFilters();
         }
 
         /// <summary>The settling of the readings the measurement settles.</summary>

@@ -15,6 +15,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public PsrSweepContext()
             : base(new PsrSweepSettingsKind())
         {
+            AddMeasurementFilters();
         }
     }
 }

@@ -16,6 +16,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             : base(new SquareGeneratorKind(), new RegulatedFrequencySweepSettingsKind())
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Level, SettlingParametersType.RmsLevelAcPlusDc, SettlingParametersType.ThdN_Accumulate));
+            AddMeasurementFilters();
         }
 
         /// <summary>The settling of the readings the measurement settles.</summary>

@@ -16,6 +16,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Level, SettlingParametersType.RmsLevelAcPlusDc, SettlingParametersType.ThdN, SettlingParametersType.Phase));
             PhaseRefChannel = Add(new IntKind("PhaseRefChannel", 0, 0, null, "Channel"));
+            AddMeasurementFilters();
         }
 
         /// <summary>The settling of the readings the measurement settles.</summary>

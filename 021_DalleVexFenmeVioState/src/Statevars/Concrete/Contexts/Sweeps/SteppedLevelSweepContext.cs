@@ -18,6 +18,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Level, SettlingParametersType.ThdN, SettlingParametersType.RmsLevelAcPlusDc));
             SweepParams = Add(new LevelSweepParams());
             LevelWasClipped = AddTransient(new BoolKind("LevelWasClipped"));
+            AddMeasurementFilters();
         }
 
         /// <summary>The settling of the readings the measurement settles.</summary>
