@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
@@ -120,6 +121,47 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.True(read.UpperLimit.EnableLimit.Value);
             Assert.Equal(new[] { 0.8, 0.8 }, read.UpperLimit.Data.Value[0, 0].YValues.ToArray());
             Assert.Equal(result.TraceConfig.TraceConfigs.Value, read.TraceConfig.TraceConfigs.Value);
+        }
+
+        [Fact]
+        public void AGraphKeepsItsNotesTitleAndLegendInTheProjectXml()
+        {
+            var result = new DataResultConfigKind(MeasurementResultType.LevelVsFrequency);
+            var added = new List<AnnotationKind>();
+            var removed = new List<AnnotationKind>();
+            result.Graph.Annotations.ItemAdded += added.Add;
+            result.Graph.Annotations.ItemRemoved += removed.Add;
+            var note = new AnnotationKind(1000, 0.5, 120, 30);
+            note.Text.Value = "Resonance";
+            var spare = new AnnotationKind();
+            result.Graph.Annotations.Add(note);
+            result.Graph.Annotations.Add(spare);
+            result.Graph.Annotations.Remove(spare);
+            result.Graph.Title.Visible.Value = false;
+            result.Graph.LegendVisible.Value = false;
+
+            Assert.Equal(new[] { note, spare }, added);
+            Assert.Equal(new[] { spare }, removed);
+            Assert.True(result.Graph.Title.HasTitle);
+
+            var document = new XmlDocument();
+            document.AppendChild(document.CreateElement("ResultsListElements"));
+            result.SerializeToXml(document.DocumentElement);
+            var element = (XmlElement)document.DocumentElement.FirstChild;
+            XmlNode written = element.SelectSingleNode("Graph/Annotations/AnnotationListElements/Annotation");
+            Assert.Equal("Resonance", written.SelectSingleNode("Text").InnerText);
+
+            var read = new DataResultConfigKind(MeasurementResultType.None);
+            var changes = new List<StatebaseChange>();
+            read.DeserializeFromXml(element, changes);
+            ChangeBatch.Commit(changes);
+
+            AnnotationKind readNote = read.Graph.Annotations.Single();
+            Assert.Equal("Resonance", readNote.Text.Value);
+            Assert.Equal(1000, readNote.XPosition.Value);
+            Assert.Equal(120, readNote.Width.Value);
+            Assert.False(read.Graph.Title.Visible.Value);
+            Assert.False(read.Graph.LegendVisible.Value);
         }
     }
 }
