@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using DalleVex.API;
@@ -10,24 +11,23 @@ namespace DalleVex.FenmeVio.UserModel
    /// Static facade over the host's UI services. Every member except the constructor dereferences
    /// the stored host, so Initialize must run before anything here is used.
    /// </summary>
-   internal static class UserModelServices
+   internal static partial class UserModelServices
    {
-      static IAPxHostApplication _hostApp;
+      static Func<IAPxAppUiServices> _hostUiServices;
 
       static UserModelServices()
       {
       }
 
       /// <summary>
-      /// Called from the UserModel constructor before anything else needs these services. Clipboard
-      /// and SystemPreferences are captured once here, while the other members read through the
-      /// host on each call.
+      /// Called through Initialize(IAPxHostApplication) with the host's UI services (read from the
+      /// host on each call) and its preferences.
       /// </summary>
-      public static void Initialize(IAPxHostApplication hostApp)
+      static void Initialize(Func<IAPxAppUiServices> hostUiServices, ISystemPreferences systemPreferences)
       {
-         _hostApp = hostApp;
-         Clipboard = hostApp.UiServices.ClipboardOperations;
-         SystemPreferences = hostApp.SystemPreferences;
+         _hostUiServices = hostUiServices;
+         Clipboard = hostUiServices().ClipboardOperations;
+         SystemPreferences = systemPreferences;
       }
 
       internal static IClipboardOperations Clipboard
@@ -42,22 +42,22 @@ namespace DalleVex.FenmeVio.UserModel
 
       internal static bool IsInARemoteCall
       {
-         get { return _hostApp.UiServices.IsInARemoteCall; }
+         get { return _hostUiServices().IsInARemoteCall; }
       }
 
       internal static Image GetImageFromStream(Stream stream)
       {
-         return _hostApp.UiServices.GetImageFromStream(stream);
+         return _hostUiServices().GetImageFromStream(stream);
       }
 
       internal static string GetTextAsRtf(string text, bool isRtf = false, bool useNewFormat = false)
       {
-         return _hostApp.UiServices.GetTextAsRtf(text, isRtf, useNewFormat);
+         return _hostUiServices().GetTextAsRtf(text, isRtf, useNewFormat);
       }
 
       internal static string GetRtfAsText(string rtf, bool useNewFormat = false)
       {
-         return _hostApp.UiServices.GetRtfAsText(rtf, useNewFormat);
+         return _hostUiServices().GetRtfAsText(rtf, useNewFormat);
       }
 
       /// <summary>
@@ -66,32 +66,32 @@ namespace DalleVex.FenmeVio.UserModel
       /// </summary>
       internal static string TextToPromptRtf(string text, bool isRtf)
       {
-         return _hostApp.UiServices.GetTextAsRtf(text, isRtf, false);
+         return _hostUiServices().GetTextAsRtf(text, isRtf, false);
       }
 
       internal static Size GetTextSize(string text, Font font)
       {
-         return _hostApp.UiServices.GetTextSize(text, font);
+         return _hostUiServices().GetTextSize(text, font);
       }
 
       internal static void AddImageDataToReportPackage(string imageId, byte[] imageData, string imgFormat)
       {
-         _hostApp.UiServices.AddImageDataToReportPackage(imageId, imageData, imgFormat);
+         _hostUiServices().AddImageDataToReportPackage(imageId, imageData, imgFormat);
       }
 
       internal static void RemoveImageDataFromReportPackage(string imageId)
       {
-         _hostApp.UiServices.RemoveImageDataFromReportPackage(imageId);
+         _hostUiServices().RemoveImageDataFromReportPackage(imageId);
       }
 
       internal static string ApplicationName
       {
-         get { return _hostApp.UiServices.ApplicationName; }
+         get { return _hostUiServices().ApplicationName; }
       }
 
       internal static string ApplicationVersion
       {
-         get { return _hostApp.UiServices.ApplicationFullVersion; }
+         get { return _hostUiServices().ApplicationFullVersion; }
       }
    }
 }
