@@ -26,6 +26,7 @@ using FenmeVio.UiModel.Common;
 using FenmeVio.UiModel.Results;
 using ResultCollection = DalleVex.FenmeVio.UserModel.Results.ResultCollection;
 using ResultBase = DalleVex.FenmeVio.UserModel.Results.ResultBase;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace DalleVex.FenmeVio.Controls
 {

@@ -23,6 +23,7 @@ namespace DalleVex.FenmeVio.Dialogs
     using UserModel.Services;
     using UserModel.SignalPathSetup;
     using UserModelServices;
+    using ChannelInfo = DalleVex.Common.ChannelInfo;
 
     #endregion
 

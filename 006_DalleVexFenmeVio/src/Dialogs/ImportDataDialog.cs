@@ -24,6 +24,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using APRes = DalleVex.FenmeVio.Properties.Resources;
+using ColumnHeader = System.Windows.Forms.ColumnHeader;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

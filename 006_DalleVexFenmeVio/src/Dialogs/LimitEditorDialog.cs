@@ -21,6 +21,7 @@ using DalleVex.Core;
 using DalleVex.Om.Common;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using XYGraph = DalleVex.FenmeVio.Graphs.XYGraph;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

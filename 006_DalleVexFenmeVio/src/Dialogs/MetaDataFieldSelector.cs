@@ -14,6 +14,7 @@ using Concrete = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using System.Linq;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

@@ -28,6 +28,7 @@ using DalleVex.Om.Common;
 
 using API = DalleVex.API;
 using UI = DalleVex.Components;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 
 namespace DalleVex.FenmeVio.Dialogs

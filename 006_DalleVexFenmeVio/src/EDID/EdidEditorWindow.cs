@@ -20,6 +20,7 @@ using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.Controls;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.EDID
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using Appearance = FarPoint.Win.Spread.Appearance;
 
 namespace DalleVex.FenmeVio.Forms {
 	/// <summary>

@@ -3,7 +3,7 @@ namespace DalleVex.FenmeVio.Forms
   using DalleVex.API;
   using DalleVex.FenmeVio.AnalysisControls;
   using DalleVex.FenmeVio.Controls;
-  using DalleVex.FenmeVio.Controls.EventBindings;
+  using static DalleVex.FenmeVio.Controls.EventBindings;
   using DalleVex.FenmeVio.Properties;
   using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
   using DalleVex.FenmeVio.UserModel;

@@ -14,7 +14,7 @@ using DalleVex.API;
 using DalleVex.API.Internal;
 using DalleVex.API.Internal.ProtocolV4;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.Controls.EventBindings;
+using static DalleVex.FenmeVio.Controls.EventBindings;
 using DalleVex.FenmeVio.Dialogs;
 using DalleVex.FenmeVio.Forms;
 using DalleVex.FenmeVio.Services;

@@ -86,6 +86,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.BaseClass;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.DibConflict;
 using DalleVex.ArCommon;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 #endregion
 namespace DalleVex.FenmeVio.Forms

@@ -8,7 +8,7 @@ using TelviRixServices = DalleVex.FenmeVio.Services;
 using Components = DalleVex.Components;
 using UIComponents = DalleVex.Common.Controls;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.Controls.EventBindings;
+using static DalleVex.FenmeVio.Controls.EventBindings;
 using DalleVex.FenmeVio.Dialogs;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State.Facade;
@@ -21,6 +21,7 @@ using DalleVex.Core;
 using DalleVex.API;
 using DalleVex.API.Internal;
 using DalleVex.Common.Controls;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace DalleVex.FenmeVio.Forms
 {
@@ -31,10 +32,6 @@ namespace DalleVex.FenmeVio.Forms
         private bool hasUserMadeAppVisibleViaAutomation;
         private const string BlockStringClosing = "Mainform.Closing";
 
-        private Dialogs.BluetoothSendAvrcpCommandDialog avrcpDlg;
-        private Dialogs.BluetoothAvrcpLogWindow avrcpLogWindow;
-        private Dialogs.BluetoothSendATCommandDialog atCmdDlg;
-        private Dialogs.BluetoothAtCommandLogWindow _atCmdLogWindow;
 
         private BaseModeView _activeView;
         private readonly int _apiPortNumber;
@@ -47,7 +44,6 @@ namespace DalleVex.FenmeVio.Forms
         private Dialogs.ProductionTestStartDialog _productionTestDialog;
         private const string BlockStringOpenProject = "OpenProject";
         private const string BlockStringNewProject = "NewProject";
-        private Dialogs.AudibleMonitorDialog audibleMonitorDialog;
         private Win32.ITaskbarList _win7TaskBar;
         private bool disposed;
         private readonly Image errorIcon;

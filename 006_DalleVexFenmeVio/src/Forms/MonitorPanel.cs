@@ -25,6 +25,7 @@ using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.Core;
 
 using DalleVex.Om.Common;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace DalleVex.FenmeVio.Forms
 {

@@ -1,8 +1,8 @@
 using DialogUtilities = FenmeVio.UiModel.Common.DialogUtilities;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.Controls.EventBindings;
-using DalleVex.FenmeVio.Dialogs.SetdBrWindow;
+using static DalleVex.FenmeVio.Controls.EventBindings;
+using static DalleVex.FenmeVio.Dialogs.SetdBrWindow;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Data;
@@ -28,6 +28,7 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Text;
 using System.Windows.Forms;
+using ColumnWidthChangedEventArgs = FarPoint.Win.Spread.ColumnWidthChangedEventArgs;
 
 namespace DalleVex.FenmeVio.Forms
 {

@@ -10,6 +10,7 @@ using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using GraphicsPath = System.Drawing.Drawing2D.GraphicsPath;
+using TimeoutData = DalleVex.Om.Common.TimeoutData;
 
 namespace DalleVex.FenmeVio.Graphs
 {

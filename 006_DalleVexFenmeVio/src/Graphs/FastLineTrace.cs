@@ -13,6 +13,7 @@ namespace DalleVex.FenmeVio.Graphs
     using System.Drawing;
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
+    using TimeoutData = DalleVex.Om.Common.TimeoutData;
 
     /// <summary>
     /// Trace shown as a TeeChart FastLineSeries; it also holds the static clipping and scaling

@@ -7,6 +7,7 @@ using DalleVex.FenmeVio.UserModel.GraphModel;
 using DalleVex.Common.Controls;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace DalleVex.FenmeVio.Graphs
 {

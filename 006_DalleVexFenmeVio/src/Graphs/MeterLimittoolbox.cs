@@ -11,6 +11,7 @@ using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.Properties;
 using Steema.TeeChart.Drawing;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace DalleVex.FenmeVio.Graphs
 {

@@ -16,6 +16,7 @@ using DalleVex.Om.Common;
 using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using Appearance = FarPoint.Win.Spread.Appearance;
 
 namespace DalleVex.Common.Controls
 {
