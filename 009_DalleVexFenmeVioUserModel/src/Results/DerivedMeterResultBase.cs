@@ -5,6 +5,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;
+using DalleVex.FenmeVio.UserModel.Reports;
 using ReportLabels = DalleVex.FenmeVio.Reports.ReportLabel;
 
 namespace DalleVex.FenmeVio.UserModel.Results

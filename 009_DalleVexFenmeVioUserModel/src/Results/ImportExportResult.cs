@@ -16,7 +16,6 @@ namespace DalleVex.FenmeVio.UserModel.Results
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
     using DalleVex.Om.StatebaseServices;
 
-    using ResultBase = DalleVex.FenmeVio.UserModel.Results.ResultBase;
 
     public class ImportExportResult : INotifyPropertyChanged
     {
