@@ -4,7 +4,6 @@ using DalleVex.Core;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.Controls.GeneratedControls;
 
 namespace DalleVex.FenmeVio.Controls
 {
