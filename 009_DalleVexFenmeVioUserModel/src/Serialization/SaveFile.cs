@@ -114,7 +114,7 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
             throw new UnauthorizedAccessException();
           }
 
-          using (var action = BlockingActionFactory.CreateBlockingAction<MeasurementProgressEventHandler>
+          using (var action = BlockingActionFactory.CreateBlockingAction
           (
             progressEventHandler => WriteFileWithProgressReporting(newFileName, tempFileName, progressEventHandler),
             true
@@ -388,7 +388,7 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
 
         try
         {
-          using (var action = BlockingActionFactory.CreateBlockingAction<MeasurementProgressEventHandler>
+          using (var action = BlockingActionFactory.CreateBlockingAction
           (
             progress => LoadFileWithProgressReporting(filename, logMsgHandler, progress), true
           ))
