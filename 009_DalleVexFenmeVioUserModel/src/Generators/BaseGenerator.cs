@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.FenmeVio.UserModelServices.CustomProcessors;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Common;
