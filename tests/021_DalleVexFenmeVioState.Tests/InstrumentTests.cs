@@ -109,6 +109,7 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(0, changes);
             _om.FinishStartup();
             Assert.Equal(1, changes);
+            Assert.Equal(0x5A, _om.Statebase.GpiData.Value);
             Assert.Null(_om.Statebase.RealTimeStatus.Value);
             _om.StartMonitors();
             _om.DoIdleWork();

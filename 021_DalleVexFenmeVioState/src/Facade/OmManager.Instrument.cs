@@ -6,6 +6,7 @@ using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
 using DalleVex.Om.HwPrimitives.CoronaDown;
 using DalleVex.Om.PpcLib;
+using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.PpcLib.Modules;
 using SecuritySupport.KeyBoxOptionInfo;
 
@@ -128,6 +129,11 @@ namespace DalleVex.FenmeVio.State.Facade
         {
             _startupFinished = true;
             _instrument.Poll(Statebase.GpoData.Value);
+            CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(Statebase.GpiData, _instrument.GpiValue),
+                new ScalarChange(Statebase.CurrentAsioStatus, InstalledAsioDrivers.Length == 0 ? AsioStatus.NoDriver : AsioStatus.None),
+            });
         }
 
         /// <summary>The ASIO drivers installed on this computer.</summary>
@@ -140,7 +146,7 @@ namespace DalleVex.FenmeVio.State.Facade
         public void EnableStreaming(bool enable) => _streaming = enable;
 
         /// <summary>
-        /// The idle work (once <see cref="FinishStartup"/> has run): the instrument's aux control outputs follow Statebase.GpoData, its inputs
+        /// The idle work (once <see cref="FinishStartup"/> has run): the instrument's aux control outputs follow Statebase.GpoData, its inputs (Statebase.GpiData)
         /// and faults are read, and once the monitors run and streaming is on, its real-time status
         /// (Statebase.RealTimeStatus).
         /// </summary>
@@ -149,6 +155,7 @@ namespace DalleVex.FenmeVio.State.Facade
             if (!_startupFinished)
                 return;
             RealTimeStatusInfo status = _instrument.Poll(Statebase.GpoData.Value);
+            CommitMultipleChanges(new[] { new ScalarChange(Statebase.GpiData, _instrument.GpiValue) });
             if (status != null && _monitorsStarted && _streaming)
             {
                 Statebase.SetRealTimeStatus(status);

@@ -1,3 +1,4 @@
+using DalleVex.Common;
 using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
 using DalleVex.Om.DigitalMetaData;
@@ -11,6 +12,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     {
         /// <summary>The aux control output lines (a byte).</summary>
         public IntKind GpoData { get; } = new IntKind("GpoData", 0, 0, 255);
+
+        /// <summary>The aux control input lines (a byte), as the instrument read them last.</summary>
+        [RunningState]
+        public IntKind GpiData { get; } = new IntKind("GpiData", 0, 0, 255);
+
+        /// <summary>The state of the ASIO connection: NoDriver where no ASIO driver is installed.</summary>
+        [RunningState]
+        public EnumKind<AsioStatus> CurrentAsioStatus { get; } = new EnumKind<AsioStatus>("CurrentAsioStatus", AsioStatus.None);
 
         /// <summary>What the instrument's audible monitor plays.</summary>
         public CustomKind<AudibleMonitorSettings> AudibleMonitorSettings { get; } = new CustomKind<AudibleMonitorSettings>("AudibleMonitorSettings", new AudibleMonitorSettings());

@@ -49,6 +49,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         [RunningState]
         public IntKind NumAnalogOutputChannels { get; } = new IntKind("NumAnalogOutputChannels", 2, 0);
 
+        /// <summary>Whether the signal comes from outside the instrument: the path has no output connector (an external generator).</summary>
+        [RunningState]
+        public BoolKind IsOutputExternal { get; } = new BoolKind("IsOutputExternal");
+
         /// <summary>Whether the first input analyzes files instead of a connector.</summary>
         [RunningState]
         public BoolKind IsInputFile { get; } = new BoolKind("IsInputFile");
@@ -194,6 +198,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 new ScalarChange(NumAnalogInputChannels, analogChannels),
                 new ScalarChange(NumEffectiveAnalogInputChannels, isFile ? 0 : analogChannels),
                 new ScalarChange(NumAnalogOutputChannels, domain == Om.Common.OutputDomain.Analog ? NumOutputChannels.Value : 0),
+                new ScalarChange(IsOutputExternal, OutputConnector.Value == OutputConnectorType.None),
                 new ScalarChange(IsInputFile, isFile),
                 new ScalarChange(IsBluetoothActive, IsBluetooth(OutputConnector.Value) || active.Any(i => IsBluetooth(i.InputConnector.Value))),
                 new ScalarChange(IsSetDbsplActive, active.Any(i => i.AcousticInputs.Value)));

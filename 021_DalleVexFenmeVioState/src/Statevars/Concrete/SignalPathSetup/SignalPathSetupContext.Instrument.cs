@@ -1,0 +1,24 @@
+using System;
+using DalleVex.API;
+using DalleVex.Om.PpcLib;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>What the setup offers follows the instrument the program is connected to (or its demo model).</summary>
+    public partial class SignalPathSetupContext
+    {
+        private static readonly HwInfo NoInstrument = new HwInfo(HwModel.Unrecognized, null, DateTime.MinValue, string.Empty);
+
+        /// <summary>The connected instrument (or demo model); an unrecognized one while the program has no state engine.</summary>
+        public HwInfo HardwareInfo
+        {
+            get { return Facade.OmManager.Instance?.HardwareInfo ?? NoInstrument; }
+        }
+
+        /// <summary>Whether the instrument's digital interface is the advanced digital I/O module.</summary>
+        public bool IsADIO
+        {
+            get { return HardwareInfo.IsADIO; }
+        }
+    }
+}
