@@ -1,5 +1,6 @@
 using System;
 using DalleVex.API;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Om.PpcLib;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
@@ -12,7 +13,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The connected instrument (or demo model); an unrecognized one while the program has no state engine.</summary>
         public HwInfo HardwareInfo
         {
-            get { return Facade.OmManager.Instance?.HardwareInfo ?? NoInstrument; }
+            get { return OmManager.Instance?.HardwareInfo ?? NoInstrument; }
         }
 
         /// <summary>Whether the instrument's digital interface is the advanced digital I/O module.</summary>
