@@ -208,6 +208,27 @@ namespace DalleVex.FenmeVio.State.Tests
         }
 
         [Fact]
+        public void MonitorMeterKeepsItsSmallestAndLargestReadingUntilReset()
+        {
+            var monitor = new MeterKind(MeasurementResultType.LevelMeter);
+            foreach (double[] values in new[] { new[] { 1.0, 5.0 }, new[] { 3.0, 2.0 }, new[] { 0.5, double.NaN } })
+                monitor.Data.Value = new OmMeterDataChannelCollection(new[] { "Ch1", "Ch2" }, Unit.Volts, values, DateTime.Now);
+
+            double min = 0, max = 0;
+            OmManager.Instance.GetMonitorMinMaxValues(BenchModeMeterType.RmsLevelMeter, 0, 0, ref min, ref max);
+            Assert.Equal(0.5, min);
+            Assert.Equal(3.0, max);
+            OmManager.Instance.GetMonitorMinMaxValues(BenchModeMeterType.RmsLevelMeter, 0, 1, ref min, ref max);
+            Assert.Equal(2.0, min);
+            Assert.Equal(5.0, max);
+
+            OmManager.Instance.ResetMonitorMinMax(BenchModeMeterType.RmsLevelMeter, 0);
+            OmManager.Instance.GetMonitorMinMaxValues(BenchModeMeterType.RmsLevelMeter, 0, 0, ref min, ref max);
+            Assert.Equal(double.NegativeInfinity, min);
+            Assert.Equal(double.PositiveInfinity, max);
+        }
+
+        [Fact]
         public void SetupStateFollowsTheConnectors()
         {
             SignalPathSetupContext setup = Statebase.SignalPaths[0].SignalPathSetup;

@@ -37,6 +37,7 @@ namespace DalleVex.FenmeVio.State.Facade
 
         private void OnBatchCompleted(IReadOnlyCollection<object> sources)
         {
+            TrackMonitorReadings(sources);
             if (!IsProjectModified && sources.OfType<Kind>().Any(IsProjectSetting))
                 IsProjectModified = true;
         }
