@@ -443,6 +443,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
             return values;
         }
 
+        /// <summary>Whether the result's data can be shown in a grid (a monitor's live data cannot).</summary>
+        public virtual bool DataVisible => !IsMonitor;
+
         /// <summary>The column headings of a table result's grid, or null for the channels'.</summary>
         public virtual string[] ColumnLabels => null;
 
