@@ -8,6 +8,7 @@ using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Core;
 using DalleVex.Om;
+using DalleVex.Common;
 
 namespace DalleVex.FenmeVio.UserModel
 {

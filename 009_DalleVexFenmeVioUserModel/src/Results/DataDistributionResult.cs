@@ -8,6 +8,7 @@ using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Core;
 using ReportLabels = DalleVex.FenmeVio.Reports.ReportLabel;
+using DalleVex.Common;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {

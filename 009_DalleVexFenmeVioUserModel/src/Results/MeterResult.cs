@@ -24,6 +24,7 @@ using System.Net.Sockets;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Lifetime;
 using GraphChannel = DalleVex.FenmeVio.UserModel.Results.GraphChannel;
+using DalleVex.Common;
 
 #endregion
 

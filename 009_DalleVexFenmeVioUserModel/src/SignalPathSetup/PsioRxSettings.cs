@@ -4,6 +4,7 @@ using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Serialization;
 using DalleVex.Core;
+using DalleVex.Common;
 
 namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
 {
