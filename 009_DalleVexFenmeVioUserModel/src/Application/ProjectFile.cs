@@ -10,7 +10,6 @@ using System.Reactive.Subjects;
 using System.Runtime.InteropServices;
 using System.Xml;
 using DalleVex.API;
-using DalleVex.FenmeVio.Common;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
@@ -2218,7 +2217,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
          }
       }
 
-      public DalleVex.FenmeVio.Common.TelviRixVariables Variables { get; private set; }
+      public TelviRixVariables Variables { get; private set; }
 
       public CoronaKind Statebase { get; private set; }
    }
