@@ -81,5 +81,24 @@ namespace DalleVex.Common.Tests
 
             Assert.Equal(new[] { "P5", "p10", "p9", "p8", "p7", "p6", "p4", "p3", "p2" }, prefs.RecentProjectFiles);
         }
+
+        [Fact]
+        public void ProjectPreferences_TravelWithTheProjectAndGoWhenAnotherIsRegistered()
+        {
+            var prefs = new SystemPreferences(_file);
+            prefs.SetDockedState("result-a", true, PreferencesType.UserLevel);
+            prefs.StoreNamedItemPreferenceBool("SignalMonitors", "Enabled", true, PreferencesType.Preferences);
+            var saved = new MemoryStream();
+            prefs.SaveProjectSettingsToStream(saved);
+
+            prefs.RegisterProject(null);
+
+            Assert.False(prefs.GetDockedState("result-a"));
+            Assert.True(prefs.GetNamedItemPreferenceBool("SignalMonitors", "Enabled"));
+
+            prefs.RegisterProject(new MemoryStream(saved.ToArray()));
+
+            Assert.True(prefs.GetDockedState("result-a"));
+        }
     }
 }
