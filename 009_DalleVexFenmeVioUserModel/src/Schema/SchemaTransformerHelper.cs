@@ -242,7 +242,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             node2.InnerXml = placeholder;
         }
 
-		public static XmlNode CreateNodeFromXmlResource(this XmlDocument srcDoc, string xmlResource)
+		public static XmlNode CreateNodeFromXmlResource(XmlDocument srcDoc, string xmlResource)
 		{
 			var tmpDoc = new XmlDocument();
 			tmpDoc.LoadXml(xmlResource);

@@ -6,6 +6,7 @@ using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Core;
+using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.DigitalMetaData;
 

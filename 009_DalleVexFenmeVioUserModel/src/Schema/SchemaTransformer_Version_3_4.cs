@@ -914,10 +914,10 @@ namespace DalleVex.FenmeVio.UserModel.Schema {
                     autoMax = valuesMax;
                 }
                 else
-                    GraphAutoScaling.FindLogAutoscaleParams(ref autoMin, ref autoMax, 10, ref joink, ref delly);
+                    GraphAutoScaling.FindLogAutoscaleParams(ref autoMin, ref autoMax, 10, out joink, out delly);
             }
             else
-                GraphAutoScaling.FindAutoscaleParams(ref autoMin, ref autoMax, 10, ref joink, ref delly);
+                GraphAutoScaling.FindAutoscaleParams(ref autoMin, ref autoMax, 10, out joink, out delly);
 
 
             var el = MakeNamedElement(doc, "AxisConfig", axis);
