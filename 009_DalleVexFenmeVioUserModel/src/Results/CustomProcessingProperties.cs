@@ -314,6 +314,33 @@ namespace DalleVex.FenmeVio.UserModel.Results
             });
         }
 
+        [Obsolete]
+        public Enum GetEnum(string name)
+        {
+            return InvokeServices.DoInvoke(() =>
+            {
+                Setting setting;
+                if (_settings.TryGetValue(name, out setting) && setting is IEnumSetting enumSet)
+                    return enumSet.Value;
+                throw ApiExtensions.MakeException(APError.NoSettingFound);
+            });
+        }
+
+        [Obsolete]
+        public void SetEnum(string name, Enum val)
+        {
+            InvokeServices.DoInvoke(() =>
+            {
+                Setting setting;
+                if (_settings.TryGetValue(name, out setting) && setting is IEnumSetting enumSet)
+                {
+                    enumSet.Value = val;
+                    return;
+                }
+                throw ApiExtensions.MakeException(APError.NoSettingFound);
+            });
+        }
+
         public string[] GetStringValues(string name)
         {
             return InvokeServices.DoInvoke(() =>
