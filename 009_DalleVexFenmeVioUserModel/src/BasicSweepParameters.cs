@@ -4,7 +4,6 @@ namespace DalleVex.FenmeVio.UserModel
     using System.Collections.Generic;
     using System.Linq;
     using DalleVex.API;
-    using DalleVex.FenmeVio.Common;
     using DalleVex.FenmeVio.Reports;
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
     using DalleVex.FenmeVio.UserModel.Data;
@@ -176,7 +175,7 @@ namespace DalleVex.FenmeVio.UserModel
             {
                 using (var action = BlockingActionFactory.CreateBlockingAction((MeasurementProgressEventHandler reportProgress) =>
                 {
-                    this.SweepParams.SourceValues.Value.ExportSweepPoints(
+                    DataExportHelper.ExportSweepPoints(this.SweepParams.SourceValues.Value,
                         this.SweepParams.FromToDisplayUnit.Value,
                         this.getYAxisUnit(),
                         this.unitReferences.Value,

@@ -18,6 +18,8 @@ namespace DalleVex.FenmeVio.UserModel
 		UserModelSettingsContainer,
 		IDcxSweepSettings
 	{
+		/// <summary>The DCX ports a sweep steps: A to D, one byte each per step of the port table.</summary>
+		private const int MaxPorts = 4;
 		// -------------------------------------------------
 		/// <summary>Class that holds the setting object</summary>
 		private ICustomKind_ReadWrite<byte[]> _portSweepTableVar;

@@ -6,7 +6,7 @@ namespace DalleVex.FenmeVio.UserModelServices
     /// <summary>
     /// Number with a unit that a knob or spinner steps up and down.
     /// </summary>
-    public interface IIncrementDoubleSetting : ISetting
+    public interface IIncrementDoubleSetting : IDoubleSetting
     {
         /// <summary>The unit the value is kept in.</summary>
         Unit StateUnit { get; }
