@@ -22,7 +22,7 @@ using DalleVex.FenmeVio.UserModelServices;
 namespace DalleVex.FenmeVio.UserModel
 {
 	[Bindable(true)]
-	public class DoubleSetting : SettingUnit, IIncrementDoubleSetting
+	public class DoubleSetting : SettingUnit, IIncrementDoubleSetting, IDoubleSetting
 	{
 		#region Private 
 
@@ -195,7 +195,7 @@ namespace DalleVex.FenmeVio.UserModel
 		}
 
 		public static string GetText(double dblVal, Unit stateUnit, Unit displayUnit,
-			ReferencedValues unitReferences, int decimalPrecision)
+			ReferencedValues unitReferences, int decimalPrecision = -1)
 		{
 			return decimalPrecision == -1
 				? UnitServices.GetString(unitReferences, dblVal, stateUnit, displayUnit)
