@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Common;
-using ScalarPropertyChangedEventHandler = DalleVex.Om.Common.ScalarPropertyChangedEventHandler;
 using static DalleVex.Common.InvokeServices;
 using static DalleVex.API.ApiExtensions;
 using PropertyChangedEventArgs = System.ComponentModel.PropertyChangedEventArgs;

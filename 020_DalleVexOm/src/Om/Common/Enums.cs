@@ -9,7 +9,7 @@ namespace DalleVex.Om.Common
     public static partial class Enums
     {
         /// <summary>The number of samples an FFT length names (FFT_4096 is 4096); 0 for a length that names none.</summary>
-        public static int LengthInSamples(FFTLength length)
+        public static int LengthInSamples(this FFTLength length)
         {
             string name = length.ToString();
             return name.StartsWith("FFT_", StringComparison.Ordinal) && int.TryParse(name.Substring(4), out int samples) ? samples : 0;
