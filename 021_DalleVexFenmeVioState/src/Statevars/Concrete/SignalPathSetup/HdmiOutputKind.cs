@@ -14,13 +14,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The audio sample rates an HDMI output sends, ascending.</summary>
         private static readonly double[] RateTable = { 32000, 44100, 48000, 88200, 96000, 176400, 192000 };
 
+        /// <summary>The color of the video frame an output sends until it is told another (opaque black, ARGB).</summary>
+        public const int DefaultVideoColor = unchecked((int)0xFF000000);
+
         public HdmiOutputKind(string name = "HdmiOutput")
             : base(name)
         {
             VideoFormat = Add(new EnumKind<HdmiVideoFormat>("VideoFormat"));
             PassThrough = Add(new BoolKind("PassThrough"));
             EnableHdcpEncryption = Add(new BoolKind("EnableHdcpEncryption"));
-            VideoColor = Add(new IntKind("VideoColor", unchecked((int)0xFF000000)));
+            VideoColor = Add(new IntKind("VideoColor", DefaultVideoColor));
             ColorDepth = Add(new EnumKind<HdmiColorDepth>("ColorDepth"));
             AudioFormat = Add(new EnumKind<HdmiAudioFormat>("AudioFormat"));
             SampleRate = Add(new DoubleKind("SampleRate", Unit.Hz, 48000, null, RateTable[0], RateTable[RateTable.Length - 1]));
