@@ -17,6 +17,28 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The color of the video frame an output sends until it is told another (opaque black, ARGB).</summary>
         public const int DefaultVideoColor = unchecked((int)0xFF000000);
 
+        /// <summary>The audio info frame (data bytes PB1-PB10) an output sends until told another: all fields 0 (refer to the stream, speakers FL FR).</summary>
+        public static readonly byte[] DefaultAudioInfoFrame = new byte[10];
+
+        /// <summary>The channel status an output sends until told another: all bits 0, as SPDIF's (SpdifOutputKind.DefaultCBytes).</summary>
+        public static readonly byte[] DefaultCBytes = new byte[SpdifOutputKind.ChannelStatusLength];
+
+        /// <summary>Speakers besides FL, FR, LFE and FC that CEA-861 allocation codes 0x00-0x1F name, by bits 2-4 of the code.</summary>
+        private static readonly int[] OtherSpeakers = { 0, 1, 2, 3, 4, 2, 3, 4 };
+
+        /// <summary>
+        /// The channels a CEA-861 speaker allocation fills: FL and FR, LFE (bit 0) and FC (bit 1), and the
+        /// rear or front-centre pairs of bits 2-4 (0x0B: FL FR LFE FC RL RR, 6); codes from 0x20 add
+        /// height, top or wide speakers to five or six others, with LFE on odd codes.
+        /// </summary>
+        public static int GetChannelCountFromSpeakerAllocation(HdmiSpeakerAllocation allocation)
+        {
+            var code = (int)allocation;
+            if (code >= 0x20)
+                return (code < 0x28 ? 6 : 7) + (code & 1);
+            return 2 + (code & 1) + ((code >> 1) & 1) + OtherSpeakers[(code >> 2) & 7];
+        }
+
         public HdmiOutputKind(string name = "HdmiOutput")
             : base(name)
         {
