@@ -14,6 +14,9 @@ namespace DalleVex.FenmeVio.UserModel
 {
     internal partial class SetDeviceDelayStep : BaseSequenceStep<SetDeviceDelayStepKind>, ISetDeviceDelayStep, ISequenceStep
     {
+        /// <summary>The step's generator, built once by the constructor over the step's settings.</summary>
+        private readonly StepDelayGenerator _generator;
+
         /// <summary>
         /// Generator facade over the delay step's settings. Derives from MarshalByRefObject so
         /// callers in another application domain get a proxy, not a copy.
