@@ -14,7 +14,8 @@ namespace FarPoint.Win.Spread
         readonly System.Collections.Generic.Dictionary<InputMapMode, InputMap> inputMaps = new System.Collections.Generic.Dictionary<InputMapMode, InputMap>();
         readonly System.Collections.Generic.Dictionary<CursorType, Cursor> cursors = new System.Collections.Generic.Dictionary<CursorType, Cursor>();
         SpreadVScrollBar vScroll;
-        int activeSheetIndex, topRow, leftColumn, resizingColumn = -1, editRow, editColumn;
+        readonly System.Collections.Generic.Stack<(SheetView Sheet, int Row, int Column, object Value)> undo = new System.Collections.Generic.Stack<(SheetView, int, int, object)>();
+        int activeSheetIndex, topRow, leftColumn, resizingColumn = -1, editRow, editColumn, dragRow = -1;
         BaseCellType editType;
 
         public FpSpread()
@@ -25,6 +26,7 @@ namespace FarPoint.Win.Spread
             this.HorizontalScrollBar.Scroll += (s, e) => { this.leftColumn = e.NewValue; this.Invalidate(); };
             this.VerticalScrollBar = new SpreadVScrollBar();
             this.Controls.Add(this.HorizontalScrollBar);
+            this.TabStrip = new TabStrip(this);
         }
 
         public event CellClickEventHandler CellClick;
@@ -66,6 +68,21 @@ namespace FarPoint.Win.Spread
         public bool RetainSelectionBlock { get; set; } = true;
         public FocusIndicatorRenderer FocusRenderer { get; set; } = new DefaultFocusIndicatorRenderer();
         public BorderStyle BorderStyle { get; set; } = BorderStyle.Fixed3D;
+        /// <summary>Rows dragged by their header are dropped elsewhere and reported through DragDropBlock, whose handler moves them.</summary>
+        public bool AllowDragDrop { get; set; }
+        /// <summary>Rows dragged by their header move there (when AllowDragDrop leaves the move to a DragDropBlock handler, that handler does it).</summary>
+        public bool AllowRowMove { get; set; }
+        /// <summary>The user may reorder the sheets' tabs.</summary>
+        public bool AllowSheetMove { get; set; } = true;
+        /// <summary>Ctrl+Z takes back the last cell edit or paste.</summary>
+        public bool AllowUndo { get; set; } = true;
+        /// <summary>Ctrl+C, Ctrl+X and Ctrl+V copy, cut and paste the selected cells as tab-separated text.</summary>
+        public bool AutoClipboard { get; set; } = true;
+        public TabStrip TabStrip { get; }
+        /// <summary>The tab strip ends with a tab that adds a sheet.</summary>
+        public bool TabStripInsertTab { get; set; } = true;
+        /// <summary>The share of the bottom edge the tab strip takes beside the horizontal scroll bar.</summary>
+        public double TabStripRatio { get; set; } = 0.5;
         public SpreadSkin Skin { get { return this.skin; } set { this.skin = value; value?.Apply(this); } }
         SpreadSkin skin;
 
@@ -125,6 +142,45 @@ namespace FarPoint.Win.Spread
         public int GetViewportTopRow(int sheetIndex, int rowViewportIndex) => this.topRow;
         public int GetViewportBottomRow(int sheetIndex, int rowViewportIndex) => Math.Max(this.topRow, this.LastVisibleRow() - 1);
         public void SetViewportTopRow(int rowViewportIndex, int row) { this.topRow = Math.Max(0, row); this.UpdateScrollBars(); this.Invalidate(); }
+
+        /// <summary>Scrolls the sheet (when it is the one shown) so that the column is its first unfrozen one.</summary>
+        public void SetViewportLeftColumn(int sheetIndex, int columnViewportIndex, int column)
+        {
+            if (sheetIndex != this.activeSheetIndex) return;
+            this.leftColumn = Math.Max(0, column);
+            this.UpdateScrollBars();
+            this.Invalidate();
+        }
+
+        /// <summary>Makes a viewport of the sheet the one that keys and scrolling act on; this stand-in shows one viewport, always
+        /// the active one, so it brings the sheet's active cell into view there.</summary>
+        public void SetActiveViewport(int sheetIndex, int rowViewportIndex, int columnViewportIndex)
+        {
+            if (sheetIndex == this.activeSheetIndex) this.ShowActiveCell(VerticalPosition.Nearest, HorizontalPosition.Nearest);
+        }
+
+        public void ShowActiveCell(VerticalPosition vertical, HorizontalPosition horizontal)
+        {
+            if (this.Sheet != null) this.ShowCell(0, 0, this.Sheet.ActiveRowIndex, this.Sheet.ActiveColumnIndex, vertical, horizontal);
+        }
+
+        /// <summary>Scrolls so that the cell shows at the given places.</summary>
+        public void ShowCell(int rowViewportIndex, int columnViewportIndex, int row, int column, VerticalPosition vertical, HorizontalPosition horizontal)
+        {
+            this.ShowRow(rowViewportIndex, row, vertical);
+            SheetView sheet = this.Sheet;
+            if (sheet == null || column < sheet.FrozenColumnCount || column >= sheet.ColumnCount) return;
+            int visible = Math.Max(1, this.VisibleColumns().Count(c => c.Column >= sheet.FrozenColumnCount && c.X + c.Width <= this.DataArea.Right));
+            switch (horizontal)
+            {
+                case HorizontalPosition.Left: this.leftColumn = column; break;
+                case HorizontalPosition.Center: this.leftColumn = Math.Max(0, column - visible / 2); break;
+                case HorizontalPosition.Right: this.leftColumn = Math.Max(0, column - visible + 1); break;
+                default: if (column < this.leftColumn) this.leftColumn = column; else if (column >= this.leftColumn + visible) this.leftColumn = column - visible + 1; break;
+            }
+            this.UpdateScrollBars();
+            this.Invalidate();
+        }
 
         /// <summary>Scrolls so that the row shows at the given place.</summary>
         public void ShowRow(int rowViewportIndex, int row, VerticalPosition position)
@@ -338,6 +394,7 @@ namespace FarPoint.Win.Spread
                 var c = this.VisibleColumns().First(v => v.Column == hit.Column);
                 if (e.X > c.X + c.Width - 4 && sheet.Columns.Get(hit.Column).Resizable) { this.resizingColumn = hit.Column; return; }
             }
+            if (hit.Column == -1 && hit.Row >= 0 && e.Button == MouseButtons.Left && (this.AllowDragDrop || this.AllowRowMove)) this.dragRow = hit.Row;
             var click = new CellClickEventArgs(this.GetRootWorkbook(), hit.Row, hit.Column, e.X, e.Y, e.Button, hit.Row == -1, hit.Column == -1);
             if (e.Clicks > 1) this.CellDoubleClick?.Invoke(this, click); else this.CellClick?.Invoke(this, click);
             if (click.Cancel || hit.Row < 0 || hit.Column < 0 || e.Button != MouseButtons.Left) return;
@@ -376,6 +433,13 @@ namespace FarPoint.Win.Spread
             base.OnMouseUp(e);
             if (this.resizingColumn >= 0) this.ColumnWidthChanged?.Invoke(this, new ColumnWidthChangedEventArgs(this.resizingColumn));
             this.resizingColumn = -1;
+            CellRange drop = this.dragRow >= 0 ? this.CellAt(e.Location) : null;
+            if (drop != null && drop.Row >= 0 && drop.Row != this.dragRow)
+            {
+                if (this.AllowDragDrop) this.OnDragDropBlock(new DragDropBlockEventArgs(this.dragRow, 1, drop.Row));
+                else this.Sheet.MoveRow(this.dragRow, drop.Row, true);
+            }
+            this.dragRow = -1;
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
@@ -419,6 +483,7 @@ namespace FarPoint.Win.Spread
                     e.Handled = true;
                     return;
             }
+            if (e.Control && this.ClipboardKey(sheet, e.KeyCode)) { e.Handled = true; return; }
             switch (e.KeyCode)
             {
                 case Keys.Up: this.MoveActiveCell(sheet.ActiveRowIndex - 1, sheet.ActiveColumnIndex, false); break;
@@ -429,6 +494,43 @@ namespace FarPoint.Win.Spread
                 default: return;
             }
             e.Handled = true;
+        }
+
+        /// <summary>Copy, cut, paste (AutoClipboard) and undo (AllowUndo) on the sheet's selected cells.</summary>
+        bool ClipboardKey(SheetView sheet, Keys key)
+        {
+            if (key == Keys.Z && this.AllowUndo && this.undo.Count > 0)
+            {
+                var last = this.undo.Pop();
+                last.Sheet.Cells[last.Row, last.Column].Value = last.Value;
+                return true;
+            }
+            if (!this.AutoClipboard || !(key == Keys.C || key == Keys.X || key == Keys.V)) return false;
+            if (key != Keys.V) sheet.ClipboardCopy();
+            if (key == Keys.X)
+                foreach (CellRange r in sheet.GetSelections().DefaultIfEmpty(new CellRange(sheet.ActiveRowIndex, sheet.ActiveColumnIndex, 1, 1)))
+                    for (int row = Math.Max(0, r.Row); row < (r.Row < 0 ? sheet.RowCount : r.Row + r.RowCount); row++)
+                        for (int column = Math.Max(0, r.Column); column < (r.Column < 0 ? sheet.ColumnCount : r.Column + r.ColumnCount); column++)
+                            this.SetCellValue(sheet, row, column, null);
+            if (key == Keys.V && Clipboard.ContainsText())
+            {
+                string[] lines = Clipboard.GetText().TrimEnd('\r', '\n').Split('\n');
+                for (int i = 0; i < lines.Length && sheet.ActiveRowIndex + i < sheet.RowCount; i++)
+                {
+                    string[] values = lines[i].TrimEnd('\r').Split('\t');
+                    for (int j = 0; j < values.Length && sheet.ActiveColumnIndex + j < sheet.ColumnCount; j++)
+                        this.SetCellValue(sheet, sheet.ActiveRowIndex + i, sheet.ActiveColumnIndex + j, values[j]);
+                }
+            }
+            return true;
+        }
+
+        /// <summary>Sets an unlocked cell's value, keeping the old one for undo.</summary>
+        void SetCellValue(SheetView sheet, int row, int column, object value)
+        {
+            if (sheet.StyleAt(sheet.data, row, column).Locked) return;
+            if (this.AllowUndo) this.undo.Push((sheet, row, column, sheet.Cells[row, column].Value));
+            sheet.Cells[row, column].Value = value;
         }
 
         // ---- editing ----
@@ -494,7 +596,10 @@ namespace FarPoint.Win.Spread
                 if (value == null && !string.IsNullOrEmpty(editor.Text) && this.editType is NumberCellType)
                     this.EditError?.Invoke(this, new EditErrorEventArgs(this, this.editRow, this.editColumn, editor.Text));
                 else
+                {
+                    if (this.AllowUndo) this.undo.Push((this.Sheet, this.editRow, this.editColumn, this.Sheet.Cells[this.editRow, this.editColumn].Value));
                     this.Sheet.Cells[this.editRow, this.editColumn].Value = value;
+                }
             }
             this.OnEditModeOff(EventArgs.Empty);
             this.EditingControl = null;
@@ -515,5 +620,15 @@ namespace FarPoint.Win.Spread
 
         /// <summary>Moves a dragged block of rows and reports it.</summary>
         protected virtual void OnDragDropBlock(DragDropBlockEventArgs e) => this.DragDropBlock?.Invoke(this, e);
+    }
+
+    /// <summary>The sheet tabs' strip of an FpSpread; its settings stand on the control.</summary>
+    public class TabStrip
+    {
+        readonly FpSpread owner;
+
+        internal TabStrip(FpSpread owner) => this.owner = owner;
+
+        public TabStripButtonPolicy ButtonPolicy { get { return this.owner.TabStripButtonPolicy; } set { this.owner.TabStripButtonPolicy = value; } }
     }
 }
