@@ -10,5 +10,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>How the generator level is regulated to set the references (reference levels regulation).</summary>
         public RegulationSettingsKind AutoGeneratorLevelSettings { get; } = new RegulationSettingsKind("AutoGeneratorLevelSettings");
+
+        /// <summary>The bench mode's stepped sweep.</summary>
+        public SteppedSweepSettingsKind SteppedSweepSettings { get; } = new SteppedSweepSettingsKind();
     }
 }
