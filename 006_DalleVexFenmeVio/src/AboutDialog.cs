@@ -17,7 +17,6 @@ using DalleVex.Common;
 using DalleVex.Common.Controls;
 
 using DalleVex.Om.HwPrimitives.CoronaDown;
-using DalleVex.Om.SbServices.Atomics;
 using DalleVex.EDID;
 using DalleVex.EDID.Util;
 using DalleVex.Core;

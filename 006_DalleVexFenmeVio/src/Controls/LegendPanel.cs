@@ -14,7 +14,6 @@ using DalleVex.FenmeVio.Graphs;
 using DalleVex.Core;
 using DalleVex.Om;
 using DalleVex.Om.Common;
-using DalleVex.Om.Common.State;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Results;
 using Steema.TeeChart;

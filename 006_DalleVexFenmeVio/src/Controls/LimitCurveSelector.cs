@@ -5,7 +5,6 @@ using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Measurements;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Data;

@@ -10,7 +10,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.Controls.DataGrid;
 using DalleVex.FenmeVio.Graphs;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.Facade.Models;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Capabilities;
 using DalleVex.FenmeVio.UserModel.Results;

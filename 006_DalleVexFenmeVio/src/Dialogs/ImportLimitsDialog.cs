@@ -12,7 +12,6 @@ using DalleVex.Core;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.Statebase.History;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;

@@ -12,7 +12,6 @@ using DalleVex.Components;
 using DalleVex.Common.Controls;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
-using DalleVex.Om.System;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.Graphs;
 using DalleVex.FenmeVio.Controls;

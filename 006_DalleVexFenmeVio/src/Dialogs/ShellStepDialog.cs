@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.Common.Controls;
 using DalleVex.Om.StatebaseServices;
-using DalleVex.Om.StatebaseServices.UnitReferences;
 using DalleVex.Components;
 using DalleVex.Core;
 using System;

@@ -20,7 +20,6 @@ using DalleVex.FenmeVio.MeasurementServices;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.Facade.Factories;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Application;

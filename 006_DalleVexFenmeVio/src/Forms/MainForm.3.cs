@@ -18,7 +18,6 @@ using static DalleVex.FenmeVio.Controls.EventBindings;
 using DalleVex.FenmeVio.Dialogs;
 using DalleVex.FenmeVio.Forms;
 using DalleVex.FenmeVio.Services;
-using DalleVex.FenmeVio.State.Concrete;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UiModel;
@@ -34,10 +33,7 @@ using DalleVex.Control;
 using DalleVex.Core;
 using DalleVex.Om;
 using DalleVex.Om.Common;
-using DalleVex.Om.Generated;
 using DalleVex.Om.PpcLib;
-using DalleVex.Om.Serial;
-using DalleVex.Om.StreamHelper;
 
 namespace DalleVex.FenmeVio.Forms
 {

@@ -12,7 +12,6 @@ using DalleVex.FenmeVio.Documents;
 using DalleVex.FenmeVio.Settings;
 using DalleVex.FenmeVio.Settings.PlotTypes;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.Models;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Common;

@@ -12,7 +12,6 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Monitors;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Om.Common;
-using DalleVex.Om.LeafElements;
 
 namespace DalleVex.FenmeVio.Forms
 {

@@ -7,7 +7,6 @@ using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Core.Services;
 using DalleVex.Common.Controls;
-using DalleVex.FenmeVio.State.Generation;
 using DalleVex.Common;
 
 namespace DalleVex.FenmeVio.GeneratorControls

@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.State;
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.Graphs.Util;
-using DalleVex.FenmeVio.State.Concrete;
 using DalleVex.Components;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.Reports;

@@ -3,7 +3,6 @@ using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Components;
 using DalleVex.Om.Common;
 using DalleVex.Om.DigitalMetaData;
-using DalleVex.Om.Statebase.Statevars.Concrete.Results;
 using Steema.TeeChart.Drawing;
 using System;
 using System.Collections.Generic;

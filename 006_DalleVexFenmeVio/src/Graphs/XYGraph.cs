@@ -13,7 +13,6 @@ using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common.Controls;
 using DalleVex.Core;
-using DalleVex.Om.Base;
 using DalleVex.Om.Common;
 using Steema.TeeChart.Styles;
 

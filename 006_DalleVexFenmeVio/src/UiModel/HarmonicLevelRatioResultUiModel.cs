@@ -3,7 +3,6 @@ using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Dialogs;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
-using DalleVex.FenmeVio.State.Statebase.Statevars.Embedded;
 using DalleVex.FenmeVio.UserModel.Results;
 
 namespace DalleVex.FenmeVio.UiModel

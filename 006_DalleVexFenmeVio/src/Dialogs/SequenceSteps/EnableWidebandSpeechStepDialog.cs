@@ -3,7 +3,6 @@ using DalleVex.Core;
 using DalleVex.Components;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.State.Common;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Services;

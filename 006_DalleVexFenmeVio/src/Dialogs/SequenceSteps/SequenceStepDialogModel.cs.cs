@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Input;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;
-using DalleVex.FenmeVio.State.Statebase.Statevars.Permissions;
 using FenmeVio.UiModel.Common;
 using FenmeVio.UiModel.Commands;
 using DalleVex.FenmeVio.UserModel;
