@@ -47,6 +47,8 @@ namespace DalleVex.FenmeVio.UserModel.Application
             // CreateMeasurement, so construction stays cheap for every measurement in the project.
             _measurement = null;
             ContextRecord = context;
+            // The measurement's SequenceMeasurement finds its proxy through OmManager.
+            OmManager.Instance?.RegisterSequenceMeasurement(context, this);
 
             // These five subscriptions are removed again in Dispose(true); any handler added here
             // must also be removed there, or the state tree keeps this proxy alive after disposal.

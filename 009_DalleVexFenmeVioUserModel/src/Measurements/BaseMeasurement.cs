@@ -161,7 +161,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         /// <summary>Makes this the active measurement of the project.</summary>
         public void Show()
         {
-            InvokeServices.DoInvoke(() => OmManager.Instance.SetActiveContext(ContextRecord));
+            InvokeServices.DoInvoke(() => OmManager.Instance.ChangeActiveContext(ContextRecord));
         }
 
         /// <summary>Removes the measurement from its signal path.</summary>

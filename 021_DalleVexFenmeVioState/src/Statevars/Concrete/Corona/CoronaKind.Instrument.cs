@@ -21,6 +21,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         [RunningState]
         public EnumKind<AsioStatus> CurrentAsioStatus { get; } = new EnumKind<AsioStatus>("CurrentAsioStatus", AsioStatus.None);
 
+        /// <summary>Whether the generator plays now (a measurement's generator started alone, until it is stopped).</summary>
+        [RunningState]
+        public BoolKind GeneratorOn { get; } = new BoolKind("GeneratorOn");
+
         /// <summary>What the instrument's audible monitor plays.</summary>
         public CustomKind<AudibleMonitorSettings> AudibleMonitorSettings { get; } = new CustomKind<AudibleMonitorSettings>("AudibleMonitorSettings", new AudibleMonitorSettings());
 
