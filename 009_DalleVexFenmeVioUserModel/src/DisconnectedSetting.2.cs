@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Input;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Facade;
-using DalleVex.FenmeVio.UserModel.Meter;
 using DalleVex.Common;
 using FenmeVio.UiModel.Commands;
 using DalleVex.Core;

@@ -332,7 +332,7 @@ namespace DalleVex.FenmeVio.UserModel
 
 		public string GetText(string unit) => InvokeServices.DoInvoke(() => GetTextInUnit(_stateVariable.Value, unit, StateUnit, unitReferences.Value, Precision));
 
-		internal static string GetTextInUnit(double dblVal, string strUnit, Unit baseUnit, IReferencedValues unitReferences, int decimalPrecision)
+		internal static string GetTextInUnit(double dblVal, string strUnit, Unit baseUnit, IReferencedValues unitReferences, int decimalPrecision = -1)
 		{
 			Unit unit = UnitServices.GetUnitFromStringExact(strUnit, baseUnit);
 			return decimalPrecision == -1 
