@@ -9,6 +9,7 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Core;
 using DalleVex.Core.Services;
+using DalleVex.Om;
 using static DalleVex.Core.Services.FakeSpreadsheet;
 using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Measurements;

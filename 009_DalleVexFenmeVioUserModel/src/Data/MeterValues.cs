@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DalleVex.API;
+using DalleVex.Core;
 using DalleVex.Core.Services;
 using Invoker = DalleVex.Common.InvokeServices;
 
@@ -393,8 +394,8 @@ namespace DalleVex.FenmeVio.UserModel.Data
         public static string[] GetAllUnitConvertedText(double val, Core.Unit unit, Core.IReferencedValues unitRefs, int decimalPrecision = -1)
         {
             var units = Core.UnitServices.GetUnitFamily(unit);
-            var unitVals = new string[units.Length];
-            for (int i = 0; i < units.Length; i++)
+            var unitVals = new string[units.Count];
+            for (int i = 0; i < units.Count; i++)
             {
                 var u = units[i];
                 unitVals[i] = (decimalPrecision == -1) ? Core.UnitServices.GetString(unitRefs, val, unit, u) : Core.UnitServices.GetString(unitRefs, val, unit, u, decimalPrecision);

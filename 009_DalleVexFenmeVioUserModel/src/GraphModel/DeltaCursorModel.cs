@@ -1,6 +1,5 @@
 using System;
 using DalleVex.API;
-using DalleVex.FenmeVio.UserModel.Graphs;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Common;

@@ -82,6 +82,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
             set { _label = value; }
         }
 
+        /// <summary>The trace's name (a cursor's label names its trace by it): its <see cref="Label"/>.</summary>
+        public string Name => Label;
+
         public string LabelSubscript => string.IsNullOrEmpty(_label) ? ChannelNameSubscript : string.Empty;
 
         /// <summary>The data set's name where the result shows several data sets, else empty.</summary>
@@ -175,6 +178,12 @@ namespace DalleVex.FenmeVio.UserModel.Results
         public bool Matches(DataSet dataSet)
         {
             return dataSet == null || dataSet.IsAll || dataSet.IsNone || DataSet.Equals(dataSet);
+        }
+
+        /// <summary>Whether the trace is the one of the data set, channel and trace given.</summary>
+        public bool Matches(DataChannelInfo info)
+        {
+            return DataInfo.Equals(info);
         }
 
         public bool Matches(int channel, int channelIndex)

@@ -191,9 +191,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
 		public bool InternalPassedLimitCheckOnChannel(int ch)
 		{
-			var upperVal = MeterLimitsSettings.UpperLimit[ch];
-			var lowerVal = MeterLimitsSettings.LowerLimit[ch];
-			return lowerVal.PassedLimitCheck && upperVal.PassedLimitCheck;
+			return MeterLimitsSettings.LowerLimit.PassedLimitCheckOnChannel(ch) && MeterLimitsSettings.UpperLimit.PassedLimitCheckOnChannel(ch);
 		}
 
 		public override bool PassedLowerLimitCheckOnChannel(int ch)
@@ -283,7 +281,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 			{
 				// GraphChannels must have at least as many entries as there are readings, or this
 				// index goes out of range.
-				ret[i, 0] = GraphChannels[i];
+				ret[i, 0] = GraphChannels.ElementAt(i);
 				ret[i, 1] = vals[i];
 			}
 

@@ -182,6 +182,27 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         public string[] DerivedResultTypeNames => DerivedResultTypes.Select(t => t.ToString()).ToArray();
 
+        /// <summary>Adds a result of <paramref name="derivedResultType"/> computed from this one to the measurement; one of <see cref="DerivedResultTypes"/>.</summary>
+        public IGraph AddDerivedResult(MeasurementResultType derivedResultType)
+        {
+            return InvokeServices.DoInvoke(() =>
+            {
+                if (!DerivedResultTypes.Contains(derivedResultType))
+                    throw ApiExtensions.MakeException(APError.DerivedResultNotAvailable);
+                ResultKindBase derived = Measurement.ContextRecord.AddDerivedResult(ResultKind, derivedResultType, 0, null);
+                return (IGraph)ParentCollection[derived];
+            });
+        }
+
+        public IGraph AddDerivedResult(string derivedResultTypeName)
+        {
+            MeasurementResultType derivedResultType = DerivedResultTypes.FirstOrDefault(t =>
+                string.Equals(t.ToString(), derivedResultTypeName, StringComparison.InvariantCultureIgnoreCase));
+            if (derivedResultType == null)
+                throw ApiExtensions.MakeException(APError.DerivedResultNotAvailable);
+            return AddDerivedResult(derivedResultType);
+        }
+
         /// <summary>The results computed from this one (with <paramref name="deep"/>, also those computed from them).</summary>
         public IEnumerable<ResultBase> GetDerivedResults(bool deep)
         {
@@ -532,7 +553,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
         /// <summary>Reads a limit curve from a file (results with limit curves).</summary>
         internal virtual void ImportLimits(string fileName, LimitType limit, MeasurementProgressEventHandler progress)
         {
-            throw APError.NotSupported.MakeException();
+            throw APError.CannotSetLimitOnGraph.MakeException();
         }
 
         #endregion
@@ -593,7 +614,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
         /// <summary>Reads data from a file into the result.</summary>
         internal virtual void ImportData(string fileName, MeasurementProgressEventHandler progress, long resultId, string notes = null)
         {
-            throw APError.NotSupported.MakeException();
+            throw APError.ImportDataInvalidResultType.MakeException();
         }
 
         /// <summary>The data of the result as a sequence result (its pass or fail, or why it has none).</summary>

@@ -11,7 +11,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Data;
-using DalleVex.FenmeVio.UserModel.Helpers;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Common;
@@ -396,7 +395,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 			{
 				return InvokeServices.DoInvoke(() =>
 				{
-					var result = TryGetResult(resultType);
+					var result = TryGetResult(new ResultKey(resultType, TelviRixInputSelection.InputA.ToIndex()));
 					if (result != null) return result;
 					throw ApiExtensions.MakeException(APError.ResultCollection_CouldNotFindDataResult);
 				});
@@ -1154,7 +1153,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 				return InvokeServices.DoInvoke(() =>
 				{
 					UserModelUtils.CheckRange(index, Count);
-					return this[index];
+					return (IGraph)this[index];
 				});
 			}
 		}
@@ -1167,7 +1166,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 				{
 					var r = this[resultName];
 					if (r != null)
-						return r;
+						return (IGraph)r;
 					else
 						throw ApiExtensions.MakeException(APError.ResultCollection_CouldNotFindName);
 				});

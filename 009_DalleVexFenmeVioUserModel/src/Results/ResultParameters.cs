@@ -25,7 +25,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
         {
             get
             {
-                return OmManager.Instance.Statebase;
+                return OmManager.Instance.Statebase.ActiveSetup;
 
             }
         }

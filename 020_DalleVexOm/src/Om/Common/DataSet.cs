@@ -61,6 +61,12 @@ namespace DalleVex.Om.Common
             return IsAll || other.IsAll || Equals(other);
         }
 
+        /// <summary>Whether this set names the data of <paramref name="dataType"/> with <paramref name="dataIndex"/> (see <see cref="Matches(DataSet)"/>).</summary>
+        public bool Matches(DataType dataType, int dataIndex)
+        {
+            return Matches(new DataSet(dataType, dataIndex));
+        }
+
         public bool Equals(DataSet other)
         {
             return other != null && DataType == other.DataType && DataIndex == other.DataIndex;

@@ -121,7 +121,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
         }
 
         /// <summary>Whether the graph shows one data set at a time: results over time or an FFT's frequencies (waveforms, spectra).</summary>
-        public bool CanSelectDataSet
+        public override bool CanSelectDataSet
         {
             get
             {

@@ -163,8 +163,32 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             return new string[0];
         }
 
+        /// <summary>
+        /// The label of a trace: <paramref name="label"/> where one is given, else the name of its
+        /// input channel among <paramref name="channelNames"/>, followed by the trace's name where
+        /// a channel has several traces.
+        /// </summary>
+        public string GetDefaultLabel(string[] channelNames, DataChannelInfo info, string label)
+        {
+            if (!string.IsNullOrEmpty(label))
+                return label;
+            string name = channelNames != null && info.Channel >= 0 && info.Channel < channelNames.Length
+                ? channelNames[info.Channel]
+                : info.ShortChannelName;
+            string[] traces = GetTraceIndexLabels();
+            if (traces.Length > 1 && info.ChannelIndex >= 0 && info.ChannelIndex < traces.Length)
+                name += " " + traces[info.ChannelIndex];
+            return name;
+        }
+
         /// <summary>Whether a derived result of this one picks which of its data sets to use.</summary>
         public virtual bool HasDataSelector
+        {
+            get { return false; }
+        }
+
+        /// <summary>Whether the result shows one data set at a time, so that exported or imported data names its data set.</summary>
+        public virtual bool CanSelectDataSet
         {
             get { return false; }
         }
