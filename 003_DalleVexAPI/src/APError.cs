@@ -1197,5 +1197,17 @@ namespace DalleVex.API
         Xml_Validation_Failed = 1074,
         XmlDocument_InvalidFormat = 1075,
         XmlRuntimeErrorCode = 1076,
+        // Codes the state engine raises (DalleVex.Om.Error) that no member above carries.
+        LimitNoData = 1077,
+        LimitTrackFirstNoData = 1078,
+        LimitCurveAlreadyExists = 1079,
+        LimitImportFailed = 1080,
+        TraceDoesNotExist = 1081,
+        InvalidNumberOfTraces = 1082,
+        EqSettingsFileInvalid = 1083,
+        EqSettingsInvalidSizes = 1084,
+        ExportUncertain = 1085,
+        EquipmentInvalidUnit = 1086,
+        InvalidMeasurementSettingKey = 1087,
     }
 }
