@@ -42,7 +42,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
                 var label = (int)ReportLabels.GraphSourceStart;
                 foreach (var chan in channels)
                 {
-                    result.AddParameter((ReportLabel)label, chan.Name, chan.ToString());
+                    result.AddParameter((ReportLabels)label, chan.Name, chan.ToString());
                     label++;
                 }
             }
