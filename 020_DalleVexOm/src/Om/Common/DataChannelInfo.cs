@@ -60,6 +60,12 @@ namespace DalleVex.Om.Common
             }
         }
 
+        /// <summary>Whether <paramref name="other"/> names the same trace of a matching data set (see <see cref="Om.Common.DataSet.Matches(Om.Common.DataSet)"/>).</summary>
+        public bool Matches(DataChannelInfo other)
+        {
+            return other != null && DataSet.Matches(other.DataSet) && Channel == other.Channel && ChannelIndex == other.ChannelIndex;
+        }
+
         public bool Equals(DataChannelInfo other)
         {
             return other != null && Data == other.Data && DataIndex == other.DataIndex && Channel == other.Channel && ChannelIndex == other.ChannelIndex;
