@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Globalization;
 using System.IO;
 using System.IO.Packaging;
@@ -38,8 +40,8 @@ namespace DalleVex.Core
         /// <summary>The store of the open project.</summary>
         public static BlobStore Instance { get; private set; }
 
-        /// <summary>Raised when blobs are added to or removed from a store.</summary>
-        public static event EventHandler Changed;
+        /// <summary>Raised when blobs are added to or removed from a store, with the handles added or removed.</summary>
+        public static event NotifyCollectionChangedEventHandler Changed;
 
         /// <summary>Turns the store's errors into the application's exceptions; as they are when not set.</summary>
         public static Func<CoreException, Exception> ConvertException { get; set; }
@@ -132,6 +134,7 @@ namespace DalleVex.Core
                 {
                     RemoveEntry(Find(old));
                 }
+                OnChanged(NotifyCollectionChangedAction.Remove, byName);
             }
             else if (byName.Length > 0 || byContent.Length > 0)
             {
@@ -142,7 +145,7 @@ namespace DalleVex.Core
             {
                 AddEntry(handle, source);
             }
-            OnChanged();
+            OnChanged(NotifyCollectionChangedAction.Add, new[] { handle });
             return handle;
         }
 
@@ -166,7 +169,7 @@ namespace DalleVex.Core
             if (entry != null)
             {
                 RemoveEntry(entry);
-                OnChanged();
+                OnChanged(NotifyCollectionChangedAction.Remove, new[] { entry.Handle });
             }
         }
 
@@ -229,6 +232,7 @@ namespace DalleVex.Core
                 index.Load(s);
             }
             var typeList = types?.ToList();
+            int before = _entries.Count;
             foreach (XmlElement element in index.DocumentElement.SelectNodes(BlobHandle.ElementName).OfType<XmlElement>().ToList())
             {
                 BlobHandle handle = BlobHandle.DeserializeFromXml(element);
@@ -250,7 +254,7 @@ namespace DalleVex.Core
                     AddEntry(handle, source, progress);
                 }
             }
-            OnChanged();
+            OnChanged(NotifyCollectionChangedAction.Add, _entries.Skip(before).Select(e => e.Handle).ToArray());
         }
 
         /// <summary>
@@ -293,6 +297,7 @@ namespace DalleVex.Core
         public void DeserializeFromXml(XmlElement root, Queue<string> blobDataFilePaths, bool mergeDuplicates, out Dictionary<BlobHandle, BlobHandle> duplicates)
         {
             duplicates = new Dictionary<BlobHandle, BlobHandle>();
+            int before = _entries.Count;
             var referenced = root.SelectNodes("//" + BlobHandle.ElementName).OfType<XmlElement>().Select(e => e.GetAttribute("Name")).ToList();
             while (blobDataFilePaths.Count > 0)
             {
@@ -328,7 +333,7 @@ namespace DalleVex.Core
                     File.Delete(path);
                 }
             }
-            OnChanged();
+            OnChanged(NotifyCollectionChangedAction.Add, _entries.Skip(before).Select(e => e.Handle).ToArray());
         }
 
         #endregion
@@ -434,7 +439,14 @@ namespace DalleVex.Core
 
         private static Exception Convert(CoreException exception) => ConvertException?.Invoke(exception) ?? exception;
 
-        private static void OnChanged() => Changed?.Invoke(null, EventArgs.Empty);
+        /// <summary>Tells the listeners which handles came or went; nothing when none did.</summary>
+        private static void OnChanged(NotifyCollectionChangedAction action, IList handles)
+        {
+            if (handles.Count > 0)
+            {
+                Changed?.Invoke(null, new NotifyCollectionChangedEventArgs(action, handles));
+            }
+        }
 
         private sealed class Entry
         {

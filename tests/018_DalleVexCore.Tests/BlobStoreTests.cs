@@ -80,5 +80,28 @@ namespace DalleVex.Core.Tests
                 Assert.Equal("a.png 2", BlobStore.GetUniqueBlobDefinitionName("a.png", BlobType.Waveform, BlobType.Image));
             }
         }
+
+        [Fact]
+        public void ChangedNamesTheBlobsAddedAndRemoved()
+        {
+            var events = new System.Collections.Generic.List<System.Collections.Specialized.NotifyCollectionChangedEventArgs>();
+            System.Collections.Specialized.NotifyCollectionChangedEventHandler record = (s, e) => events.Add(e);
+            BlobStore.Changed += record;
+            try
+            {
+                using (Package scratch = Package.Open(Path.Combine(_dir, "scratch.approjx"), FileMode.Create))
+                using (var store = new BlobStore(scratch))
+                {
+                    BlobHandle eq = store.AddBlobFromFile(WriteFile("eq.csv", "20,0\n20000,0"));
+                    store.RemoveBlob(eq);
+                    var mine = events.Where(e => (e.NewItems ?? e.OldItems).Contains(eq)).ToList();
+                    Assert.Equal(new[] { System.Collections.Specialized.NotifyCollectionChangedAction.Add, System.Collections.Specialized.NotifyCollectionChangedAction.Remove }, mine.Select(e => e.Action).ToArray());
+                }
+            }
+            finally
+            {
+                BlobStore.Changed -= record;
+            }
+        }
     }
 }
