@@ -10,6 +10,10 @@ namespace DalleVex.Om.Common
         AnalogAcoustic,
         DigitalAcoustic,
         CurrentAcoustic,
+        /// <summary>A digital input that measures the jitter of its signal, in unit intervals.</summary>
+        JitterUI,
+        /// <summary>A digital input that measures the jitter of its signal, in seconds.</summary>
+        JitterSec,
     }
 
     /// <summary>The kind of signal the generator puts out.</summary>
@@ -29,6 +33,11 @@ namespace DalleVex.Om.Common
         public static bool IsDigital(this InputDomain domain)
         {
             return domain == InputDomain.Digital || domain == InputDomain.DigitalAcoustic || domain == InputDomain.Pdm;
+        }
+
+        public static bool IsJitter(this InputDomain domain)
+        {
+            return domain == InputDomain.JitterUI || domain == InputDomain.JitterSec;
         }
 
         public static bool IsDigital(this OutputDomain domain)

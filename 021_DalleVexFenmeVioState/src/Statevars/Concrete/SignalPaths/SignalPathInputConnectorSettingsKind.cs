@@ -148,8 +148,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// The domain of the signal on a connector for a measurand. A digital input that measures
-        /// jitter gives an analog signal (the jitter); an ASIO input is analog or digital as its
-        /// scaling says.
+        /// jitter gives the jitter (in unit intervals or seconds); an ASIO input is analog or
+        /// digital as its scaling says.
         /// </summary>
         public static InputDomain DomainOf(InputConnectorType connector, MeasurandType measurand,
             MeasureJitterInputSignal measureJitter = MeasureJitterInputSignal.Audio, AsioScalingMode asioScaling = AsioScalingMode.Digital)
@@ -163,7 +163,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
             if ((measureJitter == MeasureJitterInputSignal.JitterUI || measureJitter == MeasureJitterInputSignal.JitterSec)
                 && DomainOf(connector, MeasurandType.Analog).IsDigital())
-                return Om.Common.InputDomain.Analog;
+                return measureJitter == MeasureJitterInputSignal.JitterUI ? Om.Common.InputDomain.JitterUI : Om.Common.InputDomain.JitterSec;
             switch (connector)
             {
                 case InputConnectorType.DigitalUnbalanced:
