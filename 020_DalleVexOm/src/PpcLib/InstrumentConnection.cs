@@ -456,6 +456,26 @@ namespace DalleVex.Om.PpcLib
 
         #region Signals
 
+        /// <summary>Plays the generator's samples (one array per output, repeated) at <paramref name="sampleRate"/> until they are replaced; no arrays stop it.</summary>
+        public void PlayGenerator(double[][] generatorOutputs, double sampleRate)
+        {
+            if (_pipe == null)
+            {
+                throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
+            }
+            _pipe.SampleRate = sampleRate;
+            _pipe.SetGenerator(generatorOutputs);
+        }
+
+        /// <summary>Stops the generator: the outputs play silence. Nothing happens without an instrument.</summary>
+        public void StopGenerator()
+        {
+            if (_pipe != null && _pipe.IsConnected)
+            {
+                _pipe.SetGenerator(new double[0][]);
+            }
+        }
+
         /// <summary>
         /// Plays the generator's samples (one array per output, repeated) at
         /// <paramref name="sampleRate"/> and acquires <paramref name="sampleCount"/> samples of as

@@ -15,11 +15,14 @@ namespace DalleVex.FenmeVio.State.Facade
             get { return Statebase.GeneratorOn.Value; }
         }
 
-        /// <summary>Stops the generator; nothing happens when it does not play.</summary>
+        /// <summary>Stops the generator (the instrument plays silence); nothing happens when it does not play.</summary>
         public void StopGenerator()
         {
             if (Statebase.GeneratorOn.Value)
+            {
+                _instrument.StopGenerator();
                 CommitMultipleChanges(new[] { new ScalarChange(Statebase.GeneratorOn, false) });
+            }
         }
 
         /// <summary>Makes <paramref name="measurement"/> the sequence measurement that stands for the context (the project's measurement collection registers each it makes).</summary>

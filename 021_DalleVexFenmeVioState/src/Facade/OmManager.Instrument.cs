@@ -167,6 +167,13 @@ namespace DalleVex.FenmeVio.State.Facade
 
         #endregion
 
+        /// <summary>Plays the generator's samples (one array per output, repeated) on the instrument until it is stopped, and notes that the generator is on.</summary>
+        public void PlayGenerator(double[][] generatorOutputs, double sampleRate)
+        {
+            _instrument.PlayGenerator(generatorOutputs, sampleRate);
+            CommitMultipleChanges(new[] { new ScalarChange(Statebase.GeneratorOn, true) });
+        }
+
         /// <summary>
         /// Plays the generator's samples (one array per output) on the instrument and acquires as
         /// many samples of its inputs, one channel per output, in volts over seconds.

@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// Running a measurement: its generator plays on the instrument's outputs while the inputs are
+    /// acquired (or its waveform files are read in their place), and its results are worked out
+    /// from the samples: levels, peak, DC and frequency readings and the acquired waveform. A run
+    /// puts its XY data in a new data set when the result list appends, else in place of the
+    /// data held.
+    /// </summary>
+    public abstract partial class MeasurementContextKind
+    {
+        /// <summary>The rate the instrument plays and acquires at while a measurement runs.</summary>
+        public const double RunSampleRate = 48000;
+
+        /// <summary>The samples a run acquires on each input (0.1 s).</summary>
+        public const int RunSampleCount = 4800;
+
+        /// <summary>Whether the measurement can analyze waveform files in place of its inputs.</summary>
+        public virtual bool CanAnalyzeFiles
+        {
+            get { return true; }
+        }
+
+        /// <summary>The measurement's generator, or null for a measurement without one.</summary>
+        private GeneratorKind RunGenerator
+        {
+            get { return Children.OfType<GeneratorKind>().FirstOrDefault(); }
+        }
+
+        /// <summary>
+        /// Runs the measurement: with <paramref name="generatorOnly"/>, only its generator starts;
+        /// with a file as the signal path's input, its files are analyzed; else it measures.
+        /// </summary>
+        public void Start(MeasurementProgressEventHandler progress, bool generatorOnly)
+        {
+            if (generatorOnly)
+                StartGenerator(progress, false);
+            else if (SetupContext != null && SetupContext.IsInputFile.Value)
+                AnalyzeFiles(progress);
+            else
+                StartMeasurement(progress);
+        }
+
+        /// <summary>Measures once: plays the generator through the instrument, acquires the inputs and works out the results.</summary>
+        public void StartMeasurement(MeasurementProgressEventHandler progress)
+        {
+            Run(progress, () => OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunSampleCount));
+        }
+
+        /// <summary>Works out the results from the measurement's waveform files in place of its inputs.</summary>
+        public void AnalyzeFiles(MeasurementProgressEventHandler progress)
+        {
+            string[] files = FileAnalysisSettings.WaveFilePaths.FileNames.Where(f => !string.IsNullOrEmpty(f)).ToArray();
+            if (files.Length == 0)
+                throw ApiExtensions.MakeException(APError.NoFileInputPathConfigured);
+            Run(progress, () => ReadFiles(files));
+        }
+
+        /// <summary>
+        /// Starts the measurement's generator on the instrument (Statebase.GeneratorOn). With
+        /// <paramref name="blocking"/>, the call waits while it plays, reporting progress, until
+        /// the generator is stopped or the progress handler cancels (CancelException), which stops it.
+        /// </summary>
+        public void StartGenerator(MeasurementProgressEventHandler progress, bool blocking)
+        {
+            OmManager.Instance.PlayGenerator(GeneratorOutputs(RunSampleCount), RunSampleRate);
+            if (!blocking || progress == null)
+                return;
+            try
+            {
+                while (OmManager.Instance.IsGeneratorOn)
+                {
+                    progress(0, Name.Value);
+                    Thread.Sleep(100);
+                }
+            }
+            catch (CancelException)
+            {
+                OmManager.Instance.StopGenerator();
+            }
+        }
+
+        /// <summary>
+        /// The samples the generator plays on each of its outputs: a sine at its frequency (1 kHz
+        /// for a generator without one) and its level in volts RMS on each enabled output, silence
+        /// on the others and while it is off.
+        /// </summary>
+        private double[][] GeneratorOutputs(int length)
+        {
+            GeneratorKind generator = RunGenerator;
+            int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
+            double frequency = (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
+            var outputs = new double[channels][];
+            for (int ch = 0; ch < channels; ch++)
+            {
+                outputs[ch] = new double[length];
+                if (generator == null || !generator.On.Value || !generator.IsChannelOutput(ch))
+                    continue;
+                double peak = generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value * Math.Sqrt(2);
+                for (int n = 0; n < length; n++)
+                    outputs[ch][n] = peak * Math.Sin(2 * Math.PI * frequency * n / RunSampleRate);
+            }
+            return outputs;
+        }
+
+        /// <summary>The first samples of each file (a channel per file channel), at the files' rate or the fixed rate set.</summary>
+        private OmDataChannelCollection ReadFiles(string[] files)
+        {
+            var channels = new List<double[]>();
+            double rate = FileAnalysisSettings.AnalyzeFilesFixedSampleRate.Value;
+            foreach (string file in files)
+            {
+                WaveReader.WaveFileInfo info = WaveReader.WaveReader.GetFileInfo(file);
+                if (FileAnalysisSettings.AnalyzeFilesSampleRateMode.Value != FileAnalysisSampleRateMode.Fixed)
+                    rate = info.SampleRate;
+                double[,] samples = info.CreateReader().ReadSamples(Math.Min(RunSampleCount, info.DurationInSamples), 1).Samples;
+                for (int ch = 0; ch < samples.GetLength(0); ch++)
+                    channels.Add(Enumerable.Range(0, samples.GetLength(1)).Select(i => samples[ch, i]).ToArray());
+            }
+            int count = channels.Max(c => c.Length);
+            double[] time = Enumerable.Range(0, count).Select(i => i / rate).ToArray();
+            OmDataArray[] data = channels.Select(c => new OmDataArray(time.Take(c.Length).ToArray(), c)).ToArray();
+            return new OmDataChannelCollection(Enumerable.Range(1, data.Length).Select(ch => "Ch" + ch).ToArray(), data, Unit.s, Unit.V, DateTime.Now, 0, DataType.Input);
+        }
+
+        private void Run(MeasurementProgressEventHandler progress, Func<OmDataChannelCollection> acquire)
+        {
+            ResultList.LastException = null;
+            ResultList.DataSetInfos.Running.Value = true;
+            try
+            {
+                progress?.Invoke(0, Name.Value);
+                OmDataChannelCollection input = acquire();
+                progress?.Invoke(50, Name.Value);
+                StoreResults(input);
+                progress?.Invoke(100, Name.Value);
+            }
+            catch (APException ex)
+            {
+                ResultList.LastException = ex;
+                throw;
+            }
+            finally
+            {
+                ResultList.DataSetInfos.Running.Value = false;
+            }
+        }
+
+        /// <summary>Works out the measured results from the acquired samples, in one change.</summary>
+        private void StoreResults(OmDataChannelCollection input)
+        {
+            List<ResultKindBase> results = ResultList.Items.Where(r => !r.IsDerived).ToList();
+            int index = 0;
+            if (ResultList.Append.Value)
+            {
+                index = results.Select(r => r.Data.Value as OmDataChannelCollectionList).Where(l => l != null)
+                    .SelectMany(l => l.DataSets).Where(d => d.DataType == DataType.Measured)
+                    .Select(d => d.DataIndex + 1).DefaultIfEmpty(0).Max();
+            }
+            var changes = new List<StatebaseChange>();
+            foreach (ResultKindBase result in results)
+            {
+                Data data = Compute(result.ResultType, input, result.Data.Value as OmDataChannelCollectionList, index);
+                if (data != null)
+                    changes.Add(new ScalarChange(result.Data, data));
+            }
+            ChangeBatch.Commit(changes);
+            var measured = new DataSet(DataType.Measured, index);
+            foreach (DataSetInfoKind info in ResultList.DataSetInfos.Items)
+                info.Active.Value = info.DataSet.Equals(measured);
+        }
+
+        private Data Compute(MeasurementResultType type, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        {
+            double[][] channels = Enumerable.Range(0, input.ChannelCount).Select(ch => input[ch].YValues.ToArray()).ToArray();
+            if (type.DisplayType == ResultDisplayType.Meter)
+            {
+                switch (type.DataAxis)
+                {
+                    case AxisDataType.Level:
+                        return new OmMeterDataChannelCollection(input.ChannelNames, Unit.V, channels.Select(c => Math.Sqrt(c.Average(v => v * v))).ToArray(), input.EndTime);
+                    case AxisDataType.PeakLevel:
+                        return new OmMeterDataChannelCollection(input.ChannelNames, Unit.V, channels.Select(c => c.Max(v => Math.Abs(v))).ToArray(), input.EndTime);
+                    case AxisDataType.DcLevel:
+                        return new OmMeterDataChannelCollection(input.ChannelNames, Unit.VoltDc, channels.Select(c => c.Average()).ToArray(), input.EndTime);
+                    case AxisDataType.Frequency:
+                        return new OmMeterDataChannelCollection(input.ChannelNames, Unit.Hz, channels.Select(c => ZeroCrossingFrequency(c, input[0].XValues.ToArray())).ToArray(), input.EndTime);
+                    default:
+                        return null;
+                }
+            }
+            bool overTime = type.XAxis == AxisDataType.Time || type.XAxis == AxisDataType.ScopeTime || type.XAxis == AxisDataType.WaveformTime;
+            if (!overTime || type.DataAxis != AxisDataType.InstantaneousLevel)
+                return null;
+            var measured = new OmDataChannelCollection(input.ChannelNames, input.GetData(), input.XUnit, input.YUnit, input.EndTime, input.LowFreqMark, DataType.Measured) { DataIndex = index };
+            IEnumerable<OmDataChannelCollection> kept = ResultList.Append.Value && held != null ? held.AllData : Enumerable.Empty<OmDataChannelCollection>();
+            return new OmDataChannelCollectionList(kept.Concat(new[] { measured }).ToArray());
+        }
+
+        /// <summary>The frequency of a signal from its rising zero crossings (interpolated); 0 with fewer than two.</summary>
+        private static double ZeroCrossingFrequency(double[] samples, IReadOnlyList<double> time)
+        {
+            double first = double.NaN, last = double.NaN;
+            int crossings = 0;
+            for (int i = 1; i < samples.Length; i++)
+            {
+                if (samples[i - 1] < 0 && samples[i] >= 0)
+                {
+                    double t = time[i - 1] + (time[i] - time[i - 1]) * -samples[i - 1] / (samples[i] - samples[i - 1]);
+                    if (crossings++ == 0)
+                        first = t;
+                    last = t;
+                }
+            }
+            return crossings < 2 ? 0 : (crossings - 1) / (last - first);
+        }
+    }
+}
