@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using DalleVex.API;
-using DalleVex.FenmeVio.Services.IO;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
@@ -1121,7 +1120,7 @@ namespace DalleVex.FenmeVio.UserModel
     {
       return InvokeServices.DoInvoke(() => 
       {
-        return (int)ch < Data.ChannelCount ? Data.GetPointArray((int)ch) : null;
+        return (int)ch < Data.ChannelCount ? Data.GetPointArray((int)ch, null, null, _unitRefs.Value) : null;
       });
     }
 

@@ -6,6 +6,7 @@ using System.Reactive.Linq;
 using DalleVex.API;
 using DalleVex.Core.Services;
 using static DalleVex.Core.Services.FakeSpreadsheet;
+using CellRange = DalleVex.Core.Services.FakeSpreadsheet.CellBlock;
 using DalleVex.FenmeVio.UserModel.Properties;
 
 namespace DalleVex.FenmeVio.UserModel.FarPoint {

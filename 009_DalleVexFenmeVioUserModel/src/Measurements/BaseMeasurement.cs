@@ -13,6 +13,8 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.Om;
+using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements

@@ -7,7 +7,6 @@ namespace DalleVex.FenmeVio.UserModel.Results {
     using static DalleVex.Core.Services.FakeSpreadsheet;
     using DalleVex.Om.Common;
     using DalleVex.FenmeVio;
-    using DalleVex.FenmeVio.UserModel.WindowDocking;
     using DalleVex.FenmeVio.State;
     using DalleVex.FenmeVio.UserModel.Data;
     using DalleVex.CustomProcessing;

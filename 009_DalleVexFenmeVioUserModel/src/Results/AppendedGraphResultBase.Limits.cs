@@ -12,9 +12,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
         /// <summary>
         /// Each derived class supplies its own limits. GetXYValues uses both of them.
         /// </summary>
-        abstract public GraphLimit LowerLimitInternal { get; }
+        public abstract override GraphLimit LowerLimitInternal { get; }
 
-        abstract public GraphLimit UpperLimitInternal { get; }
+        public abstract override GraphLimit UpperLimitInternal { get; }
 
         // delegate used to returns the limit objects upper/lower
         // facilitates upper/lower code share

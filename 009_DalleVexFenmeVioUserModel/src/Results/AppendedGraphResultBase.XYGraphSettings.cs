@@ -205,6 +205,15 @@ namespace DalleVex.FenmeVio.UserModel.Results
         }
 
         /// <summary>
+        /// Where smoothed and unsmoothed points are marked on the graph.
+        /// </summary>
+        public ShowIndicatorsType ShowIndicators
+        {
+            get { return InvokeServices.DoInvoke(() => _dataconfig.Graph.ShowIndicators.Value); }
+            set { InvokeServices.DoInvoke(() => _dataconfig.Graph.ShowIndicators.Value = value); }
+        }
+
+        /// <summary>
         /// Get/set whether markers should be shown when the data set is reaped down
         /// </summary>
         public bool ShowMarkers

@@ -53,10 +53,10 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         // Properties
 
-        public DalleVex.API.EnumSetting<DalleVex.API.NumberOfGraphPoints> NumberOfGraphPointsSetting { get; private set; }
-        public DalleVex.API.IntSetting PointCountSetting { get; private set; }
-        public DalleVex.API.BoolSetting TrackFirstLimitChannelSetting { get; private set; }
-        public DalleVex.API.EnumSetting<DalleVex.API.FailureConditionType> FailureConditionSetting { get; private set; }
+        public EnumSetting<DalleVex.API.NumberOfGraphPoints> NumberOfGraphPointsSetting { get; private set; }
+        public IntSetting PointCountSetting { get; private set; }
+        public BoolSetting TrackFirstLimitChannelSetting { get; private set; }
+        public EnumSetting<DalleVex.API.FailureConditionType> FailureConditionSetting { get; private set; }
 
         // Constructors
 
@@ -73,10 +73,10 @@ namespace DalleVex.FenmeVio.UserModel.Results
             // copy.
             _interpolationType = config.InterpolationMode;
 
-            NumberOfGraphPointsSetting      = new DalleVex.API.EnumSetting<DalleVex.API.NumberOfGraphPoints>(config.NumberOfGraphPoints);
-            PointCountSetting               = new DalleVex.API.IntSetting(config.PointCount);
-            TrackFirstLimitChannelSetting   = new DalleVex.API.BoolSetting (config.TrackFirstLimitChannel);
-            FailureConditionSetting         = new DalleVex.API.EnumSetting<DalleVex.API.FailureConditionType>(config.FailureCondition);
+            NumberOfGraphPointsSetting      = new EnumSetting<DalleVex.API.NumberOfGraphPoints>(config.NumberOfGraphPoints);
+            PointCountSetting               = new IntSetting(config.PointCount);
+            TrackFirstLimitChannelSetting   = new BoolSetting (config.TrackFirstLimitChannel);
+            FailureConditionSetting         = new EnumSetting<DalleVex.API.FailureConditionType>(config.FailureCondition);
 
             // The base constructor may already have created a secondary result.
             // OnCreateSecondaryResult covers the ones added later.
@@ -597,6 +597,8 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         public string ExportSpecification
         {
+            // The name of the export spec chosen for this result, or null when none is.
+            get { return InvokeServices.DoInvoke(() => _dataconfig.ExportSpecHandle.Value?.Name); }
             set
             {
                 InvokeServices.DoInvoke(() =>

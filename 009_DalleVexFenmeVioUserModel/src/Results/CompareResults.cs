@@ -3,7 +3,6 @@ using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
-using DalleVex.FenmeVio.UI.DockableWindows.ReportControl;
 using static DalleVex.FenmeVio.UserModel.Reports.ReportSection;
 using DalleVex.FenmeVio.UserModelServices;
 using static DalleVex.Common.InvokeServices;

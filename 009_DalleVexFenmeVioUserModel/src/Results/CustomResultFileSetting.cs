@@ -52,6 +52,16 @@ namespace DalleVex.FenmeVio.UserModel.Results
                                                       }}); }
         }
 
+        /// <summary>
+        /// The file is set through the callback, which checks it, and not as a change of the
+        /// read-only variable: a batch that holds this setting sets the file at once.
+        /// </summary>
+        protected override void AddStatebaseChange(object newValue, System.Collections.Generic.IList<StatebaseChange> changes)
+        {
+            if (!Equals(Value, newValue))
+                Value = (string)newValue;
+        }
+
         public string FileFilter
         {
             get { return ResourceService.GetString(DalleVex.FenmeVio.State.FileFilter.MicrosoftWord); }

@@ -1,4 +1,5 @@
 using DalleVex.API;
+using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModelServices;

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 
 using DalleVex.Common;
 using DalleVex.API;
-using static DalleVex.FenmeVio.UserModel.UserModelService;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 

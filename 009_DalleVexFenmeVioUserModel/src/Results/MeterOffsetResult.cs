@@ -1,5 +1,5 @@
 using DalleVex.FenmeVio.Reports;
-using static DalleVex.FenmeVio.UserModel.TelviRixConstants;
+using DalleVex.Om.Services;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Common;

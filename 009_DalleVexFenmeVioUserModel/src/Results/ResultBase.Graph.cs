@@ -434,6 +434,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
             OnGraphChannelsChanged();
         }
 
+        /// <summary>The traces of the active data sets that show on the graph.</summary>
+        public IEnumerable<DataChannelInfo> VisibleChannels => ActiveGraphChannels.Where(IsChannelVisible).Select(gc => gc.DataInfo);
+
         public bool IsChannelVisible(GraphChannel gc)
         {
             return !_hiddenTraces.Contains(gc.DataInfo);
@@ -443,6 +446,16 @@ namespace DalleVex.FenmeVio.UserModel.Results
         {
             return !_hiddenTraces.Contains(new DataChannelInfo(dataSet.DataType, dataSet.DataIndex, channel, channelIndex));
         }
+
+        /// <summary>Whether a channel (0 based) shows: none of its traces is hidden.</summary>
+        public bool GetChannelVisible(int channel)
+        {
+            return GraphChannels.Where(g => g.Channel == channel).All(IsChannelVisible);
+        }
+
+        public bool GetChannelVisible(InputChannelIndex channel) => GetChannelVisible((int)channel);
+
+        public void SetChannelVisible(InputChannelIndex channel, bool visible) => SetChannelVisible((int)channel, visible);
 
         /// <summary>Shows or hides a channel's traces in every data set.</summary>
         public void SetChannelVisible(int channel, bool visible)

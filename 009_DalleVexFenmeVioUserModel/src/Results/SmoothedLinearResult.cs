@@ -1,4 +1,5 @@
 using DalleVex.API;
+using DalleVex.Om.Common;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using System.Runtime.CompilerServices;

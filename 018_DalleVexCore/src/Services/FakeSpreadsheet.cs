@@ -353,6 +353,11 @@ namespace DalleVex.Core.Services
             {
                 set { _cells.ForEach(cell => cell.ForeColor = value); }
             }
+
+            public string Note
+            {
+                set { _cells.ForEach(cell => cell.Note = value); }
+            }
         }
 
         public struct ColumnIndexer : IEnumerable<Column>

@@ -66,6 +66,15 @@ namespace DalleVex.Om.Common
             return other != null && DataSet.Matches(other.DataSet) && Channel == other.Channel && ChannelIndex == other.ChannelIndex;
         }
 
+        /// <summary>
+        /// Whether this trace is of a data set matching <paramref name="dataType"/> and <paramref name="dataIndex"/>,
+        /// of <paramref name="channel"/>, and of <paramref name="channelIndex"/> (-1: any trace of the channel).
+        /// </summary>
+        public bool Matches(DataType dataType, int dataIndex, int channel, int channelIndex)
+        {
+            return DataSet.Matches(dataType, dataIndex) && Channel == channel && (channelIndex < 0 || ChannelIndex == channelIndex);
+        }
+
         public bool Equals(DataChannelInfo other)
         {
             return other != null && Data == other.Data && DataIndex == other.DataIndex && Channel == other.Channel && ChannelIndex == other.ChannelIndex;

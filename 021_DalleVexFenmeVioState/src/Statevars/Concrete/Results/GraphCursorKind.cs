@@ -35,8 +35,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Label = Add(new StringKind("Label"));
             ShowLabel = Add(new BoolKind("ShowLabel", true));
             Shape = Add(new EnumKind<CursorShape>("Shape"));
-            VertGraticule = Add(new BoolKind("VertGraticule"));
-            HorizGraticule = Add(new BoolKind("HorizGraticule"));
+            VertGraticule = Add(new EnumKind<Graticule>("VertGraticule", Graticule.None));
+            HorizGraticule = Add(new EnumKind<Graticule>("HorizGraticule", Graticule.None));
             Selected = Add(new BoolKind("Selected"));
         }
 
@@ -75,9 +75,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         public EnumKind<CursorShape> Shape { get; }
 
-        public BoolKind VertGraticule { get; }
+        public EnumKind<Graticule> VertGraticule { get; }
 
-        public BoolKind HorizGraticule { get; }
+        public EnumKind<Graticule> HorizGraticule { get; }
 
         public BoolKind Selected { get; }
 

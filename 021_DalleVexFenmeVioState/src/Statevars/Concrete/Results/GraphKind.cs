@@ -21,6 +21,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             Title = Add(new GraphTitleKind(resultType.DisplayType != ResultDisplayType.DataTable));
             LegendVisible = Add(new BoolKind("LegendVisible", resultType.DisplayType == ResultDisplayType.Xy));
             Annotations = Add(new AnnotationCollectionKind());
+            ShowIndicators = Add(new EnumKind<ShowIndicatorsType>("ShowIndicators", ShowIndicatorsType.None));
         }
 
         public AxisConfigKind XAxis { get; }
@@ -37,6 +38,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
 
         /// <summary>The notes on the graph.</summary>
         public AnnotationCollectionKind Annotations { get; }
+
+        /// <summary>Where smoothed and unsmoothed points are marked on the graph (the 4.0 upgrade writes None).</summary>
+        public EnumKind<ShowIndicatorsType> ShowIndicators { get; }
 
         private static AxisConfigKind MakeAxis(string name, bool horizontal, AxisDataType type)
         {
