@@ -15,6 +15,7 @@ using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
+using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.Om.StatebaseServices;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements

@@ -48,6 +48,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AcousticInputs = AddTransient(new BoolKind("AcousticInputs", Measure.Value == MeasurandType.Acoustic));
             InputConnectorValid = AddTransient(new BoolKind("InputConnectorValid", true));
             ForceChange = AddTransient(new BoolKind("ForceChange"));
+            SingleInputChannel = Add(new EnumKind<SingleInputChannelIndex>("SingleInputChannel", SingleInputChannelIndex.Ch1));
             AddDeclaredChildren();
 
             InputConnector.ValueChanged += (s, e) => UpdateDerived();
@@ -89,6 +90,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public BoolKind ForceChange { get; }
 
         public IntKind NumTraces { get; }
+
+        /// <summary>The channel of the input that a one-channel (single trace) setup measures.</summary>
+        public EnumKind<SingleInputChannelIndex> SingleInputChannel { get; }
 
         IIntKind_ReadOnly ISignalPathSetupInputVars.NumTraces
         {
