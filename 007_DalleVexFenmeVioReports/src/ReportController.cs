@@ -60,7 +60,7 @@ namespace DalleVex.FenmeVio.Reports
         /// <summary>
         /// Maps user model status values onto image manager indices. Unknown values throw.
         /// </summary>
-        private static int GetImageIndex(UserModelImageDescriptor image)
+        public static int GetImageIndex(UserModelImageDescriptor image)
         {
             switch (image)
             {

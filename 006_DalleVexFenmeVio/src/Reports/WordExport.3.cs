@@ -28,7 +28,7 @@ namespace DalleVex.FenmeVio.Reports
             // whether a blank cell is added.
             if( parent.Attributes[footer.ColumnFooterTag] is XmlNode node ) {
                 OpenXmlElement picture;
-                SdtContentRun content;                
+                OpenXmlElement content;
                 // The literal tag "Image" switches the footer to a status icon, and the
                 // attribute's value is then used to resolve an image id instead of being shown as
                 // text.

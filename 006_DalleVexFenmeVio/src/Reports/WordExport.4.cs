@@ -9,7 +9,6 @@ using System.Xml;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Linq;
-using FindAndReplace;
 using System.Drawing.Design;
 using DocumentFormat.OpenXml;
 using W = DocumentFormat.OpenXml.Wordprocessing;

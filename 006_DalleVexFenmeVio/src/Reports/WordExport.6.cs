@@ -62,7 +62,7 @@ namespace DalleVex.FenmeVio.Reports
 	    {
 		    return node.Name == Interface.XMLNAME_GRAPH_ID || node.Name == Interface.XMLNAME_IMAGE;
 	    }
-	    private static string GetXPath(XmlNode node, string attribute)
+	    private static string GetXPath(XmlNode node, string attribute = null)
 		{
 			var xpath = FormatXPathWithAttribute(node, "FieldName");
 			for (var parent = node.ParentNode; parent != null; parent = parent.ParentNode)

@@ -12,11 +12,9 @@ using DalleVex.FenmeVio.State.Facade;
 using System.Xml.Linq;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Schema;
-using DalleVex.FenmeVio.Execution;
 using DalleVex.Core;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.FenmeVio.Reports.Length_Standard;
 
 namespace DalleVex.FenmeVio.Reports
 {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DalleVex.FenmeVio.UiModel;
 using DalleVex.FenmeVio.UserModel;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing;

@@ -55,5 +55,48 @@ namespace DalleVex.FenmeVio.Reports.Properties {
         internal static string TooltipExportReport {
             get { return ResourceManager.GetString("TooltipExportReport", resourceCulture); }
         }
+        internal static string AreYouSureCancelChanges {
+            get { return ResourceManager.GetString("AreYouSureCancelChanges", resourceCulture); }
+        }
+        
+        internal static string CancelChangesTitle {
+            get { return ResourceManager.GetString("CancelChangesTitle", resourceCulture); }
+        }
+        
+        internal static string ConvertWordDocMessage {
+            get { return ResourceManager.GetString("ConvertWordDocMessage", resourceCulture); }
+        }
+        
+        internal static string ConvertWordDocTitle {
+            get { return ResourceManager.GetString("ConvertWordDocTitle", resourceCulture); }
+        }
+        
+        internal static string ConvertedCustomReport {
+            get { return ResourceManager.GetString("ConvertedCustomReport", resourceCulture); }
+        }
+        
+        internal static string ReportInputSheetName {
+            get { return ResourceManager.GetString("ReportInputSheetName", resourceCulture); }
+        }
+        
+        internal static string WordDocumentDiscardedTitle {
+            get { return ResourceManager.GetString("WordDocumentDiscardedTitle", resourceCulture); }
+        }
+        
+        internal static string WordDocumentHasSameContent {
+            get { return ResourceManager.GetString("WordDocumentHasSameContent", resourceCulture); }
+        }
+        
+        internal static string WordDocumentInvalid {
+            get { return ResourceManager.GetString("WordDocumentInvalid", resourceCulture); }
+        }
+        
+        internal static string WordDocumentInvalidTitle {
+            get { return ResourceManager.GetString("WordDocumentInvalidTitle", resourceCulture); }
+        }
+        
+        internal static string WordExportFileFormat {
+            get { return ResourceManager.GetString("WordExportFileFormat", resourceCulture); }
+        }
     }
 }

@@ -339,6 +339,8 @@ namespace DalleVex.FenmeVio.UserModel.Reports
             {
                 var node = doc.CreateElement(name);
                 node.SetAttribute("Value", value ?? string.Empty);
+                // The Word report's meter table shows a reading and its limits by this name.
+                node.SetAttribute("SIValue", value ?? string.Empty);
                 parent.AppendChild(node);
             }
 
