@@ -608,9 +608,13 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
         private bool RunBlocking(Action<MeasurementProgressEventHandler> action)
         {
-            using (var blockingAction = BlockingActionFactory.CreateBlockingAction(ResultCollection.ToArray(), action))
+            using (var blockingAction = BlockingActionFactory.CreateBlockingAction(ResultCollection.OfType<IGraph>().ToArray(), action))
             {
-                return blockingAction.Start();
+                // The action keeps what the work threw; a caller without a view hears it here.
+                blockingAction.Start();
+                if (blockingAction.Exception != null)
+                    throw blockingAction.Exception;
+                return !blockingAction.CancelRequested;
             }
         }
 
