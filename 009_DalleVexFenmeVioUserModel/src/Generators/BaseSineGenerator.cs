@@ -10,6 +10,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators {
 	using DalleVex.FenmeVio.State.Facade;
 	using DalleVex.FenmeVio.Reports;
 	using DalleVex.FenmeVio.UserModelServices;
+	using DalleVex.Om.Wave;
 
 	public abstract partial class BaseSineGenerator : BaseGenerator, IBaseArbGenerator, IBaseWaveformGenerator {
 
@@ -59,7 +60,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators {
 
 		protected DalleVex.Core.Unit FrequencyUnit { get { return _freqSetting.Unit; } }
 		
-		public override void SerializeReportSettings(UserModel.Reports.ReportSection section) {
+		public override void SerializeReportSettings(Reports.ReportSection section) {
 			// A loaded waveform file reports its own settings; the shape is reported only when no
 			// file is loaded and the output is not external.
 			if (InternalWaveformSettings.HasWaveform) {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
-using DalleVex.FenmeVio.ServiceHosting.Statebase.ChannelServices;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Common;

@@ -1,7 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Measurements;
-using DalleVex.FenmeVio.UserModel.Operations;
 using Stv = DalleVex.FenmeVio.State.Statebase.Statevars;
 
 

@@ -2,13 +2,11 @@ using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Measurements;
-using DalleVex.FenmeVio.UserModel.Operations;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Core;
 using DalleVex.Common;
 using DalleVex.Om;
 using Stv = DalleVex.FenmeVio.State.Statebase.Statevars;
-using DalleVex.Infrastructure;
 using DalleVex.FenmeVio.UserModel.Reports;
 
 namespace DalleVex.FenmeVio.UserModel.Generators

@@ -3,7 +3,6 @@ using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;
-using DalleVex.FenmeVio.UserModel.SignalAnalysis;
 using static DalleVex.Common.InvokeServices;
 using R = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using RPT = DalleVex.FenmeVio.Reports;

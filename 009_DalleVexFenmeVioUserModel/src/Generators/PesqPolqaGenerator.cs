@@ -6,7 +6,7 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Reports;
-using DalleVex.FenmeVio.UserModel.SignalAnalysis;
+using DalleVex.Om.Wave;
 using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.Core;
 using DalleVex.Om.Common;

@@ -6,7 +6,6 @@ using DalleVex.FenmeVio.UserModel.Settings;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.Logging;
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UserModel.Generators

@@ -3,7 +3,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Common;
 using DalleVex.FenmeVio.Reports;
-using DalleVex.FenmeVio.UserModel.Helpers;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Core;

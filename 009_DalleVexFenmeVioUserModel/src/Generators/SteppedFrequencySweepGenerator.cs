@@ -135,7 +135,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
         #endregion
 
         #region - ISweepPoints -
-        public override void SerializeReportSettings(UserModel.Reports.ReportSection section)
+        public override void SerializeReportSettings(Reports.ReportSection section)
         {
             base.SerializeReportSettings(section);
             // Runs after the base, so the sweep signal entry follows the range settings, or
