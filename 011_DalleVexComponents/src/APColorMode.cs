@@ -15,6 +15,8 @@ namespace DalleVex.Components
         /// this member must use the spelling shown.
         /// </summary>
         APPanel3,
-        Custom
+        Custom,
+        /// <summary>The system colours: the same scheme as Windows.</summary>
+        System = Windows
     }
 }

@@ -253,7 +253,7 @@ namespace DalleVex.FenmeVio.Reports
                 // Brings this dialog forward and drains pending messages before the report process
                 // opens its find dialog.
                 Activate();
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 _reportProcess.ShowFindDialog();
             }
             else
