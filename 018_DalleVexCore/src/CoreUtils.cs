@@ -106,6 +106,12 @@ namespace DalleVex.Core
             return string.Join(", ", runs);
         }
 
+        /// <summary>The indexes whose flag is set, as runs (see above).</summary>
+        public static string FormatRangeString(bool[] included, Func<int, string> toText, string rangeSeparator)
+        {
+            return FormatRangeString(i => included[i], included.Length, toText, rangeSeparator);
+        }
+
         /// <summary>The selected channels, numbered from 1, as runs: "1-3, 5".</summary>
         public static string FormatChannelRangeString(bool[] channels)
         {

@@ -1,6 +1,7 @@
 using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.Statebase.Statevars.Concrete;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 

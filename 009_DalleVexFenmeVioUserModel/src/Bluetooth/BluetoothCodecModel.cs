@@ -7,8 +7,6 @@ using DalleVex.Om.Common;
 using DalleVex.Om.Statebase.Statevars.Concrete;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
-using DalleVex.FenmeVio.UserModel.Common_Hardware.AP;
-using DalleVex.FenmeVio.UserModel.Instrument;
 using DalleVex.FenmeVio.UserModel.Services;
 using System;
 using System.Collections.Generic;

@@ -91,7 +91,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth
                             return codec;
                         }
                     }
-                    throw MakeException(APError.IndexOutOfRange);
+                    throw ApiExtensions.MakeException(APError.IndexOutOfRange);
                 });
             }
         }
