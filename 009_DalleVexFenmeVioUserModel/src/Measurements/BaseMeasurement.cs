@@ -278,6 +278,28 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             }
         }
 
+        /// <summary>Whether the lowpass filter applies: a filter other than the signal path's.</summary>
+        public bool LowpassFilterFrequencyEnabled
+        {
+            get { return LowpassFilterType != MeasurementLowpassFilterType.SignalPath; }
+            set
+            {
+                if (!value)
+                    LowpassFilterType = MeasurementLowpassFilterType.SignalPath;
+            }
+        }
+
+        /// <summary>Whether the highpass filter applies: a filter other than the signal path's.</summary>
+        public bool HighpassFilterFrequencyEnabled
+        {
+            get { return HighpassFilterType != MeasurementHighpassFilterType.SignalPath; }
+            set
+            {
+                if (!value)
+                    HighpassFilterType = MeasurementHighpassFilterType.SignalPath;
+            }
+        }
+
         public MeasurementLowpassFilterType LowpassFilterType
         {
             get { return LowpassFilterTypeSetting.Value; }
@@ -337,6 +359,20 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         public bool PassedLimitChecks => InvokeServices.DoInvoke(() => ResultCollection.All(r => r.PassedLimitChecks));
 
         public bool CanAppend => ResultCollection.AppendSetting != null;
+
+        /// <summary>Whether a run adds its data to the data of the runs before (false, and not set, for a measurement that cannot append).</summary>
+        public bool Append
+        {
+            get { return InvokeServices.DoInvoke(() => CanAppend && ResultCollection.AppendSetting.Value); }
+            set
+            {
+                InvokeServices.DoInvoke(() =>
+                {
+                    if (CanAppend)
+                        ResultCollection.AppendSetting.Value = value;
+                });
+            }
+        }
 
         public bool CanImport => ResultCollection.CanImportData;
 

@@ -2,6 +2,7 @@ using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Common;
+using DalleVex.Core;
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements
