@@ -3,6 +3,7 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Generators;
+using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.Om.Common;
 

@@ -2,6 +2,7 @@ using System;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Generators;
+using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.Om.Common;
 
 namespace FenmeVio.UiModel
