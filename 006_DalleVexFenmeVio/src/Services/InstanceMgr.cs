@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.Common;
-using DalleVex.FenmeVio.Application;
-using DalleVex.FenmeVio.Dialogs;
-using DalleVex.FenmeVio.Forms;
-using FenmeVio.UiModel.Common;
 
 namespace DalleVex.FenmeVio.Services
 {
@@ -14,60 +10,16 @@ namespace DalleVex.FenmeVio.Services
     /// starts it in this order: InitStaticMethods, StartupUI, LoadAddins; ShutdownUI after the main
     /// window has closed.
     /// </summary>
-    internal static class InstanceMgr
+    /// <remarks>The main window's members stand in InstanceMgr.MainWindow.cs.</remarks>
+    internal static partial class InstanceMgr
     {
         private static StartupInvoker _startupInvoker;
-
-        /// <summary>The main window, once StartupUI has made it.</summary>
-        public static MainForm MainForm { get; private set; }
 
         /// <summary>True from InitStaticMethods until ShutdownUI.</summary>
         public static bool IsRunning { get; private set; }
 
         /// <summary>The program's API object (what remote clients and add-ins call).</summary>
         public static IApplication AutomationApplicationObject { get; private set; }
-
-        /// <summary>
-        /// Done before the user model connects to the instrument: some kinds start tasks that call
-        /// back on the UI thread before the main window exists, so a window of this thread takes
-        /// those calls until the main window does; the ui models get the program's dialogs.
-        /// </summary>
-        public static void InitStaticMethods()
-        {
-            IsRunning = true;
-            DialogUtilities.DialogService = DialogService.Instance;
-            if (_startupInvoker == null)
-            {
-                _startupInvoker = new StartupInvoker();
-                InvokeServices.SetInvokerControl(_startupInvoker);
-            }
-        }
-
-        /// <summary>Makes the main window over the user model; remote clients reach the API object on the given port.</summary>
-        public static MainForm StartupUI(IApplication telviRix, UserModel.UserModel userModel, int portNum)
-        {
-            AutomationApplicationObject = telviRix;
-            MainForm = new MainForm(portNum, telviRix, userModel);
-            return MainForm;
-        }
-
-        /// <summary>Loads the add-ins of the Addins folder beside the program; each gets the program's internal API.</summary>
-        public static void LoadAddins()
-        {
-            AddinManager.LoadAddins(new ApplicationObjectInternal(AutomationApplicationObject, MainForm));
-        }
-
-        public static void ShutdownUI()
-        {
-            IsRunning = false;
-            if (MainForm != null && !MainForm.IsDisposed)
-            {
-                MainForm.Dispose();
-            }
-            MainForm = null;
-            _startupInvoker?.Dispose();
-            _startupInvoker = null;
-        }
 
         /// <summary>A window without a face whose handle, made on the UI thread, takes that thread's calls.</summary>
         private sealed class StartupInvoker : Control, IInvoker
