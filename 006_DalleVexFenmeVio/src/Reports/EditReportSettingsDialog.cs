@@ -23,10 +23,8 @@ namespace DalleVex.FenmeVio.Reports
 
     using Om;
     using Om.Common;
-    using Om.Statebase.Statevars.Concrete;
     using Om.StatebaseServices;
 
-    using Utility;
 
     /// <summary>
     /// Summary description for EditReportSettingsDialog.
