@@ -256,12 +256,12 @@ namespace DalleVex.FenmeVio.UserModel
                     // GetFields also returns the enum's hidden value__ instance field, which
                     // IsSpecialName filters out. Obsolete members are skipped before the
                     // current-value check, so an obsolete current value is never listed.
-                    foreach (var field in typeof(InputConnectorType).GetFields())
+                    foreach (var enumField in typeof(InputConnectorType).GetFields())
                     {
-                        if (field.IsSpecialName || field.IsObsolete())
+                        if (enumField.IsSpecialName || enumField.IsObsolete())
                             continue;
 
-                        var connectorType = (InputConnectorType)Enum.Parse(typeof(InputConnectorType), field.Name);
+                        var connectorType = (InputConnectorType)Enum.Parse(typeof(InputConnectorType), enumField.Name);
 
                         // The current value is always kept, even when includeConnector rejects it,
                         // so the selection stays listed.
