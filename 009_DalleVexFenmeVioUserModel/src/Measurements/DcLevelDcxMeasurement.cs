@@ -1,4 +1,5 @@
 using DalleVex.API;
+using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Infrastructure;

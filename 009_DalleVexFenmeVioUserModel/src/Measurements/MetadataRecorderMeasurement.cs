@@ -1,4 +1,5 @@
 using DalleVex.API;
+using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;

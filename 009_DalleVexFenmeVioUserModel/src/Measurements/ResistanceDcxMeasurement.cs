@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 using DalleVex.API;
+using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
