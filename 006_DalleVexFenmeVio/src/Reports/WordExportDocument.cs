@@ -200,6 +200,9 @@ namespace DalleVex.FenmeVio.Reports
                 if (nodes.Count == 0 && !newFile)
                     return false;
                 Body body = main.Document.Body;
+                // The page settings end the body; what is added goes before them.
+                var pageSettings = body.GetFirstChild<SectionProperties>();
+                pageSettings?.Remove();
                 var size = new SizeF((float)options.GraphWidth, (float)options.GraphHeight);
                 foreach (XmlNode node in nodes)
                 {
@@ -225,6 +228,8 @@ namespace DalleVex.FenmeVio.Reports
                     }
                 }
                 body.Append(CreateBlankSpacingParagraph(false));
+                if (pageSettings != null)
+                    body.Append(pageSettings);
                 AddPlaceholderStyle(main);
                 AddPlaceHolders(main, reportData);
                 ReplaceCustomXml(main, reportData);
