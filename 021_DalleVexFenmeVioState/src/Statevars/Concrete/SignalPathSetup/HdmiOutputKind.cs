@@ -53,6 +53,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             SwNVal = Add(new IntKind("SwNVal", 6144, 0));
             SwCtsVal = Add(new IntKind("SwCtsVal", 74250, 0));
             LogicalAddr = Add(new EnumKind<CecDeviceType>("LogicalAddr", CecDeviceType.DeviceTypePlay1));
+            ArcOutputPhysicalLayerModeKind = Add(new EnumKind<ArcPhysicalLayerMode>("ArcOutputPhysicalLayerMode", ArcPhysicalLayerMode.CommonMode));
+            ArcOutputTransmitterNegotiationKind = Add(new EnumKind<ArcTransmitterNegotiation>("ArcOutputTransmitterNegotiation", ArcTransmitterNegotiation.Negotiated));
+            CustomArcOutputEdid = Add(new CustomKind<byte[]>("CustomArcOutputEdid", (byte[])DefaultArcEDID.Clone()));
         }
 
         public EnumKind<HdmiVideoFormat> VideoFormat { get; }
@@ -80,6 +83,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public IntKind SwCtsVal { get; }
 
         public EnumKind<CecDeviceType> LogicalAddr { get; }
+
+        /// <summary>The EDID the analyzer presents on its audio return channel output by default; the custom one starts as a copy of it.</summary>
+        public static readonly byte[] DefaultArcEDID = EdidBuilder.Build("TelviRix ARC", 2);
+
+        public EnumKind<ArcPhysicalLayerMode> ArcOutputPhysicalLayerModeKind { get; }
+
+        public EnumKind<ArcTransmitterNegotiation> ArcOutputTransmitterNegotiationKind { get; }
+
+        /// <summary>The EDID the ARC output presents when a custom one is chosen.</summary>
+        public CustomKind<byte[]> CustomArcOutputEdid { get; }
 
         /// <summary>The sample rates the output can send, ascending (the knob steps through them).</summary>
         public double[] GetRateTable => (double[])RateTable.Clone();
