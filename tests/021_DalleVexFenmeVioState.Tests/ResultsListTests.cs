@@ -45,6 +45,10 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(new[] { waveform }, derived.Sources);
             Assert.Equal(4, list.Length);
             Assert.Contains(MeasurementResultType.AcquiredWaveform, list.GetPrimaryResultTypes(true, true));
+            Assert.Contains(MeasurementResultType.Smooth, context.GetAvailableDerivedResults(waveform, true));
+            Assert.DoesNotContain(MeasurementResultType.Smooth, context.GetAvailableDerivedResults(meter, false));
+            Assert.True(MeasurementContextKind.CanCalculateRms(MeasurementResultType.LevelMeter));
+            Assert.False(MeasurementContextKind.CanCalculateGeometricMean(MeasurementResultType.DcLevelMeter));
             list.Remove(waveform);
             Assert.Equal(new[] { meter }, list.Items);
             Assert.Equal(3, removed.Count);

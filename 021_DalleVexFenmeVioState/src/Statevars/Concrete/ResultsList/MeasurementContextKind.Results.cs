@@ -72,6 +72,31 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 .ToList();
         }
 
+        /// <summary>
+        /// The derived result types that can be computed from <paramref name="source"/>: those
+        /// shown the same way (meter or graph); with <paramref name="forRightAxis"/>, only
+        /// graphs, which have a right axis.
+        /// </summary>
+        public IEnumerable<MeasurementResultType> GetAvailableDerivedResults(ResultKindBase source, bool forRightAxis)
+        {
+            return MeasurementResultType.Elements
+                .Where(t => t.IsDerived && t.DisplayType == source.ResultType.DisplayType && (!forRightAxis || t.DisplayType == ResultDisplayType.Xy))
+                .ToList();
+        }
+
+        /// <summary>Whether statistics may take the geometric (or arithmetic and log) mean of a result: not of values that can be zero or below (phase, DC).</summary>
+        public static bool CanCalculateGeometricMean(MeasurementResultType viewType)
+        {
+            string axis = viewType.DataAxis.ToString();
+            return axis.IndexOf("Phase", StringComparison.Ordinal) < 0 && axis.IndexOf("Dc", StringComparison.Ordinal) < 0;
+        }
+
+        /// <summary>Whether statistics may take the RMS of a result: of levels.</summary>
+        public static bool CanCalculateRms(MeasurementResultType viewType)
+        {
+            return viewType.DataAxis.ToString().IndexOf("Level", StringComparison.Ordinal) >= 0;
+        }
+
         /// <summary>Shows a result of <paramref name="resultType"/> on <paramref name="inputIndex"/> on the right axis of <paramref name="primary"/>'s graph, in place of the one shown there.</summary>
         public void AddSecondaryResult(ResultKindBase primary, MeasurementResultType resultType, int inputIndex)
         {
