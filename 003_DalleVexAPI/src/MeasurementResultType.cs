@@ -17,6 +17,9 @@ namespace DalleVex.API
         public readonly string Name;
         public readonly bool IsDerived;
         public readonly ResultDisplayType DisplayType;
+
+        /// <summary>What the result's values are (its data axis).</summary>
+        public AxisDataType LookupDataAxis() => DataAxis;
         [EditorBrowsable(EditorBrowsableState.Never)]
         public static long NextId
         {

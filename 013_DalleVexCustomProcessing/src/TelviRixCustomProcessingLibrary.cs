@@ -56,12 +56,12 @@ namespace DalleVex.CustomProcessing
         /// This is the predefined type string to be used when TelviRix has to provide a channel object.
         /// This string should be used as the value for TypeString attribute tags.
         /// </summary>
-        public static string PropertyTypeInputChannel => "InputChannel";
+        public const string PropertyTypeInputChannel = "InputChannel";
 
         /// <summary>
         /// This is the predefined type string to be used when TelviRix has to select an output channel object.
         /// This string should be used as the value for TypeString attribute tags.
         /// </summary>
-        public static string PropertyTypeOutputChannel => "OutputChannel";
+        public const string PropertyTypeOutputChannel = "OutputChannel";
     }
 }

@@ -50,6 +50,12 @@ namespace DalleVex.Core
         /// Whether values convert between the two units; with includeRefUnits false, a unit relative
         /// to a reference only matches itself.
         /// </summary>
+        /// <summary>Whether values convert between the unit and a unit named by its text (as imported data names its units).</summary>
+        public static bool IsInSameFamily(this Unit unit, string other)
+        {
+            return AllDefinitions().Any(d => d.Text == (other ?? string.Empty) && IsInSameFamily(unit, d.Unit));
+        }
+
         public static bool IsInSameFamily(this Unit unit, Unit other, bool includeRefUnits = true)
         {
             if (unit == other)

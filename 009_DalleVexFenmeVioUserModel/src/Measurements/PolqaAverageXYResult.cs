@@ -5,8 +5,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModelServices;
-using DalleVex.FenmeVio.UserModel.ResultScreens;
-using ResultUtils = DalleVex.FenmeVio.Diagnostics.ResultUtils;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements
 {

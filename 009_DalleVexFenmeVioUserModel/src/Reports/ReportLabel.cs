@@ -953,5 +953,8 @@ namespace DalleVex.FenmeVio.Reports
         InSwitcherAddr13,
         InSwitcherAddr14,
         InSwitcherAddr15,
+        MeterCompareReference,
+        MeterCompareValue,
+        Gain,
     }
 }

@@ -5,6 +5,7 @@ namespace DalleVex.FenmeVio.UserModel.Results {
     using DalleVex.Common;
     using DalleVex.Core;
     using static DalleVex.Core.Services.FakeSpreadsheet;
+    using DalleVex.Om;
     using DalleVex.Om.Common;
     using DalleVex.FenmeVio;
     using DalleVex.FenmeVio.State;

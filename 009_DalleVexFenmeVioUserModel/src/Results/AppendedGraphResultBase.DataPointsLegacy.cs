@@ -1,4 +1,5 @@
 using DalleVex.Om;
+using DalleVex.Om.Common;
 using DalleVex.Common;
 using DalleVex.API;
 using DalleVex.Core;

@@ -12,6 +12,7 @@ using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;
+using DalleVex.Om;
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UserModel.Results
@@ -42,7 +43,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
             // For meters the unit is looked up in the "Input" context, whereas the XY result looks
             // up its X unit in "Output".
             var xunit = UnitServices.LookupUnit(importResult.XUnit, "Input");
-            if (xunit == Unit.Unknown)
+            if (xunit == DalleVex.Core.Unit.Unknown)
                 xunit = UnitServices.AddCustomEntry(importResult.XUnit);
             // Readings are converted to the base of the imported unit, and that base unit is
             // stored with the data.

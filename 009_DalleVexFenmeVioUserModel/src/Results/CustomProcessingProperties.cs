@@ -189,7 +189,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
         public bool GetInvisibleWhenInactive(string propertyName)
         {
             // Throws KeyNotFoundException for a name that was never passed to the constructor.
-            return _activeType[propertyName] == TelviRixPropertyActiveType.DisabledProperty;
+            return _activeType[propertyName] == TelviRixPropertyActiveType.InvisibleWhenInactive;
         }
 
         #region ICustomProcessingProperties implementation

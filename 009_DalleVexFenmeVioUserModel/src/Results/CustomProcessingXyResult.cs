@@ -23,6 +23,8 @@ namespace DalleVex.FenmeVio.UserModel.Results
             AddCustomResultProperties(_properties);
         }
 
+        public new ResultKinds.CustomProcessingXyResultKind ResultKind => (ResultKinds.CustomProcessingXyResultKind)base.ResultKind;
+
         public API.ICustomProcessingProperties Properties => this._properties;
         /// <summary>
         /// The description is the kind's base name, so user-defined results show their own name.

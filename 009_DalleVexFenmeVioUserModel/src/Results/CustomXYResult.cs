@@ -11,6 +11,7 @@ using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Core;
+using DalleVex.Om;
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UserModel.Results

@@ -183,7 +183,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
     /// </summary>
     public class DerivedResultProperties
     {
-        internal DerivedResultProperties(DerivedResultPropertyType propertyType, ResultBase result, IStringSetting targetResultSetting, IEnumSetting operationSetting, IDataConfigCollection traceConfigs, object resultTag = null)
+        internal DerivedResultProperties(DerivedResultPropertyType propertyType, ResultBase result, IStringSetting targetResultSetting = null, IEnumSetting operationSetting = null, IDataConfigCollection traceConfigs = null, object resultTag = null)
         {
             PropertyType = propertyType;
             TargetResultSetting = targetResultSetting;

@@ -55,6 +55,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
         /// <summary>Whether the trace is on the right axis (of the result shown there).</summary>
         public bool IsSecondary => _result != null && _result.IsSecondary;
 
+        /// <summary>The axis the trace is drawn against: the right one for a result shown on another's right axis.</summary>
+        public VerticalAxis Axis => IsSecondary ? VerticalAxis.Right : VerticalAxis.Left;
+
         public string ChannelName
         {
             get

@@ -7,6 +7,8 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {
+    using Reports = DalleVex.FenmeVio.Reports;
+
     /// <summary>
     /// Relative level graph with a data mode, a reference frequency and a min/max frequency limit
     /// pair, each registered as a parameter shown in both the UI and reports.

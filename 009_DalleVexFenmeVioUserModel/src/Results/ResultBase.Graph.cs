@@ -391,7 +391,10 @@ namespace DalleVex.FenmeVio.UserModel.Results
         }
 
         /// <summary>Every trace of the graph, of the left and the right axis.</summary>
-        public IEnumerable<GraphChannel> GraphChannels => GetGraphChannels(DataSet.All, false).Concat(GetGraphChannels(DataSet.All, true));
+        public List<GraphChannel> GraphChannels => GetGraphChannels(DataSet.All, false).Concat(GetGraphChannels(DataSet.All, true)).ToList();
+
+        /// <summary>The data sets the result holds, in the order it holds them (the legend lists their traces so).</summary>
+        protected List<DataSet> OrderedDataSets => CurrentDataSets.ToList();
 
         /// <summary>The traces of the data sets the graph shows now.</summary>
         public virtual IEnumerable<GraphChannel> ActiveGraphChannels => GraphChannels.Where(gc => gc.IsSecondary ? SecondaryResult.IsDataSetActive(gc.DataSet) : IsDataSetActive(gc.DataSet));
@@ -462,6 +465,13 @@ namespace DalleVex.FenmeVio.UserModel.Results
         {
             foreach (GraphChannel gc in GraphChannels.Where(g => g.Channel == channel))
                 SetTraceVisible(gc.DataInfo, visible);
+            ChannelsVisibleChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Shows or hides one trace.</summary>
+        public void SetChannelVisible(DataChannelInfo trace, bool visible)
+        {
+            SetTraceVisible(trace, visible);
             ChannelsVisibleChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -537,9 +547,10 @@ namespace DalleVex.FenmeVio.UserModel.Results
             return OmManager.Instance.Statebase.TraceStyleCollection.GetStyle(GetCycleIndex(info.DataSet), style);
         }
 
-        public List<TraceStyle> GetDefaultTraceStyleList(int cycleIndex)
+        public TraceStyleList GetDefaultTraceStyleList(int cycleIndex)
         {
-            return Enumerable.Range(0, MaxTraceStyleCount).Select(i => OmManager.Instance.Statebase.TraceStyleCollection.GetStyle(cycleIndex, i)).ToList();
+            TraceStyleCollection cycles = OmManager.Instance.Statebase.TraceStyleCollection;
+            return cycles[((cycleIndex % cycles.Length) + cycles.Length) % cycles.Length];
         }
 
         /// <summary>Gives a trace a style of its own.</summary>

@@ -276,13 +276,38 @@ namespace DalleVex.FenmeVio.UserModel.Results
         /// <summary>The settings of the result, by report label, that its panel shows and its report lists.</summary>
         public ReportParameterCollection ReportParameters { get; }
 
+        /// <summary>Adds a setting under the report label of that name (as a result kind names the labels of its settings).</summary>
+        protected void AddParameter(string labelName, ISetting setting, ResultParameterDisplayType displayType = ResultParameterDisplayType.UserInterface | ResultParameterDisplayType.Report)
+        {
+            AddParameter((ReportLabel)Enum.Parse(typeof(ReportLabel), labelName), setting, displayType);
+        }
+
         protected void AddParameter(ReportLabel label, ISetting setting, ResultParameterDisplayType displayType = ResultParameterDisplayType.UserInterface | ResultParameterDisplayType.Report)
         {
             ReportParameters.Add(label, setting, displayType);
         }
 
-        /// <summary>Whether a setting's control is hidden (not only disabled) while the setting is inactive.</summary>
-        public virtual bool GetInvisibleWhenInactive(ISetting setting) => false;
+        /// <summary>The notes of a data set the result holds (exported above its data), or empty.</summary>
+        protected string GetNotesFromDataSetInfo(DataSet dataSet)
+        {
+            return ParentCollection?.GetDataSetNotes(dataSet) ?? string.Empty;
+        }
+
+        /// <summary>The settings that a custom processing plug-in gives the result (by property name), or null.</summary>
+        public CustomProcessingProperties CustomResultProperties { get; private set; }
+
+        /// <summary>Registers the plug-in's settings of a custom processing result, which its panel shows beside the result's own.</summary>
+        protected void AddCustomResultProperties(CustomProcessingProperties properties)
+        {
+            CustomResultProperties = properties;
+        }
+
+        /// <summary>Whether a setting's control is hidden (not only disabled) while the setting is inactive: as a plug-in asks for its own settings.</summary>
+        public virtual bool GetInvisibleWhenInactive(ISetting setting)
+        {
+            return CustomResultProperties != null && CustomResultProperties.PropertyNames.Any(name =>
+                ReferenceEquals(CustomResultProperties.GetSetting(name), setting) && CustomResultProperties.GetInvisibleWhenInactive(name));
+        }
 
         protected virtual IEnumSetting OperationSetting => null;
 

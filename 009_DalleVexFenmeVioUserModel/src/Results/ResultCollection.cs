@@ -468,7 +468,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 			return InvokeServices.DoInvoke(() =>
 			{
 				var result = _resultsList.AddResultOnInput(input.ToIndex(), resultType);
-				return this[result];
+				return (DalleVex.API.IGraph)this[result];
 			});
 		}
 

@@ -43,6 +43,9 @@ namespace DalleVex.Om.Common
         /// <summary>The x ranges where data is missing, each {start, end}; null when there are none.</summary>
         public double[][] DropOuts { get; }
 
+        /// <summary>Whether the array holds no points.</summary>
+        public bool IsEmpty => Length == 0;
+
         public int Length
         {
             get { return XValues.Length; }

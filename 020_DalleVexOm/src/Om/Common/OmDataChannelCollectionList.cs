@@ -90,6 +90,12 @@ namespace DalleVex.Om.Common
             return dataSet != null && (dataSet.IsAll ? _data.Length > 0 : this[dataSet] != null);
         }
 
+        /// <summary>The data set of the collection at <paramref name="index"/> (from 0); None when there is none.</summary>
+        public DataSet GetDataSet(int index)
+        {
+            return index >= 0 && index < _data.Length ? _data[index].DataSet : DataSet.None;
+        }
+
         public OmDataChannelCollection Lookup(DataType dataType, int dataIndex)
         {
             return this[new DataSet(dataType, dataIndex)];

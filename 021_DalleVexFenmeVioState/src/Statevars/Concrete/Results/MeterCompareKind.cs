@@ -8,6 +8,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
     /// <summary>A derived meter: its source meter held against a constant or against one of its channels.</summary>
     public class MeterCompareKind : DerivedMeterKindBase
     {
+        /// <summary>The report labels (by name) of the reference and the compare-to value.</summary>
+        public const string ReferenceLabel = "MeterCompareReference";
+        public const string ValueLabel = "MeterCompareValue";
+
         public MeterCompareKind(MeasurementResultType resultType, int inputIndex = 0)
             : base(resultType, inputIndex)
         {

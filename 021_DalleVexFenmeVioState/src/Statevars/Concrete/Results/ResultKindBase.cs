@@ -58,6 +58,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
                 Writer = (element, value) => value.SerializeToXml(element),
                 Reader = DataInfoTraceStyleCollection.DeserializeFromXml,
             });
+            TraceNames = Add(new CustomKind<DataInfoTraceNameCollection>("DataInfoTraceNames", DataInfoTraceNameCollection.Empty)
+            {
+                Writer = (element, value) => value.SerializeToXml(element),
+                Reader = DataInfoTraceNameCollection.DeserializeFromXml,
+            });
             _isActive = AddTransient(new BoolKind("IsActive"));
             _isValid = AddTransient(new BoolKind("IsValid", true));
             CustomName.ValueChanged += (s, e) => UpdateName();
@@ -117,6 +122,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
 
         /// <summary>The trace styles the user picked for single traces, in place of the trace style cycle's.</summary>
         public CustomKind<DataInfoTraceStyleCollection> CustomTraceStyles { get; }
+
+        /// <summary>The names the user gave single traces, in place of their default labels.</summary>
+        public CustomKind<DataInfoTraceNameCollection> TraceNames { get; }
+
+        /// <summary>Names a trace; an empty name gives it its default label back.</summary>
+        public void SetDataInfoChannelName(DataChannelInfo info, string name)
+        {
+            TraceNames.Value = TraceNames.Value.With(info, name);
+        }
 
         /// <summary>Whether this is the result its measurement shows.</summary>
         public IBoolKind_ReadOnly IsActive
@@ -179,6 +193,38 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             if (traces.Length > 1 && info.ChannelIndex >= 0 && info.ChannelIndex < traces.Length)
                 name += " " + traces[info.ChannelIndex];
             return name;
+        }
+
+        /// <summary>Whether the result holds data of the data set (a meter reading holds that of any).</summary>
+        public bool HasData(DalleVex.Om.DataType dataType, int dataIndex)
+        {
+            switch (Data.Value)
+            {
+                case OmDataChannelCollectionList list:
+                    return list.Lookup(dataType, dataIndex) != null;
+                case OmDataChannelCollection xy:
+                    return xy.DataSet.Matches(dataType, dataIndex);
+                default:
+                    return Data.Value != null;
+            }
+        }
+
+        /// <summary>
+        /// Writes the data of a data set (samples over a time axis, in full scale) to a WAV file, a
+        /// channel of the data per channel of the file, at the rate of its x spacing.
+        /// </summary>
+        public void ExportDataToWav(string fileName, DataSet dataSet, FileAudioType audioType, SavedAcquisitionBitDepthType bitDepth, bool replaceFileIfExists)
+        {
+            OmDataChannelCollection data = (Data.Value as OmDataChannelCollectionList)?[dataSet] ?? Data.Value as OmDataChannelCollection;
+            if (data == null || data.Length == 0 || data[0].Length < 2)
+                throw new APException("The result holds no samples of that data set to export.", APError.DataNotAvailable);
+            if (System.IO.File.Exists(fileName) && !replaceFileIfExists)
+                throw new APException("The file " + fileName + " exists.", APError.BlobFileExistsException);
+            double rate = 1.0 / (data[0].XValues[1] - data[0].XValues[0]);
+            double[][] channels = Enumerable.Range(0, data.Length).Select(c => data[c].YValues.ToArray()).ToArray();
+            var depth = bitDepth == SavedAcquisitionBitDepthType.BitDepth16 ? WavExportBitDepth.BitDepth16 : WavExportBitDepth.BitDepth24;
+            DalleVex.Processing.Vector.WriteWaveFile.QuantizeAndWriteWaveFile(rate, data.MaxDataLength, fileName, true, depth,
+                (RecordedAudioType)(int)audioType, 1, 1, false, channels, null);
         }
 
         /// <summary>Whether a derived result of this one picks which of its data sets to use.</summary>

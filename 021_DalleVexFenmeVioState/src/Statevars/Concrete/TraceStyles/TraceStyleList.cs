@@ -41,6 +41,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return ElementName; }
         }
 
+        /// <summary>The number of styles in the list.</summary>
+        public int Length => StyleCount;
+
         /// <summary>The style of a channel, as a kind.</summary>
         public CustomKind<TraceStyle> this[int channel]
         {
