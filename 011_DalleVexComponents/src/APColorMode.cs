@@ -17,6 +17,8 @@ namespace DalleVex.Components
         APPanel3,
         Custom,
         /// <summary>The system colours: the same scheme as Windows.</summary>
-        System = Windows
+        System = Windows,
+        /// <summary>Gray strips on a white window, in the gradient colours the strip is given (as Custom).</summary>
+        GrayOnWhite = Custom
     }
 }

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace DalleVex.FenmeVio.Forms
 {
-    internal class PdmMonitorControl : DalleVex.FenmeVio.UserModel.Monitors.FloatableSignalMeterControl
+    internal class PdmMonitorControl : FloatableSignalMeterControl
     {
         public PdmMonitorControl()
             : base(UserModel.Properties.UserModelResources.SignalMonitor_Pdm, "PdmMonitor")
