@@ -636,7 +636,6 @@ namespace DalleVex.API
 		AddOne,
 		ArbWfm,
 		BatchSinesSweptLevelType,
-		BitTestRandom = BittestRandom,
 		BrowseForFile,
 		Burst,
 		Constant,
@@ -658,7 +657,6 @@ namespace DalleVex.API
 		ShortPulse,
 		SignalAnalyzerWithCustomSignal,
 		Sinad,
-		Sine_Burst = SineBurst,
 		SineSweptLevelType,
 		SpectrumSinesSweptLevelType,
 		Split,
@@ -669,6 +667,8 @@ namespace DalleVex.API
 		SquareBasic,
 		Stereo,
 		TwoSineSpectrumSweptLevelType,
+		BitTestRandom = BittestRandom,
+		Sine_Burst = SineBurst,
 	}
 
 	/// <summary>

@@ -15,7 +15,7 @@ namespace DalleVex.FenmeVio.UserModel
     using DalleVex.Om.StatebaseServices;
     using ReportLabel = DalleVex.FenmeVio.Reports.ReportLabel;
 
-    public class BasicSweepParameters : SweepParametersBase, ISweepPoints, IStartStopSweepParameters
+    public class BasicSweepParameters : SweepParametersBase, ISweepPoints, IStartStopSweepParameters, IFrequencySweepParameters
     {
         protected ICustomKind_ReadOnly<ReferencedValues> unitReferences;
         protected Func<Unit> getYAxisUnit;

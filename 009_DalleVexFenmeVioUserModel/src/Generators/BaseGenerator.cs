@@ -132,11 +132,11 @@ namespace DalleVex.FenmeVio.UserModel.Generators
             get { return _generatorKind.Ampl.OffsetControlActive; }
         }
 
-        public IDoubleSetting AmplCh1
+        public IIncrementDoubleSetting AmplCh1
         {
             get
             {
-                return LevelSettings == null ? null : LevelSettings.GetAmplitudeSetting(0);
+                return LevelSettings == null ? null : (IIncrementDoubleSetting)LevelSettings.GetAmplitudeSetting(0);
             }
         }
 

@@ -31,6 +31,22 @@ namespace DalleVex.FenmeVio.UserModel.Generators {
 			}
 		}
 
+		/// <summary>
+		/// A sine generator over its state kind: the frequency (shown in the report), the analog
+		/// sine mode, precision tune, the analog outputs' auto range and the waveform file settings.
+		/// genType is the kind holding the generator's type for this generator.
+		/// </summary>
+		protected BaseSineGenerator(SignalPathSetupContext setup, SquareGeneratorKind gen, Om.Common.IScalarKind genType)
+			: base(setup, gen, genType) {
+			SineGen = gen;
+			_freqSetting = new DoubleSetting(gen.Frequency.Variable, gen.Frequency.Clipped, setup.UnitReferences);
+			AddSettingToReport(ReportLabel.Frequency, _freqSetting);
+			AnalogSineModeSetting = new EnumSetting<AnalogSineGeneratorMode>(gen.AnalogSineMode);
+			PrecisionTuneSetting = new BoolSetting(gen.PrecisionTune);
+			AnalogAutoRangeSetting = new BoolSetting(setup.AnalogRangesSetting.AutoRange);
+			InternalWaveformSettings = new WaveformFileSettings(gen.ArbWfmSettings, setup.UnitReferences);
+		}
+
 		public abstract ISineBurstGeneratorSettings SineBurst { get;}
 		public event System.EventHandler GeneratorOnChanged {
 			add {

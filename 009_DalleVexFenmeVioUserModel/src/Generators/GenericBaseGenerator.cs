@@ -38,6 +38,12 @@ namespace DalleVex.FenmeVio.UserModel.Generators
             ReportSerializer.InsertSettingAfter(label, setting, afterLabel);
         }
 
+        /// <summary>Names a registered setting in the report by another label (what it means now).</summary>
+        protected void UpdateSettingLabel(ISetting setting, ReportLabel label)
+        {
+            ReportSerializer.UpdateSettingLabel(setting, label);
+        }
+
         /// <summary>Writes the registered settings that are active (or always shown).</summary>
         public virtual void SerializeReportSettings(ReportSection section)
         {

@@ -25,7 +25,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
         SignalPathSetupContext SetupContext { get; }
         string OpenFilesFilter { get; }
 
-        IDoubleSetting AmplCh1 { get; }
+        IIncrementDoubleSetting AmplCh1 { get; }
 
         IDoubleSetting OffsetCh1 { get; }
 

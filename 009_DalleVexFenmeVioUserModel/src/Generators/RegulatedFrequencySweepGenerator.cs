@@ -13,7 +13,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     /// Frequency sweep whose start, stop and step count come from the regulation settings, not from
     /// the sweep parameters given to the base class.
     /// </summary>
-    public class RegulatedFrequencySweepGenerator : SteppedFrequencyGeneratorBase, IRegulatedFrequencySweepGenerator
+    public class RegulatedFrequencySweepGenerator : SteppedFrequencyGeneratorBase, IRegulatedFrequencySweepGenerator, IFrequencySweepParameters
     {
         internal RegulatedFrequencySweepGenerator(SquareGeneratorKind gen, FrequencySweepParams sweepParams, RegulationSettingsKind regulationSettings, SignalPathSetupContext setupContext)
             : base(setupContext, gen, sweepParams, ReportLabel.StartFrequency, ReportLabel.StopFrequency)

@@ -14,7 +14,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     /// Dual-sine (second frequency) settings layered on the output channel mappings. Each setting
     /// is registered with the report serializer under its label.
     /// </summary>
-    public class SplitFrequencyGenerator : OutputChannelMappingsGenerator, ISplitFrequencyGenerator
+    public class SplitFrequencyGenerator : OutputChannelMappingsGenerator, ISplitFrequencyGenerator, ISineDualGenerator
     {
         private DoubleSetting _frequency2Setting;
         public BoolSetting SplitSetting { get; private set; }

@@ -12,7 +12,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     /// Phase-offset sine settings on top of the output channel mappings. The phase offset is the
     /// only value written to reports.
     /// </summary>
-    public class SplitPhaseGenerator : OutputChannelMappingsGenerator, ISplitPhaseGenerator
+    public class SplitPhaseGenerator : OutputChannelMappingsGenerator, ISplitPhaseGenerator, ISineVarPhaseGenerator
     {
         private DoubleSetting _phaseOffsetSetting;
         private ReportSettingsSerializer _reportSerializer;
