@@ -4,9 +4,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using Xunit;
 
-// The tests share the one OmManager that each of them initializes: they run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace DalleVex.FenmeVio.UserModel.Tests
 {
     public class AnalogRangesTests
