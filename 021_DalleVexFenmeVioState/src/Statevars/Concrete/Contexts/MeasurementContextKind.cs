@@ -3,6 +3,7 @@ using System.Reflection;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
@@ -55,6 +56,24 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The steps that run with this measurement in the sequence, the measurement itself among them.</summary>
         public SequenceStepCollectionKind SequenceSteps { get; }
+
+        /// <summary>
+        /// Whether the measurement's generator plays, so that its generator settings apply: it
+        /// follows the generator's On. Null for a context without a generator.
+        /// </summary>
+        public BoolKind GeneratorActive { get; private set; }
+
+        /// <summary>Adds <see cref="GeneratorActive"/>, following <paramref name="generatorOn"/>.</summary>
+        protected void AddGeneratorActive(BoolKind generatorOn)
+        {
+            BoolKind active = AddTransient(new BoolKind("GeneratorActive", generatorOn.Value));
+            generatorOn.ValueChanged += (s, e) =>
+            {
+                if (active.Value != generatorOn.Value)
+                    ChangeBatch.Commit(new ScalarChange(active, generatorOn.Value));
+            };
+            GeneratorActive = active;
+        }
 
         /// <summary>The measurement type, from the class's <see cref="MeasurementContextAttribute"/>.</summary>
         public virtual MeasurementType ContextType
@@ -123,6 +142,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             : base(settings)
         {
             Generator = Add(generator);
+            if (generator is GeneratorKind withOn)
+                AddGeneratorActive(withOn.On);
         }
 
         public TGenerator Generator { get; }

@@ -24,6 +24,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             _unitReferences = AddTransient(new CustomKind<ReferencedValues>("UnitReferences", ReferencedValues.Empty));
             AddDeclaredChildren();
+            AddGeneratorActive(Generator.On);
             InitializeConnectors();
             AttachParts();
         }

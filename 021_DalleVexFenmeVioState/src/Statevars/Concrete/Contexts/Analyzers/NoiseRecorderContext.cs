@@ -15,12 +15,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public NoiseRecorderContext()
             : base(new SquareGeneratorKind(), new NoiseRecorderSettingsKind())
         {
-            GeneratorActive = AddTransient(new BoolKind("GeneratorActive", Generator.On.Value));
-            Generator.On.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(GeneratorActive, Generator.On.Value));
             AddMeasurementFilters();
         }
-
-        /// <summary>Whether the measurement\'s generator settings apply: they do while the generator is on.</summary>
-        public BoolKind GeneratorActive { get; }
     }
 }

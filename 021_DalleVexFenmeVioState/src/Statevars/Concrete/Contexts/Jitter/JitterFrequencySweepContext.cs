@@ -19,7 +19,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Level, SettlingParametersType.ThdN, SettlingParametersType.Phase));
             PhaseRefChannel = Add(new IntKind("PhaseRefChannel", 0, 0, null, "Channel"));
-            GeneratorActive = AddTransient(new BoolKind("GeneratorActive", true));
             GeneratorActive.SetActiveRule(ActiveRuleType.Normal, () => Generator.On.Value, Generator.On);
             AddMeasurementFilters();
         }
@@ -33,9 +32,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The input the phase readings are taken against (the generator is one choice).</summary>
         public IntKind PhaseRefChannel { get; }
-
-        /// <summary>Whether the generator settings apply: they do while the generator is on.</summary>
-        public BoolKind GeneratorActive { get; }
 
         public override NestedSweepSettingsKind NestedSweepSettings
         {

@@ -22,7 +22,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             JitterSettings = Add(new JitterSettingsKind());
             SweepParams = Add(new LevelSweepParams("JitterSweepParams", 1e-9, 1e-6, 31, SweepStepType.Log, Unit.JitterSeconds));
             NestedSweep = Add(new NestedSweepSettingsKind());
-            GeneratorActive = AddTransient(new BoolKind("GeneratorActive", true));
             GeneratorActive.SetActiveRule(ActiveRuleType.Normal, () => Generator.On.Value, Generator.On);
             AddMeasurementFilters();
         }
@@ -51,9 +50,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             get { return Settings.FilterTuning; }
         }
-
-        /// <summary>Whether the generator settings apply: they do while the generator is on.</summary>
-        public BoolKind GeneratorActive { get; }
     }
 
     /// <summary>The settings of a jitter level sweep: the notch filter's tuning, which may follow the jitter generator.</summary>

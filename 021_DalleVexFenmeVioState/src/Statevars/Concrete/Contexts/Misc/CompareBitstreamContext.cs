@@ -19,8 +19,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public CompareBitstreamContext()
             : base(new SquareGeneratorKind(), new CompareBitstreamSettingsKind())
         {
-            GeneratorActive = AddTransient(new BoolKind("GeneratorActive"));
-            Generator.On.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(GeneratorActive, Generator.On.Value));
             Settings.ReferenceFileHandle.SetActiveRule(ActiveRuleType.Generator, () => !Generator.ArbWfmSettings.HasWaveform, Generator.ArbWfmSettings.WfmHandle);
             Settings.ReferenceFileHandle.ValueChanged += (s, e) =>
             {
@@ -28,9 +26,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 ReferenceSignalChanged?.Invoke(this, EventArgs.Empty);
             };
         }
-
-        /// <summary>Whether the generator plays: its settings apply.</summary>
-        public BoolKind GeneratorActive { get; }
 
         /// <summary>The message of the prompt shown before the comparison.</summary>
         public StringKind PromptMessage

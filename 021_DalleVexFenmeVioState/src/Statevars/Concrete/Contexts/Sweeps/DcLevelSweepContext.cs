@@ -18,12 +18,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public DcLevelSweepContext()
             : base(new DcLevelSweepGeneratorKind(), new AcquisitionTimingSettingsKind())
         {
-            GeneratorActive = AddTransient(new BoolKind("GeneratorActive", true));
             GeneratorActive.SetActiveRule(ActiveRuleType.Normal, () => Generator.On.Value, Generator.On);
             AddMeasurementFilters();
         }
-
-        /// <summary>Whether the sweep's generator settings apply: they do while the generator is on.</summary>
-        public BoolKind GeneratorActive { get; }
     }
 }
