@@ -283,6 +283,15 @@ namespace DalleVex.FenmeVio.UserModel.Generators
             get { return !SetupContext.IsOutputExternal.Value && !IsBitExact; }
         }
 
+        /// <summary>
+        /// Whether the generator's settings belong in a report: a generator that is playing is reported. A generator
+        /// whose signal is part of the measurement itself (the continuous sweep's chirp) is always reported.
+        /// </summary>
+        public virtual bool ShouldSerializeForReport()
+        {
+            return OmManager.Instance.IsGeneratorOn;
+        }
+
         public override void SerializeReportSettings(ReportSection section)
         {
             var output = SetupContext.OutputConnector.Value;
