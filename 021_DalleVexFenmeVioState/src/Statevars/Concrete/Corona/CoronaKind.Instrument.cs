@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using DalleVex.Core;
 using DalleVex.Common;
 using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
@@ -39,12 +43,39 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The latest metadata reading of the digital input; null before the instrument has given one. Outside the tree.</summary>
         public ICustomKind_ReadOnly<DigitalMetaDataReading> DigitalMetadata => _digitalMetadata;
 
+        private readonly ICustomKind_ReadWrite<StatusBarInfoCollection> _statusBarInfo =
+            new CustomKind<StatusBarInfoCollection>("StatusBarInfo", new StatusBarInfoCollection(new StatusBarInfo[0]));
+
+        private readonly ICustomKind_ReadWrite<StatusBarInfoCollection> _extraStatusInfo =
+            new CustomKind<StatusBarInfoCollection>("ExtraStatusInfo", new StatusBarInfoCollection(new StatusBarInfo[0]));
+
+        /// <summary>
+        /// The fields the main window's status bar shows, in order (empty until the instrument
+        /// reports); the sample rate field follows <see cref="RealTimeStatus"/>. Outside the tree.
+        /// </summary>
+        public ICustomKind_ReadOnly<StatusBarInfoCollection> StatusBarInfo => _statusBarInfo;
+
+        /// <summary>Status fields that the status bar does not show (the digital input's metadata format); the metadata monitors read them. Outside the tree.</summary>
+        public ICustomKind_ReadOnly<StatusBarInfoCollection> ExtraStatusInfo => _extraStatusInfo;
+
         internal void SetRealTimeStatus(RealTimeStatusInfo status)
         {
             if (!Equals(_realTimeStatus.Value, status))
             {
                 _realTimeStatus.Value = status;
+                SetStatusBarSampleRate(status.MeasuredInputSampleRates.FirstOrDefault(rate => rate > 0));
             }
+        }
+
+        /// <summary>Shows the sample rate measured at the input (Hz, as a plain number) in the status bar's Fs field; a rate of 0 removes the field.</summary>
+        private void SetStatusBarSampleRate(double rate)
+        {
+            List<StatusBarInfo> fields = _statusBarInfo.Value.Where(i => i.Field != StatusBarField.Fs).ToList();
+            if (rate > 0)
+                fields.Add(new StatusBarInfo(StatusBarField.Fs, rate.ToString("0.###", CultureInfo.InvariantCulture)));
+            StatusBarInfoCollection current = _statusBarInfo.Value;
+            if (fields.Count != current.Count || fields.Where((f, i) => f.Field != current[i].Field || f.Text != current[i].Text).Any())
+                _statusBarInfo.Value = new StatusBarInfoCollection(fields);
         }
     }
 }
