@@ -729,7 +729,7 @@ namespace DalleVex.API
 		Aac = AAC,
 		AptX = APTx,
 		AptXHD = AptxHd,
-		AptXLL,
+		AptXLL = AptxLowLatency,
 		Sbc = SBC,
 	}
 

@@ -2808,8 +2808,8 @@ namespace DalleVex.API
 		Eight = 8,
 		Sixteen = 16,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		MonoChannel = 17,
-		SixteenChannel = 18,
+		MonoChannel = One,
+		SixteenChannel = Sixteen,
 	}
 
 	public enum SerialCustomDataJustification
