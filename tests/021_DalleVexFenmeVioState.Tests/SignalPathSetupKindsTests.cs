@@ -18,6 +18,31 @@ namespace DalleVex.FenmeVio.State.Tests
         private static SignalPathSetupContext Setup => OmManager.Instance.Statebase.SignalPaths[0].SignalPathSetup;
 
         [Fact]
+        public void GeneratorActiveFollowsTheGeneratorOfTheSetupAndOfAMeasurement()
+        {
+            var noise = new NoiseRecorderContext();
+            OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(Setup.Generator.On, true),
+                new ScalarChange(noise.Generator.On, true),
+            });
+            Assert.True(Setup.GeneratorActive.Value);
+            Assert.True(((MeasurementContextKind)noise).GeneratorActive.Value);
+            OmManager.Instance.CommitMultipleChanges(new StatebaseChange[] { new ScalarChange(Setup.Generator.On, false) });
+            Assert.False(Setup.GeneratorActive.Value);
+        }
+
+        [Fact]
+        public void WaveformFiltersMergeIntoOneDialogFilter()
+        {
+            string merged = FileFilterFunctions.MergeFileFilters(ResourceService.GetString(FileFilter.TsgFileFilter), FileFilterFunctions.GetWaveformFileFilter(true, true));
+            string[] parts = merged.Split('|');
+            Assert.Equal(4, parts.Length);
+            Assert.Equal("*.tsg", parts[1]);
+            Assert.Equal("*.wav", parts[3]);
+        }
+
+        [Fact]
         public void SetupSettingsNotifyAndRoundTripThroughTheProjectXml()
         {
             int events = 0;
