@@ -1,6 +1,7 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Serialization;
 using DalleVex.FenmeVio.UserModelServices;
@@ -13,7 +14,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using MeasurementContextDynamicCollection = DalleVex.FenmeVio.UserModel.Measurements.DynamicMeasurementCollection;
+using MeasurementContextDynamicCollection = DalleVex.FenmeVio.UserModel.Application.DynamicMeasurementCollection;
 
 namespace DalleVex.FenmeVio.UserModel.Application
 {

@@ -117,6 +117,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
+        /// Adds the changes that show or hide the filmstrip of every measurement, or (inactiveOnly)
+        /// of every measurement but the one that is shown; the project's default takes them in one
+        /// batch with its own flag.
+        /// </summary>
+        public void GetFilmstripVisibleChanges(bool visible, List<StatebaseChange> collector, bool inactiveOnly)
+        {
+            MeasurementContextKind current = CurrentContextRecord.Value;
+            foreach (MeasurementContextKind context in SignalPaths.Items.SelectMany(sp => sp.Contexts.Items))
+                if (!inactiveOnly || context != current)
+                    collector.Add(new ScalarChange(context.SelectorVisible, visible));
+        }
+
+        /// <summary>
         /// Calls <paramref name="action"/> (once, on the UI thread, after the changes that caused
         /// them) when one of <paramref name="properties"/> tells of a changed property.
         /// </summary>
