@@ -13,7 +13,7 @@ namespace DalleVex.FenmeVio.UserModel.BenchMode
     /// Wraps one input's settling parameter state and keeps one channel collection per meter type,
     /// sorted by localized meter name.
     /// </summary>
-    public class SettlingParametersExCollection : MarshalByRefObject, ISettlingParametersExCollection
+    public class SettlingParametersExCollection : MarshalByRefObject, ISettlingParametersExCollection, IEnumerable<BenchTestSettlingParametersExChannelCollection>
     {
         private readonly TimeDomainSettlingParamsCollectionKind _settlingParamsCollection;
         private readonly List<BenchTestSettlingParametersExChannelCollection> _settlingParameters;
