@@ -1,0 +1,27 @@
+using DalleVex.API;
+using DalleVex.FenmeVio.UserModel.Bluetooth;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using Xunit;
+
+namespace DalleVex.FenmeVio.UserModel.Tests
+{
+    public class BluetoothPacketSettingsTests
+    {
+        [Fact]
+        public void PacketTypesAreBitsOfTheStoredMaskAndChangeOneAtATime()
+        {
+            var packets = new IntKind("eScoPackets", 101);
+            var settings = new BluetoothPacketSettings(new IntKind("eScoLatency", 10),
+                new EnumKind<BluetoothRetransmissionEffort>("eScoRetx", BluetoothRetransmissionEffort.PowerSavingOptimized), packets);
+
+            Assert.True(settings.GetPacketTypeEnabled(BluetoothPacketType.HV1));
+            Assert.True(settings.GetPacketTypeEnabled(BluetoothPacketType.EV3_2));
+            Assert.False(settings.GetPacketTypeEnabled(BluetoothPacketType.HV2));
+
+            settings.SetPacketTypeEnabled(BluetoothPacketType.HV3, false);
+            settings.SetPacketTypeEnabled(BluetoothPacketType.EV5_3, true);
+
+            Assert.Equal(101 - 4 + 512, packets.Value);
+        }
+    }
+}
