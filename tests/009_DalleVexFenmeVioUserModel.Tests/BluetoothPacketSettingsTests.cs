@@ -1,4 +1,5 @@
 using DalleVex.API;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Bluetooth;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 using Xunit;
@@ -7,6 +8,12 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 {
     public class BluetoothPacketSettingsTests
     {
+        public BluetoothPacketSettingsTests()
+        {
+            // A setting commits its changes through the state engine.
+            OmManager.Initialize(null);
+        }
+
         [Fact]
         public void PacketTypesAreBitsOfTheStoredMaskAndChangeOneAtATime()
         {
