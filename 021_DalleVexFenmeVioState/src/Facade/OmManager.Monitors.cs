@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DalleVex.API;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om.Common;
 
@@ -32,6 +33,9 @@ namespace DalleVex.FenmeVio.State.Facade
                 max = range.Max;
             }
         }
+
+        /// <summary>The FFT spectrum monitor, whose averaging of an input's spectra can be started anew.</summary>
+        public FFTSpectrumMonitorKind FFTSpectrumMonitor => Statebase.FftSpectrumMonitor;
 
         /// <summary>Forgets the history of every channel of a monitor's meter on an input.</summary>
         public void ResetMonitorMinMax(BenchModeMeterType meterType, int inputIndex)

@@ -32,6 +32,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             SequenceGroups.Add(new SequenceGroupKind());
             InitializeProjectRules();
             InitializeActiveSetupMirror();
+            InitializeMonitorInputsMirror();
             SequenceGroups.CurrentIndex.ValueChanged += (s, e) => SwitchSequenceGroup();
         }
 

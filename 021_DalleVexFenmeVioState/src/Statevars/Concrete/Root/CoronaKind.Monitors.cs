@@ -1,3 +1,11 @@
+using System;
+using System.Collections.Generic;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     public partial class CoronaKind
@@ -10,5 +18,75 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The 16-channel PDM interface's monitor.</summary>
         public Pdm16MonitorKind Pdm16Monitor { get; } = new Pdm16MonitorKind();
+
+        /// <summary>The scope monitor: each input's waveform and meters.</summary>
+        public ScopeMonitorKind ScopeMonitor { get; } = new ScopeMonitorKind();
+
+        /// <summary>The FFT spectrum monitor: each input's spectrum.</summary>
+        public FFTSpectrumMonitorKind FftSpectrumMonitor { get; } = new FFTSpectrumMonitorKind();
+
+        /// <summary>The PSIO interface's monitor.</summary>
+        public PsioMonitorKind PsioMonitor { get; } = new PsioMonitorKind();
+
+        /// <summary>The message of the transducer interface's (ATA's) fault, or None.</summary>
+        [RunningState]
+        public EnumKind<ResourceString> AtaFaultMessage { get; } = new EnumKind<ResourceString>("AtaFaultMessage", ResourceString.None);
+
+        /// <summary>The message of a fault of the Torus module's microphone inputs, or None.</summary>
+        [RunningState]
+        public EnumKind<ResourceString> TorusInputFaultMessage { get; } = new EnumKind<ResourceString>("TorusInputFaultMessage", ResourceString.None);
+
+        /// <summary>The message of a fault of the Torus module's generator amplifiers, or None.</summary>
+        [RunningState]
+        public EnumKind<ResourceString> TorusGenFaultMessage { get; } = new EnumKind<ResourceString>("TorusGenFaultMessage", ResourceString.None);
+
+        /// <summary>The message of a fault of the Veles module's generator outputs, or None.</summary>
+        [RunningState]
+        public EnumKind<ResourceString> VelesFaultMessage { get; } = new EnumKind<ResourceString>("VelesFaultMessage", ResourceString.None);
+
+        /// <summary>The message of a fault of the Veles module's analyzer inputs, or None.</summary>
+        [RunningState]
+        public EnumKind<ResourceString> VelesInputFaultMessage { get; } = new EnumKind<ResourceString>("VelesInputFaultMessage", ResourceString.None);
+
+        /// <summary>
+        /// The monitors' inputs follow the active signal path: an input's results are active while
+        /// it has a connector there.
+        /// </summary>
+        private void InitializeMonitorInputsMirror()
+        {
+            SignalPathSetupContext followed = null;
+            EventHandler update = (s, e) =>
+            {
+                SignalPathSetupContext setup = ActiveSetup;
+                if (setup == null)
+                    return;
+                var changes = new List<StatebaseChange>();
+                for (int i = 0; i < InputSettingsArrayKind.InputCount; i++)
+                {
+                    bool active = setup.InputSettings[i].EffectiveInputConnector.Value != InputConnectorType.None;
+                    changes.Add(new ScalarChange(ScopeMonitor.Results[i].IsActive, active));
+                    changes.Add(new ScalarChange(FftSpectrumMonitor.SpectrumResults[i].IsInputActive, active));
+                }
+                ChangeBatch.Commit(changes);
+            };
+            EventHandler follow = (s, e) =>
+            {
+                if (followed != null)
+                {
+                    foreach (SignalPathInputConnectorSettingsKind input in followed.InputSettings)
+                        input.EffectiveInputConnector.ValueChanged -= update;
+                }
+                followed = ActiveSetup;
+                if (followed != null)
+                {
+                    foreach (SignalPathInputConnectorSettingsKind input in followed.InputSettings)
+                        input.EffectiveInputConnector.ValueChanged += update;
+                }
+                update(s, e);
+            };
+            SignalPaths.ActiveSignalPath.ValueChanged += follow;
+            SignalPaths.ListChanged += follow;
+            follow(this, EventArgs.Empty);
+        }
     }
 }
