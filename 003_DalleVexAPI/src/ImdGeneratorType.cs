@@ -9,6 +9,6 @@ namespace DalleVex.API {
     Imd,
     File,
     // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-    Typical,
+    Typical = Imd,
   }
 }

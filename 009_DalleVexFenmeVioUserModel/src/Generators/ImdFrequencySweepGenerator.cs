@@ -211,7 +211,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
         /// The sweep type exposed as a list of strings. The list and the text depend on the IMD
         /// type, and ListChanged is raised whenever that type changes.
         /// </summary>
-        public class ImdFrequencySweepTypeSetting : EnumSetting<ImdFrequencySweepType>, IVariableListSetting
+        public class ImdFrequencySweepTypeSetting : EnumSetting<ImdFrequencySweepType>, IVariableListSetting, IStringSetting
         {
             private IEnumKind_ReadOnly<IMDType> _imdType;
 

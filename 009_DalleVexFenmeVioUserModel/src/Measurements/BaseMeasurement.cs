@@ -247,6 +247,16 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         /// <summary>The preference under which the last waveform folder is kept.</summary>
         public virtual string BrowseForWaveformsFolderPrefsKeyName => "BrowseForWaveformsFolder" + Type;
 
+        /// <summary>
+        /// The folder a waveform browse starts in: the last one chosen (kept under
+        /// <see cref="BrowseForWaveformsFolderPrefsKeyName"/>), else the measurement's folder in the user's documents.
+        /// </summary>
+        public string BrowseForWaveformsFolder => global::DalleVex.AppServices.SystemPreferences.Instance.GetPreferenceValue(BrowseForWaveformsFolderPrefsKeyName)
+            ?? System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), BrowseForWaveformsSubFolder);
+
+        /// <summary>Whether a result of the measurement holds acquired data (a change of mode then asks first).</summary>
+        public bool HasData => InvokeServices.DoInvoke(() => ResultCollection.Any(r => r.AcquisitionCount > 0));
+
         #endregion
 
         #region Filters (null for a measurement without filters of its own)

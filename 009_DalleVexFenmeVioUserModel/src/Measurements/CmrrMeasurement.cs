@@ -94,7 +94,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         public new CmrrMeasurementContext ContextRecord { get { return (CmrrMeasurementContext)base.ContextRecord; } }
 
         // This provides access to the concrete generator for applicable common framework methods
-        public override UserModel.Generators.GenericBaseGenerator BaseGenerator { get { return generator; } }
+        public override Generators.GenericBaseGenerator BaseGenerator { get { return generator; } }
         // This provides access to the concrete generator for applicable non-API framework methods
         internal BatchSplitSineGenerator InternalGenerator { get { return generator; } }
 

@@ -17,7 +17,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
     /// distributions, warnings and result graphs. Most members forward to Settings or
     /// ChirpGenerator.
     /// </summary>
-    public class ContinuousSweepAnalyzer : BenchModeMeasurementBase, IContinuousSweep
+    public class ContinuousSweepAnalyzer : BenchModeMeasurementBase, IContinuousSweep, IAcousticResponse
     {
         private Action _measureAddedMass;
         private Action _measureCorrectionCurve;

@@ -1,16 +1,12 @@
 using DalleVex.API;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.Infrastructure;
 using DalleVex.Om;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Statebase;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.UserModel.Engine;
 using DalleVex.FenmeVio.UserModel.Generators;
-using DalleVex.FenmeVio.UserModel.Operations;
-using DalleVex.FenmeVio.UserModel.Preferences;
 using DalleVex.FenmeVio.UserModel.Reports;
 using Stv = DalleVex.FenmeVio.State.Statebase.Statevars;
 

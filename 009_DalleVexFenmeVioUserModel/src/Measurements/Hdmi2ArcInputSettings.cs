@@ -32,7 +32,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             });
         }  
 
-        public void SerializeReportSettings(UserModel.Reports.ReportSection section)
+        public void SerializeReportSettings(Reports.ReportSection section)
         {
         }
 

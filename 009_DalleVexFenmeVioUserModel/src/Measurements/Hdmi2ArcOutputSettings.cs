@@ -45,7 +45,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             });
         }
 
-        public override void SerializeReportSettings(UserModel.Reports.ReportSection section)
+        public override void SerializeReportSettings(Reports.ReportSection section)
         {
             base.SerializeReportSettings(section);
             // Adds the ARC negotiation state to the report after the base digital output settings.

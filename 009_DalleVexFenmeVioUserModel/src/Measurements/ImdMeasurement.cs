@@ -1,6 +1,7 @@
 using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
+using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.Common;

@@ -54,6 +54,44 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         [Obsolete("This property is obsolete", true)]
         public IDoubleSetting MeasuredLevelTolerance { get { return null; } }
 
+        // The settings the regulation settings replaced (4.4) point at them as the 4.4 upgrade
+        // moved them: the generator maximum to the start value, the THD+N or level target to the
+        // target value, the mode to the target type, the channels to the target channel.
+        [Obsolete("This property is obsolete. Use RegulationSettings.StartValue or RegulationSettings.StopValue instead.", true)]
+        public IDoubleSetting MaximumGeneratorAmplitude => InternalRegulationSettings.StartValue;
+
+        [Obsolete("This property is obsolete. Use RegulationSettings.TargetValue instead.", true)]
+        public IDoubleSetting TargetThdN => InternalRegulationSettings.TargetValue;
+
+        [Obsolete("This property is obsolete. Use RegulationSettings.TargetValue instead.", true)]
+        public IDoubleSetting TargetLevel => InternalRegulationSettings.TargetValue;
+
+        [Obsolete("This property is obsolete. Use RegulationSettings.TargetType instead.", true)]
+        public RegulatedFrequencySweepMode Mode
+        {
+            get { return InternalRegulationSettings.TargetType == RegulationTarget.RmsLevel ? RegulatedFrequencySweepMode.RegulateLevel : RegulatedFrequencySweepMode.RegulateDistortion; }
+            set { InternalRegulationSettings.TargetType = value == RegulatedFrequencySweepMode.RegulateLevel ? RegulationTarget.RmsLevel : RegulationTarget.ThdNRatio; }
+        }
+
+        [Obsolete("This property is obsolete. Use RegulationSettings.TargetChannel instead.")]
+        public InputChannelIndex MeasuredThdNChannel
+        {
+            get { return InternalRegulationSettings.TargetChannel; }
+            set { InternalRegulationSettings.TargetChannel = value; }
+        }
+
+        [Obsolete("This property is obsolete. Use RegulationSettings.TargetChannel and RegulationSettings.MeasureAllChannels instead.")]
+        public MeasuredInputChannelIndex MeasuredLevelChannel
+        {
+            get { return InternalRegulationSettings.MeasureAllChannels ? MeasuredInputChannelIndex.All : (MeasuredInputChannelIndex)InternalRegulationSettings.TargetChannel; }
+            set
+            {
+                InternalRegulationSettings.MeasureAllChannels = value == MeasuredInputChannelIndex.All;
+                if (value != MeasuredInputChannelIndex.All)
+                    InternalRegulationSettings.TargetChannel = (InputChannelIndex)value;
+            }
+        }
+
         // API - Implementation of the BaseGenerator abstract property
         public override GenericBaseGenerator BaseGenerator => _generator;
         // API - Implementation for the Generator property
@@ -124,7 +162,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             _settling = new MOLSweepSettlingParametersCollection(context);
         }
 
-        public override void SerializeReportSettings(UserModel.Reports.ReportSection section)
+        public override void SerializeReportSettings(Reports.ReportSection section)
         {
             // Regulation settings are written after the base settings in the report section.
             base.SerializeReportSettings(section);

@@ -1,5 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
+using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;
