@@ -56,6 +56,9 @@ namespace DalleVex.FenmeVio.State.Facade
         public IEnumerable<KeyBoxItemInfo> GetKeyBoxItems() => _instrument.GetKeyBoxItems();
 
         /// <summary>Whether the instrument's key box licenses PESQ.</summary>
+        /// <summary>Whether the instrument is licensed for an option.</summary>
+        public bool IsOptionLicensed(TelviRixOption option) => _instrument.IsLicensed(option);
+
         public static bool IsPesqLicenseAvailable => Instance != null && Instance._instrument.IsLicensed(TelviRixOption.Pesq);
 
         /// <summary>Whether the instrument's key box licenses POLQA.</summary>

@@ -25,6 +25,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The FFT spectrum monitor: each input's spectrum.</summary>
         public FFTSpectrumMonitorKind FftSpectrumMonitor { get; } = new FFTSpectrumMonitorKind();
 
+        /// <summary>The bench mode: its signal path and measurements.</summary>
+        public BenchModeKind BenchMode { get; } = new BenchModeKind();
+
         /// <summary>The PSIO interface's monitor.</summary>
         public PsioMonitorKind PsioMonitor { get; } = new PsioMonitorKind();
 

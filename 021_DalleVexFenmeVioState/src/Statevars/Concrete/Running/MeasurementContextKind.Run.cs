@@ -209,6 +209,49 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return new OmDataChannelCollectionList(kept.Concat(new[] { measured }).ToArray());
         }
 
+        /// <summary>
+        /// One reading of the inputs for the bench meters: the generator plays through the
+        /// instrument while its inputs are acquired (or the measurement's files are read in their
+        /// place).
+        /// </summary>
+        internal OmDataChannelCollection AcquireReading()
+        {
+            if (SetupContext != null && SetupContext.IsInputFile.Value)
+            {
+                string[] files = FileAnalysisSettings.WaveFilePaths.FileNames.Where(f => !string.IsNullOrEmpty(f)).ToArray();
+                if (files.Length == 0)
+                    throw ApiExtensions.MakeException(APError.NoFileInputPathConfigured);
+                return ReadFiles(files);
+            }
+            return OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunSampleCount);
+        }
+
+        /// <summary>
+        /// A bench meter's reading of one channel's samples, in its base unit: RMS, peak and DC
+        /// level, crest factor and frequency; NaN for a meter that samples alone cannot give.
+        /// </summary>
+        internal static double MeterReading(SettlingMeterType meterType, double[] samples, IReadOnlyList<double> time)
+        {
+            if (samples.Length == 0)
+                return double.NaN;
+            double rms = Math.Sqrt(samples.Average(v => v * v));
+            switch (meterType)
+            {
+                case SettlingMeterType.RmsLevel:
+                    return rms;
+                case SettlingMeterType.PeakLevel:
+                    return samples.Max(v => Math.Abs(v));
+                case SettlingMeterType.DcLevel:
+                    return samples.Average();
+                case SettlingMeterType.CrestFactor:
+                    return rms > 0 ? samples.Max(v => Math.Abs(v)) / rms : double.NaN;
+                case SettlingMeterType.Frequency:
+                    return ZeroCrossingFrequency(samples, time);
+                default:
+                    return double.NaN;
+            }
+        }
+
         /// <summary>The frequency of a signal from its rising zero crossings (interpolated); 0 with fewer than two.</summary>
         private static double ZeroCrossingFrequency(double[] samples, IReadOnlyList<double> time)
         {

@@ -1,0 +1,105 @@
+using System;
+using System.Linq;
+using System.Xml;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.Csm;
+using DalleVex.Om.PpcLib;
+using DalleVex.Om.RealTime;
+using Xunit;
+
+namespace DalleVex.FenmeVio.State.Tests
+{
+    /// <summary>The bench mode on the stand-in instrument (demo mode), whose inputs hear the generator.</summary>
+    public class BenchModeKindsTests : IDisposable
+    {
+        public BenchModeKindsTests()
+        {
+            Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            OmManager.Initialize(null);
+            OmManager.Instance.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+        }
+
+        public void Dispose()
+        {
+            OmManager.Instance.Shutdown();
+        }
+
+        private static BenchModeKind Bench => OmManager.Instance.Statebase.BenchMode;
+
+        private static SignalPathSetupContext Setup => Bench.SignalPaths[0].SignalPathSetup;
+
+        [Fact]
+        public void ABenchMeasurementRunsOnceAndTellsItStopped()
+        {
+            int runningChanges = 0;
+            bool? runningDuring = null;
+            bool stopped = false;
+            Bench.IsRunningChanged += (s, e) =>
+            {
+                runningChanges++;
+                runningDuring = runningDuring ?? Bench.IsRunning(BenchTestFunction.Recorder);
+            };
+            Bench.MeasurementStopped += (ex, fromApi) => stopped = ex == null && !fromApi;
+
+            Bench.StartTimeSweep(false, null, false);
+
+            Assert.Equal(2, runningChanges);
+            Assert.True(runningDuring);
+            Assert.True(stopped);
+            Assert.True(Bench.IsIdle);
+        }
+
+        [Fact]
+        public void SettledReadingsGiveTheGeneratedLevelAndOneFrequencyForEachChannel()
+        {
+            Setup.Generator.On.Value = true;
+            Setup.Generator.Ampl.Amplitude[0].Value = 0.5;
+            Setup.Generator.Ampl.TrackFirst.Value = true;
+            var info = new SettlingMeterInfoCollection();
+            info.Add(0, SettlingMeterType.RmsLevel);
+            info.Add(0, SettlingMeterType.SampleRate);
+            int rounds = 0;
+
+            TimeDomainFilters.SettledValues reading = Bench.MakeSettledReading(info, () => rounds++, true).Single();
+
+            Assert.Equal(3, rounds);
+            Assert.Equal(new[] { 0.5, double.NaN, 0.5, double.NaN }.Select(v => Math.Round(v, 2)), reading.Readings.Select(v => Math.Round(v, 2)));
+            Assert.Equal(new[] { SettlerState.Settled, SettlerState.NotMeasured, SettlerState.Settled, SettlerState.NotMeasured }, reading.State);
+        }
+
+        [Fact]
+        public void SettlingSettingsFollowTheInputsChannelsAndResetAndRoundTrip()
+        {
+            TimeDomainSettlingParamsCollectionKind settling = Setup.TimeDomainSettling[0];
+            settling[SettlingMeterType.RmsLevel][3].Tolerance.Value = 5;
+            Setup.TimeSweepSettings.PreSweepDelay.Value = 1.5;
+
+            Setup.InputSettings[0].NumTraces.Value = 6;
+
+            Assert.Equal(6, settling[SettlingMeterType.RmsLevel].ChannelCount.Value);
+            Assert.Equal(1, settling[SettlingMeterType.SampleRate].ChannelCount.Value);
+            Assert.True(settling.HasChanged);
+            string written = Write();
+            OmManager.Initialize(null);
+            var document = new XmlDocument();
+            document.LoadXml(written);
+            OmManager.Instance.DeserializeFromXml(document.DocumentElement.FirstChild, 1, OmManager.Instance.Statebase);
+            Assert.Equal(5, Setup.TimeDomainSettling[0][SettlingMeterType.RmsLevel][3].Tolerance.Value);
+            Assert.Equal(1.5, Setup.TimeSweepSettings.PreSweepDelay.Value);
+            Setup.TimeDomainSettling[0].ResetValues();
+            Assert.False(Setup.TimeDomainSettling[0].HasChanged);
+        }
+
+        private static string Write()
+        {
+            var document = new XmlDocument();
+            XmlElement envelope = document.CreateElement("OmEnvelope");
+            document.AppendChild(envelope);
+            OmManager.Instance.SerializeToXml(envelope, new XmlProtectedDocument(document));
+            return document.OuterXml;
+        }
+    }
+}
