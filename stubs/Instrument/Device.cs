@@ -7,7 +7,7 @@
 // what is acquired is the generated signal itself. An instrument that the setting no longer names
 // counts as unplugged. It holds no key box entries and no keys, so it licenses no option and refuses
 // every licence file; it has no stored adjustment, and no accessory (ATA, pod, DCX, microphone power
-// module) or TEDS transducer is attached.
+// module), TEDS transducer or HDMI CEC device is attached.
 // DeviceBus.OpenDemo gives the same device for a model without a bus, for the program's demo mode.
 using System;
 using System.Collections.Generic;
@@ -255,6 +255,49 @@ namespace Instrument
                 _position += sampleCount;
             }
             return inputs;
+        }
+
+        /// <summary>
+        /// Sends an HDMI CEC frame (the header byte: initiator and follower address, then the
+        /// opcode and operands) and tells whether it went through: nothing is attached to this
+        /// instrument's HDMI ports, so no follower acknowledges a frame sent to it, while a
+        /// broadcast (follower 15), which nobody acknowledges, counts as sent.
+        /// </summary>
+        public bool SendCec(byte[] frame)
+        {
+            CheckOpen();
+            if (frame == null || frame.Length == 0)
+                throw new ArgumentException("A CEC frame needs its header byte.", nameof(frame));
+            return (frame[0] & 0x0F) == 0x0F;
+        }
+
+        /// <summary>The bytes the last PDM control code send clocked out (a code sent indefinitely once).</summary>
+        public byte[] PdmControlCodesSent { get; private set; } = new byte[0];
+
+        /// <summary>Whether a PDM control code is being sent indefinitely.</summary>
+        public bool PdmControlCodeRepeating { get; private set; }
+
+        /// <summary>
+        /// Clocks the control codes out on the PDM interface: each value as many times as its
+        /// count, most significant bit first or not, on the rising, falling or both clock edges
+        /// (edge 0 both, 1 rising, 2 falling). With <paramref name="indefinitely"/> the single code
+        /// keeps being sent.
+        /// </summary>
+        public void SendPdmControlCodes(byte[] values, short[] counts, bool msbFirst, int edge, bool indefinitely)
+        {
+            CheckOpen();
+            if (values.Length != counts.Length || edge < 0 || edge > 2)
+                throw new ArgumentException("Each PDM control code needs its count, and the edge is 0, 1 or 2.");
+            byte Order(byte v) => msbFirst ? v : (byte)Enumerable.Range(0, 8).Sum(b => ((v >> b) & 1) << (7 - b));
+            PdmControlCodesSent = values.SelectMany((v, i) => Enumerable.Repeat(Order(v), indefinitely ? 1 : counts[i])).ToArray();
+            PdmControlCodeRepeating = indefinitely;
+        }
+
+        /// <summary>Stops a control code that is sent indefinitely.</summary>
+        public void StopPdmControlCodes()
+        {
+            CheckOpen();
+            PdmControlCodeRepeating = false;
         }
 
         /// <summary>The rate measured at each of the first <paramref name="inputs"/> inputs: the generator's rate, as the inputs hear the outputs.</summary>

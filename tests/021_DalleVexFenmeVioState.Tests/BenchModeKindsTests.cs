@@ -93,6 +93,23 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.False(Setup.TimeDomainSettling[0].HasChanged);
         }
 
+        [Fact]
+        public void CecMessagesAndPdmControlCodesGoThroughTheInstrument()
+        {
+            var statebase = OmManager.Instance.Statebase;
+            statebase.ActiveSetup.OutputConnector.Value = OutputConnectorType.DigitalHdmi;
+            PdmOutputControlCodesKind codes = statebase.PdmMonitor.OutputControlCodes;
+            codes.ControlCodeSendType.Value = PdmControlCodeSendType.SingleCodeIndefinitely;
+
+            Assert.Equal(CecSendResult.Nak, statebase.SendCecMessage(CecMessageSendFrom.Source, CecDeviceType.DeviceTypeTv, 0x36, null, false));
+            Assert.Throws<APException>(() => codes.SendControlCodes());
+            codes.Active.Value = true;
+            codes.SendControlCodes();
+            Assert.True(codes.SendingContinuousControlCode.Value);
+            codes.StopSendingControlCodes();
+            Assert.False(codes.SendingContinuousControlCode.Value);
+        }
+
         private static string Write()
         {
             var document = new XmlDocument();

@@ -98,14 +98,15 @@ namespace DalleVex.Om.DigitalMetaData
     /// <summary>
     /// One metadata reading of a digital input: when, from what input, whether it was locked or
     /// timed out, the channel status of both subframes, the user bytes, the HDMI audio info frame,
-    /// and the other fields by key as text.
+    /// and the other fields by key, each as the value the input reports (text, a number or an
+    /// enum value such as the HDMI video resolution).
     /// </summary>
     public class DigitalMetaDataReading
     {
-        private readonly IDictionary<MetadataField, string> _values;
+        private readonly IDictionary<MetadataField, object> _values;
 
         public DigitalMetaDataReading(DateTime timestamp, InputType input, bool unlocked, bool timedOut,
-            byte[] cBytesA, byte[] cBytesB, byte[] uBytes, byte[] audioInfoFrame, IDictionary<MetadataField, string> values)
+            byte[] cBytesA, byte[] cBytesB, byte[] uBytes, byte[] audioInfoFrame, IDictionary<MetadataField, object> values)
         {
             Timestamp = timestamp;
             Input = input;
@@ -115,7 +116,7 @@ namespace DalleVex.Om.DigitalMetaData
             CBytesB = cBytesB;
             UBytes = uBytes;
             AudioInfoFrame = audioInfoFrame;
-            _values = values ?? new Dictionary<MetadataField, string>();
+            _values = values ?? new Dictionary<MetadataField, object>();
         }
 
         public DateTime Timestamp { get; }
@@ -149,11 +150,17 @@ namespace DalleVex.Om.DigitalMetaData
             return value == null ? MetaDataState.NotPresent : MetaDataState.Valid;
         }
 
+        /// <summary>A field's value as the input reports it (text, a number or an enum value); null when the reading does not hold it by key.</summary>
+        public object this[MetadataField field]
+        {
+            get { return _values.TryGetValue(field, out object value) ? value : null; }
+        }
+
         /// <summary>A field's value as text; null when the reading does not hold it.</summary>
         public string GetDecodedValue(MetadataField field)
         {
-            if (_values.TryGetValue(field, out string text))
-                return text;
+            if (_values.TryGetValue(field, out object value) && value != null)
+                return value is Enum key ? ResourceService.GetString(key) : Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
             if (MetaDataGroups.IsSubframeA(field) || MetaDataGroups.IsSubframeB(field))
                 return DecodeStatus(MetaDataGroups.IsSubframeA(field) ? CBytesA : CBytesB, MetaDataGroups.LookupA(field));
             if (AudioInfoFrame != null && field >= MetadataField.HdmiAifCodingType && field <= MetadataField.HdmiAifDownmix)

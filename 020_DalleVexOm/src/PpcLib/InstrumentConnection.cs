@@ -452,6 +452,47 @@ namespace DalleVex.Om.PpcLib
             _pipe.WriteTedsUserArea(module, channel, data);
         }
 
+        /// <summary>
+        /// Sends an HDMI CEC frame (header byte, then opcode and operands) on the instrument's
+        /// HDMI port: acknowledged, not acknowledged by the follower, or refused when it has no
+        /// header.
+        /// </summary>
+        public CecSendResult SendCecMessage(byte[] frame)
+        {
+            if (_pipe == null)
+            {
+                throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
+            }
+            if (frame == null || frame.Length == 0)
+            {
+                return CecSendResult.BadReq;
+            }
+            return _pipe.SendCec(frame) ? CecSendResult.Ack : CecSendResult.Nak;
+        }
+
+        /// <summary>
+        /// Sends PDM control codes to the microphone: each value as many times as its count, most
+        /// significant bit first or not, on the clock edges given (0 both, 1 rising, 2 falling); with
+        /// <paramref name="indefinitely"/> the single code repeats until stopped.
+        /// </summary>
+        public void SendPdmControlCodes(byte[] values, short[] counts, bool msbFirst, int edge, bool indefinitely)
+        {
+            if (_pipe == null)
+            {
+                throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
+            }
+            _pipe.SendPdmControlCodes(values, counts, msbFirst, edge, indefinitely);
+        }
+
+        /// <summary>Stops a PDM control code that is sent indefinitely; nothing happens without an instrument.</summary>
+        public void StopPdmControlCodes()
+        {
+            if (_pipe != null && _pipe.IsConnected)
+            {
+                _pipe.StopPdmControlCodes();
+            }
+        }
+
         #endregion
 
         #region Signals

@@ -56,6 +56,15 @@ namespace DalleVex.FenmeVio.State.Facade
         public IEnumerable<KeyBoxItemInfo> GetKeyBoxItems() => _instrument.GetKeyBoxItems();
 
         /// <summary>Whether the instrument's key box licenses PESQ.</summary>
+        /// <summary>Sends an HDMI CEC frame (header byte, then opcode and operands) through the instrument.</summary>
+        public CecSendResult SendCecMessage(byte[] frame) => _instrument.SendCecMessage(frame);
+
+        /// <summary>Sends PDM control codes to the microphone (see InstrumentConnection.SendPdmControlCodes).</summary>
+        public void SendPdmControlCodes(byte[] values, short[] counts, bool msbFirst, int edge, bool indefinitely) =>
+            _instrument.SendPdmControlCodes(values, counts, msbFirst, edge, indefinitely);
+
+        public void StopPdmControlCodes() => _instrument.StopPdmControlCodes();
+
         /// <summary>Whether the instrument is licensed for an option.</summary>
         public bool IsOptionLicensed(TelviRixOption option) => _instrument.IsLicensed(option);
 

@@ -116,6 +116,14 @@ namespace DalleVex.Om.PpcLib.Pipes
         /// <summary>Acquires the next <paramref name="sampleCount"/> samples of the first <paramref name="channels"/> inputs.</summary>
         public double[][] Acquire(int channels, int sampleCount) => Call(d => d.Acquire(channels, sampleCount));
 
+        /// <summary>Sends an HDMI CEC frame; whether a follower acknowledged it (a broadcast counts as acknowledged).</summary>
+        public bool SendCec(byte[] frame) => Call(d => d.SendCec(frame));
+
+        public void SendPdmControlCodes(byte[] values, short[] counts, bool msbFirst, int edge, bool indefinitely) =>
+            Call(d => d.SendPdmControlCodes(values, counts, msbFirst, edge, indefinitely));
+
+        public void StopPdmControlCodes() => Call(d => d.StopPdmControlCodes());
+
         public double[] MeasureInputRates(int inputs) => Call(d => d.MeasureInputRates(inputs));
 
         public void Dispose()

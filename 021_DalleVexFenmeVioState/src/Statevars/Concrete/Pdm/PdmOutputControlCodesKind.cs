@@ -1,4 +1,6 @@
+using System.Linq;
 using DalleVex.API;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
@@ -30,6 +32,29 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public CustomKind<PdmControlCode[]> ControlCodes { get; }
 
         public EnumKind<PdmControlCodeEdge> ControlCodeSendEdge { get; }
+
+        /// <summary>
+        /// Sends the codes to the microphone through the instrument: the list in series, or its
+        /// first code indefinitely (until <see cref="StopSendingControlCodes"/>), as the settings
+        /// say. Refused while the PDM interface is not in use.
+        /// </summary>
+        public void SendControlCodes()
+        {
+            if (!Active.Value)
+                throw ApiExtensions.MakeException(APError.PdmModuleNotPresent);
+            bool indefinitely = ControlCodeSendType.Value == PdmControlCodeSendType.SingleCodeIndefinitely;
+            PdmControlCode[] codes = indefinitely ? ControlCodes.Value.Take(1).ToArray() : ControlCodes.Value;
+            OmManager.Instance.SendPdmControlCodes(codes.Select(c => c.Value).ToArray(), codes.Select(c => c.Count).ToArray(),
+                ControlCodeMsbFirst.Value, (int)ControlCodeSendEdge.Value, indefinitely);
+            SendingContinuousControlCode.Value = indefinitely && codes.Length > 0;
+        }
+
+        /// <summary>Stops the code that is sent indefinitely.</summary>
+        public void StopSendingControlCodes()
+        {
+            OmManager.Instance.StopPdmControlCodes();
+            SendingContinuousControlCode.Value = false;
+        }
 
         /// <summary>Whether codes can be sent (the PDM interface is in use).</summary>
         public BoolKind Active { get; }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DalleVex.API;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Om.PpcLib;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
@@ -22,6 +23,32 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The message's operand bytes.</summary>
         public CustomKind<byte[]> CecMessageBytes { get; } = new CustomKind<byte[]>("CecMessageBytes", new byte[0]);
+
+        /// <summary>
+        /// Sends a CEC message from the analyzer in a role to a device: a ping (no opcode and no
+        /// operands) or the opcode, if any, followed by the operand bytes. The role must be
+        /// possible with the active signal path (see <see cref="ValidateCecSendFrom"/>); with
+        /// <paramref name="validExceptions"/> one that is not is refused with the reason, else the
+        /// first possible role sends. The analyzer's address is that of its role: a playback device
+        /// as source, the TV as sink or audio return transmitter, the audio system as audio return
+        /// receiver.
+        /// </summary>
+        public CecSendResult SendCecMessage(CecMessageSendFrom sendFrom, CecDeviceType follower, byte? opcode, byte[] operands, bool validExceptions)
+        {
+            SignalPathSetupContext setup = ActiveSetup;
+            CecMessageSendFrom role = ValidateCecSendFrom(sendFrom, validExceptions, OutputConnector.Value,
+                setup != null && setup.IsInputActive(InputConnectorType.VideoUnbalanced),
+                setup != null && setup.IsInputActive(InputConnectorType.VideoOptDigital),
+                OmManager.Instance?.HardwareInfo);
+            CecDeviceType initiator = role == API.CecMessageSendFrom.Source ? CecDeviceType.DeviceTypePlay1
+                : role == API.CecMessageSendFrom.ArcRx ? CecDeviceType.DeviceTypeAudio
+                : CecDeviceType.DeviceTypeTv;
+            var frame = new System.Collections.Generic.List<byte> { (byte)(((int)initiator << 4) | ((int)follower & 0x0F)) };
+            if (opcode != null)
+                frame.Add(opcode.Value);
+            frame.AddRange(operands ?? new byte[0]);
+            return OmManager.Instance.SendCecMessage(frame.ToArray());
+        }
 
         /// <summary>
         /// Whether the analyzer can send CEC messages in a role: as source its output must be HDMI,
