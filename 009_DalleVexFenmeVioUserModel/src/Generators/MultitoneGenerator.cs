@@ -13,6 +13,7 @@ using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.SignalAnalysis;
 using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.Core;
+using DalleVex.Om.Wave;
 using DalleVex.Om.Common;
 using AS = DalleVex.FenmeVio.State;
 using RPT = DalleVex.FenmeVio.Reports;

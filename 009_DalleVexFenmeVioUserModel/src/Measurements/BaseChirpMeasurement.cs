@@ -6,7 +6,6 @@ using DalleVex.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
-using DalleVex.FenmeVio.UserModelServices.UISerialization;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Results;
@@ -17,7 +16,6 @@ using DalleVex.FenmeVio.UserModel.Services;
 
 using OmOutputDomain = DalleVex.Om.Common.OutputDomain;
 using OmSettlingParametersType = DalleVex.Om.SettlingParametersType;
-using OmInputChannelIndex = DalleVex.Om.InputChannelIndex;
 using DalleVex.CustomProcessing;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements

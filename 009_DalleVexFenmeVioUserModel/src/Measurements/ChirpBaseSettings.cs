@@ -8,8 +8,6 @@ using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Common;
 using DalleVex.Om.Common;
-using DalleVexOmSbServicesDotNet;
-using UserModelUtils.UserModelUtils.AnalyzersAG;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements
 {

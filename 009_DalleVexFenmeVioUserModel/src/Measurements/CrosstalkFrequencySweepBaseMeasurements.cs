@@ -5,7 +5,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Results;
 using Om = DalleVex.Om;
-using OmResultType = DalleVex.Om.CustomProcessingResultType;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements
 {

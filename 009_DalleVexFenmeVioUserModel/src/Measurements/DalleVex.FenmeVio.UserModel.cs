@@ -4,9 +4,7 @@ using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Reports;
-using DalleVex.FenmeVio.UserModelServices.Sequences;
 using DalleVex.Core;
-using DalleVex.Om.SbServices;
 
 using System;
 using System.Collections.Generic;

@@ -130,7 +130,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             }
         }
         
-        public override DalleVex.FenmeVio.Reports.HelpContextId HelpId
+        public override HelpContextId HelpId
         {
             get
             {

@@ -6,6 +6,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Common;
 using DalleVex.Core;
+using DalleVex.Om.Common;
 using BlobHandle = DalleVex.Core.BlobHandle;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements

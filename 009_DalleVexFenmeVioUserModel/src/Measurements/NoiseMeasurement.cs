@@ -1,4 +1,3 @@
-using DalleVex.FenmeVio.Graphs;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;

@@ -1,5 +1,4 @@
 using DalleVex.API;
-using DalleVex.FenmeVio.Graphs;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;

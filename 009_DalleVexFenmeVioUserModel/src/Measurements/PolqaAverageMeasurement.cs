@@ -5,7 +5,6 @@ using DalleVex.FenmeVio.Reports;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;
-using DalleVex.FenmeVio.UserModel.Plots;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Common;

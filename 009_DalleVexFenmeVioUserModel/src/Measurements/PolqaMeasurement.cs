@@ -15,7 +15,6 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
     using DalleVex.FenmeVio.State.Facade;
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
     using DalleVex.Core;
-    using DalleVex.SbServices;
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
     /// <summary>

@@ -21,7 +21,7 @@ using DalleVex.Om.SbServices;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.ResultFile;
-using static DalleVex.FenmeVio.UserModel.Generators.BaseArbGenerator;
+using static DalleVex.FenmeVio.UserModel.Generators.BaseSineGenerator;
 using static DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.SignalPathSetupContext;
 using DalleVex.FenmeVio.State.Statebase;
 

@@ -13,7 +13,6 @@ using DalleVex.FenmeVio.UserModelServices;
 namespace DalleVex.FenmeVio.UserModel.Results
 {
     using System;
-    using UserModel;
 
 
     using DalleVex.API;

@@ -11,7 +11,6 @@ using DalleVex.FenmeVio.UserModelServices;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {
-    using UserModel;
 
 
     using DalleVex.API;
