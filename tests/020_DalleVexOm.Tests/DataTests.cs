@@ -147,5 +147,36 @@ namespace DalleVex.Om.Tests
                 null, DalleVex.API.NumberOfGraphPoints.GraphPointsAllPoints, 0);
             Assert.Equal(new[] { 1000.0, 10000 }, data.InterpolateOmDataChannelCollection(allPoints, Unit.Hertz, logAxis, Unit.Volts, logAxis, InterpolationType.Linear, ReferencedValues.Empty)[0].XValues.ToArray());
         }
+
+        [Fact]
+        public void HarmonicReadingShowsMeasuredBarsAsXyDataInItsUnit()
+        {
+            var labels = new[] { new HarmonicLabel(1, "Fund", true), new HarmonicLabel(2, "H2", false), new HarmonicLabel(3, "H3", false) };
+            var harm = new HarmonicDataChannelCollection(new[] { "Ch1", "Ch2" }, labels,
+                new[] { new[] { 1.0, 0.01, double.NaN }, new[] { 2.0, 0.02, 0.002 } }, Unit.Volts, DateTime.Now);
+
+            Assert.Same(harm, ((Data)harm).AsHarmonic());
+            Assert.Throws<InvalidCastException>(() => ((Data)harm).AsXY());
+            Assert.Equal(2, harm.Length);
+            Assert.False(harm.IsActive(0, 2));
+            Assert.True(harm.IsActive(1, 2));
+            Assert.False(harm.IsActive(2, 0));
+            Assert.Equal(20.0, harm.GetYValue(1, 1, Unit.mV, ReferencedValues.Empty), 9);
+            OmDataChannelCollection xy = harm.GetOmDataChannelCollection();
+            Assert.Equal(Unit.Harmonic, xy.XUnit);
+            Assert.Equal(new[] { 1.0, 2, 3 }, xy[1].XValues.ToArray());
+            Assert.Equal(new[] { 2.0, 0.02, 0.002 }, xy[1].YValues.ToArray());
+        }
+
+        [Fact]
+        public void BitstreamReadingEqualsTheDefaultOnlyBeforeSync()
+        {
+            Data nothing = new CompareBitstreamMetaData(0, -1, -1, new CompareBitstreamErrorInfo[0]);
+            var synced = new CompareBitstreamMetaData(100, 3, 99, new[] { new CompareBitstreamErrorInfo(50, 2, null, null, "x", false) });
+
+            Assert.True(CompareBitstreamMetaData.Default.Equals(nothing.AsBitstreamCompareData()));
+            Assert.False(CompareBitstreamMetaData.Default.Equals(synced));
+            Assert.False(synced.Equals(new CompareBitstreamMetaData(100, 3, 99, new CompareBitstreamErrorInfo[0])));
+        }
     }
 }

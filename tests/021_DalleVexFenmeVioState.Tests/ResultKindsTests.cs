@@ -75,6 +75,7 @@ namespace DalleVex.FenmeVio.State.Tests
         {
             var meter = new MeterKind(MeasurementResultType.LevelMeter);
             meter.Data.Value = new OmMeterDataChannelCollection(null, Unit.Volts, new[] { 0.5, 1.5, 0.05 }, DateTime.Now);
+            Assert.Equal(3, meter.ChannelCount.Value);
             meter.MeterChannels[0].UpperLimit.Value = 1.0;
             meter.MeterChannels[2].LowerLimit.Value = 0.1;
 

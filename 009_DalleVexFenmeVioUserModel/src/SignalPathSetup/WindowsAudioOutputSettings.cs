@@ -1,5 +1,6 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Core;
 using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.UserModel.SignalPathSetup

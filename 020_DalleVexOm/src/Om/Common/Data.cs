@@ -11,6 +11,8 @@ namespace DalleVex.Om.Common
         Meter,
         /// <summary>Harmonic distortion products.</summary>
         Harm,
+        /// <summary>The comparison of a received bitstream with its reference file.</summary>
+        BitstreamCompare,
     }
 
     /// <summary>
@@ -20,6 +22,9 @@ namespace DalleVex.Om.Common
     public abstract class Data
     {
         public abstract DatumType DatumType { get; }
+
+        /// <summary>The number of input channels the reading holds values of.</summary>
+        public abstract int ChannelCount { get; }
 
         /// <summary>The reading as appended XY acquisitions.</summary>
         public virtual OmDataChannelCollectionList AsAppendedXY()
@@ -37,6 +42,18 @@ namespace DalleVex.Om.Common
         public virtual OmMeterDataChannelCollection AsMeter()
         {
             throw NotA(nameof(OmMeterDataChannelCollection));
+        }
+
+        /// <summary>The reading as harmonic distortion products.</summary>
+        public virtual HarmonicDataChannelCollection AsHarmonic()
+        {
+            throw NotA(nameof(HarmonicDataChannelCollection));
+        }
+
+        /// <summary>The reading as the comparison of a received bitstream with its reference.</summary>
+        public virtual CompareBitstreamMetaData AsBitstreamCompareData()
+        {
+            throw NotA(nameof(CompareBitstreamMetaData));
         }
 
         protected InvalidCastException NotA(string kind)

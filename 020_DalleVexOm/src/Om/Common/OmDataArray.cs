@@ -83,6 +83,12 @@ namespace DalleVex.Om.Common
             get { return !XValues.Any(double.IsNaN) && !YValues.Any(double.IsNaN); }
         }
 
+        /// <summary>Whether the array holds numbers only, in ascending x order.</summary>
+        public bool IsValid
+        {
+            get { return IsAllNonNan && AreXValuesSorted; }
+        }
+
         private IEnumerable<Tuple<double, double>> Pairs()
         {
             for (int i = 1; i < Length; i++)

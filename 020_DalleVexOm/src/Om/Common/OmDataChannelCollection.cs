@@ -82,7 +82,7 @@ namespace DalleVex.Om.Common
             get { return _length; }
         }
 
-        public int ChannelCount
+        public override int ChannelCount
         {
             get { return _length / TraceCount; }
         }
@@ -152,7 +152,7 @@ namespace DalleVex.Om.Common
         /// <summary>Whether every array has numbers only, in ascending x order.</summary>
         public bool IsValid
         {
-            get { return Arrays().All(a => a.IsAllNonNan && a.AreXValuesSorted); }
+            get { return Arrays().All(a => a.IsValid); }
         }
 
         /// <summary>A copy whose arrays keep only their points without NaN, in ascending x order.</summary>

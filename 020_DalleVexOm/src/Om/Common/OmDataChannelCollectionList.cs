@@ -80,6 +80,12 @@ namespace DalleVex.Om.Common
             get { return _data.Select(d => d.DataSet); }
         }
 
+        /// <summary>The most channels a data set of the list holds; 0 for an empty list.</summary>
+        public override int ChannelCount
+        {
+            get { return _data.Length == 0 ? 0 : _data.Max(d => d.ChannelCount); }
+        }
+
         public int MaxDataLength
         {
             get { return _data.Length == 0 ? 0 : _data.Max(d => d.MaxDataLength); }

@@ -42,7 +42,7 @@ namespace DalleVex.Om.Common
             get { return _values.Length; }
         }
 
-        public int ChannelCount
+        public override int ChannelCount
         {
             get { return _values.Length; }
         }

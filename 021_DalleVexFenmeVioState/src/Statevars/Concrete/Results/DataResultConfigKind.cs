@@ -31,7 +31,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             : base(resultType, inputIndex)
         {
             _interpolationMode = interpolationMode;
-            ChannelCount = AddTransient(new IntKind("ChannelCount", 2, 0));
             DataSetCount = AddTransient(new IntKind("DataSetCount", 0, 0));
             ActiveDataSetSingle = Add(new CustomKind<DataSet>("ActiveDataSetSingle", DataSet.Default)
             {
@@ -66,9 +65,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
 
         /// <summary>Raised when a limit curve, whether it is applied or how channels follow it changed.</summary>
         public event EventHandler LimitDataChanged;
-
-        /// <summary>The number of channels of the result's data.</summary>
-        public IntKind ChannelCount { get; }
 
         /// <summary>The number of data sets the result holds.</summary>
         public IntKind DataSetCount { get; }
@@ -244,8 +240,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             {
                 new ScalarChange(DataSetCount, data?.Count ?? 0),
             };
-            if (data != null && data.Count > 0)
-                changes.Add(new ScalarChange(ChannelCount, data.Data.Max(d => d.ChannelCount)));
             AddCrosspointChanges(changes);
             ChangeBatch.Commit(changes);
         }

@@ -35,7 +35,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
         public IntKind Channel2 { get; }
 
         /// <summary>How many channels the meter shows (1 or 2).</summary>
-        public IntKind ChannelCount { get; }
+        public new IntKind ChannelCount { get; }
 
         /// <summary>Why the readings cannot be shown (the input has no signal ...); empty while they can.</summary>
         public StringKind IsValidReason { get; }

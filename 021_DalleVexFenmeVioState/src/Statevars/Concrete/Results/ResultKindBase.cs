@@ -52,6 +52,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             _inputIndex = Add(new IntKind("InputIndex", inputIndex, 0));
             Graph = Add(new GraphKind(resultType));
             Data = AddTransient(ResultValueKinds.ResultData("Data"));
+            ChannelCount = AddTransient(new IntKind("DataChannelCount", 2, 0));
             UserPassed = AddTransient(new CustomKind<bool?>("UserPassed"));
             CustomTraceStyles = Add(new CustomKind<DataInfoTraceStyleCollection>("CustomTraceStyles", DataInfoTraceStyleCollection.Empty)
             {
@@ -67,6 +68,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             _isValid = AddTransient(new BoolKind("IsValid", true));
             CustomName.ValueChanged += (s, e) => UpdateName();
             _resultType.ValueChanged += (s, e) => UpdateName();
+            Data.ValueChanged += (s, e) => OnDataChannelCountChanged();
         }
 
         /// <summary>The name the result is shown under: its custom name, else the name of its type.</summary>
@@ -116,6 +118,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
 
         /// <summary>The result's latest data (XY data by data set, or a meter reading); null before the first measurement.</summary>
         public CustomKind<Data> Data { get; }
+
+        /// <summary>The number of channels of the result's data (as the latest data holding channels has them).</summary>
+        public IntKind ChannelCount { get; }
+
+        private void OnDataChannelCountChanged()
+        {
+            int count = Data.Value?.ChannelCount ?? 0;
+            if (count > 0)
+                ChangeBatch.Commit(new List<StatebaseChange> { new ScalarChange(ChannelCount, count) });
+        }
 
         /// <summary>The pass or fail the user gave the result in a sequence (a pass/fail step), or null.</summary>
         public CustomKind<bool?> UserPassed { get; }
