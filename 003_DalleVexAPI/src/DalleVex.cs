@@ -780,13 +780,13 @@ namespace DalleVex.API
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 		A2dp = A2DP,
 		A2Dp = A2DP,
-		Auto,
+		Auto = 5,
 		Avrcp = AVRCP,
-		ConnectAllEnabled,
+		ConnectAllEnabled = 6,
 		Hfp = HFP,
-		HfpHf,
+		HfpHf = 7,
 		Hsp = HSP,
-		Sink,
+		Sink = 8,
 	}
 
 	public enum BluetoothProfileSet
@@ -940,8 +940,8 @@ namespace DalleVex.API
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 		CloseAudio,
 		HangUp = Hangup,
-		OpenAudio,
-		RejectCall,
+		OpenAudio = 6,
+		RejectCall = 7,
 	}
 
 	public enum BluetoothHfpAgCommand
@@ -954,7 +954,7 @@ namespace DalleVex.API
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 		CloseAudio,
 		HangUp = Hangup,
-		OpenAudio,
+		OpenAudio = 6,
 	}
 
 	public enum BluetoothHspHsCommand

@@ -8,6 +8,8 @@
 // counts as unplugged. It holds no key box entries and no keys, so it licenses no option and refuses
 // every licence file; it has no stored adjustment, and no accessory (ATA, pod, DCX, microphone power
 // module), TEDS transducer or HDMI CEC device is attached.
+// Its Bluetooth radio finds the devices that the setting FENMEVIO_BLUETOOTH names (ADDRESS=NAME;...) and
+// opens a link to one of them; a link ends when the device leaves the setting.
 // DeviceBus.OpenDemo gives the same device for a model without a bus, for the program's demo mode.
 using System;
 using System.Collections.Generic;
@@ -312,6 +314,55 @@ namespace Instrument
         {
             CheckOpen();
             return "The instrument " + Model + " " + SerialNumber + " holds no licence keys to check the file against.";
+        }
+
+        /// <summary>
+        /// The setting (an environment variable) that names the Bluetooth devices in range of the
+        /// instrument's Bluetooth radio: ADDRESS=NAME (several separated by ';'); none without it.
+        /// </summary>
+        public const string BluetoothSettingName = "FENMEVIO_BLUETOOTH";
+
+        private string _bluetoothLink;
+
+        /// <summary>The Bluetooth devices in range (address, name), as an inquiry of the radio finds them.</summary>
+        public KeyValuePair<string, string>[] BluetoothInquiry()
+        {
+            CheckOpen();
+            string setting = Environment.GetEnvironmentVariable(BluetoothSettingName) ?? string.Empty;
+            return setting.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(entry => entry.Split(new[] { '=' }, 2))
+                .Where(parts => parts[0].Trim().Length > 0)
+                .Select(parts => new KeyValuePair<string, string>(parts[0].Trim(), parts.Length > 1 ? parts[1].Trim() : string.Empty))
+                .ToArray();
+        }
+
+        /// <summary>Opens the radio's link to a device in range; a device out of range refuses, saying why.</summary>
+        public void BluetoothConnect(string address)
+        {
+            if (!BluetoothInquiry().Any(d => string.Equals(d.Key, address, StringComparison.OrdinalIgnoreCase)))
+            {
+                throw new InvalidOperationException("No Bluetooth device " + address + " is in range");
+            }
+            _bluetoothLink = address;
+        }
+
+        /// <summary>The address of the device the radio's link is open to; null when none is.</summary>
+        public string BluetoothLink
+        {
+            get
+            {
+                if (_bluetoothLink != null && !BluetoothInquiry().Any(d => string.Equals(d.Key, _bluetoothLink, StringComparison.OrdinalIgnoreCase)))
+                {
+                    _bluetoothLink = null;
+                }
+                return _bluetoothLink;
+            }
+        }
+
+        public void BluetoothDisconnect()
+        {
+            CheckOpen();
+            _bluetoothLink = null;
         }
 
         public void Dispose()

@@ -65,6 +65,12 @@ namespace DalleVex.Om.PpcLib
 
         public bool ConnectionLost => LostException != null;
 
+        /// <summary>
+        /// The instrument's Bluetooth radio (the connection to it): null in demo mode, before an
+        /// instrument is connected, or when the instrument has no Bluetooth module.
+        /// </summary>
+        public InstrumentPipe BluetoothRadio => _pipe != null && !_pipe.IsDemo && HardwareInfo.AzulVersion > 0 ? _pipe : null;
+
         /// <summary>The instruments on the bus.</summary>
         public UsbDeviceInfo[] EnumerateDevices()
         {

@@ -24,6 +24,28 @@ namespace DalleVex.Om.RealTimeComm
         public bool IsReceived { get; }
     }
 
+    /// <summary>
+    /// One AVRCP command of the Bluetooth module's log: when, which command (a pass-through
+    /// operation or a general purpose command) with its modifier, and whether it was received or sent.
+    /// </summary>
+    public class BluetoothAvrcpCommandInfo : MarshalByRefObject, ITimestampedItem, DalleVex.API.IBluetoothAvrcpCommandInfo
+    {
+        public BluetoothAvrcpCommandInfo(DateTime timestamp, string command, string modifier, bool isReceived, DalleVex.API.BluetoothAvrcpCommandInfoDisplayType displayType)
+        {
+            Timestamp = timestamp;
+            Command = command;
+            Modifier = modifier ?? string.Empty;
+            IsReceived = isReceived;
+            DisplayType = displayType;
+        }
+
+        public DateTime Timestamp { get; }
+        public string Command { get; }
+        public string Modifier { get; }
+        public bool IsReceived { get; }
+        public DalleVex.API.BluetoothAvrcpCommandInfoDisplayType DisplayType { get; }
+    }
+
     public static class TimestampedItemListExtensions
     {
         /// <summary>

@@ -126,6 +126,14 @@ namespace DalleVex.Om.PpcLib.Pipes
 
         public double[] MeasureInputRates(int inputs) => Call(d => d.MeasureInputRates(inputs));
 
+        public System.Collections.Generic.KeyValuePair<string, string>[] BluetoothInquiry() => Call(d => d.BluetoothInquiry());
+
+        public void BluetoothConnect(string address) => Call(d => d.BluetoothConnect(address));
+
+        public string BluetoothLink => Call(d => d.BluetoothLink);
+
+        public void BluetoothDisconnect() => Call(d => d.BluetoothDisconnect());
+
         public void Dispose()
         {
             _device.Dispose();

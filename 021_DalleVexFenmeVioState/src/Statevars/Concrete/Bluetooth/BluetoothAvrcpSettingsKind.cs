@@ -2,6 +2,7 @@ using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.Om.Common;
+using DalleVex.Om.RealTimeComm;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.Om.Statebase.Statevars.Concrete
@@ -78,6 +79,30 @@ namespace DalleVex.Om.Statebase.Statevars.Concrete
         public void SetVersion(BluetoothAvrcpVersion version)
         {
             VersionKind.Value = version;
+        }
+
+        private readonly System.Collections.Generic.List<BluetoothAvrcpCommandInfo> _commandLog = new System.Collections.Generic.List<BluetoothAvrcpCommandInfo>();
+
+        /// <summary>The AVRCP commands sent and received on the link, in the order they happened (running state).</summary>
+        public System.Collections.Generic.IEnumerable<BluetoothAvrcpCommandInfo> CommandLog
+        {
+            get
+            {
+                lock (_commandLog)
+                    return _commandLog.ToArray();
+            }
+        }
+
+        public void LogCommand(BluetoothAvrcpCommandInfo command)
+        {
+            lock (_commandLog)
+                _commandLog.InsertItemInOrder(command);
+        }
+
+        public void ClearCommandsLog()
+        {
+            lock (_commandLog)
+                _commandLog.Clear();
         }
 
         /// <summary>Sets the absolute volume; a value outside 0 to 127 is refused.</summary>
