@@ -81,6 +81,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ConnectedDevice.ValueChanged += (s, e) => MonitorItemsChanged?.Invoke(this, EventArgs.Empty);
             ConnectedState.ValueChanged += (s, e) => MonitorItemsChanged?.Invoke(this, EventArgs.Empty);
             ForceDisabled.ValueChanged += (s, e) => { if (ForceDisabled.Value) CloseLink(); };
+            foreach (Om.StatebaseServices.ConcreteKinds.ScalarKind kind in new Om.StatebaseServices.ConcreteKinds.ScalarKind[] { IsFirmwareUpdateRequired, ProfilesKind, A2dpEnabledKind, HfpHspEnabledKind, IsA2dpConnected, IsHfpConnected, IsHspConnected })
+                kind.ValueChanged += (s, e) => UpdateProfileValidity();
         }
 
         #region Settings (saved with the project)

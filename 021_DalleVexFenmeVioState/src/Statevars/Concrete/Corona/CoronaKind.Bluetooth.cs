@@ -4,5 +4,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     public partial class CoronaKind
     {
         public BluetoothKind Bluetooth { get; } = new BluetoothKind();
+
+        public Bluetooth5Kind Bluetooth5 { get; } = new Bluetooth5Kind();
     }
 }

@@ -185,6 +185,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 i.InputDomain.Value == Om.Common.InputDomain.Analog || i.InputDomain.Value == Om.Common.InputDomain.AnalogAcoustic);
             bool isFile = InputSettings[0].InputConnector.Value == InputConnectorType.AnalogFile || InputSettings[0].InputConnector.Value == InputConnectorType.DigitalFile;
             int analogChannels = analog?.NumTraces.Value ?? 0;
+            bool inputBle = active.Any(i => i.InputConnector.Value == InputConnectorType.BluetoothLe);
             ContextValidityFlags flags = ValidFlags.Value & ~(ContextValidityFlags.InvalidInputConnector | ContextValidityFlags.InvalidOutputConnector);
             if (!OutputConnectorValid.Value)
                 flags |= ContextValidityFlags.InvalidOutputConnector;
@@ -201,7 +202,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 new ScalarChange(IsOutputExternal, OutputConnector.Value == OutputConnectorType.None),
                 new ScalarChange(IsInputFile, isFile),
                 new ScalarChange(IsBluetoothActive, IsBluetooth(OutputConnector.Value) || active.Any(i => IsBluetooth(i.InputConnector.Value))),
-                new ScalarChange(IsSetDbsplActive, active.Any(i => i.AcousticInputs.Value)));
+                new ScalarChange(IsSetDbsplActive, active.Any(i => i.AcousticInputs.Value)),
+                new ScalarChange(BluetoothLeInput.IsActiveConnectorKind, inputBle),
+                new ScalarChange(BluetoothLeInput.IsConnectEnabledKind, inputBle && OutputConnector.Value != OutputConnectorType.BluetoothLe),
+                new ScalarChange(BluetoothLeOutput.IsInputBluetoothKind, inputBle));
         }
     }
 }

@@ -1,0 +1,30 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using DalleVex.API;
+using DalleVex.Core;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>The wait after a Bluetooth connect.</summary>
+    public partial class SequencerKind
+    {
+        /// <summary>
+        /// After a Bluetooth device connected, waits the sequence's output sample rate change delay
+        /// (seconds) when the signal path uses Bluetooth and audio runs on the link (the module
+        /// then changes its rate), reporting the wait's progress; the wait is cut short when the
+        /// audio stops running on the link.
+        /// </summary>
+        public static void DoBluetoothConnectDelay(SignalPathSetupContext setup, double delay, Func<BluetoothAudioRouting> audioRouting, MeasurementProgressEventHandler progress)
+        {
+            if (setup == null || !setup.IsBluetoothActive.Value || delay <= 0 || audioRouting() == BluetoothAudioRouting.None)
+                return;
+            var watch = Stopwatch.StartNew();
+            while (watch.Elapsed.TotalSeconds < delay && audioRouting() != BluetoothAudioRouting.None)
+            {
+                progress?.Invoke(Math.Min(100, 100 * watch.Elapsed.TotalSeconds / delay), ResourceService.GetString(ResourceString.WaitingForHardware));
+                Thread.Sleep(Math.Min(100, (int)Math.Ceiling((delay - watch.Elapsed.TotalSeconds) * 1000)));
+            }
+        }
+    }
+}
