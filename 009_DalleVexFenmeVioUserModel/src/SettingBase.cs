@@ -1,8 +1,11 @@
 namespace DalleVex.FenmeVio.UserModel
 {
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
+    using DalleVex.API;
     using DalleVex.Common;
+    using DalleVex.FenmeVio.State.Facade;
 
     /// <summary>
     /// Base of the user model's settings: the change notices a control or an API client listens
@@ -22,6 +25,12 @@ namespace DalleVex.FenmeVio.UserModel
         /// Raised before a value is changed; a listener that sets Cancel keeps the old value.
         /// </summary>
         public event CancelEventHandler BeforeValueChanged;
+
+        /// <summary>
+        /// Raised when a write of the value is refused; a listener may drop the refusal or have
+        /// the write made again with changes of its own (see <see cref="ExceptionRetryEventArgs"/>).
+        /// </summary>
+        public event EventHandler<ExceptionRetryEventArgs> OnException;
 
         public event PropertyChangedEventHandler PropertyChanged
         {
@@ -118,7 +127,9 @@ namespace DalleVex.FenmeVio.UserModel
 
         /// <summary>
         /// Runs a write of the value. When the write is refused (text that does not parse, a value
-        /// the state variable rejects), listeners are told the text changed so that a control
+        /// the state variable rejects), the OnException listeners are asked first: on Retry the
+        /// write is made again in one transaction with the changes they added, on Handled the
+        /// refusal ends here. Otherwise listeners are told the text changed so that a control
         /// shows the value that stays, and the refusal goes on to the caller.
         /// </summary>
         protected void TrySetValue(Action setValue)
@@ -126,6 +137,37 @@ namespace DalleVex.FenmeVio.UserModel
             try
             {
                 setValue();
+            }
+            catch (APException ex) when (OnException != null)
+            {
+                var args = new ExceptionRetryEventArgs(ex);
+                OnException?.Invoke(this, args);
+                if (args.Retry)
+                {
+                    RetrySetValue(setValue, args.Changes);
+                    return;
+                }
+
+                OnTextChanged(this, EventArgs.Empty);
+                if (!args.Handled)
+                    throw;
+            }
+            catch
+            {
+                OnTextChanged(this, EventArgs.Empty);
+                throw;
+            }
+        }
+
+        private void RetrySetValue(Action setValue, IEnumerable<Om.StatebaseServices.StatebaseChange> changes)
+        {
+            try
+            {
+                using (OmManager.Instance.MultipleChangeWrapper)
+                {
+                    OmManager.Instance.CommitMultipleChanges(changes);
+                    setValue();
+                }
             }
             catch
             {
@@ -147,6 +189,7 @@ namespace DalleVex.FenmeVio.UserModel
                 ValueChanged = null;
                 TextChanged = null;
                 BeforeValueChanged = null;
+                OnException = null;
                 _propertyChanged = null;
                 _activeChanged = null;
             }

@@ -157,7 +157,7 @@ namespace DalleVex.FenmeVio.UserModel.BenchMode
         /// Returns the first item of the matching type in signal path 0, and throws InternalError
         /// when none matches instead of returning null.
         /// </summary>
-        internal UserModel.Measurements.BaseMeasurement GetMeasurement(MeasurementType t)
+        internal Measurements.BaseMeasurement GetMeasurement(MeasurementType t)
         {
             foreach (MeasurementContextItemProxy mit in _signalPathMgr[0].MeasurementCollection.MeasurementContextItems)
             {

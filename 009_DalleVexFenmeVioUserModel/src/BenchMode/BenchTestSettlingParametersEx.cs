@@ -14,6 +14,7 @@ using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using TelviRixStateBase = DalleVex.FenmeVio.State.Statebase;
+using SettlingParametersEx = DalleVex.FenmeVio.UserModel.BenchMode.BenchMode.SettlingParametersEx;
 
 namespace DalleVex.FenmeVio.UserModel.BenchMode;
 
