@@ -24,4 +24,10 @@ namespace DalleVex.Core
         LongestTransmitLatency,
         AverageTransmitLatency,
     }
+
+    /// <summary>The progress messages of the Bluetooth module's calls (their text takes the device's address).</summary>
+    public enum BluetoothStatusMessage
+    {
+        QueryingFriendlyName,
+    }
 }

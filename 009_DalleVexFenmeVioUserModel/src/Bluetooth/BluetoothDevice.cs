@@ -28,7 +28,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth
         {
             // The list is a snapshot taken at construction; devices saved or removed later through
             // other paths do not appear here until a new list is built.
-            foreach (var device in Statebase.Statevars.Concrete.BluetoothSavedDeviceList.DeviceList)
+            foreach (var device in State.Statebase.Statevars.Concrete.BluetoothSavedDeviceList.DeviceList)
             {
                 _deviceList.Add(new BluetoothKnownDevice(device.Addr.ToString(), device.FriendlyName, device.DeviceClass));
             }
@@ -80,9 +80,9 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth
             // Count and the indexer still report the old devices afterwards.
             InvokeServices.DoInvoke(() =>
             {
-                foreach (var device in Statebase.Statevars.Concrete.BluetoothSavedDeviceList.DeviceList)
+                foreach (var device in State.Statebase.Statevars.Concrete.BluetoothSavedDeviceList.DeviceList)
                 {
-                    Statebase.Statevars.Concrete.BluetoothSavedDeviceList.RemoveDevice(device.Addr);
+                    State.Statebase.Statevars.Concrete.BluetoothSavedDeviceList.RemoveDevice(device.Addr);
                 }
             });
         }
@@ -99,7 +99,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth
                 // removed from the saved list; the lookup below catches that case.
                 UserModelUtils.CheckRange(index, _deviceList.Count);
                 var addr = new BTAddr(_deviceList[index].Address);
-                var device = Statebase.Statevars.Concrete.BluetoothSavedDeviceList.FindDevice(addr);
+                var device = State.Statebase.Statevars.Concrete.BluetoothSavedDeviceList.FindDevice(addr);
                 // A lookup that finds nothing returns a device whose address is empty rather than
                 // null, so emptiness is the not-found test.
                 if (device.Addr.IsEmpty) 
@@ -110,7 +110,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth
                 // The local entry is dropped only after the saved device is confirmed, so a
                 // not-found error leaves both lists unchanged.
                 _deviceList.RemoveAt(index);
-                Statebase.Statevars.Concrete.BluetoothSavedDeviceList.RemoveDevice(addr);
+                State.Statebase.Statevars.Concrete.BluetoothSavedDeviceList.RemoveDevice(addr);
             });
         }
 
@@ -123,7 +123,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth
             InvokeServices.DoInvoke(() =>
             {
                 var addr = new BTAddr(address);
-                var device = Statebase.Statevars.Concrete.BluetoothSavedDeviceList.FindDevice(addr);
+                var device = State.Statebase.Statevars.Concrete.BluetoothSavedDeviceList.FindDevice(addr);
                 // The address must exist in the saved list even if it is absent from the local
                 // snapshot; otherwise nothing is removed anywhere.
                 if (device.Addr.IsEmpty) 
@@ -143,7 +143,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth
                         break;
                     }
                 }
-                Statebase.Statevars.Concrete.BluetoothSavedDeviceList.RemoveDevice(addr);
+                State.Statebase.Statevars.Concrete.BluetoothSavedDeviceList.RemoveDevice(addr);
             });
         }
     }
@@ -262,7 +262,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth
                 {
                     // Notes are not cached; each read looks the device up again by address, so a
                     // device removed since this object was built makes the getter throw.
-                    var dev = Statebase.Statevars.Concrete.BluetoothSavedDeviceList.FindDevice(new BTAddr(Address));
+                    var dev = State.Statebase.Statevars.Concrete.BluetoothSavedDeviceList.FindDevice(new BTAddr(Address));
                     if (dev.Addr.IsEmpty)
                     {
                         throw ApiExtensions.MakeException(APError.AP_ERR_BLUETOOTH_DEVICE_NOT_FOUND);
@@ -277,7 +277,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth
             {
                 InvokeServices.DoInvoke(() =>
                 {
-                    var dev = Statebase.Statevars.Concrete.BluetoothSavedDeviceList.FindDevice(new BTAddr(Address));
+                    var dev = State.Statebase.Statevars.Concrete.BluetoothSavedDeviceList.FindDevice(new BTAddr(Address));
                     if (dev.Addr.IsEmpty)
                     {
                         throw ApiExtensions.MakeException(APError.AP_ERR_BLUETOOTH_DEVICE_NOT_FOUND);
@@ -286,7 +286,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth
                     {
                         // The update is keyed by the address found in the saved list rather than
                         // by this object's string.
-                        Statebase.Statevars.Concrete.BluetoothSavedDeviceList.UpdateDeviceNotes(dev.Addr, value);
+                        State.Statebase.Statevars.Concrete.BluetoothSavedDeviceList.UpdateDeviceNotes(dev.Addr, value);
                     }
                 });
             }

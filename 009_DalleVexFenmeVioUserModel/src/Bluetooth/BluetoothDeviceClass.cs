@@ -17,7 +17,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth {
 
         private readonly bool _requiresValidation;
 
-        public BluetoothDeviceClass(string deviceClassText, bool requiresValidation) {
+        public BluetoothDeviceClass(string deviceClassText, bool requiresValidation = false) {
             // The minor section covers bits 0-7, and the major section, chained after it, covers
             // bits 8-15.
             _minorDeviceSection = BitVector32.CreateSection(byte.MaxValue);

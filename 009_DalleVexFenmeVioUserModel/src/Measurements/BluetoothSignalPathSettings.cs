@@ -4,6 +4,7 @@ using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Properties;
+using DalleVex.FenmeVio.UserModel.Bluetooth;
 using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.Common;
 using InvokeServices = DalleVex.Common.InvokeServices;

@@ -94,6 +94,16 @@ namespace DalleVex.FenmeVio.UserModel.Reports
             AddSetting(label, name, setting.Text, fieldName);
         }
 
+        /// <summary>Adds a read-only setting's text, if the setting is active.</summary>
+        public void AddSetting(Enum label, StringReadOnlySetting setting) => AddSetting(label, null, setting, null);
+
+        public void AddSetting(Enum label, string name, StringReadOnlySetting setting, string fieldName)
+        {
+            if (setting == null || !setting.Active)
+                return;
+            AddSetting(label, name, setting.Text, fieldName);
+        }
+
         public void AddSetting(string field, string name, string value)
         {
             _settings.Add(new SettingEntry(field, name, value));

@@ -179,7 +179,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (ConnectedDevice.Value != null && ConnectedDevice.Value.Addr == addr)
                 CloseLink();
             UpdateDevice(addr, d => { d.Paired = false; d.LinkKey = string.Empty; }, false);
-            BluetoothSavedDeviceList.Remove(addr);
+            BluetoothSavedDeviceList.RemoveDevice(addr);
         }
 
         /// <summary>Removes devices from the device list: all, the paired or the unpaired ones; Known forgets the paired devices.</summary>

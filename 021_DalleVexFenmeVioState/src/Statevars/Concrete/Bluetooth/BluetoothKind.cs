@@ -360,7 +360,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             notes = notes ?? string.Empty;
             BTDeviceInfo[] list = DeviceList.Value.Select(d => d.Addr == device.Addr ? WithNotes(d, notes) : d).ToArray();
             DeviceList.Value = list;
-            BluetoothSavedDeviceList.UpdateNotes(device.Addr, notes);
+            BluetoothSavedDeviceList.UpdateDeviceNotes(device.Addr, notes);
             BTDeviceInfo connected = ConnectedDevice.Value;
             if (connected != null && connected.Addr == device.Addr)
                 ConnectedDevice.Value = WithNotes(connected, notes);
@@ -411,6 +411,23 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     return true;
                 default:
                     return false;
+            }
+        }
+
+        /// <summary>Whether a connect with the profile fits the module's profile set (A2DP and AVRCP fit every set, HFP and HSP the sets that have them).</summary>
+        public static bool IsValid(this BluetoothConnectProfile profile, BluetoothProfileSet set)
+        {
+            if (set == BluetoothProfileSet.None || set == BluetoothProfileSet.Unknown || set == BluetoothProfileSet.NoneProfileSet)
+                return false;
+            switch (profile)
+            {
+                case BluetoothConnectProfile.HFP:
+                case BluetoothConnectProfile.HfpHf:
+                    return set.HasHfp();
+                case BluetoothConnectProfile.HSP:
+                    return set.HasHandsFree() && !set.HasHfp();
+                default:
+                    return true;
             }
         }
 

@@ -44,12 +44,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             });
         }
 
-        public static void Remove(BTAddr address)
+        public static void RemoveDevice(BTAddr address)
         {
             Change(list => list.RemoveAll(d => d.Addr == address));
         }
 
-        public static void UpdateNotes(BTAddr address, string notes)
+        /// <summary>The device kept under the address; null when none is.</summary>
+        public static BTDeviceInfo FindDevice(BTAddr address)
+        {
+            lock (Lock)
+                return Devices.FirstOrDefault(d => d.Addr == address);
+        }
+
+        public static void UpdateDeviceNotes(BTAddr address, string notes)
         {
             Change(list => list.Where(d => d.Addr == address).ToList().ForEach(d => d.Notes = notes));
         }

@@ -22,7 +22,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     public class Bluetooth5Kind : ContainerKind
     {
         private const string NoModuleMessage = "The instrument has no Bluetooth 5 module.";
-        private Action<Exception> _reportError;
+        private Action<APException> _reportError;
 
         public Bluetooth5Kind()
             : base("Bluetooth5")
@@ -88,7 +88,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// it sets up), and reads the module's name and address (the settings that call it are
         /// made once the instrument is connected).
         /// </summary>
-        public void ConnectErrorServices(Action<Exception> reportError)
+        public void ConnectErrorServices(Action<APException> reportError)
         {
             _reportError = reportError;
             HwInfo hardware = OmManager.Instance?.HardwareInfo;
@@ -220,7 +220,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
             catch (InvalidOperationException e)
             {
-                _reportError?.Invoke(e);
+                _reportError?.Invoke(APError.BluetoothSetProfileFailed.MakeException(e));
             }
             finally
             {

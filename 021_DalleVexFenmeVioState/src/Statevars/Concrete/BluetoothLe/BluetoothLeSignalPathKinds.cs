@@ -46,15 +46,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     }
 
     /// <summary>
-    /// The LE audio unicast settings of a link: sample rate and frame duration (and for music the
-    /// latency profile), and the QoS set they make, named as LE audio names them
-    /// (kHz_frame_latency: frame 1 for 7.5 ms, 2 for 10 ms; latency 1 low, 2 high reliability).
+    /// The LE audio settings of a stream (unicast music or voice, broadcast): sample rate and
+    /// frame duration (and the latency profile), and the QoS set they make, named as LE audio
+    /// names them (kHz_frame_latency: frame 1 for 7.5 ms, 2 for 10 ms; latency 1 low, 2 high reliability).
     /// </summary>
-    public abstract class BluetoothLeUnicastSettingsKind : ContainerKind
+    public abstract class BluetoothLeAudioSettingsKind : ContainerKind
     {
         private readonly StringKind _qosSet;
 
-        protected BluetoothLeUnicastSettingsKind(string name, BleSampleRate sampleRate)
+        protected BluetoothLeAudioSettingsKind(string name, BleSampleRate sampleRate)
             : base(name)
         {
             SampleRate = Add(new EnumKind<BleSampleRate>("SampleRate", sampleRate));
@@ -83,7 +83,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
     }
 
-    public class BluetoothLeUnicastMusicSettingsKind : BluetoothLeUnicastSettingsKind
+    public class BluetoothLeUnicastMusicSettingsKind : BluetoothLeAudioSettingsKind
     {
         public BluetoothLeUnicastMusicSettingsKind()
             : base("UnicastMusicSettings", BleSampleRate.F48000)
@@ -99,7 +99,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     }
 
     /// <summary>Voice runs at low latency, at 16 or 32 kHz.</summary>
-    public class BluetoothLeUnicastVoiceSettingsKind : BluetoothLeUnicastSettingsKind
+    public class BluetoothLeUnicastVoiceSettingsKind : BluetoothLeAudioSettingsKind
     {
         public BluetoothLeUnicastVoiceSettingsKind()
             : base("UnicastVoiceSettings", BleSampleRate.F16000)
@@ -107,6 +107,42 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         protected override bool LowLatency => true;
+    }
+
+    /// <summary>
+    /// The LE audio broadcast (Auracast) the module sends: public or private, encrypted with a
+    /// broadcast code, its id, the stream's audio settings, its presentation delay (µs) and channels.
+    /// </summary>
+    public class BluetoothLeBroadcastSettingsKind : BluetoothLeAudioSettingsKind
+    {
+        /// <summary>A broadcast code has at most 16 characters.</summary>
+        public const int MaxBroadcastCodeLength = 16;
+
+        public BluetoothLeBroadcastSettingsKind()
+            : base("BroadcastSettings", BleSampleRate.F48000)
+        {
+            PublicBroadcast = Add(new BoolKind("PublicBroadcast", true));
+            Encrypted = Add(new BoolKind("Encrypted"));
+            Id = Add(new IntKind("Id", 1, 0, 0xFFFFFF));
+            BroadcastCode = Add(new StringKind("BroadcastCode"));
+            AudioQuality = Add(new EnumKind<BleAudioQuality>("AudioQuality", BleAudioQuality.High));
+            LatencyProfile = Add(new EnumKind<BleAuracastLatency>("LatencyProfile", BleAuracastLatency.HighReliability));
+            PresentationDelay = Add(new IntKind("PresentationDelay", 40000, 0, 16777215));
+            AudioChannels = Add(new EnumKind<BleAudioChannels>("AudioChannels", BleAudioChannels.Stereo));
+            LatencyProfile.ValueChanged += (s, e) => UpdateQosSet();
+            UpdateQosSet();
+        }
+
+        public BoolKind PublicBroadcast { get; }
+        public BoolKind Encrypted { get; }
+        public IntKind Id { get; }
+        public StringKind BroadcastCode { get; }
+        public EnumKind<BleAudioQuality> AudioQuality { get; }
+        public EnumKind<BleAuracastLatency> LatencyProfile { get; }
+        public IntKind PresentationDelay { get; }
+        public EnumKind<BleAudioChannels> AudioChannels { get; }
+
+        protected override bool LowLatency => LatencyProfile != null && LatencyProfile.Value == BleAuracastLatency.LowLatency;
     }
 
     /// <summary>The profile a signal path asks the Bluetooth 5 module for; the module's link follows it.</summary>

@@ -18,5 +18,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public BluetoothLeUnicastMusicSettingsKind UnicastMusicSettings { get; } = new BluetoothLeUnicastMusicSettingsKind();
 
         public BluetoothLeUnicastVoiceSettingsKind UnicastVoiceSettings { get; } = new BluetoothLeUnicastVoiceSettingsKind();
+
+        public BluetoothLeBroadcastSettingsKind BroadcastSettings { get; } = new BluetoothLeBroadcastSettingsKind();
     }
 }
