@@ -63,7 +63,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>Chooses a curve file of the project, or none (null).</summary>
-        public void SelectCurve(BlobHandle handle, ReferencedValues unitRefs)
+        public void SelectCurve(BlobHandle handle, IReferencedValues unitRefs)
         {
             ChangeBatch.Commit(new ScalarChange(AmplifierCorrectionCurveHandle, handle));
         }
