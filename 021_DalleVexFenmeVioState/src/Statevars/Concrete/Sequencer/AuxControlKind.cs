@@ -13,7 +13,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// they make (<see cref="HexValue"/>, bit i for line i). The byte is inactive while a line is
     /// neither On nor Off. <see cref="Enabled"/> says whether the setting is used at all.
     /// </summary>
-    public class AuxControlKind : ContainerKind, IArrayLookupKind<EnumKind<AuxControlState>>
+    public class AuxControlKind : ContainerKind, IArrayLookupKind<EnumKind<AuxControlState>>, IAuxControlState
     {
         public const int LineCount = 8;
 
@@ -45,6 +45,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public EnumKind<AuxControlState> this[int index]
         {
             get { return _lines[index]; }
+        }
+
+        /// <summary>The state of line <paramref name="bit"/>, as a GPI reading is matched against it.</summary>
+        public AuxControlState GetState(int bit)
+        {
+            return _lines[bit].Value;
         }
 
         /// <summary>
