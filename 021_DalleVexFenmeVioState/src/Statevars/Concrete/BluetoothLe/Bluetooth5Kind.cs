@@ -200,12 +200,22 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             });
         }
 
+        private Dictionary<StreamInfoType, string> _streamInfo = new Dictionary<StreamInfoType, string>();
+
+        /// <summary>What the module reports of the stream its link runs (empty for what it does not report, or without a stream).</summary>
+        public string GetStreamInfo(StreamInfoType infoType)
+        {
+            string value;
+            return _streamInfo.TryGetValue(infoType, out value) ? value : string.Empty;
+        }
+
         /// <summary>
-        /// A signal path asks for a profile: the link to the paired device runs it (Broadcast
-        /// needs no device). Without a module or a device the profile stays as it is, and the
-        /// error handler hears why.
+        /// A signal path asks for a profile, with the audio settings of its stream: the link to
+        /// the paired device runs it (Broadcast needs no device), and the stream is set up as the
+        /// settings say. Without a module or a device the profile stays as it is, and the error
+        /// handler hears why.
         /// </summary>
-        public void RequestProfile(BleProfile profile)
+        public void RequestProfile(BleProfile profile, BluetoothLeAudioSettingsKind settings = null)
         {
             if (profile == ConnectedProfileKind.Value)
                 return;
@@ -216,6 +226,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 bool needsDevice = profile != BleProfile.None && profile != BleProfile.Disconnected && profile != BleProfile.Broadcast && profile != BleProfile.BroadcastSource;
                 if (needsDevice && PairedAddress.Value.Length == 0)
                     throw new InvalidOperationException("No Bluetooth device is paired.");
+                _streamInfo = DescribeStream(profile, settings);
                 ConnectedProfileKind.Value = profile;
             }
             catch (InvalidOperationException e)
@@ -226,6 +237,25 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             {
                 IsConnecting.Value = false;
             }
+        }
+
+        /// <summary>The stream an LE audio link runs: LC3 at the settings' rate and frame duration (a broadcast also its id, presentation delay in µs and encryption).</summary>
+        private static Dictionary<StreamInfoType, string> DescribeStream(BleProfile profile, BluetoothLeAudioSettingsKind settings)
+        {
+            var info = new Dictionary<StreamInfoType, string>();
+            if (settings == null)
+                return info;
+            info[StreamInfoType.StreamType] = ResourceService.GetString(profile);
+            info[StreamInfoType.Codec] = "LC3";
+            info[StreamInfoType.SamplingRate] = ((int)settings.SampleRate.Value * 1000).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            info[StreamInfoType.FrameDuration] = settings.FrameDuration.Value == BleFrameDuration.Frame7_5 ? "7.5" : "10";
+            if (settings is BluetoothLeBroadcastSettingsKind broadcast)
+            {
+                info[StreamInfoType.BroadId] = broadcast.Id.Value.ToString("X6");
+                info[StreamInfoType.Pdel] = broadcast.PresentationDelay.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                info[StreamInfoType.Encrypted] = broadcast.Encrypted.Value.ToString();
+            }
+            return info;
         }
     }
 }

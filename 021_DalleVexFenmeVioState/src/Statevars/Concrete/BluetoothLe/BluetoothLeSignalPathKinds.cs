@@ -30,12 +30,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public BluetoothLeOutputKind()
             : base("BluetoothLeOutput")
         {
-            DefaultVolume = Add(new IntKind("DefaultVolume", 100, 0, 100));
+            DefaultVolume = Add(new IntKind("DefaultVolume", 127, 0, 127));
             SetDefaultVolume = Add(new BoolKind("SetDefaultVolume"));
             IsInputBluetoothKind = AddTransient(new BoolKind("IsInputBluetooth"));
         }
 
-        /// <summary>The device's volume in percent, set when <see cref="SetDefaultVolume"/>.</summary>
+        /// <summary>The device's volume (0 to 127), set when <see cref="SetDefaultVolume"/>.</summary>
         public IntKind DefaultVolume { get; }
 
         public BoolKind SetDefaultVolume { get; }
@@ -83,10 +83,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
     }
 
+    [KindTag("BluetoothLeUnicastMusic")]
     public class BluetoothLeUnicastMusicSettingsKind : BluetoothLeAudioSettingsKind
     {
         public BluetoothLeUnicastMusicSettingsKind()
-            : base("UnicastMusicSettings", BleSampleRate.F48000)
+            : base("BluetoothLeUnicastMusic", BleSampleRate.F48000)
         {
             LatencyProfile = Add(new EnumKind<BleUCastMusicLatency>("LatencyProfile", BleUCastMusicLatency.HighReliability));
             LatencyProfile.ValueChanged += (s, e) => UpdateQosSet();
@@ -99,10 +100,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     }
 
     /// <summary>Voice runs at low latency, at 16 or 32 kHz.</summary>
+    [KindTag("BluetoothLeUnicastVoice")]
     public class BluetoothLeUnicastVoiceSettingsKind : BluetoothLeAudioSettingsKind
     {
         public BluetoothLeUnicastVoiceSettingsKind()
-            : base("UnicastVoiceSettings", BleSampleRate.F16000)
+            : base("BluetoothLeUnicastVoice", BleSampleRate.F32000)
         {
         }
 
@@ -113,22 +115,23 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// The LE audio broadcast (Auracast) the module sends: public or private, encrypted with a
     /// broadcast code, its id, the stream's audio settings, its presentation delay (µs) and channels.
     /// </summary>
+    [KindTag("BluetoothLeBroadcast")]
     public class BluetoothLeBroadcastSettingsKind : BluetoothLeAudioSettingsKind
     {
         /// <summary>A broadcast code has at most 16 characters.</summary>
         public const int MaxBroadcastCodeLength = 16;
 
         public BluetoothLeBroadcastSettingsKind()
-            : base("BroadcastSettings", BleSampleRate.F48000)
+            : base("BluetoothLeBroadcast", BleSampleRate.F48000)
         {
             PublicBroadcast = Add(new BoolKind("PublicBroadcast", true));
             Encrypted = Add(new BoolKind("Encrypted"));
-            Id = Add(new IntKind("Id", 1, 0, 0xFFFFFF));
+            Id = Add(new IntKind("Id", 0x223344, 0, 0xFFFFFF));
             BroadcastCode = Add(new StringKind("BroadcastCode"));
-            AudioQuality = Add(new EnumKind<BleAudioQuality>("AudioQuality", BleAudioQuality.High));
+            AudioQuality = Add(new EnumKind<BleAudioQuality>("AudioQuality", BleAudioQuality.Standard));
             LatencyProfile = Add(new EnumKind<BleAuracastLatency>("LatencyProfile", BleAuracastLatency.HighReliability));
-            PresentationDelay = Add(new IntKind("PresentationDelay", 40000, 0, 16777215));
-            AudioChannels = Add(new EnumKind<BleAudioChannels>("AudioChannels", BleAudioChannels.Stereo));
+            PresentationDelay = Add(new IntKind("ProcessDelay", 40000, 0, 16777215));
+            AudioChannels = Add(new EnumKind<BleAudioChannels>("Channels", BleAudioChannels.Stereo));
             LatencyProfile.ValueChanged += (s, e) => UpdateQosSet();
             UpdateQosSet();
         }
@@ -156,7 +159,27 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         protected override void OnValueChanged(System.EventArgs e)
         {
             base.OnValueChanged(e);
-            this.FindAncestorOf<CoronaKind>()?.Bluetooth5.RequestProfile(Value);
+            SignalPathSetupContext setup = this.FindAncestorOf<SignalPathSetupContext>();
+            BluetoothLeAudioSettingsKind settings = null;
+            if (setup != null)
+            {
+                switch (Value)
+                {
+                    case BleProfile.Music:
+                    case BleProfile.UnicastMusicSource:
+                        settings = setup.UnicastMusicSettings;
+                        break;
+                    case BleProfile.Voice:
+                    case BleProfile.UnicastVoiceSource:
+                        settings = setup.UnicastVoiceSettings;
+                        break;
+                    case BleProfile.Broadcast:
+                    case BleProfile.BroadcastSource:
+                        settings = setup.BroadcastSettings;
+                        break;
+                }
+            }
+            this.FindAncestorOf<CoronaKind>()?.Bluetooth5.RequestProfile(Value, settings);
         }
     }
 }
