@@ -198,7 +198,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 				
 				ss.Sheets.Add(sheetPhase);
 				
-				DataExportHelper.ExportSpreadsheet(ss, fileName, true);
+				DataExportHelper.ExportSpreadsheet(ss, fileName, true, false, null);
 			}
 		}
 
