@@ -435,7 +435,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 			{
 				AudioFileState state = new AudioFileState(folder, filename)
 				{
-					AudioType = audioType.ToRecordedAudioType(),
+					AudioType = Enums.ToRecordedAudioType(audioType),
 					BitDepth = bitDepth,
 					Replace = replaceExisting
 				};

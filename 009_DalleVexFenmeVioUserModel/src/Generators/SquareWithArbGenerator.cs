@@ -13,7 +13,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     /// Continuous square-wave generator that also implements ISplitSineWithArbGenerator, so it can
     /// be used wherever a split-sine generator is expected.
     /// </summary>
-    public class SquareWithArbGenerator : ContinuousSineWithArbGenerator, ISquareWithArbGenerator, ISplitSineWithArbGenerator
+    public class SquareWithArbGenerator : ContinuousSineWithArbGenerator, ISquareWithArbGenerator, ISplitSineWithArbGenerator, ISineWithArbGenerator
     {
         public SplitFrequencyGenerator SplitFrequencySettings;
         public SplitPhaseGenerator SplitPhaseSettings;
@@ -123,6 +123,9 @@ namespace DalleVex.FenmeVio.UserModel.Generators
         /// </summary>
         public override IEnumSetting<NoiseShape> NoiseShapeSetting { get { return _noiseShapeSetting; } }
         public NoiseShape NoiseShape { get { return _noiseShapeSetting.Value; } set { _noiseShapeSetting.Value = value; } }
+
+        // The sine generator's type (sine or file) for the API; Type here is the square wave generator's.
+        GeneratorType ISineWithArbGenerator.Type { get { return InvokeServices.DoInvoke(() => this._generator.GeneratorType.Value.ToSine()); } }
 
         SplitSineWithFileGeneratorType ISplitSineWithArbGenerator.Type { get { return InvokeServices.DoInvoke(() => this._generator.GeneratorType.Value.ToSplitSineWithFile()); } }
     }

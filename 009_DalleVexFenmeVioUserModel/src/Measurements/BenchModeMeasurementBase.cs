@@ -66,7 +66,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
 		protected IGraph GetResult(MeasurementResultType resultType)
 		{
-			return InvokeServices.DoInvoke(() => Results[resultType]);
+			return InvokeServices.DoInvoke(() => (IGraph)Results[resultType]);
 		}
 
 		public bool Append

@@ -22,7 +22,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             InternalGenerator = new ContinuousSweepGenerator(context.SetupContext, context.Settings);
             _additionalAcquisitionTime = new DoubleSetting(context.Settings.Acquisition.ExtraAcqTime, context.SetupContext.UnitReferences);
             // Registered with the report under the Delay label.
-            AddSettingToReport(Reports.ReportLabel.Delay, _additionalAcquisitionTime, false);
+            AddSettingToReport(FenmeVio.Reports.ReportLabel.Delay, _additionalAcquisitionTime, false);
             _nestedSweepSettings = new NestedSweepSettings(context.Settings.NestedSweepSettings, context.UnitReferences);
         }
 

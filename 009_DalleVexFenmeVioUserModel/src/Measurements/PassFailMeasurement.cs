@@ -315,7 +315,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 			// whether an unchanged verdict rewrites the entry.
 			sequenceResults.AddOrUpdateResult(new SequenceResult(0, -1, measurementName, new[] { resultLabel },
 				MeasurementResultType.PassFailResponse, SignalPathName, Name, Type, "",
-				ContextRecord.Settings.PassedLastRun.Value), updateOnlyIfPassFailChanged);
+				ContextRecord.Settings.PassedLastRun.Value, null), updateOnlyIfPassFailChanged);
 		}
 
 		#endregion
