@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Core.Services;
+using DalleVex.Om.Common;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>Running the sequence.</summary>
+    public partial class SequencerKind
+    {
+        /// <summary>
+        /// Runs the sequence of the current sequence group, or a part of it: with a
+        /// <paramref name="context"/> that measurement alone (or, with
+        /// <paramref name="runFromStartingObject"/>, the sequence from it on), with only a
+        /// <paramref name="signalPath"/> that signal path's checked measurements, with neither the
+        /// whole sequence (pre-sequence steps, the checked measurements of the checked signal
+        /// paths with their checked steps, post-sequence steps). A prompt step shows its prompt;
+        /// cancelling it, or a measurement that fails its limits where its failure behavior
+        /// cancels, ends the run. Afterwards the results are appended to the table and the
+        /// statistics written when the project asks for it, and SequenceStopping tells how the
+        /// run ended. A run already going is not started again.
+        /// </summary>
+        public void Start(MeasurementContextKind context, SignalPathKind signalPath, bool runFromStartingObject,
+            Action<string, MeasurementProgressEventHandler> appendDataToTable, Action<string, MeasurementProgressEventHandler> writeStatsLogFile,
+            bool isRetry, string deviceId, MeasurementProgressEventHandler progress)
+        {
+            CoronaKind root = FindAncestor<CoronaKind>();
+            if (root == null || SequenceRunning.Value)
+                return;
+            progress = progress ?? ((p, m) => { });
+            int group = root.ActiveSequenceGroupIndex;
+            bool wholeSequence = context == null && signalPath == null || runFromStartingObject;
+            List<Action> run = Plan(root, group, context, signalPath, runFromStartingObject, progress);
+
+            SequenceRunning.Value = true;
+            StartTime.Value = DateTime.Now;
+            SequenceCompletedStatus status = SequenceCompletedStatus.Completed;
+            string error = null;
+            try
+            {
+                SequenceStarting?.Invoke(wholeSequence);
+                foreach (Action item in run)
+                    item();
+                SequenceGroupKind sequenceGroup = root.SequenceGroups.Items.ElementAtOrDefault(group);
+                if (AppendDataToTable.IsChecked(group))
+                    appendDataToTable?.Invoke(AppendDataFileName.Value, progress);
+                if (sequenceGroup != null && sequenceGroup.WriteStatsFile.Value)
+                    writeStatsLogFile?.Invoke(sequenceGroup.StatsFileName.Value, progress);
+            }
+            catch (SequenceEndedException e)
+            {
+                status = e.Status;
+            }
+            catch (CancelException)
+            {
+                status = SequenceCompletedStatus.SequenceCancelledByUser;
+            }
+            catch (Exception e)
+            {
+                status = SequenceCompletedStatus.SequenceAbortedByError;
+                error = e.Message;
+            }
+            finally
+            {
+                Passed = status == SequenceCompletedStatus.Completed && !_failed;
+                ExecTime.Value = DateTime.Now - StartTime.Value;
+                SequenceRunning.Value = false;
+            }
+            SequenceStopping?.Invoke(new SequenceStoppingInfo(status, error), progress);
+        }
+
+        private bool _failed;
+
+        /// <summary>The steps and measurements of the run, in order.</summary>
+        private List<Action> Plan(CoronaKind root, int group, MeasurementContextKind context, SignalPathKind signalPath, bool fromStartingObject, MeasurementProgressEventHandler progress)
+        {
+            _failed = false;
+            var run = new List<Action>();
+            if (context != null && !fromStartingObject)
+            {
+                run.Add(() => RunMeasurement(context, group, progress));
+                return run;
+            }
+            IEnumerable<SignalPathKind> paths = signalPath != null && !fromStartingObject
+                ? new[] { signalPath }
+                : root.SignalPaths.Items.Where(sp => sp.CheckedState.IsChecked(group));
+            bool whole = signalPath == null || fromStartingObject;
+            if (whole)
+                run.AddRange(Steps(PreSequenceSteps, group, progress));
+            foreach (SignalPathKind path in paths)
+            {
+                foreach (MeasurementContextKind measurement in path.MeasurementContexts.Where(c => !(c is SignalPathSetupContext) && c.CheckedState.IsChecked(group)))
+                {
+                    MeasurementContextKind current = measurement;
+                    run.Add(() => RunMeasurement(current, group, progress));
+                }
+            }
+            if (whole)
+                run.AddRange(Steps(PostSequenceSteps, group, progress));
+            if (fromStartingObject && context != null)
+            {
+                int start = 0;
+                var ordered = Steps(PreSequenceSteps, group, progress).Count;
+                foreach (SignalPathKind path in paths)
+                {
+                    foreach (MeasurementContextKind measurement in path.MeasurementContexts.Where(c => !(c is SignalPathSetupContext) && c.CheckedState.IsChecked(group)))
+                    {
+                        if (measurement == context)
+                            start = ordered;
+                        ordered++;
+                    }
+                }
+                run = run.Skip(start).ToList();
+            }
+            return run;
+        }
+
+        private List<Action> Steps(SequenceStepCollectionKind steps, int group, MeasurementProgressEventHandler progress)
+        {
+            return steps.Items.Where(s => s.CheckState.IsChecked(group)).Select(s => (Action)(() => RunStep(s, progress))).ToList();
+        }
+
+        /// <summary>A measurement's checked steps, then the measurement; a failure of its limits ends the run where its failure behavior cancels.</summary>
+        private void RunMeasurement(MeasurementContextKind context, int group, MeasurementProgressEventHandler progress)
+        {
+            foreach (Action step in Steps(context.SequenceSteps, group, progress))
+                step();
+            context.Start(progress, false);
+            bool failed = context.ResultList.Items.Any(r => IsFailure(r.CheckPassedLimits(null)));
+            if (!failed)
+                return;
+            _failed = true;
+            if (context.FailureBehavior.Value == MeasurementFailureBehavior.CancelSequence)
+                throw new SequenceEndedException(SequenceCompletedStatus.SequenceAbortedByLimitFailure);
+        }
+
+        private static bool IsFailure(LimitStatus status)
+        {
+            return status == LimitStatus.Fail || status == LimitStatus.Failed || status == LimitStatus.LimitFail;
+        }
+
+        /// <summary>Tells the program the step runs and has run; a prompt step shows its prompt, and Cancel or Abort ends the run.</summary>
+        private void RunStep(SequenceStepKind step, MeasurementProgressEventHandler progress)
+        {
+            PreExecutingSequenceStep?.Invoke(this, new StepEventArgs(step));
+            if (step is PromptStepKind prompt)
+            {
+                TelviRixDialogResult answer = prompt.ShowPrompt(progress);
+                if (answer == TelviRixDialogResult.Cancel || answer == TelviRixDialogResult.Abort)
+                    throw new SequenceEndedException(SequenceCompletedStatus.SequenceCancelledByUser);
+                if (answer == TelviRixDialogResult.No)
+                {
+                    _failed = true;
+                    throw new SequenceEndedException(SequenceCompletedStatus.SequenceFailedByUser);
+                }
+            }
+            PostExecutingSequenceStep?.Invoke(this, new PostStepEventArgs(step));
+        }
+
+        /// <summary>Ends a run early with the status it ended with.</summary>
+        private sealed class SequenceEndedException : Exception
+        {
+            public SequenceEndedException(SequenceCompletedStatus status)
+            {
+                Status = status;
+            }
+
+            public SequenceCompletedStatus Status { get; }
+        }
+    }
+}
