@@ -243,6 +243,11 @@ namespace DalleVex.Components
         // The report's pass, fail and error marks (007's ReportController).
         CheckBoxLightGreenLED,
         ExpertCheckFailLabelImage,
-        ErrorIcon
+        ErrorIcon,
+        // The pass/fail prompts' button images (006's PassFailMeasurementSettings, PassFailPromptSettings).
+        ImPassSmall,
+        ImFailSmall,
+        TestTimeCheck,
+        TestTimeForbidden
     }
 }

@@ -10,7 +10,7 @@ namespace DalleVex.FenmeVio.Dialogs
     /// closes the prompt with, and the aux control lines whose GPI reading presses it
     /// (FormGpiHandler). The prompt shows a changed Warning beside the button at once.
     /// </summary>
-    internal class PromptButtonInfo
+    public class PromptButtonInfo
     {
         private string _warning;
 

@@ -4,6 +4,7 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Components;
 using DalleVex.Core;
+using DalleVex.FenmeVio.Dialogs;
 using DalleVex.FenmeVio.UserModel.Properties;
 
 namespace DalleVex.FenmeVio.UserModel.Services
