@@ -74,4 +74,10 @@ namespace DalleVex.Core
             }
         }
     }
+
+    public static class ResourceEnumExtensions
+    {
+        /// <summary>The display text of an enum value (see <see cref="ResourceService.GetString(Enum)"/>), as reports and settings show it.</summary>
+        public static string GetString(this Enum key) => ResourceService.GetString(key);
+    }
 }
