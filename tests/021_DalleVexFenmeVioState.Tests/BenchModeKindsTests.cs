@@ -110,6 +110,23 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.False(codes.SendingContinuousControlCode.Value);
         }
 
+        [Fact]
+        public void ASensitivityIsTheLevelHeardOverTheCalibratorsAndAWrongFrequencyIsRefused()
+        {
+            SignalPathSetupContext setup = OmManager.Instance.Statebase.ActiveSetup;
+            setup.Generator.On.Value = true;
+            setup.Generator.Ampl.Amplitude[0].Value = 0.5;
+            CalibratorSettingsKind calibrator = setup.InputSettings[0].Channels.CalibratorSettings;
+            calibrator.CalibratorLevel.Value = 2;
+
+            Assert.Equal(0.25, setup.ComputeSensitivityOnChannel(0, 0, true, out string none), 2);
+            Assert.Null(none);
+            calibrator.CalibratorFrequency.Value = 5000;
+            Assert.True(double.IsNaN(setup.ComputeSensitivityOnChannel(0, 0, false, out string warning)));
+            Assert.NotNull(warning);
+            Assert.Throws<APException>(() => setup.ComputeSensitivityOnChannel(0, 0, true, out warning));
+        }
+
         private static string Write()
         {
             var document = new XmlDocument();
