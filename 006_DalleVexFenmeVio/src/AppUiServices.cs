@@ -10,7 +10,6 @@ using DalleVex.Core.Services;
 using System.Drawing.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Drawing.Printing;
-using DalleVex.FenmeVio.Data;
 using System.ComponentModel.Design;
 using DalleVex.FenmeVio.Dialogs;
 using DalleVex.FenmeVio.Reports;

@@ -6,7 +6,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.AppServices;
-using DalleVex.Components.IOBaseClasses;
 using DalleVex.Core;
 using FarPoint.Win.Spread;
 
@@ -15,8 +14,6 @@ using DalleVex.FenmeVio.Forms;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Components;
-using DalleVex.Components.Util;
-using DalleVex.Dialogs;
 using FarPoint.Win.Spread.CellType;
 using Label = DalleVex.Components.Label;
 using UserControl = System.Windows.Forms.UserControl;

@@ -12,15 +12,12 @@ using FarPoint.Win.Spread.Model;
 
 using DalleVex.FenmeVio.Forms;
 using DalleVex.FenmeVio.Properties;
-using DalleVex.FenmeVio.Services.SerializationHelper;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Components;
-using DalleVex.Components.IOBaseClasses;
-using DalleVex.Components.Util;
 using DalleVex.Core;
 using DalleVex.Om.Wave;
 

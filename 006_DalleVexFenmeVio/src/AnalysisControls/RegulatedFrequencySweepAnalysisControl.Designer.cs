@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
-using DalleVex.FenmeVio.UserModel.Charts.Abstracts;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Common.Controls;

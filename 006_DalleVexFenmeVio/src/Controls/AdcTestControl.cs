@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DalleVex.API;
-using DalleVex.FenmeVio.Facade;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common.Controls;
-using DalleVex.Components.CommonToFenmevio;
 using DalleVex.Core;
 using DalleVex.FenmeVio.Properties;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.FenmeVio.UserModel.Processing;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 

@@ -7,10 +7,7 @@ using DalleVex.API;
 using DalleVex.Components;
 using DalleVex.FenmeVio.Graphs;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.FenmeVio.UserModel.Parameters;
 using DalleVex.FenmeVio.UserModel.GraphModel;
-using DalleVex.FenmeVio.Commands;
-using DalleVex.FenmeVio.Commands.DragDropCommands;
 using DalleVex.FenmeVio.Properties;
 
 namespace DalleVex.FenmeVio.Controls

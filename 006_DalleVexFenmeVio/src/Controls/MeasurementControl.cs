@@ -7,7 +7,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.Forms;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Measurements;
-using DalleVex.FenmeVio.UserModelServices.Adapters;
 using DalleVex.Common;
 using DalleVex.Common.Controls;
 using DalleVex.Components.WPF.SignalPathSetup;

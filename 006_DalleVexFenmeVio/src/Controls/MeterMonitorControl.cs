@@ -20,7 +20,6 @@ using DalleVex.FenmeVio.Dialogs;
 using DalleVex.Components;
 using DalleVex.Common;
 using DalleVex.Components.Themes;
-using DalleVex.Components.Controls;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Facade;

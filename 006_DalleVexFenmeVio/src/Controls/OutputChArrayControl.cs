@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using DalleVex.Components.Themes;
 using DalleVex.Components;
-using DalleVex.Components.FormsUtility;
 using FenmeVio.UiModel;
 using DalleVex.Core;
 using DalleVex.Om.Common;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.Components;
 using DalleVex.Om.Common;
-using DalleVex.Services;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;

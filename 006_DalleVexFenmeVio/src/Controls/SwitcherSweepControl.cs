@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using DalleVex.API;
 using DalleVex.Components;
-using DalleVex.Services;
 using DalleVex.Common.Controls;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModelServices;

@@ -11,13 +11,10 @@ using DalleVex.FenmeVio.Controls.DataGrid;
 using DalleVex.FenmeVio.Graphs;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel;
-using DalleVex.FenmeVio.UserModel.Capabilities;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.FenmeVio.UserModel.Results.Capabilities;
 using DalleVex.Common;
 using DalleVex.Common.Controls;
 using FarPoint.Win.Spread;
-using DalleVex.FenmeVio.UserModel.Limits;
 using DalleVex.Om.Common;
 
 

@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.Localized;
 using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.Om.Common;
 using DalleVex.Om.Csm;

@@ -10,7 +10,6 @@ namespace DalleVex.FenmeVio.Dialogs
     using System.Text;
     using System.Windows.Forms;
     using API;
-    using FenmeVio.Forms;
     using Common;
     using Controls;
     using Core;

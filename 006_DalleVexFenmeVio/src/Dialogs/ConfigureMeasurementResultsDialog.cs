@@ -5,9 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using DalleVex.FenmeVio.Properties;
-using DalleVex.FenmeVio.Configuration;
 using DalleVex.API;
-using DalleVex.FenmeVio.Factories;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State;

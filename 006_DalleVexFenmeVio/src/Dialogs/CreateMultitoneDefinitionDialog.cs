@@ -12,7 +12,6 @@ using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.Processing.Measurements.Multitone;
-using DalleVex.Util;
 using System;
 using System.Windows.Forms;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Properties;
-using DalleVex.FenmeVio.Reports.Seismic;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel;

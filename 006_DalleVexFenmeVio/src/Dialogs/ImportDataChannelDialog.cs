@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using DalleVex.FenmeVio.Dialogs.Properties;
-using DalleVex.FenmeVio.Engine;
 using DalleVex.FenmeVio.Forms;
 using DalleVex.Common.Controls;
 using DalleVex.Core;

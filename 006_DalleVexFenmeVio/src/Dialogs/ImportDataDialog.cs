@@ -5,7 +5,6 @@ using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
-using DalleVex.FenmeVio.UserModel.API;
 using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Services;

@@ -4,7 +4,6 @@ namespace DalleVex.FenmeVio.Dialogs
     using DalleVex.Common;
     using DalleVex.Common.Controls;
     using DalleVex.Components;
-    using DalleVex.Components.Controls;
 
     partial class MeasureAmplifierGainDialog
     {

@@ -18,7 +18,6 @@ using DalleVex.FenmeVio.Controls;
 using System.Drawing.Text;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.UserModel;
-using DalleVex.FenmeVio.UserModel.Legacy;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModel.GraphModel;
 

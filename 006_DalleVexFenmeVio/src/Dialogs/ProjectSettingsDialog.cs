@@ -10,7 +10,6 @@ using System.Windows.Input;
 using FenmeVio.UiModel.Commands;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.Dialogs.Sequence;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;

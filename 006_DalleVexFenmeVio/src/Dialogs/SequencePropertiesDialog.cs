@@ -16,7 +16,6 @@ using DalleVex.Om.StatebaseServices;
 
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Services;
-using DalleVex.FenmeVio.UserModel.Procedure;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;

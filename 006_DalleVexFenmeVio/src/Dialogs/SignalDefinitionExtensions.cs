@@ -7,9 +7,6 @@ using DalleVex.Core;
 
 namespace DalleVex.FenmeVio.Dialogs
 {
-    using FenmeVio.Forms;
-    using FenmeVio.UserModel;
-    using FenmeVio.UserModel.Measurements;
 
     /// <summary>
     /// A static class containing dialog utility extension methods

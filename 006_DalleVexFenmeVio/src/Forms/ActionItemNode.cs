@@ -4,14 +4,11 @@ using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.FenmeVio.Dialogs;
 using DalleVex.FenmeVio.Dialogs.SequenceSteps;
-using DalleVex.FenmeVio.HelperClasses.Clipboard;
-using DalleVex.FenmeVio.Logging;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Components;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.UserModelServices.ApplicationModelServicesProxyExtensions.Enumerations;
 using Application = DalleVex.FenmeVio.UserModel.Application;
 
 namespace DalleVex.FenmeVio.Forms

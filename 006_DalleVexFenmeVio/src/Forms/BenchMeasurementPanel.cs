@@ -3,7 +3,6 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.BenchMode;
 using DalleVex.FenmeVio.UserModel.Generators;
-using DalleVex.FenmeVio.UserModel.Inputs;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.Common.Controls;
 using DalleVex.Components;

@@ -13,7 +13,6 @@ namespace DalleVex.FenmeVio.Forms
   using DalleVex.Common;
   using DalleVex.Common.Controls;
   using DalleVex.Components;
-  using DalleVex.Components.Services;
   using DalleVex.Components.Themes;
   using DalleVex.Components.WPF.Results;
   using DalleVex.Om.Common;

@@ -5,12 +5,8 @@ using System.Management;
 using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.API.Internal;
-using DalleVex.FenmeVio.Chart;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Dialogs;
-using DalleVex.FenmeVio.Documents;
-using DalleVex.FenmeVio.Settings;
-using DalleVex.FenmeVio.Settings.PlotTypes;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Results;
@@ -23,7 +19,6 @@ using ApplicationServices = DalleVex.FenmeVio.UserModelServices.Application;
 
 using Control = DalleVex.API.Control;
 
-using FenmeVio.UI.Common;
 
 namespace DalleVex.FenmeVio.Forms
 {

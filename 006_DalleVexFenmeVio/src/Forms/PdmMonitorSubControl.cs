@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Reactive.Linq;
 using System.Windows.Forms;
 using DalleVex.API;
-using DalleVex.FenmeVio.Common;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Dialogs;
 using DalleVex.FenmeVio.Services;

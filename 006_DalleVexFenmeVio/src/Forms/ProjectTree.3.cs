@@ -12,7 +12,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UiModel;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Application;
-using DalleVex.FenmeVio.UserModel.Commands;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Common;

@@ -12,7 +12,6 @@ namespace DalleVex.FenmeVio.Forms
     using DalleVex.Common;
     using DalleVex.Common.Controls;
     using DalleVex.Components;
-    using DalleVex.API.Analyzer;
     using DalleVex.FenmeVio.UserModel;
     using DalleVex.Om;
 

@@ -12,7 +12,6 @@ using DalleVex.FenmeVio.UiModel;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Measurements;
-using DalleVex.FenmeVio.UserModel.Presentation;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModel.Settings;
 using DalleVex.Common.Controls;

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using DalleVex.API;
-using DalleVex.FenmeVio.Forms.Helpers;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.Services;
 using DalleVex.Core;

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DalleVex.API;
-using DalleVex.FenmeVio.Logging;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using DalleVex.FenmeVio.UserModel.HelpSystem.Services;
 using DalleVex.FenmeVio.UserModel.Services;
-using DalleVex.FenmeVio.UserModelServices.ApplicationModelServicesProxyExtensions;
-using DalleVex.FenmeVio.UserModelServices.ApplicationModelServicesProxyExtensions.Enumerations;
 using Application = DalleVex.FenmeVio.UserModel.Application;
 
 namespace DalleVex.FenmeVio.Forms

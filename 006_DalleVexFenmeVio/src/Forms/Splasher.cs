@@ -1,13 +1,9 @@
 using DalleVex.API;
-using DalleVex.TelviRix500Dao;
-using DalleVex.TelviRix500Interface;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 using DalleVex.FenmeVio.Dialogs;
-using DalleVex.FenmeVio.RisaDao;
 using DalleVex.FenmeVio.Services;
-using DalleVex.FenmeVio.Services.Startup;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.AppServices;

@@ -10,7 +10,6 @@ using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.API;
-using DalleVex.FenmeVio.UserModel.Diagnostics;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Om;
 using DalleVex.Om.Wave;

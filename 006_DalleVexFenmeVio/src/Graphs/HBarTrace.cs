@@ -5,13 +5,11 @@ using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State;
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel;
-using DalleVex.FenmeVio.Graphs.Util;
 using DalleVex.Components;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Core;
-using DalleVex.Components.Controls;
 using DalleVex.FenmeVio.Controls;
 using System.Diagnostics.CodeAnalysis;
 

@@ -17,7 +17,6 @@ using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Facade;
 using System.Linq;
-using DalleVex.FenmeVio.UserModel.Sweeps;
 using static DalleVex.Common.Controls.Utility;
 
 namespace DalleVex.FenmeVio.Graphs {

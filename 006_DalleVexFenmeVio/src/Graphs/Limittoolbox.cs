@@ -5,7 +5,6 @@ using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Common.Controls;
 using DalleVex.Components;
 using DalleVex.Core;
-using DalleVex.GraphControls;
 using Steema.TeeChart.Drawing;
 using Steema.TeeChart.Tools;
 using System;

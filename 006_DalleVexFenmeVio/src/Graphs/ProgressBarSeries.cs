@@ -11,7 +11,6 @@ using DalleVex.Core;
 using System.Linq;
 using DalleVex.Common.Controls;
 using DalleVex.Components;
-using DalleVex.Components.Controls;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.Reports;

@@ -10,11 +10,6 @@ namespace DalleVex.FenmeVio.Reports
     using System.Xml;
 
     using API;
-    using FenmeVio.Controls;
-    using FenmeVio.Dialogs;
-    using FenmeVio.UserModel;
-    using FenmeVio.UserModel.Reports;
-    using FenmeVio.UserModel.Services;
     using Common.Controls;
     using Components;
     using Core;

@@ -1,6 +1,5 @@
 using System;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.Controls.Accessibility;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Properties;

@@ -11,7 +11,6 @@ using DalleVex.Components.WPF;
 using DalleVex.Core;
 using FenmeVio.UiModel.Common;
 using FenmeVio.UiModel.Commands;
-using FenmeVio.UiModel.Models;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.Services;

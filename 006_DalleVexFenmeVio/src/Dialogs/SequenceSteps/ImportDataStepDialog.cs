@@ -6,13 +6,6 @@ using System.Windows.Forms;
 
 namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 {
-    using FenmeVio.Controls;
-    using FenmeVio.Properties;
-    using FenmeVio.State.Statebase.Statevars.Concrete;
-    using FenmeVio.State.Statebase.Statevars.Concrete.Results;
-    using FenmeVio.UserModel;
-    using FenmeVio.UserModel.Results;
-    using FenmeVio.UserModel.Services;
     using AppServices;
     using Common.Controls;
     using Core;
