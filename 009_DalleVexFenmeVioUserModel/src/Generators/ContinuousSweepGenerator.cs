@@ -17,13 +17,14 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 	/// from the chirp settings in settings objects, adds several of them to the report and exposes
 	/// grouped views for durations, frequencies, levels and audio file settings.
 	/// </summary>
-	public class ContinuousSweepGenerator : BaseGenerator, IContinuousSweepPilotGenerator
+	public class ContinuousSweepGenerator : BaseGenerator, IContinuousSweepPilotGenerator, IContinuousSweepGenerator
 	{
 
 		private PilotGenerationSettings _pilotSettings;
 		private DoubleSetting _channelDelaySetting;
 
 		private DoubleSetting _additionalPostSilenceSetting;
+		private DoubleSetting _additionalAcquisitionTimeSetting;
 		private IIntKind_ReadWrite _effectiveOutputChannelCount;
 		private readonly IBoolKind_ReadOnly _pilotActive;
 		private readonly IBoolKind_ReadOnly _offsetActive;
@@ -78,6 +79,8 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 			PreSweepDurationSetting = new DoubleSetting(settings.PreSweepDuration, setup.UnitReferences) { IncrementAmount = 0.1 };
 			AddSettingToReport(ReportLabel.GeneratorPreSweepDuration, PreSweepDurationSetting);
 			DurationSetting = new DoubleSetting(settings.Duration, setup.UnitReferences) { IncrementAmount = 0.1 };
+			// The time acquired after the sweep, as the measurement also shows it (the API's generator of a continuous sweep).
+			_additionalAcquisitionTimeSetting = new DoubleSetting(settings.Acquisition.ExtraAcqTime, setup.UnitReferences);
 			AddSettingToReport(ReportLabel.GeneratorDuration, DurationSetting);
 			DurationWarning = new StringReadOnlySetting(settings.DurationWarning);
 			_additionalPostSilenceSetting = new DoubleSetting(settings.Generator.AdditionalPostSilence, setup.UnitReferences) { IncrementAmount = 0.1 };
@@ -189,6 +192,8 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 			get { return PreSweepDurationSetting; }
 		}
 
+		public IDoubleSetting AdditionalAcquisitionTime => _additionalAcquisitionTimeSetting;
+
 		public string Title
 		{
 			get
@@ -295,6 +300,8 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 
 						DurationSetting?.Dispose();
 						DurationSetting = null;
+						_additionalAcquisitionTimeSetting?.Dispose();
+						_additionalAcquisitionTimeSetting = null;
 
 						DurationWarning?.Dispose();
 						DurationWarning = null;

@@ -9,6 +9,7 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
+using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 
