@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using DalleVex.Common;
 using DalleVex.Core;
-using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.API;

@@ -28,7 +28,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup {
 		/// The jitter setting is bound only to the first input's variables.
 		/// </summary>
 		internal SerialRxModuleSettings(SignalPathSetupContext context)
-			: base(context.SerialRx, context.UnitReferences, selectionChangesReapplyProviders: true) {
+			: base(context.SerialRx, context.UnitReferences, isInput: true) {
 
 			serialVars = context.SerialRx;
 			this.reportSerializer = new ReportSettingsSerializer();

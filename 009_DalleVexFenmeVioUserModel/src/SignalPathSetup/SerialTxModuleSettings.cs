@@ -7,9 +7,7 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.Reports;
-using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.UserModel.Application;
-using DalleVex.FenmeVio.UserModel.Dialogs;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Serialization;
 using DalleVex.FenmeVio.UserModel.Services;
@@ -48,7 +46,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         /// not here.
         /// </summary>
         internal SerialTxModuleSettings(SignalPathSetupContext context)
-            : base(context.SerialTx, context.UnitReferences)
+            : base(context.SerialTx, context.UnitReferences, isInput: false)
         {
             serialVars = context.SerialTx;
             this.ditherSetting = new BoolSetting(context.SerialTx.Dither);
