@@ -1,11 +1,11 @@
-using System;
 using System.Linq;
 
 namespace DalleVex.Common
 {
     /// <summary>
-    /// One clock source of an ASIO device, as the driver describes it: its name and index, and the
-    /// channel and group it is tied to (-1 when none). Two infos are equal when every field is.
+    /// One clock source of an ASIO device, as the driver describes it: its name, its index in the
+    /// driver's list, and the channel and channel group it is associated with (-1 for none). Two
+    /// infos are equal when every field is equal.
     /// </summary>
     public class ClockSourceInfo
     {
@@ -31,9 +31,10 @@ namespace DalleVex.Common
     }
 
     /// <summary>
-    /// An opened ASIO device as its driver describes it: the driver's name and version, the buffer
-    /// sizes it allows (from min to max in steps of granularity; -1 steps in powers of two), the
-    /// latencies in samples and the clock sources it offers. The fields are the host's to fill.
+    /// An ASIO device as its driver describes it: the driver's name and version, the buffer sizes
+    /// it allows (smallest, largest, preferred, and the step between them; -1 for powers of
+    /// two), its latencies in samples, and its clock sources. Two infos are equal when every
+    /// field is equal, the clock sources compared one by one.
     /// </summary>
     public class DeviceInfo
     {
@@ -64,7 +65,7 @@ namespace DalleVex.Common
 
         public override int GetHashCode()
         {
-            return driverVersion ^ (driverName ?? string.Empty).GetHashCode();
+            return (driverName ?? string.Empty).GetHashCode() ^ driverVersion;
         }
     }
 }

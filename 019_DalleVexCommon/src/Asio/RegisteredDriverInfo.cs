@@ -20,6 +20,12 @@ namespace DalleVex.Common
             Description = string.IsNullOrEmpty(description) ? name : description;
         }
 
+        /// <summary>No driver (an ASIO profile before one is chosen).</summary>
+        public static readonly RegisteredDriverInfo None = new RegisteredDriverInfo(string.Empty, Guid.Empty, string.Empty);
+
+        /// <summary>Whether this is <see cref="None"/>.</summary>
+        public bool IsNone => ClsId == Guid.Empty && Name.Length == 0;
+
         /// <summary>The name of the driver's key.</summary>
         public string Name { get; }
 
