@@ -31,6 +31,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ActiveDisplayIndex = Add(new IntKind("ActiveDisplayIndex", 0, 0));
             IOSettingsVisible = Add(new BoolKind("IOSettingsVisible", true));
             GeneratorSettingsVisible = Add(new BoolKind("GeneratorSettingsVisible", true));
+            XyMonitorsVisible = Add(new BoolKind("XyMonitorsVisible", true));
             PhaseRefChannels = Add(new LookupArrayKind<IntKind, IIntKind_ReadWrite>("PhaseRefChannels", InputSettingsArrayKind.InputCount, (n, i) => new IntKind(n, 0, 0, null, "Channel")));
             Regulation = Add(new RegulationSettingsKind("Regulation"));
             RunningFunction = AddTransient(new CustomKind<BenchTestFunction?>("RunningFunction"));
@@ -56,6 +57,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public BoolKind IOSettingsVisible { get; }
 
         public BoolKind GeneratorSettingsVisible { get; }
+
+        /// <summary>Whether the bench mode's monitor panel shows the XY monitors (scope and FFT).</summary>
+        public BoolKind XyMonitorsVisible { get; }
 
         /// <summary>The channel each input's phase is read against (0 = Ch1).</summary>
         public LookupArrayKind<IntKind, IIntKind_ReadWrite> PhaseRefChannels { get; }
