@@ -12,6 +12,7 @@ using DalleVex.FenmeVio.UserModel.Bluetooth;
 using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.StatebaseServices;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

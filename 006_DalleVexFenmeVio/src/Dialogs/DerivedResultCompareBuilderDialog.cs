@@ -6,6 +6,7 @@ using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Common.Controls;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

@@ -10,6 +10,7 @@ using DalleVex.Core;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

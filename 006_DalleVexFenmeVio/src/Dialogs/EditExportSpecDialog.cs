@@ -18,6 +18,7 @@ using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

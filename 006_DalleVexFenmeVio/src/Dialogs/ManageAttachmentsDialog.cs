@@ -23,6 +23,7 @@ using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using ResourceService = DalleVex.Core.ResourceService;
 
 namespace DalleVex.FenmeVio.Dialogs

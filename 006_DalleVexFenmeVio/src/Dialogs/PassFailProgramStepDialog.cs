@@ -12,6 +12,7 @@ using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

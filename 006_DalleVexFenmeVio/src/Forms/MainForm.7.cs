@@ -56,7 +56,7 @@ namespace DalleVex.FenmeVio.Forms
                 Name = title;
                 // An input prompt shows the question icon. Any other prompt shows the information
                 // icon.
-                Icon = input ? MessageBoxIcon.Question : MessageBoxIcon.Information;
+                Icon = input ? DalleVex.API.MessageBoxIcon.Question : DalleVex.API.MessageBoxIcon.Information;
 
                 _buttons = new List<PromptButtonInfo>();
                 var seqProps = DalleVex.FenmeVio.State.Facade.OmManager.Instance.Statebase.Sequencer.SequenceProperties;
@@ -90,7 +90,7 @@ namespace DalleVex.FenmeVio.Forms
             /// </summary>
             public bool TimeoutEnabled { get { return false; } }
             public double TimeoutSeconds { get { return 0; } }
-            public MessageBoxIcon Icon { get; private set; }
+            public DalleVex.API.MessageBoxIcon Icon { get; private set; }
             public bool PlayAlertSound { get { return false; } }
             public BlobHandle PromptImageHandle { get { return null; } }
             public bool AllowEditGeneratorSettings { get { return false; } }

@@ -10,6 +10,7 @@ using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common;
 using DalleVex.Components;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.GeneratorControls
 {

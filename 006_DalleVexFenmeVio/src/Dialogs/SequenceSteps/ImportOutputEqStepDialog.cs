@@ -12,6 +12,7 @@ using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using ImportGeneratorEqStepKind = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.ImportGeneratorEqStepKind;
 using Properties = DalleVex.FenmeVio.Properties;
 using SequenceStepKind = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.SequenceStepKind;

@@ -9,6 +9,7 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Core;
 using DalleVex.Om.StatebaseServices;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using State = DalleVex.FenmeVio.State;
 
 namespace DalleVex.FenmeVio.Dialogs.SequenceSteps

@@ -17,6 +17,7 @@ using DalleVex.Om.StatebaseServices;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.Om.SbServices;
 using DalleVex.FenmeVio.State.Facade;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using CoronaKind = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.CoronaKind;
 using SendCecMessageStepKind = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.SendCecMessageStepKind;
 using SignalPathSetupContext = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.SignalPathSetupContext;

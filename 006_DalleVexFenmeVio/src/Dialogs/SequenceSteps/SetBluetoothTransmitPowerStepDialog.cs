@@ -10,6 +10,7 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Core;
 using DalleVex.Om.StatebaseServices;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 {

@@ -11,6 +11,7 @@ using DalleVex.Om.StatebaseServices;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 {

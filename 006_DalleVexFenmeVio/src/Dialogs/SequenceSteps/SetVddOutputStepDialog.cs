@@ -12,6 +12,7 @@ using DalleVex.Om.StatebaseServices;
 using DalleVex.Core;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.API;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 {
