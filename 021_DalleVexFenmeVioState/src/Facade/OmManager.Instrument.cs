@@ -151,6 +151,9 @@ namespace DalleVex.FenmeVio.State.Facade
         /// <summary>The ASIO host the program hands in, which asks the drivers what the state cannot know; null while there is none.</summary>
         public Statebase.Statevars.Concrete.IAsioDriverHost AsioDriverHost { get; set; }
 
+        /// <summary>The Windows audio host the program hands in, which tells the devices present and their formats; null while there is none.</summary>
+        public Statebase.Statevars.Concrete.IWindowsAudioHost WindowsAudioHost { get; set; }
+
         /// <summary>The ASIO drivers installed on this computer.</summary>
         public RegisteredDriverInfo[] InstalledAsioDrivers => RegisteredDriverInfo.ReadInstalled();
 
