@@ -174,7 +174,6 @@ namespace DalleVex.API
 		BluetoothHostModule,
 		BluetoothHostModule2,
 		BluetoothHostModuleV2,
-		Cmrr = CMRR,
 		DataFoundry,
 		DcxInputOption,
 		DelayModule,
@@ -205,6 +204,7 @@ namespace DalleVex.API
 		SampleRateConverter,
 		TelviRix701,
 		WordJitterInjectModule,
+		Cmrr = CMRR,
 	}
 
 	public enum AcqLengthType
@@ -1201,11 +1201,11 @@ namespace DalleVex.API
 		CMTST_Pin3,
 		SingleEnded,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Cmtst = CMTST,
 		CmtstIecPin2,
 		CmtstIecPin3,
 		Type1,
 		Type2,
+		Cmtst = CMTST,
 	}
 }
 
@@ -1730,10 +1730,10 @@ namespace DalleVex.API
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 		A,
 		B,
-		dBr_A = dBrA,
-		dBr_B = dBrB,
 		dBSpl_A,
 		dBSpl_B,
+		dBr_A = dBrA,
+		dBr_B = dBrB,
 	}
 
 }

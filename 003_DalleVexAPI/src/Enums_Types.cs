@@ -133,7 +133,6 @@ namespace DalleVex.API
 		Analog_Unbal_Vbias,
 		AnalogAdcTest,
 		ArcStream,
-		Asio = ASIO,
 		Ata,
 		BleTx,
 		BmHeadphoneDriver,
@@ -158,7 +157,6 @@ namespace DalleVex.API
 		Hdmi2,
 		Hdmi2ArcRx,
 		Hdmi2ArcStream,
-		Hdmi2Earc = Hdmi2EArc,
 		Hdmi2eArcStream,
 		HdmiArc2,
 		HdmiArcOut,
@@ -169,11 +167,9 @@ namespace DalleVex.API
 		Optical,
 		Output,
 		OutputPA,
-		Pdm = PDM,
 		PdmTx,
 		PowerAmplifier,
 		Precision1,
-		Psio = PSIO,
 		PsioLoopback,
 		RCA,
 		RfTx,
@@ -185,6 +181,10 @@ namespace DalleVex.API
 		WinAudio,
 		XLR,
 		XyBalancedThreeWay,
+		Asio = ASIO,
+		Hdmi2Earc = Hdmi2EArc,
+		Pdm = PDM,
+		Psio = PSIO,
 	}
 
 	/// <summary>
@@ -2734,7 +2734,6 @@ namespace DalleVex.API
 		BluetoothClearDeviceList,
 		BluetoothConnectDevice,
 		BluetoothDisconnectDevice,
-		BluetoothEnableWideBandSpeech = BluetoothEnableWidebandSpeech,
 		BluetoothHspAudioGateway,
 		BluetoothSendHandsFreeCommand,
 		BluetoothSendHsSendResultCommand,
@@ -2789,6 +2788,7 @@ namespace DalleVex.API
 		Unset,
 		VariableClearValueStep,
 		WaitAtCommand,
+		BluetoothEnableWideBandSpeech = BluetoothEnableWidebandSpeech,
 	}
 
 	/// <summary>
@@ -3412,7 +3412,6 @@ namespace DalleVex.API
 		EqualLogTones,
 		External,
 		Freeform,
-		IsoR = ISO_R,
 		IsoSpacing,
 		Linear,
 		LinearSteps,
@@ -3421,5 +3420,6 @@ namespace DalleVex.API
 		Table,
 		UserDefined,
 		UserTable,
+		IsoR = ISO_R,
 	}
 }

@@ -10,8 +10,8 @@ namespace DalleVex.API {
     VdrvrAndVsense,
     VsenseOnly,
     // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-    Vdrvr_Only = VdrvrOnly,
     VdrvrVsense,
+    Vdrvr_Only = VdrvrOnly,
     Vsense_Only = VsenseOnly,
   }
 }

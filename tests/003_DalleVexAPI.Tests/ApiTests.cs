@@ -92,3 +92,23 @@ namespace DalleVex.API.Tests
         }
     }
 }
+
+namespace DalleVex.API.Tests
+{
+    public class EnumNameTests
+    {
+        // A name the program uses stands for another member only where it is that member's spelling (Asio = ASIO);
+        // every other name has a value of its own, or switches and stored settings confuse two connectors or steps.
+        [Theory]
+        [InlineData(typeof(InputConnectorType))]
+        [InlineData(typeof(OutputConnectorType))]
+        [InlineData(typeof(SequenceStepType))]
+        [InlineData(typeof(SweepStepType))]
+        [InlineData(typeof(TelviRixOption))]
+        public void Names_sharing_a_value_are_spellings_of_one_member(Type enumType)
+        {
+            foreach (var group in System.Linq.Enumerable.GroupBy(Enum.GetNames(enumType), n => Convert.ToInt64(Enum.Parse(enumType, n))))
+                Assert.Single(System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Select(group, n => n.Replace("_", "").ToLowerInvariant())));
+        }
+    }
+}
