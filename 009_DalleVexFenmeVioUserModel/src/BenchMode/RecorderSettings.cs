@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Measurements;

@@ -102,7 +102,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Runs the time recorder.</summary>
         public void StartTimeSweep(bool analyzeFiles, MeasurementProgressEventHandler progress, bool fromApi)
         {
-            Run(BenchTestFunction.Recorder, fromApi, () => Measure(analyzeFiles, progress));
+            BoolKind running = analyzeFiles ? Setup.TimeSweepSettings.IsAnalyzingKind : Setup.TimeSweepSettings.IsStartingKind;
+            running.Value = true;
+            try
+            {
+                Run(BenchTestFunction.Recorder, fromApi, () => Measure(analyzeFiles, progress));
+            }
+            finally
+            {
+                running.Value = false;
+            }
         }
 
         /// <summary>Runs the continuous sweep (or the acoustic response): it generates, analyzes, or both.</summary>

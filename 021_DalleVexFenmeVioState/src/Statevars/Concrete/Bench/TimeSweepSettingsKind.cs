@@ -1,3 +1,4 @@
+using System;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Om.Common;
@@ -13,7 +14,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// trigger on an input's level, the generator, an external trigger) and its results. The
     /// defaults are those the 4.0 upgrade writes: 0.2 s delay, 32 readings a second, no file.
     /// </summary>
-    public class TimeSweepSettingsKind : ContainerKind
+    public class TimeSweepSettingsKind : ContainerKind, ICommandSettings
     {
         public TimeSweepSettingsKind(string name = "TimeSweepSettings")
             : base(name)
@@ -33,6 +34,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ResultList = Add(new ResultsListKind());
             GeneratorTriggerActive = AddTransient(new BoolKind("GeneratorTriggerActive", TriggerType.Value == API.TriggerType.Generator));
             TriggerType.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(GeneratorTriggerActive, TriggerType.Value == API.TriggerType.Generator));
+            IsStartingKind = AddTransient(new BoolKind("IsStarting"));
+            IsAnalyzingKind = AddTransient(new BoolKind("IsAnalyzing"));
+            StartActiveKind = AddTransient(new BoolKind("StartActive", true));
+            AnalyzeActiveKind = AddTransient(new BoolKind("AnalyzeActive", true));
+            AvailableKind = AddTransient(new BoolKind("Available", true));
+            NoGeneratorKind = AddTransient(new BoolKind("GenerateAvailable"));
+            AnalyzeWarningKind = AddTransient(new EnumKind<APWarning>("AnalyzeWarning", APWarning.None));
+            EventHandler running = (s, e) => ChangeBatch.Commit(
+                new ScalarChange(StartActiveKind, !IsStartingKind.Value && !IsAnalyzingKind.Value),
+                new ScalarChange(AnalyzeActiveKind, !IsStartingKind.Value && !IsAnalyzingKind.Value));
+            IsStartingKind.ValueChanged += running;
+            IsAnalyzingKind.ValueChanged += running;
             foreach (ScalarKind kind in new ScalarKind[] { LevelTrigger.TriggerLevel, LevelTrigger.LevelSlope })
                 kind.SetActiveRule(ActiveRuleType.Normal, () => TriggerType.Value == API.TriggerType.Level, TriggerType);
         }
@@ -72,6 +85,43 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>Whether the sweep starts with the generator's signal.</summary>
         public BoolKind GeneratorTriggerActive { get; }
+
+        /// <summary>Whether the time sweep runs on the inputs (running state, which the bench mode keeps).</summary>
+        public BoolKind IsStartingKind { get; }
+
+        /// <summary>Whether the time sweep runs on files.</summary>
+        public BoolKind IsAnalyzingKind { get; }
+
+        private BoolKind StartActiveKind { get; }
+
+        private BoolKind AnalyzeActiveKind { get; }
+
+        private BoolKind AvailableKind { get; }
+
+        /// <summary>The bench mode's time sweep has no generate command of its own.</summary>
+        private BoolKind NoGeneratorKind { get; }
+
+        private EnumKind<APWarning> AnalyzeWarningKind { get; }
+
+        IBoolKind_ReadOnly ICommandSettings.StartActive => StartActiveKind;
+
+        IBoolKind_ReadOnly ICommandSettings.StartAvailable => AvailableKind;
+
+        IBoolKind_ReadOnly ICommandSettings.IsStarting => IsStartingKind;
+
+        IBoolKind_ReadOnly ICommandSettings.AnalyzeActive => AnalyzeActiveKind;
+
+        IBoolKind_ReadOnly ICommandSettings.AnalyzeAvailable => AvailableKind;
+
+        IBoolKind_ReadOnly ICommandSettings.IsAnalyzing => IsAnalyzingKind;
+
+        IEnumKind_ReadOnly<APWarning> ICommandSettings.AnalyzeWarning => AnalyzeWarningKind;
+
+        IBoolKind_ReadOnly ICommandSettings.GenerateActive => NoGeneratorKind;
+
+        IBoolKind_ReadOnly ICommandSettings.GenerateAvailable => NoGeneratorKind;
+
+        IBoolKind_ReadOnly ICommandSettings.IsGenerating => NoGeneratorKind;
 
         /// <summary>Whether the trigger can be a level on an input.</summary>
         public bool IncludeLevelTrigger
