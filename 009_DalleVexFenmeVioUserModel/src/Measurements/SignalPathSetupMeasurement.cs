@@ -20,7 +20,6 @@ using DalleVex.Om;
 using DalleVex.Om.SbServices;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.Reports;
-using DalleVex.FenmeVio.ResultFile;
 using static DalleVex.FenmeVio.UserModel.Generators.BaseSineGenerator;
 using static DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.SignalPathSetupContext;
 using DalleVex.FenmeVio.State.Statebase;
