@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Input;
 using DalleVex.API;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModelServices;
@@ -134,7 +135,7 @@ namespace DalleVex.FenmeVio.Dialogs
         public void Reset()
         {
             // Resets the live kind, not this copy; the local settings keep their edited values.
-            InvokeServices.DoInvoke(new InvokeServices.MethodInvoke2(this.actualAuxControl.Reset));
+            InvokeServices.DoInvoke(() => OmManager.Instance.CommitMultipleChanges(this.actualAuxControl.Reset()));
         }
 
         public IIntSetting HexSetting

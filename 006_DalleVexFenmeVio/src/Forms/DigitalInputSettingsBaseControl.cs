@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
+using Facade = DalleVex.FenmeVio.State.Facade;
 using DalleVex.Common.Controls;
 using DalleVex.Core;
 using DalleVex.Om;

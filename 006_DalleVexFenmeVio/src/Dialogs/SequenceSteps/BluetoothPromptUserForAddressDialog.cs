@@ -12,6 +12,7 @@ using DalleVex.Core;
 using FenmeVio.UiModel.Common;
 using FenmeVio.UiModel.Commands;
 using DalleVex.FenmeVio.State.Facade;
+using Facade = DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.Services;
 
