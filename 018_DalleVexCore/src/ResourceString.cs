@@ -167,6 +167,13 @@ namespace DalleVex.Core
         aun_Prompt_For___String_Default,
         not_detected,
         sEmptyComboItem,
-        spa_NotActive
+        spa_NotActive,
+        AtaFaultOverheated,
+        AtaFaultVoltage,
+        AtaFaultOverload,
+        TorusGenFault,
+        TorusInputFault,
+        VelesOutputOverload,
+        VelesInputProtect
     }
 }

@@ -174,6 +174,7 @@ namespace DalleVex.FenmeVio.State.Facade
                 return;
             RealTimeStatusInfo status = _instrument.Poll(Statebase.GpoData.Value);
             CommitMultipleChanges(new[] { new ScalarChange(Statebase.GpiData, _instrument.GpiValue) });
+            Statebase.SetFaultMessages(ATAStatus, TorusGenGetFaultsStatus, TorusInputFaultStatus, VelesGenGetFaultsStatus, VelesInputFaultStatus);
             if (status != null && _monitorsStarted && _streaming)
             {
                 Statebase.SetRealTimeStatus(status);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Om.Common;
+using DalleVex.Om.HwPrimitives.CoronaDown;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
@@ -50,6 +51,26 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The message of a fault of the Veles module's analyzer inputs, or None.</summary>
         [RunningState]
         public EnumKind<ResourceString> VelesInputFaultMessage { get; } = new EnumKind<ResourceString>("VelesInputFaultMessage", ResourceString.None);
+
+        /// <summary>
+        /// Shows the faults the instrument's modules report (none where a module is missing): a
+        /// message per module, or None while it has no fault. One transaction.
+        /// </summary>
+        internal void SetFaultMessages(AtaStatusEventArgs ata, TorusGenGetFaultsStatusEventArgs torusGen, TorusMicGetFaultsStatusEventArgs torusMic,
+            VelesGenGetFaultsStatusEventArgs velesGen, VelesAnlGetFaultsStatusEventArgs velesAnl)
+        {
+            ResourceString ataMessage = ata == null ? ResourceString.None
+                : ata.OverHeated ? ResourceString.AtaFaultOverheated
+                : ata.VoltageFault ? ResourceString.AtaFaultVoltage
+                : ata.OverloadA || ata.OverloadB ? ResourceString.AtaFaultOverload
+                : ResourceString.None;
+            ChangeBatch.Commit(
+                new ScalarChange(AtaFaultMessage, ataMessage),
+                new ScalarChange(TorusGenFaultMessage, torusGen != null && torusGen.Any ? ResourceString.TorusGenFault : ResourceString.None),
+                new ScalarChange(TorusInputFaultMessage, torusMic != null && torusMic.Any ? ResourceString.TorusInputFault : ResourceString.None),
+                new ScalarChange(VelesFaultMessage, velesGen != null && velesGen.Any ? ResourceString.VelesOutputOverload : ResourceString.None),
+                new ScalarChange(VelesInputFaultMessage, velesAnl != null && velesAnl.Any ? ResourceString.VelesInputProtect : ResourceString.None));
+        }
 
         /// <summary>
         /// The monitors' inputs follow the active signal path: an input's results are active while
