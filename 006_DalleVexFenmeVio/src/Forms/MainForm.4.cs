@@ -27,7 +27,6 @@ using System.IO.Pipes;
 using System.Linq;
 using System.Windows.Forms;
 using Application = DalleVex.FenmeVio.UserModel.Application;
-using Project = DalleVex.FenmeVio.UserModel.Application.Project;
 
 namespace DalleVex.FenmeVio.Forms
 {

@@ -14,10 +14,8 @@ using DalleVex.Common;
 using DalleVex.Components;
 using DalleVex.Core;
 using Application = System.Windows.Forms.Application;
-using ApplicationServices = DalleVex.FenmeVio.UserModelServices.Application;
 
 
-using Control = DalleVex.API.Control;
 
 
 namespace DalleVex.FenmeVio.Forms
