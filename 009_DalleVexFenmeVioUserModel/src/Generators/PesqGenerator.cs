@@ -16,7 +16,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     /// PESQ variant; all behavior comes from PesqPolqaGenerator, with PesqSignalType as the
     /// signal-type enum.
     /// </summary>
-    public class PesqGenerator : PesqPolqaGenerator<PesqSignalType>, IPesqGenerator
+    public class PesqGenerator : PesqPolqaGenerator<PesqSignalType>, IPesqGenerator, IPesqAverageGenerator
     {
         internal PesqGenerator(SignalPathSetupContext setup, PesqGeneratorKind gen, bool isAverage, IBoolKind_ReadOnly bitexactAvailable)
             : base(setup, gen, isAverage, bitexactAvailable)

@@ -17,7 +17,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     /// POLQA variant; all behavior comes from PesqPolqaGenerator, with PolqaSignalType as the
     /// signal-type enum.
     /// </summary>
-    public class PolqaGenerator : PesqPolqaGenerator<PolqaSignalType>, IPolqaGenerator
+    public class PolqaGenerator : PesqPolqaGenerator<PolqaSignalType>, IPolqaGenerator, IPolqaAverageGenerator
     {
         internal PolqaGenerator(SignalPathSetupContext setup, PolqaGeneratorKind gen, bool isAverage, IBoolKind_ReadOnly bitexactAvailable)
             : base(setup, gen, isAverage, bitexactAvailable)

@@ -4,6 +4,7 @@ using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.Common;
+using DalleVex.Om;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements
 {

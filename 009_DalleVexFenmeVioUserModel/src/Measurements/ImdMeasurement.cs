@@ -6,6 +6,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.Common;
 using DalleVex.Core;
+using DalleVex.Om;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements
 {

@@ -58,7 +58,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 			UpdateSettingLabel(PhaseReferenceChannelSettings[0],
 				ReportLabel.PhaseRefChan1, 
 				PhaseReferenceChannelSettings[Definitions.Input.INPUT_B.ToIndex()].Active ? 
-					ToResourceString(ReportLabel.PhaseRefChan2) : 
+					ReportLabel.PhaseRefChan2.ToResourceString() : 
 					null);
 			base.SerializeReportSettings(section);
 		}

@@ -20,7 +20,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         private class MetadataRecorderGenerator : BatchSineArbGenerator, IMetadataRecorderGenerator,
             IBatchSineWithArbGenerator, IBatchSineGenerator, IGenerator, IArbitraryGenerator, IWaveformGenerator
         {
-            internal MetadataRecorderGenerator(MetadataLogContext context) : base(context.SetupContext, context.Generator)
+            internal MetadataRecorderGenerator(MetadataLogContext context) : base(context.SetupContext, context.Generator, context.Generator.GeneratorType)
             {
             }
         }

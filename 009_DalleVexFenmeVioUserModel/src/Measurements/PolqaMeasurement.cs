@@ -84,7 +84,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             // The generator is built from the same context as the measurement, so generator and
             // measurement share one settings record. BaseGenerator, Generator and
             // WaveformFileSettings all read this one instance.
-            this.InternalGenerator = new PolqaGenerator(context.SetupContext, context.Generator, false);
+            this.InternalGenerator = new PolqaGenerator(context.SetupContext, context.Generator, false, null);
 
             var settings = context.Settings;
 
