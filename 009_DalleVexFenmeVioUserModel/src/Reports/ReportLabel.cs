@@ -956,5 +956,10 @@ namespace DalleVex.FenmeVio.Reports
         MeterCompareReference,
         MeterCompareValue,
         Gain,
+        SaveAcquisitionToFile,
+        RecordingFolderName,
+        RecordingFileName,
+        ReplaceRecordedFile,
+        RecordedAudioType,
     }
 }
