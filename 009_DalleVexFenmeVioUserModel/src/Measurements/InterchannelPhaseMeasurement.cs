@@ -41,7 +41,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             generator = new InterchannelPhaseGenerator(context, this);
              // Reference channel and meter range are registered for the report in this order,
              // which sets their order in the report section.
-             refChannelSetting = new InputChannelSetting(context.Settings.RefChannel, context.SetupContext.GetInputVars);
+             refChannelSetting = new InputChannelSetting(context.Settings.RefChannel, context.SetupContext.GetInputVars, 0);
             AddSettingToReport(ReportLabel.ReferenceChannel, refChannelSetting);
             phaseRangeSetting = new EnumSetting<PhaseMeterRange>(context.Settings.MeterRange);
             AddSettingToReport(ReportLabel.MeterRange, phaseRangeSetting);

@@ -75,7 +75,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.LevelVsFrequency);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.LevelVsFrequency);
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.ThdNRatioVsFrequency);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdNRatioVsFrequency);
 			}
 		}
 
@@ -91,7 +91,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.ThdNLevelVsFrequency);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdNLevelVsFrequency);
 			}
 		}
 
@@ -99,7 +99,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IDeviationMeterGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.DeviationMeter);
+				return (IDeviationMeterGraph)(object)GetGraphObject(MeasurementResultType.DeviationMeter);
 			}
 		}
 
@@ -107,7 +107,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IRelativeLevelXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.RelativeLevelVsFrequency);
+				return (IRelativeLevelXYGraph)(object)GetGraphObject(MeasurementResultType.RelativeLevelVsFrequency);
 			}
 		}
 
@@ -115,7 +115,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.PhaseVsFrequency);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.PhaseVsFrequency);
 			}
 		}
 
@@ -123,7 +123,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.GainVsFrequency);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.GainVsFrequency);
 			}
 		}
 
@@ -131,7 +131,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.ThdRatioVsFrequency);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdRatioVsFrequency);
 			}
 		}
 
@@ -139,7 +139,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.ThdLevelVsFrequency);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdLevelVsFrequency);
 			}
 		}
 
@@ -165,7 +165,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.SinadRatioVsFrequency);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.SinadRatioVsFrequency);
 			}
 		}
 
@@ -203,7 +203,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.PeakLevelVsFrequency);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.PeakLevelVsFrequency);
 			}
 		}
 
@@ -211,7 +211,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.AverageJitterLevelVsFrequency);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.AverageJitterLevelVsFrequency);
 			}
 		}
 

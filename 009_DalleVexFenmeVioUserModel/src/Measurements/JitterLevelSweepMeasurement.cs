@@ -100,7 +100,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.ThdRatioVsJitterLevel);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdRatioVsJitterLevel);
 			}
 		}
 
@@ -108,7 +108,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.ThdLevelVsJitterLevel);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdLevelVsJitterLevel);
 			}
 		}
 
@@ -116,7 +116,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.ThdNRatioVsJitterLevel);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdNRatioVsJitterLevel);
 			}
 		}
 
@@ -124,7 +124,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.ThdNLevelVsJitterLevel);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdNLevelVsJitterLevel);
 			}
 		}
 
@@ -132,7 +132,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.LevelVsJitterLevel);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.LevelVsJitterLevel);
 			}
 		}
 
@@ -140,7 +140,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.GainVsJitterLevel);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.GainVsJitterLevel);
 			}
 		}
 
@@ -148,7 +148,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (ILinearityXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.LinearityVsJitterLevel);
+				return (ILinearityXYGraph)(object)GetGraphObject(MeasurementResultType.LinearityVsJitterLevel);
 			}
 		}
 
@@ -196,7 +196,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.SinadRatioVsJitterLevel);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.SinadRatioVsJitterLevel);
 			}
 		}
 
@@ -204,7 +204,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IHarmonicXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.DistortionProductRatioVsJitterLevel);
+				return (IHarmonicXYGraph)(object)GetGraphObject(MeasurementResultType.DistortionProductRatioVsJitterLevel);
 			}
 		}
 
@@ -212,7 +212,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IHarmonicXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.DistortionProductLevelVsJitterLevel);
+				return (IHarmonicXYGraph)(object)GetGraphObject(MeasurementResultType.DistortionProductLevelVsJitterLevel);
 			}
 		}
 
@@ -220,7 +220,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.PeakLevelVsJitterLevel);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.PeakLevelVsJitterLevel);
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.AverageJitterLevelVsJitterLevel);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.AverageJitterLevelVsJitterLevel);
 			}
 		}
 
@@ -239,7 +239,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.SinadRatioVsJitterLevel);
+				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.SinadRatioVsJitterLevel);
 			}
 		}
 

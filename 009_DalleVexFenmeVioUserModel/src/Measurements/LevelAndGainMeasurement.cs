@@ -72,7 +72,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 			{
 				// RmsLevelAcPlusDc goes through GetGraphObject, while the other meters here read
 				// ResultCollection directly.
-				return (IMeterGraph)(object)((BatchMeasurement)this).GetGraphObject(MeasurementResultType.RmsLevelAcPlusDcMeter);
+				return (IMeterGraph)(object)GetGraphObject(MeasurementResultType.RmsLevelAcPlusDcMeter);
 			}
 		}
 

@@ -28,7 +28,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             InternalGenerator = new Generators.SteppedFrequencySweepGenerator(context);
             // The channel of interest is resolved against the input variables of the setup, and
             // the setting is written to the report.
-            ChannelOfInterestSetting = new InputChannelSetting(context.Settings.ExternalModeChannelOfInterest, context.SetupContext.GetInputVars);
+            ChannelOfInterestSetting = new InputChannelSetting(context.Settings.ExternalModeChannelOfInterest, context.SetupContext.GetInputVars, 0);
             this.AddSettingToReport(ReportLabel.ChannelSweepTrackingModeChannel, this.ChannelOfInterestSetting, false);
             // SignalSettings is not disposed here; only the generator and the channel setting are
             // released.
