@@ -10,6 +10,7 @@ using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Reports;
+using DalleVex.FenmeVio.UserModelServices.UISerialization;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Services;

@@ -16,6 +16,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
     using DalleVex.Core;
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+    using DalleVex.SbServices;
 
     /// <summary>
     /// Speech-quality measurement scored against a selected reference signal. Most API members
