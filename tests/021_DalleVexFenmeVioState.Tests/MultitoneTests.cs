@@ -1,0 +1,74 @@
+using System;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModelServices;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using Xunit;
+
+namespace DalleVex.FenmeVio.State.Tests
+{
+    public class MultitoneTests
+    {
+        public MultitoneTests()
+        {
+            OmManager.Initialize(null);
+        }
+
+        private static MultitoneSignal Signal(params double[] freq)
+        {
+            var ones = Array.ConvertAll(freq, f => 1.0);
+            return new MultitoneSignal(48000, 1024, new ToneDefinition[][] { new ToneDefinition[0], new ToneDefinition[0] })
+                .ChangeTones(MultitoneSignal.CreateTones(freq, ones, new double[freq.Length]));
+        }
+
+        [Fact]
+        public void TonesSnapToFftBinsAndFollowTheSampleRate()
+        {
+            MultitoneSignal signal = Signal(1000, 990, 0, 30000);
+
+            // 1000 and 990 Hz share bin 21 (984.375 Hz); DC and tones above Nyquist are dropped.
+            Assert.Equal(new[] { 21 }, signal.GetToneBins(0));
+            Assert.Equal(984.375, signal.Tones[1][0].Frequency);
+            Assert.Equal(Math.Sqrt(2), signal.CrestFactorA, 6);
+
+            string warning;
+            MultitoneSignal other = signal.ChangeSampleRate(44100, out warning);
+            Assert.NotNull(warning);
+            Assert.Equal(new[] { 23 }, other.GetToneBins(0));
+            Assert.Equal(23 * 44100 / 1024.0, other.Tones[0][0].Frequency, 9);
+            Assert.Throws<ArgumentOutOfRangeException>(() => signal.ChangeLength(1000, out warning));
+        }
+
+        [Fact]
+        public void MultitoneSettingsChangeNotifyAndRoundTripThroughTheProject()
+        {
+            var context = MeterContextTests.AddContext<MultitoneContext>(MeasurementType.MultitoneAnalyzer);
+            int toneEvents = 0;
+            context.MeasuredToneFrequenciesChanged += (s, e) => toneEvents++;
+            Assert.False(context.Settings.LevelTrigger.TriggerLevel.IsActive());
+
+            OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(context.Settings.TriggerType, MultitoneTriggerType.Level),
+                new ScalarChange(context.Settings.SelectedSignal, Signal(1000, 2000)),
+            });
+            context.SelectSignal(MultitoneSignalType.Multitone_5, null);
+            context.Generator.SelectSignal(MultitoneSignalType.Multitone_3, null);
+
+            Assert.Equal(1, toneEvents);
+            Assert.True(context.Settings.LevelTrigger.TriggerLevel.IsActive());
+            Assert.Equal(new[] { 984.375, 2015.625 }, context.GetMeasuredToneFrequencies(false));
+            string written = MeterContextTests.Write();
+
+            Assert.Equal(written, MeterContextTests.ReadBack(written));
+            var read = Assert.IsType<MultitoneContext>(OmManager.Instance.Statebase.SignalPaths[0].Contexts[1]);
+            Assert.Equal(MultitoneTriggerType.Level, read.Settings.TriggerType.Value);
+            Assert.Equal(MultitoneSignalType.Multitone_5, read.Settings.MultitoneSettings.Signal.Value);
+            Assert.Equal(MultitoneSignalType.Multitone_3, read.Generator.MultitoneSettings.Signal.Value);
+            Assert.True(MultitoneContext.SrcDefault(false, false, true, false, false));
+            Assert.False(MultitoneContext.SrcDefault(false, false, true, true, false));
+        }
+    }
+}
