@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using DalleVex.API;
 using DalleVex.FenmeVio.UserModelServices;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
@@ -19,19 +21,24 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The number of channels a signal has tones for.</summary>
         public const int ChannelCount = 2;
 
+        /// <summary>The FFT lengths a signal can be placed for: the powers of two from 2^7 to 2^20.</summary>
+        public static readonly IReadOnlyList<int> goodFFTLengths = Enumerable.Range(7, 14).Select(p => 1 << p).ToArray();
+
         private double[] _crestFactors;
 
-        public MultitoneSignal(double sampleRate, int length, ToneDefinition[][] tones, int numCrosstalkTones = 0)
+        public MultitoneSignal(double sampleRate, int length, ToneDefinition[][] tones, int numCrosstalkTones = 0, SweepStepType stepType = SweepStepType.UserDefined)
         {
-            if (!(sampleRate > 0))
-                throw new ArgumentOutOfRangeException(nameof(sampleRate));
-            SampleRate = sampleRate;
+            StepType = stepType;
+            SampleRate = ValidateSampleRate(sampleRate);
             Length = ValidateLength(length);
             Tones = tones ?? throw new ArgumentNullException(nameof(tones));
             NumCrosstalkTones = numCrosstalkTones;
         }
 
         public double SampleRate { get; }
+
+        /// <summary>How the tones are spaced (UserDefined for tones set one by one).</summary>
+        public SweepStepType StepType { get; }
 
         /// <summary>The FFT length (a power of two) the tones are placed for.</summary>
         public int Length { get; }
@@ -76,12 +83,20 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return FrequencyToBin(frequency, sampleRate, length) * sampleRate / length;
         }
 
-        /// <summary>Checks an FFT length: a power of two from 2^7 to 2^20; returns it.</summary>
+        /// <summary>Checks an FFT length: one of <see cref="goodFFTLengths"/>; returns it.</summary>
         public static int ValidateLength(int length)
         {
-            if (length < 128 || length > (1 << 20) || (length & (length - 1)) != 0)
+            if (!goodFFTLengths.Contains(length))
                 throw new ArgumentOutOfRangeException(nameof(length), length, "The length must be a power of two from 128 to 1048576.");
             return length;
+        }
+
+        /// <summary>Checks a sample rate: positive and finite; returns it.</summary>
+        public static double ValidateSampleRate(double sampleRate)
+        {
+            if (!(sampleRate > 0) || double.IsInfinity(sampleRate))
+                throw new ArgumentOutOfRangeException(nameof(sampleRate), sampleRate, "The sample rate must be positive.");
+            return sampleRate;
         }
 
         /// <summary>The tones of both channels, the same on each, from their frequencies, amplitudes and phases.</summary>
@@ -106,7 +121,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>This signal with other tones, each moved onto its FFT bin; tones that land on a bin taken already, on DC or above Nyquist are dropped.</summary>
         public MultitoneSignal ChangeTones(ToneDefinition[][] tones)
         {
-            return new MultitoneSignal(SampleRate, Length, SnapTones(tones, SampleRate, Length), NumCrosstalkTones);
+            return new MultitoneSignal(SampleRate, Length, SnapTones(tones, SampleRate, Length), NumCrosstalkTones, SweepStepType.UserDefined);
         }
 
         /// <summary>This signal at another sample rate, its tones moved onto the new bins; <paramref name="warning"/> says when a tone moved or was dropped (else null).</summary>
@@ -126,7 +141,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ToneDefinition[][] snapped = SnapTones(Tones, sampleRate, length);
             bool moved = snapped.Where((ch, i) => ch.Length != Tones[i].Length || ch.Where((t, j) => t.Frequency != Tones[i][j].Frequency).Any()).Any();
             warning = moved ? "Tone frequencies were moved to the FFT bins of the new sample rate and length." : null;
-            return new MultitoneSignal(sampleRate, length, snapped, NumCrosstalkTones);
+            return new MultitoneSignal(sampleRate, length, snapped, NumCrosstalkTones, StepType);
         }
 
         private static ToneDefinition[][] SnapTones(ToneDefinition[][] tones, double sampleRate, int length)
