@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
@@ -69,6 +70,21 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(MultitoneSignalType.Multitone_3, read.Generator.MultitoneSettings.Signal.Value);
             Assert.True(MultitoneContext.SrcDefault(false, false, true, false, false));
             Assert.False(MultitoneContext.SrcDefault(false, false, true, true, false));
+        }
+
+        [Fact]
+        public void CrosstalkTonesAreTheTonesOnOneChannelOnly()
+        {
+            var context = MeterContextTests.AddContext<MultitoneContext>(MeasurementType.MultitoneAnalyzer);
+            var tones = MultitoneSignal.CreateTones(new[] { 93.75, 187.5 }, new[] { 93.75, 281.25 }, new[] { 1.0, 1 }, new[] { 1.0, 1 }, new[] { 0.0, 0 }, new[] { 0.0, 0 });
+            var signal = new MultitoneSignal(48000, 1024, tones, 1);
+            context.Settings.SelectedSignal.Value = signal;
+
+            Assert.Equal(new[] { 187.5, 281.25 }, context.GetCrosstalkTones());
+            Assert.Equal(new[] { 93.75 }, context.GetMeasuredToneFrequencies(true));
+            MultitoneSignal plain = signal.RemoveCrosstalk();
+            Assert.Equal(0, plain.NumCrosstalkTones);
+            Assert.Equal(new[] { 93.75 }, plain.Tones[1].Select(t => t.Frequency));
         }
     }
 }

@@ -124,6 +124,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return new MultitoneSignal(SampleRate, Length, SnapTones(tones, SampleRate, Length), NumCrosstalkTones, SweepStepType.UserDefined);
         }
 
+        /// <summary>This signal without its crosstalk tones: each channel keeps the tones whose frequency the other channel has too.</summary>
+        public MultitoneSignal RemoveCrosstalk()
+        {
+            if (NumCrosstalkTones == 0 || Tones.Length < 2)
+                return this;
+            ToneDefinition[][] kept = Tones.Select((ch, i) =>
+            {
+                var other = new HashSet<double>(Tones[1 - Math.Min(i, 1)].Select(t => t.Frequency));
+                return ch.Where(t => other.Contains(t.Frequency)).ToArray();
+            }).ToArray();
+            return new MultitoneSignal(SampleRate, Length, kept, 0, StepType);
+        }
+
         /// <summary>This signal at another sample rate, its tones moved onto the new bins; <paramref name="warning"/> says when a tone moved or was dropped (else null).</summary>
         public MultitoneSignal ChangeSampleRate(double sampleRate, out string warning)
         {
