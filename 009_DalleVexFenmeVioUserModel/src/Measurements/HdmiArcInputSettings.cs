@@ -80,7 +80,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             {
                 // Sending is allowed only while the ARC connector is an active input; otherwise an
                 // e_ArcInputNotActive exception is thrown and nothing is sent.
-                if (_setup.IsInputActive(new InputConnectorType[] { InputConnectorType.Arc }))
+                if (_setup.IsInputActive(InputConnectorType.Arc))
                     _setup.HdmiInput.SendCecCommand(null, null, CecCommandEnumToCecOpcode(command), null);
                 else
                     throw API.ApiExtensions.MakeException(APError.e_ArcInputNotActive);
