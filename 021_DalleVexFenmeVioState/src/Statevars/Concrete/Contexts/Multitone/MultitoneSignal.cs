@@ -30,7 +30,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             StepType = stepType;
             SampleRate = ValidateSampleRate(sampleRate);
-            Length = ValidateLength(length);
+            if (length <= 0)
+                throw new ArgumentOutOfRangeException(nameof(length), length, "The length must be positive.");
+            Length = length;
             Tones = tones ?? throw new ArgumentNullException(nameof(tones));
             NumCrosstalkTones = numCrosstalkTones;
         }
@@ -40,7 +42,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>How the tones are spaced (UserDefined for tones set one by one).</summary>
         public SweepStepType StepType { get; }
 
-        /// <summary>The FFT length (a power of two) the tones are placed for.</summary>
+        /// <summary>The FFT length the tones are placed for (the signal repeats after it).</summary>
         public int Length { get; }
 
         /// <summary>The tones of each channel.</summary>
@@ -74,7 +76,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The bin nearest <paramref name="frequency"/> for a rate and FFT length.</summary>
         public static int FrequencyToBin(double frequency, double sampleRate, int length)
         {
-            return (int)Math.Round(frequency * length / sampleRate);
+            return (int)Math.Round(frequency * length / sampleRate, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>The frequency of the FFT bin nearest <paramref name="frequency"/>.</summary>
@@ -83,7 +85,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return FrequencyToBin(frequency, sampleRate, length) * sampleRate / length;
         }
 
-        /// <summary>Checks an FFT length: one of <see cref="goodFFTLengths"/>; returns it.</summary>
+        /// <summary>Checks an FFT length chosen for a signal: one of <see cref="goodFFTLengths"/>; returns it.</summary>
         public static int ValidateLength(int length)
         {
             if (!goodFFTLengths.Contains(length))
