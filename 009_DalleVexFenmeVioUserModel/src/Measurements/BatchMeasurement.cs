@@ -2,7 +2,6 @@ using DalleVex.API;
 using DalleVex.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Om;
-using ContextValidityFlags = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.ContextValidityFlags;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements {
 	public abstract class BatchMeasurement : BaseMeasurement, IBatchMeasurement {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
