@@ -9,7 +9,7 @@ namespace DalleVex.FenmeVio.UserModel.Monitors
         /// Maps a zero-based input index to the API input: 0 gives Input1 and 1 gives Input2. Other
         /// values throw.
         /// </summary>
-        public static TelviRixInputSelection GetInputSelection(int inputIndex)
+        public static TelviRixInputSelection GetInputSelection(this int inputIndex)
         {
             switch (inputIndex)
             {

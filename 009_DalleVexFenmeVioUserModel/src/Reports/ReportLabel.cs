@@ -961,5 +961,8 @@ namespace DalleVex.FenmeVio.Reports
         RecordingFileName,
         ReplaceRecordedFile,
         RecordedAudioType,
+        Cycles,
+        ResidualDisplay,
+        ShowResidual,
     }
 }
