@@ -964,5 +964,14 @@ namespace DalleVex.FenmeVio.Reports
         Cycles,
         ResidualDisplay,
         ShowResidual,
+        EdidStatus_Label,
+        VideoPassThroughMode_Label,
+        VideoResolution_Label,
+        FrameRate_Label,
+        ColorDepth_Label,
+        HdmiCECLogicalAddress_Label,
+        HdcpEncryptionEnabled_Label,
+        EDID_Label,
+        DisableCec_Label,
     }
 }

@@ -4,6 +4,13 @@ using DalleVex.API;
 
 namespace DalleVex.Om.DigitalMetaData
 {
+    /// <summary>Whether an audio info frame's channel count agrees with its speaker allocation; the text of None is empty.</summary>
+    public enum HdmiSpeakerAllocationWarning
+    {
+        None,
+        ChannelCountMismatch,
+    }
+
     /// <summary>The fields of an HDMI audio info frame (CEA-861; the later names are the same fields).</summary>
     public enum AudioInfoFrameBits
     {

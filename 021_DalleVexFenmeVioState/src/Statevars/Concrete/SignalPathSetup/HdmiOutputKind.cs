@@ -7,21 +7,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// <summary>
     /// The HDMI output of a signal path setup: the video it sends with the audio (format, color,
     /// color depth, encryption, pass-through), the audio format and sample rate, the N/CTS values
-    /// it may be told to use instead of its own, and its CEC logical address.
+    /// it may be told to use instead of its own, its CEC logical address, and the audio metadata of
+    /// every HDMI output (HdmiOutputAdapterKind).
     /// </summary>
-    public class HdmiOutputKind : ContainerKind
+    public class HdmiOutputKind : HdmiOutputAdapterKind
     {
         /// <summary>The audio sample rates an HDMI output sends, ascending.</summary>
         private static readonly double[] RateTable = { 32000, 44100, 48000, 88200, 96000, 176400, 192000 };
 
         /// <summary>The color of the video frame an output sends until it is told another (opaque black, ARGB).</summary>
         public const int DefaultVideoColor = unchecked((int)0xFF000000);
-
-        /// <summary>The audio info frame (data bytes PB1-PB10) an output sends until told another: all fields 0 (refer to the stream, speakers FL FR).</summary>
-        public static readonly byte[] DefaultAudioInfoFrame = new byte[10];
-
-        /// <summary>The channel status an output sends until told another: all bits 0, as SPDIF's (SpdifOutputKind.DefaultCBytes).</summary>
-        public static readonly byte[] DefaultCBytes = new byte[SpdifOutputKind.ChannelStatusLength];
 
         /// <summary>Speakers besides FL, FR, LFE and FC that CEA-861 allocation codes 0x00-0x1F name, by bits 2-4 of the code.</summary>
         private static readonly int[] OtherSpeakers = { 0, 1, 2, 3, 4, 2, 3, 4 };
