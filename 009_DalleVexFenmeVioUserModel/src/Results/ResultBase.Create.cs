@@ -2,6 +2,7 @@ using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.FenmeVio.UserModel.Measurements;
 
 namespace DalleVex.FenmeVio.UserModel.Results
 {
