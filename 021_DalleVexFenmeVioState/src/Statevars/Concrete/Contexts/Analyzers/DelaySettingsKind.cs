@@ -12,7 +12,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// The settings of a delay measurement: its stimulus (a pseudo-random or maximum length
     /// sequence, of a length, through its generator) and how long it acquires.
     /// </summary>
-    public class DelaySettingsKind : MeasurementSettingsKind
+    public class DelaySettingsKind : MeasurementSettingsKind, ICommandSettings
     {
         public DelaySettingsKind()
         {
@@ -26,6 +26,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             GenerateActive = AddTransient(new BoolKind("GenerateActive", true));
             AnalyzeAvailable = AddTransient(new BoolKind("AnalyzeAvailable", true));
             AnalyzeActive = AddTransient(new BoolKind("AnalyzeActive", true));
+            AnalyzeWarning = AddTransient(new EnumKind<APWarning>("AnalyzeWarning", APWarning.None));
             StartAvailable.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(StartActive, StartAvailable.Value));
             GenerateAvailable.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(GenerateActive, GenerateAvailable.Value));
             AnalyzeAvailable.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(AnalyzeActive, AnalyzeAvailable.Value));
@@ -56,5 +57,29 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>Whether the measurement can analyse what it acquired again now.</summary>
         public BoolKind AnalyzeActive { get; }
+
+        /// <summary>Why what was acquired cannot be analysed again; the delay measurement gives no such warning (None).</summary>
+        public EnumKind<APWarning> AnalyzeWarning { get; }
+
+        IBoolKind_ReadOnly ICommandSettings.StartActive => StartActive;
+
+        IBoolKind_ReadOnly ICommandSettings.StartAvailable => StartAvailable;
+
+        /// <summary>Whether it runs: the start state the measurement keeps (StartAvailable), as the measurement's own settings read it.</summary>
+        IBoolKind_ReadOnly ICommandSettings.IsStarting => StartAvailable;
+
+        IBoolKind_ReadOnly ICommandSettings.AnalyzeActive => AnalyzeActive;
+
+        IBoolKind_ReadOnly ICommandSettings.AnalyzeAvailable => AnalyzeAvailable;
+
+        IBoolKind_ReadOnly ICommandSettings.IsAnalyzing => AnalyzeAvailable;
+
+        IEnumKind_ReadOnly<APWarning> ICommandSettings.AnalyzeWarning => AnalyzeWarning;
+
+        IBoolKind_ReadOnly ICommandSettings.GenerateActive => GenerateActive;
+
+        IBoolKind_ReadOnly ICommandSettings.GenerateAvailable => GenerateAvailable;
+
+        IBoolKind_ReadOnly ICommandSettings.IsGenerating => GenerateAvailable;
     }
 }

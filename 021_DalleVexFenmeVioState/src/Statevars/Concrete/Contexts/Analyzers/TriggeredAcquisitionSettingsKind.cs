@@ -1,6 +1,8 @@
 using System;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.CustomProcessing;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
@@ -15,7 +17,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// </summary>
     public abstract class TriggeredAcquisitionSettingsKind : MeasurementSettingsKind
     {
-        protected TriggeredAcquisitionSettingsKind(bool includeLevelTrigger = true)
+        protected TriggeredAcquisitionSettingsKind(bool includeLevelTrigger = true, IAPxPropertySetContainer customProcessing = null)
         {
             AcqLengthType = Add(new EnumKind<AcqLengthType>("AcquisitionLengthType", API.AcqLengthType.Auto));
             AcquisitionLengthSamples = Add(new IntKind("AcquisitionLengthSamples", 8192, 1));
@@ -33,6 +35,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             PdmSignalSource = Add(new EnumKind<PdmSignalSource>("PdmSignalSource", API.PdmSignalSource.DecimatedAudio));
             NestedSweepSettings = Add(new NestedSweepSettingsKind());
             RecordFileSettings = Add(new SaveFileSettingsKind());
+            if (customProcessing != null)
+                CustomProperties = Add(new CustomProcessingPropertySetKind("CustomProperties", customProcessing));
             _includeLevelTrigger = includeLevelTrigger;
             GeneratorTriggerActive = AddTransient(new BoolKind("GeneratorTriggerActive", TriggerType.Value == API.TriggerType.Generator));
             TriggerType.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(GeneratorTriggerActive, TriggerType.Value == API.TriggerType.Generator));
@@ -45,6 +49,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         public EnumKind<AcqLengthType> AcqLengthType { get; }
+
+        /// <summary>The settings of the custom processing plug-in the acquisition runs, or null without one.</summary>
+        public CustomProcessingPropertySetKind CustomProperties { get; }
 
         public IntKind AcquisitionLengthSamples { get; }
 

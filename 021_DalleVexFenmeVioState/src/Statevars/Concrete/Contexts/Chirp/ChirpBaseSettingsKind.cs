@@ -15,7 +15,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// averaging, crosstalk and time window, an outer sweep, open-loop operation with a pilot tone,
     /// and the impedance analysis of the loudspeaker measurements.
     /// </summary>
-    public class ChirpBaseSettingsKind : MeasurementSettingsKind
+    public class ChirpBaseSettingsKind : MeasurementSettingsKind, ICommandSettings
     {
         public ChirpBaseSettingsKind(bool isAcousticResponse = false, bool canMeasureImpedance = false, bool canMeasureAddedMass = false)
         {
@@ -138,6 +138,27 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>Why the chirp\'s length is a poor one, or empty.</summary>
         public StringKind DurationWarning { get; }
+
+        IBoolKind_ReadOnly ICommandSettings.StartActive => StartActive;
+
+        IBoolKind_ReadOnly ICommandSettings.StartAvailable => StartAvailable;
+
+        /// <summary>Whether it runs: the start state the measurement keeps (StartAvailable), as the measurement's own settings read it.</summary>
+        IBoolKind_ReadOnly ICommandSettings.IsStarting => StartAvailable;
+
+        IBoolKind_ReadOnly ICommandSettings.AnalyzeActive => AnalyzeActive;
+
+        IBoolKind_ReadOnly ICommandSettings.AnalyzeAvailable => AnalyzeAvailable;
+
+        IBoolKind_ReadOnly ICommandSettings.IsAnalyzing => AnalyzeAvailable;
+
+        IEnumKind_ReadOnly<APWarning> ICommandSettings.AnalyzeWarning => AnalyzeWarning;
+
+        IBoolKind_ReadOnly ICommandSettings.GenerateActive => GenerateActive;
+
+        IBoolKind_ReadOnly ICommandSettings.GenerateAvailable => GenerateAvailable;
+
+        IBoolKind_ReadOnly ICommandSettings.IsGenerating => GenerateAvailable;
 
         /// <summary>The fewest cycles of its lowest frequency a chirp of a set length is to hold.</summary>
         public const double MinCyclesAtStart = 10;
