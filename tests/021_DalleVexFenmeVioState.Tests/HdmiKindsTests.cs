@@ -2,6 +2,7 @@ using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.DigitalMetaData;
 using Xunit;
 
 namespace DalleVex.FenmeVio.State.Tests
@@ -36,6 +37,27 @@ namespace DalleVex.FenmeVio.State.Tests
             setup = OmManager.Instance.Statebase.SignalPaths[0].SignalPathSetup;
             Assert.Equal(new byte[] { 1, 2, 3 }, setup.HdmiInput.CustomEdid.Value);
             Assert.Equal(HdmiSinkEdidType.Custom, setup.HdmiInput.SinkEdidType.Value);
+        }
+
+        [Fact]
+        public void TheAudioInfoFrameNamesTheSpeakerAllocationAndWarnsWhenItsChannelCountDisagrees()
+        {
+            SignalPathSetupContext setup = OmManager.Instance.Statebase.SignalPaths[0].SignalPathSetup;
+            foreach (HdmiOutputAdapterKind output in new HdmiOutputAdapterKind[] { setup.HdmiOutput, setup.Hdmi2Output })
+            {
+                // Allocation 0x0B is FL FR LFE FC RL RR: six channels, coded as 5.
+                output.AudioInfoFrame.Value = new byte[] { 5, 0, 0, 0x0B, 0, 0, 0, 0, 0, 0 };
+                Assert.Equal(HdmiSpeakerAllocation.Speaker0B, output.SpeakerAllocation.Value);
+                Assert.Equal(AudioInfoFrameChannelCount.SixChannel, output.ChannelCount.Value);
+                Assert.Equal(HdmiSpeakerAllocationWarning.None, output.SpeakerAllocationWarning.Value);
+
+                output.AudioInfoFrame.Value = new byte[] { 7, 0, 0, 0x0B, 0, 0, 0, 0, 0, 0 };
+                Assert.Equal(HdmiSpeakerAllocationWarning.ChannelCountMismatch, output.SpeakerAllocationWarning.Value);
+
+                // A count that refers to the stream header agrees with any allocation.
+                output.AudioInfoFrame.Value = new byte[] { 0, 0, 0, 0x0B, 0, 0, 0, 0, 0, 0 };
+                Assert.Equal(HdmiSpeakerAllocationWarning.None, output.SpeakerAllocationWarning.Value);
+            }
         }
     }
 }
