@@ -11,8 +11,8 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
     using DalleVex.FenmeVio.Reports;
     using DalleVex.FenmeVio.State.Facade;
     using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-    using DalleVex.FenmeVio.UserModel.Options;
     using DalleVex.FenmeVio.UserModel.Reports;
+    using DalleVex.Om.Common;
     using DalleVex.FenmeVio.UserModel.Properties;
     using DalleVex.Common;
     using DalleVex.Core;

@@ -140,8 +140,20 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Sets the profile's settings back to their defaults (the driver and what it reported stay), in one transaction.</summary>
         public void Reset()
         {
+            Reset(true);
+        }
+
+        /// <summary>As <see cref="Reset()"/>; a refused change throws only when <paramref name="reportFailure"/> is set.</summary>
+        public void Reset(bool reportFailure)
+        {
             var kept = new HashSet<Kind> { DriverName, DriverClsId, Device, InputChannels, OutputChannels };
-            ChangeBatch.Commit(ScalarDescendants.Where(s => !kept.Contains(s)).Select(s => s.MakeResetChange()).ToList());
+            try
+            {
+                ChangeBatch.Commit(ScalarDescendants.Where(s => !kept.Contains(s)).Select(s => s.MakeResetChange()).ToList());
+            }
+            catch (APException) when (!reportFailure)
+            {
+            }
         }
 
         private static IAsioDriverHost RequireHost()
@@ -185,6 +197,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Profiles = Add(new AsioProfileListKind());
             DitherOutput = Add(new BoolKind("DitherOutput"));
             ActiveProfileName = Add(new StringKind("ActiveProfileName"));
+            LoopbackEffect = Add(new EnumKind<AsioLoopbackDeviceSimulation>("LoopbackEffect", AsioLoopbackDeviceSimulation.None));
+            TanGainDb = Add(new DoubleKind("TanGainDb", Unit.dB, 0, Add(new EnumKind<Unit>("TanGainDisplayUnit", Unit.dB))));
             ActiveProfile = AddTransient(new CustomKind<AsioProfileKind>("ActiveProfile"));
             ActiveProfile.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(ActiveProfileName, ActiveProfile.Value?.Name ?? string.Empty));
             EventHandler follow = (s, e) => ChangeBatch.Commit(new ScalarChange(ActiveProfile,
@@ -197,6 +211,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public StringKind ActiveProfileName { get; }
 
         public AsioProfileListKind Profiles { get; }
+
+        /// <summary>The effect the ASIO loopback device applies to what passes through it (as the 6th internal upgrade adds it).</summary>
+        public EnumKind<AsioLoopbackDeviceSimulation> LoopbackEffect { get; }
+
+        /// <summary>The soft-clipping gain of the loopback device, in dB.</summary>
+        public DoubleKind TanGainDb { get; }
 
         public BoolKind DitherOutput { get; }
 

@@ -174,12 +174,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         public IEnumerable<TimeDomainFilters.SettledValues> MakeSettledReading(SettlingMeterInfoCollection info, Action progress, bool settle)
         {
+            return MakeSettledReading(Setup, info, progress, settle);
+        }
+
+        /// <summary>As the bench mode's own, on the inputs of <paramref name="setup"/>.</summary>
+        internal static IEnumerable<TimeDomainFilters.SettledValues> MakeSettledReading(SignalPathSetupContext setup, SettlingMeterInfoCollection info, Action progress, bool settle)
+        {
             var settled = new List<TimeDomainFilters.SettledValues>();
             foreach (int input in info.Inputs)
             {
                 SettlingMeterType[] meters = info.MetersByInput(input);
-                TimeDomainSettlingParamsCollectionKind settling = Setup.TimeDomainSettling[input];
-                int numChs = Setup.InputSettings[input].NumTraces.Value;
+                TimeDomainSettlingParamsCollectionKind settling = setup.TimeDomainSettling[input];
+                int numChs = setup.InputSettings[input].NumTraces.Value;
                 bool judge = settle && settling.Enabled.Value;
                 DateTime end = DateTime.Now + TimeSpan.FromSeconds(settling.Timeout.Value);
                 var history = new List<double[]>();
@@ -188,7 +194,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 while (true)
                 {
                     progress?.Invoke();
-                    history.Add(ReadMeters(meters, numChs));
+                    history.Add(ReadMeters(setup, meters, numChs));
                     Judge(history, meters, numChs, settling, judge, out readings, out states);
                     if (!states.Contains(SettlerState.NotSettled))
                         break;
@@ -204,9 +210,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>One reading of every meter on every channel, interleaved: channel, then meter.</summary>
-        private double[] ReadMeters(SettlingMeterType[] meters, int numChs)
+        private static double[] ReadMeters(SignalPathSetupContext setup, SettlingMeterType[] meters, int numChs)
         {
-            OmDataChannelCollection acquired = Setup.AcquireReading();
+            OmDataChannelCollection acquired = setup.AcquireReading();
             var values = new double[numChs * meters.Length];
             for (int ch = 0; ch < numChs; ch++)
             {
