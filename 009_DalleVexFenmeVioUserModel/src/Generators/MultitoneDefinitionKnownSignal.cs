@@ -4,7 +4,6 @@ using System.IO;
 
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
-using DalleVex.FenmeVio.EditorContent.Modules.Common;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Common;

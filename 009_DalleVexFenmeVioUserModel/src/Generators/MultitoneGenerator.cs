@@ -10,7 +10,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;
-using DalleVex.FenmeVio.UserModel.SignalAnalysis;
 using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.Core;
 using DalleVex.Om.Wave;

@@ -16,7 +16,6 @@ using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.SbServices;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.FenmeVio.UserModel.Controls;
 using Statevars = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements

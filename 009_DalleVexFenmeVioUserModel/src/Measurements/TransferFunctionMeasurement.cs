@@ -5,8 +5,6 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Results;
-using DalleVex.FenmeVio.UserModel.Sweeps;
-using DalleVex.FenmeVio.UserModel.Utilities;
 using DalleVex.Common;
 using System;
 
