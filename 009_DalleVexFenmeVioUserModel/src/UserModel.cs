@@ -13,6 +13,7 @@ using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Services;
+using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Com.AudioMeasurement.Statevars;
 using DalleVex.Common;
 using DalleVex.Core;

@@ -158,7 +158,7 @@ namespace DalleVex.Core
         }
 
         /// <summary>Writes the custom units under the node, to be read back by DeserializeFromXml.</summary>
-        public static void SerializeToXml(XmlNode node, XmlDocument doc)
+        public static void SerializeToXml(XmlNode node, XmlProtectedDocument doc)
         {
             lock (CustomLock)
             {

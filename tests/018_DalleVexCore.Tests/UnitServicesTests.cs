@@ -93,7 +93,7 @@ namespace DalleVex.Core.Tests
 
             var doc = new XmlDocument();
             XmlElement envelope = doc.CreateElement("CustomDataEnvelope");
-            UnitServices.SerializeToXml(envelope, doc);
+            UnitServices.SerializeToXml(envelope, new XmlProtectedDocument(doc));
             UnitServices.DeserializeFromXml(null);
             Assert.Equal(Unit.Unknown, UnitServices.LookupUnit("furlongs", "Input"));
 

@@ -28,6 +28,7 @@ using DalleVex.Core;
 using DalleVex.Core.Services;
 using DalleVex.Om;
 using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.FenmeVio.UserModel.Application

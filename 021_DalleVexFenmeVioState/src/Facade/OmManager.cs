@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using DalleVex.API;
 using DalleVex.AppServices;
+using DalleVex.Core;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Om.StatebaseServices;
 
@@ -18,7 +19,7 @@ namespace DalleVex.FenmeVio.State.Facade
     /// </summary>
     public sealed partial class OmManager
     {
-        private OmManager(SystemPreferences preferences)
+        private OmManager(ISystemPreferences preferences)
         {
             Preferences = preferences;
             Statebase = new CoronaKind();
@@ -31,7 +32,7 @@ namespace DalleVex.FenmeVio.State.Facade
         /// Makes the state engine with an empty project. Called once at start; a second call
         /// replaces the engine (and its project) by a new one.
         /// </summary>
-        public static void Initialize(SystemPreferences preferences)
+        public static void Initialize(ISystemPreferences preferences)
         {
             if (Instance != null)
             {
@@ -42,7 +43,7 @@ namespace DalleVex.FenmeVio.State.Facade
         }
 
         /// <summary>The preferences the engine was started with.</summary>
-        public SystemPreferences Preferences { get; }
+        public ISystemPreferences Preferences { get; }
 
         /// <summary>The root of the state tree of the open project.</summary>
         public CoronaKind Statebase { get; private set; }

@@ -17,8 +17,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ImageHandle = Add(new CustomKind<BlobHandle>("ImageHandle"));
         }
 
-        /// <summary>Makes rich text of a plain message; the program supplies it.</summary>
-        public static Func<string, string> TextToRtf { get; set; }
+        /// <summary>Makes rich text of a message (text, whether it is rich text already, new format); the program supplies it.</summary>
+        public static Func<string, bool, bool, string> TextToRtf { get; set; }
 
         /// <summary>The message shown to the operator (rich text).</summary>
         public StringKind Message { get; }
