@@ -230,6 +230,16 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
         public IAnalogInputRanges AnalogInputRanges => InternalAnalogInputRanges;
 
+        /// <summary>
+        /// Whether and where the measurement saves the audio it acquires, over the context's recording
+        /// settings (its inputs' connectors and the ASIO scaling decide which encoded types it offers);
+        /// null for a measurement whose context records nothing.
+        /// </summary>
+        public RecordToFileSettings RecordSettings => _recordSettings ?? (ContextRecord.RecordFileSettings == null ? null
+            : _recordSettings = new RecordToFileSettings(ContextRecord.RecordFileSettings, ContextRecord.AllowEncodedRecordings,
+                SetupContext.InputSettings.Select(i => i.EffectiveInputConnector), SetupContext.AsioInputScalingMode));
+        private RecordToFileSettings _recordSettings;
+
         public virtual bool HasGenerator => BaseGenerator != null;
 
         /// <summary>A generator that plays on its own, outside a measurement run: one the measurement has, in a path that is not a bench test.</summary>
@@ -688,13 +698,16 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
         protected virtual bool IncludeResultsInReport => true;
 
-        protected virtual bool IncludeRecordingSettingsOnReport => false;
+        /// <summary>Whether the generic section shows the recording settings (a measurement that writes them itself says no).</summary>
+        protected virtual bool IncludeRecordingSettingsOnReport => true;
 
-        /// <summary>Writes the settings of the measurement: its generator's, its own in report order, its file analysis and waveform file settings.</summary>
+        /// <summary>Writes the settings of the measurement: its generator's, its own in report order, its recording settings, its file analysis and waveform file settings.</summary>
         public virtual void SerializeReportSettings(ReportSection section)
         {
             BaseGenerator?.SerializeReportSettings(section);
             SerializeMeasurementSettings(section);
+            if (IncludeRecordingSettingsOnReport)
+                RecordSettings?.SerializeReportSettings(section);
             if (SetupContext.IsInputFile.Value)
                 AnalyzeFileSettings.SerializeReportSettings(section);
             WaveformFileSettings?.SerializeReportSettings(section);
@@ -764,6 +777,8 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             LowpassFilterFrequencySetting?.Dispose();
             HighpassFilterTypeSetting?.Dispose();
             HighpassFilterFrequencySetting?.Dispose();
+            _recordSettings?.Dispose();
+            _recordSettings = null;
             _reportSerializer.Dispose();
             _reportSerializer = null;
         }

@@ -153,7 +153,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         public bool SaveAcquisitionToFile { get => RecordSettings.SaveAcquisitionToFile; set => RecordSettings.SaveAcquisitionToFile = value; }
         public bool ReplaceSavedFile { get => RecordSettings.ReplaceSavedFile; set => RecordSettings.ReplaceSavedFile = value; }
         public RecordedAudioType SavedAcquisitionAudioType { get => RecordSettings.SavedAcquisitionAudioType; set => RecordSettings.SavedAcquisitionAudioType = value; }
-        public MeasurementRecorderBitDepthType SavedAcquisitionAnalogBitDepth { get => RecordSettings.SavedAcquisitionBitDepth; set => RecordSettings.SavedAcquisitionBitDepth = value; }
+        public MeasurementRecorderBitDepthType SavedAcquisitionAnalogBitDepth { get => RecordSettings.SavedAcquisitionAnalogBitDepth; set => RecordSettings.SavedAcquisitionAnalogBitDepth = value; }
         public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth { get => RecordSettings.SavedAcquisitionBitDepth; set => RecordSettings.SavedAcquisitionBitDepth = value; }
         public string SavedAcquisitionFolderName { get => RecordSettings.SavedAcquisitionFolderName; set => RecordSettings.SavedAcquisitionFolderName = value; }
         public string SavedAcquisitionFileName { get => RecordSettings.SavedAcquisitionFileName; set => RecordSettings.SavedAcquisitionFileName = value; }

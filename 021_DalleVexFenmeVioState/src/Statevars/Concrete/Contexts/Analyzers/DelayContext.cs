@@ -15,15 +15,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public DelayContext()
             : base(new DelaySettingsKind())
         {
-            RecordFileSettings = Add(new SaveFileSettingsKind());
-        }
-
-        public SaveFileSettingsKind RecordFileSettings { get; }
-
-        /// <summary>Whether the recording can hold an encoded stream: it cannot, the delay is measured on PCM.</summary>
-        public bool AllowEncodedRecordings
-        {
-            get { return false; }
+            // A recording cannot hold an encoded stream: the delay is measured on PCM.
+            AddRecordFileSettings(false);
         }
     }
 }

@@ -15,6 +15,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public MeasurementRecorderContext()
             : base(new SquareGeneratorKind(), new MeasurementRecorderSettingsKind())
         {
+            // A recorder saves what the inputs carry, an encoded stream too (as the bench mode's recorder).
+            AddRecordFileSettings(true);
             AddMeasurementFilters();
         }
     }

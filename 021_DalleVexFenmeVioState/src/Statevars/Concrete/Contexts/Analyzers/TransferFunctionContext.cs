@@ -15,15 +15,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public TransferFunctionContext()
             : base(new SquareGeneratorKind(), new TransferFunctionSettingsKind())
         {
-            RecordFileSettings = Add(new SaveFileSettingsKind());
-        }
-
-        public SaveFileSettingsKind RecordFileSettings { get; }
-
-        /// <summary>Whether the recording can hold an encoded stream: it cannot, the transfer function is measured on PCM.</summary>
-        public bool AllowEncodedRecordings
-        {
-            get { return false; }
+            // A recording cannot hold an encoded stream: the transfer function is measured on PCM.
+            AddRecordFileSettings(false);
         }
 
         public override NestedSweepSettingsKind NestedSweepSettings

@@ -16,6 +16,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public MultitoneContext()
             : base(new MultitoneGeneratorKind(), new MultitoneContextSettingsKind())
         {
+            // The tones are analyzed on PCM: a recording holds no encoded stream.
+            AddRecordFileSettings(false);
             Settings.SelectedSignal.ValueChanged += (s, e) => MeasuredToneFrequenciesChanged?.Invoke(this, EventArgs.Empty);
         }
 

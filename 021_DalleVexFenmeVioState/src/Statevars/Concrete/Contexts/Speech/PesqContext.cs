@@ -17,6 +17,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public PesqContext()
             : base(new PesqGeneratorKind(), new PesqSettingsKind())
         {
+            // The speech is scored on PCM: a recording holds no encoded stream.
+            AddRecordFileSettings(false);
         }
 
         /// <summary>The factors that scaled a run's acquired waveforms, per channel.</summary>

@@ -17,6 +17,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public PolqaContext()
             : base(new PolqaGeneratorKind(), new PolqaSettingsKind())
         {
+            // The speech is scored on PCM: a recording holds no encoded stream.
+            AddRecordFileSettings(false);
         }
 
         /// <summary>Where a run's signal dropped out, per channel (start and end times).</summary>
