@@ -269,7 +269,7 @@ namespace DalleVex.FenmeVio.UserModel
         }
     }
 
-    public class DisconnectedDoubleSetting: DisconnectedSetting<double>, IDoubleSetting, IIncrementDoubleSetting
+    public class DisconnectedDoubleSetting: DisconnectedSetting<double>, IDoubleSetting, IDoubleReadOnlySetting, IIncrementDoubleSetting
     {
         private ICustomKind_ReadOnly<ReferencedValues> unitRefs;
         private readonly bool _isSampleRate;

@@ -33,10 +33,10 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             // Update Start/Stop Frequency 2 settings anytime Start/Stop Frequency 1 are updated.
             InternalSweepParams.StartSetting.ValueChanged += StartFreq1SettingOnValueChanged;                        
             StartFreq2Setting = new DisconnectedDoubleSetting(
-                getDelegate:GetStartFreq2,
-                setDelegate:d => { },
-                visibleDelegate:CoreUtils.AlwaysTrue,
-                validateDelegate:d => d,
+                GetStartFreq2,
+                d => { },
+                CoreUtils.AlwaysTrue,
+                d => d,
                 InternalSweepParams.StartSetting.StateUnit,
                 InternalSweepParams.StartSetting.Unit,
                 setup.UnitReferences);
@@ -45,10 +45,10 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
             InternalSweepParams.StopSetting.ValueChanged += StopFreq1SettingOnValueChanged;            
             StopFreq2Setting = new DisconnectedDoubleSetting(
-                getDelegate:GetStopFreq2,
-                setDelegate:d => { },
-                visibleDelegate:CoreUtils.AlwaysTrue,
-                validateDelegate:d => d,
+                GetStopFreq2,
+                d => { },
+                CoreUtils.AlwaysTrue,
+                d => d,
                 InternalSweepParams.StopSetting.StateUnit,
                 InternalSweepParams.StopSetting.Unit,
                 setup.UnitReferences);            

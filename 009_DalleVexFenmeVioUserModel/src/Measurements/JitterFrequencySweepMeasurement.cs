@@ -149,7 +149,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 			{
 				// The distortion product graphs are read from ResultCollection directly rather
 				// than through GetGraphObject, unlike the other graphs in this class.
-				return (IHarmonicXYGraph)(object)((MeasurementBase)this).ResultCollection[MeasurementResultType.DistortionProductLevelVsFrequency];
+				return (IHarmonicXYGraph)(object)((BaseMeasurement)this).ResultCollection[MeasurementResultType.DistortionProductLevelVsFrequency];
 			}
 		}
 
@@ -157,7 +157,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IHarmonicXYGraph)(object)((MeasurementBase)this).ResultCollection[MeasurementResultType.DistortionProductRatioVsFrequency];
+				return (IHarmonicXYGraph)(object)((BaseMeasurement)this).ResultCollection[MeasurementResultType.DistortionProductRatioVsFrequency];
 			}
 		}
 

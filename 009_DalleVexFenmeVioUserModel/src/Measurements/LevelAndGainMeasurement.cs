@@ -117,7 +117,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (LevelAndGainContext)(object)((MeasurementBase)this).ContextRecord;
+				return (LevelAndGainContext)(object)((BaseMeasurement)this).ContextRecord;
 			}
 		}
 

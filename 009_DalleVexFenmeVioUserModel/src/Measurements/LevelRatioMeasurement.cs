@@ -92,7 +92,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 			{
 				// Uses as instead of a cast, so this returns null rather than throwing when the
 				// context is of another type.
-				return ((MeasurementBase)this).ContextRecord as LevelRatioContext;
+				return ((BaseMeasurement)this).ContextRecord as LevelRatioContext;
 			}
 		}
 

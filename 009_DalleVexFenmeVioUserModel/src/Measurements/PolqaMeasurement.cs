@@ -209,14 +209,14 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         }
 
         /// <summary>
-        /// Hides the base ContextRecord with a typed view. The cast through Measurement reaches the
+        /// Hides the base ContextRecord with a typed view. The cast through BaseMeasurement reaches the
         /// base property, and it throws if the record is not a PolqaContext.
         /// </summary>
         new public PolqaContext ContextRecord
         {
             get
             {
-                return (PolqaContext)((Measurement)this).ContextRecord;
+                return (PolqaContext)((BaseMeasurement)this).ContextRecord;
             }
         }
 

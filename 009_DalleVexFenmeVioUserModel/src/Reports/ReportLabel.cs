@@ -973,5 +973,10 @@ namespace DalleVex.FenmeVio.Reports
         HdcpEncryptionEnabled_Label,
         EDID_Label,
         DisableCec_Label,
+        StartFrequency1_Rslt,
+        StopFrequency1_Rslt,
+        StartFreq1_Label,
+        StopFreq1_Label,
+        Split_Label,
     }
 }

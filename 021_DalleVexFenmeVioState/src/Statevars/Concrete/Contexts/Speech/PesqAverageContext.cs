@@ -9,10 +9,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// the first of them played by the generator when the run starts.
     /// </summary>
     [MeasurementContext(MeasurementType.PesqAverage)]
-    public class PesqAverageContext : MeasurementContextKind<PesqGeneratorKind, PesqSettingsKind>
+    public class PesqAverageContext : PesqContextBase
     {
         public PesqAverageContext()
-            : base(new PesqGeneratorKind(), new PesqSettingsKind())
         {
             Generator.ArbWfmSettings.BitExactVisible.ValueChanged += (s, e) =>
                 ChangeBatch.Commit(new ScalarChange(Settings.AverageSettings.BitExactVisible, Generator.ArbWfmSettings.BitExactVisible.Value));

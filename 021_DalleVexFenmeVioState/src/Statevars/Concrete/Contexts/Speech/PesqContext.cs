@@ -12,10 +12,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// and scored against what comes back, and what the last run acquired.
     /// </summary>
     [MeasurementContext(MeasurementType.Pesq)]
-    public class PesqContext : MeasurementContextKind<PesqGeneratorKind, PesqSettingsKind>
+    public class PesqContext : PesqContextBase
     {
         public PesqContext()
-            : base(new PesqGeneratorKind(), new PesqSettingsKind())
         {
             // The speech is scored on PCM: a recording holds no encoded stream.
             AddRecordFileSettings(false);

@@ -9,10 +9,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// the first of them played by the generator when the run starts.
     /// </summary>
     [MeasurementContext(MeasurementType.PolqaAverage)]
-    public class PolqaAverageContext : MeasurementContextKind<PolqaGeneratorKind, PolqaSettingsKind>
+    public class PolqaAverageContext : PolqaContextBase
     {
         public PolqaAverageContext()
-            : base(new PolqaGeneratorKind(), new PolqaSettingsKind())
         {
             Generator.ArbWfmSettings.BitExactVisible.ValueChanged += (s, e) =>
                 ChangeBatch.Commit(new ScalarChange(Settings.AverageSettings.BitExactVisible, Generator.ArbWfmSettings.BitExactVisible.Value));

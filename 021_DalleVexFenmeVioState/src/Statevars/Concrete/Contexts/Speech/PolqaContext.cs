@@ -12,10 +12,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// and scored against what comes back, and what the last run acquired.
     /// </summary>
     [MeasurementContext(MeasurementType.Polqa)]
-    public class PolqaContext : MeasurementContextKind<PolqaGeneratorKind, PolqaSettingsKind>
+    public class PolqaContext : PolqaContextBase
     {
         public PolqaContext()
-            : base(new PolqaGeneratorKind(), new PolqaSettingsKind())
         {
             // The speech is scored on PCM: a recording holds no encoded stream.
             AddRecordFileSettings(false);

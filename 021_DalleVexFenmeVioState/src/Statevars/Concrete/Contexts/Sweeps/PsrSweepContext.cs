@@ -10,12 +10,21 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>The context of a power supply rejection sweep.</summary>
     [MeasurementContext(MeasurementType.PsrSweep)]
-    public class PsrSweepContext : MeasurementContextKind<PsrSweepSettingsKind>
+    public class PsrSweepContext : MeasurementContextKind<PsrSweepSettingsKind>, ISettlingInfo
     {
         public PsrSweepContext()
             : base(new PsrSweepSettingsKind())
         {
+            Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Psr));
             AddMeasurementFilters();
+        }
+
+        /// <summary>The settling of the readings the sweep settles at each step.</summary>
+        public SettlingParamsCollectionKind Settling { get; }
+
+        public IEnumerable<SettlingItem> SettlingItems
+        {
+            get { return Settling.Items; }
         }
     }
 }
