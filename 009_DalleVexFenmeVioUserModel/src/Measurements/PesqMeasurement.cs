@@ -344,11 +344,11 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                 if (this.RecordSettings.SavedAcquisitionBitDepth == SavedAcquisitionBitDepthType.Max) // cannot return "max"
                     return MeasurementRecorderBitDepthType.TwentyFour;
                 else
-                    return this.RecordSettings.SavedAcquisitionBitDepth;
+                    return this.RecordSettings.SavedAcquisitionAnalogBitDepth;
             }
             // The setter stores the value unchanged, so a value set here is read back the same
             // through SavedAcquisitionBitDepth.
-            set { this.RecordSettings.SavedAcquisitionBitDepth = value; }
+            set { this.RecordSettings.SavedAcquisitionAnalogBitDepth = value; }
         }
 
         /// <inheritdoc />

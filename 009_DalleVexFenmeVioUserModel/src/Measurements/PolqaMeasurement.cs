@@ -403,10 +403,10 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                 if (this.RecordSettings.SavedAcquisitionBitDepth == SavedAcquisitionBitDepthType.FloatingPoint)
                     return (MeasurementRecorderBitDepthType)MeasurementRecorderBitDepth.Depth32;
 
-                return this.RecordSettings.SavedAcquisitionBitDepth;
+                return this.RecordSettings.SavedAcquisitionAnalogBitDepth;
             }
 
-            set { this.RecordSettings.SavedAcquisitionBitDepth = value; }
+            set { this.RecordSettings.SavedAcquisitionAnalogBitDepth = value; }
         }
 
         public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth
