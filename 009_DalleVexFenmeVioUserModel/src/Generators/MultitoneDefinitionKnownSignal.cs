@@ -41,18 +41,18 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 
                 this.name = name;
                 nameSetting = new DisconnectedStringSetting(
-                    getValue: () => this.name,
-                    setValue: s => this.name = s,
+                    getVal: () => this.name,
+                    setVal: s => this.name = s,
                     isActive: () => IsEditFieldActive,
-                    parseField: ParseNameField);
+                    validator: ParseNameField);
 
                 // The output domain is read once, when the object is built. The Min, Max and step
                 // type setters rebuild with this captured value, while the frequency validators
                 // read the domain again on each call.
                 var isOutputInternalDigital = OmManager.Instance.Statebase.OutputDomain.Value.IsDigital();
                 SampleRateSetting = new DisconnectedDoubleSetting(
-                    getValue: () => Signal == null ? Double.NaN : Signal.SampleRate,
-                    setValue: rate =>
+                    getVal: () => Signal == null ? Double.NaN : Signal.SampleRate,
+                    setVal: rate =>
                     {
                         // The change may come back adjusted. Its warning is set after the
                         // assignment so the clear in the Signal setter does not erase it.
@@ -63,10 +63,10 @@ namespace DalleVex.FenmeVio.UserModel.Generators
                         SetFrequencyUnit(FreqSettingType.SampleRate);
                     },
                     isActive: () => IsEditFieldActive,
-                    parseInput: MultitoneSignal.ValidateSampleRate ,
-                    unit: Unit.Hertz,
-                    typeUnit: Unit.Hertz,
-                    unitReferences: unitRefs);
+                    validator: MultitoneSignal.ValidateSampleRate ,
+                    baseUnit: Unit.Hertz,
+                    displayUnit: Unit.Hertz,
+                    unitRefs: unitRefs);
 
                 lengthSetting = new MultitoneLengthSetting(
                     getVal: () => Signal == null ? 0 : Signal.Length,
@@ -79,8 +79,8 @@ namespace DalleVex.FenmeVio.UserModel.Generators
                     validator: MultitoneSignal.ValidateLength);
 
                 MinSetting = new DisconnectedDoubleSetting(
-                    getValue: () => Signal == null ? Double.NaN : Signal.Tones.GetMinFreq(),
-                    setValue: min =>
+                    getVal: () => Signal == null ? Double.NaN : Signal.Tones.GetMinFreq(),
+                    setVal: min =>
                     {
                         // Changing the minimum rebuilds the whole signal from the current sample
                         // rate, length, maximum, step type and tone count. Any per-tone amplitude,
@@ -96,14 +96,14 @@ namespace DalleVex.FenmeVio.UserModel.Generators
                         SetFrequencyUnit(FreqSettingType.MinFreq);
                      },
                     isActive: () => IsSweepFieldActive,
-                    parseInput: ValidateMinFrequency,
-                    unit: Unit.Hertz,
-                    typeUnit: Unit.Hertz,
-                    unitReferences: unitRefs);
+                    validator: ValidateMinFrequency,
+                    baseUnit: Unit.Hertz,
+                    displayUnit: Unit.Hertz,
+                    unitRefs: unitRefs);
 
                 MaxSetting = new DisconnectedDoubleSetting(
-                    getValue: () => Signal == null ? Double.NaN : Signal.Tones.GetMaxFreq(),
-                    setValue: max =>
+                    getVal: () => Signal == null ? Double.NaN : Signal.Tones.GetMaxFreq(),
+                    setVal: max =>
                     {
                         Signal = MultitoneSignal.CreateSignal(
                             SampleRate,
@@ -116,10 +116,10 @@ namespace DalleVex.FenmeVio.UserModel.Generators
                         SetFrequencyUnit(FreqSettingType.MaxFreq);
                      },
                     isActive: () => IsSweepFieldActive,
-                    parseInput: ValidateMaxFrequency,
-                    unit: Unit.Hertz,
-                    typeUnit: Unit.Hertz,
-                    unitReferences: unitRefs);
+                    validator: ValidateMaxFrequency,
+                    baseUnit: Unit.Hertz,
+                    displayUnit: Unit.Hertz,
+                    unitRefs: unitRefs);
 
                 numPointsSetting = new DisconnectedIntSetting(
                     getVal: () => Signal == null ? 0 : Signal.Tones.GetMaxLength(),
@@ -134,8 +134,8 @@ namespace DalleVex.FenmeVio.UserModel.Generators
                     validator: ValidateNumPoints);
 
                 stepTypeSetting = new DisconnectedEnumSetting<SweepStepType>(
-                    getValue: () => Signal == null ? default(SweepStepType) : Signal.StepType,
-                    setValue: type =>
+                    getVal: () => Signal == null ? default(SweepStepType) : Signal.StepType,
+                    setVal: type =>
                     {
                         // Changing the step type also rebuilds the signal from the current sweep
                         // values, using the new type's decade flag.
@@ -150,16 +150,16 @@ namespace DalleVex.FenmeVio.UserModel.Generators
                     },
                     isActive: () => IsEditFieldActive,
                     validator: s => s,
-                    includePred: IncludeStepType);
+                    includeEnumVal: IncludeStepType);
 
                 StepSizeSetting = new DisconnectedDoubleSetting(
-                        getValue: () => Signal.StepSize,
-                        setValue: size => Signal = Signal.ChangeStepSize(size),
+                        getVal: () => Signal.StepSize,
+                        setVal: size => Signal = Signal.ChangeStepSize(size),
                         isActive: () => IsStepSizeActive,
-                        parseInput: MultitoneSignal.ValidateStepSize,
-                        unit: Unit.NoUnit,
-                        typeUnit: Unit.NoUnit,
-                        unitReferences: unitRefs);
+                        validator: MultitoneSignal.ValidateStepSize,
+                        baseUnit: Unit.NoUnit,
+                        displayUnit: Unit.NoUnit,
+                        unitRefs: unitRefs);
             }
         }
 

@@ -157,7 +157,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                     int index = crosstalkTones.IndexOf( tone );
                     if (index == -1)
                     {
-                        names.Add( UnitServices.GetString( _unitReferences.Value, tone, Unit.Hz, Unit.Hz ) );
+                        names.Add( UnitServices.GetString( _unitReferences.Value, tone, DalleVex.Core.Unit.Hz, DalleVex.Core.Unit.Hz ) );
                     }
                     else
                     {
@@ -167,7 +167,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                         // read past the end.
                         var tone1 = index % 2 == 0 ? crosstalkTones[index] : crosstalkTones[index - 1];
                         var tone2 = index % 2 == 0 ? crosstalkTones[index + 1] : crosstalkTones[index];
-                        names.Add( string.Format( "{0}/{1}", UnitServices.GetString( _unitReferences.Value, tone1, Unit.Hz, Unit.Hz ), UnitServices.GetString( _unitReferences.Value, tone2, Unit.Hz, Unit.Hz ) ) );
+                        names.Add( string.Format( "{0}/{1}", UnitServices.GetString( _unitReferences.Value, tone1, DalleVex.Core.Unit.Hz, DalleVex.Core.Unit.Hz ), UnitServices.GetString( _unitReferences.Value, tone2, DalleVex.Core.Unit.Hz, DalleVex.Core.Unit.Hz ) ) );
                         // Assumes the partner tone is the next entry in the sorted measured list.
                         // If the pair's second tone is not adjacent after sorting, a different
                         // tone is skipped instead.
@@ -180,7 +180,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                     // With no measured tones the list still holds one entry, the NaN frequency
                     // formatted in Hz, so pickers and reports always have an item to show.
                     // ToneCount therefore reports 1 in this case.
-                    names.Add( UnitServices.GetString( _unitReferences.Value, double.NaN, Unit.Hz, Unit.Hz ) );
+                    names.Add( UnitServices.GetString( _unitReferences.Value, double.NaN, DalleVex.Core.Unit.Hz, DalleVex.Core.Unit.Hz ) );
                 }
 
                 return names.ToArray();
@@ -291,7 +291,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
             private static string FormatRatio( double d1, double d2 )
             {
-                return $"{UnitServices.GetStringWithoutUnit( ReferencedValues.Empty, d1, Unit.dB, Unit.dB )}/{UnitServices.GetStringWithoutUnit( ReferencedValues.Empty, d2, Unit.dB, Unit.dB )}";
+                return $"{UnitServices.GetStringWithoutUnit( ReferencedValues.Empty, d1, DalleVex.Core.Unit.dB, DalleVex.Core.Unit.dB )}/{UnitServices.GetStringWithoutUnit( ReferencedValues.Empty, d2, DalleVex.Core.Unit.dB, DalleVex.Core.Unit.dB )}";
             }
 
             protected override void AddStatebaseChange( object newValue, IList< StatebaseChange > changes )

@@ -11,6 +11,18 @@ namespace DalleVex.FenmeVio.UserModelServices
             return tones.Select(ch => ch.Select(t => t.Frequency).ToArray()).ToArray();
         }
 
+        /// <summary>The amplitudes (Vrms) of each channel's tones.</summary>
+        public static double[][] GetAmplitudes(this ToneDefinition[][] tones)
+        {
+            return tones.Select(ch => ch.Select(t => t.Amplitude).ToArray()).ToArray();
+        }
+
+        /// <summary>The phases of each channel's tones.</summary>
+        public static double[][] GetPhases(this ToneDefinition[][] tones)
+        {
+            return tones.Select(ch => ch.Select(t => t.Phase).ToArray()).ToArray();
+        }
+
         /// <summary>The lowest tone frequency of all channels (NaN without tones).</summary>
         public static double GetMinFreq(this ToneDefinition[][] tones)
         {

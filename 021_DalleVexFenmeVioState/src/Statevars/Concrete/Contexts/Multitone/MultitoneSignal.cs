@@ -13,7 +13,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// signal does not change: the Change methods return a new one.
     /// </summary>
     [Serializable]
-    public class MultitoneSignal
+    public partial class MultitoneSignal
     {
         /// <summary>The built-in signals (Multitone_32 to Multitone_18) that come before the signal files.</summary>
         public const int KnownSignalCount = (int)API.MultitoneSignalType.Multitone_18 + 1;
