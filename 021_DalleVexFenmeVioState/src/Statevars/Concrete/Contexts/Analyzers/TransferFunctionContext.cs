@@ -10,10 +10,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>The context of a transfer function measurement; what it acquires can be recorded to a file.</summary>
     [MeasurementContext(MeasurementType.TransferFunction)]
-    public class TransferFunctionContext : MeasurementContextKind<SquareGeneratorKind, TransferFunctionSettingsKind>
+    public class TransferFunctionContext : MeasurementContextKind<TransferFunctionGeneratorKind, TransferFunctionSettingsKind>
     {
         public TransferFunctionContext()
-            : base(new SquareGeneratorKind(), new TransferFunctionSettingsKind())
+            : base(new TransferFunctionGeneratorKind(), new TransferFunctionSettingsKind())
         {
             // A recording cannot hold an encoded stream: the transfer function is measured on PCM.
             AddRecordFileSettings(false);

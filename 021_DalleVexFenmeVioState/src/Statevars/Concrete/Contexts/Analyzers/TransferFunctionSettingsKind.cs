@@ -14,7 +14,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// </summary>
     public class TransferFunctionSettingsKind : MeasurementSettingsKind
     {
-        public TransferFunctionSettingsKind()
+        public TransferFunctionSettingsKind(string name = "Settings")
+            : base(name)
         {
             FFTLength = Add(new EnumKind<FFTLength>("FFTLength", API.FFTLength.FFT_16384));
             Averages = Add(new IntKind("Averages", 1, 1));
@@ -30,6 +31,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             LevelTrigger = Add(new LevelTriggerKind());
             TriggerTimeout = Add(new DoubleKind("TriggerTimeout", Unit.Seconds, 10, null, 0));
             CalculationMode = Add(new EnumKind<TransferFunctionCalculationMode>("CalculationMode", TransferFunctionCalculationMode.H1));
+            ReferenceType = Add(new EnumKind<TransferFunctionReferenceType>("ReferenceType", TransferFunctionReferenceType.Generator));
+            ReferenceFileHandle = Add(new CustomKind<BlobHandle>("ReferenceFileHandle"));
+            ReferenceWaveformHandles = Add(new BlobHandleArrayKind("ReferenceWaveformHandles"));
             GeneratorReferenceChannel = Add(new IntKind("GeneratorReferenceChannel", 0, 0, null, "Channel"));
             ReferenceInput = Add(new EnumKind<TelviRixInputSelection>("ReferenceInput", TelviRixInputSelection.Input1));
             ReferenceInputChannel = Add(new IntKind("ReferenceInputChannel", 0, 0, null, "Channel"));
@@ -68,6 +72,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public DoubleKind TriggerTimeout { get; }
 
         public EnumKind<TransferFunctionCalculationMode> CalculationMode { get; }
+
+        /// <summary>What the response is referred to: the generator's waveform, a measured input channel or a reference file.</summary>
+        public EnumKind<TransferFunctionReferenceType> ReferenceType { get; }
+
+        /// <summary>The reference file in use while the reference is a file (one of <see cref="ReferenceWaveformHandles"/>).</summary>
+        public CustomKind<BlobHandle> ReferenceFileHandle { get; }
+
+        /// <summary>The reference files loaded into the project, by name.</summary>
+        public BlobHandleArrayKind ReferenceWaveformHandles { get; }
 
         public IntKind GeneratorReferenceChannel { get; }
 

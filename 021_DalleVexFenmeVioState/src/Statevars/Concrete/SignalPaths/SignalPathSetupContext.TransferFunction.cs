@@ -1,0 +1,14 @@
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    public partial class SignalPathSetupContext
+    {
+        /// <summary>The bench mode's transfer function settings and results.</summary>
+        public TransferFunctionBenchSettingsKind TransferFunctionSettings { get; } = new TransferFunctionBenchSettingsKind();
+
+        /// <summary>The bench mode transfer function's stimulus.</summary>
+        public TransferFunctionGeneratorKind TransferFunctionGenerator { get; } = new TransferFunctionGeneratorKind("TransferFnGenerator");
+
+        /// <summary>Whether and where the bench mode's transfer function records what it acquires.</summary>
+        public SaveFileSettingsKind TransferFunctionRecordSettings { get; } = new SaveFileSettingsKind("TransferFnRecordFileSettings");
+    }
+}
