@@ -34,7 +34,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The measurement's generator, or null for a measurement without one.</summary>
-        private GeneratorKind RunGenerator
+        protected virtual GeneratorKind RunGenerator
         {
             get { return Children.OfType<GeneratorKind>().FirstOrDefault(); }
         }

@@ -10,5 +10,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>Whether and where the bench mode's transfer function records what it acquires.</summary>
         public SaveFileSettingsKind TransferFunctionRecordSettings { get; } = new SaveFileSettingsKind("TransferFnRecordFileSettings");
+
+        /// <summary>A run of the setup plays the path's generator, not the bench transfer function's stimulus.</summary>
+        protected override GeneratorKind RunGenerator
+        {
+            get { return Generator; }
+        }
     }
 }
