@@ -77,7 +77,7 @@ namespace DalleVex.FenmeVio.UserModel.BenchMode
             ContinuousSweepSettings = new Measurements.ContinuousSweepAnalyzer(setupCtx, setupCtx.ContinuousSweepSettings, () => ShowMeasurement(BenchTestFunction.ContinuousSweep),
                 (analyze) => StartChirp(!analyze, true, false), () => StartChirp(true, false, false), () => { }, () => { },
                 setup.FindResultCollection(setupCtx.ContinuousSweepSettings.ResultList), () => benchMode.IsRunning(BenchTestFunction.ContinuousSweep), BenchTestFunction.ContinuousSweep,
-                silentGenerate: () =>
+                startGeneratorSilently: () =>
                 {
                     // Always run silently.
                     StartChirp(true, false, false, true);
@@ -88,7 +88,7 @@ namespace DalleVex.FenmeVio.UserModel.BenchMode
             AcousticResponseSettings = new Measurements.ContinuousSweepAnalyzer(setupCtx, setupCtx.AcousticResponseSettings, () => ShowMeasurement(BenchTestFunction.AcousticResponse),
                 (analyze) => StartChirp(!analyze, true, true), () => StartChirp(true, false, true), () => { }, () => { },
                 setup.FindResultCollection(setupCtx.AcousticResponseSettings.ResultList), () => benchMode.IsRunning(BenchTestFunction.AcousticResponse), BenchTestFunction.AcousticResponse,
-                silentGenerate: () =>
+                startGeneratorSilently: () =>
                 {
                     // Always run silently.
                     StartChirp(true, false, true, true);

@@ -140,7 +140,7 @@ internal class SettledResult : MarshalByRefObject, ISettledResult
 	{
 		// A null or empty unit returns values in the base unit. Any other string must match a unit
 		// exactly, with the base unit as context, and a reciprocal unit is read as negative.
-		var nativeUnit = string.IsNullOrEmpty(unit) ? _baseUnit : UnitServices.GetUnitFromStringExact(unit, _baseUnit, inverseUnitIsNegative: true);
+		var nativeUnit = string.IsNullOrEmpty(unit) ? _baseUnit : UnitServices.GetUnitFromStringExact(unit, _baseUnit, true);
 
 		// The conversion uses the unit references captured at construction, so relative units
 		// convert against those references.

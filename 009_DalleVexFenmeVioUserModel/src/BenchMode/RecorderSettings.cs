@@ -159,10 +159,9 @@ namespace DalleVex.FenmeVio.UserModel.BenchMode
 
         public MeasurementRecorderBitDepthType SavedAcquisitionAnalogBitDepth
         {
-            // AllBits has no analog bit depth of its own, so it is reported as Single; any other
-            // value is returned as stored.
-            get { return RecordSettings.SavedAcquisitionBitDepth != SavedAcquisitionBitDepthType.AllBits ? RecordSettings.SavedAcquisitionBitDepth : MeasurementRecorderBitDepthType.Single; }
-            set { RecordSettings.SavedAcquisitionBitDepth = value; }
+            // The older API's 16/24-bit form of the bit depth, as the recording settings keep it.
+            get { return RecordSettings.SavedAcquisitionAnalogBitDepth; }
+            set { RecordSettings.SavedAcquisitionAnalogBitDepth = value; }
         }
 
         public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth

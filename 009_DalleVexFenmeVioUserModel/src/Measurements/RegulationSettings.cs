@@ -15,7 +15,7 @@ namespace DalleVex.FenmeVio.UserModel
     /// within a tolerance, and the channel it is read on. <see cref="Start"/> runs the regulation
     /// its owner hands in, with the owner's results shown while it runs.
     /// </summary>
-    public class RegulationSettings : UserModelSettingsContainer, IAnalyzerRegulationSettings, IAcousticRegulationSettings
+    public class RegulationSettings : UserModelSettingsContainer, IAnalyzerRegulationSettings, IAcousticRegulationSettings, IReferenceLevelsAutoGeneratorLevelSetter
     {
         private readonly RegulationSettingsKind _settings;
         private readonly SignalPathSetupContext _setupContext;
@@ -155,6 +155,44 @@ namespace DalleVex.FenmeVio.UserModel
         {
             get { return TargetChannel; }
             set { TargetChannel = value; }
+        }
+
+        // The reference levels' older names of the regulation (IReferenceLevelsAutoGeneratorLevelSetter).
+
+        [Obsolete("This property is obsolete. Use TargetType && TargetValueType instead.")]
+        public AutoGeneratorLevelMode Mode
+        {
+            get
+            {
+                if (TargetType != RegulationTarget.ThdNRatio)
+                    return AutoGeneratorLevelMode.MeasuredLevel;
+                return TargetValueType == RegulationTargetValueType.Minimum ? AutoGeneratorLevelMode.MinimumDistortion : AutoGeneratorLevelMode.TargetDistortion;
+            }
+            set
+            {
+                TargetType = value == AutoGeneratorLevelMode.MeasuredLevel ? RegulationTarget.RmsLevel : RegulationTarget.ThdNRatio;
+                TargetValueType = value == AutoGeneratorLevelMode.MinimumDistortion ? RegulationTargetValueType.Minimum : RegulationTargetValueType.Target;
+            }
+        }
+
+        [Obsolete("This property is obsolete. Use TargetValue instead.")]
+        public IDoubleSetting TargetThdN => TargetValue;
+
+        [Obsolete("This property is obsolete. Use TargetChannelType instead.")]
+        public bool MeasureWorstChannel
+        {
+            get { return TargetChannelType == RegulationTargetChannel.HighestMeasuredValue; }
+            set { TargetChannelType = value ? RegulationTargetChannel.HighestMeasuredValue : RegulationTargetChannel.SpecificChannel; }
+        }
+
+        [Obsolete("This property is obsolete. Use StartValue or StopValue instead.")]
+        public IDoubleSetting MaximumGeneratorAmplitude => StopValue;
+
+        /// <summary>Runs the regulation; a regulation that does not reach its target throws, so true comes back once it has.</summary>
+        public bool SetGeneratorLevel()
+        {
+            Start();
+            return true;
         }
 
         /// <summary>

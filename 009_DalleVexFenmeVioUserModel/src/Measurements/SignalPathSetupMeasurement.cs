@@ -39,6 +39,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         private BoolSetting _useInputSwitcherSetting;
         private SignalPathSetupSettlingParametersCollection _settling;
         private ResultCollection _regulationMeters;
+        private readonly List<ResultCollection> _benchResultCollections = new List<ResultCollection>();
         private MeasurementSettings _wrappedSettings;
 
         private bool disposed;
@@ -437,6 +438,34 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         private void NewRegulationMeterHandler(int index, ResultKindBase resultKind)
         {
             InsertResultIntoCollection(_regulationMeters, index, resultKind);
+        }
+
+        /// <summary>
+        /// The results of a result list of this setup (the bench mode measurements keep their
+        /// results in lists of their own): the collection made for the list on the first call,
+        /// holding its results in order and those it gets later.
+        /// </summary>
+        internal ResultCollection FindResultCollection(ResultsListKind resultsList)
+        {
+            if (ResultCollection.IsResultList(resultsList))
+                return ResultCollection;
+            if (_regulationMeters.IsResultList(resultsList))
+                return _regulationMeters;
+            ResultCollection found = _benchResultCollections.FirstOrDefault(c => c.IsResultList(resultsList));
+            if (found != null)
+                return found;
+            ResultCollection collection = null;
+            collection = new ResultCollection(ContextRecord, resultsList, (index, resultKind) => InsertResultIntoCollection(collection, index, resultKind));
+            foreach (var r in resultsList.Items)
+                InsertResultIntoCollection(collection, collection.Count, r);
+            _benchResultCollections.Add(collection);
+            return collection;
+        }
+
+        /// <summary>Whether a measurement of this setup runs (the bench mode's, for the bench mode's setup).</summary>
+        public bool IsRunning
+        {
+            get { return InvokeServices.DoInvoke(() => OmManager.Instance.Statebase.RunState.Value != ApplicationRunState.Idle); }
         }
 
         public event EventHandler<ExceptionRetryEventArgs> OnInputConfigException;
@@ -881,6 +910,9 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                 // Disposed without a null check, on the same guarantee as _settling.
                 _regulationMeters.Dispose();
                 _regulationMeters = null;
+                foreach (var collection in _benchResultCollections)
+                    collection.Dispose();
+                _benchResultCollections.Clear();
 
                 if (_wrappedSettings != null)
                 {

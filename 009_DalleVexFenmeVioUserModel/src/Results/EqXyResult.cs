@@ -59,7 +59,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         /// <inheritdoc />
         public override DerivedResultProperties DerivedResultEditProperties => 
-            new DerivedResultProperties(DerivedResultPropertyType.XyDerived, this, traceConfigNames: ResultKind.TraceConfigList);
+            new DerivedResultProperties(DerivedResultPropertyType.XyDerived, this, traceConfigs: ResultKind.TraceConfigList);
 
         #region IAnalysis Members
 

@@ -12,6 +12,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return SignalPathInputConnectorSettingsKind.DomainOf(connector, MeasurandType.Analog, MeasureJitterInputSignal.Audio, asioScaling) == InputDomain.Analog;
         }
 
+        /// <summary>Whether an input connector takes its samples as data (a digital signal, an ASIO input as its scaling says), so the bit depth it reads is its own.</summary>
+        public static bool IsBitExact(this InputConnectorType connector, AsioScalingMode asioScaling = AsioScalingMode.Digital)
+        {
+            return SignalPathInputConnectorSettingsKind.DomainOf(connector, MeasurandType.Analog, MeasureJitterInputSignal.Audio, asioScaling) == InputDomain.Digital;
+        }
+
+        /// <summary>Whether an output connector is the balanced analog output.</summary>
+        public static bool IsAnalogBal(this OutputConnectorType connector)
+        {
+            return connector == OutputConnectorType.Analog_Bal;
+        }
+
         /// <summary>Whether an output connector puts out an analog signal.</summary>
         public static bool IsAnalog(this OutputConnectorType connector)
         {

@@ -14,7 +14,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// </summary>
     public class SignalAnalyzerSettingsKind : TriggeredAcquisitionSettingsKind
     {
-        public SignalAnalyzerSettingsKind()
+        public SignalAnalyzerSettingsKind(string name = "Settings")
+            : base(name: name)
         {
             FftLength = Add(new IntKind("FftLength", 8192, 256, 1248000, "Samples"));
             MaxFFTLength = AddTransient(new IntKind("MaxFFTLength", 1248000));

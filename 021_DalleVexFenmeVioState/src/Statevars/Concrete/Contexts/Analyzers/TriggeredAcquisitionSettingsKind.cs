@@ -17,7 +17,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// </summary>
     public abstract class TriggeredAcquisitionSettingsKind : MeasurementSettingsKind
     {
-        protected TriggeredAcquisitionSettingsKind(bool includeLevelTrigger = true, IAPxPropertySetContainer customProcessing = null)
+        protected TriggeredAcquisitionSettingsKind(bool includeLevelTrigger = true, IAPxPropertySetContainer customProcessing = null, string name = "Settings")
+            : base(name)
         {
             AcqLengthType = Add(new EnumKind<AcqLengthType>("AcquisitionLengthType", API.AcqLengthType.Auto));
             AcquisitionLengthSamples = Add(new IntKind("AcquisitionLengthSamples", 8192, 1));

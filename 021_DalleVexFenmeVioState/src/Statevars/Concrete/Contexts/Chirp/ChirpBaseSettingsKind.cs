@@ -17,7 +17,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// </summary>
     public class ChirpBaseSettingsKind : MeasurementSettingsKind, ICommandSettings
     {
-        public ChirpBaseSettingsKind(bool isAcousticResponse = false, bool canMeasureImpedance = false, bool canMeasureAddedMass = false)
+        public ChirpBaseSettingsKind(bool isAcousticResponse = false, bool canMeasureImpedance = false, bool canMeasureAddedMass = false, string name = "Settings")
+            : base(name)
         {
             Generator = Add(new ChirpGeneratorKind());
             SweepType = Add(new EnumKind<FastFrequencyResponseSweepType>("SweepType", FastFrequencyResponseSweepType.LogChirp));
