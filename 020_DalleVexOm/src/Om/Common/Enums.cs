@@ -76,9 +76,52 @@ namespace DalleVex.Om.Common
         }
 
         /// <summary>The ratio a PDM decimation names: X64 is 64, X8p33 is 8.33.</summary>
-        public static double ToRatio(PdmDecimationRatio ratio)
+        public static double ToRatio(this PdmDecimationRatio ratio)
+        {
+            return RatioOf(ratio);
+        }
+
+        /// <summary>The ratio a decimation of the 16-channel PDM input names: X64 is 64.</summary>
+        public static double ToRatio(this Pdm16DecimationRatio ratio)
+        {
+            return RatioOf(ratio);
+        }
+
+        /// <summary>The ratio a PDM output interpolation names: X64 is 64.</summary>
+        public static double ToRatio(this PdmInterpolationRatio ratio)
+        {
+            return RatioOf(ratio);
+        }
+
+        /// <summary>The ratio in a ratio member's name ("X" and the number, "p" for the decimal point).</summary>
+        private static double RatioOf(Enum ratio)
         {
             return double.Parse(ratio.ToString().Substring(1).Replace('p', '.'), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Whether an input of a domain can measure a measurand: its own signal (Analog, Auto) any
+        /// input; an acoustic one (through a transducer) any input but PDM and jitter; the
+        /// measurands named for a kind of signal only an input of that kind.
+        /// </summary>
+        public static bool CanMeasure(this MeasurandType measurand, InputDomain domain)
+        {
+            switch (measurand)
+            {
+                case MeasurandType.Acoustic:
+                case MeasurandType.AcousticMeasurement:
+                    return domain != InputDomain.Pdm && !domain.IsJitter();
+                case MeasurandType.Voltage:
+                    return domain == InputDomain.Analog || domain == InputDomain.AnalogAcoustic;
+                case MeasurandType.Digital:
+                    return domain.IsDigital();
+                case MeasurandType.Current:
+                    return domain == InputDomain.Current || domain == InputDomain.CurrentAcoustic;
+                case MeasurandType.Jitter:
+                    return domain.IsJitter();
+                default:
+                    return true;
+            }
         }
 
         /// <summary>The recorded audio type of a file audio type (they share the linear PCM names).</summary>

@@ -22,6 +22,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             VoltageLimitOn = Add(new BoolKind("MultiChPdmVoltageLimit"));
             DecimationRatio = Add(new EnumKind<Pdm16DecimationRatio>("OverSamplingRatio", Pdm16DecimationRatio.X64));
             EnableClkOutputs = Add(new BoolKind("EnableClkOutputs", true));
+            ChannelCount = Add(new IntKind("ChannelCount", 16, 1, 16, "Channel"));
         }
 
         public EnumKind<ClockDirection> BitClkDir { get; }
@@ -39,5 +40,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public EnumKind<Pdm16DecimationRatio> DecimationRatio { get; }
 
         public BoolKind EnableClkOutputs { get; }
+
+        /// <summary>The channels the input takes (all 16 unless fewer are set).</summary>
+        public IntKind ChannelCount { get; }
     }
 }

@@ -21,5 +21,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             get { return HardwareInfo.IsADIO; }
         }
+
+        /// <summary>The widest bandwidth the analog inputs offer: 1 MHz on a high-bandwidth instrument, else 90 kHz (192 kHz sampling).</summary>
+        public AdcBandwidth MaxAllowedInputBandwidth
+        {
+            get { return HardwareInfo.SupportsHighBandwidth ? AdcBandwidth.bw1M : AdcBandwidth.bw90k; }
+        }
     }
 }

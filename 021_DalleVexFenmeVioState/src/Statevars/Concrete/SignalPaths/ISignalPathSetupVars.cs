@@ -10,6 +10,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The number of channels the input measures.</summary>
         IIntKind_ReadOnly NumTraces { get; }
 
+        /// <summary>The kind of signal the input measures.</summary>
+        IEnumKind_ReadOnly<InputDomain> InputDomain { get; }
+
         /// <summary>The name of each channel of the input.</summary>
         string[] ChannelNames { get; }
 
