@@ -239,7 +239,7 @@ namespace DalleVex.FenmeVio
             this.CreateComponentList();
 
             this.labelProductName.Text = String.Format( "{0} {1}",
-                                                        Application.CompanyName,
+                                                        System.Windows.Forms.Application.CompanyName,
                                                         Utility.ApplicationVersion);
             this.labelCopyright.Text = Utility.CopyrightAttribute;
 

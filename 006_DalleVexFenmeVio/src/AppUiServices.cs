@@ -127,7 +127,7 @@ namespace DalleVex.FenmeVio
         /// </summary>
         public string ApplicationFullVersion
         {
-            get { return Application.ProductVersion; }
+            get { return System.Windows.Forms.Application.ProductVersion; }
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace DalleVex.FenmeVio
         /// </summary>
         public string ApplicationName
         {
-            get { return Application.ProductName; } 
+            get { return System.Windows.Forms.Application.ProductName; } 
         }
 
         /// <summary>
@@ -226,11 +226,11 @@ namespace DalleVex.FenmeVio
         public TelviRixDialogResult ShowPrompt( DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.PromptStepKindBase step, DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.MeasurementProgressEventHandler progressChanged )
         {
             // The concrete type is tested against PromptStepKind first, so a type deriving from
-            // both checks goes to PromptDialog.
+            // both checks goes to the prompt step form.
             State.Statebase.Statevars.Concrete.PromptStepKind promptStep = step as State.Statebase.Statevars.Concrete.PromptStepKind;
             if (promptStep != null)
             {
-                return PromptDialog.ShowPrompt(promptStep, progressChanged);
+                return PromptForm.ShowPrompt(promptStep, progressChanged).ToTelviRix();
             }
 
             State.Statebase.Statevars.Concrete.PassFailStepKind pefStep = step as State.Statebase.Statevars.Concrete.PassFailStepKind;

@@ -155,7 +155,7 @@ namespace DalleVex.FenmeVio
             this._backgroundWorkerFlash.RunWorkerAsync();
             // Wait until the download is complete.
             while (_result == null || !this._result.Complete)
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
             complete();
             return this._result;
         }

@@ -120,7 +120,7 @@ namespace DalleVex.FenmeVio
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
             ShowThreadExceptionDialog(e.Exception);
-            Application.Exit();
+            System.Windows.Forms.Application.Exit();
         }
 
         private static void ShowThreadExceptionDialog(Exception e)
@@ -303,9 +303,9 @@ namespace DalleVex.FenmeVio
         {
             try
             {
-                Application.EnableVisualStyles();
-                Application.SetCompatibleTextRenderingDefault(false);
-                Application.DoEvents();
+                System.Windows.Forms.Application.EnableVisualStyles();
+                System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+                System.Windows.Forms.Application.DoEvents();
 
                 // bail out if there were command line errors
                 string strCmdError = CommandLine.ErrorMessages;
@@ -404,7 +404,7 @@ namespace DalleVex.FenmeVio
                             #endregion
 
                             // start running WindowsForms Message pump
-                            Application.Run(mainForm);
+                            System.Windows.Forms.Application.Run(mainForm);
 
                             // now shutdown app after Run ends
                             ShutdownApp(_userModelInstance);
@@ -603,7 +603,7 @@ namespace DalleVex.FenmeVio
             _userModelInstance.OnSystemWarning += OnSystemWarning;
 
             // create an idle event handler
-            Application.Idle += Application_Idle;
+            System.Windows.Forms.Application.Idle += Application_Idle;
             return mainForm;
         }
 
@@ -790,7 +790,7 @@ namespace DalleVex.FenmeVio
             string legacyExtensionKeyName = "HKEY_CLASSES_ROOT\\" + csExtension;
             // build the progId, consisting of the root and the first two parts of the
             // current version.
-            string currentVersion = Application.ProductVersion;
+            string currentVersion = System.Windows.Forms.Application.ProductVersion;
             var parts = currentVersion.Split('.');
             string newProgIdPrefix = progIdRoot + "." + parts[0] + "." + parts[1];
 

@@ -366,7 +366,7 @@ namespace DalleVex.FenmeVio
                     dialog.ShowDialog(this._main ?? this._splashWindow);
                     // A fatal error shown before the main form exists ends the application.
                     if (isFatal)
-                        Application.Exit();
+                        System.Windows.Forms.Application.Exit();
                 }
             }
         }

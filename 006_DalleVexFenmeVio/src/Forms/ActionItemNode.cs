@@ -9,10 +9,12 @@ using DalleVex.Components;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
-using Application = DalleVex.FenmeVio.UserModel.Application;
 
 namespace DalleVex.FenmeVio.Forms
 {
+    // The program has a namespace DalleVex.FenmeVio.Application of its own; inside this namespace the alias is found first.
+    using Application = DalleVex.FenmeVio.UserModel.Application;
+
 	/// <summary>
 	/// Base for the fixed action rows in the project tree. These nodes carry no help context.
 	/// HasHighlight lets each kind say whether it is drawn highlighted.

@@ -26,10 +26,12 @@ using System.IO;
 using System.IO.Pipes;
 using System.Linq;
 using System.Windows.Forms;
-using Application = DalleVex.FenmeVio.UserModel.Application;
 
 namespace DalleVex.FenmeVio.Forms
 {
+	// The program has a namespace DalleVex.FenmeVio.Application of its own; inside this namespace the alias is found first.
+	using Application = DalleVex.FenmeVio.UserModel.Application;
+
 	internal partial class MainForm : Form, IStatusBar, IMenuBar, IToolBar, IInvoker
 	{
 		#region Private Methods

@@ -13,13 +13,15 @@ using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Common;
 using DalleVex.Components;
 using DalleVex.Core;
-using Application = System.Windows.Forms.Application;
 
 
 
 
 namespace DalleVex.FenmeVio.Forms
 {
+	// The program has a namespace DalleVex.FenmeVio.Application of its own; inside this namespace the alias is found first.
+	using Application = System.Windows.Forms.Application;
+
 	internal partial class MainForm : Form, IStatusBar, IMenuBar, IToolBar, IInvoker
 	{
 		private void projectSequencePropertiesToolStripMenuItem_Click( object sender, EventArgs e )

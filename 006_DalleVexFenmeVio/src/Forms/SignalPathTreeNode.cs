@@ -6,10 +6,12 @@ using DalleVex.API;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Services;
-using Application = DalleVex.FenmeVio.UserModel.Application;
 
 namespace DalleVex.FenmeVio.Forms
 {
+    // The program has a namespace DalleVex.FenmeVio.Application of its own; inside this namespace the alias is found first.
+    using Application = DalleVex.FenmeVio.UserModel.Application;
+
     /// <summary>
     /// Tree node for one signal path. It mirrors the path's measurement collection as child nodes
     /// and follows its name and validity until Disconnect is called.

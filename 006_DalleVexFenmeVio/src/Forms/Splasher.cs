@@ -33,7 +33,7 @@ namespace DalleVex.FenmeVio.Forms
             _splashViewModel.FirmwareUpdateVisibility = Visibility.Hidden;
             _splashForm.Show();
             // Pumps messages so the splash paints before startup work blocks the UI thread.
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
         }
 
         public static void Show(NotifyIcon notifyIcon, SplashViewModel splashViewModel)
@@ -182,7 +182,7 @@ namespace DalleVex.FenmeVio.Forms
             // Only the form path pumps messages; in tray mode the tooltip updates through the
             // property handler.
             if (_splashForm != null)
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
         }
 
         public static void SetFirmwareUpdateProgress(int progress, string message = null)
