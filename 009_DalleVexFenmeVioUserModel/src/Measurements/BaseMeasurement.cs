@@ -620,7 +620,13 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         /// <summary>Starts the generator alone.</summary>
         public void StartGenerator()
         {
-            RunAction(OnStartGenerator, GetStartGeneratorFunction());
+            OnGenerate(null);
+        }
+
+        /// <summary>Starts the generator alone, as a generate command does (param is not used); false when it was cancelled.</summary>
+        protected bool OnGenerate(object param = null)
+        {
+            return RunAction(OnStartGenerator, GetStartGeneratorFunction());
         }
 
         /// <summary>Analyzes the files of the measurement (param is not used).</summary>
@@ -639,7 +645,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         /// Runs the measurement with a start function (the measurement's own when null): through the
         /// view that listens to <see cref="OnRunBatch"/>, or else as a blocking action.
         /// </summary>
-        protected bool RunBatchMeasurement(Action<MeasurementProgressEventHandler> startFn)
+        protected bool RunBatchMeasurement(Action<MeasurementProgressEventHandler> startFn = null)
         {
             var handler = OnRunBatch;
             if (handler != null)

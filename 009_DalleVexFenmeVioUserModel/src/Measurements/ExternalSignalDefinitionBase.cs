@@ -49,7 +49,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                     fileName += ".xlsx";
                 }
 
-                OpenXmlSpread.SaveSpread(fakeSpread.Sheets, fileName);
+                OpenXmlSpread.SaveSpread(fakeSpread.Sheets, fileName, false);
             }
         }
         
@@ -62,7 +62,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                     fileName += ".csv";
                 }
 
-                CsvExporter.CsvExportData(fileName, fakeSpread.Sheets);
+                CsvExporter.CsvExportData(fileName, fakeSpread.Sheets, false);
             }
         }
 
@@ -128,7 +128,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             }
             catch (Exception e)
             {
-                throw APError.FailedToLoadFileAsExternalSignalDefinition.MakeException(inner: e);
+                throw APError.FailedToLoadFileAsExternalSignalDefinition.MakeException(e);
             }
             finally
             {
