@@ -45,14 +45,14 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
             AveragesSetting = new MultitoneAveragesSetting(settings.Averages);
             AddSettingToReport(MeasurementReportSettingLabels.AveragePercent, AveragesSetting, false);
-            PhaseReferenceChannelSetting = new InputChannelSetting(settings.PhaseRefChannel, ((MeasurementContextKind)context).SetupContext.GetInputVars);
+            PhaseReferenceChannelSetting = new InputChannelSetting(settings.PhaseRefChannel, ((MeasurementContextKind)context).SetupContext.GetInputVars, 0);
             AddSettingToReport(MeasurementReportSettingLabels.ReferenceChannel, PhaseReferenceChannelSetting, false);
 
             TriggerTypeSetting = new EnumSetting<MultitoneTriggerType>(settings.TriggerType, IncludeTriggerType);
             AddSettingToReport(MeasurementReportSettingLabels.TriggerType, TriggerTypeSetting, false);
             _triggerLevel = new DoubleSetting(settings.LevelTrigger.TriggerLevel, ((MeasurementContextKind)context).UnitReferences);
             AddSettingToReport(MeasurementReportSettingLabels.TriggerLevel, _triggerLevel, false);
-            TriggerChannelSetting = new InputChannelSetting(settings.TriggerChannel, ((MeasurementContextKind)context).SetupContext.GetInputVars);
+            TriggerChannelSetting = new InputChannelSetting(settings.TriggerChannel, ((MeasurementContextKind)context).SetupContext.GetInputVars, 0);
             AddSettingToReport(MeasurementReportSettingLabels.TriggerChannel, TriggerChannelSetting, false);
             triggerDelaySetting = new DoubleSetting(settings.TriggerDelay, ((MeasurementContextKind)context).UnitReferences);
             AddSettingToReport(MeasurementReportSettingLabels.RetriggerDelay, triggerDelaySetting, false);

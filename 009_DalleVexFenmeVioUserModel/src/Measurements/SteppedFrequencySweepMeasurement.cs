@@ -25,7 +25,8 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             // configuration.
             PhaseRefChannelSetting = new InputChannelSetting(
                 context.PhaseRefChannel,
-                context.SetupContext.GetInputVars);
+                context.SetupContext.GetInputVars,
+                0);
             AddSettingToReport(ReportLabel.PhaseRefChannel, PhaseRefChannelSetting);
 
             // Built from the same context, so settling entries come from that context's settling

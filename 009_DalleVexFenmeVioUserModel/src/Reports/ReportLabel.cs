@@ -978,5 +978,12 @@ namespace DalleVex.FenmeVio.Reports
         StartFreq1_Label,
         StopFreq1_Label,
         Split_Label,
+        TriggerType,
+        TriggerLevel,
+        RetriggerDelay,
+        FrequencyShiftEnabled,
+        MaximumFrequencyOffset,
+        SkirtWidth,
+        TdPlusNFilter,
     }
 }
