@@ -276,8 +276,8 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             // The analog bit depth has no 24-bit choice, so a stored 24-bit depth is reported as
             // 32-bit. The setter stores the value as given, so a later read may not return the
             // value that was set.
-            get { return (RecordSettings.SavedAcquisitionBitDepth == SavedAcquisitionBitDepthType.Bits24) ? MeasurementRecorderBitDepthType.Bits32 : RecordSettings.SavedAcquisitionBitDepth; }
-            set { RecordSettings.SavedAcquisitionBitDepth = value; }
+            get { return (RecordSettings.SavedAcquisitionBitDepth == SavedAcquisitionBitDepthType.Bits24) ? MeasurementRecorderBitDepthType.Bits32 : RecordSettings.SavedAcquisitionAnalogBitDepth; }
+            set { RecordSettings.SavedAcquisitionAnalogBitDepth = value; }
         }
 
         public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth
