@@ -144,7 +144,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     /// Multitone generator facade: every public getter and setter runs its state access through
     /// InvokeServices.DoInvoke, so callers never touch the generator state directly.
     /// </summary>
-    public class MultitoneGenerator : BaseGenerator, IMultitoneGenerator, IGeneratorChannelAssignments
+    public class MultitoneGenerator : BaseGenerator, IMultitoneGenerator, IGeneratorChannelAssignments, IBaseArbGenerator
     {
         readonly MultitoneGeneratorKind _generator;
         readonly DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.IOutputChannelMappingsKind _outputChannelMappings;

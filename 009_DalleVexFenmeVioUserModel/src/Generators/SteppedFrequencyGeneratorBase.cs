@@ -191,7 +191,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
         {
             get
             {
-                return UserModel.Properties.UserModelResources.ColumnHeader_Frequency;
+                return DalleVex.FenmeVio.UserModel.Properties.UserModelResources.ColumnHeader_Frequency;
             }
         }
 
