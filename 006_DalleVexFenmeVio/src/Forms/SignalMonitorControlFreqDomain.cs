@@ -182,9 +182,8 @@ namespace DalleVex.FenmeVio.Forms {
 				if (tsi != null && tsi.Tag != null) {
 					var itemFFTLength = (FFTLength)tsi.Tag;
 					tsi.Checked = itemFFTLength == _model.FFTLength;
-					// Compares the enum's underlying integer to MaxFftLength, which assumes the
-					// FFTLength values equal their lengths.
-					tsi.Visible = (int)itemFFTLength <= maxFFTLength;
+					// MaxFftLength is a number of samples, so the item's length is compared in samples.
+					tsi.Visible = DalleVex.Om.Common.Enums.LengthInSamples(itemFFTLength) <= maxFFTLength;
 				}
 			}
 		}

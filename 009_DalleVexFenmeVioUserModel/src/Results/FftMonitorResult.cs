@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using System.Diagnostics.CodeAnalysis;
 using DalleVex.API;
 using DalleVex.FenmeVio.Reports;
+using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
 namespace DalleVex.FenmeVio.UserModel.Results
@@ -46,6 +48,12 @@ namespace DalleVex.FenmeVio.UserModel.Results
             get => FftLengthSetting.Value;
             set => FftLengthSetting.Value = value;
         }
+
+        /// <summary>
+        /// The longest FFT, in samples, that the monitor's FFT length menu offers: the longest
+        /// length of <see cref="FFTLength"/> (the lengths beyond it name no sample count).
+        /// </summary>
+        public int MaxFftLength => Enum.GetValues(typeof(FFTLength)).Cast<FFTLength>().Max(length => length.LengthInSamples());
 
         /// <summary>The number of spectra averaged (1 to 100).</summary>
         public int Averages
