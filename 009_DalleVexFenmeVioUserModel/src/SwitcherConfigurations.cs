@@ -33,7 +33,7 @@ namespace DalleVex.FenmeVio.UserModel
         {
             // The address enum value is used directly as the array index, so SwitcherAddress
             // values must match array positions.
-            return config.Array[(int)address].ChA.Value;
+            return (SwitcherChannelSelection)config.Array[(int)address].ChA.Value;
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace DalleVex.FenmeVio.UserModel
         /// </summary>
         public static void SetChannelA(SwitcherAddress address, SwitcherChannelSelection channelSelection, SwitchersConfigurationKind config)
         {
-            config.Array[(int)address].ChA.Value = channelSelection;
+            config.Array[(int)address].ChA.Value = (AllSwitcherChannelSelection)channelSelection;
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace DalleVex.FenmeVio.UserModel
         /// <param name="config">The Configuration to get channel B on the switcher</param>
         public static SwitcherChannelSelection GetChannelB(SwitcherAddress address, SwitchersConfigurationKind config)
         {
-            return config.Array[(int)address].ChB.Value;
+            return (SwitcherChannelSelection)config.Array[(int)address].ChB.Value;
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace DalleVex.FenmeVio.UserModel
         /// <param name="config">The Configuration to use to set channel B on the switcher</param>
         public static void SetChannelB(SwitcherAddress address, SwitcherChannelSelection ChBnnelSelection, SwitchersConfigurationKind config)
         {
-            config.Array[(int)address].ChB.Value = ChBnnelSelection;
+            config.Array[(int)address].ChB.Value = (AllSwitcherChannelSelection)ChBnnelSelection;
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace DalleVex.FenmeVio.UserModel
 
         public static void SetOutputChannelB(SwitcherAddress address, OutputSwitcherChannelBSelection channelSelection, SwitchersConfigurationKind config)
         {
-            config.Array[(int)address].ChB.Value = (OutputSwitcherChannelBSelection)channelSelection;
+            config.Array[(int)address].ChB.Value = (AllSwitcherChannelSelection)channelSelection;
         }
 
         protected override SaveFile GetFile(SwitchersConfigurationKind config)

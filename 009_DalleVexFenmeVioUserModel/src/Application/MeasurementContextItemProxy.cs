@@ -444,7 +444,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
                 if (!IsValid)
                 {
                     text.AppendLine();
-                    text.Append(OmUtils.ComposeErrorMessage(ValidFlags, RequiredOption));
+                    text.Append(Om.OmUtils.ComposeErrorMessage(ValidFlags, RequiredOption));
                 }
 
                 return text.ToString();

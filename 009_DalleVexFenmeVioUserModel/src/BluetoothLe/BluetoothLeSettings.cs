@@ -81,7 +81,7 @@ namespace DalleVex.FenmeVio.UserModel.BluetoothLe
         /// </summary>
         private static string ValidateDeviceClass(string deviceClassProposal)
         {
-            using (var bdc = new UserModel.Bluetooth.BluetoothDeviceClass(deviceClassProposal, true))
+            using (var bdc = new Bluetooth.BluetoothDeviceClass(deviceClassProposal, true))
             {
                 if (!bdc.ValidateDeviceClass())
                 {

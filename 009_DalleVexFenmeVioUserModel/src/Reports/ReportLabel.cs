@@ -985,5 +985,7 @@ namespace DalleVex.FenmeVio.Reports
         MaximumFrequencyOffset,
         SkirtWidth,
         TdPlusNFilter,
+        PhysicalLayer_Label,
+        TransmitterNegotiation_Label,
     }
 }

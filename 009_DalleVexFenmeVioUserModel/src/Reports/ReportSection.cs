@@ -74,6 +74,8 @@ namespace DalleVex.FenmeVio.UserModel.Reports
 
         public void AddSetting(Enum label, string name, ISetting setting) => AddSetting(label, name, setting, null, false);
 
+        public void AddSetting(Enum label, string name, ISetting setting, string fieldName) => AddSetting(label, name, setting, fieldName, false);
+
         public void AddSetting(Enum label, string name, string value) => AddSetting(label, name, value, null);
 
         /// <summary>

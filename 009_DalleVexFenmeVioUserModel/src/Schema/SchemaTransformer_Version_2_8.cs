@@ -3,6 +3,7 @@
 using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Properties;
+using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using System;
@@ -215,7 +216,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             foreach (XmlNode parentNode in childNode)
             {
                 const string elementName = "OutputFileBitDepth";
-                string textValue = MeasurementRecorderVars.OutputFileBitDepthEnum.BitDepth24.ToString();
+                string textValue = MeasurementRecorderBitDepthType.BitDepth24.ToString();
                 parentNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, elementName, textValue));
             }
         }
@@ -231,7 +232,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             foreach (XmlNode parentNode in childNode)
             {
                 const string elementName = "A2dpCodec";
-                BluetoothVars.A2dpCodecId textValue = BluetoothVars.A2dpCodecId.SBC;
+                A2DPCodec textValue = A2DPCodec.SBC;
                 parentNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, elementName, textValue.ToString()));
             }
         }
@@ -402,7 +403,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 
                 newNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc,
                     "SinadGeneratorType",
-                    SinadMeasurementVars.SinadGeneratorVars.SinadGeneratorIdEnum.Freq_400Hz.ToString()));
+                    "Freq_400Hz"));
 
                 // replace SquarewaveGenerator with full SinadGenerator node
                 sqGen.ParentNode.ReplaceChild(newNode, sqGen);
@@ -541,7 +542,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 }
                 {
                     const string elementName = "ArcOutputTransmitterNegotiation";
-                    string textValue = HdmiArcTransmitterNegotiation.Negotiate.ToString();
+                    string textValue = "Negotiate";
                     outputNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, elementName, textValue));
                 }
                 {
@@ -576,18 +577,17 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             foreach (XmlElement fftNode in document.SelectNodes("//ScopeFft"))
             {
                 //Add AveragingType element
-                fftNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "AveragingType", AveragingVars.AveragingTypeEnum.Power.ToString()));
+                fftNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "AveragingType", AveragingType.Power.ToString()));
 
                 //Add AcquisitionLengthSamples element
                 FFTLength fftLengthEnum;
-                // If FftLength does not parse, the enum keeps its default value and the numeric
-                // written below is that value. The sample count is the integer value of the enum
-                // member, so the member's numeric value has to equal its length in samples.
+                // If FftLength does not parse, the enum keeps its default value and the count
+                // written below is that value's length in samples.
                 Enum.TryParse(fftNode.SelectSingleNode("FftLength").InnerText, true, out fftLengthEnum);
-                fftNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "AcquisitionLengthSamples", ((int)fftLengthEnum).ToString()));
+                fftNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "AcquisitionLengthSamples", fftLengthEnum.LengthInSamples().ToString()));
 
                 //Add AcquisitionLengthType element
-                fftNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "AcquisitionLengthType", FftTimeVars.AcquisitionLengthTypeEnum.Auto.ToString()));
+                fftNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "AcquisitionLengthType", "Auto"));
 
                 //Add AcquisitionLengthSeconds element
                 fftNode.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "AcquisitionLengthSeconds", "1.0"));
@@ -616,7 +616,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             //Add FixedRateDisplayUnit Element
             foreach (XmlElement element in document.SelectNodes("//SerialTxVars/Dither"))
             {
-                element.ParentNode.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(document, "FixedRateDisplayUnit", DigitalGeneratorVars.FrequencyDisplayUnitEnum.Hertz.ToString()), element);
+                element.ParentNode.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(document, "FixedRateDisplayUnit", "Hertz"), element);
             }
 
             //Add ScaleFreqBy Element
@@ -811,20 +811,20 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 
                 //Get the new node
                 bool hasDigitalConnector =
-                    InputConnector.InnerText == SignalPathSetup.ConnectorType.DigitalUnbalanced.ToString() ||
-                    InputConnector.InnerText == SignalPathSetup.ConnectorType.DigitalBalanced.ToString() ||
-                    InputConnector.InnerText == SignalPathSetup.ConnectorType.DigitalOptical.ToString() ||
-                    InputConnector.InnerText == SignalPathSetup.ConnectorType.DigitalHdmi.ToString() ||
-                    InputConnector.InnerText == SignalPathSetup.ConnectorType.HdmiArc.ToString() ||
-                    InputConnector.InnerText == SignalPathSetup.ConnectorType.Bluetooth.ToString() ||
-                    InputConnector.InnerText == SignalPathSetup.ConnectorType.DigitalSerial.ToString() ||
-                    InputConnector.InnerText == SignalPathSetup.ConnectorType.DigitalFile.ToString();
+                    InputConnector.InnerText == InputConnectorType.DigitalUnbalanced.ToString() ||
+                    InputConnector.InnerText == InputConnectorType.DigitalBalanced.ToString() ||
+                    InputConnector.InnerText == InputConnectorType.DigitalOptical.ToString() ||
+                    InputConnector.InnerText == InputConnectorType.DigitalHdmi.ToString() ||
+                    InputConnector.InnerText == InputConnectorType.HdmiArc.ToString() ||
+                    InputConnector.InnerText == InputConnectorType.Bluetooth.ToString() ||
+                    InputConnector.InnerText == InputConnectorType.DigitalSerial.ToString() ||
+                    InputConnector.InnerText == InputConnectorType.DigitalFile.ToString();
 
                 //Check if this will need an sample rate converter
                 bool isAnalogOut =
-                    OutputConnector.InnerText == SignalPathSetup.ConnectorType.AnalogBalanced.ToString() ||
-                    OutputConnector.InnerText == SignalPathSetup.ConnectorType.AnalogUnbalanced.ToString() ||
-                    OutputConnector.InnerText == SignalPathSetup.ConnectorType.None.ToString();
+                    OutputConnector.InnerText == InputConnectorType.AnalogBalanced.ToString() ||
+                    OutputConnector.InnerText == InputConnectorType.AnalogUnbalanced.ToString() ||
+                    OutputConnector.InnerText == InputConnectorType.None.ToString();
 
                 //set the node
                 bool isEnabled = MultitoneContext.SrcDefault(hasBluetooth, noneOutput, hasDigitalConnector, !isAnalogOut, false);
@@ -834,10 +834,10 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 element.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "EnableSRC", isEnabled.ToXmlString()));
 
                 //Add weighting logic node
-                element.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "Weighting", MultitoneVars.WeightingEnum.wt_None.ToString()));
+                element.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "Weighting", SignalPathWeightingFilterType.wt_None.ToString()));
 
                 //Add lowpass node
-                element.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "Lowpass", MultitoneVars.LowpassEnum.bw_none.ToString()));
+                element.AppendChild(SchemaTransformerHelper.MakeSimpleElement(document, "Lowpass", "bw_none"));
 
             }
         }

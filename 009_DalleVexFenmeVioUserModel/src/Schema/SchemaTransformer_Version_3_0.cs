@@ -1,5 +1,6 @@
 using static DalleVex.FenmeVio.State.Facade.OmManager;
 using DalleVex.FenmeVio.UserModel.Serialization;
+using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Om;
 using DalleVex.Om.Services;
@@ -181,7 +182,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 }
 
                 //Rename to match behavior from 472
-                newOldChannel = SchemaTransformerHelper.RenameNode(newOldChannel, "DataResultConfig", isAttribute: false);
+                newOldChannel = (XmlElement)SchemaTransformerHelper.RenameNode(newOldChannel, "DataResultConfig", nameAttrChange: false);
                 // The element returned by RenameNode is the one used from here on, because the
                 // name and GUID changes below must land on the node that stays in the document.
                 newOldChannel.Attributes["Name"].Value = "AcquiredCrosstalkWaveformOneChannelUndriven";
@@ -334,7 +335,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             foreach (XmlElement value in values)
             {
                 // Every PDM output gets modulator order 5. Input settings are not changed.
-                value.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "ModulatorOrder", ModulatorOrder.Order5.ToString()));
+                value.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "ModulatorOrder", PdmModulatorOrder.Order5.ToString()));
             }
         }
 
@@ -424,7 +425,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 // OversamplingRatio X64 is placed right after SampleRate. If SampleRate is
                 // missing, it goes first.
                 var sampleRate = value.SelectSingleNode("SampleRate");
-                value.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "OversamplingRatio", OversamplingRatio.X64.ToString()), sampleRate);
+                value.InsertAfter(SchemaTransformerHelper.MakeSimpleElement(doc, "OversamplingRatio", "X64"), sampleRate);
             }
         }
 
@@ -659,8 +660,8 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 // EmbeddedAudio maps to DecimatedAudio. Every other source value becomes
                 // PdmBitstream.
                 value.InnerText = value.InnerText == "EmbeddedAudio"
-                                    ? DalleVex.Om.PdmMeasurementSignalInputFormats.DecimatedAudio.ToString()
-                                    : DalleVex.Om.PdmMeasurementSignalInputFormats.PdmBitstream.ToString();
+                                    ? PdmSignalSource.DecimatedAudio.ToString()
+                                    : PdmSignalSource.PdmBitstream.ToString();
             }
         }
 
@@ -700,7 +701,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             var mosIterationResults = doc.SelectNodes("//DataResultConfig[@Name='MosVsIteration']");
             foreach (XmlElement result in mosIterationResults)
             {
-                result.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "AnalysisRegion", MeasurementRegion.All.ToString()));
+                result.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "AnalysisRegion", PesqAnalysisRegion.All.ToString()));
             }
         }
 
@@ -773,7 +774,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             foreach (XmlElement pesq in pesqs)
             {
                 // Files from before this version get Narrowband PESQ analysis.
-                pesq.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "AnalysisMode", AnalysisMode.Narrowband.ToString()));
+                pesq.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "AnalysisMode", PesqAnalysisMode.Narrowband.ToString()));
             }
         }
 
@@ -811,7 +812,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             {
                 // AnalysisRegion defaults to All before the meter's Name attribute changes to
                 // PesqMeter.
-                pesqFunction.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "AnalysisRegion", MeasurementRegion.All.ToString()));
+                pesqFunction.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "AnalysisRegion", PesqAnalysisRegion.All.ToString()));
                 SchemaTransformerHelper.RenameNode(pesqFunction, "PesqMeter", true);
             }
             var displayUnits = doc.SelectNodes("//DisplayUnit");
@@ -870,7 +871,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             {
                 // Every ScopeFft gets EmbeddedAudio here; the 454 step later maps it to
                 // DecimatedAudio.
-                var newPdmSignalSource = SchemaTransformerHelper.MakeSimpleElement(doc, "PdmSignalSource", DalleVex.Om.PdmMeasurementSignalInputFormats.EmbeddedAudio.ToString());
+                var newPdmSignalSource = SchemaTransformerHelper.MakeSimpleElement(doc, "PdmSignalSource", "EmbeddedAudio");
                 signalPathContext.AppendChild(newPdmSignalSource);
             }
 
@@ -923,25 +924,25 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             {
                 // Set PDM output settings
                 var pdmOutputSettings = SchemaTransformerHelper.MakeNamedElement(doc, "PdmOutputSettings", "PdmOutputSettings");
-                pdmOutputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "ClockDir", DalleVex.Om.DigitalClockDirection.In.ToString()));
-                pdmOutputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "DataOn", DalleVex.Om.DigitalClockState.BothEdges.ToString()));
+                pdmOutputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "ClockDir", ClockDirection.In.ToString()));
+                pdmOutputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "DataOn", "BothEdges"));
                 pdmOutputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "SampleRateDisplayUnit", "Hertz"));
                 pdmOutputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "SampleRate", "48000.0"));
-                pdmOutputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "FreqScaling", DalleVex.Om.DigitalXAxisScalingMode.FixedRate.ToString()));
+                pdmOutputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "FreqScaling", ScaleDigitalOutputFreqBy.FixedRate.ToString()));
                 pdmOutputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "FixedRateDisplayUnit", "Hertz"));
                 pdmOutputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "FixedRate", "48000.0"));
                 signalPathContext.AppendChild(pdmOutputSettings);
 
                 // Set PDM input settings
                 var pdmInputSettings = SchemaTransformerHelper.MakeNamedElement(doc, "PdmInputSettings", "PdmInputSettings");
-                pdmInputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "ClockDir", DalleVex.Om.DigitalClockDirection.Out.ToString()));
-                pdmInputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "DataOn", DalleVex.Om.DigitalClockState.BothEdges.ToString()));
+                pdmInputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "ClockDir", ClockDirection.Out.ToString()));
+                pdmInputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "DataOn", "BothEdges"));
                 pdmInputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "SampleRateDisplayUnit", "Hertz"));
                 pdmInputSettings.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "SampleRate", "48000.0"));
                 signalPathContext.AppendChild(pdmInputSettings);
 
                 // Set active power and logic level
-                signalPathContext.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "PdmLogicLevelUnit", DalleVex.Om.LevelUnit.InstantaneousVolts.ToString()));
+                signalPathContext.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "PdmLogicLevelUnit", "InstantaneousVolts"));
                 signalPathContext.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "PdmLogicLevel", "3.3"));
                 signalPathContext.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "PdmPowerOn", false.ToXmlString()));
             }

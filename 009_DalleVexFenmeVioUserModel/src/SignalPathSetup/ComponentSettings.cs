@@ -101,7 +101,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         /// The base class receives the same PdmInputSettings kind, so both layers wrap one shared
         /// state object.
         /// </summary>
-        internal PdmInputSettings(SignalPathSetupContext setup) : base(setup.PdmInputSettings, setup)
+        internal PdmInputSettings(SignalPathSetupContext setup) : base(setup.PdmInputSettings, setup, false)
         {
             PdmInputSettingsKind pdmInput = setup.PdmInputSettings;
             this._setup = setup;

@@ -129,7 +129,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
                 // The measured level is in the base unit of the setting's unit family, so the
                 // target unit is resolved by exact name within that family before converting.
                 var baseUnit = UnitServices.GetBaseUnit(setting.Unit);
-                var thisUnit = UnitServices.GetUnitFromStringExact(setting.Unit, baseUnit, true);
+                var thisUnit = UnitServices.GetUnitFromStringExact(setting.Unit.GetUnitString(), baseUnit, true);
 
                 var rmsUnit = UnitServices.GetDouble(_references, rms[channel], baseUnit, thisUnit);
 

@@ -1,5 +1,6 @@
 namespace DalleVex.FenmeVio.UserModel.SignalPathSetup {
 
+	using System;
 	using DalleVex.API;
 	using DalleVex.FenmeVio.Reports;
 	using DalleVex.FenmeVio.State;

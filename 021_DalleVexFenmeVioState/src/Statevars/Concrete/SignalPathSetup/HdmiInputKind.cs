@@ -8,7 +8,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// forwards CEC, which EDID it presents to the source (its own, the aux output monitor's or
     /// a custom one) and the ARC input's physical layer.
     /// </summary>
-    public class HdmiInputKind : ContainerKind
+    public class HdmiInputKind : ContainerKind, IHdmiCecTransmitter
     {
         /// <summary>The EDID the analyzer presents as an HDMI sink by default; a custom EDID starts as a copy of it.</summary>
         public static readonly byte[] DefaultTelviRixEDID = EdidBuilder.Build("TelviRix", 8);
@@ -33,5 +33,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public CustomKind<byte[]> CustomEdid { get; }
 
         public EnumKind<ArcPhysicalLayerMode> ArcInputPhysicalLayerModeKind { get; }
+
+        /// <summary>Sends a CEC command as the audio return channel's receiver (the analyzer as audio system) unless another role is named.</summary>
+        public CecSendResult SendCecCommand(CecMessageSendFrom? sendFrom, byte? follower, byte? opcode, byte[] operands, bool validExceptions = true)
+        {
+            return HdmiCecTransmitter.Send(CecMessageSendFrom.ArcRx, sendFrom, follower, opcode, operands, validExceptions);
+        }
     }
 }

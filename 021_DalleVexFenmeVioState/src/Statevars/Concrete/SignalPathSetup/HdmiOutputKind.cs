@@ -10,7 +10,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// it may be told to use instead of its own, its CEC logical address, and the audio metadata of
     /// every HDMI output (HdmiOutputAdapterKind).
     /// </summary>
-    public class HdmiOutputKind : HdmiOutputAdapterKind
+    public class HdmiOutputKind : HdmiOutputAdapterKind, IHdmiCecTransmitter
     {
         /// <summary>The audio sample rates an HDMI output sends, ascending.</summary>
         private static readonly double[] RateTable = { 32000, 44100, 48000, 88200, 96000, 176400, 192000 };
@@ -91,5 +91,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The sample rates the output can send, ascending (the knob steps through them).</summary>
         public double[] GetRateTable => (double[])RateTable.Clone();
+
+        /// <summary>Sends a CEC command as the audio return channel's transmitter (the analyzer as TV) unless another role is named.</summary>
+        public CecSendResult SendCecCommand(CecMessageSendFrom? sendFrom, byte? follower, byte? opcode, byte[] operands, bool validExceptions = true)
+        {
+            return HdmiCecTransmitter.Send(CecMessageSendFrom.ArcTx, sendFrom, follower, opcode, operands, validExceptions);
+        }
     }
 }

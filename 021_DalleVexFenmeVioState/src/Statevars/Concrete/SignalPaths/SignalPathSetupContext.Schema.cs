@@ -1,0 +1,14 @@
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    public partial class SignalPathSetupContext
+    {
+        /// <summary>The HDMI 2 audio return channel input (the analyzer receives as audio system).</summary>
+        public Hdmi2ArcInputKind Hdmi2ArcInput { get; } = new Hdmi2ArcInputKind();
+
+        /// <summary>The HDMI 2 audio return channel output (the analyzer sends as TV) and its negotiation.</summary>
+        public Hdmi2ArcOutputKind Hdmi2ArcOutput { get; } = new Hdmi2ArcOutputKind();
+
+        /// <summary>The HDMI 2 eARC output's audio format.</summary>
+        public Hdmi2EArcOutputKind Hdmi2EArcOutput { get; } = new Hdmi2EArcOutputKind();
+    }
+}
