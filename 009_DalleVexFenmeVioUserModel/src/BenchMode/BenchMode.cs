@@ -258,7 +258,7 @@ namespace DalleVex.FenmeVio.UserModel.BenchMode
                                 readings[jj] = sev.Readings[ch + ii];
                                 settlingStates[jj] = sev.State[ch + ii];
                             }
-                            DataAxis axis = meterType.LookupDataAxis();
+                            AxisDataType axis = meterType.LookupDataAxis();
                             // The unit depends on the meter's data axis, the channel count, and
                             // the current input and output domains, so it is resolved for each
                             // result.

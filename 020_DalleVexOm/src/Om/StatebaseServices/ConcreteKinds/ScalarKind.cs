@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Xml;
 using DalleVex.Core;
@@ -16,7 +17,7 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
     /// <see cref="ActiveRuleType"/>; ActiveChanged is raised when one of the results changes.
     /// </para>
     /// </summary>
-    public abstract class ScalarKind : Kind, IScalarKind
+    public abstract class ScalarKind : Kind, IScalarKind, INotifyPropertyChanged
     {
         private readonly Dictionary<ActiveRuleType, Func<bool>> _activeRules = new Dictionary<ActiveRuleType, Func<bool>>();
         private readonly List<IScalarKind> _activeDependencies = new List<IScalarKind>();
@@ -30,6 +31,9 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
         public event EventHandler ValueChanged;
 
         public event EventHandler ActiveChanged;
+
+        /// <summary>Raised with "Value" after ValueChanged and with "Active" after ActiveChanged, for views that watch kinds as bindable objects.</summary>
+        public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>The value as an object.</summary>
         public abstract object ObjectValue { get; }
@@ -86,7 +90,10 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
             bool changed = _lastActive != null && !now.SequenceEqual(_lastActive);
             _lastActive = now;
             if (changed)
+            {
                 ActiveChanged?.Invoke(this, EventArgs.Empty);
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Active"));
+            }
         }
 
         private bool[] ActiveSnapshot()
@@ -146,6 +153,7 @@ namespace DalleVex.Om.StatebaseServices.ConcreteKinds
         protected virtual void OnValueChanged(EventArgs e)
         {
             ValueChanged?.Invoke(this, e);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Value"));
         }
 
         /// <summary>Converts a value given to a change to the kind's type.</summary>

@@ -5,6 +5,7 @@ using DalleVex.API;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om.Common;
 using DalleVex.Om.RealTime;
 using DalleVex.Om.StatebaseServices;
@@ -35,6 +36,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             PhaseRefChannels = Add(new LookupArrayKind<IntKind, IIntKind_ReadWrite>("PhaseRefChannels", InputSettingsArrayKind.InputCount, (n, i) => new IntKind(n, 0, 0, null, "Channel")));
             Regulation = Add(new RegulationSettingsKind("Regulation"));
             RunningFunction = AddTransient(new CustomKind<BenchTestFunction?>("RunningFunction"));
+            Meters = Add(new ResultsListKind("Meters"));
+            MetersVisible = Add(new BoolKind("MetersVisible", true));
             SignalPaths.Add(new SignalPathKind());
         }
 
@@ -69,6 +72,55 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The bench measurement that runs, or null.</summary>
         public CustomKind<BenchTestFunction?> RunningFunction { get; }
+
+        /// <summary>The meters the bench mode's monitor panel shows, in its order: each a monitor meter of a reading on an input.</summary>
+        public ResultsListKind Meters { get; }
+
+        /// <summary>Whether the monitor panel shows the meters.</summary>
+        public BoolKind MetersVisible { get; }
+
+        /// <summary>Adds a meter of a reading on an input at the end of the meters.</summary>
+        public DisplayTwoChannelsMeterKind AddMeter(BenchModeMeterType meterType, int inputIndex)
+        {
+            var meter = new DisplayTwoChannelsMeterKind(meterType.ToMeterResultType(), inputIndex);
+            Meters.Add(meter);
+            return meter;
+        }
+
+        /// <summary>The place of the meter of a reading on an input among the meters, or -1.</summary>
+        public int IndexOfMeter(BenchModeMeterType meterType, int inputIndex)
+        {
+            for (int i = 0; i < Meters.Length; i++)
+            {
+                if (Meters[i].InputIndex == inputIndex && Equals(Meters[i].ResultType.ToMonitor(), meterType))
+                    return i;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Whether a setting of the bench generator can be changed now: not while a bench
+        /// measurement that plays a stimulus of its own runs (continuous sweep, acoustic response,
+        /// transfer function), nor, while the stepped sweep runs, its waveform or the setting it
+        /// steps.
+        /// </summary>
+        public bool IsGeneratorSettingEnabled(GeneratorSettingType setting)
+        {
+            switch (RunningFunction.Value)
+            {
+                case BenchTestFunction.ContinuousSweep:
+                case BenchTestFunction.AcousticResponse:
+                case BenchTestFunction.TransferFunction:
+                    return false;
+                case BenchTestFunction.SteppedSweep:
+                    SweepSourceParameterType source = Setup.SteppedSweepSettings.Source.Value;
+                    return setting == GeneratorSettingType.Frequency ? source != SweepSourceParameterType.GeneratorFrequency
+                        : setting == GeneratorSettingType.Level ? source != SweepSourceParameterType.GeneratorLevel
+                        : false;
+                default:
+                    return true;
+            }
+        }
 
         /// <summary>Whether no bench measurement runs.</summary>
         public bool IsIdle => RunningFunction.Value == null;

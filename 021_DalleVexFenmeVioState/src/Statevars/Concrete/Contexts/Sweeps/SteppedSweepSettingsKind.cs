@@ -41,6 +41,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ExternalModeChannelOfInterest = Add(new IntKind("ExternalModeChannelOfInterest", 0, 0, null, "Channel"));
             RegulateEachStep = Add(new BoolKind("RegulateEachStep"));
             RegulationSettings = Add(new RegulationSettingsKind("RegulationSettings", type: RegulationSettingsKind.SettingsType.Sweep));
+            ResultList = Add(new ResultsListKind());
             ValidSweepSources = AddTransient(new CustomKind<SweepSourceParameterType[]>("ValidSweepSources",
                 (SweepSourceParameterType[])Enum.GetValues(typeof(SweepSourceParameterType))));
         }
@@ -70,6 +71,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public BoolKind RegulateEachStep { get; }
 
         public RegulationSettingsKind RegulationSettings { get; }
+
+        /// <summary>The sweep's results (the bench mode shows them in its stepped sweep display).</summary>
+        public ResultsListKind ResultList { get; }
 
         /// <summary>The sources the setup can sweep now.</summary>
         public CustomKind<SweepSourceParameterType[]> ValidSweepSources { get; }
