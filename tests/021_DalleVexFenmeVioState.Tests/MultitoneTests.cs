@@ -58,15 +58,19 @@ namespace DalleVex.FenmeVio.State.Tests
             context.SelectSignal(MultitoneSignalType.Multitone_5, null);
             context.Generator.SelectSignal(MultitoneSignalType.Multitone_3, null);
 
-            Assert.Equal(1, toneEvents);
+            // Choosing a signal sets the tones the analyzer expects: those of the built-in signal.
+            Assert.Equal(2, toneEvents);
             Assert.True(context.Settings.LevelTrigger.TriggerLevel.IsActive());
-            Assert.Equal(new[] { 984.375, 2015.625 }, context.GetMeasuredToneFrequencies(false));
+            MultitoneSignal five = MultitoneKnownSignalTable.GetSignal(MultitoneSignalType.Multitone_5);
+            Assert.Equal(five.Tones[0].Select(t => t.Frequency), context.GetMeasuredToneFrequencies(false));
+            Assert.Equal(5, five.Tones[0].Length);
             string written = MeterContextTests.Write();
 
             Assert.Equal(written, MeterContextTests.ReadBack(written));
             var read = Assert.IsType<MultitoneContext>(OmManager.Instance.Statebase.SignalPaths[0].Contexts[1]);
             Assert.Equal(MultitoneTriggerType.Level, read.Settings.TriggerType.Value);
             Assert.Equal(MultitoneSignalType.Multitone_5, read.Settings.MultitoneSettings.Signal.Value);
+            Assert.Same(five, read.Settings.SelectedSignal.Value);
             Assert.Equal(MultitoneSignalType.Multitone_3, read.Generator.MultitoneSettings.Signal.Value);
             Assert.True(MultitoneContext.SrcDefault(false, false, true, false, false));
             Assert.False(MultitoneContext.SrcDefault(false, false, true, true, false));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using DalleVex.API;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
@@ -14,21 +15,35 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private const double SampleRate = 48000;
         private const int Length = 32768;
 
+        private static readonly ConcurrentDictionary<MultitoneSignalType, MultitoneSignal> Signals = new ConcurrentDictionary<MultitoneSignalType, MultitoneSignal>();
+
+        /// <summary>Whether <paramref name="type"/> names a built-in signal.</summary>
+        public static bool IsKnown(MultitoneSignalType type)
+        {
+            return type >= MultitoneSignalType.Multitone_32 && type <= MultitoneSignalType.Multitone_18;
+        }
+
+        /// <summary>The built-in signal <paramref name="type"/> (made once; a signal does not change).</summary>
         public static MultitoneSignal GetSignal(MultitoneSignalType type)
         {
+            return Signals.GetOrAdd(type, Make);
+        }
+
+        private static MultitoneSignal Make(MultitoneSignalType type)
+        {
             if (type == MultitoneSignalType.Multitone_32)
-                return Make(20, 20000, 32);
+                return Spaced(20, 20000, 32);
             if (type == MultitoneSignalType.DolbyDigital_BassManagement)
-                return Make(20, 200, 10);
+                return Spaced(20, 200, 10);
             if (type >= MultitoneSignalType.Multitone_1 && type <= MultitoneSignalType.Multitone_18)
             {
                 int tones = type - MultitoneSignalType.Multitone_1 + 1;
-                return tones == 1 ? Single(1000) : Make(20, 20000, tones);
+                return tones == 1 ? Single(1000) : Spaced(20, 20000, tones);
             }
             throw new ArgumentOutOfRangeException(nameof(type), type, "Not a built-in multitone signal.");
         }
 
-        private static MultitoneSignal Make(double min, double max, int tones)
+        private static MultitoneSignal Spaced(double min, double max, int tones)
         {
             return MultitoneSignal.CreateSignal(SampleRate, Length, min, max, true, tones, true).Optimize();
         }

@@ -19,8 +19,29 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             Signal = Add(new EnumKind<MultitoneSignalType>("Signal", MultitoneSignalType.Multitone_32));
             SignalHandle = Add(new CustomKind<BlobHandle>("SignalHandle"));
-            MultitoneSignal = AddTransient(new CustomKind<MultitoneSignal>("MultitoneSignal"));
+            MultitoneSignal = AddTransient(new CustomKind<MultitoneSignal>("MultitoneSignal", ReadSignal()));
             MultitoneSignal.ValueChanged += (s, e) => SignalDefinitionChanged?.Invoke(this, EventArgs.Empty);
+            Signal.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(MultitoneSignal, ReadSignal()));
+            SignalHandle.ValueChanged += (s, e) => ChangeBatch.Commit(new ScalarChange(MultitoneSignal, ReadSignal()));
+        }
+
+        /// <summary>
+        /// The tones of the chosen signal: those of the signal file, or of the built-in signal; null where there are
+        /// none (an unknown signal, or a file that holds no signal).
+        /// </summary>
+        private MultitoneSignal ReadSignal()
+        {
+            BlobHandle handle = SignalHandle.Value;
+            if (handle == null)
+                return MultitoneKnownSignalTable.IsKnown(Signal.Value) ? MultitoneKnownSignalTable.GetSignal(Signal.Value) : null;
+            try
+            {
+                return Concrete.MultitoneSignal.ParseDefinitionInBlobHandle(handle, true);
+            }
+            catch (APException)
+            {
+                return null;
+            }
         }
 
         /// <summary>The signal chosen: a built-in one, or BlobFile for a signal file.</summary>

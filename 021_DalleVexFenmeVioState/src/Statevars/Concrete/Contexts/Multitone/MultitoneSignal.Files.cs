@@ -34,8 +34,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         private static readonly string[] Headings = { "Frequency A (Hz)", "Amplitude A (Vrms)", "Phase A (deg)", "Frequency B (Hz)", "Amplitude B (Vrms)", "Phase B (deg)" };
 
-        private static readonly BlobType[] WaveformBlobTypes = { BlobType.Waveform, BlobType.Wave, BlobType.USRPIOwfmType, BlobType.WfmBlob, BlobType.Multisine, BlobType.AudioBlob, BlobType.TimeSignal };
-
         /// <summary>The signal as a table: sample rate, length, headings, then one row a tone with both channels' tones side by side.</summary>
         public FakeSpreadsheet.SheetView GetExportData()
         {
@@ -70,15 +68,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     : ParseDefinition(new StreamReader(stream), isOutputInternalDigital);
         }
 
-        /// <summary>Reads the signal a definition or waveform blob of the project holds.</summary>
+        /// <summary>Reads the signal a definition or waveform blob of the project holds (a waveform is told by its RIFF header).</summary>
         public static MultitoneSignal ParseDefinitionInBlobHandle(BlobHandle handle, bool isOutputInternalDigital)
         {
             if (handle == null)
                 throw APError.InvalidMultitoneData.MakeException();
+            bool isWaveform;
             using (Stream stream = BlobStore.Instance.GetBlob(handle))
-                return WaveformBlobTypes.Contains(handle.Type)
-                    ? ParseWaveform(stream, isOutputInternalDigital)
-                    : ParseDefinition(new StreamReader(stream), isOutputInternalDigital);
+            {
+                var head = new byte[4];
+                isWaveform = stream.Read(head, 0, 4) == 4 && Encoding.ASCII.GetString(head) == "RIFF";
+            }
+            using (Stream stream = BlobStore.Instance.GetBlob(handle))
+                return isWaveform ? ParseWaveform(stream, isOutputInternalDigital) : ParseDefinition(new StreamReader(stream), isOutputInternalDigital);
         }
 
         private static MultitoneSignal ParseDefinition(TextReader reader, bool isOutputInternalDigital)
