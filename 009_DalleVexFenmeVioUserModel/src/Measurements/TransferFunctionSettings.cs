@@ -79,7 +79,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             var connectors = setup.InputSettings.Select(i => i.EffectiveInputConnector).ToList();
             RecordSettings = new RecordToFileSettings(recordFileSettings, allowEncodedRecordings, connectors, setup.AsioInputScalingMode);
             ImpulseResponseRecordSettings = new RecordToFileSettings(settings.ImpulseResponseFileSettings, false, connectors, setup.AsioInputScalingMode);
-            GeneratorSettings = new TransferFunctionGenerator(setup, generator, this);
+            GeneratorSettings = new TransferFunctionGeneratorSettings(setup, generator, this);
             _inputSampleRate = setup.FixedInputSampleRate;
         }
 
@@ -111,7 +111,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         public override NestedSweepSettings NestedSweepSettings { get; }
         public RecordToFileSettings RecordSettings { get; private set; }
         public RecordToFileSettings ImpulseResponseRecordSettings { get; private set; }
-        public TransferFunctionGenerator GeneratorSettings { get; private set; }
+        public TransferFunctionGeneratorSettings GeneratorSettings { get; private set; }
 
         public override ResultCollection Results => _results;
 

@@ -12,12 +12,12 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     /// waveform file, played at the analog output sample rate of its own. Switching it on or off
     /// goes through its owner.
     /// </summary>
-    public class TransferFunctionGenerator : ContinuousSineWithArbGenerator, ITransferFunctionGenerator
+    public class TransferFunctionGeneratorSettings : ContinuousSineWithArbGenerator, ITransferFunctionGenerator
     {
         private readonly TransferFunctionGeneratorKind _generator;
         private EnumSetting<NoiseShape> _noiseShapeSetting;
 
-        internal TransferFunctionGenerator(SignalPathSetupContext setup, TransferFunctionGeneratorKind gen, IGeneratorOnOff parent)
+        internal TransferFunctionGeneratorSettings(SignalPathSetupContext setup, TransferFunctionGeneratorKind gen, IGeneratorOnOff parent)
             : base(setup, gen, gen.GeneratorType, parent)
         {
             _generator = gen;
