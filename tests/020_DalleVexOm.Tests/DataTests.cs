@@ -124,6 +124,11 @@ namespace DalleVex.Om.Tests
             Assert.True(Enums.IsValid(DalleVex.API.AxisDataType.Level, InputDomain.Digital, DalleVex.API.InputConnectorType.DigitalOptical));
             Assert.Equal(2, Enums.NumChannels(DalleVex.API.PdmDataEdge.BothLR));
             Assert.Equal(8.33, Enums.ToRatio(DalleVex.API.PdmDecimationRatio.X8p33));
+            Assert.Equal(64, DalleVex.API.Pdm16DecimationRatio.X64.ToRatio());
+            Assert.True(DalleVex.API.MeasurandType.Acoustic.CanMeasure(InputDomain.Digital));
+            Assert.False(DalleVex.API.MeasurandType.Acoustic.CanMeasure(InputDomain.Pdm));
+            Assert.False(DalleVex.API.MeasurandType.Voltage.CanMeasure(InputDomain.Digital));
+            Assert.True(DalleVex.API.MeasurandType.Analog.CanMeasure(InputDomain.JitterUI));
             Assert.Equal(DalleVex.API.FileAudioType.LinearPcmMulti, Enums.ToFileAudioType(Enums.ToRecordedAudioType(DalleVex.API.FileAudioType.LinearPcmMulti)));
         }
     

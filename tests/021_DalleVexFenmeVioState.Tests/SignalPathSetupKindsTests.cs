@@ -61,6 +61,8 @@ namespace DalleVex.FenmeVio.State.Tests
                 new ScalarChange(Setup.References.DigitalOutput.dBrG, 0.5),
                 new ScalarChange(Setup.BandpassFilterTuning.Bandwidth, NthOctave.Octave6),
                 new ScalarChange(Setup.AutoGeneratorLevelSettings.NumSteps, 12),
+                new ScalarChange(Setup.RefSyncSettings.RefInput, TimebaseReferenceType.BNC),
+                new ScalarChange(Setup.JitterSettings.JitterFrequency, 250.0),
             });
             string written = Write();
             OmManager.Initialize(null);
@@ -81,6 +83,8 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(0.5, Setup.References.DigitalOutput.dBrG.Value);
             Assert.Equal(NthOctave.Octave6, Setup.BandpassFilterTuning.Bandwidth.Value);
             Assert.Equal(12, Setup.AutoGeneratorLevelSettings.NumSteps.Value);
+            Assert.Equal(TimebaseReferenceType.BNC, Setup.RefSyncSettings.RefInput.Value);
+            Assert.Equal(250.0, Setup.JitterSettings.JitterFrequency.Value);
         }
 
         [Fact]
