@@ -5,6 +5,7 @@ using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om.Csm;
 using DalleVex.Om.PpcLib;
 using DalleVex.Om.RealTime;
@@ -125,6 +126,63 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.True(double.IsNaN(setup.ComputeSensitivityOnChannel(0, 0, false, out string warning)));
             Assert.NotNull(warning);
             Assert.Throws<APException>(() => setup.ComputeSensitivityOnChannel(0, 0, true, out warning));
+        }
+
+        [Fact]
+        public void TheReferenceLevelsRegulationBringsTheLevelHeardToItsTarget()
+        {
+            Setup.Generator.On.Value = true;
+            RegulationSettingsKind regulation = Setup.AutoGeneratorLevelSettings;
+            regulation.Target.Value = RegulationTarget.RmsLevel;
+            regulation.TargetValue.Value = 0.3;
+            regulation.Tolerance.Value = 1;
+            int steps = 0;
+
+            Setup.DoRefLevelsRegulation((progress, message) => steps++);
+
+            Assert.Equal(0.3, Setup.Generator.Ampl.Amplitude[0].Value, 2);
+            Assert.True(steps > 1);
+            regulation.MaxVal.Value = 0.2;
+            Assert.Throws<APException>(() => Setup.DoRefLevelsRegulation(null));
+            regulation.Source.Value = RegulationSource.GeneratorPhase;
+            Assert.Throws<APException>(() => Setup.DoRefLevelsRegulation(null));
+        }
+
+        [Fact]
+        public void ARunningBenchMeasurementHoldsTheGeneratorSettingsItPlaysOrSteps()
+        {
+            Assert.True(Bench.IsGeneratorSettingEnabled(GeneratorSettingType.Waveform));
+            Setup.SteppedSweepSettings.Source.Value = SweepSourceParameterType.GeneratorLevel;
+            Bench.RunningFunction.Value = BenchTestFunction.SteppedSweep;
+
+            Assert.False(Bench.IsGeneratorSettingEnabled(GeneratorSettingType.Level));
+            Assert.True(Bench.IsGeneratorSettingEnabled(GeneratorSettingType.Frequency));
+            Assert.False(Bench.IsGeneratorSettingEnabled(GeneratorSettingType.Waveform));
+            Bench.RunningFunction.Value = BenchTestFunction.TransferFunction;
+            Assert.False(Bench.IsGeneratorSettingEnabled(GeneratorSettingType.Frequency));
+        }
+
+        [Fact]
+        public void TheBenchMetersAreFoundByReadingAndInputAndKeptWithTheProject()
+        {
+            Bench.AddMeter(BenchModeMeterType.RmsLevelMeter, 0);
+            Bench.AddMeter(BenchModeMeterType.FrequencyMeter, 1);
+
+            Assert.Equal(1, Bench.IndexOfMeter(BenchModeMeterType.FrequencyMeter, 1));
+            Assert.Equal(-1, Bench.IndexOfMeter(BenchModeMeterType.FrequencyMeter, 0));
+            string written = Write();
+            OmManager.Initialize(null);
+            var document = new XmlDocument();
+            document.LoadXml(written);
+            OmManager.Instance.DeserializeFromXml(document.DocumentElement.FirstChild, 1, OmManager.Instance.Statebase);
+            Assert.Equal(new[] { BenchModeMeterType.RmsLevelMeter, BenchModeMeterType.FrequencyMeter }, Bench.Meters.Items.Select(m => m.ResultType.ToMonitor()));
+            Assert.IsType<DisplayTwoChannelsMeterKind>(Bench.Meters[1]);
+        }
+
+        [Fact]
+        public void TheBatteryCurrentZeroAdjustNeedsTheBatteryCurrentInput()
+        {
+            Assert.Throws<APException>(() => OmManager.Instance.Statebase.RunBatteryCurrentCal());
         }
 
         private static string Write()

@@ -30,6 +30,21 @@ namespace DalleVex.FenmeVio.State.Tests
         }
 
         [Fact]
+        public void AnEqTraceOfASpecificDataSetKeepsItInItsCopyAndForgetsItForTheMostRecent()
+        {
+            var trace = new EqTraceConfigKind();
+            trace.SetDataSet(MeterDataSetType.Specific, 3, SourceDataType.Imported);
+
+            var copy = (EqTraceConfigKind)trace.CloneWithNewName("Trace 2");
+            trace.SetDataSet(MeterDataSetType.MostRecent, 3, SourceDataType.Imported);
+
+            Assert.Equal(new object[] { MeterDataSetType.Specific, 3, SourceDataType.Imported, "Trace 2" },
+                new object[] { copy.DataSetType.Value, copy.SpecificAcq.Value, copy.SourceDataSetType.Value, copy.Name.Value });
+            Assert.Equal(new object[] { MeterDataSetType.MostRecent, -1, SourceDataType.Measured },
+                new object[] { trace.DataSetType.Value, trace.SpecificAcq.Value, trace.SourceDataSetType.Value });
+        }
+
+        [Fact]
         public void AnXyResultFailsWhereItsDataCrossesAnAppliedLimit()
         {
             var result = new DataResultConfigKind(MeasurementResultType.LevelVsFrequency);
