@@ -1,3 +1,4 @@
+using DalleVex.API;
 using System;
 using DalleVex.Core;
 using DalleVex.Om.Common;
@@ -9,6 +10,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     {
         /// <summary>The number of channels the input measures.</summary>
         IIntKind_ReadOnly NumTraces { get; }
+
+        /// <summary>The connector the input measures.</summary>
+        IEnumKind_ReadOnly<InputConnectorType> EffectiveInputConnector { get; }
 
         /// <summary>The kind of signal the input measures.</summary>
         IEnumKind_ReadOnly<InputDomain> InputDomain { get; }

@@ -16,6 +16,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return "SignalPaths"; }
         }
 
+        /// <summary>The number of signal paths (the list's Length).</summary>
+        public int Count
+        {
+            get { return Length; }
+        }
+
         /// <summary>
         /// The signal path whose measurement is shown. It is running state: it stands outside the
         /// tree, so it is neither written to the project nor cached.

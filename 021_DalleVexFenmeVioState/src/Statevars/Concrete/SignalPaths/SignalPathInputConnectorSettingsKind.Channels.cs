@@ -15,6 +15,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return NumTraces; }
         }
 
+        IEnumKind_ReadOnly<InputConnectorType> ISignalPathSetupInputVars.EffectiveInputConnector
+        {
+            get { return EffectiveInputConnector; }
+        }
+
         IEnumKind_ReadOnly<InputDomain> ISignalPathSetupInputVars.InputDomain
         {
             get { return InputDomain; }
