@@ -15,7 +15,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         {
             AveragesSetting = new IntSetting(settings.Averages);
             // Registered after the setting is created so the report refers to an existing object.
-            AddSettingToReport(Reports.ReportLabel.Averages, AveragesSetting, false);
+            AddSettingToReport(FenmeVio.Reports.ReportLabel.Averages, AveragesSetting, false);
         }
 
         public IntSetting AveragesSetting { get; }

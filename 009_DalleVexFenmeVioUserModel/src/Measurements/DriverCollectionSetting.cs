@@ -40,10 +40,10 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             // The count is never stored here; it is always read from the collection, and a new
             // value goes to SetDriverCount only after ValidateDriverCount has clamped it.
             DriverCount = new DisconnectedIntSetting(
-                                getDelegate:()=>_collection.Items.Count, 
-                                setDelegate:SetDriverCount,
-                                visibleDelegate:()=>true,
-                                validateDelegate:ValidateDriverCount);
+                                getVal:()=>_collection.Items.Count, 
+                                setVal:SetDriverCount,
+                                isActive:()=>true,
+                                validator:ValidateDriverCount);
         }
   
         /// <summary>

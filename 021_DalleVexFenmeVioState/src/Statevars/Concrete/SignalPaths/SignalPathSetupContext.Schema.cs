@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     public partial class SignalPathSetupContext
@@ -10,5 +12,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The HDMI 2 eARC output's audio format.</summary>
         public Hdmi2EArcOutputKind Hdmi2EArcOutput { get; } = new Hdmi2EArcOutputKind();
+
+        /// <summary>
+        /// The settled RMS level of each channel of the first digital input (of the first input
+        /// while none is digital): the digital input references are set from it.
+        /// </summary>
+        public double[] GetSettledLevelReadings()
+        {
+            SignalPathInputConnectorSettingsKind digital = InputSettings.FirstOrDefault(i => i.IsInputDigital.Value);
+            return GetSettledLevelReadings(digital?.InputIndex ?? 0, null);
+        }
     }
 }
