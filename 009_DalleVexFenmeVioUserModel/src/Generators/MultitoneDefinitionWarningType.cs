@@ -7,6 +7,9 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     {
         SampleRate,
         Length,
-        NumberOfTones
+        NumberOfTones,
+        // The names the multitone editor reads the same warnings under.
+        GeneratorLength = Length,
+        ToneConfiguration = NumberOfTones,
     }
 }
