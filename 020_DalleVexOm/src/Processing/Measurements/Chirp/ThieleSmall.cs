@@ -19,7 +19,8 @@ namespace DalleVex.Processing.Measurements.Chirp
     /// - ModifiedFataModel: FataEcd·(jω)^k (the eddy current semi-inductance) in series with L2
     ///   parallel R2, all shunted by the winding capacitance C2; R02, Re, f01, f02, L2, C2, R2, k,
     ///   FataEcd.
-    /// The fit is a least-squares fit of the complex impedance (Levenberg-Marquardt).
+    /// The fit is a least-squares fit of the complex impedance (Levenberg-Marquardt), every value
+    /// kept at zero or above.
     /// </summary>
     public static class ThieleSmall
     {
@@ -207,7 +208,9 @@ namespace DalleVex.Processing.Measurements.Chirp
 
         private static double Cost(double[] p, Func<double[], double, Complex> model, double[] f, Complex[] z)
         {
-            if (!(p[3] > p[2]) || !(p[2] > 0))
+            // Every value of the models is a height, frequency, resistance, inductance,
+            // capacitance or exponent: none below zero.
+            if (!(p[3] > p[2]) || !(p[2] > 0) || p.Any(v => v < 0))
                 return double.PositiveInfinity;
             double c = Residuals(p, model, f, z).Sum(v => v * v);
             return double.IsNaN(c) ? double.PositiveInfinity : c;
