@@ -18,7 +18,6 @@ using Microsoft.Win32;
 using DalleVex.Common.Controls;
 using DalleVex.Om.Common;
 using DalleVex.Om.RealTime;
-using DalleVex.ResultsManager;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Core;
