@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.IO.Packaging;
+using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;
@@ -41,6 +45,38 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.True(read.Generator.IsGenFile.Value);
             Assert.Equal(PesqAnalysisMode.Narrowband, PesqContext.GetAnalysisMode(8050));
             Assert.Equal(PolqaAnalysisMode.SuperWideband, PolqaContext.GetDefaultAnalysisMode(48000));
+        }
+
+        [Fact]
+        public void AveragedPesqTakesTheProjectsRawWaveformsAsReferences()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "speech-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (Package package = Package.Open(Path.Combine(dir, "project.approjx"), FileMode.Create))
+                using (new BlobStore(package))
+                {
+                    var context = MeterContextTests.AddContext<PesqAverageContext>(MeasurementType.PesqAverage);
+                    string file = Path.Combine(dir, "talker.wav");
+                    Processing.Vector.WriteWaveFile.QuantizeAndWriteWaveFile(16000, 16, file, false, WavExportBitDepth.BitDepth24,
+                        RecordedAudioType.LinearPcm, 1, 1, false, new[] { new double[16] }, null);
+                    BlobStore.Instance.AddBlobFromFile(file, BlobType.Wave, false, "single.wav");
+                    Assert.False(PesqContextBase.ProjectHasValidWaveforms());
+
+                    BlobHandle reference = BlobStore.Instance.AddBlobFromFile(file, BlobType.RawWaveformData, false);
+                    context.SelectWaveformHandles(PesqContextBase.GetValidWaveformsFromProject().ToArray());
+
+                    Assert.True(PesqContextBase.ProjectHasValidWaveforms());
+                    Assert.Equal(new[] { reference }, context.Settings.AverageSettings.ReferenceWaveformHandles.Value);
+                    Assert.Contains(reference, context.Generator.WaveformHistory.Value);
+                    Assert.False(PolqaContextBase.ProjectHasValidWaveforms());
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]
