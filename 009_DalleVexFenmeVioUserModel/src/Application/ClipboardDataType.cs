@@ -6,6 +6,13 @@ namespace DalleVex.FenmeVio.UserModel.Application
     public enum ClipboardDataType
     {   
         SignalPath,
-        MeasurementContext
+        MeasurementContext,
+        // Names the program uses: each alias keeps the value of the member it names (a copied
+        // signal path; copied measurements, which a sequence paste and the clipboard file use).
+        Signal = SignalPath,
+        Measurement = MeasurementContext,
+        Test = MeasurementContext,
+        Sequence = MeasurementContext,
+        Objects = MeasurementContext
     }
 }
