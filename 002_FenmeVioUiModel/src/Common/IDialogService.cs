@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.BenchMode;
@@ -59,6 +60,8 @@ namespace FenmeVio.UiModel.Common
         void ShowChannelAssignmentDialog(IAdvancedSettingsParameters advancedSettingsParameters);
 
         void ShowEditDcxPortsDialog(DcxSweepSettings settings);
+
+        void ShowRecordToFileSettingsDialog(RecordToFileUiModel model);
 
         void ShowChooseAnalysisFilesDialog(FileAnalysisSettings settings);
 
