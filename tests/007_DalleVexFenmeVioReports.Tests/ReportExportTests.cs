@@ -6,7 +6,14 @@ using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Reports;
+using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.Om;
+using DalleVex.Om.Csm;
+using DalleVex.Om.PpcLib;
 using Xunit;
 
 namespace DalleVex.FenmeVio.Reports.Tests
@@ -14,7 +21,6 @@ namespace DalleVex.FenmeVio.Reports.Tests
     public class ReportExportTests
     {
         const string ProjectName = "Amplifier Check";
-        const string ResultValue = "1.234 Vrms";
 
         // The report package is a file of the temp folder: each test process keeps its own.
         readonly string dir = Path.Combine(Path.GetTempPath(), "reports-tests-" + System.Guid.NewGuid().ToString("N"));
@@ -26,21 +32,43 @@ namespace DalleVex.FenmeVio.Reports.Tests
         }
 
         /// <summary>
-        /// The report data of a project whose signal path has a measurement with one meter
-        /// result, as the user model's report sections write it.
+        /// A level measurement of the project's first signal path, run on the instrument (the
+        /// stand-in in demo mode) with its generator at 0.5 V, as the user model's measurement
+        /// factory makes it.
         /// </summary>
-        static string ReportXml()
+        static BandpassLevelMeasurement RunMeasurement(out ResultKindBase level)
+        {
+            System.Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            OmManager.Initialize(null);
+            OmManager.Instance.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            SignalPathKind path = OmManager.Instance.Statebase.SignalPaths[0];
+            path.Name.Value = "Signal Path1";
+            var context = (BandpassLevelContext)path.Contexts.Create(MeasurementType.BandpassLevel);
+            path.Contexts.Add(context);
+            level = context.ResultList.AddResultOnInput(0, MeasurementResultType.LevelMeter);
+            context.Generator.On.Value = true;
+            context.Generator.Ampl.Amplitude[0].Value = 0.5;
+            context.Generator.ChannelsEnabled[1].Value = false;
+            var measurement = BandpassLevelMeasurement.Create(context);
+            context.StartMeasurement(null);
+            return measurement;
+        }
+
+        /// <summary>
+        /// The report data of the project: its signal path's section with the measurement's
+        /// settings and results, as the user model's report sections write them.
+        /// </summary>
+        static string ReportXml(BandpassLevelMeasurement measurement)
         {
             var doc = new XmlProtectedDocument(new XmlDocument());
             XmlElement sequence = doc.CreateElement("Sequence");
             sequence.SetAttribute("Name", ProjectName);
             doc.Document.AppendChild(sequence);
-            using (var path = new SignalPathReportSection("Signal Path1"))
+            using (var path = new SignalPathReportSection(measurement.SignalPathName))
             {
-                ReportSection measurement = path.AddMeasurementSection("Signal Path1", "Level and Gain", null, 1);
-                var meter = new ReportSection.MeterResult(1, "RMS Level", MeasurementResultType.TotalRmsLevelMeter, "RmsLevel", 1, LimitEvalType.None, "");
-                meter.Add(ReportLabel.AcLevel, "Ch1", ResultValue, UserModelImageDescriptor.None);
-                measurement.AddResult(meter);
+                ReportSection section = path.AddMeasurementSection(measurement.SignalPathName, measurement.Name, MeasurementType.BandpassLevel, 1);
+                measurement.SerializeReportSettings(section);
+                measurement.SerializeReportResults(section, measurement.SequenceResults);
                 XmlElement node = doc.CreateElement(path.SectionTagName);
                 sequence.AppendChild(node);
                 path.SerializeReportData(doc, false, ReportContents.All, node);
@@ -85,9 +113,14 @@ namespace DalleVex.FenmeVio.Reports.Tests
         [Fact]
         public void AProjectsReportExportsToPdfRtfAndHtml()
         {
-            var definition = new ReportDefinition(new ReportInfoKind(), ProjectName);
+            BandpassLevelMeasurement measurement = RunMeasurement(out ResultKindBase levelKind);
+            var level = (MeterResult)measurement.ResultCollection[levelKind];
+            // The generator's 0.5 V as the instrument measured it, in the result's text.
+            Assert.Equal(0.5, level.Values.GetValues(level.Values.Unit)[0], 3);
+            string resultValue = level.GetText()[0];
+            var definition = new ReportDefinition(OmManager.Instance.Statebase.Report.ReportInfo, ProjectName);
             ReportPackage.Initialize(false);
-            ReportPackage.Instance.SaveReportXml(ReportXml());
+            ReportPackage.Instance.SaveReportXml(ReportXml(measurement));
             ReportPackage.Instance.SaveReportOptions(definition.GetRenderingOptions());
             try
             {
@@ -107,21 +140,23 @@ namespace DalleVex.FenmeVio.Reports.Tests
                     string pdfText = PdfText(pdf);
                     Assert.StartsWith("%PDF", pdfText);
                     Assert.Contains(ProjectName, pdfText);
-                    Assert.Contains(ResultValue, pdfText);
+                    Assert.Contains(resultValue, pdfText);
 
                     string rtfText = File.ReadAllText(rtf);
                     Assert.StartsWith("{\\rtf1", rtfText);
-                    Assert.Contains("Signal Path1 : Level and Gain", rtfText);
-                    Assert.Contains(ResultValue, rtfText);
+                    Assert.Contains("Signal Path1 : " + measurement.Name, rtfText);
+                    Assert.Contains(resultValue, rtfText);
 
                     string htmlText = File.ReadAllText(html);
                     Assert.Contains("<title>" + ProjectName + "</title>", htmlText);
-                    Assert.Contains(ResultValue, htmlText);
+                    Assert.Contains(resultValue, htmlText);
                 }
             }
             finally
             {
                 ReportPackage.Shutdown();
+                measurement.Dispose();
+                OmManager.Instance.Shutdown();
                 Directory.Delete(dir, true);
             }
         }
