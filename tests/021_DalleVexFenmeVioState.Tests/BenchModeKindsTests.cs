@@ -6,6 +6,7 @@ using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
 using DalleVex.Om.PpcLib;
 using DalleVex.Om.RealTime;
@@ -177,6 +178,27 @@ namespace DalleVex.FenmeVio.State.Tests
             OmManager.Instance.DeserializeFromXml(document.DocumentElement.FirstChild, 1, OmManager.Instance.Statebase);
             Assert.Equal(new[] { BenchModeMeterType.RmsLevelMeter, BenchModeMeterType.FrequencyMeter }, Bench.Meters.Items.Select(m => m.ResultType.ToMonitor()));
             Assert.IsType<DisplayTwoChannelsMeterKind>(Bench.Meters[1]);
+        }
+
+        [Fact]
+        public void TheBenchMetersReadTheInputsInTheIdleWorkOnceTheMonitorsRun()
+        {
+            Setup.Generator.On.Value = true;
+            Setup.Generator.Ampl.Amplitude[0].Value = 0.5;
+            Setup.Generator.Ampl.TrackFirst.Value = true;
+            DisplayTwoChannelsMeterKind meter = Bench.AddMeter(BenchModeMeterType.RmsLevelMeter, 0);
+            OmManager.Instance.FinishStartup();
+            OmManager.Instance.DoIdleWork();
+            Assert.Null(meter.Data.Value);
+
+            OmManager.Instance.StartMonitors();
+            OmManager.Instance.DoIdleWork();
+
+            OmMeterDataChannelCollection reading = meter.Data.Value.AsMeter();
+            Assert.Equal(new[] { 0.5, 0.5 }, new[] { Math.Round(reading[0], 2), Math.Round(reading[1], 2) });
+            double min = 0, max = 0;
+            OmManager.Instance.GetMonitorMinMaxValues(BenchModeMeterType.RmsLevelMeter, 0, 1, ref min, ref max);
+            Assert.Equal(0.5, max, 2);
         }
 
         [Fact]

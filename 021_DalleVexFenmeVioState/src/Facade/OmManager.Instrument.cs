@@ -166,7 +166,7 @@ namespace DalleVex.FenmeVio.State.Facade
         /// <summary>
         /// The idle work (once <see cref="FinishStartup"/> has run): the instrument's aux control outputs follow Statebase.GpoData, its inputs (Statebase.GpiData)
         /// and faults are read, and once the monitors run and streaming is on, its real-time status
-        /// (Statebase.RealTimeStatus).
+        /// (Statebase.RealTimeStatus) and, while the signal monitors are on, the bench meters' readings.
         /// </summary>
         public void DoIdleWork()
         {
@@ -179,6 +179,8 @@ namespace DalleVex.FenmeVio.State.Facade
             {
                 Statebase.SetRealTimeStatus(status);
             }
+            if (_monitorsStarted && _streaming && Statebase.SignalMonitorsEnabled.Value)
+                Statebase.BenchMode.ReadMeters();
         }
 
         /// <summary>Closes the connection to the instrument at the program's end.</summary>

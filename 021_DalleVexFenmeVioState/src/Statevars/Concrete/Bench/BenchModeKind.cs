@@ -99,6 +99,41 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
+        /// One reading of every bench meter (the monitors' readings): the bench signal path's
+        /// inputs are acquired once and each meter takes its reading of its input's channels, in
+        /// the reading's base unit, in one change. Nothing is read while a bench measurement runs;
+        /// a meter this reading cannot make (the bits meter) keeps its data.
+        /// </summary>
+        public void ReadMeters()
+        {
+            if (!IsIdle || Meters.Length == 0)
+                return;
+            SignalPathSetupContext setup = Setup;
+            OmDataChannelCollection acquired = setup.AcquireReading();
+            int settledMeters = Enum.GetValues(typeof(SettlingMeterType)).Length;
+            var changes = new List<StatebaseChange>();
+            foreach (ResultKindBase meter in Meters.Items)
+            {
+                BenchModeMeterType type = meter.ResultType.ToMonitor();
+                int settled = Array.IndexOf(BenchModeMeterType.Elements, type);
+                if (settled < 0 || settled >= settledMeters)
+                    continue;
+                SignalPathInputConnectorSettingsKind input = setup.InputSettings[meter.InputIndex];
+                int numChs = input.NumTraces.Value;
+                var values = new double[numChs];
+                for (int ch = 0; ch < numChs; ch++)
+                {
+                    double[] samples = ch < acquired.ChannelCount ? acquired[ch].YValues.ToArray() : new double[0];
+                    IReadOnlyList<double> time = ch < acquired.ChannelCount ? acquired[ch].XValues.ToArray() : new double[0];
+                    values[ch] = MeasurementContextKind.MeterReading((SettlingMeterType)settled, samples, time);
+                }
+                Unit unit = setup.GetAxisDataBaseUnit(type.DataAxis, numChs, input.InputDomain.Value, setup.OutputDomain.Value);
+                changes.Add(new ScalarChange(meter.Data, new OmMeterDataChannelCollection(input.ChannelNames.Take(numChs).ToArray(), unit, values, acquired.EndTime)));
+            }
+            ChangeBatch.Commit(changes);
+        }
+
+        /// <summary>
         /// Whether a setting of the bench generator can be changed now: not while a bench
         /// measurement that plays a stimulus of its own runs (continuous sweep, acoustic response,
         /// transfer function), nor, while the stepped sweep runs, its waveform or the setting it
