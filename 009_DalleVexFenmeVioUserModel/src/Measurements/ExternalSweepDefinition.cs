@@ -14,7 +14,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
     /// pilot tone played before the steps: the built-in sweeps, sweeps made from a start, stop and point count, and
     /// sweep files of the project.
     /// A sweep file is the table <see cref="SweepDefinition.GetExportData"/> writes (CSV, the list separator of the
-    /// user's culture, or comma, semicolon or tab): optional "Pilot Tone" (True/False or 1/0), "Pilot Frequency"
+    /// user's culture, or comma, semicolon or tab; or the first sheet of an Excel workbook): optional "Pilot Tone" (True/False or 1/0), "Pilot Frequency"
     /// and "Pilot Duration" rows (a name and a value), any text rows (headings), then one row a step: frequency
     /// (Hz) and duration (s, <see cref="DefaultStepDuration"/> where missing). A pilot frequency row alone turns the
     /// pilot tone on.
@@ -128,6 +128,20 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             {
                 if (handle == null)
                     throw APError.InvalidFileFormat.MakeException();
+                if (handle.IsExcel())
+                {
+                    string temp = Path.GetTempFileName();
+                    try
+                    {
+                        BlobStore.Instance.SaveBlobToFile(handle, temp);
+                        FakeSpreadsheet.SheetView sheet = XlsImporter.OpenExcelFile(temp).FirstOrDefault() ?? throw APError.InvalidFileFormat.MakeException();
+                        return Parse(Enumerable.Range(0, sheet.RowCount).Select(r => Enumerable.Range(0, sheet.ColumnCount).Select(c => sheet.Cells[r, c].Text.Trim()).ToArray()));
+                    }
+                    finally
+                    {
+                        File.Delete(temp);
+                    }
+                }
                 using (var reader = new StreamReader(BlobStore.Instance.GetBlob(handle)))
                     return Parse(reader);
             }
@@ -135,16 +149,25 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             /// <summary>Reads a sweep file's text.</summary>
             public static SweepDefinition Parse(TextReader reader)
             {
-                bool? pilotOn = null;
-                double pilotFrequency = 0, pilotDuration = 0;
-                var freqs = new List<double>();
-                var durations = new List<double>();
                 string separator = CultureUtils.GetListSeparator(CultureInfo.CurrentUICulture);
+                var rows = new List<string[]>();
                 string line;
                 while ((line = reader.ReadLine()) != null)
                 {
                     string sep = new[] { separator, ",", ";", "\t" }.FirstOrDefault(s => !string.IsNullOrEmpty(s) && line.Contains(s)) ?? separator;
-                    string[] fields = line.Split(new[] { sep }, StringSplitOptions.None).Select(f => f.Trim().Trim('"').Trim()).ToArray();
+                    rows.Add(line.Split(new[] { sep }, StringSplitOptions.None).Select(f => f.Trim().Trim('"').Trim()).ToArray());
+                }
+                return Parse(rows);
+            }
+
+            private static SweepDefinition Parse(IEnumerable<string[]> rows)
+            {
+                bool? pilotOn = null;
+                double pilotFrequency = 0, pilotDuration = 0;
+                var freqs = new List<double>();
+                var durations = new List<double>();
+                foreach (string[] fields in rows)
+                {
                     if (fields.All(string.IsNullOrEmpty))
                         continue;
                     string value = fields.Length > 1 ? fields[1] : string.Empty;

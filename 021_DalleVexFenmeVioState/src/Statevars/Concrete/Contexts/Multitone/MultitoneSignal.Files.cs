@@ -15,7 +15,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>
     /// Signal files. A definition file is the table <see cref="GetExportData"/> writes (CSV, the list separator of
-    /// the user's culture, or comma, semicolon or tab): a "Sample Rate" row and a "Length" row (each a name and a
+    /// the user's culture, or comma, semicolon or tab; or the first sheet of an Excel workbook): a "Sample Rate" row and a "Length" row (each a name and a
     /// number; 48000 and 32768 where missing), any text rows (headings), then one row a tone: frequency (Hz),
     /// amplitude (Vrms, 1 where missing) and phase (degrees, 0 where missing) for both channels, or six numbers,
     /// channel A's three then channel B's (empty cells: no tone on that channel). A waveform file (WAV, one or two
@@ -62,10 +62,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Reads a signal from a definition file, or from a waveform file with <paramref name="isWaveformFile"/>.</summary>
         public static MultitoneSignal ParseDefinitionFile(string fileName, bool isWaveformFile, bool isOutputInternalDigital)
         {
+            string extension = Path.GetExtension(fileName);
+            if (string.Equals(extension, ".xls", StringComparison.OrdinalIgnoreCase) || string.Equals(extension, ".xlsx", StringComparison.OrdinalIgnoreCase))
+                return ParseDefinition(SheetRows(fileName), isOutputInternalDigital);
             using (FileStream stream = File.OpenRead(fileName))
-                return isWaveformFile || string.Equals(Path.GetExtension(fileName), ".wav", StringComparison.OrdinalIgnoreCase)
+                return isWaveformFile || string.Equals(extension, ".wav", StringComparison.OrdinalIgnoreCase)
                     ? ParseWaveform(stream, isOutputInternalDigital)
-                    : ParseDefinition(new StreamReader(stream), isOutputInternalDigital);
+                    : ParseDefinition(TextRows(new StreamReader(stream)), isOutputInternalDigital);
         }
 
         /// <summary>Reads the signal a definition or waveform blob of the project holds (a waveform is told by its RIFF header).</summary>
@@ -73,6 +76,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             if (handle == null)
                 throw APError.InvalidMultitoneData.MakeException();
+            if (handle.IsExcel())
+            {
+                string temp = Path.GetTempFileName();
+                try
+                {
+                    BlobStore.Instance.SaveBlobToFile(handle, temp);
+                    return ParseDefinition(SheetRows(temp), isOutputInternalDigital);
+                }
+                finally
+                {
+                    File.Delete(temp);
+                }
+            }
             bool isWaveform;
             using (Stream stream = BlobStore.Instance.GetBlob(handle))
             {
@@ -80,19 +96,34 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 isWaveform = stream.Read(head, 0, 4) == 4 && Encoding.ASCII.GetString(head) == "RIFF";
             }
             using (Stream stream = BlobStore.Instance.GetBlob(handle))
-                return isWaveform ? ParseWaveform(stream, isOutputInternalDigital) : ParseDefinition(new StreamReader(stream), isOutputInternalDigital);
+                return isWaveform ? ParseWaveform(stream, isOutputInternalDigital) : ParseDefinition(TextRows(new StreamReader(stream)), isOutputInternalDigital);
         }
 
-        private static MultitoneSignal ParseDefinition(TextReader reader, bool isOutputInternalDigital)
+        /// <summary>The fields of each line of a CSV text.</summary>
+        private static IEnumerable<string[]> TextRows(TextReader reader)
+        {
+            string separator = CultureUtils.GetListSeparator(CultureInfo.CurrentUICulture);
+            string line;
+            while ((line = reader.ReadLine()) != null)
+                yield return SplitFields(line, separator);
+        }
+
+        /// <summary>The cells of each row of the first sheet of an Excel workbook, as text.</summary>
+        private static IEnumerable<string[]> SheetRows(string fileName)
+        {
+            FakeSpreadsheet.SheetView sheet = XlsImporter.OpenExcelFile(fileName).FirstOrDefault();
+            if (sheet == null)
+                throw APError.InvalidMultitoneData.MakeException();
+            return Enumerable.Range(0, sheet.RowCount).Select(r => Enumerable.Range(0, sheet.ColumnCount).Select(c => sheet.Cells[r, c].Text).ToArray()).ToList();
+        }
+
+        private static MultitoneSignal ParseDefinition(IEnumerable<string[]> rows, bool isOutputInternalDigital)
         {
             double sampleRate = DefaultSampleRate;
             double length = DefaultLength;
             var channels = new[] { new List<ToneDefinition>(), new List<ToneDefinition>() };
-            string separator = CultureUtils.GetListSeparator(CultureInfo.CurrentUICulture);
-            string line;
-            while ((line = reader.ReadLine()) != null)
+            foreach (string[] fields in rows)
             {
-                string[] fields = SplitFields(line, separator);
                 if (fields.All(string.IsNullOrEmpty))
                     continue;
                 if (fields.Length >= 2 && (Key(fields[0], SampleRateKey) || Key(fields[0], LengthKey)))
