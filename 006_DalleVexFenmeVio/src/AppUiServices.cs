@@ -230,7 +230,7 @@ namespace DalleVex.FenmeVio
             State.Statebase.Statevars.Concrete.PromptStepKind promptStep = step as State.Statebase.Statevars.Concrete.PromptStepKind;
             if (promptStep != null)
             {
-                return PromptForm.ShowPrompt(promptStep, progressChanged).ToTelviRix();
+                return Forms.UiExtensions.ToTelviRix(PromptForm.ShowPrompt(promptStep, progressChanged));
             }
 
             State.Statebase.Statevars.Concrete.PassFailStepKind pefStep = step as State.Statebase.Statevars.Concrete.PassFailStepKind;
