@@ -89,7 +89,8 @@ namespace DalleVex.FenmeVio.State.Tests
 
             Assert.True(signal.CanOptimize);
             Assert.Equal(Math.Sqrt(2 * 16), signal.CrestFactorA, 6);
-            Assert.True(optimized.CrestFactorA < 0.7 * signal.CrestFactorA);
+            // Schroeder phases alone give 0.6 of it here; the rounds of clipping lower it further.
+            Assert.True(optimized.CrestFactorA < 0.57 * signal.CrestFactorA);
             Assert.Equal(signal.Tones[0].Select(t => t.Frequency), optimized.Tones[0].Select(t => t.Frequency));
         }
 
