@@ -15,6 +15,8 @@ namespace DalleVex.FenmeVio.Reports
     using Core;
     using State.Facade;
     using State.Statebase.Statevars.Concrete;
+    using UserModel;
+    using UserModel.Reports;
 
     using Om;
     using Om.Common;

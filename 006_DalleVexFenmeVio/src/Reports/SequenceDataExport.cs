@@ -8,7 +8,6 @@ using DalleVex.Core;
 using DalleVex.Core.Services;
 using System.Collections.Generic;
 using DalleVex.FenmeVio.UserModel.Properties;
-using Omg = DalleVex.Om.SbServices.OmGen;
 using static DalleVex.Core.Services.FakeSpreadsheet;
 using System.Diagnostics.CodeAnalysis;
 using DalleVex.FenmeVio.Properties;
@@ -27,7 +26,7 @@ namespace DalleVex.FenmeVio.Reports
                     // First pass only counts results so progress can be reported as a percentage
                     // in the second pass.
                     int measurementCount = 0;
-                    foreach (var sigPath in project.SignalPaths)
+                    foreach (SignalPathProxy sigPath in project.SignalPaths)
                     {
                         foreach (var mci in sigPath.MeasurementContextItems)
                         {
@@ -56,14 +55,14 @@ namespace DalleVex.FenmeVio.Reports
                     };
 
                     int progressCount = 0;
-                    foreach (var sigPath in project.SignalPaths)
+                    foreach (SignalPathProxy sigPath in project.SignalPaths)
                     {
                         foreach (var mci in sigPath.MeasurementContextItems)
                         {
                             var m = (BaseMeasurement)mci.GetMeasurement(false);
                             if (m != null && m.HasSequenceResults)
                             {
-                                foreach (var seqResult in m.SequenceResults)
+                                foreach (SequenceResult seqResult in m.SequenceResults)
                                 {
                                     var resultName = string.Format("{0}.{1}.{2}", sigPath.Name, m.Name, seqResult.Name);
                                     progressCount++; 

@@ -38,6 +38,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
                     return 3; // Meter Data Sets a 3-Row header
                 case ExportSheetType.Text: // undetermined, not applicable
                 case ExportSheetType.Summary:
+                case ExportSheetType.UserInputs:
                     return -1;
                 case ExportSheetType.ThieleSmall: 
                     return 2; // Thiele Small Parameters have a 2-Row header

@@ -10,6 +10,8 @@ namespace DalleVex.FenmeVio.UserModel.Data
         MeterData,
         Text,
         ThieleSmall,
-        Summary
+        Summary,
+        // The inputs the user gave in a sequence's prompt steps (name, label, value), written like a summary.
+        UserInputs
     }
 }

@@ -135,7 +135,8 @@ namespace DalleVex.FenmeVio.UserModel.Data
                             break;
                         }
                     case ExportSheetType.Summary:
-                        // Summary sheets are not exported and do not reserve a variable name.
+                    case ExportSheetType.UserInputs:
+                        // Summary sheets (and the user inputs beside them) are not exported and do not reserve a variable name.
                         continue;
                     default:
                         throw new ArgumentOutOfRangeException(type.ToString());

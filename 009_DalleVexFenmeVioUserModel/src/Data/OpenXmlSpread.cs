@@ -145,6 +145,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
                         MergeMeterData(worksheetPart, sv);
                         break;
                     case ExportSheetType.Summary:
+                    case ExportSheetType.UserInputs:
                         MergeSummary(worksheetPart, sv);
                         break;
                     default:
@@ -202,6 +203,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
                 case ExportSheetType.Text:
                 case ExportSheetType.ThieleSmall:
                 case ExportSheetType.Summary:
+                case ExportSheetType.UserInputs:
                     AddGenericRows(mergeCells, sheetData, sheetView);
                     break;
                 default:
