@@ -35,15 +35,17 @@ namespace DalleVex.API
 		Input1,
 		Input2,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		A,
-		B,
-		Ch1,
 		Default,
-		InputA,
-		Left,
-		Right,
-		TelviRixInput1,
-		TelviRixInput2,
+		// The first and second input under the names the program reads them by (InputExtensions.ToIndex and
+		// ToInputSelection map Left and Right to 0 and 1; A/B, Ch1, InputA and TelviRixInput1/2 are passed to them).
+		A = Input1,
+		B = Input2,
+		Ch1 = Input1,
+		InputA = Input1,
+		Left = Input1,
+		Right = Input2,
+		TelviRixInput1 = Input1,
+		TelviRixInput2 = Input2,
 	}
 
 	public enum TelviRixOperatingMode
@@ -51,14 +53,17 @@ namespace DalleVex.API
 		BenchMode,
 		SequenceMode,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Advanced,
-		Basic,
-		BenchThroughputTest,
 		FenmeVio_AllModes,
-		Normal,
-		Production,
-		Sequence,
-		SignalAnalyzer,
+		// The two modes under the names the program gives them: the bench (throughput) test view and the basic mode
+		// are bench mode; the sequence view, the advanced and normal mode, a production test (older project files
+		// write ProductionTest where they mean Sequence) and the automatic test run's signal analyzer are sequence mode.
+		Advanced = SequenceMode,
+		Basic = BenchMode,
+		BenchThroughputTest = BenchMode,
+		Normal = SequenceMode,
+		Production = SequenceMode,
+		Sequence = SequenceMode,
+		SignalAnalyzer = SequenceMode,
 	}
 
 	/// <summary>

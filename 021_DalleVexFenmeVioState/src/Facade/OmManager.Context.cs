@@ -43,6 +43,22 @@ namespace DalleVex.FenmeVio.State.Facade
         }
 
         /// <summary>
+        /// After the project's tree was made or read anew, a measurement of the project is shown: the one shown before if
+        /// it is still in the project, else the active measurement (ActiveMeasurementIndex, kept with the project) of the
+        /// first signal path.
+        /// </summary>
+        private void ShowActiveMeasurementOfProject()
+        {
+            MeasurementContextKind current = Statebase.CurrentContextRecord.Value;
+            if (current?.SignalPath != null && Statebase.SignalPaths.IndexOf(current.SignalPath) >= 0 && current.SignalPath.Contexts.IndexOf(current) >= 0)
+                return;
+            if (Statebase.SignalPaths.Length == 0 || Statebase.SignalPaths[0].Contexts.Length == 0)
+                return;
+            MeasurementContextCollectionKind contexts = Statebase.SignalPaths[0].Contexts;
+            ChangeActiveContext(contexts[Math.Max(0, Math.Min(contexts.ActiveMeasurementIndex.Value, contexts.Length - 1))]);
+        }
+
+        /// <summary>
         /// Shows a result: it becomes the active result of its list (the others of the list are
         /// no longer active), and its measurement the one that is shown
         /// (<see cref="ChangeActiveContext"/>). One transaction.

@@ -32,6 +32,7 @@ namespace DalleVex.FenmeVio.State.Facade
             var changes = new List<StatebaseChange>();
             Statebase.DeserializeFromXml(envelope.FirstChild, changes);
             CommitMultipleChanges(changes);
+            ShowActiveMeasurementOfProject();
             ClearProjectModifiedFlag();
         }
 

@@ -52,6 +52,8 @@ namespace DalleVex.FenmeVio.State.Facade
             var changes = new List<StatebaseChange>();
             record.DeserializeFromXml(element, changes);
             CommitMultipleChanges(changes);
+            if (record == Statebase)
+                ShowActiveMeasurementOfProject();
         }
 
         private static XmlElement FindRecordElement(XmlNode node, CollectionKind record)

@@ -24,6 +24,7 @@ namespace DalleVex.FenmeVio.State.Facade
             Preferences = preferences;
             Statebase = new CoronaKind();
             ChangeBatch.Completed += OnBatchCompleted;
+            ShowActiveMeasurementOfProject();
         }
 
         public static OmManager Instance { get; private set; }

@@ -12,8 +12,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     [KindTag("ChirpGenerator")]
     public class ChirpGeneratorKind : GeneratorKind
     {
+        /// <summary>The chirp's levels are played through a generator EQ (the continuous sweep generator's pilot follows its EQ type).</summary>
         public ChirpGeneratorKind(string name = "Generator")
-            : base(name)
+            : base(name, new AmplKind(withEq: true))
         {
             SweepParams = Add(new FrequencySweepParams("SweepParams", 20, 20000));
             SampleRate = Add(new DoubleKind("SampleRate", Unit.Hertz, 48000, null, 1));

@@ -1,0 +1,65 @@
+using System;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModel.Application;
+using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.Om.Csm;
+using Xunit;
+
+namespace DalleVex.FenmeVio.UserModel.Tests
+{
+    /// <summary>The user model started as the program starts it, on the stand-in instrument in demo mode.</summary>
+    public class MeasurementRunTests
+    {
+        /// <summary>
+        /// A host program without windows: its services (UI, clipboard, preferences) are such hosts too, and every other
+        /// member answers its type's default. It has no progress dialog, so the model runs its work on the calling thread.
+        /// </summary>
+        private class WindowlessHost : RealProxy
+        {
+            public WindowlessHost(Type service) : base(service) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                var type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                object value = type.IsInterface && type != typeof(IBlockingActionFactory) ? new WindowlessHost(type).GetTransparentProxy()
+                    : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void AMeasurementAddedFromTheMenuOfTheNewProjectMeasuresTheGeneratedSignal()
+        {
+            // As the program starts without an instrument: demo mode on the stand-in, then the first project.
+            Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            var model = new UserModel("1.0", false, (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+            Assert.Empty(model.EnumerateDevices());
+            Assert.True(model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } }).IsLicenseValid);
+            SignalPathProxy path = model.Project.GetActiveSignalPath();
+
+            // The add measurement menu's item for Level and Gain, added at the end of the active signal path.
+            AddMeasurementParams levelAndGain = MeasurementGroup.Meters.GetAvailableMeasurements().Single(m => m.Type == MeasurementType.LevelAndGain);
+            path.SignalPathRecord.Contexts.AddRange(new[] { levelAndGain }, path.SignalPathRecord.Contexts.Count);
+            MeasurementContextItemProxy item = path.MeasurementContextItems.Last();
+            var measurement = Assert.IsType<LevelAndGainMeasurement>(item.GetMeasurement(true));
+            var level = (MeterResult)measurement.ResultCollection.Add(MeasurementResultType.LevelMeter);
+            var generator = ((LevelAndGainContext)item.ContextRecord).Generator;
+            generator.On.Value = true;
+            generator.Ampl.Amplitude[0].Value = 0.25;
+            generator.ChannelsEnabled[1].Value = false;
+
+            item.Run();
+
+            double[] volts = level.GetValues().GetValues("V");
+            Assert.Equal(0.25, volts[0], 3);
+            Assert.Equal(0.0, volts[1], 6);
+        }
+    }
+}
