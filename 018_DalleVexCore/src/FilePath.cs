@@ -89,11 +89,17 @@ namespace DalleVex.Core
             return new string((name ?? string.Empty).Where(c => !invalid.Contains(c)).ToArray());
         }
 
-        /// <summary>The text with the characters a file name cannot hold replaced by '_', and trimmed.</summary>
+        /// <summary>
+        /// The file name with the characters a file name cannot hold replaced by '_', and trimmed;
+        /// the folder of a path (up to its last separator) is kept as it is, as SaveFile hands a
+        /// whole path.
+        /// </summary>
         public static string GetCleanFileName(string name)
         {
+            name = name ?? string.Empty;
+            int folderEnd = name.LastIndexOfAny(new[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar }) + 1;
             char[] invalid = Path.GetInvalidFileNameChars();
-            return new string((name ?? string.Empty).Select(c => invalid.Contains(c) ? '_' : c).ToArray()).Trim();
+            return name.Substring(0, folderEnd) + new string(name.Substring(folderEnd).Select(c => invalid.Contains(c) ? '_' : c).ToArray()).Trim();
         }
 
         /// <summary>Whether the text can name a file: not empty, no invalid characters, not only dots and spaces.</summary>
