@@ -43,12 +43,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
         /// <summary>Raised when a limit changed, so whether the readings pass may have changed.</summary>
         public event EventHandler ResultsChanged;
 
-        /// <summary>The name the monitor windows of this meter are told apart by (with the input added).</summary>
-        public string DebugName
-        {
-            get { return ResultType.ToString(); }
-        }
-
         /// <summary>The label of a channel: its name from <paramref name="channelNames"/> (else "Ch n"), followed by <paramref name="suffix"/>.</summary>
         public string GetDefaultLabel(string[] channelNames, DataChannelInfo channel, string suffix)
         {

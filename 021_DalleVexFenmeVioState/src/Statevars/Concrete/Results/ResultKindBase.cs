@@ -263,6 +263,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             get { return !CheckedState.CurrentState.Value && !IsSecondary; }
         }
 
+        /// <summary>
+        /// The name a result's windows are told apart by (the display's dock and size preferences, a monitor window
+        /// with its input added): its type's name.
+        /// </summary>
+        public string DebugName
+        {
+            get { return ResultType.ToString(); }
+        }
+
         /// <summary>The name that reports give the result's field: its type's name.</summary>
         public string FieldName
         {
