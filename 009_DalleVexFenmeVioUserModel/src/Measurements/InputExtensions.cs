@@ -12,14 +12,12 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         {
             switch (input)
             {
-                case TelviRixInputSelection.Input1:
                 case TelviRixInputSelection.Left:
                     return 0;
-                case TelviRixInputSelection.Input2:
                 case TelviRixInputSelection.Right:
                     return 1;
                 default:
-                    // Any selection other than input 1 or 2 (Left or Right) has no index here and is rejected as
+                    // Any selection other than Left or Right has no index here and is rejected as
                     // a bad argument.
                     throw DalleVex.API.ApiExtensions.MakeException(APError.BadArgument);
             }
