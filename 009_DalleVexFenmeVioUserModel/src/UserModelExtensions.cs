@@ -84,5 +84,15 @@ namespace DalleVex.FenmeVio.UserModel
          return _uiServices.HandleBlobExistsExceptionAndDoReplaceIfRequested(blobEx, fileName);
       }
 
+      /// <summary>
+      /// Adds to <paramref name="changes"/> the change that gives a setting of the user model
+      /// <paramref name="newValue"/>, where its value differs, so that a dialog commits the changes
+      /// of several settings together.
+      /// </summary>
+      public static void GenerateChange(this ISetting setting, object newValue, IList<DalleVex.Om.StatebaseServices.StatebaseChange> changes)
+      {
+         ((Setting)setting).AddStatebaseChanges(newValue, changes);
+      }
+
    }
 }

@@ -50,6 +50,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             SecondaryResultGuid = Add(new StringKind("SecondaryResultGuid"));
             SourceResultGuids = Add(new CustomKind<string[]>("SourceResultGuids", new string[0]));
             _inputIndex = Add(new IntKind("InputIndex", inputIndex, 0));
+            ReportInfo = Add(new ResultReportInfoKind());
             Graph = Add(new GraphKind(resultType));
             Data = AddTransient(ResultValueKinds.ResultData("Data"));
             ChannelCount = AddTransient(new IntKind("DataChannelCount", 2, 0));
@@ -113,6 +114,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
         {
             get { return _inputIndex.Value; }
         }
+
+        /// <summary>How the report of this result alone (its graph or readings) is laid out.</summary>
+        public ResultReportInfoKind ReportInfo { get; }
 
         public GraphKind Graph { get; }
 
