@@ -100,6 +100,13 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         public bool IsDerived => ResultKind.IsDerived;
 
+        /// <summary>
+        /// Whether the user may delete the result: results come and go only in measurements that
+        /// support dynamic results (as the application's DeleteResult does), and a secondary result
+        /// goes with its primary.
+        /// </summary>
+        public bool CanDelete => !IsSecondary && ParentCollection?.ParentContext?.SupportsDynamicResults == true;
+
         /// <summary>Whether other results are computed from this one.</summary>
         public bool IsSource => ResultKind.GetDerivedResults().Any();
 
