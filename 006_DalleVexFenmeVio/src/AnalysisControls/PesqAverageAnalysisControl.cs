@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using DalleVex.API;
 using DalleVex.Common.Controls;
 using DalleVex.Components;

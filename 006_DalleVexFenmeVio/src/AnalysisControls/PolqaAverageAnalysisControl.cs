@@ -8,6 +8,7 @@ using DalleVex.Common.Controls;
 using DalleVex.Components;
 using System;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.AnalysisControls {
     internal partial class PolqaAverageAnalysisControl : UserControl, IConnectableControl, IColumnControl {

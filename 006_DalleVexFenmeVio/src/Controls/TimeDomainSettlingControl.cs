@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using DalleVex.API;
 using DalleVex.AppServices;
 using DalleVex.Components;

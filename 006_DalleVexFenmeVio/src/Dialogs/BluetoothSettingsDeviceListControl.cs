@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Reactive.Concurrency;
 using System.Text;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Dialogs;

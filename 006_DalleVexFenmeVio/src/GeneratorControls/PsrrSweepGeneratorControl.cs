@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using System.ComponentModel;
 using DalleVex.Common;
 using DalleVex.Common.Controls;

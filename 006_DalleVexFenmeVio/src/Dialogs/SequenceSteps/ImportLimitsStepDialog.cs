@@ -15,6 +15,7 @@ using DalleVex.Om.StatebaseServices.ConcreteKinds;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 {

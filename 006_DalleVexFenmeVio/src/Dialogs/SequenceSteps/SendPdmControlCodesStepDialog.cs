@@ -9,6 +9,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using System.Collections.Generic;
 
 namespace DalleVex.FenmeVio.Dialogs.SequenceSteps

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.State.Facade;
