@@ -68,7 +68,7 @@ namespace DalleVex.FenmeVio.Controls
                 var unit = graph.XAxis.DisplayUnit.Value;
 
                 // get the table from the file
-                ChannelData data = LimitCurve.ParseOffsetFile(fileName, unit, UnitRefs.Value, signalData: false);
+                ChannelData data = LimitCurve.ParseOffsetFile(fileName, unit, UnitRefs.Value, false);
 
                 var ext = ".csv";
                 var name = Path.GetFileNameWithoutExtension(fileName);
