@@ -408,6 +408,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         public virtual int GetChannelCountForDataSet(DataSet dataSet)
         {
+            // A meter holds one reading, a value per channel, whatever data set is asked for.
+            if (LatestReading is OmMeterDataChannelCollection meter)
+                return meter.Length;
             var data = LatestReading as OmDataChannelCollection;
             return data != null && (dataSet == null || dataSet.IsAll || data.DataSet.Equals(dataSet)) ? data.Length : 0;
         }

@@ -43,10 +43,10 @@ namespace DalleVex.Om.Common
         /// <summary>The pilot tone duration of an imported sweep, NaN when there is none.</summary>
         public double sweepPilotToneDuration { get; set; } = double.NaN;
 
-        /// <summary>The traces as a collection (one trace per channel) in the given units.</summary>
+        /// <summary>The traces as a collection (one trace per channel) in the given units, as imported data (XYSpectrum).</summary>
         public OmDataChannelCollection GetDataCollection(Unit xUnit, Unit yUnit)
         {
-            return new OmDataChannelCollection(ChannelNames, 1, (Data ?? Enumerable.Empty<OmDataArray>()).ToArray(), xUnit, yUnit, DataType.Measured, DateTime.Now);
+            return new OmDataChannelCollection(ChannelNames, 1, (Data ?? Enumerable.Empty<OmDataArray>()).ToArray(), xUnit, yUnit, DataType.XYSpectrum, DateTime.Now);
         }
     }
 }
