@@ -18,7 +18,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
     {
         /// <summary>
         /// A host program without windows: its services (UI, clipboard, preferences) are such hosts too, and every other
-        /// member answers its type's default. It has no progress dialog, so the model runs its work on the calling thread.
+        /// member answers its type's default; the project closes when asked. It has no progress dialog, so the model runs its work on the calling thread.
         /// </summary>
         private class WindowlessHost : RealProxy
         {
@@ -28,20 +28,27 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             {
                 var call = (IMethodCallMessage)msg;
                 var type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                object value = type.IsInterface && type != typeof(IBlockingActionFactory) ? new WindowlessHost(type).GetTransparentProxy()
+                object value = call.MethodName == nameof(IAPxHostApplication.TryCloseProject) ? true
+                    : type.IsInterface && type != typeof(IBlockingActionFactory) ? new WindowlessHost(type).GetTransparentProxy()
                     : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
                 return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
             }
         }
+
+        private static UserModel _started;
+
+        /// <summary>The program has one user model (a second is refused), so the tests that start it share the first.</summary>
+        internal static UserModel Started(Func<IAPxHostApplication> host) => _started ?? (_started = new UserModel("1.0", false, host()));
 
         [Fact]
         public void AMeasurementAddedFromTheMenuOfTheNewProjectMeasuresTheGeneratedSignal()
         {
             // As the program starts without an instrument: demo mode on the stand-in, then the first project.
             Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
-            var model = new UserModel("1.0", false, (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+            UserModel model = Started(() => (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
             Assert.Empty(model.EnumerateDevices());
             Assert.True(model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } }).IsLicenseValid);
+            model.TelviRix.CreateNewProject();
             SignalPathProxy path = model.Project.GetActiveSignalPath();
 
             // The add measurement menu's item for Level and Gain, added at the end of the active signal path.

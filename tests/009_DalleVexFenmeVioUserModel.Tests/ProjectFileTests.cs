@@ -29,7 +29,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         [Fact]
         public void NewProjectSavedAndOpenedAgainKeepsItsSignalPath()
         {
-            var model = new UserModel("1.0", false, new Host(Path.Combine(_folder, "preferences.xml")));
+            var model = MeasurementRunTests.Started(() => new Host(Path.Combine(Path.GetTempPath(), "um-projectfile-preferences.xml")));
             ProjectFile project = model.Project;
             project.GetSignalPath(0).Name = "Round trip";
             string fileName = Path.Combine(_folder, "roundtrip." + project.FileExtension);
