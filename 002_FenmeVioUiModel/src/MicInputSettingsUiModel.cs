@@ -6,6 +6,7 @@ using FenmeVio.UiModel.Common;
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModelServices;
 
 
 namespace FenmeVio.UiModel

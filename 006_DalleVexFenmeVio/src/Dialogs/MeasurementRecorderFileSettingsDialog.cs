@@ -6,6 +6,7 @@ using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModelServices;
+using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.Components;
 
 namespace DalleVex.FenmeVio.Dialogs
