@@ -4,6 +4,7 @@ using DalleVex.API;
 using DalleVex.Core.Services;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.Csm;
 using Xunit;
 
 namespace DalleVex.FenmeVio.State.Tests
@@ -64,6 +65,52 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Null(appendedTo);
             Assert.Equal(SequenceCompletedStatus.SequenceCancelledByUser, stopped.Status);
             Assert.False(sequencer.Passed);
+        }
+
+        [Fact]
+        public void APassFailStepAfterItsMeasurementJudgesTheRunAndAFailCancelsWhereTheMeasurementSaysSo()
+        {
+            OmManager.Instance.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            SequencerKind sequencer = OmManager.Instance.Statebase.Sequencer;
+            var prompt = new PromptStepKind();
+            prompt.Name.Value = "Connect the device";
+            sequencer.PreSequenceSteps.Add(prompt);
+            var context = MeterContextTests.AddContext<LevelAndGainContext>(MeasurementType.LevelAndGain);
+            context.Name.Value = "Judged level";
+            var passFail = new PassFailStepKind();
+            context.SequenceSteps.Add(passFail);
+            int measured = 0, measuredWhenJudged = -1;
+            MeasurementProgressEventHandler progressShown = (percent, name) => measured += percent == 100 && name == "Judged level" ? 1 : 0;
+            TelviRixDialogResult verdict = TelviRixDialogResult.Yes;
+            Action<ShowPromptStepEventArgs<PassFailStepKind>> judge = args =>
+            {
+                measuredWhenJudged = measured;
+                args.DialogResult = verdict;
+            };
+            PassFailStepKind.OnShowPrompt += judge;
+            SequenceStoppingInfo stopped = null;
+            sequencer.SequenceStopping += (info, progress) => stopped = info;
+            _answer = TelviRixDialogResult.OK;
+            try
+            {
+                sequencer.Start(null, null, false, null, null, false, string.Empty, progressShown);
+                Assert.Equal(new[] { "Connect the device" }, _ran);
+                Assert.Equal(1, measuredWhenJudged);
+                Assert.True(passFail.UserPass.Value);
+                Assert.True(sequencer.Passed);
+
+                verdict = TelviRixDialogResult.No;
+                context.FailureBehavior.Value = MeasurementFailureBehavior.CancelSequence;
+                sequencer.Start(null, null, false, null, null, false, string.Empty, progressShown);
+                Assert.False(passFail.UserPass.Value);
+                Assert.Equal(SequenceCompletedStatus.SequenceAbortedByLimitFailure, stopped.Status);
+                Assert.False(sequencer.Passed);
+            }
+            finally
+            {
+                PassFailStepKind.OnShowPrompt -= judge;
+                OmManager.Instance.Shutdown();
+            }
         }
     }
 }

@@ -123,15 +123,38 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return steps.Items.Where(s => s.CheckState.IsChecked(group)).Select(s => (Action)(() => RunStep(s, progress))).ToList();
         }
 
-        /// <summary>A measurement's checked steps, then the measurement; a failure of its limits ends the run where its failure behavior cancels.</summary>
+        /// <summary>
+        /// A measurement's checked steps in order, the measurement itself where its measurement step stands (at the end if it has
+        /// none); a failure of its limits, or a Fail answer to its pass/fail step, ends the run where its failure behavior cancels.
+        /// </summary>
         private void RunMeasurement(MeasurementContextKind context, int group, MeasurementProgressEventHandler progress)
         {
-            foreach (Action step in Steps(context.SequenceSteps, group, progress))
-                step();
+            bool measured = false;
+            foreach (SequenceStepKind step in context.SequenceSteps.Items)
+            {
+                if (step is MeasurementStepKind)
+                {
+                    Measure(context, progress);
+                    measured = true;
+                }
+                else if (step.CheckState.IsChecked(group))
+                {
+                    RunStep(step, progress, context);
+                }
+            }
+            if (!measured)
+                Measure(context, progress);
+        }
+
+        private void Measure(MeasurementContextKind context, MeasurementProgressEventHandler progress)
+        {
             context.Start(progress, false);
-            bool failed = context.ResultList.Items.Any(r => IsFailure(r.CheckPassedLimits(null)));
-            if (!failed)
-                return;
+            if (context.ResultList.Items.Any(r => IsFailure(r.CheckPassedLimits(null))))
+                Failed(context);
+        }
+
+        private void Failed(MeasurementContextKind context)
+        {
             _failed = true;
             if (context.FailureBehavior.Value == MeasurementFailureBehavior.CancelSequence)
                 throw new SequenceEndedException(SequenceCompletedStatus.SequenceAbortedByLimitFailure);
@@ -142,10 +165,23 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return status == LimitStatus.Fail || status == LimitStatus.Failed || status == LimitStatus.LimitFail;
         }
 
-        /// <summary>Tells the program the step runs and has run; a prompt step shows its prompt, and Cancel or Abort ends the run.</summary>
-        private void RunStep(SequenceStepKind step, MeasurementProgressEventHandler progress)
+        /// <summary>Tells the program the step runs and has run; a prompt or pass/fail step shows its prompt, and Cancel or Abort ends the run.</summary>
+        private void RunStep(SequenceStepKind step, MeasurementProgressEventHandler progress, MeasurementContextKind context = null)
         {
             PreExecutingSequenceStep?.Invoke(this, new StepEventArgs(step));
+            if (step is PassFailStepKind passFail)
+            {
+                TelviRixDialogResult verdict = passFail.ShowPrompt(progress);
+                if (verdict == TelviRixDialogResult.Cancel || verdict == TelviRixDialogResult.Abort)
+                    throw new SequenceEndedException(SequenceCompletedStatus.SequenceCancelledByUser);
+                if (verdict == TelviRixDialogResult.No)
+                {
+                    if (context != null)
+                        Failed(context);
+                    else
+                        _failed = true;
+                }
+            }
             if (step is PromptStepKind prompt)
             {
                 TelviRixDialogResult answer = prompt.ShowPrompt(progress);
