@@ -30,6 +30,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         public void NewProjectSavedAndOpenedAgainKeepsItsSignalPath()
         {
             var model = MeasurementRunTests.Started(() => new Host(Path.Combine(Path.GetTempPath(), "um-projectfile-preferences.xml")));
+            model.TelviRix.CreateNewProject();
             ProjectFile project = model.Project;
             project.GetSignalPath(0).Name = "Round trip";
             string fileName = Path.Combine(_folder, "roundtrip." + project.FileExtension);
