@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using DalleVex.API;
 using DalleVex.AppServices;
 using DalleVex.Core;
@@ -33,6 +34,13 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             model.TelviRix.CreateNewProject();
             ProjectFile project = model.Project;
             project.GetSignalPath(0).Name = "Round trip";
+            // Measurements of two types from the add measurement menu's list, one of them with a changed setting.
+            var path = (SignalPathProxy)project.GetSignalPath(0);
+            var added = MeasurementGroup.Meters.GetAvailableMeasurements().Where(m => m.Type == MeasurementType.LevelAndGain || m.Type == MeasurementType.ThdN).ToArray();
+            Assert.Equal(2, added.Select(m => m.Type).Distinct().Count());
+            path.SignalPathRecord.Contexts.AddRange(added, path.SignalPathRecord.Contexts.Count);
+            ((LevelAndGainContext)path.MeasurementContextItems.Single(i => i.ContextRecord is LevelAndGainContext).ContextRecord).Generator.Ampl.Amplitude[0].Value = 0.125;
+            string[] types = path.MeasurementContextItems.Select(i => i.ContextRecord.GetType().Name).ToArray();
             string fileName = Path.Combine(_folder, "roundtrip." + project.FileExtension);
 
             project.Save(fileName);
@@ -41,7 +49,10 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
             Assert.Null(opened.Error);
             Assert.Equal(fileName, opened.Project.FileName);
-            Assert.Equal("Round trip", opened.Project.GetSignalPath(0).Name);
+            var read = (SignalPathProxy)opened.Project.GetSignalPath(0);
+            Assert.Equal("Round trip", read.Name);
+            Assert.Equal(types, read.MeasurementContextItems.Select(i => i.ContextRecord.GetType().Name));
+            Assert.Equal(0.125, ((LevelAndGainContext)read.MeasurementContextItems.Single(i => i.ContextRecord is LevelAndGainContext).ContextRecord).Generator.Ampl.Amplitude[0].Value);
         }
 
         /// <summary>The program's host as the model needs it here: preferences in a file, work run at once, no windows.</summary>
