@@ -1,4 +1,5 @@
 using DalleVex.FenmeVio.UserModel;
+using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Measurements;
 
 namespace FenmeVio.UiModel
@@ -37,7 +38,7 @@ namespace FenmeVio.UiModel
                     frequency: generator.Frequency,
                     frequencyB: generator.SineDual.FrequencyB,
                     phaseB:generator.SineVarPhase.PhaseB,
-                    outputChannelAssignments: generator.SineDual);
+                    outputChannelAssignments: (IOutputChannelAssignments)generator.SineDual);
             }
         }
     }

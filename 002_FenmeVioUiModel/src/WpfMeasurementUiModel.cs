@@ -92,7 +92,7 @@ namespace FenmeVio.UiModel
 
             // The current enabled flag is pushed to subscribers. Execution also requires that the
             // results list is not available.
-            _advancedCommand = new BasicCommand(() =>
+            _advancedCommand = new BasicCommand(_ =>
                 {
                     _showAdvanced.OnNext(_advancedEnabled);
                 }, o => !ResultsListAvailable && _advancedEnabled);
@@ -121,9 +121,9 @@ namespace FenmeVio.UiModel
             // the thread that owns it.
             AnalyzeCommandWarningProvider = new WarningProvider(() => InvokeServices.DoInvoke(() => AnalyzeCommand.Warning), 0);
 
-            if (openLoopSetting != null)
+            if (openLoopSetting?.StateVariable is INotifyPropertyChanged openLoopVariable)
             {
-                RegisterProperty(openLoopSetting.StateVariable);
+                RegisterProperty(openLoopVariable);
             }
         }
 

@@ -114,15 +114,15 @@ namespace FenmeVio.UiModel.DataSets
                 .Observe(OmManager.Instance.Statebase.ProjectLocked, ScalarObservationType.ValueChanged);
             // These commands check only the project lock, so they stay available even when the
             // grid has no rows.
-            _enableAllDataSetsCommand = new BasicCommand(EnableAllDataSetsCommandExecute, () => !OmManager.Instance.Statebase.ProjectLocked.Value)
+            _enableAllDataSetsCommand = new BasicCommand(EnableAllDataSetsCommandExecute, _ => !OmManager.Instance.Statebase.ProjectLocked.Value)
                 .Observe(OmManager.Instance.Statebase.ProjectLocked, ScalarObservationType.ValueChanged);
-            _disableAllDataSetsCommand = new BasicCommand(DisableAllDataSetsCommandExecute, () => !OmManager.Instance.Statebase.ProjectLocked.Value)
+            _disableAllDataSetsCommand = new BasicCommand(DisableAllDataSetsCommandExecute, _ => !OmManager.Instance.Statebase.ProjectLocked.Value)
                 .Observe(OmManager.Instance.Statebase.ProjectLocked, ScalarObservationType.ValueChanged);
             _importDataCommand = new BasicCommand(ImportDataCommandExecute, () => !OmManager.Instance.Statebase.ProjectLocked.Value)
                 .Observe(OmManager.Instance.Statebase.ProjectLocked, ScalarObservationType.ValueChanged);
             _exportDataCommand = new BasicCommand(ExportDataCommandExecute, () => !OmManager.Instance.Statebase.ProjectLocked.Value)
                 .Observe(OmManager.Instance.Statebase.ProjectLocked, ScalarObservationType.ValueChanged);
-            _toggleEnabledStateOfSelectedDataSetsCommand = new BasicCommand(ToggleEnabledStateOfSelectedDataSetsCommandExecute, () => !OmManager.Instance.Statebase.ProjectLocked.Value)
+            _toggleEnabledStateOfSelectedDataSetsCommand = new BasicCommand(ToggleEnabledStateOfSelectedDataSetsCommandExecute, _ => !OmManager.Instance.Statebase.ProjectLocked.Value)
                 .Observe(OmManager.Instance.Statebase.ProjectLocked, ScalarObservationType.ValueChanged);
             RebuildDataSets();
         }

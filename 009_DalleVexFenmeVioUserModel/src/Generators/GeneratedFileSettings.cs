@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using DalleVex.API;
 using DalleVex.Common;
 using DalleVex.FenmeVio.State;
 using DalleVex.Om.Common;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.StatebaseServices;
 
 namespace DalleVex.FenmeVio.UserModel
 {
@@ -74,6 +76,18 @@ namespace DalleVex.FenmeVio.UserModel
 			BitDepth = BitDepth,
 			Replace = ReplaceSavedFile
 		};
+
+		/// <summary>Adds the present values of the file settings to <paramref name="initialValues"/>, for AnyChanges and a rollback on cancel.</summary>
+		public void CacheInitialValues(List<StatebaseChange> initialValues)
+		{
+			_settings.CacheValues(initialValues);
+		}
+
+		/// <summary>Whether a file setting differs from the values cached by CacheInitialValues.</summary>
+		public bool AnyChanges(List<StatebaseChange> initialValues)
+		{
+			return _settings.AnyChanges(initialValues);
+		}
 
 		public void Dispose()
 		{
