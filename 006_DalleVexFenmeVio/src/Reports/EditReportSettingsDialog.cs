@@ -22,6 +22,11 @@ namespace DalleVex.FenmeVio.Reports
     using Om.Common;
     using Om.StatebaseServices;
 
+    using Controls;
+    using Dialogs;
+    using UserModel.Services;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+
 
     /// <summary>
     /// Summary description for EditReportSettingsDialog.
@@ -199,7 +204,7 @@ namespace DalleVex.FenmeVio.Reports
 				this.comboBoxLogoAlignment.Items.Add(ResourceService.GetString(alignment));
 			}
             this.comboBoxLogoAlignment.SelectedIndex = (int)this.report.Settings.LogoAlignment;
-            this.imageBrowserComboBox1.Connect(UserModel.Properties.UserModelResources.NoImage, this.report.ReportInfoState.LogoImageHandle.Value, this.pictureBoxLogo);
+            this.imageBrowserComboBox1.Connect(FenmeVio.UserModel.Properties.UserModelResources.NoImage, this.report.ReportInfoState.LogoImageHandle.Value, this.pictureBoxLogo);
             this.UpdateLogoImageSizeLabel();
             this.numericUpDownScaleLogo.Value = (decimal)this.report.Settings.LogoImageScalePercent;
 
@@ -706,7 +711,7 @@ namespace DalleVex.FenmeVio.Reports
                 var newCustomLayoutType = this.comboBoxCustomLayout.SelectedIndex == 0 ?
                                         CustomReportLayout.BuiltIn :
                                         CustomReportLayout.ModelName;
-                AddScalarChange(changeList, this.reportInfoState.CustomReportLayoutType, newCustomLayoutType);
+                AddScalarChange(changeList, this.reportInfoState.CustomReportLayoutType, (ReportLayout)newCustomLayoutType);
                 var newHandle = this.CustomLayoutHandle;
                 // CustomLayoutHandle is null for the built-in entry or when no blob has the
                 // selected name.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.Remoting.Channels;
@@ -59,12 +60,18 @@ namespace DalleVex.FenmeVio.Reports
             callbacks = new Callbacks(this);
         }
 
-        public ReportDefinition Settings { get; private set; }
+        public ReportDefinition Settings { get; protected set; }
 
         public ReportInfoKind ReportInfoState { get; private set; }
 
         /// <summary>Whether the report is laid out in the viewer process rather than here.</summary>
         public virtual bool RunReportOutOfProcess => true;
+
+        /// <summary>
+        /// Whether the settings dialog offers the report's style, contents and save settings (a
+        /// sequence's report) or only its look (a result's report).
+        /// </summary>
+        public virtual bool ShowAdvancedReportSettings => false;
 
         /// <summary>Whether the report is made from a Word layout rather than the built-in one.</summary>
         internal virtual bool UseCustomLayout => ReportInfoState.Style.Value == ReportType.MsWord;
@@ -204,9 +211,36 @@ namespace DalleVex.FenmeVio.Reports
             }
         }
 
-        public void ShowExportDialog(IWin32Window owner, bool runReportFirst)
+        /// <summary>
+        /// Asks where to save the report and saves it; the result is OK once it was saved. A report
+        /// that saves no file of its own shows nothing here (None).
+        /// </summary>
+        public virtual DialogResult ShowExportDialog(IWin32Window owner, bool runReportFirst)
         {
             ShowExportReportDialog(runReportFirst);
+            return DialogResult.None;
+        }
+
+        /// <summary>
+        /// The report's settings dialog; OK commits the changes. With maintainAspect, the graph
+        /// width and height keep their ratio while edited.
+        /// </summary>
+        public DialogResult ShowPropertiesDialog(IWin32Window owner, bool maintainAspect)
+        {
+            using (var dialog = new EditReportSettingsDialog(this, ReportInfoState, maintainAspect))
+            {
+                return dialog.ShowDialog(owner);
+            }
+        }
+
+        /// <summary>
+        /// Makes a Word layout of the report's data at the path (WordExport.CreateLayout): a new
+        /// file, or the measurements getMeasurements picks added to the layout there. False when
+        /// nothing was picked.
+        /// </summary>
+        public bool CreateReportLayoutFile(string path, bool newFile, Func<List<XmlNode>, List<string>, List<XmlNode>> getMeasurements, ReportRenderOptions options)
+        {
+            return WordExport.CreateLayout(path, newFile, getMeasurements, options, GetReportXmlDocument(options, false, new XmlDocument()));
         }
 
         protected abstract void ShowExportReportDialog(bool runReportFirst);

@@ -22,10 +22,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             LogoAlignment = Add(new EnumKind<LogoAlignment>("LogoAlignment", API.LogoAlignment.TopLeft));
             ShowPageNumbers = Add(new BoolKind("ShowPageNumbers", true));
             ShowDateAndTime = Add(new BoolKind("ShowDateAndTime", true));
-            LeftMargin = Add(new CustomKind<float>("LeftMargin", 1));
-            RightMargin = Add(new CustomKind<float>("RightMargin", 1));
-            TopMargin = Add(new CustomKind<float>("TopMargin", 1));
-            BottomMargin = Add(new CustomKind<float>("BottomMargin", 1));
+            LeftMargin = Add(new DoubleKind("LeftMargin", Unit.None, 1));
+            RightMargin = Add(new DoubleKind("RightMargin", Unit.None, 1));
+            TopMargin = Add(new DoubleKind("TopMargin", Unit.None, 1));
+            BottomMargin = Add(new DoubleKind("BottomMargin", Unit.None, 1));
             GraphWidth = Add(new DoubleKind("GraphWidth", Unit.None, 6.5, null, 0));
             GraphHeight = Add(new DoubleKind("GraphHeight", Unit.None, 4.875, null, 0));
             ShowMeasurementSummary = Add(new BoolKind("ShowMeasurementSummary"));
@@ -61,13 +61,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public BoolKind ShowDateAndTime { get; }
 
         /// <summary>Page margins, in inches.</summary>
-        public CustomKind<float> LeftMargin { get; }
+        public DoubleKind LeftMargin { get; }
 
-        public CustomKind<float> RightMargin { get; }
+        public DoubleKind RightMargin { get; }
 
-        public CustomKind<float> TopMargin { get; }
+        public DoubleKind TopMargin { get; }
 
-        public CustomKind<float> BottomMargin { get; }
+        public DoubleKind BottomMargin { get; }
 
         /// <summary>Graph size, in inches.</summary>
         public DoubleKind GraphWidth { get; }
