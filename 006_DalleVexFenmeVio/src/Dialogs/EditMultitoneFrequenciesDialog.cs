@@ -24,6 +24,7 @@ using DalleVex.Processing.Measurements.Multitone;
 using DalleVex.Processing.Vector;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs;
 

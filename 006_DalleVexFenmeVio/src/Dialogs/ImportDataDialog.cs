@@ -24,6 +24,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using APRes = DalleVex.FenmeVio.Properties.Resources;
 using ColumnHeader = System.Windows.Forms.ColumnHeader;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

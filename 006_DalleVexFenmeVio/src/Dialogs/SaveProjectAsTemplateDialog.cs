@@ -9,6 +9,7 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.AppServices;
 using DalleVex.FenmeVio.Services;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

@@ -23,6 +23,7 @@ using DalleVex.FenmeVio.UserModel.Settings;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.UserModel.Application;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

@@ -396,7 +396,7 @@ namespace DalleVex.FenmeVio.EDID
                 {
                     // Non-API exceptions, such as I/O failures, are wrapped so they are all
                     // reported through the same error service as APException.
-                    FenmeVio.UserModel.Services.ErrorService.ReportError(new APException(APError.EDID_OPEN_SAVE_FILE, ex));
+                    FenmeVio.UserModel.Services.ErrorService.ReportError(APError.EDID_OPEN_SAVE_FILE.MakeException(ex));
                 }
             }
         }

@@ -9,6 +9,7 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.Om.Common;
 using Utility = DalleVex.Common.Controls.Utility;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.GeneratorControls
 {

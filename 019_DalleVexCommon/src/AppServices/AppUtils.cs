@@ -15,7 +15,7 @@ namespace DalleVex.AppServices
         /// Makes the combo box as wide as its widest item (and its drop-down button); a positive
         /// maxWidth caps that width.
         /// </summary>
-        public static void SetComboBoxAutoSize(ComboBox comboBox, int maxWidth = -1)
+        public static void SetComboBoxAutoSize(this ComboBox comboBox, int maxWidth = -1)
         {
             var textWidth = 0;
             foreach (var item in comboBox.Items)

@@ -27,6 +27,7 @@ using TelviRixResources = DalleVex.FenmeVio.Properties.Resources;
 using DalleVex.FenmeVio.Forms;
 using InvokeServices = DalleVex.Common.InvokeServices;
 using DalleVex.FenmeVio.Controls;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 {

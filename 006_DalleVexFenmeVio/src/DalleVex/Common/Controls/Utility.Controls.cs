@@ -20,7 +20,7 @@ namespace DalleVex.Common.Controls
         #region File dialogs and files
 
         /// <summary>Sets the dialog's filter, and its default extension from the filter's first pattern.</summary>
-        public static void InitializeFileDialogFilter(System.Windows.Forms.FileDialog dialog, string filter)
+        public static void InitializeFileDialogFilter(this System.Windows.Forms.FileDialog dialog, string filter)
         {
             dialog.Filter = filter;
             dialog.FilterIndex = 1;
@@ -299,7 +299,7 @@ namespace DalleVex.Common.Controls
         #region Layout
 
         /// <summary>Sets the label's text and makes it as wide as the text.</summary>
-        public static void SetControlLabel(Label label, string text)
+        public static void SetControlLabel(this Label label, string text)
         {
             label.Text = text;
             label.Width = TextRenderer.MeasureText(text, label.Font).Width + label.Padding.Horizontal;
