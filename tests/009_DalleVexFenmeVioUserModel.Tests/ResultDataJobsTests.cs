@@ -34,6 +34,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             var path = OmManager.Instance.Statebase.SignalPaths[0];
             _context = (BandpassLevelContext)path.Contexts.Create(MeasurementType.BandpassLevel);
             path.Contexts.Add(_context);
+            _context.ResultList.Remove(_context.ResultList.Items);
             _measurement = BandpassLevelMeasurement.Create(new object[] { _context });
             _measurement.ResultCollection.Add(MeasurementResultType.AcquiredWaveform);
         }

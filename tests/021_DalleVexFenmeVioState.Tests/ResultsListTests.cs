@@ -32,6 +32,7 @@ namespace DalleVex.FenmeVio.State.Tests
         {
             var context = MeterContextTests.AddContext<ThdNContext>(MeasurementType.ThdN);
             ResultsListKind list = context.ResultList;
+            list.Remove(list.Items);
             var removed = new List<ResultKindBase>();
             list.ResultRemoved += r => removed.AddRange(r);
 
@@ -62,6 +63,19 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(guids, read.Items.Select(r => r.ResultGuid.ToString()));
             Assert.IsType<MeterKind>(read[0]);
             Assert.Equal(read[0], read[1].Sources.Single());
+        }
+
+        [Fact]
+        public void ANewMeasurementHasTheResultsItsMeasurementProduces()
+        {
+            var meter = MeterContextTests.AddContext<ThdNContext>(MeasurementType.ThdN);
+            var transferFunction = MeterContextTests.AddContext<TransferFunctionContext>(MeasurementType.TransferFunction);
+
+            Assert.Contains(MeasurementResultType.ThdNRatioMeter, meter.ResultList.Items.Select(r => r.ResultType));
+            Assert.IsType<MeterKind>(meter.ResultList.Items.First(r => r.ResultType.Equals(MeasurementResultType.ThdNRatioMeter)));
+            Assert.Contains(MeasurementResultType.FrfMagnitudeSpectrum, transferFunction.ResultList.Items.Select(r => r.ResultType));
+            Assert.Contains(MeasurementResultType.FFTSpectrum, transferFunction.ResultList.GetPrimaryResultTypes(true, false));
+            Assert.All(transferFunction.ResultList.Items, r => Assert.Equal(0, r.InputIndex));
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Facade
     /// <summary>
     /// Helpers over the API's enum values as the settings list and show them.
     /// </summary>
-    public static class APIResultExtensions
+    public static partial class APIResultExtensions
     {
         /// <summary>
         /// The order in which the members of an enum are listed: by value, so every setting over the

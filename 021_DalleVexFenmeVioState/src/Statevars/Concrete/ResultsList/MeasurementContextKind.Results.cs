@@ -31,10 +31,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return Enumerable.Empty<MeasurementResultType>(); }
         }
 
-        /// <summary>The primary result types the measurement offers; the result list adds those it shows.</summary>
+        /// <summary>The primary result types the measurement offers (those its measurement produces); the result list adds those it shows.</summary>
         protected internal virtual IEnumerable<MeasurementResultType> OfferedResultTypes
         {
-            get { return Enumerable.Empty<MeasurementResultType>(); }
+            get { return MeasurementProducedResults.Of(ContextType); }
+        }
+
+        /// <summary>Gives a new measurement, whose result list is still empty, the results its measurement produces (on the first input).</summary>
+        internal void AddProducedResults()
+        {
+            if (ResultList.Length == 0)
+                ResultList.AddResultsOnInput(MeasurementProducedResults.Of(ContextType).Select(t => Tuple.Create(0, t)).ToList());
         }
 
         /// <summary>The result named <paramref name="resultName"/> (case-insensitive), a primary before a secondary; null when there is none.</summary>

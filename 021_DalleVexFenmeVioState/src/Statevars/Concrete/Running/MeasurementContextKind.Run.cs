@@ -9,6 +9,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
@@ -53,10 +54,27 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 StartMeasurement(progress);
         }
 
+        /// <summary>The setting that tells that the measurement is starting (true while <see cref="StartMeasurement"/> runs), or null for a measurement without one.</summary>
+        protected virtual BoolKind StartingKind
+        {
+            get { return null; }
+        }
+
         /// <summary>Measures once: plays the generator through the instrument, acquires the inputs and works out the results.</summary>
         public void StartMeasurement(MeasurementProgressEventHandler progress)
         {
-            Run(progress, () => OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunSampleCount));
+            BoolKind starting = StartingKind;
+            if (starting != null)
+                starting.Value = true;
+            try
+            {
+                Run(progress, () => OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunSampleCount));
+            }
+            finally
+            {
+                if (starting != null)
+                    starting.Value = false;
+            }
         }
 
         /// <summary>Works out the results from the measurement's waveform files in place of its inputs.</summary>

@@ -10,6 +10,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// </summary>
     public class DCxSettingsKind : ContainerKind
     {
+        /// <summary>The lowest level a DC voltage output gives, in volts DC.</summary>
+        public const double MinDcv = -10.5;
+
+        /// <summary>The highest level a DC voltage output gives, in volts DC.</summary>
+        public const double MaxDcv = 10.5;
+
         public DCxSettingsKind(string name = "DcxSettings")
             : base(name)
         {

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
@@ -13,7 +14,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// the measurand upgrades write.
     /// </summary>
     [KindTag("SignalPathSetupMeasurandChannelSettingsArray")]
-    public class MeasurandChannelsKind : ContainerKind
+    public class MeasurandChannelsKind : ContainerKind, ISensitivityCollectionKind
     {
         private readonly MeasurandChannelKind[] _channels;
 
@@ -23,6 +24,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             NumChannels = Add(new IntKind("NumChannels", 2, 1, SignalPathInputConnectorSettingsKind.MaxChannels, "Channel"));
             _channels = Enumerable.Range(0, SignalPathInputConnectorSettingsKind.MaxChannels).Select(i => Add(new MeasurandChannelKind(i))).ToArray();
             CalibratorSettings = Add(new CalibratorSettingsKind());
+            foreach (ScalarKind setting in _channels.SelectMany(c => c.Sensitivity.ScalarDescendants))
+                setting.ValueChanged += (s, e) => SettingsChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Raised after a channel's sensitivity settings changed.</summary>
+        public event EventHandler SettingsChanged;
+
+        SensitivitySettingsKind ISensitivityCollectionKind.this[int channel] => _channels[channel].Sensitivity;
+
+        /// <summary>Whether a channel's sensitivity tolerance differs from its default.</summary>
+        public bool HaveTolerancesChangedFromDefault
+        {
+            get { return _channels.Any(c => c.Sensitivity.Tolerance.Value != c.Sensitivity.Tolerance.DefaultValue); }
         }
 
         /// <summary>How many measurand channels the input has.</summary>

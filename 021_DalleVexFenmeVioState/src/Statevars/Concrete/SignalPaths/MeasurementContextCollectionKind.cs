@@ -55,7 +55,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     ?? throw new ArgumentException(contextClass.Name + " is not made from a custom measurement.", nameof(customMeasurement));
                 return (MeasurementContextKind)ctor.Invoke(new object[] { customMeasurement });
             }
-            return KindFactory.Create<MeasurementContextKind>(contextClass);
+            MeasurementContextKind context = KindFactory.Create<MeasurementContextKind>(contextClass);
+            context.AddProducedResults();
+            return context;
         }
 
         /// <summary>

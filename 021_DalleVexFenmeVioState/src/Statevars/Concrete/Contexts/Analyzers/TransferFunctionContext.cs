@@ -19,6 +19,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AddRecordFileSettings(false);
         }
 
+        /// <summary>The measurement is starting while it measures (StartMeasurement).</summary>
+        protected override BoolKind StartingKind
+        {
+            get { return Settings.IsStarting; }
+        }
+
         public override NestedSweepSettingsKind NestedSweepSettings
         {
             get { return Settings.NestedSweepSettings; }

@@ -14,9 +14,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public LevelRatioSettingsKind()
         {
             RefChannel = Add(new IntKind("RefChannel", 0, 0, null, "Channel"));
+            _isRefChannelOutOfRange = AddTransient(new RefChannelOutOfRangeKind(RefChannel));
         }
 
         /// <summary>The reference input channel (0 = Ch1).</summary>
         public IntKind RefChannel { get; }
+
+        private readonly RefChannelOutOfRangeKind _isRefChannelOutOfRange;
+
+        /// <summary>Whether the reference channel lies beyond the channels the signal path's input measures (running state).</summary>
+        public BoolKind IsRefChannelOutOfRange
+        {
+            get { return _isRefChannelOutOfRange.Follow(this); }
+        }
     }
 }
