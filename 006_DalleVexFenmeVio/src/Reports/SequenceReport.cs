@@ -204,6 +204,12 @@ namespace DalleVex.FenmeVio.Reports
                     XmlElement node = doc.CreateElement(section.SectionTagName);
                     sequenceNode.AppendChild(node);
                     section.SerializeReportData(doc, withImages, contents, node);
+                    // A section with no field name of its own (the title, the summary) is bound
+                    // by its element's name in a Word layout.
+                    if (!node.HasAttribute("FieldName"))
+                    {
+                        node.SetAttribute("Element", section.SectionTagName);
+                    }
                 }
             }
         }

@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using DalleVex.API;
+using DalleVex.FenmeVio.UserModel;
+using DalleVex.FenmeVio.UserModel.Application;
+using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.Om.Csm;
+using LevelAndGainMeasurement = DalleVex.FenmeVio.UserModel.Measurements.LevelAndGainMeasurement;
+
+namespace DalleVex.FenmeVio.Tests
+{
+    /// <summary>
+    /// A project of the user model (started as the program starts it, on the stand-in instrument
+    /// in demo mode) holding a Level and Gain measurement run with its generator at 0.25 V, saved
+    /// under the name Amplifier Check. Shared by the report tests of 006 and 007.
+    /// </summary>
+    internal static class ReportProject
+    {
+        public const string Name = "Amplifier Check";
+
+        /// <summary>A host program without windows: its services are such hosts too, every other member answers its type's default.</summary>
+        private class WindowlessHost : RealProxy
+        {
+            public WindowlessHost(Type service) : base(service) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                var type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                object value = call.MethodName == nameof(IAPxHostApplication.TryCloseProject) ? true
+                    : type.IsInterface && type != typeof(IBlockingActionFactory) ? new WindowlessHost(type).GetTransparentProxy()
+                    : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        private static UserModel.UserModel _model;
+
+        /// <summary>
+        /// A new project with its measurement run; onCreated sees it before it is saved in the
+        /// folder. Returns the text of the measurement's level result.
+        /// </summary>
+        public static ProjectFile Create(string folder, Action<ProjectFile> onCreated, out string resultValue)
+        {
+            Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            if (_model == null)
+            {
+                _model = new UserModel.UserModel("1.0", false, (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+                _model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            }
+            _model.TelviRix.CreateNewProject();
+            ProjectFile project = _model.Project;
+            onCreated(project);
+            SignalPathProxy path = project.GetActiveSignalPath();
+            AddMeasurementParams levelAndGain = MeasurementGroup.Meters.GetAvailableMeasurements().Single(m => m.Type == MeasurementType.LevelAndGain);
+            path.SignalPathRecord.Contexts.AddRange(new[] { levelAndGain }, path.SignalPathRecord.Contexts.Count);
+            MeasurementContextItemProxy item = path.MeasurementContextItems.Last();
+            var measurement = (LevelAndGainMeasurement)item.GetMeasurement(true);
+            var level = (MeterResult)measurement.ResultCollection.Add(MeasurementResultType.LevelMeter);
+            var generator = ((LevelAndGainContext)item.ContextRecord).Generator;
+            generator.On.Value = true;
+            generator.Ampl.Amplitude[0].Value = 0.25;
+            generator.ChannelsEnabled[1].Value = false;
+            item.Run();
+            resultValue = level.GetText()[0];
+            project.Save(Path.Combine(folder, Name + "." + project.FileExtension));
+            return project;
+        }
+    }
+}
