@@ -318,8 +318,4 @@ namespace FenmeVio.UiModel
             }
         }
     }
-
-    public abstract class ConnectorUiModel : DisposableNotifiableBase
-    {
-    }
 }
