@@ -1,3 +1,4 @@
+using System;
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel.Measurements;
 
@@ -6,9 +7,9 @@ namespace FenmeVio.UiModel
     /// <summary>
     /// The dialogs and editors that the signal path setup view models open for the user (input and output
     /// settings, CEC, EDID, input ranges, references, regulation, input files). The program's signal path setup
-    /// editor implements it and hands it to the view models.
+    /// editor implements it and hands it to the view models; the EQ choosers use it as their EQ editor.
     /// </summary>
-    public interface ISignalPathSetupEditor
+    public interface ISignalPathSetupEditor : IEqEditor, IDisposable
     {
         /// <summary>The signal path setup being edited.</summary>
         SignalPathSetupMeasurement Setup { get; }
@@ -31,6 +32,9 @@ namespace FenmeVio.UiModel
         void ShowTxCecDialog(OutputConnectorType connectorType);
 
         void ShowRxCecDialog(InputConnectorType connectorType);
+
+        /// <summary>Shows the Windows audio format window until closeSignal fires.</summary>
+        void ShowWindowsAudioFormatSelection(WindowsAudioFormatSelectionUiModel model, IObservable<bool> closeSignal);
 
         /// <summary>Lets the user edit an EDID; gives the edited bytes (the source where the user cancels).</summary>
         byte[] ShowEdidEditor(byte[] source);

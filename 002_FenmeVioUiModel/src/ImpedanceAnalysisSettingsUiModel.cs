@@ -11,7 +11,7 @@ using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Om.Common;
-using DialogService = FenmeVio.UiModel.Common.DialogUtilities.DialogService;
+using static FenmeVio.UiModel.Common.DialogUtilities;
 
 namespace FenmeVio.UiModel
 {
