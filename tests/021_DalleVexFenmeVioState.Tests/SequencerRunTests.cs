@@ -112,5 +112,39 @@ namespace DalleVex.FenmeVio.State.Tests
                 OmManager.Instance.Shutdown();
             }
         }
+    
+        [Fact]
+        public void AnImportStepAfterItsMeasurementImportsItsFileIntoItsResultThroughTheProgram()
+        {
+            OmManager.Instance.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            SequencerKind sequencer = OmManager.Instance.Statebase.Sequencer;
+            var context = MeterContextTests.AddContext<LevelAndGainContext>(MeasurementType.LevelAndGain);
+            var import = new ImportResultDataStepKind();
+            context.SequenceSteps.Add(import);
+            Statebase.Statevars.Concrete.Results.ResultKindBase target = context.ResultList.Items[0];
+            import.ResultGuid.Value = target.ResultGuid.ToString();
+            import.FileName.Value = "reference.csv";
+            import.Notes.Value = "golden unit";
+            var imported = new List<string>();
+            var program = ImportResultDataStepKind.ImportData;
+            ImportResultDataStepKind.ImportData = (file, notes, result, progress) => imported.Add(file + "|" + notes + "|" + (result == target));
+            try
+            {
+                sequencer.Start(null, null, false, null, null, false, string.Empty, null);
+                Assert.Equal(new[] { "reference.csv|golden unit|True" }, imported);
+
+                import.ResultGuid.Value = string.Empty;
+                SequenceStoppingInfo stopped = null;
+                sequencer.SequenceStopping += (info, progress) => stopped = info;
+                sequencer.Start(null, null, false, null, null, false, string.Empty, null);
+                Assert.Single(imported);
+                Assert.Equal(SequenceCompletedStatus.SequenceAbortedByError, stopped.Status);
+            }
+            finally
+            {
+                ImportResultDataStepKind.ImportData = program;
+                OmManager.Instance.Shutdown();
+            }
+        }
     }
 }

@@ -193,7 +193,41 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     throw new SequenceEndedException(SequenceCompletedStatus.SequenceFailedByUser);
                 }
             }
+            if (step is InputStepKind input)
+            {
+                TelviRixDialogResult answer = input.ShowInput();
+                if (answer == TelviRixDialogResult.Cancel || answer == TelviRixDialogResult.Abort)
+                    throw new SequenceEndedException(SequenceCompletedStatus.SequenceCancelledByUser);
+                if (answer == TelviRixDialogResult.No)
+                {
+                    if (context != null)
+                        Failed(context);
+                    else
+                        _failed = true;
+                }
+            }
+            DoStepWork(step, progress);
             PostExecutingSequenceStep?.Invoke(this, new PostStepEventArgs(step));
+        }
+
+        /// <summary>The work of a step that hands its job to the program: importing result data or limits, exporting a result, running a program.</summary>
+        private static void DoStepWork(SequenceStepKind step, MeasurementProgressEventHandler progress)
+        {
+            switch (step)
+            {
+                case ImportResultDataStepKind import:
+                    import.Import(progress);
+                    break;
+                case ImportLimitsDataStepKind limits:
+                    limits.ImportLimits(progress);
+                    break;
+                case ExportResultDataStepKind export:
+                    export.Export(progress);
+                    break;
+                case ShellStepKind shell:
+                    shell.Execute();
+                    break;
+            }
         }
 
         /// <summary>Ends a run early with the status it ended with.</summary>
