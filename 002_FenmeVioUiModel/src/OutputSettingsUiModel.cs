@@ -123,7 +123,7 @@ namespace FenmeVio.UiModel
         { 
             var type = _setup.ContextRecord.OutputConnector.Value;
             if (type == OutputConnectorType.Bluetooth ||
-                type == OutputConnectorType.BleTx)
+                type == OutputConnectorType.BleTx || type == OutputConnectorType.BluetoothLe)
             {
                 return true;
             }
@@ -148,6 +148,13 @@ namespace FenmeVio.UiModel
                     case OutputConnectorType.ArcStream:
                     case OutputConnectorType.Hdmi2eArcStream:
                     case OutputConnectorType.Hdmi2ArcStream:
+                    case OutputConnectorType.DigitalUnbalanced:
+                    case OutputConnectorType.DigitalBalanced:
+                    case OutputConnectorType.DigitalOptical:
+                    case OutputConnectorType.DigitalHdmi:
+                    case OutputConnectorType.HdmiArc:
+                    case OutputConnectorType.Hdmi2EArc:
+                    case OutputConnectorType.Hdmi2Arc:
                         return Visibility.Visible;
                     default:
                         return Visibility.Collapsed;
@@ -201,57 +208,74 @@ namespace FenmeVio.UiModel
         /// <summary>
         /// Maps the connector type to its editor model. Several types share a model; for example,
         /// all three digital variants use Digital. RfTx has no editor and gives null. Any type not
-        /// listed throws, so a new connector type needs a case here.
+        /// listed throws, so a new connector type needs a case here. The signal path setup stores the
+        /// connector under its API name (AnalogBalanced, DigitalHdmi, ...), which maps as its counterpart.
         /// </summary>
         private void SetActiveConnectorModel(OutputConnectorType val)
         {
             switch (val)
             {
+                case OutputConnectorType.AnalogUnbalanced:
+                case OutputConnectorType.AnalogBalanced:
                 case OutputConnectorType.Analog:
                 case OutputConnectorType.DtSerialLoopback:
                     ActiveConnectorModel = Analog;
                     break;
+                case OutputConnectorType.AnalogBalancedAdcTest:
                 case OutputConnectorType.AnalogAdcTest:
                     ActiveConnectorModel = AnalogAdcTest;
                     break;
+                case OutputConnectorType.DigitalUnbalanced:
+                case OutputConnectorType.DigitalBalanced:
+                case OutputConnectorType.DigitalOptical:
                 case OutputConnectorType.Digital:
                 case OutputConnectorType.DigitalExtLoopback:
                 case OutputConnectorType.DigitalIntLoopback:
                     ActiveConnectorModel = Digital;
                     break;
+                case OutputConnectorType.DigitalHdmi:
                 case OutputConnectorType.Hdmi:
                     ActiveConnectorModel = Hdmi;
                     break;
+                case OutputConnectorType.HdmiArc:
                 case OutputConnectorType.ArcStream:
                     ActiveConnectorModel = HdmiArc;
                     break;
+                case OutputConnectorType.Hdmi2EArc:
                 case OutputConnectorType.Hdmi2eArcStream:
                     ActiveConnectorModel = Hdmi2eArc;
                     break;
+                case OutputConnectorType.Hdmi2Arc:
                 case OutputConnectorType.Hdmi2ArcStream:
                     ActiveConnectorModel = Hdmi2Arc;
                     break;
+                case OutputConnectorType.DigitalHdmi2:
                 case OutputConnectorType.Hdmi2:
                     ActiveConnectorModel = Hdmi2;
                     break;
                 case OutputConnectorType.Bluetooth:
                     ActiveConnectorModel = BluetoothModel;
                     break;
+                case OutputConnectorType.BluetoothLe:
                 case OutputConnectorType.BleTx:
                     ActiveConnectorModel = BleModel;
                     break;
+                case OutputConnectorType.DigitalSerial:
                 case OutputConnectorType.SerialTx:
                     ActiveConnectorModel = Serial;
                     break;
+                case OutputConnectorType.PSIO:
                 case OutputConnectorType.PsioLoopback:
                     ActiveConnectorModel = PsioTx;
                     break;
+                case OutputConnectorType.PDM:
                 case OutputConnectorType.PdmTx:
                     ActiveConnectorModel = Pdm;
                     break;
                 case OutputConnectorType.Asio:
                     ActiveConnectorModel = AsioModel;
                     break;
+                case OutputConnectorType.TransducerInterface:
                 case OutputConnectorType.Transducer:
                     ActiveConnectorModel = Transducer;
                     break;
@@ -259,15 +283,19 @@ namespace FenmeVio.UiModel
                 case OutputConnectorType.AcousticPlayback:
                     ActiveConnectorModel = Speaker;
                     break;
+                case OutputConnectorType.PowerAmp:
                 case OutputConnectorType.PowerAmplifier:
                     ActiveConnectorModel = PowerAmp;
                     break;
+                case OutputConnectorType.HeadphoneAmp:
                 case OutputConnectorType.HeadphoneAmplifier:
                     ActiveConnectorModel = HeadphoneAmp;
                     break;
                 case OutputConnectorType.WindowsAudio:
                     ActiveConnectorModel = WindowsAudio;
                     break;
+                case OutputConnectorType.Telecoil:
+                case OutputConnectorType.None:
                 case OutputConnectorType.RfTx:
                     ActiveConnectorModel = null;
                     break;
