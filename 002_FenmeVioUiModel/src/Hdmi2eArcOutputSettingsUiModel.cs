@@ -5,7 +5,6 @@ using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.Common;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Wrappers;
 
 namespace FenmeVio.UiModel
 {

@@ -6,7 +6,6 @@ using FenmeVio.UiModel.Common;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using DalleVex.FenmeVio.State.Wrappers;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.FenmeVio.UserModelServices;
@@ -73,8 +72,8 @@ namespace FenmeVio.UiModel
 		{
 			get
 			{
-				yield return _settings.AmplifierGainActive;
-				yield return _settings.AmplifierSettings.AmplifierChannelSetting.StateVariable;
+				yield return (System.ComponentModel.INotifyPropertyChanged)_settings.AmplifierGainActive;
+				yield return (System.ComponentModel.INotifyPropertyChanged)_settings.AmplifierSettings.AmplifierChannelSetting.StateVariable;
 			}
 		}
 

@@ -8,32 +8,23 @@ namespace FenmeVio.UiModel
     /// Bindable view of the programmable serial transmitter: format, framing, clocks, data lines
     /// and voltage, with the rates and validity flags the settings calculate.
     /// </summary>
-    public class PsioTxUiModel : ConnectorUiModel
+    public class PsioTxUiModel : PsioBaseUiModel
     {
         private readonly PsioTxSettings _settings;
 
-        public PsioTxUiModel(PsioTxSettings settings)
+        public PsioTxUiModel(PsioTxSettings settings) : base(settings)
         {
             _settings = settings;
         }
 
         public DoubleSetting SampleRateSetting => _settings.SampleRateSetting;
-        public IntSetting WordWidthSetting => _settings.WordWidthSetting;
-        public IntSetting BitDepthSetting => _settings.BitDepthSetting;
         public EnumSetting<PsioFormat> FormatSetting => _settings.FormatSetting;
         public EnumSetting<PsioJustification> JustificationSetting => _settings.JustificationSetting;
-        public BoolSetting IsMsbFirstSetting => _settings.IsMsbFirstSetting;
-        public EnumSetting<FrameShift> FrameShiftSetting => _settings.FrameShiftSetting;
         public IntSetting FrameDelaySetting => _settings.FrameDelaySetting;
         public BoolSetting FrameDelayEnabledSetting => _settings.FrameDelayEnabledSetting;
-        public EnumSetting<FrameDutyCycle> FrameDutyCycleSetting => _settings.FrameDutyCycleSetting;
-        public IntSetting FrameDutyCycleNumBitsSetting => _settings.FrameDutyCycleNumBitsSetting;
         public BoolSetting FrameDutyCycleNumBitsEnabledSetting => _settings.FrameDutyCycleNumBitsEnabledSetting;
         public BoolSetting IsFrameInvertedSetting => _settings.IsFrameInverted;
-        public EnumSetting<BitClockEdgeSync> BitClockEdgeSyncInsSetting => _settings.BitClockEdgeSyncInsSetting;
-        public EnumSetting<BitClockEdgeSync> BitClockEdgeSyncOutsSetting => _settings.BitClockEdgeSyncOutsSetting;
         public EnumSetting<BitClockAndFrameDir> BitClockAndFrameDirectionSetting => _settings.BitClockAndFrameDirection;
-        public IntSetting NumDataLinesSetting => _settings.NumDataLinesSetting;
         public IntSetting ChannelsPerDataLineSetting => _settings.ChannelsPerDataLinesSetting;
         public EnumSetting<PSIOMasterClockSource> MasterClockSourceSetting => _settings.MasterClockSourceSetting;
         public BoolSetting IsMasterClockInvertedSetting => _settings.IsMasterClockInverted;

@@ -7,14 +7,13 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.BenchMode;
-using DalleVex.FenmeVio.UserModel.Ble;
-using DalleVex.FenmeVio.UserModel.Connector;
-using DalleVex.FenmeVio.UserModel.DigitalIo;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Common;
+using FenmeVio.UiModel.Common;
+using FenmeVio.UiModel.Results;
 
 namespace FenmeVio.UiModel
 {
@@ -31,6 +30,51 @@ namespace FenmeVio.UiModel
         private InputConnectorUiModels _uiModels;
         private RegulationSettings _regulationSettings;
         private bool _isVerifyActive;
+
+        /// <summary>
+        /// The bench mode's signal path setup panel: a view model per panel over the setup, with the editor
+        /// the program registered (DialogService.SpsEditor) for the dialogs they open. Dispose undoes every
+        /// subscription made here.
+        /// </summary>
+        public SignalPathSetupWpfMeasurementUiModel(SignalPathSetupMeasurement setup, ResultCollectionUiModel results, BenchMode benchMode)
+            : base(((BaseMeasurement)setup).StartMeasurement, ((BaseMeasurement)setup).StartGenerator, results,
+                   ((BaseMeasurement)setup).AnalyzeFileSettings, null, null, setup.IsBenchMode, null)
+        {
+            _setup = setup;
+            _benchMode = benchMode;
+            _spsEditor = DialogUtilities.DialogService.SpsEditor;
+            _regulationSettings = benchMode.AnalyzerSettings.RegulationSettingsInternal;
+
+            BluetoothModel = new BluetoothSettingsUiModel(setup.bluetoothSettings);
+            BluetoothLeInputModel = new BluetoothLeInputUiModel(setup.BluetoothLeInputSettings);
+            BluetoothLeOutputModel = new BluetoothLeOutputUiModel(setup.BluetoothLeOutputSettings);
+            _uiModels = new InputConnectorUiModels(setup, _spsEditor);
+
+            var analyzer = benchMode.AnalyzerSettings;
+            _inputs = new List<InputSettingsUiModel>();
+            for (var i = 0; i < setup.Inputs.Length; i++)
+            {
+                var input = new InputSettingsUiModel(setup, i, _spsEditor, BluetoothModel, _uiModels, BluetoothLeInputModel,
+                    analyzer.SettlingParameters[i], analyzer.PhaseRefChannelSettings[i]);
+                input.PropertyChanged += InputOnPropertyChanged;
+                _inputs.Add(input);
+            }
+
+            Output = new OutputSettingsUiModel(setup, _spsEditor, BluetoothModel, BluetoothLeOutputModel);
+            ReferencesUiModel = new SignalPathSetupReferencesUiModel(setup, _spsEditor);
+            Switchers = new SwitcherUiModel(setup);
+            GeneratorSettings = new SignalPathSetupGeneratorUiModel(setup.SpsGenerator);
+            TriggerSettings = new TriggerSettingsUiModel(setup.TriggerSettings);
+            DcxSettingsUiModel = new DcxSettingsUiModel(setup.DcxSettings);
+            SyncSettingsUiModel = new SyncSettingsUiModel(setup.ClockSyncSettings);
+            AnalyzerSettings = new SignalPathSetupAnalyzerUiModel(analyzer, _spsEditor);
+
+            OmManager.Instance.Statebase.ProjectLocked.ValueChanged += ProjectLockedChanged;
+            _regulationSettings.IsStartedChanged += OnRegulationStarted;
+            _setup.ContextRecord.OutputConnector.ValueChanged += OutputConnectorOnValueChanged;
+            _setup.InputOrOutputConnectorChanged += DataSourceSettingOnValueChanged;
+            UpdateVerifyActive();
+        }
 
         private bool showClockPanel;
         public bool ShowClockPanel

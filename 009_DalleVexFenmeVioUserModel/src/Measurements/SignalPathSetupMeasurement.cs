@@ -468,6 +468,16 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             get { return InvokeServices.DoInvoke(() => OmManager.Instance.Statebase.RunState.Value != ApplicationRunState.Idle); }
         }
 
+        /// <summary>
+        /// Raised when IsRunning may have changed (the application's run state changed). Handlers attach to
+        /// the state variable itself, so subscribers must unsubscribe.
+        /// </summary>
+        public event EventHandler IsRunningChanged
+        {
+            add { OmManager.Instance.Statebase.RunState.ValueChanged += value; }
+            remove { OmManager.Instance.Statebase.RunState.ValueChanged -= value; }
+        }
+
         public event EventHandler<ExceptionRetryEventArgs> OnInputConfigException;
 
         /// <summary>

@@ -18,6 +18,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return SignalPathInputConnectorSettingsKind.DomainOf(connector, MeasurandType.Analog, MeasureJitterInputSignal.Audio, asioScaling) == InputDomain.Digital;
         }
 
+        /// <summary>Whether an input connector reads its signal from files (a wave file or raw PCM data) instead of the instrument.</summary>
+        public static bool IsFile(this InputConnectorType connector)
+        {
+            return connector == InputConnectorType.AnalogFile || connector == InputConnectorType.DigitalFile
+                || connector == InputConnectorType.WavFile || connector == InputConnectorType.RawPcmFile;
+        }
+
         /// <summary>Whether an output connector is the balanced analog output.</summary>
         public static bool IsAnalogBal(this OutputConnectorType connector)
         {
