@@ -35,6 +35,7 @@ using System.Security;
 using System.Security.Permissions;
 using System.Threading;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio
 {

@@ -39,6 +39,8 @@ namespace DalleVex.FenmeVio
 		{
 			this._splashWindow = splashWindow;
             this.UserModelInst = new UserModel.UserModel(Utility.ApplicationVersion, !String.IsNullOrEmpty(Utility.ApplicationBetaFlag), this);
+            // Program steps and pass/fail programs run through the host.
+            ShellStepKind.SetExecuteShellStepDelegate(this.ExecShellStep);
 		}
 
 		protected ProjectFile Project

@@ -365,10 +365,8 @@ namespace FarPoint.Win.Spread
 
         void PaintGray(Graphics g, Rectangle rect)
         {
-            var e = new PaintGrayAreaEventArgs(g, rect);
-            this.PaintGrayArea?.Invoke(this, e);
-            if (e.DrawRectangle)
-                using (var brush = new SolidBrush(SystemColors.AppWorkspace)) g.FillRectangle(brush, rect);
+            using (var brush = new SolidBrush(SystemColors.AppWorkspace)) g.FillRectangle(brush, rect);
+            this.PaintGrayArea?.Invoke(this, new PaintGrayAreaEventArgs(g, rect));
         }
 
         void Paint(Graphics g, Rectangle rect, StyleInfo style, object value, bool selected, bool locked)

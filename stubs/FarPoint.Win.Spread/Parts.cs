@@ -318,11 +318,10 @@ namespace FarPoint.Win.Spread
 
     public class PaintGrayAreaEventArgs : EventArgs
     {
-        public PaintGrayAreaEventArgs(Graphics graphics, Rectangle rectangle) { this.Graphics = graphics; this.Rectangle = rectangle; }
+        public PaintGrayAreaEventArgs(Graphics graphics, Rectangle drawRectangle) { this.Graphics = graphics; this.DrawRectangle = drawRectangle; }
         public Graphics Graphics { get; }
-        public Rectangle Rectangle { get; }
-        /// <summary>Set false where the handler painted the area itself.</summary>
-        public bool DrawRectangle { get; set; } = true;
+        /// <summary>The gray area, already painted; a handler draws over it (a note where the grid has no rows).</summary>
+        public Rectangle DrawRectangle { get; }
     }
 
     public delegate void PaintGrayAreaEventHandler(object sender, PaintGrayAreaEventArgs e);

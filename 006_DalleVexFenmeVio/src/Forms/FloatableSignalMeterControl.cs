@@ -27,6 +27,7 @@ namespace DalleVex.FenmeVio.Forms
         private FloatingMeterWindow _floatingWindow;
         private Control _dockedParent;
         private int _lastMinHeight = -1;
+        private Size _lastSize;
 
         /// <summary>The help topics of the monitor and its parts, which the monitors' designer code sets.</summary>
         protected DalleVex.Components.HelpContextProvider helpContextProvider1 = new DalleVex.Components.HelpContextProvider();
@@ -119,12 +120,48 @@ namespace DalleVex.FenmeVio.Forms
         /// <summary>Fits the grids' columns to the control; tells the host when the minimum height moved.</summary>
         protected virtual void ResizeColumns()
         {
-            int minHeight = MinHeight;
-            if (minHeight != _lastMinHeight)
+            if (MinHeight != _lastMinHeight)
             {
-                _lastMinHeight = minHeight;
-                MinHeightChanged?.Invoke(this, EventArgs.Empty);
+                FireMinHeightChanged();
             }
+        }
+
+        /// <summary>Tells the host that the minimum height changed (rows came or went), so it lays the panel out again.</summary>
+        protected void FireMinHeightChanged()
+        {
+            _lastMinHeight = MinHeight;
+            MinHeightChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Whether the control's size differs from the size this last saw (which it then keeps): a resize
+        /// that leaves the size as it was needs no new layout.
+        /// </summary>
+        protected bool HasSizeChanged
+        {
+            get
+            {
+                if (Size == _lastSize)
+                {
+                    return false;
+                }
+                _lastSize = Size;
+                return true;
+            }
+        }
+
+        /// <summary>The height a grid needs to show its header and visible rows, with its border.</summary>
+        protected static int ComputeSpreadHeight(FpSpread spread)
+        {
+            var sheet = spread.Sheets[0];
+            float height = sheet.ColumnHeader.Visible ? sheet.ColumnHeader.Rows[0].Height : 0;
+            for (int i = 0; i < sheet.RowCount; i++)
+            {
+                if (sheet.Rows[i].Visible)
+                    height += sheet.Rows[i].Height;
+            }
+            // 4 extra pixels cover the border, as FloatingMeterHelper.SetNewGridFont sizes a grid.
+            return (int)height + 4 + spread.Margin.Vertical;
         }
 
         /// <summary>Scales the meter font by how far the control is larger than its minimum size.</summary>

@@ -38,11 +38,11 @@ namespace DalleVex.FenmeVio.Forms {
 		/// <summary>
 		/// Sums column widths plus visible row header columns, rounded up to whole pixels.
 		/// </summary>
-		public static int CalcRequiredGridWidth(FpSpread spread, bool usePreferredWidth) {
+		public static int CalcRequiredGridWidth(FpSpread spread, bool usePreferredWidthCalculation) {
 			var sheet = spread.Sheets[0];
 			var width = 0f;
 			for (int i = 0; i < sheet.Columns.Count; i++) {
-				width += usePreferredWidth ?sheet.GetColumnWidthWithLabel(i) : sheet.Columns[i].Width;
+				width += usePreferredWidthCalculation ?sheet.GetColumnWidthWithLabel(i) : sheet.Columns[i].Width;
 			}
 			if (sheet.RowHeaderVisible) {
 				for (int i = 0; i < sheet.RowHeader.Columns.Count; i++) {

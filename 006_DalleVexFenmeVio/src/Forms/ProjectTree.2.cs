@@ -215,7 +215,7 @@ namespace DalleVex.FenmeVio.Forms
     private void measurementProxy_SequenceResultsChanged(object sender, EventArgs e)
     {
       TreeNode nodeByTag = Utility.FindNodeByTag(this.treeViewTests.Nodes, sender);
-      this.UpdateImageForNodeAndChildren(nodeByTag, -1);
+      UpdateImageForNodeAndChildren(nodeByTag, -1);
     }
 
     private void ReportObject_SequenceResultsChanged(

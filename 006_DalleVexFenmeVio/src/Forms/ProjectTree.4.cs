@@ -4,6 +4,7 @@ using System.Linq;
 using System.Security.Permissions;
 using System.Text;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 using DalleVex.API;
 using DalleVex.FenmeVio.UserModel;
@@ -521,13 +522,13 @@ namespace DalleVex.FenmeVio.Forms
             // Checking for selected node here in case it is the context menu of a results window or an unselected node.
             if ((this.treeViewTests.SelectedNode != null) && (this.treeViewTests.SelectedNode.Tag is ResultItemProxy))
             {
-                this.DeleteResultNode(this.treeViewTests.SelectedNode);
+                DeleteResultNode(this.treeViewTests.SelectedNode);
             }
             else
             {
                 if ((this.treeViewTests.SelectedNode != null) && (this.treeViewTests.SelectedNode.Tag is ResultItemProxy) && (!this.treeViewTests.SelectedNode.IsEditing))
                 {
-                    this.DeleteResultNode(this.treeViewTests.SelectedNode);
+                    DeleteResultNode(this.treeViewTests.SelectedNode);
                 }
             }
         }

@@ -16,11 +16,8 @@ namespace DalleVex.FenmeVio.Forms
     using State.Statebase.Statevars.Concrete;
     using UiModel;
     using UserModel.Application;
-    using UserModel.Application.ComputedTypeSets;
     using UserModel.Measurements;
-    using UserModel.ResultExtractors;
     using UserModel.Results;
-    using UserModel.SupportClasses;
 
     /// <summary>
     /// This is the tree the Navigator is displaying.
@@ -589,7 +586,7 @@ namespace DalleVex.FenmeVio.Forms
                 this.UnsubscribeFromEvents(sigPathNode.Nodes[index]);
                 sigPathNode.Nodes.RemoveAt(index);
 
-                this.SequenceView.ShowActiveContext();
+                SequenceView.ShowActiveContext();
                 this.UpdateSelectedNode();
             }
         }
@@ -628,7 +625,7 @@ namespace DalleVex.FenmeVio.Forms
             }
 
             // The measurement icon follows the cached sequence results of its context record.
-            this.SetNodeImageIndex(measurementNode, measurementProxy.ContextRecord.CachedSequenceResults.Value);
+            SetNodeImageIndex(measurementNode, measurementProxy.ContextRecord.CachedSequenceResults.Value);
             return measurementNode;
         }
 
@@ -639,12 +636,12 @@ namespace DalleVex.FenmeVio.Forms
 
             if (showActive)
             {
-                this.SequenceView.ShowActiveContext();
+                SequenceView.ShowActiveContext();
             }
 
             // -1 is passed here as the state for refreshing the images of the new node and its
             // children.
-            this.UpdateImageForNodeAndChildren(measurementNode, -1);
+            UpdateImageForNodeAndChildren(measurementNode, -1);
             this.UpdateSelectedNode();
         }
 

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using DalleVex.API;
 using DalleVex.FenmeVio.Dialogs;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;

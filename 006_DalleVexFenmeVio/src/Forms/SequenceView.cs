@@ -127,7 +127,7 @@ namespace DalleVex.FenmeVio.Forms
         internal static void ShowActiveContext()
         {
             var contextRecord = OmManager.Instance.Statebase.CurrentContextRecord.Value;
-            foreach (var signalPath in ProjectFile.ActiveProject.SignalPaths)
+            foreach (SignalPathProxy signalPath in ProjectFile.ActiveProject.SignalPaths)
             {
                 foreach (var measurementContextItemProxy in signalPath.MeasurementContextItems)
                 {

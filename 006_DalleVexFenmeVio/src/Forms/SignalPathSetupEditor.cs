@@ -2,7 +2,6 @@ using DalleVex.API;
 using DalleVex.AppServices;
 using DalleVex.FenmeVio.EDID;
 using DalleVex.FenmeVio.Dialogs;
-using DalleVex.FenmeVio.Forms.Dialogs;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Facade;
@@ -23,6 +22,7 @@ using System.IO;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Forms
 {

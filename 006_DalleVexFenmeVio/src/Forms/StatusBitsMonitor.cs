@@ -8,6 +8,7 @@ using FarPoint.Win.Spread.CellType;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State;
+using Facade = DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Monitors;
 using DalleVex.FenmeVio.UserModel.Properties;

@@ -19,7 +19,10 @@ namespace DalleVex.FenmeVio.Win32
 	    Indeterminate   = 0x1,
 	    Normal          = 0x2,
 	    Error           = 0x4,
-	    Paused          = 0x8
+	    Paused          = 0x8,
+	    // The shell's names for the same flags, as the bench view writes them.
+	    TBPF_NOPROGRESS = NoProgress,
+	    TBPF_NORMAL     = Normal,
     }
 
     /// <summary>
@@ -110,6 +113,17 @@ namespace DalleVex.FenmeVio.Win32
 	    void SetThumbnailClip([In]NativeWindowType hWnd, [In] ref tagRECT prcClip);
     }
     
+    /// <summary>
+    /// The shell's taskbar object (CLSID_TaskbarList); created and cast to <see cref="ITaskbarList"/>
+    /// to show the measurement's progress on the program's taskbar button.
+    /// </summary>
+    [ComImport()]
+    [Guid("56FDF344-FD6D-11d0-958A-006097C9A090")]
+    [ClassInterface(ClassInterfaceType.None)]
+    class TaskbarList
+    {
+    }
+
     #endregion
 
     #region Native Structs

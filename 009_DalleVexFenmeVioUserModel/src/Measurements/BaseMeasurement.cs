@@ -562,6 +562,9 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         /// <summary>Whether the generator of the setup plays now.</summary>
         public bool IsGeneratorOn => InvokeServices.DoInvoke(() => OmManager.Instance.IsGeneratorOn);
 
+        /// <summary>Whether the generator can be switched on or off now (its state variable is enabled).</summary>
+        public bool IsGeneratorOnActive => InvokeServices.DoInvoke(() => OmManager.Instance.Statebase.GeneratorOn.IsActive(ActiveRuleType.Enabled));
+
         public void TurnGeneratorOn()
         {
             SetGeneratorOn(true);

@@ -1,19 +1,21 @@
 namespace DalleVex.Core.Services
 {
     using System;
+    using DalleVex.API;
 
     /// <summary>
     /// A state the program's own logic should never reach (an unknown value in a switch, a call
-    /// made in the wrong order); thrown to stop with what was found.
+    /// made in the wrong order); thrown to stop with what was found. It is the program's
+    /// <see cref="APError.InternalError"/>, so the error reports (ErrorService.ReportError) show it.
     /// </summary>
     [Serializable]
-    public class InternalError : Exception
+    public class InternalError : APException
     {
-        public InternalError(string message) : base(message)
+        public InternalError(string message) : base(message, APError.InternalError)
         {
         }
 
-        public InternalError(string message, Exception innerException) : base(message, innerException)
+        public InternalError(string message, Exception innerException) : base(message, APError.InternalError, innerException)
         {
         }
 
