@@ -25,7 +25,16 @@ namespace DalleVex.Om
         FreqResponseRadians,
         CustomData,
     }
+}
 
+namespace DalleVex.API
+{
+    using DalleVex.Om;
+
+    /// <summary>
+    /// The data types in the API's terms. They stand beside the API's SourceDataType, so that a
+    /// file that names SourceDataType converts to and from it without importing DalleVex.Om.
+    /// </summary>
     public static class DataTypeExtensions
     {
         /// <summary>Whether the data was measured (acquired from the inputs), as opposed to imported, computed or set.</summary>
