@@ -200,7 +200,9 @@ namespace FenmeVio.UiModel
 
         /// <summary>
         /// Maps each connector type to its settings model. Some types use models owned by the
-        /// shared InputConnectorUiModels, which this class does not dispose.
+        /// shared InputConnectorUiModels, which this class does not dispose. The signal path setup
+        /// stores the connector under its API name (AnalogBalanced, DigitalHdmi, PSIO, ...), which maps
+        /// as its counterpart.
         /// </summary>
         private void SetActiveConnectorModel()
         {
@@ -208,26 +210,35 @@ namespace FenmeVio.UiModel
 
             switch (val)
             {
+                case InputConnectorType.AnalogUnbalanced:
+                case InputConnectorType.AnalogBalanced:
+                case InputConnectorType.Analog:
                 case InputConnectorType.RightAnalog:
                 case InputConnectorType.LeftAnalog:
 				case InputConnectorType.DifferentialAnalog:
                     ActiveConnectorModel = Analog;
                     break;
+                case InputConnectorType.DigitalUnbalanced:
                 case InputConnectorType.RightDigital:
                     ActiveConnectorModel = _connectorUiModels.DigitalUnbalanced;
                     break;
+                case InputConnectorType.DigitalBalanced:
                 case InputConnectorType.AesEbu:
                     ActiveConnectorModel = _connectorUiModels.DigitalBalanced;
                     break;
+                case InputConnectorType.DigitalOptical:
                 case InputConnectorType.Optical:
                     ActiveConnectorModel = _connectorUiModels.DigitalOptical;
                     break;
+                case InputConnectorType.DigitalHdmi:
                 case InputConnectorType.Hdmi:
                     ActiveConnectorModel = _connectorUiModels.HdmiSink;
                     break;
+                case InputConnectorType.DigitalHdmi2:
                 case InputConnectorType.Hdmi2:
                     ActiveConnectorModel = Hdmi2;
                     break;
+                case InputConnectorType.Hdmi2EArc:
                 case InputConnectorType.HdmiEarc:
                     ActiveConnectorModel = Hdmi2eArc;
                     break;
@@ -243,9 +254,11 @@ namespace FenmeVio.UiModel
                 case InputConnectorType.BluetoothLe:
                     ActiveConnectorModel = BleInputModel;
                     break;
+                case InputConnectorType.DigitalSerial:
                 case InputConnectorType.Spdif:
                     ActiveConnectorModel = _connectorUiModels.DigitalSerial;
                     break;
+                case InputConnectorType.PSIO:
                 case InputConnectorType.PsioRx:
                     ActiveConnectorModel = PsioRx;
                     break;
@@ -258,6 +271,7 @@ namespace FenmeVio.UiModel
                 case InputConnectorType.Asio:
                     ActiveConnectorModel = _connectorUiModels.Asio;
                     break;
+                case InputConnectorType.TransducerInterface:
                 case InputConnectorType.Transducer:
                     ActiveConnectorModel = Transducer;
                     break;
@@ -269,16 +283,20 @@ namespace FenmeVio.UiModel
                 case InputConnectorType.Analog511Front:
                     ActiveConnectorModel = Analog511Input;
                     break;
+                case InputConnectorType.AnalogFile:
+                case InputConnectorType.DigitalFile:
                 case InputConnectorType.WavFile:
                 case InputConnectorType.RawPcmFile:
                     ActiveConnectorModel = FileInput;
                     break;
+                case InputConnectorType.MicInput:
                 case InputConnectorType.Pcsa:
                     ActiveConnectorModel = MicInput;
                     break;
                 case InputConnectorType.ImpedanceMonitor:
                     ActiveConnectorModel = ImpedanceMonitor;
                     break;
+                case InputConnectorType.None:
                 case InputConnectorType.BluetoothHighTest:
                 case InputConnectorType.BluetoothRx:
                     // These Bluetooth types have no settings panel. ActiveConnectorModel is null,
