@@ -28,6 +28,18 @@ namespace DalleVex.FenmeVio.State.Tests
         }
 
         [Fact]
+        public void ATransferFunctionIsStartingWhileItMeasures()
+        {
+            var context = MeterContextTests.AddContext<TransferFunctionContext>(MeasurementType.TransferFunction);
+            var seen = new System.Collections.Generic.List<bool>();
+            context.Settings.IsStarting.ValueChanged += (s, e) => seen.Add(context.Settings.IsStarting.Value);
+
+            context.StartMeasurement((percent, name) => seen.Add(context.Settings.IsStarting.Value));
+
+            Assert.Equal(new[] { true, true, true, true, false }, seen);
+        }
+
+        [Fact]
         public void ARunMeasuresTheGeneratedSignalAndAppendsItsWaveform()
         {
             var context = MeterContextTests.AddContext<BandpassLevelContext>(MeasurementType.BandpassLevel);
