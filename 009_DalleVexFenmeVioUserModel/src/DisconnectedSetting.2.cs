@@ -276,7 +276,7 @@ namespace DalleVex.FenmeVio.UserModel
         private IncrementCommand _incrementCommand;
         private IncrementCommand _decrementCommand;
 
-        public DisconnectedDoubleSetting(Func<double> getVal, Action<double> setVal, Func<bool> isActive, Func<double, double> validator, Unit baseUnit, Unit displayUnit, ICustomKind_ReadOnly<ReferencedValues> unitRefs, bool isSampleRate = false) : base(getVal, setVal, isActive, validator)
+        public DisconnectedDoubleSetting(Func<double> getVal, Action<double> setVal, Func<bool> isActive, Func<double, double> validator, Unit baseUnit, Unit displayUnit, ICustomKind_ReadOnly<ReferencedValues> unitRefs = null, bool isSampleRate = false) : base(getVal, setVal, isActive, validator)
         {
             this.unitRefs = unitRefs;
             StateUnit = baseUnit;

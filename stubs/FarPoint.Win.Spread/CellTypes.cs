@@ -244,7 +244,7 @@ namespace FarPoint.Win.Spread.CellType
         public string Name { get; set; }
         public Color BackColor { get; set; } = SystemColors.Control;
         public Color ForeColor { get; set; } = SystemColors.ControlText;
-        public int TextRotationAngle { get; set; }
+        public double TextRotationAngle { get; set; }
         public bool WordWrap { get; set; } = true;
 
         public virtual void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
@@ -262,7 +262,7 @@ namespace FarPoint.Win.Spread.CellType
             }
             var state = g.Save();
             g.TranslateTransform(r.X + r.Width / 2f, r.Y + r.Height / 2f);
-            g.RotateTransform(-this.TextRotationAngle);
+            g.RotateTransform(-(float)this.TextRotationAngle);
             using (var fore = new SolidBrush(a.ForeColor))
             using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
                 g.DrawString(text, a.Font, fore, PointF.Empty, format);

@@ -15,6 +15,7 @@ using DalleVex.Common.Controls;
 using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.PpcLib;
+using SharedUnits = DalleVex.Core.Unit;
 using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs

@@ -11,7 +11,7 @@ using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Data;
 using AS = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using Prop = DalleVex.FenmeVio.Properties;
-using UME = DalleVex.FenmeVio.UserModel.Exceptions;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

@@ -3,6 +3,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.API;
 using DalleVex.Om.RealTimeComm;
+using DalleVex.TEDS;
 
 // ReSharper disable once CheckNamespace
 namespace DalleVex.FenmeVio.Dialogs

@@ -349,7 +349,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
         {
             if (e.Column == 1)
             {
-                PdmControlCodesWindow.HandleMinMaxEditValue(e.View.EditingControl);
+                PdmControlCodesWindow.HandleMinMaxEditValue(e.View.EditingControl, true);
             }
         }
 
@@ -357,7 +357,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
         {
             if (e.Column == 1)
             {
-                PdmControlCodesWindow.HandleMinMaxEditValue(e.EditingControl);
+                PdmControlCodesWindow.HandleMinMaxEditValue(e.EditingControl, false);
             }
         }
 
