@@ -68,5 +68,28 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal(0.25, volts[0], 3);
             Assert.Equal(0.0, volts[1], 6);
         }
+    
+        [Fact]
+        public void EveryMeasurementOfTheAddMeasurementMenusIsMadeWithTheResultsItsMeasurementShows()
+        {
+            Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            UserModel model = Started(() => (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+            model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            model.TelviRix.CreateNewProject();
+            SignalPathProxy path = model.Project.GetActiveSignalPath();
+            AddMeasurementParams[] menu = Enum.GetValues(typeof(MeasurementGroup)).Cast<MeasurementGroup>()
+                .SelectMany(g => g.GetAvailableMeasurements()).Where(m => m.CustomMeasurement == null).ToArray();
+
+            path.SignalPathRecord.Contexts.AddRange(menu, path.SignalPathRecord.Contexts.Count);
+
+            foreach (MeasurementContextItemProxy item in path.MeasurementContextItems.Skip(path.MeasurementContextItems.Count() - menu.Length))
+            {
+                BaseMeasurement measurement = item.GetMeasurement(true);
+                Assert.Equal(item.ContextRecord.ResultList.Length, measurement.ResultCollection.Count);
+            }
+            var transferFunction = (TransferFunctionMeasurement)path.MeasurementContextItems.First(i => i.ContextRecord is TransferFunctionContext).GetMeasurement(true);
+            Assert.NotNull(transferFunction.FrfMagnitudeSpectrum);
+            Assert.NotNull(transferFunction.FFTSpectrum);
+        }
     }
 }

@@ -41,7 +41,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         internal void AddProducedResults()
         {
             if (ResultList.Length == 0)
-                ResultList.AddResultsOnInput(MeasurementProducedResults.Of(ContextType).Select(t => Tuple.Create(0, t)).ToList());
+                ResultList.AddRange(MeasurementProducedResults.Of(ContextType).Select(t => MeasurementProducedResults.CreateResult(ContextType, t, 0)).ToList());
         }
 
         /// <summary>The result named <paramref name="resultName"/> (case-insensitive), a primary before a secondary; null when there is none.</summary>

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using DalleVex.API;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
@@ -79,6 +81,41 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             { MeasurementType.AnsiS322ImdFrequencySweep, new[] { MeasurementResultType.TotalDifferenceFrequencyDistortionAnsi, MeasurementResultType.DifferenceFrequencyDistortionAnsi } },
             { MeasurementType.Iec60118ImdFrequencySweep, new[] { MeasurementResultType.TotalDifferenceFrequencyDistortionIec, MeasurementResultType.DifferenceFrequencyDistortionIec } },
         };
+
+        /// <summary>
+        /// The results that a measurement keeps in a kind of their own (its measurement makes a
+        /// result of its own class from that kind); every other result is a meter or XY data.
+        /// </summary>
+        private static readonly Dictionary<Tuple<MeasurementType, string>, Func<MeasurementResultType, int, ResultKindBase>> OwnKinds =
+            new Dictionary<Tuple<MeasurementType, string>, Func<MeasurementResultType, int, ResultKindBase>>
+        {
+            { Key(MeasurementType.Pesq, MeasurementResultType.PesqMeter), (t, i) => new PesqMeterKind(t, i) },
+            { Key(MeasurementType.Pesq, MeasurementResultType.MosMeter), (t, i) => new PesqMeterKind(t, i) },
+            { Key(MeasurementType.Pesq, MeasurementResultType.AcquiredWaveform), (t, i) => new PesqAcquiredWaveformResultKind(t, i) },
+            { Key(MeasurementType.PesqAverage, MeasurementResultType.MosAverageMeter), (t, i) => new PesqMeterKind(t, i) },
+            { Key(MeasurementType.PesqAverage, MeasurementResultType.FileMos), (t, i) => new PesqAverageResultKind(t, i) },
+            { Key(MeasurementType.Polqa, MeasurementResultType.PolqaMeter), (t, i) => new PolqaMeterKind(t, i) },
+            { Key(MeasurementType.Polqa, MeasurementResultType.MosMeter), (t, i) => new PolqaMeterKind(t, i) },
+            { Key(MeasurementType.Polqa, MeasurementResultType.AcquiredWaveform), (t, i) => new PolqaAcquiredWaveformResultKind(t, i) },
+            { Key(MeasurementType.PolqaAverage, MeasurementResultType.MosAverageMeter), (t, i) => new PolqaMeterKind(t, i) },
+            { Key(MeasurementType.PolqaAverage, MeasurementResultType.FileMos), (t, i) => new PolqaAverageResultKind(t, i) },
+            { Key(MeasurementType.TedsData, MeasurementResultType.TedsDataTable), (t, i) => new TedsResultKind(t, i) },
+            { Key(MeasurementType.MultitoneAnalyzer, MeasurementResultType.SignalToNoiseRatioMeter), (t, i) => new RatioToneMeterKind(t, i) },
+            { Key(MeasurementType.CrosstalkFrequencySweepOneChannelDriven, MeasurementResultType.CrosstalkVsFrequency), (t, i) => new CrossTalkOneKind(t, i) },
+        };
+
+        private static Tuple<MeasurementType, string> Key(MeasurementType measurement, MeasurementResultType result)
+        {
+            return Tuple.Create(measurement, result.Name);
+        }
+
+        /// <summary>A new result of <paramref name="resultType"/> on an input, as a measurement of <paramref name="measurement"/> keeps it.</summary>
+        public static ResultKindBase CreateResult(MeasurementType measurement, MeasurementResultType resultType, int inputIndex)
+        {
+            return OwnKinds.TryGetValue(Key(measurement, resultType), out Func<MeasurementResultType, int, ResultKindBase> make)
+                ? make(resultType, inputIndex)
+                : ResultsListKind.CreateResult(resultType, inputIndex);
+        }
 
         /// <summary>The primary result types a measurement of <paramref name="type"/> produces (none for a type not listed).</summary>
         public static IEnumerable<MeasurementResultType> Of(MeasurementType type)
