@@ -1,0 +1,89 @@
+using System;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using DalleVex.API;
+using DalleVex.FenmeVio.UserModel;
+using DalleVex.FenmeVio.UserModel.Application;
+using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.Om.Csm;
+using Xunit;
+
+namespace FenmeVio.UiModel.Tests
+{
+    /// <summary>The view models of measurements that the program adds to a new project, on the stand-in instrument in demo mode.</summary>
+    public class MeasurementUiModelTests
+    {
+        /// <summary>A host program without windows: its services are such hosts too, other members answer their type's default.</summary>
+        private class WindowlessHost : RealProxy
+        {
+            public WindowlessHost(Type service) : base(service) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                var type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                object value = call.MethodName == nameof(IAPxHostApplication.TryCloseProject) ? true
+                    : type.IsInterface && type != typeof(IBlockingActionFactory) ? new WindowlessHost(type).GetTransparentProxy()
+                    : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        private static UserModel _model;
+
+        /// <summary>The measurement of the type, added from the add measurement menu to the active signal path of a new project.</summary>
+        private static BaseMeasurement AddMeasurement(MeasurementGroup group, MeasurementType type)
+        {
+            if (_model == null)
+            {
+                Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+                _model = new UserModel("1.0", false, (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+                _model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            }
+            _model.TelviRix.CreateNewProject();
+            SignalPathProxy path = _model.Project.GetActiveSignalPath();
+            path.SignalPathRecord.Contexts.AddRange(new[] { group.GetAvailableMeasurements().First(m => m.Type == type) }, path.SignalPathRecord.Contexts.Count);
+            return path.MeasurementContextItems.Last().GetMeasurement(true);
+        }
+
+        [Fact]
+        public void AMeasurementsOwnViewModelWritesItsSettingsToTheMeasurementAndNotifies()
+        {
+            var measurement = Assert.IsType<ThdNMeasurement>(AddMeasurement(MeasurementGroup.Meters, MeasurementType.ThdN));
+            using (MeasurementUiModel model = MeasurementUiModel.Create(measurement))
+            {
+                Assert.IsType<ThdNUiModel>(model);
+                InputFiltersSettingsContainer filters = model.InputFilterSettings;
+                Assert.IsType<ThdNSettingsContainer>(filters);
+                int changes = 0;
+                ((System.ComponentModel.INotifyPropertyChanged)filters.HighpassFilterTypeSetting).PropertyChanged += (s, e) => changes++;
+
+                filters.HighpassFilterTypeSetting.Value = MeasurementHighpassFilterType.Butterworth;
+                model.SelectorVisibleSetting.Value = !model.SelectorVisibleSetting.Value;
+
+                Assert.Equal(MeasurementHighpassFilterType.Butterworth, measurement.HighpassFilterTypeSetting.Value);
+                Assert.True(changes > 0);
+                Assert.Equal(model.SelectorVisibleSetting.Value, measurement.ContextRecord.SelectorVisible.Value);
+            }
+        }
+
+        [Fact]
+        public void TheStartCommandOfAWpfMeasurementViewRunsTheMeasurement()
+        {
+            var measurement = Assert.IsType<DutDelayMeasurement>(AddMeasurement(MeasurementGroup.All, MeasurementType.DutDelay));
+            using (MeasurementUiModel model = MeasurementUiModel.Create(measurement))
+            {
+                model.CreateWpfDataContext();
+                var view = Assert.IsType<DutDelayWpfMeasurementUiModel>(model.DataContext);
+                var waveform = (ResultBase)measurement.ResultCollection.Add(MeasurementResultType.AcquiredWaveform);
+                Assert.True(view.StartCommand.CanExecute(null));
+
+                view.StartCommand.Execute(null);
+
+                Assert.True(waveform.ResultKind.HasData(DalleVex.Om.DataType.Measured, 0));
+            }
+        }
+    }
+}
