@@ -13,7 +13,7 @@ namespace DalleVex.FenmeVio.UserModel
     /// lines, a DCX port) as settings: one per line, and the byte they make as a hex setting.
     /// Reads and writes go to the live AuxControlKind.
     /// </summary>
-    public class AuxControlSettings : MarshalByRefObject, IInternalAuxControl, IDisposable
+    public class AuxControlSettings : MarshalByRefObject, IInternalAuxControl, IAuxControlState, IDisposable
     {
         private readonly List<EnumSetting<AuxControlState>> _lines = new List<EnumSetting<AuxControlState>>();
 

@@ -19,7 +19,7 @@ namespace DalleVex.FenmeVio.Forms
     {
         private readonly ToolStripItemCollection _parentMenuItems;
         private readonly ToolStripItem _toolStripItem;
-        public APMenuItemCollection(ToolStripItemCollection parentMenuItems, ToolStripItem toolStripItem)
+        public APMenuItemCollection(ToolStripItemCollection parentMenuItems, ToolStripItem toolStripItem = null)
         {
             _parentMenuItems = parentMenuItems;
             _toolStripItem = toolStripItem;

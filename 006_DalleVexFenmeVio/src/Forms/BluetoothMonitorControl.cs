@@ -76,8 +76,10 @@ namespace DalleVex.FenmeVio.Forms
 			_bluetooth = OmManager.Instance.Statebase.Bluetooth;
 			_monitorActive = OmManager.Instance.Statebase.BluetoothMonitorActive;
 			_monitorActive.ValueChanged += BluetoothMonitorActive_ValueChanged;
-			_setup = OmManager.Instance.Statebase;
-			_setup.InputOrOutputConnectorChanged += Connectors_ValueChanged;
+			// The connectors are the active signal path's.
+			_setup = OmManager.Instance.Statebase.ActiveSetup;
+			if (_setup != null)
+				_setup.InputOrOutputConnectorChanged += Connectors_ValueChanged;
 			LoadGrid();
 			AdjustFontSizeToFit();
 		}

@@ -43,7 +43,7 @@ namespace DalleVex.FenmeVio.Forms
         {
             private readonly List<PromptButtonInfo> _buttons;
 
-            public SspPromptSettings(string message, string title, bool ok, bool cancel, bool input)
+            public SspPromptSettings(string message, string title, bool ok, bool cancel, bool input = false)
             {
                 // The prompt takes RTF, so the plain message is passed through a temporary
                 // RichTextBox to get RTF in the main font. The control is disposed right after,

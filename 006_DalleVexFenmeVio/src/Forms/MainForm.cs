@@ -667,7 +667,7 @@ namespace DalleVex.FenmeVio.Forms
                     // not null here, because doAutomaticTestMode is set only after OpenProject has
                     // returned.
                     Project.Statebase.SetOperatingMode(TelviRixOperatingMode.SignalAnalyzer);
-                    Project.RunWithErrorReporting();
+                    Project.RunWithErrorReporting(null, null, false);
                 }
                 catch (API.APException exception)
                 {

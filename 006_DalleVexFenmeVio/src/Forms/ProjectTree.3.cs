@@ -467,7 +467,7 @@ namespace DalleVex.FenmeVio.Forms
       EnableControls(false);
       try
       {
-        _currentProject.Project.RunWithErrorReporting();
+        _currentProject.Project.RunWithErrorReporting(null, null, false);
       }
       finally
       {
@@ -524,7 +524,7 @@ namespace DalleVex.FenmeVio.Forms
 
     public void sequence_PreExecutingThisNode(object sender, StepEventArgs e)
     {
-      MeasurementContextItemProxy testProxy = _currentProject.Project.GetTestProxy(e.Step);
+      MeasurementContextItemProxy testProxy = _currentProject.Project.GetTestProxy(e.Step.Context);
       var testNode = Utility.FindNodeByTag(treeViewTests.Nodes, testProxy);
       if (testNode != null)
       {
@@ -544,7 +544,7 @@ namespace DalleVex.FenmeVio.Forms
 
     public void sequence_PostExecutingThisNode(object sender, PostStepEventArgs e)
     {
-      MeasurementContextItemProxy testProxy = _currentProject.Project.GetTestProxy(e.Step);
+      MeasurementContextItemProxy testProxy = _currentProject.Project.GetTestProxy(e.Step.Context);
       var testNode = Utility.FindNodeByTag(treeViewTests.Nodes, testProxy);
       if (testNode != null && !_treeState[testNode.Tag])
       {
