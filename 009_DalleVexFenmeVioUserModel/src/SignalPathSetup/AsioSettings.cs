@@ -43,6 +43,13 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
             _asioKind       = context.AsioSettings;
             _deviceList     = new List<AsioProfile>();
 
+            // ActiveDevice falls back to the profile without a driver, so the list holds one (a new
+            // project's settings have no profile yet).
+            if (!_asioKind.Profiles.Items.Any(p => p.Driver.IsNone))
+            {
+                _asioKind.Profiles.MkNew();
+            }
+
             // The list is filled before any handler is attached, so ActiveDevice can already find
             // a wrapper when the first event arrives.
             InitDeviceList();
