@@ -68,7 +68,7 @@ namespace FarPoint.Win.Spread
         internal void Clear()
         {
             this.cells.Clear();
-            this.rows.Clear();
+            this.rows.ClearItems();
             this.columns.Clear();
         }
     }
@@ -352,7 +352,14 @@ namespace FarPoint.Win.Spread
             if (rb != null) { rb.Index = a; this.items[a] = rb; }
         }
 
-        internal void Clear() => this.items.Clear();
+        internal void ClearItems() => this.items.Clear();
+
+        /// <summary>Removes every row and its cells (the sheet then has no rows).</summary>
+        public void Clear()
+        {
+            this.Area.ShiftRows(0, -this.Count);
+            this.Count = 0;
+        }
     }
 
     /// <summary>The styles of alternating rows: entry i applies to rows where row % Count == i.</summary>

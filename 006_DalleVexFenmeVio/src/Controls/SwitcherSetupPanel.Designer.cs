@@ -20,7 +20,7 @@ namespace DalleVex.FenmeVio.Controls
             this.settingCheckBoxUseOutputSwitcher = new DalleVex.Components.SettingCheckBox();
             this.settingTextBoxOutputSwitcherName = new DalleVex.Components.SettingTextBox();
             this.labelOutputSwitcherName = new System.Windows.Forms.Label();
-            this.tableLayoutPanel1 = new DalleVex.Components.WindowsForms.ApTableLayoutPanel();
+            this.tableLayoutPanel1 = new DalleVex.FenmeVio.Controls.ApTableLayoutPanel();
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -29,7 +29,7 @@ namespace DalleVex.FenmeVio.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SwitcherSweepControl));
-            this.tableLayoutPanel1 = new DalleVex.Components.WindowsForms.ApTableLayoutPanel();
+            this.tableLayoutPanel1 = new DalleVex.FenmeVio.Controls.ApTableLayoutPanel();
             this.labelSwitcher = new System.Windows.Forms.Label();
             this.labelChannels = new System.Windows.Forms.Label();
             this.labelChannelOffset = new System.Windows.Forms.Label();
@@ -179,6 +179,6 @@ namespace DalleVex.FenmeVio.Controls
         private DalleVex.Components.SettingNumericUpDown settingNumericUpDownStop;
         private DalleVex.Components.SettingNumericUpDown settingNumericUpDownStepSize;
         private DalleVex.Components.SettingCheckBox settingCheckBoxResetStatus;
-        private DalleVex.Components.WindowsForms.ApTableLayoutPanel tableLayoutPanel1;
+        private DalleVex.FenmeVio.Controls.ApTableLayoutPanel tableLayoutPanel1;
     }
 }

@@ -89,6 +89,14 @@ namespace DalleVex.UiServices
 		HDN_FIRST = -300,        // header
 	};
 
+	/// <summary>
+	/// List view messages, as offsets from LVM_FIRST (a message number, so an int constant).
+	/// </summary>
+	public static class LVM
+	{
+		public const int LVM_SETITEMA = (int)BaseCodes.LVM_FIRST + 6;
+	}
+
     /// <summary>
     /// Header item; the mask says which fields are valid, and the fields are marked by the common
     /// control version that needs them.
