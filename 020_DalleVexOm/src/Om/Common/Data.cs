@@ -13,6 +13,8 @@ namespace DalleVex.Om.Common
         Harm,
         /// <summary>The comparison of a received bitstream with its reference file.</summary>
         BitstreamCompare,
+        /// <summary>The metadata readings of a digital input over a run.</summary>
+        DigitalMetaData,
     }
 
     /// <summary>
@@ -54,6 +56,12 @@ namespace DalleVex.Om.Common
         public virtual CompareBitstreamMetaData AsBitstreamCompareData()
         {
             throw NotA(nameof(CompareBitstreamMetaData));
+        }
+
+        /// <summary>The reading as the metadata readings of a digital input over a run.</summary>
+        public virtual DigitalMetaData.MetaDataResults AsDigitalMetaData()
+        {
+            throw NotA(nameof(DigitalMetaData.MetaDataResults));
         }
 
         protected InvalidCastException NotA(string kind)
