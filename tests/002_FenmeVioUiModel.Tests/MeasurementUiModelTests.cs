@@ -8,6 +8,8 @@ using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Om.Csm;
+using FenmeVio.UiModel.Common;
+using FenmeVio.UiModel.Results;
 using Xunit;
 
 namespace FenmeVio.UiModel.Tests
@@ -15,10 +17,12 @@ namespace FenmeVio.UiModel.Tests
     /// <summary>The view models of measurements that the program adds to a new project, on the stand-in instrument in demo mode.</summary>
     public class MeasurementUiModelTests
     {
-        /// <summary>A host program without windows: its services are such hosts too, other members answer their type's default.</summary>
+        /// <summary>A host program without windows: its services are such hosts too, yes/no questions get <see cref="Answer"/>, other members their type's default.</summary>
         private class WindowlessHost : RealProxy
         {
             public WindowlessHost(Type service) : base(service) { }
+
+            public bool Answer { get; set; }
 
             public override IMessage Invoke(IMessage msg)
             {
@@ -26,6 +30,7 @@ namespace FenmeVio.UiModel.Tests
                 var type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
                 object value = call.MethodName == nameof(IAPxHostApplication.TryCloseProject) ? true
                     : type.IsInterface && type != typeof(IBlockingActionFactory) ? new WindowlessHost(type).GetTransparentProxy()
+                    : type == typeof(bool) ? Answer
                     : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
                 return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
             }
@@ -83,6 +88,34 @@ namespace FenmeVio.UiModel.Tests
                 view.StartCommand.Execute(null);
 
                 Assert.True(waveform.ResultKind.HasData(DalleVex.Om.DataType.Measured, 0));
+            }
+        }
+
+        [Fact]
+        public void SelectedResultsMoveUpAsABlockAndAreDeletedOnlyWhenTheUserAgrees()
+        {
+            BaseMeasurement measurement = AddMeasurement(MeasurementGroup.Meters, MeasurementType.ThdN);
+            var dialogs = new WindowlessHost(typeof(IDialogService));
+            DialogUtilities.DialogService = (IDialogService)dialogs.GetTransparentProxy();
+            using (var results = new ResultCollectionUiModel(measurement.ResultCollection, true))
+            {
+                ResultBase[] primaries = results.CurrentResults.Select(r => r.PrimaryResult).Take(3).ToArray();
+                Assert.Equal(3, primaries.Length);
+                Assert.False(results.MoveSelectedResultsUpCommand.CanExecute(null));
+                results.CurrentResults[1].IsSelected = true;
+                results.CurrentResults[2].IsSelected = true;
+
+                results.MoveSelectedResultsUpCommand.Execute(null);
+
+                Assert.Equal(new[] { primaries[1], primaries[2], primaries[0] }, measurement.ResultCollection.Where(r => !r.IsSecondary).Take(3));
+                Assert.False(results.MoveSelectedResultsUpCommand.CanExecute(null));
+                results.DeleteSelectedResultsCommand.Execute(null);
+                Assert.Contains(primaries[1], measurement.ResultCollection);
+                dialogs.Answer = true;
+                results.DeleteSelectedResultsCommand.Execute(null);
+                Assert.DoesNotContain(primaries[1], measurement.ResultCollection);
+                Assert.DoesNotContain(primaries[2], measurement.ResultCollection);
+                Assert.Equal(primaries[0], results.CurrentResults[0].PrimaryResult);
             }
         }
     }
