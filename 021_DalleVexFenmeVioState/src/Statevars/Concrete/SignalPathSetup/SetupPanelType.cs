@@ -1,4 +1,4 @@
-namespace FenmeVio.UiModel
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>
     /// The panels of the signal path setup view: the one shown expanded (SignalPathSetupWpfMeasurementUiModel.ExpandedView),
