@@ -70,6 +70,25 @@ namespace FenmeVio.UiModel.Tests
             }
         }
 
+        [Fact]
+        public void TheClocksPanelShowsTheJitterLevelInTheUnitItIsSetIn()
+        {
+            var setup = NewSetup();
+            var jitter = setup.ClockSyncSettings.JitterSettings;
+            using (var model = new SyncSettingsUiModel(setup.ClockSyncSettings))
+            {
+                var changed = new List<string>();
+                model.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+
+                jitter.JitterLevelUnitSetting.Value = JitterGeneratorOutputSignal.JitterUI;
+                Assert.Same(jitter.JitterLevelUiSetting, model.JitterCurrentLevelSetting);
+
+                jitter.JitterLevelUnitSetting.Value = JitterGeneratorOutputSignal.JitterSec;
+                Assert.Same(jitter.JitterLevelSecSetting, model.JitterCurrentLevelSetting);
+                Assert.Contains(nameof(SyncSettingsUiModel.JitterCurrentLevelSetting), changed);
+            }
+        }
+
         /// <summary>The program's signal path setup editor as the view models see it: it shows no dialog.</summary>
         private class Editor : ISignalPathSetupEditor
         {
