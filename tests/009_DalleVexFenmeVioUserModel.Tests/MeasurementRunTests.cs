@@ -67,6 +67,17 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             double[] volts = level.GetValues().GetValues("V");
             Assert.Equal(0.25, volts[0], 3);
             Assert.Equal(0.0, volts[1], 6);
+
+            // A later run's readings replace the last ones as the measurement's sequence results, which the report shows and
+            // exports as data (a sheet per result, the meters the run gave no reading too).
+            int changes = 0;
+            item.SequenceResultsChanged += (sender, e) => changes++;
+            generator.Ampl.Amplitude[0].Value = 0.5;
+            item.Run();
+            Assert.Equal(1, changes);
+            SequenceResult[] readings = item.SequenceResults.Cast<SequenceResult>().ToArray();
+            Assert.Equal(0.5, readings.Single(r => r.ResultID == level.ResultID).GetMeterValues()[0], 3);
+            Assert.All(readings, r => Assert.NotEmpty(r.PopulateExportSheet((progress, message) => { })));
         }
     
         [Fact]

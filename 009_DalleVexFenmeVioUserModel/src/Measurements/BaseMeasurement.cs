@@ -56,6 +56,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             foreach (var resultKind in context.ResultList.Items)
                 InsertResultIntoCollection(ResultCollection, ResultCollection.Count, resultKind);
             ResultCollection.DataSetEnabledChanged += OnDataSetEnabledChanged;
+            ResultCollection.CanEditDataSetsChanged += OnCanEditDataSetsChanged;
 
             AnalyzeFileSettings = new FileAnalysisSettings(context.FileAnalysisSettings, context.UnitReferences);
             // Only the measurements with filters of their own have filter settings.
@@ -504,18 +505,25 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
         #region Sequence results
 
-        private SequenceResultCollection _sequenceResults;
+        /// <summary>
+        /// The readings of the measurement's last run, per result: the context's cached sequence results, which the project
+        /// tree and the report follow; before a run, those its checked results hold now.
+        /// </summary>
+        public ISequenceResultCollection SequenceResults => InvokeServices.DoInvoke(() => ContextRecord.CachedSequenceResults.Value ?? NewSequenceResults());
 
-        /// <summary>The readings of the measurement's last sequence run, per result.</summary>
-        public ISequenceResultCollection SequenceResults => InvokeServices.DoInvoke(() =>
+        private SequenceResultCollection NewSequenceResults()
         {
-            if (_sequenceResults == null)
-            {
-                _sequenceResults = new SequenceResultCollection(SignalPathName, Name);
-                CacheMeasurementResults(_sequenceResults, false, false);
-            }
-            return (ISequenceResultCollection)_sequenceResults;
-        });
+            var sequenceResults = new SequenceResultCollection(SignalPathName, Name);
+            CacheMeasurementResults(sequenceResults, false, false);
+            return sequenceResults;
+        }
+
+        /// <summary>A run (alone or in the sequence) ends when the data sets may be edited again: its readings become the sequence results.</summary>
+        private void OnCanEditDataSetsChanged(object sender, EventArgs e)
+        {
+            if (ResultCollection.CanEditDataSets)
+                ContextRecord.CachedSequenceResults.Value = NewSequenceResults();
+        }
 
         public bool HasSequenceResults => SequenceResults.Count > 0;
 
@@ -779,6 +787,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             ContextRecord.Name.ValueChanged -= OnNameChanged;
             ContextRecord.IsActive.ValueChanged -= OnIsActiveChanged;
             ResultCollection.DataSetEnabledChanged -= OnDataSetEnabledChanged;
+            ResultCollection.CanEditDataSetsChanged -= OnCanEditDataSetsChanged;
             ResultCollection.Dispose();
             AnalyzeFileSettings.Dispose();
             WeightingFilterSetting?.Dispose();

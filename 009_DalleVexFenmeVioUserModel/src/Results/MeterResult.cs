@@ -132,6 +132,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
 		/// <value>List of unit strings.</value>
 		public string[] UnitList => InvokeServices.DoInvoke<string[]>(() => InternalUnit.GetUnitFamily().Select(u => u.GetUnitString()).ToArray());
 
+		/// <summary>The channels of the meter: those of its reading, or before one (a meter the run gave no reading), those its input measures.</summary>
+		public override int ChannelCount => Data?.Length ?? SetupContext?.Inputs(InputIndex)?.NumTraces.Value ?? 0;
+
 		public override string GetInputChannelName(int ch)
 		{
 			var origChannelName = base.GetInputChannelName(ch);
