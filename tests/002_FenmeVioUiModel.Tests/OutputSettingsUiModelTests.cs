@@ -35,5 +35,49 @@ namespace FenmeVio.UiModel.Tests
                 Assert.Same(model.Analog, model.ActiveConnectorModel);
             }
         }
+
+        [Fact]
+        public void AnOutputEqChoiceGoesToTheEditorAndItsTableCanBeEditedOnceOneIsChosen()
+        {
+            OmManager.Initialize(null);
+            var context = OmManager.Instance.Statebase.SignalPaths[0].SignalPathSetup;
+            var editor = new RecordingEqEditor();
+            using (var setup = SignalPathSetupMeasurement.Create(context))
+            using (var model = new EqSettingUiModel(setup.OutputEqSettings, editor))
+            {
+                Assert.False(model.EditEqCommand.CanExecute(null));
+
+                model.SelectedEq = "Speaker";
+                Assert.Same(setup.OutputEqSettings, editor.Selected);
+                Assert.Equal("Speaker", editor.Eq);
+
+                bool changed = false;
+                model.EditEqCommand.CanExecuteChanged += (s, e) => changed = true;
+                context.OutputEqEditEnabled.Value = true;
+                Assert.True(changed);
+                Assert.True(model.EditEqCommand.CanExecute(null));
+
+                model.EditEqCommand.Execute(null);
+                Assert.Same(setup.OutputEqSettings, editor.Edited);
+            }
+        }
+
+        /// <summary>Records what the EQ chooser hands to the program's EQ dialogs.</summary>
+        private sealed class RecordingEqEditor : IEqEditor
+        {
+            public IoEqSettings Selected { get; private set; }
+            public string Eq { get; private set; }
+            public IoEqSettings Edited { get; private set; }
+
+            public void EditEq(IoEqSettings settings) => Edited = settings;
+
+            public void SelectEq(IoEqSettings settings, string eq)
+            {
+                Selected = settings;
+                Eq = eq;
+            }
+
+            public void ShowInputEq(int inputIndex) => throw new System.NotSupportedException();
+        }
     }
 }
