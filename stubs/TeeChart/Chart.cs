@@ -302,6 +302,9 @@ namespace Steema.TeeChart
         /// <summary>Paints the chart onto any canvas, at the control's size.</summary>
         public void Draw(Graphics g) => this.Chart.Paint(g, new Rectangle(0, 0, this.Width, this.Height));
 
+        /// <summary>Paints the chart onto any canvas, into a rectangle of it (a report's frame).</summary>
+        public void Draw(Graphics g, Rectangle rect) => this.Chart.Paint(g, rect);
+
         protected override void OnPaint(PaintEventArgs e)
         {
             this.Chart.Paint(e.Graphics, this.ClientRectangle);

@@ -34,7 +34,8 @@ namespace Steema.TeeChart.Styles
         }
     }
 
-    public class Series : IDisposable
+    /// <summary>A component, as the chart's designer keeps its series.</summary>
+    public class Series : System.ComponentModel.Component
     {
         static readonly Color[] Palette = { Color.Red, Color.Green, Color.Blue, Color.Orange, Color.Purple, Color.Teal, Color.Brown, Color.Magenta };
 
@@ -131,16 +132,11 @@ namespace Steema.TeeChart.Styles
 
         public void Invalidate() => this.Chart?.Invalidate();
 
-        public void Dispose()
-        {
-            this.Dispose(true);
-            GC.SuppressFinalize(this);
-        }
-
-        protected virtual void Dispose(bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
                 this.Chart?.Series.Remove(this);
+            base.Dispose(disposing);
         }
     }
 }

@@ -299,9 +299,8 @@ namespace DalleVex.FenmeVio.Controls
         /// Each item's Tag holds the result its click handler acts on. A list that already has
         /// items is returned unchanged.
         /// </summary>
-        void BuildRightAxisMenu(ToolStripMenuItem defineAxisMenuItem, ResultBase result)
+        internal static void BuildRightAxisMenu(ToolStripItemCollection items, ResultBase result)
         {
-            ToolStripItemCollection items = defineAxisMenuItem.DropDownItems;
 
             // Nothing to set.
             if (result == null || !result.CanDefineRightAxis || OmManager.Instance.Statebase.ProjectLocked.Value)
@@ -364,21 +363,21 @@ namespace DalleVex.FenmeVio.Controls
             primaryResultViewModel.Dispose();
 	    }
 
-		private void NoneResult_Click(object sender, EventArgs e)
+		private static void NoneResult_Click(object sender, EventArgs e)
 		{
 			var item = (ToolStripMenuItem)sender;
 			var primaryResult = (ResultBase)item.Tag;
 			RemoveSecondaryResult(primaryResult);
 		}
 
-		private void SetRightAxisPrimaryResultMenuItem_Click(object sender, EventArgs eventArgs)
+		private static void SetRightAxisPrimaryResultMenuItem_Click(object sender, EventArgs eventArgs)
 		{
             var item = (ToolStripMenuItem)sender;
             var primaryResult = (ResultBase)item.Tag;
             ShowSetRightAxisPrimaryResultDialog(primaryResult);
         }
 
-        private void SetRightAxisDerivedResultMenuItem_Click(object sender, EventArgs eventArgs)
+        private static void SetRightAxisDerivedResultMenuItem_Click(object sender, EventArgs eventArgs)
 		{
 			var item = (ToolStripMenuItem)sender;
 			var primaryResult = (ResultBase)item.Tag;

@@ -11,6 +11,7 @@ namespace DalleVex.FenmeVio.Dialogs
     using DalleVex.FenmeVio.UserModel;
     using DalleVex.FenmeVio.UserModel.GraphModel;
     using DalleVex.FenmeVio.UserModelServices;
+    using DalleVex.Components;
     using DalleVex.Core;
     using DalleVex.Om.Common;
 
@@ -18,7 +19,7 @@ namespace DalleVex.FenmeVio.Dialogs
 
     internal partial class GraphPropertiesDialog : Form
     {
-        private UserModel.Results.ResultBase _result;
+        private DalleVex.FenmeVio.UserModel.Results.ResultBase _result;
         private AxisControls xaxisControls;
         private AxisControls leftAxisControls;
         private AxisControls rightAxisControls;
@@ -543,7 +544,7 @@ namespace DalleVex.FenmeVio.Dialogs
         /// A null result removes the General, Custom Data and Traces tabs, leaving only the axis
         /// pages. The three axis models are required: each one is dereferenced below.
         /// </summary>
-        public GraphPropertiesDialog(UserModel.Results.ResultBase resultbase, AxisModel xAxisModel, AxisModel leftAxisModel, AxisModel rightAxisModel)
+        public GraphPropertiesDialog(DalleVex.FenmeVio.UserModel.Results.ResultBase resultbase, AxisModel xAxisModel, AxisModel leftAxisModel, AxisModel rightAxisModel)
         {
             InitializeComponent();
             using (new Blocker(this.Name))

@@ -443,7 +443,7 @@ namespace DalleVex.FenmeVio.Graphs
             }
         }
 
-        void AddLabel(double val, string text)
+        internal void AddLabel(double val, string text)
         {
             _labels.Add(new AxisLabel(val, text, true, null));
         }

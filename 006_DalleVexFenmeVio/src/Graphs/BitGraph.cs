@@ -248,7 +248,7 @@ namespace DalleVex.FenmeVio.Graphs
             return new SizeF(w + rem / 2.0f, size.Height);
         }
 
-        protected override Steema.TeeChart.Axis SelectAxis(Point location)
+        protected override Axis SelectAxis(Point location)
         {
             // Returning null means no axis is ever selected by a pointer location.
             return null;

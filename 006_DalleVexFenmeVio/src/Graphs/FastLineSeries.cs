@@ -75,7 +75,7 @@ namespace DalleVex.FenmeVio.Graphs
 
         private bool CanInterpolate()
         {
-            return _graphChannel.DataType != AxisDataType.Toi;
+            return _graphChannel.AxisDataType != AxisDataType.Toi;
         }
 
         private InterpolationType GetInterpolationType(bool interp)

@@ -14,6 +14,7 @@ namespace DalleVex.FenmeVio.Graphs
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
     using TimeoutData = DalleVex.Om.Common.TimeoutData;
+    using VerticalAxis = Steema.TeeChart.Styles.VerticalAxis;
 
     /// <summary>
     /// Trace shown as a TeeChart FastLineSeries; it also holds the static clipping and scaling

@@ -135,7 +135,7 @@ namespace DalleVex.FenmeVio.Graphs
             // Text appears only for the cursor being dragged, converted from the axis value in
             // samples to the unit the setting is shown in.
             if (drawText)
-                return GetString(this.unitReferences.Value, this.InternalXAxis.CalcPosPoint(loc, true), Unit.Sample, unit);
+                return UnitServices.GetString(this.unitReferences.Value, this.InternalXAxis.CalcPosPoint(loc, true), Unit.Sample, unit);
             return string.Empty;
         }
         /// <summary>
@@ -209,7 +209,7 @@ namespace DalleVex.FenmeVio.Graphs
         /// <returns>System.Double.</returns>
         private double GetValueFromPosition(int loc, Unit targetUnit)
         {
-            return GetDouble(this.UnitReferences.Value, InternalXAxis.CalcPosPoint(loc, true), Unit.Sample, targetUnit);
+            return UnitServices.GetDouble(this.UnitReferences.Value, InternalXAxis.CalcPosPoint(loc, true), Unit.Sample, targetUnit);
         }
         /// <summary>
         /// Hits the cursor.

@@ -23,7 +23,7 @@ namespace DalleVex.FenmeVio.Graphs {
         private readonly List<XyPoint> _timeouts = new List<XyPoint>();
         private double[][] _dropouts;
 
-        public void Init(FastLineTrace.AxisParams xAxis, FastLineTrace.AxisParams yAxis, bool ignoreInvalid) {
+        public void Init(FastLineTrace.AxisParams xAxis, FastLineTrace.AxisParams yAxis, bool ignoreInvalid = true) {
             Clear();
             TrimExcess();
             this.xaxis = new FastLineTrace.AxisParams(xAxis);
@@ -90,7 +90,7 @@ namespace DalleVex.FenmeVio.Graphs {
             // If next is also left of it, the point is not drawn.
             if (px < xstart) {
                 if (next != null && next.Px > xstart) {
-                    py = Interpolation.LinInterpY(pt.Py, next.Py, xstart, pt.Px, next.Px);
+                    py = (float)Interpolation.LinInterpY(pt.Py, next.Py, xstart, pt.Px, next.Px);
                     px = xstart;
                 }
                 else {
@@ -99,7 +99,7 @@ namespace DalleVex.FenmeVio.Graphs {
             }
             else if (px > xend) {
                 if (prev != null && prev.Px < xend) {
-                    py = Interpolation.LinInterpY(pt.Py, prev.Py, xend, pt.Px, prev.Px);
+                    py = (float)Interpolation.LinInterpY(pt.Py, prev.Py, xend, pt.Px, prev.Px);
                     px = xend;
                 }
                 else {
@@ -124,7 +124,7 @@ namespace DalleVex.FenmeVio.Graphs {
 
                 // Keeps the band edge that was crossed and moves x along the segment to that edge.
                 py = py > yend ? yend : ystart;
-                px = Interpolation.LinInterpX(pt.Px, otherPt.Px, py, pt.Py, otherPt.Py);
+                px = (float)Interpolation.LinInterpX(pt.Px, otherPt.Px, py, pt.Py, otherPt.Py);
             }
             if (!FastLineTrace.ValidPoint((int)px, (int)py)) {
                 return null;

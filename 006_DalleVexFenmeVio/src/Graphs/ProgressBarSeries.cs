@@ -31,8 +31,8 @@ namespace DalleVex.FenmeVio.Graphs
         /// segment. Must not be null once x is set, because Draw reads its Length.
         /// </summary>
         internal double[] Errors;
-        protected readonly Axis xaxis;
-        protected readonly Axis yaxis;
+        protected readonly Steema.TeeChart.Axis xaxis;
+        protected readonly Steema.TeeChart.Axis yaxis;
         /// <summary>
         /// NaN means nothing to draw; HasData and Draw both test for it.
         /// </summary>

@@ -47,6 +47,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         public int DataIndex => DataInfo.DataIndex;
 
+        /// <summary>What the trace's values are (level, phase, TOI, ...), from its result's type; None without a result.</summary>
+        public AxisDataType AxisDataType => _result?.ResultType.LookupDataAxis() ?? AxisDataType.None;
+
         public int Channel => DataInfo.Channel;
 
         /// <summary>The trace within the channel (a harmonic, a distortion product); 0 where a channel has one trace.</summary>

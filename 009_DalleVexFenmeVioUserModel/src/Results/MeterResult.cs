@@ -310,6 +310,13 @@ namespace DalleVex.FenmeVio.UserModel.Results
 		/// </summary>
 		public IMeterLimits Limits => MeterLimitsSettings;
 
+		/// <summary>Raised when a channel passes or fails its limits anew, or a limit is switched on or off.</summary>
+		public event EventHandler PassedLimitChecksChanged
+		{
+			add { MeterLimitsSettings.PassedLimitChecksChanged += value; }
+			remove { MeterLimitsSettings.PassedLimitChecksChanged -= value; }
+		}
+
 		/// <summary>
 		/// Export the measurement results to a comma-separated values (CSV) file.
 		/// </summary>

@@ -475,6 +475,17 @@ namespace DalleVex.FenmeVio.UserModel.Results
             ChannelsVisibleChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>Shows or hides the trace of a graph channel.</summary>
+        public void SetChannelVisible(GraphChannel gc, bool visible) => SetChannelVisible(gc.DataInfo, visible);
+
+        /// <summary>Shows or hides every trace of a data set (of all data sets for DataSet.All).</summary>
+        public void SetChannelVisible(DataSet dataSet, bool visible)
+        {
+            foreach (GraphChannel gc in GraphChannels.Where(g => dataSet.IsAll || g.DataSet.Equals(dataSet)))
+                SetTraceVisible(gc.DataInfo, visible);
+            ChannelsVisibleChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         /// <summary>Shows or hides one trace of one data set.</summary>
         public void SetChannelVisible(DataSet dataSet, int channel, int channelIndex, bool visible)
         {

@@ -133,7 +133,7 @@ namespace DalleVex.Common.Controls
         }
 
         /// <summary>Smooth text for large sizes, ClearType for the small ones that it keeps sharp.</summary>
-        public static void SetDefaultTextRendering(Graphics graphics, float fontSize)
+        public static void SetDefaultTextRendering(this Graphics graphics, float fontSize)
         {
             graphics.TextRenderingHint = fontSize > 12 ? TextRenderingHint.AntiAliasGridFit : TextRenderingHint.ClearTypeGridFit;
         }

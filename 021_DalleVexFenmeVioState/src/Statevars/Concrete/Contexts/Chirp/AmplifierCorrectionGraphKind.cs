@@ -65,7 +65,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The gain against frequency: as a ratio (<paramref name="useBaseUnits"/>), else in the gain axis's unit (dB or ratio).</summary>
-        public OmDataArray GetGain(ReferencedValues unitRefs, bool useBaseUnits)
+        public OmDataArray GetGain(ReferencedValues unitRefs, bool useBaseUnits = false)
         {
             if (!IsValidResponse)
                 return null;
@@ -75,7 +75,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The phase against frequency, in degrees.</summary>
-        public OmDataArray GetPhase(ReferencedValues unitRefs, bool useBaseUnits)
+        public OmDataArray GetPhase(ReferencedValues unitRefs, bool useBaseUnits = false)
         {
             return IsValidResponse ? new OmDataArray(ComplexGainResp.Value[0].ToArray(), ComplexGainResp.Value[2].ToArray()) : null;
         }
