@@ -54,6 +54,8 @@ namespace DalleVex.API
 		SequenceMode,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 		FenmeVio_AllModes,
+		// The modes with a digital and an analog side (the digital error result views are shown there).
+		FenmeVio_DigitalAnalog,
 		// The two modes under the names the program gives them: the bench (throughput) test view and the basic mode
 		// are bench mode; the sequence view, the advanced and normal mode, a production test (older project files
 		// write ProductionTest where they mean Sequence) and the automatic test run's signal analyzer are sequence mode.

@@ -314,7 +314,7 @@ namespace DalleVex.FenmeVio
             // Measurement modules
             IInstrumentModuleCollection modules = vi.Modules;
             // Every module adds one list entry. An empty collection adds none.
-            foreach( InstrumentModule module in modules )
+            foreach( IInstrumentModule module in modules )
             {
                 this.AddComponentEntry( module.Name, module.Info );
             }

@@ -12,7 +12,6 @@ using DalleVex.Om.Common;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
-using SelectionModel = DalleVex.Om.Common.SelectionModel;
 
 namespace DalleVex.FenmeVio.Controls
 {

@@ -1,4 +1,5 @@
 using DalleVex.FenmeVio.UserModel.Data;
+using DalleVex.API;
 using static DalleVex.Common.Controls.APSpread;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,3 +1,4 @@
+using DalleVex.API;
 using static DalleVex.Common.Controls.APSpread;
 using System.Diagnostics.CodeAnalysis;
 
