@@ -118,5 +118,32 @@ namespace FenmeVio.UiModel.Tests
                 Assert.Equal(primaries[0], results.CurrentResults[0].PrimaryResult);
             }
         }
+
+        [Fact]
+        public void TheDataSetsGridEnablesTogglesAndClearsTheMeasurementsDataSets()
+        {
+            BaseMeasurement measurement = AddMeasurement(MeasurementGroup.Meters, MeasurementType.ThdN);
+            measurement.ResultCollection.Add(MeasurementResultType.AcquiredWaveform);
+            measurement.ResultCollection.AppendSetting.Value = true;
+            Assert.True(measurement.Run());
+            Assert.True(measurement.Run());
+            var dialogs = new WindowlessHost(typeof(IDialogService)) { Answer = true };
+            DialogUtilities.DialogService = (IDialogService)dialogs.GetTransparentProxy();
+            using (var grid = new DataSets.DataSetsGridUiModel(measurement.ResultCollection))
+            {
+                Assert.Equal(2, grid.DataSets.Count);
+                grid.DisableAllDataSetsCommand.Execute(null);
+                Assert.All(measurement.ResultCollection.DataSets, d => Assert.False(measurement.ResultCollection.GetDataSetEnabled(d)));
+                DalleVex.Om.Common.DataSet kept = grid.DataSets[1].DataSet;
+                grid.DataSets[1].IsSelected = true;
+
+                grid.ToggleEnabledStateOfSelectedDataSetsCommand.Execute(null);
+                grid.ClearDisabledDataSetsCommand.Execute(null);
+
+                Assert.Equal(new[] { kept }, measurement.ResultCollection.DataSets);
+                Assert.Single(grid.DataSets);
+                Assert.True(grid.DataSets[0].IsEnabled);
+            }
+        }
     }
 }

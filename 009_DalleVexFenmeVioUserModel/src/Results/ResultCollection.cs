@@ -149,7 +149,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
 		public bool GetDataSetEnabled(DataSet ds)
 		{
-			return _resultsList.GetDataSetActive(ds);
+			// The shown state that SetDataSetEnabled writes (Active is the set the last run measured into).
+			var dsInfo = _resultsList.DataSetInfos[ds];
+			return dsInfo != null && dsInfo.Enabled.Value;
 		}
 
 		public void SetDataSetEnabled(DataSet ds, bool enabled)
