@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using DalleVex.API;
-using DalleVex.API.Controls;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Graphs;
 using DalleVex.FenmeVio.Reports;
@@ -17,8 +16,6 @@ using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UiModel;
-using DalleVex.FenmeVio.UiModel.Components;
-using DalleVex.FenmeVio.UiModel.Results;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.FenmeVio.UserModel.Reports;
@@ -33,10 +30,7 @@ using DalleVex.Om.StatebaseServices.ConcreteKinds;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Export.Pdf;
 using PdfExport = DataDynamics.ActiveReports.Export.Pdf.PdfExport;
-using DalleVex.FenmeVio.UiModel.Scaffolding;
 using DalleVex.AppServices;
-using FenmeVio.UiModel.Components;
-using Hardware.Generic;
 using FenmeVio.UiModel.Results;
 
 namespace DalleVex.FenmeVio.Controls
