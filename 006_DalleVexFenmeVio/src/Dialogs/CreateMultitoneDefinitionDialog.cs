@@ -11,6 +11,7 @@ using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.Common;
+using DalleVex.Om.Wave;
 using DalleVex.Processing.Measurements.Multitone;
 using System;
 using System.Windows.Forms;

@@ -4,6 +4,9 @@ using System.Linq;
 
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.FenmeVio.Forms;
+using DalleVex.FenmeVio.UserModel;
+using DalleVex.FenmeVio.UserModel.Measurements;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

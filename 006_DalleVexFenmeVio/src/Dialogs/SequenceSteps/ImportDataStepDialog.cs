@@ -3,6 +3,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.FenmeVio.Controls;
+using DalleVex.FenmeVio.Properties;
+using DalleVex.FenmeVio.UserModel;
+using DalleVex.FenmeVio.UserModel.Services;
 
 namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 {
