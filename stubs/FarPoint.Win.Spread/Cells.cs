@@ -399,6 +399,8 @@ namespace FarPoint.Win.Spread
             (this.Row == -1 || (row >= this.Row && row < this.Row + this.RowCount)) &&
             (this.Column == -1 || (column >= this.Column && column < this.Column + this.ColumnCount));
 
+        public bool IsValidRange(SheetView sheet) => this.IsValidRange(sheet.RowCount, sheet.ColumnCount);
+
         public bool IsValidRange(int rowCount, int columnCount) =>
             (this.Row == -1 || (this.Row >= 0 && this.Row + this.RowCount <= rowCount)) &&
             (this.Column == -1 || (this.Column >= 0 && this.Column + this.ColumnCount <= columnCount));

@@ -143,6 +143,13 @@ namespace FarPoint.Win.Spread
         public int GetViewportBottomRow(int sheetIndex, int rowViewportIndex) => Math.Max(this.topRow, this.LastVisibleRow() - 1);
         public void SetViewportTopRow(int rowViewportIndex, int row) { this.topRow = Math.Max(0, row); this.UpdateScrollBars(); this.Invalidate(); }
 
+        /// <summary>Scrolls the sheet (when it is the one shown) so that the row is its first unfrozen one.</summary>
+        public void SetViewportTopRow(int sheetIndex, int rowViewportIndex, int row)
+        {
+            if (sheetIndex != this.activeSheetIndex) return;
+            this.SetViewportTopRow(rowViewportIndex, row);
+        }
+
         /// <summary>Scrolls the sheet (when it is the one shown) so that the column is its first unfrozen one.</summary>
         public void SetViewportLeftColumn(int sheetIndex, int columnViewportIndex, int column)
         {

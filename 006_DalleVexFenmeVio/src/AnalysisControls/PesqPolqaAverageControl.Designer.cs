@@ -15,7 +15,6 @@ using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.UserModel.Properties;
 using DalleVex.Components;
 using FarPoint.Win.Spread.CellType;
-using Label = DalleVex.Components.Label;
 using UserControl = System.Windows.Forms.UserControl;
 
 namespace DalleVex.FenmeVio.AnalysisControls {

@@ -20,6 +20,7 @@ using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.Wave;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 
 namespace DalleVex.FenmeVio.AnalysisControls {

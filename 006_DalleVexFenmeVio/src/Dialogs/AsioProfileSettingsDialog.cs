@@ -13,6 +13,7 @@ namespace DalleVex.FenmeVio.Dialogs
     using Common;
     using Controls;
     using Core;
+    using Forms;
     using FarPoint.Win.Spread;
     using FarPoint.Win.Spread.Model;
     using Om.StatebaseServices;
