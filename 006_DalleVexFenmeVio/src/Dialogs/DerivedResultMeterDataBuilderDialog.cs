@@ -14,6 +14,7 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 #endregion
 
 namespace DalleVex.FenmeVio.Dialogs

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Properties;

@@ -1,10 +1,10 @@
 using DalleVex.FenmeVio.Properties;
 using System;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using API = DalleVex.API;
 using Components = DalleVex.Components;
 using Controls = DalleVex.FenmeVio.Controls;
-using Services = DalleVex.API.Services;
 using UserModels = DalleVex.FenmeVio.UserModel;
 using Utility = DalleVex.Common.Controls.Utility;
 using RFState = DalleVex.FenmeVio.State.Statebase;

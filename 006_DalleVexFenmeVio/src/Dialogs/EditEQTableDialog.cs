@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using FenmeVio.UiModel;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
