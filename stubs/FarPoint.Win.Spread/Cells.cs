@@ -261,7 +261,7 @@ namespace FarPoint.Win.Spread
         public float GetPreferredHeight() => this.owner.Area.Sheet.GetPreferredRowHeight(this.owner.Area, this.Index);
     }
 
-    public class Columns
+    public class Columns : System.Collections.IEnumerable
     {
         readonly Dictionary<int, Column> items = new Dictionary<int, Column>();
         readonly Func<int> count;
@@ -290,6 +290,11 @@ namespace FarPoint.Win.Spread
             if (!this.items.TryGetValue(index, out Column c))
                 this.items[index] = c = new Column(this, index);
             return c;
+        }
+
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            for (int i = 0; i < this.Count; i++) yield return this.Get(i);
         }
 
         internal void Clear() => this.items.Clear();

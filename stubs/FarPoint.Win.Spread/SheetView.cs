@@ -70,6 +70,9 @@ namespace FarPoint.Win.Spread.Model
         public event SheetSelectionModelEventHandler Changed;
 
         internal IReadOnlyList<FarPoint.Win.Spread.CellRange> Ranges => this.ranges;
+
+        /// <summary>A selected block (Count gives how many).</summary>
+        public FarPoint.Win.Spread.CellRange this[int index] => this.ranges[index];
         internal SelectionPolicy Policy { get; set; } = SelectionPolicy.MultiRange;
 
         public void SetSelection(int row, int column, int rowCount, int columnCount)
@@ -318,6 +321,22 @@ namespace FarPoint.Win.Spread
         }
 
         public float GetPreferredColumnWidth(int column) => this.GetPreferredColumnWidth(this.data, column);
+
+        /// <summary>
+        /// The width a column's cells need; with ignoreHeaders the column header's text is left out. Headers
+        /// are measured as their text here whatever the force flags say.
+        /// </summary>
+        public float GetPreferredColumnWidth(int column, bool ignoreHeaders, bool forceColumnHeaderAsTextWidth = false, bool forceRowHeaderAsTextWidth = false)
+        {
+            if (!ignoreHeaders)
+                return this.GetPreferredColumnWidth(this.data, column);
+            using (var bmp = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(bmp))
+                return Enumerable.Range(0, this.rowCount).Select(r => this.PreferredSize(g, this.data, r, column).Width).DefaultIfEmpty(0).Max();
+        }
+
+        /// <summary>Whether the sheet is shown (a hidden sheet keeps its data).</summary>
+        public bool Visible { get; set; } = true;
 
         internal float GetPreferredRowHeight(CellArea area, int row)
         {
