@@ -5,6 +5,7 @@ using Xunit;
 
 namespace DalleVex.FenmeVio.Tests
 {
+    [Collection(nameof(ReportProject))]
     public class WordExportTests
     {
         [Fact]
@@ -20,7 +21,8 @@ namespace DalleVex.FenmeVio.Tests
                 Assert.True(report.HasMeasurementResults);
                 string file = Path.Combine(folder, "report" + WordExport.FileExtension);
 
-                report.ExportWord(file);
+                // Through the API, which hands the custom (Word layout) export to the program's report.
+                project.Report.ExportCustom(file, DalleVex.API.ReportUpdateBehavior.ExportAsSeparateReports);
 
                 using (var word = WordprocessingDocument.Open(file, false))
                 {

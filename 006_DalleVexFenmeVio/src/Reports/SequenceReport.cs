@@ -40,6 +40,33 @@ namespace DalleVex.FenmeVio.Reports
             project.NameChanged += Project_NameChanged;
             project.Sequencer.SequenceStarting += Sequencer_SequenceStarting;
             WatchMeasurements();
+            // The API's exports of the project's report (its report settings) are this report's.
+            SequenceReportModel api = project.ReportSettings;
+            api.OnExportPdf += ExportPdf;
+            api.OnExportRtf += ExportRtf;
+            api.OnExportHtml += ExportHtml;
+            api.OnExportXls += ExportData;
+            api.OnExportMat += ExportData;
+            api.OnExportText += ExportTextOrXls;
+            api.OnExportCustom += ExportCustom;
+        }
+
+        private void ExportPdf(string fileName) => RunAndSave(fileName, ReportExportFormat.Pdf);
+
+        private void ExportRtf(string fileName) => RunAndSave(fileName, ReportExportFormat.Rtf);
+
+        private void ExportHtml(string fileName) => RunAndSave(fileName, ReportExportFormat.Html);
+
+        private void ExportData(string fileName) => ExportTextOrXls(fileName, false);
+
+        /// <summary>The custom (Word layout) report: a new document each time, whatever the update behavior asks.</summary>
+        private void ExportCustom(string fileName, ReportUpdateBehavior updateBehavior, bool checkFormat) => ExportWord(fileName);
+
+        /// <summary>Runs the report and saves it in a laid-out format, as the export dialog does.</summary>
+        private void RunAndSave(string fileName, ReportExportFormat format)
+        {
+            Run();
+            SaveReport(fileName, GetExportFileFilter(format, false), ReportUpdateBehavior.Replace);
         }
 
         public override bool ShowAdvancedReportSettings => true;
@@ -292,6 +319,17 @@ namespace DalleVex.FenmeVio.Reports
                 UnwatchMeasurements();
                 project.NameChanged -= Project_NameChanged;
                 project.Sequencer.SequenceStarting -= Sequencer_SequenceStarting;
+                SequenceReportModel api = project.ReportSettings;
+                if (api != null)
+                {
+                    api.OnExportPdf -= ExportPdf;
+                    api.OnExportRtf -= ExportRtf;
+                    api.OnExportHtml -= ExportHtml;
+                    api.OnExportXls -= ExportData;
+                    api.OnExportMat -= ExportData;
+                    api.OnExportText -= ExportTextOrXls;
+                    api.OnExportCustom -= ExportCustom;
+                }
             }
             base.Dispose(disposing);
         }
