@@ -51,7 +51,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
             inputChannelSelectorComboRegulationChannelLevel.Initialize(_contextRecord.SetupContext, _measurement.InternalRegulationSettings.MeasuredChannelSetting);
             inputChannelSelectorComboMeasuredChannelThdN.Initialize(_contextRecord.SetupContext, _measurement.InternalRegulationSettings.MeasuredChannelSetting);
 
-            settingComboBoxRegulationTarget.Setting = meas.InternalRegulationSettings.TargetSetting;
+            settingComboBoxRegulationTarget.Setting = meas.InternalRegulationSettings.TargetTypeSetting;
             settingComboBoxTargetLevel.Setting = ((ITargetChannelRegulationSettings)_measurement.RegulationSettings).TargetValue;
             settingComboBoxWeighting.Setting = _measurement.WeightingFilterSetting;
             settingTextBoxLowpass.Setting = _measurement.LowpassFilterFrequency;

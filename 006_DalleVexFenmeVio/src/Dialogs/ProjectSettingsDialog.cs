@@ -24,6 +24,7 @@ using DalleVex.Om.Common;
 using DalleVex.Om.PpcLib;
 using DalleVex.Om.StatebaseServices;
 using FileFilter = DalleVex.FenmeVio.State.FileFilter;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

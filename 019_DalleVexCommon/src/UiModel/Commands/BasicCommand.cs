@@ -16,7 +16,7 @@ namespace FenmeVio.UiModel.Commands
         private readonly List<Action> _unobserve = new List<Action>();
 
         public BasicCommand(Action execute)
-            : this(_ => execute(), null)
+            : this(_ => execute(), (Func<object, bool>)null)
         {
         }
 
@@ -26,7 +26,12 @@ namespace FenmeVio.UiModel.Commands
         }
 
         public BasicCommand(Action<object> execute)
-            : this(execute, null)
+            : this(execute, (Func<object, bool>)null)
+        {
+        }
+
+        public BasicCommand(Action<object> execute, Func<bool> canExecute)
+            : this(execute, canExecute == null ? (Func<object, bool>)null : _ => canExecute())
         {
         }
 
