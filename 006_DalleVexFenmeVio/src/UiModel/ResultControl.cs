@@ -3,7 +3,6 @@ using DalleVex.API;
 using DalleVex.FenmeVio.UiModel;
 using DalleVex.FenmeVio.UserModel;
 using Om = DalleVex.Om;
-using Nms = DalleVex.Om.NameMetaServices;
 
 namespace DalleVex.FenmeVio.UiModel
 {
