@@ -19,6 +19,7 @@ using DalleVex.Common.Controls;
 using DalleVex.Om.Common;
 using DalleVex.Om.RealTime;
 using DalleVex.FenmeVio.State;
+using Facade = DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.Core;
 using MeasurementProgressEventHandler = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.MeasurementProgressEventHandler;

@@ -8,12 +8,10 @@ namespace DalleVex.FenmeVio.UiModel
 	using Core;
 	using Dialogs;
 	using Om.Common;
-	using Om.Framework;
 	using Properties;
 	using Reports;
 	using State;
 	using State.Facade;
-	using Om.Framework.AxisVector;
 	using API;
 	using System.Drawing;
 	using UserModel;

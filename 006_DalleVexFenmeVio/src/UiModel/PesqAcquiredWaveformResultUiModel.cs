@@ -16,7 +16,6 @@ namespace DalleVex.FenmeVio.UiModel
 	using Core;
 	using Om;
 	using Om.Common;
-	using Om.Framework;
 	using Processing.Vector;
 	using Properties;
 	using Reports;
