@@ -179,8 +179,28 @@ namespace DalleVex.FenmeVio.State.Facade
             {
                 Statebase.SetRealTimeStatus(status);
             }
-            if (_monitorsStarted && _streaming && Statebase.SignalMonitorsEnabled.Value)
+            if (_monitorsStarted && _streaming && Statebase.SignalMonitorsEnabled.Value && !ThrottledNow())
                 Statebase.BenchMode.ReadMeters();
+        }
+
+        private bool _throttleReadings;
+        private DateTime _lastThrottledReading;
+
+        /// <summary>
+        /// Throttles the bench meters' time-domain readings while a blocking action runs that asks for it
+        /// (BlockingAction.ThrottleTimeDomainReadings): the idle work then reads them at most once a second.
+        /// </summary>
+        public void ThrottleReadings(bool throttle) => _throttleReadings = throttle;
+
+        private bool ThrottledNow()
+        {
+            if (!_throttleReadings)
+                return false;
+            DateTime now = DateTime.UtcNow;
+            if (now - _lastThrottledReading < TimeSpan.FromSeconds(1))
+                return true;
+            _lastThrottledReading = now;
+            return false;
         }
 
         /// <summary>Closes the connection to the instrument at the program's end.</summary>
