@@ -257,6 +257,27 @@ namespace DalleVex.FenmeVio.Dialogs
             return bResult;
         }
 
+
+        /// <summary>
+        /// Opens the properties dialog of a derived result modally over the main form. A result
+        /// with no derived edit properties has nothing to edit, so no dialog opens. A new result
+        /// is already in its collection (its callers add it first), so cancelling keeps it and the
+        /// dialog only reverts the edits made in it.
+        /// </summary>
+        public void ShowDerivedResultPropertiesDialog(ResultBase result, bool isNew)
+        {
+            var properties = result?.DerivedResultEditProperties;
+            if (properties == null)
+            {
+                return;
+            }
+
+            using (var dlg = new DerivedResultPropertiesDialog(properties))
+            {
+                dlg.ShowDialog(InstanceMgr.MainForm);
+            }
+        }
+
         #endregion
 
         #region Set Dbr Windows
@@ -481,9 +502,9 @@ namespace DalleVex.FenmeVio.Dialogs
         }
 
         public void ShowBrowseWavFileDialog(bool allowPcm, bool allowEncoded, Action<string> handleSelectedFile,
-                                            [AllowNull] string initialDirectory = null,
-                                            [AllowNull] string prefName = null,
-                                            [AllowNull] Action<string> updateGeneratorWaveform = null)
+                                            string initialDirectory = null,
+                                            string prefName = null,
+                                            Action<string> updateGeneratorWaveform = null)
         {
             var fileName = string.Empty;
             using (var dlg = new OpenFileDialog
@@ -1002,7 +1023,7 @@ namespace DalleVex.FenmeVio.Dialogs
             return mac;
         }
 
-        public void ShowAdvanceBluetoothWindow(BluetoothLeChipUiModel model)
+        public void ShowAdvanceBluetoothWindow(BluetoothLeUiModel model)
         {
             if (_advancedBluetooth5Window != null)
             {
