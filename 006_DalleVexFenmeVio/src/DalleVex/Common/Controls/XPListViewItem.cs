@@ -88,6 +88,19 @@ namespace DalleVex.Common.Controls
             }
         }
 
+        /// <summary>Docks the result's window in the main window (true) or floats it (false).</summary>
+        public void Dock(bool dock)
+        {
+            if (dock)
+            {
+                Result?.Dock();
+            }
+            else
+            {
+                Result?.Undock();
+            }
+        }
+
         /// <summary>
         /// Lets go of the result (stops following its changes, drops the thumbnail) and takes the item
         /// out of its list.
