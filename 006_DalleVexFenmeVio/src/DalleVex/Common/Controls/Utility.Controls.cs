@@ -280,7 +280,7 @@ namespace DalleVex.Common.Controls
         }
 
         /// <summary>Fills the combo box, selects the text given, and widens it, if need be, to show its widest item.</summary>
-        public static void PopulateComboBoxEnforceMinimumWidth(ToolStripComboBox comboBox, IEnumerable<string> texts, string selectedText)
+        public static void PopulateComboBoxEnforceMinimumWidth(this ToolStripComboBox comboBox, IEnumerable<string> texts, string selectedText)
         {
             comboBox.Items.Clear();
             comboBox.Items.AddRange(texts.Cast<object>().ToArray());

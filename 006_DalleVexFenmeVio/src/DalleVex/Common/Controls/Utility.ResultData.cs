@@ -78,6 +78,14 @@ namespace DalleVex.Common.Controls
             }
         }
 
+        /// <summary>Fills the combo box with the data sets (the items are the sets) and selects the one given.</summary>
+        public static void PopulateDataSetComboBox(this ToolStripComboBox comboBox, IEnumerable<DataSet> dataSets, DataSet selected)
+        {
+            comboBox.Items.Clear();
+            comboBox.Items.AddRange(dataSets.Cast<object>().ToArray());
+            comboBox.SelectedItem = selected;
+        }
+
         /// <summary>
         /// Colours the grid rows (from firstRow to lastRow, shifted by rowOffset) of the channel's
         /// column pair whose x values lie between a pair of limit crossings, and notes the rows
