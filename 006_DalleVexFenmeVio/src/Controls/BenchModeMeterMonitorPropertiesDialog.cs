@@ -3,8 +3,8 @@ using System.Windows.Forms;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModelServices;
 using SD = System.Drawing;
+using GraphModel = DalleVex.FenmeVio.UserModel.GraphModel;
 
-using DalleVex.FenmeVio._Base;
 using DalleVex.FenmeVio.Dialogs;
 
 using DalleVex.API;

@@ -136,7 +136,7 @@ namespace DalleVex.FenmeVio.Controls
             _meter.ChannelCount.ValueChanged += DataOnValueChanged;
             _meterType = meter.ResultType.ToMonitor();
 
-            MeterResult = new MeterResult(new ResultParameters(null, null), (MeterKind)_meter);
+            MeterResult = new MeterResult(new ResultParameters(null, null, PreferencesType.Chassis), (MeterKind)_meter);
             _undockedToolStrip = toolStrip;
 
             // Keep a snapshot of the designer menu items. PopulateContextMenu takes them out and

@@ -366,6 +366,27 @@ namespace DalleVex.FenmeVio.Forms
 			toolStripButtonSaveMonitorMeterData.Enabled = _benchMode.MeterCollection.Count > 0;
 		}
 
+		/// <summary>
+		/// Asks for a file and writes every meter's readings to it (a file that is there is written anew).
+		/// </summary>
+		private void toolStripButtonSaveMeterData_Click(object sender, EventArgs e)
+		{
+			using (var saveDialog = new SaveFileDialog())
+			{
+				Utility.InitializeFileDialogFilter(saveDialog, State.FileFilter.CsvOrXlsx.ToResourceString());
+				if (saveDialog.ShowDialog(this) != DialogResult.OK)
+					return;
+				try
+				{
+					_benchMode.MeterCollection.SaveMeterData(saveDialog.FileName, false);
+				}
+				catch (APException ex)
+				{
+					UserModel.Services.ErrorService.ReportError(ex, false);
+				}
+			}
+		}
+
 		private void toolStripButtonStartSignalMonitor_Click(object sender, EventArgs e)
 		{
 			_benchMode.Meters.Enabled = !_benchMode.Meters.Enabled;

@@ -10,7 +10,6 @@ using DalleVex.Common;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using DalleVex.UiServices;
-using Win32 = DalleVex.UiServices.Win32ImportMethods;
 
 namespace DalleVex.FenmeVio.Forms
 {
@@ -563,7 +562,7 @@ namespace DalleVex.FenmeVio.Forms
             // runs once for the restored size.
             if (_firstLoad && InstanceMgr.IsRunning)
             {
-                Win32.SendMessage(this.Handle, WmExitSizeMove, 0, System.IntPtr.Zero);
+                Win32ImportMethods.SendMessage(this.Handle, WmExitSizeMove, 0, System.IntPtr.Zero);
                 _firstLoad = false;
             }
         }

@@ -55,6 +55,9 @@ namespace DalleVex.FenmeVio.UserModel
 
         public EnumSetting<RegulationSource> AdjustSourceSetting { get; private set; }
 
+        /// <summary>The regulation's method: the source it adjusts. The views show and enable their regulate buttons with it.</summary>
+        public EnumSetting<RegulationSource> MethodSetting => AdjustSourceSetting;
+
         public DoubleSetting StartValueSetting { get; private set; }
 
         public DoubleSetting StopValueSetting { get; private set; }
