@@ -5,6 +5,7 @@ using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Forms;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common.Controls;
 using DalleVex.Components;

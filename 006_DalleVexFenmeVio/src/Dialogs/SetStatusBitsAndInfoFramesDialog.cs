@@ -8,6 +8,7 @@ using DalleVex.FenmeVio.Forms;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.Components;
+using SignalPathSetup = DalleVex.FenmeVio.UserModel.SignalPathSetup;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

@@ -18,6 +18,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Services;
+using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 

@@ -7,7 +7,6 @@ using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Measurements;
-using DalleVex.FenmeVio.UserModel.Measurements.InputMeasurands;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModel.SignalPathSetup;

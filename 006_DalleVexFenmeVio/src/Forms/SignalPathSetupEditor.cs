@@ -793,7 +793,73 @@ namespace DalleVex.FenmeVio.Forms
         /// Output EQ tables use the full help topic and input tables use the small one.
         /// </summary>
         void IEqEditor.EditEq(IoEqSettings settings) => 
-            EditEqTableDialog.EditEqTable(settings.GetEditEqParams(), _handle, settings.IsOutput ? HelpContextId.AnalyzerEqTable : HelpContextId.AnalyzerEqTableSmall);
+            EditEQTableDialog.EditEqTable(settings.GetEditEqParams(), _handle, settings.IsOutput ? HelpContextId.AnalyzerEqTable : HelpContextId.AnalyzerEqTableSmall);
+
+        /// <summary>
+        /// The EQ of one input: track-first, and for each active channel its EQ chooser and the
+        /// button that edits its table. A choice goes through SelectEq, as the output EQ's does, so
+        /// the "create new" and "load from file" entries work here too.
+        /// </summary>
+        void IEqEditor.ShowInputEq(int inputIndex)
+        {
+            var eqs = _setup.Inputs[inputIndex].InputEqSettings;
+            using (var form = new Form())
+            {
+                form.Text = Properties.Resources.InputEqTitle;
+                form.FormBorderStyle = FormBorderStyle.FixedDialog;
+                form.MinimizeBox = form.MaximizeBox = form.ShowInTaskbar = false;
+                form.StartPosition = FormStartPosition.CenterParent;
+                form.AutoSize = true;
+                form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+                var table = new TableLayoutPanel { AutoSize = true, ColumnCount = 3, Dock = DockStyle.Fill, Padding = new Padding(8) };
+                var trackFirst = new DalleVex.Components.SettingCheckBox { Setting = eqs.TrackFirstSetting, Text = Properties.Resources.TrackFirstChannel, AutoSize = true };
+                table.Controls.Add(trackFirst, 0, 0);
+                table.SetColumnSpan(trackFirst, 3);
+                var detach = new System.Collections.Generic.List<Action>();
+                for (int ch = 0; ch < eqs.Count; ch++)
+                {
+                    var channel = eqs.GetChannel(ch);
+                    int index = ch;
+                    if (!_settingsToSelectorLookup.ContainsKey(channel))
+                    {
+                        _settingsToSelectorLookup[channel] = new EqSelector(channel);
+                    }
+
+                    var label = new Label { Text = ResourceService.GetString(ResourceString.ChannelIndex_Number, ch + 1), AutoSize = true, Anchor = AnchorStyles.Left };
+                    var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 };
+                    var edit = new Button { Text = Properties.Resources.ButtonEdit_Text, AutoSize = true };
+                    EventHandler refresh = (sender, e) =>
+                    {
+                        combo.Items.Clear();
+                        combo.Items.AddRange(channel.EqNames);
+                        combo.SelectedItem = channel.Eq;
+                        // With track-first on, every channel runs the first channel's EQ.
+                        combo.Enabled = index == 0 || !eqs.TrackFirst;
+                        edit.Enabled = combo.Enabled && channel.EditEnabled.Value;
+                    };
+                    refresh(null, EventArgs.Empty);
+                    combo.SelectionChangeCommitted += (sender, e) => ((IEqEditor)this).SelectEq(channel, (string)combo.SelectedItem);
+                    edit.Click += (sender, e) => ((IEqEditor)this).EditEq(channel);
+                    channel.EqNamesChanged += refresh;
+                    channel.SignalDefinitionChanged += refresh;
+                    eqs.TrackFirstSetting.ValueChanged += refresh;
+                    detach.Add(() =>
+                    {
+                        channel.EqNamesChanged -= refresh;
+                        channel.SignalDefinitionChanged -= refresh;
+                        eqs.TrackFirstSetting.ValueChanged -= refresh;
+                    });
+                    table.Controls.Add(label, 0, ch + 1);
+                    table.Controls.Add(combo, 1, ch + 1);
+                    table.Controls.Add(edit, 2, ch + 1);
+                }
+
+                form.Controls.Add(table);
+                form.ShowDialog(_handle);
+                trackFirst.Setting = null;
+                detach.ForEach(d => d());
+            }
+        }
 
         void IEqEditor.SelectEq(IoEqSettings settings, string eq)
         {

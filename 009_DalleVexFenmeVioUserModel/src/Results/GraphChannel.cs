@@ -28,10 +28,10 @@ namespace DalleVex.FenmeVio.UserModel.Results
         }
 
         /// <param name="info">The data set, channel and trace the channel shows.</param>
-        /// <param name="result">The result it belongs to, or null.</param>
+        /// <param name="result">The result it belongs to, or null (a row of a grid named by its channel).</param>
         /// <param name="label">The label the user gave the trace, or null for the default one.</param>
         /// <param name="channelName">Gives the channel's name, or null for the input channel's name.</param>
-        public GraphChannel(DataChannelInfo info, ResultBase result, string label = null, Func<string> channelName = null)
+        public GraphChannel(DataChannelInfo info, ResultBase result = null, string label = null, Func<string> channelName = null)
         {
             DataInfo = info ?? DataChannelInfo.None;
             _result = result;

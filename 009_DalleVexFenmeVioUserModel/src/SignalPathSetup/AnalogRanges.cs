@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -17,7 +18,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
     /// <see cref="ActiveRangeCount"/> rows while <see cref="Enabled"/>, that is while the signal
     /// path has analog channels.
     /// </summary>
-    public abstract class AnalogRanges : MarshalByRefObject, IAnalogRanges, INotifyPropertyChanged, IDisposable
+    public abstract class AnalogRanges : MarshalByRefObject, IAnalogRanges, INotifyPropertyChanged, IDisposable, IEnumerable<DoubleSetting>
     {
         private readonly IIntKind_ReadOnly _channelCount;
         private readonly List<DoubleSetting> _ranges;
@@ -55,7 +56,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         public int ActiveRangeCount => InvokeServices.DoInvoke(() => Math.Min(_channelCount.Value, _ranges.Count));
 
         /// <summary>The range of a channel.</summary>
-        public DoubleSetting this[int channel] => _ranges[channel];
+        public IDoubleSetting this[int channel] => _ranges[channel];
 
         public bool AutoRange
         {
@@ -79,6 +80,11 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         public string[] UnitList => ((IUnitSettings)_ranges[0]).UnitList;
 
         public int Count => ActiveRangeCount;
+
+        /// <summary>Every range of the connector, the inactive ones too, so a grid can let go of all it watched.</summary>
+        public IEnumerator<DoubleSetting> GetEnumerator() => _ranges.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         /// <summary>The name a range grid shows for a channel's row.</summary>
         public abstract string GetChannelName(int channel);
