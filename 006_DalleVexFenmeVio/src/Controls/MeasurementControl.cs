@@ -10,6 +10,7 @@ using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.Common;
 using DalleVex.Common.Controls;
 using DalleVex.Components.WPF.SignalPathSetup;
+using DalleVex.Components.WPF.Common;
 using System.Reactive.Linq;
 
 namespace DalleVex.FenmeVio.Controls

@@ -44,6 +44,7 @@ using DalleVex.Components.WPF.TEDS;
 using DalleVex.Core;
 using DalleVex.Core.Services;
 using DialogResult = System.Windows.Forms.DialogResult;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

@@ -9,6 +9,7 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.Components.WPF;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {
@@ -58,7 +59,7 @@ namespace DalleVex.FenmeVio.Dialogs
 
 		private void GpiData_ValueChanged(object sender, EventArgs e)
 		{
-			foreach (var sg in Project.SequenceCollection)
+			foreach (SequenceGroup sg in Project.SequenceCollection)
 			{
 				// Nothing starts from a GPI change in demo mode or while a sequence is already
 				// running.
@@ -144,7 +145,7 @@ namespace DalleVex.FenmeVio.Dialogs
 			get
 			{
 				var sequenceCollection = Project.SequenceCollection;
-				foreach (var sg in sequenceCollection)
+				foreach (SequenceGroup sg in sequenceCollection)
 				{
 					// Only sequences with at least one checked measurement are offered as actions.
 					if (OmManager.Instance.Statebase.Sequencer.HasCheckedMeasurements(sg.Index))

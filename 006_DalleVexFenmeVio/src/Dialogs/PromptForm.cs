@@ -18,6 +18,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Generators;
+using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common.Controls;
 using DalleVex.Components;
@@ -402,7 +403,7 @@ namespace DalleVex.FenmeVio.Dialogs
                             longestString = info.Text;
                             maxWidth = curWidth;
                         }
-                        if (info.ImageIndex != APImageIndex.None)
+                        if (info.ImageIndex != ImageDescriptor.None)
                         {
                             // One image slot is reserved when any shown button has an image, so
                             // every button gets the same width.
@@ -770,7 +771,7 @@ namespace DalleVex.FenmeVio.Dialogs
                         var button = CreateButton(info.Text, preferred, new Point(curX, y), info.Warning);
                         button.NotifyDefault(info.IsDefaultButton);
                         button.Tag = info;
-                        if (info.ImageIndex != APImageIndex.None)
+                        if (info.ImageIndex != ImageDescriptor.None)
                         {
                             imageManager1.SetAPImageList(button, "ImageManager");
                             button.ImageIndex = (int)info.ImageIndex;

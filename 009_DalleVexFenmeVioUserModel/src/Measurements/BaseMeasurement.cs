@@ -646,9 +646,14 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             return RunAction(OnStartAnalyze, progress => ContextRecord.AnalyzeFiles(progress));
         }
 
-        /// <summary>Lets a listening view enable its start button again.</summary>
-        public void EnableStart()
+        /// <summary>Whether a view may offer the start of the measurement (false while its batch run goes on).</summary>
+        public bool StartEnabled { get; private set; } = true;
+
+        /// <summary>Lets a listening view disable its start button while a batch run goes on, and enable it again.</summary>
+        public void EnableStart(bool enable)
         {
+            StartEnabled = enable;
+            OnPropertyChanged(nameof(StartEnabled));
             OnPropertyChanged(nameof(IsGeneratorOn));
         }
 

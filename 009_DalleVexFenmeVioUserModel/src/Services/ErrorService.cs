@@ -32,11 +32,19 @@ namespace DalleVex.FenmeVio.UserModel.Services
         ///     Pops up a message box with the specified error
         /// </summary>
         /// <param name="ex">The exception to report</param>
-        public static void ReportError(this APException ex, bool forceThrowException = false)
+        /// <param name="forceThrowException">The exception goes back to the caller instead of a message box</param>
+        /// <param name="log">The error is also written to the program's trace log (false: an error the user caused, such as a bad import file)</param>
+        /// <param name="errorOnly">Only the error's message is shown, without the details of its exception</param>
+        public static void ReportError(this APException ex, bool forceThrowException = false, bool log = true, bool errorOnly = false)
         {
+            string details = ex.GetExceptionDetails();
+            if (log)
+            {
+                System.Diagnostics.Trace.TraceError(details);
+            }
             // The report is marshalled through InvokeServices, while ReportWarning calls the
             // delegate directly on the current thread.
-            InvokeServices.DoInvoke(() => { _doExceptionReport(ex, false, ex.GetExceptionDetails(), forceThrowException); });
+            InvokeServices.DoInvoke(() => { _doExceptionReport(ex, false, errorOnly ? null : details, forceThrowException); });
         }
 
         public static void ReportError(APError errorCode, bool forceThrowException = false)
