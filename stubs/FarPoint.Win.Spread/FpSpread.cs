@@ -140,6 +140,7 @@ namespace FarPoint.Win.Spread
 
         public int GetViewportTopRow(int rowViewportIndex) => this.topRow;
         public int GetViewportTopRow(int sheetIndex, int rowViewportIndex) => this.topRow;
+        public int GetViewportBottomRow(int rowViewportIndex) => Math.Max(this.topRow, this.LastVisibleRow() - 1);
         public int GetViewportBottomRow(int sheetIndex, int rowViewportIndex) => Math.Max(this.topRow, this.LastVisibleRow() - 1);
         public void SetViewportTopRow(int rowViewportIndex, int row) { this.topRow = Math.Max(0, row); this.UpdateScrollBars(); this.Invalidate(); }
 

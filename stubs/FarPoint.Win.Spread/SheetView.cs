@@ -338,6 +338,12 @@ namespace FarPoint.Win.Spread
         /// <summary>Whether the sheet is shown (a hidden sheet keeps its data).</summary>
         public bool Visible { get; set; } = true;
 
+        /// <summary>The height a data row's cells need.</summary>
+        public float GetPreferredRowHeight(int row) => this.GetPreferredRowHeight(this.data, row);
+
+        /// <summary>How the sheet is printed (rows, columns, headers).</summary>
+        public PrintInfo PrintInfo { get; set; }
+
         internal float GetPreferredRowHeight(CellArea area, int row)
         {
             using (var bmp = new Bitmap(1, 1))

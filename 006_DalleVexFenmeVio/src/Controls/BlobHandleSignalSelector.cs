@@ -75,7 +75,7 @@ namespace DalleVex.FenmeVio.Controls
             remove { _handleSelector.SelectedItemChanged -= value; }
         }
 
-        public virtual void SelectSignalHandle(BlobHandle signalHandle, bool selectIntoGenerator)
+        public virtual void SelectSignalHandle(BlobHandle signalHandle, bool selectIntoGenerator = false)
         {
             // A null handle is passed on as an empty name; what that selects is left to the handle
             // selector.

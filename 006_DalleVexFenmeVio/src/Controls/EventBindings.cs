@@ -20,6 +20,7 @@ namespace DalleVex.FenmeVio.Controls
             WhenFalse = 1, // This item binds when (condition==false)
             Enabled = 2,
             Visible = 4,
+            Gui = 8, // Enabled while the setting itself is active (its own state, not a bool setting's value)
         };
 
         /// <summary>
@@ -62,7 +63,7 @@ namespace DalleVex.FenmeVio.Controls
                 var v = ((BindingType & Type.WhenFalse) == Type.WhenFalse) ? !Value : Value;
 
                 // Enabled wins: if both Enabled and Visible are set, only Enabled is applied.
-                if ((BindingType & Type.Enabled) == Type.Enabled)
+                if ((BindingType & (Type.Enabled | Type.Gui)) != 0)
                 {
                     c.Enabled = v;
                 }

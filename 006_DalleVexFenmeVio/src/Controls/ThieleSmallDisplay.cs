@@ -385,7 +385,7 @@ namespace DalleVex.FenmeVio.Controls
             FarPoint.Win.Spread.CellType.GeneralCellType generalCellType1 = new FarPoint.Win.Spread.CellType.GeneralCellType();
             FarPoint.Win.Spread.DefaultScrollBarRenderer defaultScrollBarRenderer4 = new FarPoint.Win.Spread.DefaultScrollBarRenderer();
             this.fpSpreadThieleSmall = new DalleVex.Common.Controls.APSpread();
-            this.tableLayoutPanel = new DalleVex.Common.Controls.ApTableLayoutPanel();
+            this.tableLayoutPanel = new DalleVex.FenmeVio.Controls.ApTableLayoutPanel();
             this.labelTimeStamp = new System.Windows.Forms.Label();
             this.labelTitle = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.fpSpreadThieleSmall)).BeginInit();

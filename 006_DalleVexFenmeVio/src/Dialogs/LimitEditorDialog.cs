@@ -20,6 +20,8 @@ using DalleVex.Om.Common;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using XYGraph = DalleVex.FenmeVio.Graphs.XYGraph;
+using Appearance = FarPoint.Win.Spread.Appearance;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Dialogs
 {

@@ -479,6 +479,15 @@ namespace DalleVex.FenmeVio.Graphs
                 cursor.Draw(gr, savingImage);
         }
 
+        /// <summary>
+        /// The text that every view of a measurement's results shows before its own messages: on
+        /// the demo instrument, that the data are simulated (demo mode); empty otherwise.
+        /// </summary>
+        internal static string ComposeBaseMessage(DalleVex.FenmeVio.UserModel.Measurements.BaseMeasurement measurement)
+        {
+            return measurement != null && OmManager.Instance.IsDemoMode ? DalleVex.FenmeVio.UserModel.Properties.UserModelResources.DemoMode : string.Empty;
+        }
+
         /// <summary>The text shown over the plot: the result's message (why it is not valid, or its warnings).</summary>
         protected string GetDisplayText()
         {

@@ -155,7 +155,7 @@ namespace DalleVex.FenmeVio.Graphs
                     GraphCursor gc = _graph.GetCursorAtPoint(clientPos);
                     if (gc != null)
                     {
-                        CursorItemMenu.ShowCursor(_graph, gc.Model, Result, clientPos);
+                        DalleVex.Common.Controls.Utility.CursorItemMenu.ShowCursor(_graph, gc.Model, Result, clientPos);
                         return true;
                     }
                     else
@@ -509,7 +509,7 @@ namespace DalleVex.FenmeVio.Graphs
         /// types are matched before the Pictorial, meter and XY categories. Pictorial results
         /// return null, and unknown types throw ArgumentException.
         /// </summary>
-        private Graph CreateGraph()
+        protected virtual Graph CreateGraph()
         {
             ResultKindBase resultKind = Result.ResultKind;
             if (resultKind.ResultType.Equals(MeasurementResultType.DataDistribution))

@@ -17,7 +17,6 @@ namespace DalleVex.FenmeVio.UiModel
 	using UserModel;
 	using UserModel.Results;
 	using UserModel.Services;
-	using Reports.Drawing;
 
 	internal class AnsiS322FitLimitsToDataXyResultControlsUiModel : ResultControlsUiModel
 	{

@@ -36,7 +36,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
 				}
 			}
 
-			public static void ExportOffsetData ( ChannelData channelData, string fileName, IReferencedValues unitReferences, MeasurementProgressEventHandler progress )
+			public static void ExportOffsetData ( ChannelData channelData, string fileName, IReferencedValues unitReferences, MeasurementProgressEventHandler progress = null )
 			{
 				using ( new WaitingCursor () )
 				using ( var spreadExport = new FakeSpreadsheet () )

@@ -987,5 +987,6 @@ namespace DalleVex.FenmeVio.Reports
         TdPlusNFilter,
         PhysicalLayer_Label,
         TransmitterNegotiation_Label,
+        RmsLevelAnalysis,
     }
 }

@@ -317,7 +317,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
             OnSaveReport?.Invoke(this, new SaveReportEventArgs { FileName = fileName, ExportFormat = format });
         }
 
-        public void ShowResultsProperties(string page = null)
+        public void ShowResultPropertiesDialog(string page = null)
         {
             OnShowResultsProperties?.Invoke(this, new EventArgs<string>(page));
         }
@@ -368,7 +368,10 @@ namespace DalleVex.FenmeVio.UserModel.Results
         }
 
         /// <summary>Whether a channel has several traces (harmonics, distortion products).</summary>
-        public virtual bool IsMultiTracePerChannel => ResultKind.NumTracesPerChannel > 1;
+        public virtual bool IsMultiTracePerChannel => NumTracesPerChannel > 1;
+
+        /// <summary>How many traces each channel has (one, or one per harmonic or distortion product).</summary>
+        public int NumTracesPerChannel => ResultKind.NumTracesPerChannel;
 
         /// <summary>How many trace styles of a cycle the result uses.</summary>
         internal virtual int MaxTraceStyleCount => TraceStyleList.StyleCount;

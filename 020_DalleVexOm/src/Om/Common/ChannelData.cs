@@ -5,7 +5,7 @@ namespace DalleVex.Om.Common
     /// <summary>A trace of XY data with its units and whether each axis is shown logarithmic.</summary>
     public class ChannelData : OmDataArray
     {
-        public ChannelData(double[] xValues, double[] yValues, Unit xUnit, Unit yUnit, bool isXLog, bool isYLog)
+        public ChannelData(double[] xValues, double[] yValues, Unit xUnit, Unit yUnit, bool isXLog, bool isYLog = false)
             : base(xValues, yValues)
         {
             XUnit = xUnit;

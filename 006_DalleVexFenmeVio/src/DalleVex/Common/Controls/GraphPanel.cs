@@ -25,6 +25,7 @@ using DalleVex.Om.Common;
 using HelpContext=DalleVex.FenmeVio.UserModel.HelpContextId;
 using Resources=DalleVex.FenmeVio.Properties.Resources;
 using Utility=DalleVex.Common.Controls.Utility;
+using MessageBoxIcon=System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.Common.Controls
 {
@@ -632,7 +633,7 @@ namespace DalleVex.Common.Controls
 
 					// Data sets are cleared last-first, so removing one does not shift the
 					// positions of those still waiting to be cleared.
-					foreach (var dataSet in ds.Reverse())
+					foreach (var dataSet in Enumerable.Reverse(ds))
 					{
 						_resultCollection.ClearData(dataSet);
 					}
