@@ -52,7 +52,7 @@ namespace DalleVex.FenmeVio.GeneratorControls
             ApplyActive(offsetControlActive, offsetBox, offsetLabel, offset);
         }
 
-        private static void ApplyActive(IBoolKind_ReadOnly active, SettingComboBox box, Label label, IDoubleSetting setting)
+        protected static void ApplyActive(IBoolKind_ReadOnly active, SettingComboBox box, Label label, IDoubleSetting setting)
         {
             bool isActive = active == null || active.Value;
             box.Setting = isActive ? setting : null;

@@ -14,7 +14,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
     /// on top of the shared stepped frequency settings.
     /// </summary>
     public class SteppedFrequencySweepGenerator : SteppedFrequencyGeneratorBase,
-        ISteppedFrequencySweepGenerator, IFrequencySweepParameters
+        ISteppedFrequencySweepGenerator, IFrequencySweepParameters, ISignalFileGenerator
     {
         #region Private Variables
 
