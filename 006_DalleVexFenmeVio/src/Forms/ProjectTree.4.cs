@@ -439,7 +439,7 @@ namespace DalleVex.FenmeVio.Forms
                 try
                 {
                     MeasurementContextItemProxy measProxy = (MeasurementContextItemProxy)node.Tag;
-                    Measurement measurement = measProxy.GetMeasurement(true);
+                    UserModel.Measurements.BaseMeasurement measurement = measProxy.GetMeasurement(true);
                     measurement.Run();
                 }
                 catch (APException ex)

@@ -228,7 +228,7 @@ namespace DalleVex.FenmeVio.Forms
         {
             // Works out the measurement category from the step type and argument, then adds a step
             // of that category.
-            API.MeasurementCategory measurementCategory = DalleVex.FenmeVio.State.Statebase.Facade.APIResultExtensions.GetSequenceStepKind(e.StepType, e.Arg);
+            SequenceStepKind measurementCategory = DalleVex.FenmeVio.State.Statebase.Facade.APIResultExtensions.GetSequenceStepKind(e.StepType, e.Arg);
             this.AddStep(measurementCategory, sender);
         }
 
