@@ -1,6 +1,5 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.Controls.DataSet;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Services;
