@@ -23,6 +23,7 @@ namespace DalleVex.FenmeVio.Dialogs
         private VariablesModel _model;
         private readonly TextBox _textBox;
         private readonly UserVariableCollectionKind _vars;
+        private readonly bool _allowEmptyVariableSelection = true;
         private TimeVariableTracker _timeVariableTracker;
         private static readonly List<SpecialFolder> SpecialFolders = new List<SpecialFolder>();
         private IContainer components;
@@ -53,13 +54,14 @@ namespace DalleVex.FenmeVio.Dialogs
 
         /// <summary>
         /// Used when no text box receives the result; callers read PathValue after the dialog
-        /// closes instead.
+        /// closes instead. Without allowEmptyVariableSelection, OK needs a variable chosen.
         /// </summary>
-        public EditPathWithVariablesDialog(UserVariableCollectionKind vars, string path, bool userVarsOnly = false)
+        public EditPathWithVariablesDialog(UserVariableCollectionKind vars, string path, bool userVarsOnly = false, bool allowEmptyVariableSelection = true)
         {
             InitializeComponent();
             timer1.Start();
             _vars = vars;
+            _allowEmptyVariableSelection = allowEmptyVariableSelection;
 
             _model = CreateModel(vars, path, true, userVarsOnly);
             _model.SetAddVariableCommand(AddVariable);
@@ -297,6 +299,19 @@ namespace DalleVex.FenmeVio.Dialogs
         {
             base.OnLoad(e);
             WindowUtilities.RestoreWindowPreferences(this, Name);
+        }
+
+        /// <summary>
+        /// OK with nothing chosen is refused when the caller needs a variable: the dialog stays open.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (DialogResult == DialogResult.OK && !_allowEmptyVariableSelection && string.IsNullOrWhiteSpace(_model.PathValue))
+            {
+                MessageBox.Show(this, Resources.SelectVariableFirst, Text, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                e.Cancel = true;
+            }
+            base.OnFormClosing(e);
         }
 
         /// <summary>

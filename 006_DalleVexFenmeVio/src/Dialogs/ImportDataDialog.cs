@@ -485,7 +485,7 @@ namespace DalleVex.FenmeVio.Dialogs
 			}
 			catch (Exception ex)
 			{
-				ErrorService.ReportError(ex.MakeException(APError.Failure));
+				ErrorService.ReportError(APError.Failure.MakeException(ex));
 				DialogResult = DialogResult.None;
 			}
 		}

@@ -428,9 +428,13 @@ namespace DalleVex.FenmeVio.UserModel.Data
 
         /// <summary>
         /// Imports every result in a multi-result export. validate sees the whole list, and if it
-        /// throws, the next culture is tried.
+        /// throws, the next culture is tried. skipLogarithmicUpdate leaves the axis scales unread
+        /// (IsXLog/IsYLog null), so the results keep their own; without importAsDataAndMeterResult
+        /// a result of a single reading per channel is meter data (Points), which graph results
+        /// do not take.
         /// </summary>
-        public static IEnumerable<ImportDataResult> ImportData(string filename, Action<IEnumerable<ImportDataResult>> validate, MeasurementProgressEventHandler progress = null, bool allowExternalSweep = false, bool iscustom = false)
+        public static IEnumerable<ImportDataResult> ImportData(string filename, Action<IEnumerable<ImportDataResult>> validate, MeasurementProgressEventHandler progress = null, bool allowExternalSweep = false, bool iscustom = false,
+                                                               bool skipLogarithmicUpdate = false, bool importAsDataAndMeterResult = true)
         {
             var exceptions = new List<Exception>();
             List<ImportDataResult> results = null;
@@ -440,6 +444,19 @@ namespace DalleVex.FenmeVio.UserModel.Data
                 try
                 {
                     results = ImportDataCsv(GetRows(filename, SheetType.None, culture), culture, progress, allowExternalSweep, iscustom);
+                    foreach (var result in results)
+                    {
+                        if (skipLogarithmicUpdate)
+                        {
+                            result.IsXLog = null;
+                            result.IsYLog = null;
+                        }
+                        if (!importAsDataAndMeterResult && result.ResultType == ImportResultType.Normal
+                            && result.Data.Any() && result.Data.All(channel => channel.Length == 1))
+                        {
+                            result.ResultType = ImportResultType.Points;
+                        }
+                    }
                     validate(results);
                 }
                 catch (APException ex)

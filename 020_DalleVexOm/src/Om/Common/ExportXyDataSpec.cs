@@ -104,8 +104,10 @@ namespace DalleVex.Om.Common
             return DeserializeFromXml(doc.DocumentElement);
         }
 
-        public void SaveToFile(string fileName)
+        /// <summary>Writes the spec to a file, given the spec's extension when it lacks it; returns the path written.</summary>
+        public string SaveToFile(string fileName)
         {
+            fileName = CheckFileExtension(fileName);
             var doc = new XmlDocument();
             XmlElement root = doc.CreateElement(RootName);
             doc.AppendChild(root);
@@ -124,6 +126,7 @@ namespace DalleVex.Om.Common
             points.AppendChild(array);
             root.AppendChild(points);
             doc.Save(fileName);
+            return fileName;
         }
 
         public static ExportXyDataSpec DeserializeFromXml(XmlElement root)
