@@ -45,6 +45,9 @@ namespace FarPoint.Win.Spread.CellType
     {
         Control editor;
 
+        /// <summary>The image painted under the cell's text, or null.</summary>
+        public Picture BackgroundImage { get; set; }
+
         public virtual string Format(object obj) => obj == null ? string.Empty : Convert.ToString(obj, CultureInfo.CurrentCulture);
 
         public virtual object Parse(string text) => text;
@@ -53,6 +56,7 @@ namespace FarPoint.Win.Spread.CellType
         {
             using (var back = new SolidBrush(appearance.BackColor))
                 g.FillRectangle(back, r);
+            this.BackgroundImage?.Paint(g, r);
             DrawText(g, r, appearance, this.Format(value), false);
         }
 
@@ -150,6 +154,7 @@ namespace FarPoint.Win.Spread.CellType
         {
             using (var back = new SolidBrush(appearance.BackColor))
                 g.FillRectangle(back, r);
+            this.BackgroundImage?.Paint(g, r);
             DrawText(g, r, appearance, this.Format(value), this.WordWrap);
         }
     }

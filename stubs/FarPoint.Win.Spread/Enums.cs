@@ -9,6 +9,26 @@ namespace FarPoint.Win
     public enum RenderStyle { Normal, Flat }
     public enum ButtonAlign { Left, Right }
     public enum ButtonTextAlign { Left, Center, Right }
+
+    /// <summary>An image a cell paints under its text, at the cell's top left at its own size (Normal) or stretched over the cell.</summary>
+    public class Picture
+    {
+        public Picture(Image image, RenderStyle style)
+        {
+            Image = image;
+            Style = style;
+        }
+
+        public Image Image { get; }
+
+        public RenderStyle Style { get; }
+
+        internal void Paint(Graphics g, Rectangle r)
+        {
+            if (Image == null) return;
+            g.DrawImage(Image, Style == RenderStyle.Normal ? new Rectangle(r.Location, Image.Size) : r);
+        }
+    }
 }
 
 namespace FarPoint.Win.Spread

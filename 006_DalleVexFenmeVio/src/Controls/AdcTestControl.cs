@@ -9,6 +9,7 @@ using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common.Controls;
 using DalleVex.Components;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Controls {
   partial class AdcTestControl : UserControl, IColumnControl {

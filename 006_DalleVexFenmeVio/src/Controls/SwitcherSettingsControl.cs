@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.FenmeVio.Forms;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Services;
 using DalleVex.FenmeVio.UserModel.SignalPathSetup;

@@ -339,9 +339,9 @@ namespace DalleVex.FenmeVio.Dialogs {
         try {
           rxSettings.Open(openFileDialog1.FileName);
         } catch (APException ex) {
-          Services.ErrorService.ReportError(ex, false);
+          UserModel.Services.ErrorService.ReportError(ex, false);
         } catch (Exception ex) {
-          Services.ErrorService.ReportError(ApiExtensions.MakeException(APError.TelviRixRuntimeErrorCode, ex), false);
+          UserModel.Services.ErrorService.ReportError(ApiExtensions.MakeException(APError.TelviRixRuntimeErrorCode, ex), false);
         }
     }
 
@@ -354,9 +354,9 @@ namespace DalleVex.FenmeVio.Dialogs {
         if (saveFileDialog1.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
           rxSettings.Save(saveFileDialog1.FileName);
       } catch (APException ex) {
-        Services.ErrorService.ReportError(ex, false);
+        UserModel.Services.ErrorService.ReportError(ex, false);
       } catch (Exception ex) {
-        Services.ErrorService.ReportError(ApiExtensions.MakeException(APError.XmlRuntimeErrorCode, ex), false);
+        UserModel.Services.ErrorService.ReportError(ApiExtensions.MakeException(APError.XmlRuntimeErrorCode, ex), false);
       }
     }
 

@@ -56,6 +56,14 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             RecordSettings = recordSettings;
         }
 
+        /// <summary>
+        /// A step's delay settings, as the set device delay step's editor edits them: nothing to
+        /// start from there, no results, no recording and no measured channel of their own.
+        /// </summary>
+        public DelaySettings(SignalPathSetupContext setup, DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.DelaySettingsKind settings)
+            : this(setup, settings, null, null, null, null, null, null)
+        {
+        }
 
         /// <summary>
         /// Settings added with alwaysOnReport set to true are passed to the serializer so they

@@ -63,6 +63,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             FrameClkRate = AddTransient(new DoubleKind("FrameClkRate", Unit.Hertz, double.NaN));
             ComputedMckRate = AddTransient(new DoubleKind("ComputedMckRate", Unit.Hertz, double.NaN));
             ComputedMckMultiplier = AddTransient(new IntKind("ComputedMckMultiplier", -1));
+            MckMultiplierValid = AddTransient(new BoolKind("MckMultiplierValid", true));
         }
 
         /// <summary>Raised once a change to one of the settings (not the running values) is committed.</summary>
@@ -132,6 +133,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The master clock rate in use over the frame clock rate, or -1 where that is no whole number. Read (StateActive) for a master clock from outside.</summary>
         public IntKind ComputedMckMultiplier { get; }
 
+        /// <summary>Whether the master clock runs at a whole multiple of the frame clock (or is off); the serial settings pages mark the multiplier while not.</summary>
+        public BoolKind MckMultiplierValid { get; }
+
         /// <summary>Whether the device drives the bit and frame clocks.</summary>
         protected bool IsClockInput
         {
@@ -178,6 +182,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Follow(FrameClkRate, frameRate);
             Follow(ComputedMckRate, mckRate);
             Follow(ComputedMckMultiplier, !double.IsNaN(ratio) && !double.IsInfinity(ratio) && Math.Abs(ratio - Math.Round(ratio)) < 1e-6 ? (int)Math.Round(ratio) : -1);
+            Follow(MckMultiplierValid, MckOff.Value || ComputedMckMultiplier.Value != -1);
             OnRunningValuesChanged();
         }
 
