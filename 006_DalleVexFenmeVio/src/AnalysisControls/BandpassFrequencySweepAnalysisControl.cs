@@ -59,14 +59,14 @@ namespace DalleVex.FenmeVio.AnalysisControls
             this.contextRecord = meas.ContextRecord;
 
             signalSelectorComboBox1.Connect(_selector, PromptUserForFileName);
-            EventBindings.Set(signalSelectorComboBox1, contextRecord.Settings.AnalyzerSignalSettings.Signal);
-            EventBindings.Set(labelSignal, contextRecord.Settings.AnalyzerSignalSettings.Signal);
-            EventBindings.Set(labelPoints, contextRecord.Settings.AnalyzerSignalSettings.Signal);
-            EventBindings.Set(panelPoints, contextRecord.Settings.AnalyzerSignalSettings.Signal);
+            EventBindings.Set(signalSelectorComboBox1, contextRecord.Settings.AnalyzerSignalSettings.Signal, EventBindings.Type.Visible);
+            EventBindings.Set(labelSignal, contextRecord.Settings.AnalyzerSignalSettings.Signal, EventBindings.Type.Visible);
+            EventBindings.Set(labelPoints, contextRecord.Settings.AnalyzerSignalSettings.Signal, EventBindings.Type.Visible);
+            EventBindings.Set(panelPoints, contextRecord.Settings.AnalyzerSignalSettings.Signal, EventBindings.Type.Visible);
             settingComboBoxSelectivity.Setting = measurement.SelectivitySetting;
             inputChannelSelectorComboTrackChannel.Initialize(contextRecord.SetupContext, meas.ChannelOfInterestSetting);
-            EventBindings.Set(labelTrackChannel, measurement.ChannelOfInterestSetting);
-            EventBindings.Set(inputChannelSelectorComboTrackChannel, measurement.ChannelOfInterestSetting);
+            EventBindings.Set(labelTrackChannel, measurement.ChannelOfInterestSetting, EventBindings.Type.Visible);
+            EventBindings.Set(inputChannelSelectorComboTrackChannel, measurement.ChannelOfInterestSetting, EventBindings.Type.Visible);
 
             // Shows the point count and the Edit/View caption once at connect time; after this
             // they change only when the selector raises SignalDefinitionChanged.

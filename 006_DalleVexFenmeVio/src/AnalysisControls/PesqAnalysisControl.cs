@@ -10,6 +10,7 @@ using DalleVex.Common.Controls;
 using DalleVex.Components;
 using DalleVex.Core;
 using static DalleVex.FenmeVio.Controls.EventBindings;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.AnalysisControls
 {

@@ -1,0 +1,203 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModel;
+using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModelServices;
+using DalleVex.Common.Controls;
+using DalleVex.Components;
+
+namespace DalleVex.FenmeVio.Controls
+{
+    /// <summary>
+    /// Settings panel laid out as a two-column table: a label in the first column and the control
+    /// bound to a setting in the second. The rows are built by the panel's Connect and released by
+    /// Disconnect, which also runs from Dispose, so a panel can be connected again after a
+    /// Disconnect. The two columns are exposed through IColumnControl so a host can align several
+    /// panels.
+    /// </summary>
+    internal abstract class SettingsTableControl : UserControl, IConnectableControl, IColumnControl
+    {
+        protected readonly ApTableLayoutPanel tableLayoutPanel1;
+
+        protected SettingsTableControl()
+        {
+            tableLayoutPanel1 = new ApTableLayoutPanel();
+            tableLayoutPanel1.SuspendLayout();
+            SuspendLayout();
+            tableLayoutPanel1.AutoSize = true;
+            tableLayoutPanel1.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            tableLayoutPanel1.ColumnCount = 2;
+            tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle());
+            tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle());
+            tableLayoutPanel1.Dock = DockStyle.Top;
+            tableLayoutPanel1.Location = new Point(3, 3);
+            tableLayoutPanel1.Name = "tableLayoutPanel1";
+            tableLayoutPanel1.TabIndex = 0;
+            AutoScaleDimensions = new SizeF(7f, 15f);
+            AutoScaleMode = AutoScaleMode.Font;
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            Controls.Add(tableLayoutPanel1);
+            Font = new Font("Segoe UI", 9f);
+            tableLayoutPanel1.ResumeLayout(false);
+            tableLayoutPanel1.PerformLayout();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        /// <summary>
+        /// Adds a row with the label in the first column and the control in the second; a null
+        /// text puts the control across both columns.
+        /// </summary>
+        protected Label AddRow(string text, Control control)
+        {
+            int row = tableLayoutPanel1.RowCount++;
+            tableLayoutPanel1.RowStyles.Add(new RowStyle());
+            control.TabIndex = row;
+            if (text == null)
+            {
+                tableLayoutPanel1.Controls.Add(control, 0, row);
+                tableLayoutPanel1.SetColumnSpan(control, 2);
+                return null;
+            }
+            var label = new Label
+            {
+                AutoSize = true,
+                Dock = DockStyle.Fill,
+                Text = text,
+                TextAlign = ContentAlignment.MiddleRight
+            };
+            tableLayoutPanel1.Controls.Add(label, 0, row);
+            tableLayoutPanel1.Controls.Add(control, 1, row);
+            // The label goes with its control, so a row hidden or disabled by a binding shows no
+            // stray caption.
+            control.VisibleChanged += (s, e) => label.Visible = control.Visible;
+            control.EnabledChanged += (s, e) => label.Enabled = control.Enabled;
+            return label;
+        }
+
+        /// <summary>
+        /// Adds a row whose control fits the setting: a check box (across both columns, captioned
+        /// with the text) for a bool, a text box for a string, a combo box for any other value.
+        /// </summary>
+        protected Control AddSetting(string text, ISetting setting)
+        {
+            if (setting is IBoolSetting)
+            {
+                var checkBox = new SettingCheckBox { AutoSize = true, Text = text, UseVisualStyleBackColor = true };
+                checkBox.Setting = setting;
+                AddRow(null, checkBox);
+                return checkBox;
+            }
+            if (setting is IStringSetting)
+            {
+                var textBox = new SettingTextBox { Size = new Size(145, 23) };
+                textBox.Setting = setting;
+                AddRow(text, textBox);
+                return textBox;
+            }
+            var comboBox = new SettingComboBox { FormattingEnabled = true, Size = new Size(145, 23) };
+            comboBox.Setting = setting;
+            AddRow(text, comboBox);
+            return comboBox;
+        }
+
+        /// <summary>
+        /// Adds a setting row that the setting shows or enables (binding type) while it is active.
+        /// </summary>
+        protected Control AddSetting(string text, ISetting setting, EventBindings.Type binding)
+        {
+            var control = AddSetting(text, setting);
+            EventBindings.Set(control, setting, binding);
+            return control;
+        }
+
+        /// <summary>
+        /// Adds an input channel row: the combo box lists the channels of the signal path setup.
+        /// </summary>
+        protected Control AddChannel(string text, InputChannelSetting setting, ISignalPathSetupStateVars setupContext)
+        {
+            var combo = new InputChannelSelectorCombo { Size = new Size(145, 23) };
+            combo.Initialize(setupContext, setting);
+            AddRow(text, combo);
+            return combo;
+        }
+
+        /// <summary>
+        /// Adds the rows of where the acquired audio is saved: the save check box, then the folder,
+        /// file name, replace flag, audio type and bit depth, enabled only while saving is on.
+        /// </summary>
+        protected void AddRecordSettings(RecordToFileSettings settings)
+        {
+            AddSetting("Save acquisition to file", settings.SaveFileSetting);
+            // Bound to the save flag's state variable: a bool variable enables a row only while it
+            // is both active and true.
+            var saving = settings.RecordToFile;
+            EventBindings.Set(AddSetting("Folder", settings.FolderNameSetting), saving, EventBindings.Type.Enabled);
+            EventBindings.Set(AddSetting("File name", settings.FileNameSetting), saving, EventBindings.Type.Enabled);
+            EventBindings.Set(AddSetting("Replace existing file", settings.ReplaceFileSetting), saving, EventBindings.Type.Enabled);
+            EventBindings.Set(AddSetting("Audio type", settings.RecordedAudioTypeSetting), saving, EventBindings.Type.Enabled);
+            EventBindings.Set(AddSetting("Bit depth", settings.BitDepthSetting), saving, EventBindings.Type.Enabled);
+        }
+
+        /// <summary>
+        /// Releases every row from its setting and its bindings, then removes the rows.
+        /// </summary>
+        public virtual void Disconnect()
+        {
+            foreach (Control control in tableLayoutPanel1.Controls.Cast<Control>().ToList())
+            {
+                EventBindings.Clear(control);
+                if (control is InputChannelSelectorCombo channel)
+                    channel.DisconnectSetting();
+                else
+                    (control as IConnectableControl)?.Disconnect();
+                tableLayoutPanel1.Controls.Remove(control);
+                control.Dispose();
+            }
+            tableLayoutPanel1.RowStyles.Clear();
+            tableLayoutPanel1.RowCount = 0;
+        }
+
+        public Control UserControl => this;
+
+        public int ColumnCount => tableLayoutPanel1.ColumnCount;
+
+        /// <summary>
+        /// Returns -1 when col is at or past ColumnCount, otherwise the laid-out width of that
+        /// column.
+        /// </summary>
+        public virtual int GetColumnWidth(int col)
+        {
+            if (col >= ColumnCount)
+                return -1;
+            return tableLayoutPanel1.GetColumnWidths()[col];
+        }
+
+        /// <summary>
+        /// Absolute sizing pins the column so auto-size no longer changes it. A col at or past
+        /// ColumnCount is ignored.
+        /// </summary>
+        public virtual void SetColumnWidth(int col, int width)
+        {
+            if (col < ColumnCount)
+            {
+                tableLayoutPanel1.LayoutSettings.ColumnStyles[col].SizeType = SizeType.Absolute;
+                tableLayoutPanel1.LayoutSettings.ColumnStyles[col].Width = width;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // Unbind the settings before the child controls are disposed.
+                Disconnect();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
