@@ -1,6 +1,7 @@
+using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.UserModel.Measurements;
 
-namespace DalleVex.FenmeVio.Controls
+namespace DalleVex.FenmeVio.AnalysisControls
 {
     /// <summary>
     /// Range and reading rate of the DCX meter for the DCX resistance and DC level measurements.
