@@ -9,6 +9,7 @@ using DalleVex.FenmeVio.Dialogs.AdvancedSettings;
 using DalleVex.FenmeVio.Forms;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Generators;
+using DalleVex.FenmeVio.UserModel.SignalPathSetup;
 
 using DalleVex.API;
 using DalleVex.Components;
