@@ -8,6 +8,8 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
 using Xunit;
 
@@ -101,6 +103,46 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             var transferFunction = (TransferFunctionMeasurement)path.MeasurementContextItems.First(i => i.ContextRecord is TransferFunctionContext).GetMeasurement(true);
             Assert.NotNull(transferFunction.FrfMagnitudeSpectrum);
             Assert.NotNull(transferFunction.FFTSpectrum);
+        }
+
+        [Fact]
+        public void TheThieleSmallTableOfAnImpedanceMeasurementFailsADriverOutsideALimitTypedIntoIt()
+        {
+            Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            UserModel model = Started(() => (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+            model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            model.TelviRix.CreateNewProject();
+            SignalPathProxy path = model.Project.GetActiveSignalPath();
+            AddMeasurementParams impedance = Enum.GetValues(typeof(MeasurementGroup)).Cast<MeasurementGroup>()
+                .SelectMany(g => g.GetAvailableMeasurements()).First(m => m.Type == MeasurementType.ImpedanceThieleSmall);
+            path.SignalPathRecord.Contexts.AddRange(new[] { impedance }, path.SignalPathRecord.Contexts.Count);
+            var measurement = Assert.IsType<ImpedanceThieleSmallMeasurement>(path.MeasurementContextItems.Last().GetMeasurement(true));
+            var table = Assert.IsType<ThieleSmallResult>(measurement.ThieleSmall);
+            // What the impedance analysis found for the one driver.
+            ((ThieleSmallResultKind)table.ResultKind).DriverData.Value = new[] { new ThieleSmallMetaData("Woofer") { { ThieleSmallParameter.Fs, 116.5 } } };
+            int limitChanges = 0;
+            table.LimitsChanged += (sender, e) => limitChanges++;
+
+            // The upper limit of Fs as the user types it into the table's limit column.
+            table.SetLimitValue(ThieleSmallParameter.Fs, true, "100.00 Hz");
+            Assert.Equal(100.0, table.GetUpperLimit(ThieleSmallParameter.Fs));
+            Assert.False(table.PassedUpperLimit(0, ThieleSmallParameter.Fs));
+            Assert.True(table.PassedLowerLimit(ThieleSmallParameter.Fs));
+            Assert.False(table.PassedLimitChecks);
+            Assert.Equal("Woofer", table.ColumnLabels[1]);
+            object[,] grid = table.GetGridData();
+            Assert.Equal(4, grid.GetLength(1));
+            var fs = (ThieleSmallDatum)grid[0, 1];
+            Assert.Equal(ThieleSmallParameter.Fs, fs.Parameter);
+            Assert.False(fs.PassedUpper);
+
+            // A text that is no number keeps the limit; an empty one clears it, and the driver passes again.
+            table.SetLimitValue(ThieleSmallParameter.Fs, true, "abc");
+            Assert.Equal(100.0, table.GetUpperLimit(ThieleSmallParameter.Fs));
+            table.SetLimitValue(ThieleSmallParameter.Fs, true, "");
+            Assert.True(double.IsNaN(table.GetUpperLimit(ThieleSmallParameter.Fs)));
+            Assert.True(table.PassedLimitChecks);
+            Assert.Equal(2, limitChanges);
         }
     }
 }

@@ -50,6 +50,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
                         ? (ResultBase)new XYStatisticalLevelAndDistortionResult(resultParams, k)
                         : new XYStatisticalResult(resultParams, k);
                 case TedsResultKind k: return new TedsTabularResult(k, resultParams);
+                case ThieleSmallResultKind k: return new ThieleSmallResult(resultParams, k);
                 case MetadataResultKind k: return new MetadataResult(resultParams, k);
                 case DataResultConfigKind k: return new AppendedGraphResult(resultParams, k);
                 case DistortionResultKind k: return new HarmonicResult(resultParams, k);

@@ -84,6 +84,8 @@ namespace DalleVex.Common.Controls
         public static readonly Brush AP_MESSAGE_BRUSH = new SolidBrush(Color.DimGray);
         public static readonly Brush AP_LIMIT_FAILED_BACKBRUSH = new SolidBrush(Color.DarkRed);
         public static readonly Brush AP_LIMIT_FAILED_FOREBRUSH = new SolidBrush(Color.White);
+        /// <summary>The background of every other row of a data table (a light tint of the blue).</summary>
+        public static readonly Brush AP_ALTERNATION_GRIDBRUSH = new SolidBrush(Color.FromArgb(24, AP_BLUE));
         public static readonly Brush ReadingBackBrush = new SolidBrush(ReadingBackColor);
         public static readonly Brush ReadingForeBrush = new SolidBrush(ReadingForeColor);
 

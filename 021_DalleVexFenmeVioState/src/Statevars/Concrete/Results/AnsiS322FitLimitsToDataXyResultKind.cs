@@ -12,17 +12,30 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
     /// </summary>
     public class AnsiS322FitLimitsToDataXyResultKind : DataResultConfigKind
     {
+        private readonly BoolKind _refreshActive;
+
         public AnsiS322FitLimitsToDataXyResultKind(MeasurementResultType resultType, int inputIndex = 0)
             : base(resultType, inputIndex)
         {
             ReferenceFilePath = Add(new StringKind("ReferenceFilePath"));
             TraceConfig = Add(new FloatingLimitsXyTraceConfigCollectionKind());
             ReferenceData = AddTransient(ResultValueKinds.XyData("ReferenceData"));
-            ReferenceFilePath.ValueChanged += (s, e) => RefreshReferenceFileData();
+            _refreshActive = AddTransient(new BoolKind("RefreshActive"));
+            ReferenceFilePath.ValueChanged += (s, e) =>
+            {
+                _refreshActive.Value = !string.IsNullOrEmpty(ReferenceFilePath.Value);
+                RefreshReferenceFileData();
+            };
         }
 
         /// <summary>The file the reference response is read from.</summary>
         public StringKind ReferenceFilePath { get; }
+
+        /// <summary>Whether there is a reference file to read again.</summary>
+        public IBoolKind_ReadOnly RefreshActive
+        {
+            get { return _refreshActive; }
+        }
 
         public FloatingLimitsXyTraceConfigCollectionKind TraceConfig { get; }
 

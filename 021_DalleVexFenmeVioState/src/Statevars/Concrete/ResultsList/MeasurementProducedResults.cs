@@ -100,6 +100,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             { Key(MeasurementType.PolqaAverage, MeasurementResultType.MosAverageMeter), (t, i) => new PolqaMeterKind(t, i) },
             { Key(MeasurementType.PolqaAverage, MeasurementResultType.FileMos), (t, i) => new PolqaAverageResultKind(t, i) },
             { Key(MeasurementType.TedsData, MeasurementResultType.TedsDataTable), (t, i) => new TedsResultKind(t, i) },
+            { Key(MeasurementType.ImpedanceThieleSmall, MeasurementResultType.ThieleSmall), (t, i) => new ThieleSmallResultKind(t, i) },
+            { Key(MeasurementType.LoudspeakerProductionTest, MeasurementResultType.ThieleSmall), (t, i) => new ThieleSmallResultKind(t, i) },
             { Key(MeasurementType.MetadataRecorder, MeasurementResultType.Metadata), (t, i) => new MetadataResultKind(t, i) },
             { Key(MeasurementType.MultitoneAnalyzer, MeasurementResultType.SignalToNoiseRatioMeter), (t, i) => new RatioToneMeterKind(t, i) },
             { Key(MeasurementType.CrosstalkFrequencySweepOneChannelDriven, MeasurementResultType.CrosstalkVsFrequency), (t, i) => new CrossTalkOneKind(t, i) },
