@@ -404,6 +404,12 @@ namespace FarPoint.Win.Spread
             (this.Row == -1 || (row >= this.Row && row < this.Row + this.RowCount)) &&
             (this.Column == -1 || (column >= this.Column && column < this.Column + this.ColumnCount));
 
+        /// <summary>Whether the other block lies wholly inside this one.</summary>
+        public bool Contains(CellRange range) =>
+            range != null &&
+            (this.Row == -1 || (range.Row != -1 && range.Row >= this.Row && range.Row + range.RowCount <= this.Row + this.RowCount)) &&
+            (this.Column == -1 || (range.Column != -1 && range.Column >= this.Column && range.Column + range.ColumnCount <= this.Column + this.ColumnCount));
+
         public bool IsValidRange(SheetView sheet) => this.IsValidRange(sheet.RowCount, sheet.ColumnCount);
 
         public bool IsValidRange(int rowCount, int columnCount) =>

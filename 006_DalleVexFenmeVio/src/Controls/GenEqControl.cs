@@ -12,6 +12,7 @@ using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.Dialogs;
 using DalleVex.AppServices;
 using DalleVex.Common.Controls;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace DalleVex.FenmeVio.Controls
 {
@@ -85,12 +86,7 @@ namespace DalleVex.FenmeVio.Controls
 
 			EditEQTableDialog eqDialog = new EditEQTableDialog(ges.EqTable, ges.XUnit, ges.YUnit, ges.YUnitAbsolute,
 				ges.UnitReferences, ges.EQTableType, true, new CommitEqCurveChangesDelegate(ges.CommitChanges), ges.EqGraph,
-				gen.GetAmplitudeSetting(0), HelpContextId.GeneratorEqCurve);
-
-			eqDialog.TableColumnHeaderFormat1 = Properties.Resources.ColumnHeader_FrequencyFormat;
-			eqDialog.GenAmplitudeRequired = true;
-			eqDialog.OutputLevelRequired  = true;
-			eqDialog.TableColumnHeader2 = ges.FrontEnd.UnitsHeader;
+				gen.GetAmplitudeSetting(0), HelpContextId.GeneratorEqCurve, Properties.Resources.ColumnHeader_FrequencyFormat, true);
 			return eqDialog.ShowDialog(this.ParentForm) == DialogResult.OK;
 		}
 		#endregion

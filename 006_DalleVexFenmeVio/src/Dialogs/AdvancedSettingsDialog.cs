@@ -16,6 +16,7 @@ using DalleVex.Components;
 
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using IScalarKind = DalleVex.Om.Common.IScalarKind;
+using AnalogRanges = DalleVex.FenmeVio.UserModel.SignalPathSetup.AnalogRanges;
 using FenmeVio.UiModel;
 
 namespace DalleVex.FenmeVio.Dialogs
@@ -68,7 +69,7 @@ namespace DalleVex.FenmeVio.Dialogs
 			if (this._generator != null)
 			{
 				this._generator.GeneratorTypeChanged += gen_GeneratorTypeChanged;
-				advancedGeneratorControl1.Connect(parms, inAdvancedMode: false, isEditor: false);
+				advancedGeneratorControl1.Connect(parms, showGenAdvanceSettings: false, showChannelSelection: false);
 			}
 			else
 			{
@@ -314,7 +315,7 @@ namespace DalleVex.FenmeVio.Dialogs
 					// In finally so the base form is disposed and the binding check runs even if
 					// one of the unsubscriptions above throws.
 					base.Dispose(disposing);
-					this.CheckIfAllBindingsCleared();
+					EventBindings.CheckIfAllBindingsCleared(this);
 					// base.Dispose has already disposed every control still in the tab control, so
 					// the analog range page is disposed here only when it has been taken out of
 					// it.

@@ -305,7 +305,7 @@ namespace DalleVex.FenmeVio.Dialogs
             {
                 // EditNewDefinition replaces this save function with one that passes
                 // selectIntoGenerator.
-                signal.SetSaveFunction(() => signal.SaveNewDefinition(_selector));
+                signal.SetSaveFunction(() => signal.SaveNewDefinition(_selector, false));
             }
             return signal;
         }

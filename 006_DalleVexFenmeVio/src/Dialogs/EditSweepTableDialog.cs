@@ -333,7 +333,7 @@ namespace DalleVex.FenmeVio.Dialogs
         {
             int idxMin;
             int range;
-            fpSpreadSweepPoints_Sheet1.ProcessSelection(_editor.NumEditPoints, out idxMin, out range);
+            APSheetView.ProcessSelection(fpSpreadSweepPoints_Sheet1, _editor.NumEditPoints, out idxMin, out range);
             // Insert after the last selected row. For example, rows 3 to 5 selected give idxMin 3
             // and range 3, so the point goes after row 5.
             var insertedRow = _editor.InsertPoint(false, idxMin + range - 1);
@@ -344,7 +344,7 @@ namespace DalleVex.FenmeVio.Dialogs
         {
             int idxMin;
             int range;
-            fpSpreadSweepPoints_Sheet1.ProcessSelection(_editor.NumEditPoints, out idxMin, out range);
+            APSheetView.ProcessSelection(fpSpreadSweepPoints_Sheet1, _editor.NumEditPoints, out idxMin, out range);
             // Insert relative to the first selected row. The Insert Above button and menu item
             // both come here.
             var insertedRow = _editor.InsertPoint(true, idxMin);
@@ -371,7 +371,7 @@ namespace DalleVex.FenmeVio.Dialogs
         {
             int idxMin;
             int range;
-            fpSpreadSweepPoints_Sheet1.ProcessSelection(_editor.NumEditPoints, out idxMin, out range);
+            APSheetView.ProcessSelection(fpSpreadSweepPoints_Sheet1, _editor.NumEditPoints, out idxMin, out range);
             var insertedIndex = idxMin;
 
             _editor.RemoveRange(idxMin, range);
@@ -620,7 +620,7 @@ namespace DalleVex.FenmeVio.Dialogs
 
             int idxMin;
             int range;
-            fpSpreadSweepPoints_Sheet1.ProcessSelection(_editor.NumEditPoints, out idxMin, out range);
+            APSheetView.ProcessSelection(fpSpreadSweepPoints_Sheet1, _editor.NumEditPoints, out idxMin, out range);
             buttonDelete.Enabled = enabled && (range > 0);
             deletePointToolStripMenuItem.Enabled = enabled && (range > 0);
 

@@ -154,10 +154,30 @@ namespace DalleVex.FenmeVio.Forms
 			return row;
 		}
 
-		public static int GetColumnWidthWithLabel(this SheetView sheet, int column, Font font = null, bool measureCellWidth = true) {
+		public static int GetColumnWidthWithLabel(this SheetView sheet, int column, Font font = null, bool measureCellWidth = true, bool isAllHeaders = false) {
 			// 10% padding; measures the first row only when asked and rows exist.
 			var cellWidth = 1.1f * (measureCellWidth || sheet.RowCount == 0 ? sheet.GetPreferredColumnWidth(column) : sheet.GetPreferredCellSize(0, column).Width);
+			return WidthWithLabel(sheet, column, font, cellWidth, isAllHeaders);
+		}
+
+		/// <summary>The same, measuring the cells of the first maxRows rows only.</summary>
+		public static int GetColumnWidthWithLabel(this SheetView sheet, int column, Font font, int maxRows) {
+			float cellWidth = 0;
+			for (int row = 0; row < Math.Min(sheet.RowCount, maxRows); row++)
+				cellWidth = Math.Max(cellWidth, sheet.GetPreferredCellSize(row, column).Width);
+			return WidthWithLabel(sheet, column, font, 1.1f * cellWidth, false);
+		}
+
+		/// <summary>
+		/// The wider of the cells and the label; with isAllHeaders the label is the widest text of
+		/// every column header row, not the column's label alone.
+		/// </summary>
+		private static int WidthWithLabel(SheetView sheet, int column, Font font, float cellWidth, bool isAllHeaders) {
 			var labelWidth = 1.1f * TextRenderer.MeasureText(sheet.Columns[column].Label, font ?? Utility.MainFont).Width;
+			if (isAllHeaders) {
+				for (int row = 0; row < sheet.ColumnHeader.RowCount; row++)
+					labelWidth = Math.Max(labelWidth, 1.1f * TextRenderer.MeasureText(sheet.ColumnHeader.Cells[row, column].Text ?? string.Empty, font ?? Utility.MainFont).Width);
+			}
 			// Adds the 3D border on both sides to the wider of content and label.
 			return (int)Math.Max(cellWidth, labelWidth) + (SystemInformation.Border3DSize.Width * 2);
 		}

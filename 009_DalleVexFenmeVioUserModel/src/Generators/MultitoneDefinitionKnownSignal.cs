@@ -368,7 +368,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
         /// The crest factor is NaN when there is no signal. Otherwise ch indexes CrestFactors
         /// directly.
         /// </summary>
-        public double GetCrestFactor(int ch) => InvokeServices.DoInvoke(() => Signal == null ? Double.NaN : Signal.CrestFactors[ch]);
+        public double GetCrestFactor(int ch = 0) => InvokeServices.DoInvoke(() => Signal == null ? Double.NaN : Signal.CrestFactors[ch]);
 
 
         #region IMultitoneSignaleDefinition Members
@@ -452,11 +452,11 @@ namespace DalleVex.FenmeVio.UserModel.Generators
             Signal = Signal.ChangeTones(tones);
         }
 
-        public int[] GetToneBins(int ch) => InvokeServices.DoInvoke(() => Signal.GetToneBins(ch));
+        public int[] GetToneBins(int ch = 0) => InvokeServices.DoInvoke(() => Signal.GetToneBins(ch));
 
         public int ChannelCount => InvokeServices.DoInvoke(() => Signal.Tones.Length);
 
-        public double[] GetFrequency(int ch) => InvokeServices.DoInvoke(() =>
+        public double[] GetFrequency(int ch = 0) => InvokeServices.DoInvoke(() =>
         {
             UserModelUtils.CheckRange(ch, 2);
             return Signal.Tones.GetFrequencies()[ch];
@@ -470,7 +470,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
             SetValues(ch, freq, GetAmplitude(ch), GetPhase(ch));
         });
 
-        public double[] GetAmplitude(int ch) => InvokeServices.DoInvoke(() =>
+        public double[] GetAmplitude(int ch = 0) => InvokeServices.DoInvoke(() =>
         {
             UserModelUtils.CheckRange(ch, 2);
             return Signal.Tones.GetAmplitudes()[ch];
@@ -504,7 +504,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
             SetValues(ch, GetFrequency(ch), ampl, GetPhase(ch));
         });
 
-        public double[] GetPhase(int ch) => InvokeServices.DoInvoke(() =>
+        public double[] GetPhase(int ch = 0) => InvokeServices.DoInvoke(() =>
         {
             UserModelUtils.CheckRange(ch, 2);
             return Signal.Tones.GetPhases()[ch];

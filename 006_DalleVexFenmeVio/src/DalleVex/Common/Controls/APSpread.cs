@@ -249,7 +249,13 @@ namespace DalleVex.Common.Controls
             }
         }
 
-        public void AutosizeColumns(bool measureCellWidth = true)
+        /// <summary>
+        /// Fits every column to its header label and, when measureCellWidth is true, its cells.
+        /// limitRowsToConsider measures only the first rows of a long sheet (MaxRowsToMeasure), so
+        /// sizing stays quick; recalcHeaderHeight then makes the header rows tall enough for the
+        /// tallest label.
+        /// </summary>
+        public void AutosizeColumns(bool measureCellWidth = true, bool recalcHeaderHeight = false, bool limitRowsToConsider = false)
         {
             foreach (SheetView sheet in Sheets)
             {
@@ -257,11 +263,23 @@ namespace DalleVex.Common.Controls
                 {
                     // The width accounts for the header label as well as, when measureCellWidth is
                     // true, the cell contents.
-                    var width =FarpointCells.GetColumnWidthWithLabel(sheet, i, Font, measureCellWidth);
+                    var width = limitRowsToConsider && measureCellWidth
+                        ? FarpointCells.GetColumnWidthWithLabel(sheet, i, Font, MaxRowsToMeasure)
+                        : FarpointCells.GetColumnWidthWithLabel(sheet, i, Font, measureCellWidth);
                     sheet.Columns[i].Width = width;
+                }
+                if (recalcHeaderHeight)
+                {
+                    float height = 0;
+                    for (int i = 0; i < sheet.ColumnCount; i++)
+                        height = Math.Max(height, TextRenderer.MeasureText(sheet.Columns[i].Label ?? string.Empty, Font).Height);
+                    sheet.ColumnHeader.Rows.Default.Height = height + 6;
                 }
             }
         }
+
+        /// <summary>The rows AutosizeColumns measures when asked to limit the rows it considers.</summary>
+        private const int MaxRowsToMeasure = 100;
 
         protected override void OnFontChanged(EventArgs e)
         {
