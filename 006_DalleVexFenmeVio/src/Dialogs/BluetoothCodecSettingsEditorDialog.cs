@@ -1,11 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DalleVex.Components;
-using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Bluetooth;
-using DalleVex.Om.StatebaseServices;
 
 namespace DalleVex.FenmeVio.Dialogs
 {
@@ -14,21 +10,22 @@ namespace DalleVex.FenmeVio.Dialogs
     /// the codec may use, and AAC's variable bit rate. The settings change as they are ticked;
     /// Cancel puts back the values the dialog opened with, after asking.
     /// </summary>
-    internal class BluetoothCodecSettingsEditorDialog : Form
+    internal class BluetoothCodecSettingsEditorDialog : RestoreOnCancelDialog
     {
-        private readonly BluetoothCodecModel _codec;
-        private readonly IEnumerable<StatebaseChange> _initialValues;
-
         public BluetoothCodecSettingsEditorDialog(BluetoothCodecModel codec)
+            : base(codec.CacheValues(), codec.AnyChanges, CodecOptions(codec), Core.PreferencesType.Location)
         {
-            _codec = codec;
-            // Taken before any edit, so that Cancel can compare against it and restore it.
-            _initialValues = codec.CacheValues();
+            Text = string.Format(Properties.Resources.BluetoothCodecSettingsTitle, codec.Name);
+            Name = "BluetoothCodecSettingsEditorDialog";
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+        }
 
-            var layout = new FlowLayoutPanel
-            {
-                Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, Padding = new Padding(8)
-            };
+        /// <summary>A box for each option list of the codec, and AAC's variable bit rate.</summary>
+        private static Control CodecOptions(BluetoothCodecModel codec)
+        {
+            var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, Padding = new Padding(8) };
             foreach (KeyValuePair<string, IEnumerable<CheckableFlaggedEnumSettingBase>> group in SelectionGroups(codec))
             {
                 layout.Controls.Add(SelectionGroup(group.Key, group.Value));
@@ -37,26 +34,7 @@ namespace DalleVex.FenmeVio.Dialogs
             {
                 layout.Controls.Add(new SettingCheckBox { Text = Properties.Resources.BluetoothCodecVariableBitRate, Setting = aac.VbrSetting, AutoSize = true });
             }
-
-            var buttonOk = new Button { Text = Properties.Resources.ButtonOK, DialogResult = DialogResult.OK, AutoSize = true };
-            var buttonCancel = new Button { Text = Properties.Resources.ButtonCancel, DialogResult = DialogResult.Cancel, AutoSize = true };
-            var panelButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
-            panelButtons.Controls.Add(buttonCancel);
-            panelButtons.Controls.Add(buttonOk);
-            Controls.Add(layout);
-            Controls.Add(panelButtons);
-            AcceptButton = buttonOk;
-            CancelButton = buttonCancel;
-            Text = string.Format(Properties.Resources.BluetoothCodecSettingsTitle, codec.Name);
-            Name = "BluetoothCodecSettingsEditorDialog";
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = false;
-            MaximizeBox = false;
-            ShowIcon = false;
-            ShowInTaskbar = false;
+            return layout;
         }
 
         /// <summary>The codec's option lists, each with its title.</summary>
@@ -103,32 +81,6 @@ namespace DalleVex.FenmeVio.Dialogs
             var group = new GroupBox { Text = title, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
             group.Controls.Add(values);
             return group;
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            WindowUtilities.RestoreWindowPreferences(this, Name);
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            if (DialogResult == DialogResult.Cancel && _codec.AnyChanges(_initialValues))
-            {
-                var result = MessageBox.Show(this, Properties.Resources.ConfirmCancelChanges, Properties.Resources.CancelChangesTitle,
-                    MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                if (result == DialogResult.OK)
-                    OmManager.Instance.CommitMultipleChanges(_initialValues, false);
-                else
-                    e.Cancel = true;
-            }
-            base.OnFormClosing(e);
-        }
-
-        protected override void OnFormClosed(FormClosedEventArgs e)
-        {
-            WindowUtilities.SaveWindowPreferences(this, Name, Core.PreferencesType.Location);
-            base.OnFormClosed(e);
         }
     }
 }
