@@ -30,7 +30,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
             _reference.Connect(new CompareBitstreamSelector(meas), PromptUserForFileName, null, null);
             AddRow("Reference File", _reference);
             // The reference is compared only when the bitstream leaves through an external output.
-            EventBindings.Set(_reference, meas.ContextRecord.SetupContext.IsOutputExternal, EventBindings.Type.Visible);
+            Bind(_reference, meas.ContextRecord.SetupContext.IsOutputExternal, EventBindings.Type.Visible);
             AddSetting("Pre-Ref. Min Frames", meas.PreFrameSyncSetting);
             AddSetting("Post-Ref. Max Frames", meas.PostFrameSyncSetting);
             AddSetting("Timeout (s)", meas.TimeoutSecondsSetting);

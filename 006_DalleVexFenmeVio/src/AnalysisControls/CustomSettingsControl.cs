@@ -28,7 +28,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
                 var setting = properties.GetSetting(name);
                 var binding = properties.GetInvisibleWhenInactive(name) ? EventBindings.Type.Visible : EventBindings.Type.Enabled;
                 if (setting is InputChannelSetting channel)
-                    EventBindings.Set(AddChannel(name, channel, setupContext), setting, binding);
+                    Bind(AddChannel(name, channel, setupContext), setting, binding);
                 else
                     AddSetting(name, setting, binding);
             }

@@ -25,7 +25,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
             AddSetting("Reading Rate", measurement.ReadingRateSetting);
             AddSetting("Trigger", measurement.TriggerTypeSetting);
             AddSetting("Trigger Input", measurement.TriggerInputSetting, EventBindings.Type.Visible);
-            EventBindings.Set(AddChannel("Trigger Channel", measurement.TriggerChannelSetting, setup),
+            Bind(AddChannel("Trigger Channel", measurement.TriggerChannelSetting, setup),
                 measurement.TriggerChannelSetting, EventBindings.Type.Visible);
             AddSetting("Trigger Level", measurement.TriggerLevelSetting, EventBindings.Type.Visible);
             AddSetting("Slope", measurement.LevelSlopeSetting, EventBindings.Type.Visible);
@@ -42,7 +42,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
             {
                 var reference = measurement.PhaseReferenceChannelSettings[i];
                 if (reference != null)
-                    EventBindings.Set(AddChannel("Phase Reference " + (char)('A' + i), reference, setup),
+                    Bind(AddChannel("Phase Reference " + (char)('A' + i), reference, setup),
                         reference, EventBindings.Type.Visible);
             }
             AddSetting("Bandwidth", measurement.AnalogInputBandwidthSetting, EventBindings.Type.Visible);

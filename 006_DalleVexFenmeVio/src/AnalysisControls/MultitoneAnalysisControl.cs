@@ -22,11 +22,11 @@ namespace DalleVex.FenmeVio.AnalysisControls
         {
             var setup = measurement.ContextRecord.SetupContext;
             AddSetting("Averages", measurement.AveragesSetting);
-            EventBindings.Set(AddChannel("Phase Reference", measurement.PhaseReferenceChannelSetting, setup),
+            Bind(AddChannel("Phase Reference", measurement.PhaseReferenceChannelSetting, setup),
                 measurement.PhaseReferenceChannelSetting, EventBindings.Type.Visible);
             AddSetting("Trigger", measurement.TriggerTypeSetting);
             AddSetting("Trigger Level", measurement.TriggerLevel, EventBindings.Type.Visible);
-            EventBindings.Set(AddChannel("Trigger Channel", measurement.TriggerChannelSetting, setup),
+            Bind(AddChannel("Trigger Channel", measurement.TriggerChannelSetting, setup),
                 measurement.TriggerChannelSetting, EventBindings.Type.Visible);
             AddSetting("Retrigger Delay", measurement.TriggerDelay, EventBindings.Type.Visible);
             AddSetting("Trigger timeout", measurement.TriggerTimeoutEnabledSetting, EventBindings.Type.Visible);

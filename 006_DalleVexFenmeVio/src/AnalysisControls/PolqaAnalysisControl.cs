@@ -37,7 +37,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
             _reference.Connect(new PolqaSignalSelector(meas), PromptUserForFileName, null, null);
             AddRow("Reference Signal", _reference);
             // The reference row shows only while the reference file applies.
-            EventBindings.Set(_reference, meas.ContextRecord.Settings.ReferenceFileHandle, EventBindings.Type.Visible);
+            Bind(_reference, meas.ContextRecord.Settings.ReferenceFileHandle, EventBindings.Type.Visible);
 
             AddSetting("ITU-T P.863", meas.ItuVersionSetting);
             _mode = (SettingComboBox)AddSetting("Mode", meas.ModeSetting);

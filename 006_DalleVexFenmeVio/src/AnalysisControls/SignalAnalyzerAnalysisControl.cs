@@ -39,7 +39,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
             AddSetting("Seconds", settings.AcqLenSecondsSetting, EventBindings.Type.Visible);
             AddSetting("Trigger", settings.TriggerTypeSetting);
             AddSetting("Trigger Input", settings.TriggerInputSetting, EventBindings.Type.Visible);
-            EventBindings.Set(AddChannel("Trigger Channel", settings.TriggerChannelSetting, setupContext),
+            Bind(AddChannel("Trigger Channel", settings.TriggerChannelSetting, setupContext),
                 settings.TriggerChannelSetting, EventBindings.Type.Visible);
             AddSetting("Trigger Level", settings.TriggerLevelSetting, EventBindings.Type.Visible);
             AddSetting("Slope", settings.LevelSlopeSetting, EventBindings.Type.Visible);

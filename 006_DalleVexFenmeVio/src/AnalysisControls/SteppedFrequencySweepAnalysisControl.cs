@@ -45,7 +45,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
             _signal = new SignalSelectorComboBox { Size = new Size(145, 23) };
             _signal.Connect(_selector, PromptUserForFileName);
             AddRow("Sweep Table", _signal);
-            EventBindings.Set(_signal, analyzerSignal, EventBindings.Type.Visible);
+            Bind(_signal, analyzerSignal, EventBindings.Type.Visible);
             _signalMismatch.SetIconAlignment(_signal, ErrorIconAlignment.MiddleRight);
             meas.SignalMismatch.ValueChanged += Measurement_SignalMismatchChanged;
 
@@ -56,11 +56,11 @@ namespace DalleVex.FenmeVio.AnalysisControls
             points.Controls.Add(_points);
             points.Controls.Add(_editSignal);
             AddRow("Points", points);
-            EventBindings.Set(points, analyzerSignal, EventBindings.Type.Visible);
+            Bind(points, analyzerSignal, EventBindings.Type.Visible);
 
-            EventBindings.Set(AddChannel("Track Channel", meas.ChannelOfInterestSetting, setup),
+            Bind(AddChannel("Track Channel", meas.ChannelOfInterestSetting, setup),
                 meas.ChannelOfInterestSetting, EventBindings.Type.Visible);
-            EventBindings.Set(AddChannel("Phase Reference", meas.PhaseRefChannelSetting, setup),
+            Bind(AddChannel("Phase Reference", meas.PhaseRefChannelSetting, setup),
                 meas.PhaseRefChannelSetting, EventBindings.Type.Visible);
 
             UpdatePoints();

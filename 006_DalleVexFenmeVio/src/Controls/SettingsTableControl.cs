@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,6 +9,7 @@ using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModelServices;
 using DalleVex.Common.Controls;
 using DalleVex.Components;
+using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.Controls
 {
@@ -21,6 +23,9 @@ namespace DalleVex.FenmeVio.Controls
     internal abstract class SettingsTableControl : UserControl, IConnectableControl, IColumnControl
     {
         protected readonly ApTableLayoutPanel tableLayoutPanel1;
+
+        /// <summary>The label of each row's control, so a binding hides or disables both.</summary>
+        private readonly Dictionary<Control, Label> _labels = new Dictionary<Control, Label>();
 
         protected SettingsTableControl()
         {
@@ -72,11 +77,29 @@ namespace DalleVex.FenmeVio.Controls
             };
             tableLayoutPanel1.Controls.Add(label, 0, row);
             tableLayoutPanel1.Controls.Add(control, 1, row);
-            // The label goes with its control, so a row hidden or disabled by a binding shows no
-            // stray caption.
-            control.VisibleChanged += (s, e) => label.Visible = control.Visible;
-            control.EnabledChanged += (s, e) => label.Enabled = control.Enabled;
+            _labels[control] = label;
             return label;
+        }
+
+        /// <summary>
+        /// Shows or enables (binding type) a row's control and its label while the setting is
+        /// active, so a hidden row leaves no stray caption.
+        /// </summary>
+        protected void Bind(Control control, ISetting setting, EventBindings.Type binding)
+        {
+            EventBindings.Set(control, setting, binding);
+            if (_labels.TryGetValue(control, out var label))
+                EventBindings.Set(label, setting, binding);
+        }
+
+        /// <summary>
+        /// As Bind for a setting, following a state variable (a bool one also needs to be true).
+        /// </summary>
+        protected void Bind(Control control, IScalarKind stateVariable, EventBindings.Type binding)
+        {
+            EventBindings.Set(control, stateVariable, binding);
+            if (_labels.TryGetValue(control, out var label))
+                EventBindings.Set(label, stateVariable, binding);
         }
 
         /// <summary>
@@ -111,7 +134,7 @@ namespace DalleVex.FenmeVio.Controls
         protected Control AddSetting(string text, ISetting setting, EventBindings.Type binding)
         {
             var control = AddSetting(text, setting);
-            EventBindings.Set(control, setting, binding);
+            Bind(control, setting, binding);
             return control;
         }
 
@@ -136,11 +159,11 @@ namespace DalleVex.FenmeVio.Controls
             // Bound to the save flag's state variable: a bool variable enables a row only while it
             // is both active and true.
             var saving = settings.RecordToFile;
-            EventBindings.Set(AddSetting("Folder", settings.FolderNameSetting), saving, EventBindings.Type.Enabled);
-            EventBindings.Set(AddSetting("File name", settings.FileNameSetting), saving, EventBindings.Type.Enabled);
-            EventBindings.Set(AddSetting("Replace existing file", settings.ReplaceFileSetting), saving, EventBindings.Type.Enabled);
-            EventBindings.Set(AddSetting("Audio type", settings.RecordedAudioTypeSetting), saving, EventBindings.Type.Enabled);
-            EventBindings.Set(AddSetting("Bit depth", settings.BitDepthSetting), saving, EventBindings.Type.Enabled);
+            Bind(AddSetting("Folder", settings.FolderNameSetting), saving, EventBindings.Type.Enabled);
+            Bind(AddSetting("File name", settings.FileNameSetting), saving, EventBindings.Type.Enabled);
+            Bind(AddSetting("Replace existing file", settings.ReplaceFileSetting), saving, EventBindings.Type.Enabled);
+            Bind(AddSetting("Audio type", settings.RecordedAudioTypeSetting), saving, EventBindings.Type.Enabled);
+            Bind(AddSetting("Bit depth", settings.BitDepthSetting), saving, EventBindings.Type.Enabled);
         }
 
         /// <summary>
@@ -158,6 +181,7 @@ namespace DalleVex.FenmeVio.Controls
                 tableLayoutPanel1.Controls.Remove(control);
                 control.Dispose();
             }
+            _labels.Clear();
             tableLayoutPanel1.RowStyles.Clear();
             tableLayoutPanel1.RowCount = 0;
         }
