@@ -241,6 +241,11 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                 SetupContext.InputSettings.Select(i => i.EffectiveInputConnector), SetupContext.AsioInputScalingMode));
         private RecordToFileSettings _recordSettings;
 
+        /// <summary>Where and how the measurement's waveform results are saved as WAV files; null for a measurement without waveform results.</summary>
+        public SavedWaveformFileSettings SavedWaveformFileSettings => _savedWaveformFileSettings ?? (ContextRecord.SavedWaveformFileSettings == null ? null
+            : _savedWaveformFileSettings = new SavedWaveformFileSettings(ContextRecord.SavedWaveformFileSettings));
+        private SavedWaveformFileSettings _savedWaveformFileSettings;
+
         public virtual bool HasGenerator => BaseGenerator != null;
 
         /// <summary>A generator that plays on its own, outside a measurement run: one the measurement has, in a path that is not a bench test.</summary>
@@ -802,6 +807,8 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             HighpassFilterFrequencySetting?.Dispose();
             _recordSettings?.Dispose();
             _recordSettings = null;
+            _savedWaveformFileSettings?.Dispose();
+            _savedWaveformFileSettings = null;
             _reportSerializer.Dispose();
             _reportSerializer = null;
         }

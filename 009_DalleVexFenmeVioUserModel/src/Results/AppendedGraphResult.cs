@@ -422,6 +422,9 @@ namespace DalleVex.FenmeVio.UserModel.Results {
             }
         }
 
+        /// <summary>A waveform (samples over time) can be saved as a WAV file.</summary>
+        public override bool CanExportWav => ResultType.Equals(MeasurementResultType.AcquiredWaveform) || ResultType.Equals(MeasurementResultType.ReferenceWaveform);
+
         /// <summary>
         /// Exports data to the specified .WAV file.
         /// </summary>

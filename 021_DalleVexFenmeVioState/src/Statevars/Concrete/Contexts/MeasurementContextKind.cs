@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using DalleVex.API;
 using DalleVex.Core;
@@ -36,6 +37,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             IsActive = AddTransient(new BoolKind("IsActive"));
             SelectorVisible = Add(new BoolKind("SelectorVisible", true));
             SequenceSteps.Add(new MeasurementStepKind());
+            if (MeasurementProducedResults.Of(ContextType).Any(t => t.Equals(MeasurementResultType.AcquiredWaveform) || t.Equals(MeasurementResultType.ReferenceWaveform)))
+                SavedWaveformFileSettings = AddTransient(new SaveFileSettingsKind("SavedWaveformFileSettings", true));
             AddDeclaredChildren();
             InitializeValidity();
         }

@@ -11,6 +11,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         public SaveFileSettingsKind RecordFileSettings { get; private set; }
 
+        /// <summary>
+        /// Where and how the measurement's waveform results are saved as WAV files (Save WAV Files
+        /// of a graph's menus), for the session; null for a measurement without waveform results.
+        /// </summary>
+        public SaveFileSettingsKind SavedWaveformFileSettings { get; private set; }
+
         /// <summary>Whether a recording can hold an encoded stream (Dolby, DTS, MLP) as well as linear PCM.</summary>
         public bool AllowEncodedRecordings { get; private set; }
 
