@@ -20,7 +20,7 @@ namespace FarPoint.Win.Spread
 
         public FpSpread()
         {
-            this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+            this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
             this.Sheets = new SheetViewCollection(this);
             this.HorizontalScrollBar = new SpreadHScrollBar { Dock = DockStyle.Bottom };
             this.HorizontalScrollBar.Scroll += (s, e) => { this.leftColumn = e.NewValue; this.Invalidate(); };
