@@ -431,11 +431,38 @@ namespace DalleVex.FenmeVio.UserModel.Data
         /// throws, the next culture is tried. skipLogarithmicUpdate leaves the axis scales unread
         /// (IsXLog/IsYLog null), so the results keep their own; without importAsDataAndMeterResult
         /// a result of a single reading per channel is meter data (Points), which graph results
-        /// do not take.
+        /// do not take. onlyFirstSheet reads only the first sheet of a workbook; without
+        /// requireYAxis a table of X values alone is read (its Y values NaN); inThread parses on a
+        /// worker thread of its own and waits for it; without reportProgressPct the progress
+        /// handler gets the messages with no percentage.
         /// </summary>
         public static IEnumerable<ImportDataResult> ImportData(string filename, Action<IEnumerable<ImportDataResult>> validate, MeasurementProgressEventHandler progress = null, bool allowExternalSweep = false, bool iscustom = false,
-                                                               bool skipLogarithmicUpdate = false, bool importAsDataAndMeterResult = true)
+                                                               bool skipLogarithmicUpdate = false, bool importAsDataAndMeterResult = true,
+                                                               bool onlyFirstSheet = false, bool requireYAxis = true, bool inThread = false, bool reportProgressPct = true)
         {
+            if (inThread)
+            {
+                IEnumerable<ImportDataResult> threadResults = null;
+                Exception threadException = null;
+                var thread = new System.Threading.Thread(() =>
+                {
+                    try
+                    {
+                        threadResults = ImportData(filename, validate, progress, allowExternalSweep, iscustom, skipLogarithmicUpdate,
+                            importAsDataAndMeterResult, onlyFirstSheet, requireYAxis, false, reportProgressPct);
+                    }
+                    catch (Exception ex)
+                    {
+                        threadException = ex;
+                    }
+                }) { Name = "DataImport", IsBackground = true };
+                thread.Start();
+                thread.Join();
+                if (threadException != null)
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(threadException).Throw();
+                return threadResults;
+            }
+
             var exceptions = new List<Exception>();
             List<ImportDataResult> results = null;
 
@@ -443,7 +470,8 @@ namespace DalleVex.FenmeVio.UserModel.Data
             {
                 try
                 {
-                    results = ImportDataCsv(GetRows(filename, SheetType.None, culture), culture, progress, allowExternalSweep, iscustom);
+                    results = ImportDataCsv(GetRows(filename, SheetType.None, culture, onlyFirstSheet), culture, progress, allowExternalSweep, iscustom,
+                        requireYAxis, reportProgressPct);
                     foreach (var result in results)
                     {
                         if (skipLogarithmicUpdate)
@@ -490,7 +518,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
         /// other file is read as text, split on the culture's list separator, so a comma-decimal
         /// culture also reads semicolon-separated files.
         /// </summary>
-        private static IEnumerable<IEnumerable<string>> GetRows(string filename, SheetType type, CultureInfo culture)
+        private static IEnumerable<IEnumerable<string>> GetRows(string filename, SheetType type, CultureInfo culture, bool onlyFirstSheet = false)
         {
             if (!File.Exists(filename))
             {
@@ -500,7 +528,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
             var extn = Path.GetExtension(filename);
             if (extn != null && extn.ToLowerInvariant().Trim().StartsWith(".xls"))
             {
-                return GetXlsRows(filename, type).ToArray();
+                return GetXlsRows(filename, type, onlyFirstSheet).ToArray();
             }
 
             return CsvImporter.Parse(Lines(filename), culture.TextInfo.ListSeparator);
@@ -515,7 +543,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
         /// </summary>
         internal static List<ImportDataResult> ImportDataCsv(IEnumerable<IEnumerable<string>> rows,
             CultureInfo culture, MeasurementProgressEventHandler progress,
-            bool allowExternalSweep = false, bool iscustom = false)
+            bool allowExternalSweep = false, bool iscustom = false, bool requireYAxis = true, bool reportProgressPct = true)
         {
             ParseState state = ParseState.MeasLabel;
             int rowNum = 0;
@@ -675,6 +703,11 @@ namespace DalleVex.FenmeVio.UserModel.Data
                                     {
                                         dataColCount++;
                                     }
+                                    // A table of X values alone pairs them with an empty Y column.
+                                    if (!requireYAxis && dataColCount == 1)
+                                    {
+                                        dataColCount = 2;
+                                    }
                                     measurement.ResultType = levelAndDistortion || IsLevelAndDistortionColumn(rowText[0]) ? ImportResultType.LevelAndDistortion : ImportResultType.Normal;
 
                                     if (rowText[0].StartsWith("X"))
@@ -759,6 +792,12 @@ namespace DalleVex.FenmeVio.UserModel.Data
                                     throw new ParseError(ParseErrorCode.NoUnits, rowNum, measurement, data, rowText);
                                 }
 
+                                // The empty Y column of an X table takes the X unit.
+                                if (!requireYAxis && units.Count == 1 && dataColCount == 2)
+                                {
+                                    units.Add(units[0]);
+                                }
+
                                 // There must be a unit for every counted column.
                                 if (units.Count < dataColCount)
                                 {
@@ -794,6 +833,11 @@ namespace DalleVex.FenmeVio.UserModel.Data
 
                             case ParseState.Data:
                                 List<string> dataValues = new List<string>(row.Take(dataColCount));
+                                // A row of an X table holds the X value alone: its Y is empty.
+                                if (!requireYAxis && dataValues.Count == 1 && !string.IsNullOrEmpty(dataValues[0]))
+                                {
+                                    dataValues.Add(string.Empty);
+                                }
 
                                 // A row is data only when it has at least two cells and every cell
                                 // is empty, a number in this culture, or the text of
@@ -898,7 +942,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
                                         if (total % 100 == 0)
                                         {
                                             progressStep = Math.Min(progressStep + 1, 50);
-                                            progress(progressStep, string.Format(Properties.UserModelResources.ImportDataRowProgressMessage, total, measurement.Name));
+                                            progress(reportProgressPct ? progressStep : 0, string.Format(Properties.UserModelResources.ImportDataRowProgressMessage, total, measurement.Name));
                                         }
                                     }
                                 }
@@ -1388,7 +1432,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
         /// Yields the rows of each matching sheet in a legacy workbook, ending each sheet with a
         /// row holding one empty cell.
         /// </summary>
-        private static IEnumerable<IEnumerable<string>> GetXlsRows(string fileName, SheetType type)
+        private static IEnumerable<IEnumerable<string>> GetXlsRows(string fileName, SheetType type, bool onlyFirstSheet = false)
         {
             foreach (SheetView sheet in XlsImporter.OpenExcelFile(fileName))
             {
@@ -1410,6 +1454,10 @@ namespace DalleVex.FenmeVio.UserModel.Data
 
                     // indicate the end of the sheet to the rows parser.
                     yield return YieldOne("");
+                    if (onlyFirstSheet)
+                    {
+                        yield break;
+                    }
                 }
             }
         }
