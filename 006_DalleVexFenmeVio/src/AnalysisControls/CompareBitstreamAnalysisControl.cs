@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.GeneratorControls;
 using DalleVex.FenmeVio.UserModel.Measurements;
 
 namespace DalleVex.FenmeVio.AnalysisControls
@@ -13,7 +12,6 @@ namespace DalleVex.FenmeVio.AnalysisControls
     internal class CompareBitstreamAnalysisControl : SettingsTableControl
     {
         private CompareEncodedBitstreamMeasurement _measurement;
-        private SignalSelectorComboBox _reference;
 
         public CompareBitstreamAnalysisControl()
         {
@@ -26,26 +24,13 @@ namespace DalleVex.FenmeVio.AnalysisControls
         public void Connect(CompareEncodedBitstreamMeasurement meas)
         {
             _measurement = meas;
-            _reference = new SignalSelectorComboBox { Size = new System.Drawing.Size(145, 23) };
-            _reference.Connect(new CompareBitstreamSelector(meas), PromptUserForFileName, null, null);
-            AddRow("Reference File", _reference);
             // The reference is compared only when the bitstream leaves through an external output.
-            Bind(_reference, meas.ContextRecord.SetupContext.IsOutputExternal, EventBindings.Type.Visible);
+            AddSignalSelector("Reference File", new CompareBitstreamSelector(meas), PromptUserForFileName,
+                meas.ContextRecord.SetupContext.IsOutputExternal);
             AddSetting("Pre-Ref. Min Frames", meas.PreFrameSyncSetting);
             AddSetting("Post-Ref. Max Frames", meas.PostFrameSyncSetting);
             AddSetting("Timeout (s)", meas.TimeoutSecondsSetting);
             AddSetting("Show prompt", meas.ShowPromptSetting);
-        }
-
-        /// <summary>
-        /// Also called from Dispose; the reference selector is released before the rows go.
-        /// </summary>
-        public override void Disconnect()
-        {
-            _reference?.Disconnect();
-            _reference = null;
-            base.Disconnect();
-            _measurement = null;
         }
 
         /// <summary>

@@ -23,13 +23,8 @@ namespace DalleVex.FenmeVio.AnalysisControls
             var setup = measurement.ContextRecord.SetupContext;
             AddSetting("Sweep Time", measurement.SweepTimeSetting);
             AddSetting("Reading Rate", measurement.ReadingRateSetting);
-            AddSetting("Trigger", measurement.TriggerTypeSetting);
-            AddSetting("Trigger Input", measurement.TriggerInputSetting, EventBindings.Type.Visible);
-            Bind(AddChannel("Trigger Channel", measurement.TriggerChannelSetting, setup),
-                measurement.TriggerChannelSetting, EventBindings.Type.Visible);
-            AddSetting("Trigger Level", measurement.TriggerLevelSetting, EventBindings.Type.Visible);
-            AddSetting("Slope", measurement.LevelSlopeSetting, EventBindings.Type.Visible);
-            AddSetting("Trigger Timeout", measurement.TriggerTimeoutSetting, EventBindings.Type.Visible);
+            AddTrigger(measurement.TriggerTypeSetting, measurement.TriggerInputSetting, measurement.TriggerChannelSetting,
+                measurement.TriggerLevelSetting, measurement.LevelSlopeSetting, measurement.TriggerTimeoutSetting, setup);
             AddSetting("Notch Tuning", measurement.NotchTuningModeSetting, EventBindings.Type.Visible);
             AddSetting("Notch Frequency", measurement.NotchTuningFrequencySetting, EventBindings.Type.Visible);
             AddSetting("Bandpass Tuning", measurement.FilterTuningMode, EventBindings.Type.Visible);

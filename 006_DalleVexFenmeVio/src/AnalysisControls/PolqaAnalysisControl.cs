@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.GeneratorControls;
 using DalleVex.FenmeVio.Properties;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.Components;
@@ -19,7 +18,6 @@ namespace DalleVex.FenmeVio.AnalysisControls
     internal class PolqaAnalysisControl : SettingsTableControl
     {
         private PolqaMeasurement _measurement;
-        private SignalSelectorComboBox _reference;
         private SettingComboBox _mode;
 
         public PolqaAnalysisControl()
@@ -33,11 +31,9 @@ namespace DalleVex.FenmeVio.AnalysisControls
         public void Connect(PolqaMeasurement meas)
         {
             _measurement = meas;
-            _reference = new SignalSelectorComboBox { Size = new System.Drawing.Size(145, 23) };
-            _reference.Connect(new PolqaSignalSelector(meas), PromptUserForFileName, null, null);
-            AddRow("Reference Signal", _reference);
             // The reference row shows only while the reference file applies.
-            Bind(_reference, meas.ContextRecord.Settings.ReferenceFileHandle, EventBindings.Type.Visible);
+            AddSignalSelector("Reference Signal", new PolqaSignalSelector(meas), PromptUserForFileName,
+                meas.ContextRecord.Settings.ReferenceFileHandle);
 
             AddSetting("ITU-T P.863", meas.ItuVersionSetting);
             _mode = (SettingComboBox)AddSetting("Mode", meas.ModeSetting);
@@ -52,13 +48,10 @@ namespace DalleVex.FenmeVio.AnalysisControls
         }
 
         /// <summary>
-        /// Also called from Dispose; the reference selector and the mode handler are released
-        /// before the rows go.
+        /// Also called from Dispose; the mode handler is released before the rows go.
         /// </summary>
         public override void Disconnect()
         {
-            _reference?.Disconnect();
-            _reference = null;
             if (_mode != null)
                 _mode.SelectionChangeCommitted -= Mode_SelectionChangeCommitted;
             _mode = null;

@@ -37,13 +37,8 @@ namespace DalleVex.FenmeVio.AnalysisControls
             AddSetting("Acquisition Length", settings.AcqLenTypeSetting, EventBindings.Type.Visible);
             AddSetting("Samples", settings.AcqLenSamplesSetting, EventBindings.Type.Visible);
             AddSetting("Seconds", settings.AcqLenSecondsSetting, EventBindings.Type.Visible);
-            AddSetting("Trigger", settings.TriggerTypeSetting);
-            AddSetting("Trigger Input", settings.TriggerInputSetting, EventBindings.Type.Visible);
-            Bind(AddChannel("Trigger Channel", settings.TriggerChannelSetting, setupContext),
-                settings.TriggerChannelSetting, EventBindings.Type.Visible);
-            AddSetting("Trigger Level", settings.TriggerLevelSetting, EventBindings.Type.Visible);
-            AddSetting("Slope", settings.LevelSlopeSetting, EventBindings.Type.Visible);
-            AddSetting("Trigger Timeout", settings.TriggerTimeoutSetting, EventBindings.Type.Visible);
+            AddTrigger(settings.TriggerTypeSetting, settings.TriggerInputSetting, settings.TriggerChannelSetting,
+                settings.TriggerLevelSetting, settings.LevelSlopeSetting, settings.TriggerTimeoutSetting, setupContext);
             AddSetting("Delay in seconds", settings.UseDelayTimeSetting, EventBindings.Type.Visible);
             AddSetting("Delay", settings.DelayTimeSetting, EventBindings.Type.Visible);
             AddSetting("Delay Frames", settings.DelayFramesSetting, EventBindings.Type.Visible);

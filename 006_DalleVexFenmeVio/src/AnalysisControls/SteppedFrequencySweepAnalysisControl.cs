@@ -42,10 +42,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
 
             _selector = new SteppedFrequencySweepSelector(meas.SignalSettings);
             _selector.SignalDefinitionChanged += Selector_SignalDefinitionChanged;
-            _signal = new SignalSelectorComboBox { Size = new Size(145, 23) };
-            _signal.Connect(_selector, PromptUserForFileName);
-            AddRow("Sweep Table", _signal);
-            Bind(_signal, analyzerSignal, EventBindings.Type.Visible);
+            _signal = AddSignalSelector("Sweep Table", _selector, PromptUserForFileName, analyzerSignal);
             _signalMismatch.SetIconAlignment(_signal, ErrorIconAlignment.MiddleRight);
             meas.SignalMismatch.ValueChanged += Measurement_SignalMismatchChanged;
 
@@ -83,7 +80,6 @@ namespace DalleVex.FenmeVio.AnalysisControls
                 _selector.SignalDefinitionChanged -= Selector_SignalDefinitionChanged;
                 _selector = null;
             }
-            _signal?.Disconnect();
             _signalMismatch.Clear();
             _signal = null;
             _points = null;

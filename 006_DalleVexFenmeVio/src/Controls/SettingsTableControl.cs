@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.Forms;
+using DalleVex.FenmeVio.GeneratorControls;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModelServices;
@@ -149,6 +152,35 @@ namespace DalleVex.FenmeVio.Controls
         }
 
         /// <summary>
+        /// Adds a row choosing a signal or file through the selector; prompt asks for a file to
+        /// load (an empty string when cancelled). The row shows while the state variable is active
+        /// (a bool one also needs to be true).
+        /// </summary>
+        protected SignalSelectorComboBox AddSignalSelector(string text, ISignalSelector selector, Func<string> prompt, IScalarKind shownWhile)
+        {
+            var combo = new SignalSelectorComboBox { Size = new Size(145, 23) };
+            combo.Connect(selector, prompt, null, null);
+            AddRow(text, combo);
+            Bind(combo, shownWhile, EventBindings.Type.Visible);
+            return combo;
+        }
+
+        /// <summary>
+        /// Adds the trigger rows: its type, then the input, channel, level, slope and timeout, each
+        /// shown only while the chosen trigger uses it.
+        /// </summary>
+        protected void AddTrigger(ISetting type, ISetting input, InputChannelSetting channel, ISetting level, ISetting slope,
+            ISetting timeout, ISignalPathSetupStateVars setupContext)
+        {
+            AddSetting("Trigger", type);
+            AddSetting("Trigger Input", input, EventBindings.Type.Visible);
+            Bind(AddChannel("Trigger Channel", channel, setupContext), channel, EventBindings.Type.Visible);
+            AddSetting("Trigger Level", level, EventBindings.Type.Visible);
+            AddSetting("Slope", slope, EventBindings.Type.Visible);
+            AddSetting("Trigger Timeout", timeout, EventBindings.Type.Visible);
+        }
+
+        /// <summary>
         /// Adds the rows of where the acquired audio is saved: the save check box, then the folder,
         /// file name, replace flag, audio type and bit depth, enabled only while saving is on.
         /// </summary>
@@ -175,6 +207,8 @@ namespace DalleVex.FenmeVio.Controls
                 EventBindings.Clear(control);
                 if (control is InputChannelSelectorCombo channel)
                     channel.DisconnectSetting();
+                else if (control is SignalSelectorComboBox signal)
+                    signal.Disconnect();
                 else
                     (control as IConnectableControl)?.Disconnect();
                 tableLayoutPanel1.Controls.Remove(control);
