@@ -69,6 +69,25 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void ATableOfXValuesAloneIsReadOnlyWhenNoYAxisIsRequired()
+        {
+            // The sweep table editor imports sweep points: a column of X values with no Y column.
+            string file = Path.Combine(Path.GetTempPath(), "um-sweep-import-" + Guid.NewGuid() + ".csv");
+            File.WriteAllText(file, "Sweep\r\nCh1\r\nX\r\nHz\r\n100\r\n1000\r\n");
+            try
+            {
+                ImportDataResult imported = DataImport.ImportData(file, _ => { }, requireYAxis: false, inThread: true).Single();
+                Assert.Equal(new[] { 100.0, 1000.0 }, imported.Data.First().XValues);
+                Assert.All(imported.Data.First().YValues, y => Assert.True(double.IsNaN(y)));
+                Assert.Throws<APException>(() => DataImport.ImportData(file, _ => { }).ToList());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void AThieleSmallDriverFailsAParameterOutsideItsLimits()
         {
             var limits = new ThieleSmallLimitCollectionKind();

@@ -716,7 +716,8 @@ namespace DalleVex.FenmeVio.UserModel.Data
                                         // that is not the log label clears the flag, and an empty
                                         // value leaves the flag unchanged.
                                         string logX = rowText[0].TrimStart('X', '(').TrimEnd(')').Trim();
-                                        string logY = rowText[1].TrimStart('Y', '(').TrimEnd(')').Trim();
+                                        // A table of X values alone has no Y header cell.
+                                        string logY = rowText.Length > 1 ? rowText[1].TrimStart('Y', '(').TrimEnd(')').Trim() : string.Empty;
 
                                         if (!string.IsNullOrEmpty(logX))
                                         {
