@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using FenmeVio.UiModel.Results;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
-using DalleVex.FenmeVio.Controls.Accessibility;
 using DalleVex.FenmeVio.Dialogs;
 using DalleVex.FenmeVio.Graphs;
 using DalleVex.FenmeVio.Properties;
