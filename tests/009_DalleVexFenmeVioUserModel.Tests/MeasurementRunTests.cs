@@ -144,5 +144,41 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.True(table.PassedLimitChecks);
             Assert.Equal(2, limitChanges);
         }
+
+        [Fact]
+        public void TheAcquiredWaveformOfASignalAcquisitionIsSavedAsAWavFile()
+        {
+            Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            UserModel model = Started(() => (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+            model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            model.TelviRix.CreateNewProject();
+            SignalPathProxy path = model.Project.GetActiveSignalPath();
+            AddMeasurementParams acquisition = Enum.GetValues(typeof(MeasurementGroup)).Cast<MeasurementGroup>()
+                .SelectMany(g => g.GetAvailableMeasurements()).First(m => m.Type == MeasurementType.SignalAcquisition);
+            path.SignalPathRecord.Contexts.AddRange(new[] { acquisition }, path.SignalPathRecord.Contexts.Count);
+            MeasurementContextItemProxy item = path.MeasurementContextItems.Last();
+            BaseMeasurement measurement = item.GetMeasurement(true);
+            var waveform = (AppendedGraphResult)measurement.ResultCollection[MeasurementResultType.AcquiredWaveform];
+            // The graph's Save WAV Files items show for a measurement with waveform results.
+            Assert.NotNull(measurement.SavedWaveformFileSettings);
+            Assert.True(waveform.CanExportWav);
+
+            item.Run();
+
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "graph-acquired-" + Guid.NewGuid() + ".wav");
+            try
+            {
+                waveform.ExportWav(file, FileAudioType.LinearPcm, SavedAcquisitionBitDepthType.BitDepth16, SourceDataType.Measured, 1, false);
+                byte[] wav = System.IO.File.ReadAllBytes(file);
+                Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(wav, 0, 4));
+                Assert.True(wav.Length > 44);
+                // An existing file is kept unless the caller asks to replace it.
+                Assert.Throws<APException>(() => waveform.ExportWav(file, FileAudioType.LinearPcm, SavedAcquisitionBitDepthType.BitDepth16, SourceDataType.Measured, 1, false));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }
