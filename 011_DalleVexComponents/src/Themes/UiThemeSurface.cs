@@ -8,6 +8,8 @@ namespace DalleVex.Components.Themes
 		MainWindow,
 		Panel1,
 		Panel2,
-		Panel3
+		Panel3,
+		/// <summary>A generator sweep setup: no theme of its own (GetTheme refuses it); the nested sweep editor sits at its top edge.</summary>
+		GeneratorSweepSetup
 	}
 }
