@@ -49,12 +49,15 @@ namespace DalleVex.FenmeVio.Forms
         /// <summary>The channel rows come and go with the assignments' active state.</summary>
         private void AssignmentsActiveChanged(object sender, EventArgs e)
         {
-            var parameters = _parameters;
-            bool showGenAdvanceSettings = _showGenAdvanceSettings, showChannelSelection = _showChannelSelection;
-            Disconnect();
-            Connect(parameters, showGenAdvanceSettings, showChannelSelection);
+            ClearRows();
+            AddRows();
         }
 
+        /// <summary>
+        /// Releases the rows only: the advanced settings dialog disconnects and connects the panel
+        /// again when the generator type changes, and the visibility it bound on the panel stays
+        /// (it goes when the panel is disposed).
+        /// </summary>
         public override void Disconnect()
         {
             if (_assignments != null)
@@ -63,7 +66,7 @@ namespace DalleVex.FenmeVio.Forms
                 _assignments = null;
             }
             _parameters = null;
-            base.Disconnect();
+            ClearRows();
         }
     }
 }

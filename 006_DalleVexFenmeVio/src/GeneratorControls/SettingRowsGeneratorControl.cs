@@ -214,6 +214,16 @@ namespace DalleVex.FenmeVio.GeneratorControls
         /// <summary>Unbinds every box and removes all rows.</summary>
         public override void Disconnect()
         {
+            ClearRows();
+            base.Disconnect();
+        }
+
+        /// <summary>
+        /// Unbinds every box and removes all rows, leaving the bindings others set on the panel
+        /// itself (such as its visibility) in place; a panel that rebuilds its rows calls it.
+        /// </summary>
+        protected void ClearRows()
+        {
             if (_levelControlActive != null)
                 _levelControlActive.ValueChanged -= LevelOrOffsetActiveChanged;
             if (_offsetControlActive != null)
@@ -242,7 +252,6 @@ namespace DalleVex.FenmeVio.GeneratorControls
             tableLayoutPanel1.RowStyles.Clear();
             tableLayoutPanel1.RowCount = 0;
             errorProvider1.Clear();
-            base.Disconnect();
         }
 
         public int ColumnCount => tableLayoutPanel1.ColumnCount;
