@@ -47,5 +47,29 @@ namespace DalleVex.FenmeVio.Tests
                 Assert.True(save.IsDisposed);
             }
         }
+
+        [Fact]
+        public void TheSignalAnalyzersTriggerLevelRowShowsOnlyForALevelTrigger()
+        {
+            var path = OmManager.Instance.Statebase.SignalPaths[0];
+            var context = (SignalAnalyzerContext)path.Contexts.Create(DalleVex.API.MeasurementType.SignalAnalyzer);
+            path.Contexts.Add(context);
+            using (var measurement = SignalAnalyzerMeasurement.Create(context))
+            using (var form = new Form())
+            {
+                var settings = measurement.AnalyzerSettings;
+                settings.TriggerType = DalleVex.API.TriggerType.FreeRun;
+                var panel = new AnalysisControls.SignalAnalyzerAnalysisControl();
+                panel.Connect(context.SetupContext, settings);
+                form.Controls.Add(panel);
+                form.Show();
+                var levelLabel = panel.Controls[0].Controls.OfType<Label>().Single(l => l.Text == "Trigger Level");
+
+                Assert.False(levelLabel.Visible);
+                settings.TriggerType = DalleVex.API.TriggerType.Level;
+                Assert.True(levelLabel.Visible);
+                Assert.Contains(panel.Controls[0].Controls.OfType<Label>(), l => l.Text == "FFT Length");
+            }
+        }
     }
 }

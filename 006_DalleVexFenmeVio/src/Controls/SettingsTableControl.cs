@@ -85,13 +85,14 @@ namespace DalleVex.FenmeVio.Controls
 
         /// <summary>
         /// Shows or enables (binding type) a row's control and its label while the setting is
-        /// active, so a hidden row leaves no stray caption.
+        /// active by the Normal rule of its state variable (the rule a measurement's choices, such
+        /// as the trigger type, switch), so a hidden row leaves no stray caption.
         /// </summary>
         protected void Bind(Control control, ISetting setting, EventBindings.Type binding)
         {
-            EventBindings.Set(control, setting, binding);
+            EventBindings.Set(control, new ActiveRuleBinding(setting, ActiveRuleType.Normal), binding);
             if (_labels.TryGetValue(control, out var label))
-                EventBindings.Set(label, setting, binding);
+                EventBindings.Set(label, new ActiveRuleBinding(setting, ActiveRuleType.Normal), binding);
         }
 
         /// <summary>
