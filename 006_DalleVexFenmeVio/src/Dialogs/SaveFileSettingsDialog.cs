@@ -119,8 +119,8 @@ namespace DalleVex.FenmeVio.Dialogs
         }
         private void OnHelp()
         {
-            // Settings must be a SaveToFileSettings, or this cast throws.
-            helpContextProvider.ShowHelp(this, ((SaveToFileSettings)Settings).HelpId);
+            // The generator's file settings carry the help topic of the dialog they are edited in.
+            helpContextProvider.ShowHelp(this, Settings.HelpId);
         }
 
         private void OnUseVariable(object sender)

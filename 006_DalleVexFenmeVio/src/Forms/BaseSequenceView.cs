@@ -788,7 +788,7 @@ namespace DalleVex.FenmeVio.Forms
                     // Paints the view brought forward by ShowView before the modal dialog blocks
                     // the UI.
                     PeekAndPumpMessages(IntPtr.Zero, PeekAndPumpMessageType.PaintMessages, false);
-                    using (WaitForBlockingContextDialog dialog = new WaitForBlockingContextDialog(Measurement.ResultCollection.ToArray(), startFunction) { DoIdle = true, WpfMessages = SequenceView.IsWpf(Measurement.Type) })
+                    using (WaitForBlockingContextDialog dialog = new WaitForBlockingContextDialog(Measurement.ResultCollection.OfType<IGraph>().ToArray(), startFunction) { DoIdle = true, WpfMessages = SequenceView.IsWpf(Measurement.Type) })
                     {
                         DialogResult result = dialog.ShowDialog(this);
                         if (dialog.Exception != null)

@@ -16,12 +16,19 @@ namespace DalleVex.FenmeVio.State.Facade
         /// True: only the transaction. False: afterwards the engine's follow-up work runs as well
         /// (the instrument is brought to the new state), even when no change altered anything.
         /// </param>
-        public void CommitMultipleChanges(IEnumerable<StatebaseChange> changes, bool transactionOnly = true)
+        /// <param name="doUndoAction">
+        /// True: when a change fails, the ones applied before it are undone. False: each change
+        /// stands on its own (a failing one takes back only itself).
+        /// </param>
+        public void CommitMultipleChanges(IEnumerable<StatebaseChange> changes, bool transactionOnly = true, bool doUndoAction = true)
         {
             if (changes == null)
                 throw new ArgumentNullException(nameof(changes));
             var list = changes.Where(c => c != null).ToList();
-            ChangeBatch.Commit(list);
+            if (doUndoAction)
+                ChangeBatch.Commit(list);
+            else
+                list.ForEach(change => ChangeBatch.Commit(change));
             if (!transactionOnly)
                 OnChangesCommitted(list);
         }
