@@ -2,6 +2,7 @@ using FenmeVio.UiModel.Commands;
 using FenmeVio.UiModel.Common;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Results;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -84,6 +85,9 @@ namespace FenmeVio.UiModel.Results
 			private set => SetValue(ref _availableDerivedResultTypes, value);
 		}
 
+		/// <summary>The result Accept added; null until then.</summary>
+		public ResultKindBase DerivedResult { get; private set; }
+
 		public MeasurementResultType SelectedDerivedResultType
 		{
 			get => _selectedDerivedResultType;
@@ -115,7 +119,7 @@ namespace FenmeVio.UiModel.Results
 			{
 				return;
 			}
-			_results.ParentContext.AddDerivedResult(SelectedSource.ResultKind, SelectedDerivedResultType, 0, _rightAxisTarget?.ResultKind);
+			DerivedResult = _results.ParentContext.AddDerivedResult(SelectedSource.ResultKind, SelectedDerivedResultType, 0, _rightAxisTarget?.ResultKind);
 		}
 
 		protected override void Dispose(bool disposing)
