@@ -84,11 +84,11 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 			OnPropertyChanged(nameof(TrackFirstChannel));
 		}
 
-		public IDoubleSetting GetAmplitudeSetting(int ch)
+		public IDoubleSetting GetAmplitudeSetting(int startChannel)
 		{
-			// Unlike LookupAmpl, there is no range check against Count and no DoInvoke here, so ch
-			// must index an added channel.
-			return _channels[ch].Level;
+			// Unlike LookupAmpl, there is no range check against Count and no DoInvoke here, so
+			// startChannel must index an added channel.
+			return _channels[startChannel].Level;
 		}
 
 		public int Count
