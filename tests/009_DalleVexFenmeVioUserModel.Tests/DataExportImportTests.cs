@@ -88,6 +88,28 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheImportDialogReadsASingleReadingAsMeterDataAndCanLeaveTheAxisScalesUnread()
+        {
+            // The data import dialog passes skipLogarithmicUpdate and importAsDataAndMeterResult.
+            string file = Path.Combine(Path.GetTempPath(), "um-meter-import-" + Guid.NewGuid() + ".csv");
+            File.WriteAllText(file, "Level\r\nCh1,Ch1\r\nX(Logarithmic label),Y\r\nHz,V\r\n1000,0.5\r\n");
+            try
+            {
+                ImportDataResult asData = DataImport.ImportData(file, _ => { }).Single();
+                Assert.Equal(ImportResultType.Normal, asData.ResultType);
+                Assert.True(asData.IsXLog);
+
+                ImportDataResult forDialog = DataImport.ImportData(file, _ => { }, skipLogarithmicUpdate: true, importAsDataAndMeterResult: false).Single();
+                Assert.Equal(ImportResultType.Points, forDialog.ResultType);
+                Assert.Null(forDialog.IsXLog);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void AThieleSmallDriverFailsAParameterOutsideItsLimits()
         {
             var limits = new ThieleSmallLimitCollectionKind();

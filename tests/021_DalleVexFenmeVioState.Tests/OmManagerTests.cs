@@ -66,6 +66,20 @@ namespace DalleVex.FenmeVio.State.Tests
         }
 
         [Fact]
+        public void WithoutUndoTheChangesBeforeAFailingOneStand()
+        {
+            SignalPathKind path = Statebase.SignalPaths[0];
+
+            Assert.ThrowsAny<Exception>(() => OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
+            {
+                new ScalarChange(path.Name, "Kept"),
+                new ScalarChange(path.Contexts.ActiveMeasurementIndex, -1),
+            }, doUndoAction: false));
+
+            Assert.Equal("Kept", path.Name.Value);
+        }
+
+        [Fact]
         public void WrapperGroupsSettingsIntoOneNotification()
         {
             SignalPathKind path = Statebase.SignalPaths[0];
