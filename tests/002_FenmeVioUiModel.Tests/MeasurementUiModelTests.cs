@@ -92,6 +92,26 @@ namespace FenmeVio.UiModel.Tests
         }
 
         [Fact]
+        public void TheDerivedResultChosenInTheSelectionIsAddedAfterItsSource()
+        {
+            BaseMeasurement measurement = AddMeasurement(MeasurementGroup.Meters, MeasurementType.ThdN);
+            ResultBase source = measurement.ResultCollection.First(r => !r.IsSecondary);
+            using (var selection = DerivedResultSelectionUiModel.CreateUiModelForCreatingDerivedResult(measurement.ResultCollection, source, true))
+            {
+                Assert.Equal(new[] { source }, selection.AvailableSources);
+                Assert.NotEmpty(selection.AvailableDerivedResultTypes);
+                MeasurementResultType chosen = selection.AvailableDerivedResultTypes.Last();
+                selection.SelectedDerivedResultType = chosen;
+
+                ((IAcceptCancelUiModel)selection).AcceptCommand.Execute(null);
+
+                ResultBase derived = measurement.ResultCollection.FindResult(selection.DerivedResult);
+                Assert.Equal(chosen, derived.ResultType);
+                Assert.Contains(derived, source.GetDerivedResults(false));
+            }
+        }
+
+        [Fact]
         public void SelectedResultsMoveUpAsABlockAndAreDeletedOnlyWhenTheUserAgrees()
         {
             BaseMeasurement measurement = AddMeasurement(MeasurementGroup.Meters, MeasurementType.ThdN);
