@@ -19,10 +19,8 @@ namespace DalleVex.FenmeVio.UiModel
 	using Processing.Vector;
 	using Properties;
 	using Reports;
-	using Settings;
 	using State;
 	using State.Statebase.Statevars.Concrete;
-	using WinFormsExt;
 	using UserModel;
 	using UserModel.Results;
 	using UserModel.Services;
