@@ -714,8 +714,8 @@ namespace DalleVex.FenmeVio.Dialogs
                 // graph.
                 var amplitude = generator.GetAmplitudeSetting(startChannel: 0);
                 using (var dlg = new EditEQTableDialog(settings.EqTable, settings.XUnit, settings.YUnit, settings.YUnitAbsolute, settings.UnitReferences, settings.EQTableType,
-                    autoSort: true, commitCallback: settings.CommitChanges, graphControl: settings.EqGraph, channelAmplitude: amplitude,
-                    helpContextId: HelpContextId.heqinverse, format: Properties.Resources.ColumnHeader_FrequencyFormat, mouseWheelLevels: true, manualTableChangeRefreshesGraph: true))
+                    true, settings.CommitChanges, settings.EqGraph, amplitude,
+                    HelpContextId.heqinverse, Properties.Resources.ColumnHeader_FrequencyFormat, true, true))
                 {
                     dlg.ShowDialog(InstanceMgr.MainForm);
                 }
