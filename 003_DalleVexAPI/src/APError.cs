@@ -1209,5 +1209,7 @@ namespace DalleVex.API
         ExportUncertain = 1085,
         EquipmentInvalidUnit = 1086,
         InvalidMeasurementSettingKey = 1087,
+        // The setting error the ADC test page's V-bias handler lets pass without its clipping prompt; nothing in this program raises it.
+        ExUnknown12 = 1088,
     }
 }

@@ -80,7 +80,7 @@ namespace DalleVex.FenmeVio.Controls {
     void VBiasSettingsOnOnSettingException(object sender, ExceptionRetryEventArgs e) {
       // Errors with this code skip the prompt and leave Retry and Handled as they are; every other
       // setting error asks the user.
-      if (e.Exception.ErrorCode != (int)ErrorCode.ExUnknown12) {
+      if (e.Exception.ErrorCode != APError.ExUnknown12) {
         var dialogResult =
           MessageBox.Show(this, Resources.VBiasChangesWillForceClipping, 
             Resources.VBiasClippingTitle, MessageBoxButtons.OKCancel, 
