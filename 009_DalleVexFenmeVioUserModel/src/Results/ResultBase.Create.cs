@@ -39,6 +39,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
                 case ImpedanceResultKind k: return new ImpedanceResult(resultParams, k);
                 case NormalizedResultKind k: return new NormalizedResult(resultParams, k, unitRefs);
                 case OffsetResultKind k: return new OffsetResult(resultParams, k, unitRefs);
+                case SpecifyDataPointsResultKind k: return new SpecifyDataPointsResult(resultParams, k);
                 case PhaseResultKind k: return new PhaseResult(resultParams, k);
                 case RelativeLevelResultKind k: return new RelativeLevelResult(resultParams, k);
                 case PesqAcquiredWaveformResultKind k: return new PesqAcquiredWaveformResult(resultParams, k);
