@@ -1505,13 +1505,13 @@ namespace DalleVex.API
 		X = 0,
 		Left = 1,
 		Right = 2,
-		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Horizontal = 3,
-		LeftYAxis = 4,
-		RightYAxis = 5,
-		XAxis = 6,
-		Y = 7,
-		Y2 = 8,
+		// Names the program uses for the same axes: each alias keeps the value of the member it names.
+		Horizontal = X,
+		LeftYAxis = Left,
+		RightYAxis = Right,
+		XAxis = X,
+		Y = Left,
+		Y2 = Right,
 	}
 
 	/// <summary>

@@ -99,7 +99,6 @@ namespace DalleVex.FenmeVio.UserModel.Results
             switch (axisType)
             {
                 case AxisType.X:
-                case AxisType.Horizontal:
                     return XAxisModel;
                 case AxisType.Right:
                     return RightAxisModel;
