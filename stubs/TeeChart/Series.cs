@@ -68,7 +68,9 @@ namespace Steema.TeeChart.Styles
         /// <summary>The brush that fills the series' area.</summary>
         public ChartBrush bBrush { get; } = new ChartBrush();
         public int Count => Math.Min(this.XValues.Count, this.YValues.Count);
-        public SeriesMarks Marks { get; set; }
+        /// <summary>The series' marks; a series always has them (given null, it starts with new ones).</summary>
+        public SeriesMarks Marks { get => this.marks; set => this.marks = value ?? new SeriesMarks(); }
+        SeriesMarks marks;
         public ValueList XValues { get; }
         public ValueList YValues { get; }
         public List<ValueList> ValuesLists { get; }

@@ -540,7 +540,7 @@ namespace DalleVex.Om.PpcLib
             double[] time = Enumerable.Range(0, sampleCount).Select(i => i / sampleRate).ToArray();
             OmDataArray[] data = inputs.Select(samples => new OmDataArray(time, samples)).ToArray();
             string[] names = Enumerable.Range(1, inputs.Length).Select(ch => "Ch" + ch).ToArray();
-            return new OmDataChannelCollection(names, data, Unit.s, Unit.V, DateTime.Now, 0, DataType.Input);
+            return new OmDataChannelCollection(names, data, Unit.s, Unit.V, DateTime.Now, double.NaN, DataType.Input);
         }
 
         #endregion

@@ -45,6 +45,7 @@ namespace DalleVex.Om.Common
             EndTime = endTime;
             LowFreqMark = lowFreqMark;
             CachedToDisk = cachedToDisk;
+            ChannelTimeoutData = new TimeoutData[_length];
         }
 
         /// <summary>One trace per channel.</summary>
@@ -113,7 +114,7 @@ namespace DalleVex.Om.Common
             get { return new DataSet(DataType, DataIndex); }
         }
 
-        /// <summary>The timeouts of each array, in the arrays' order; null when there were none.</summary>
+        /// <summary>The timeouts of each array, in the arrays' order (one entry an array, null where it had none).</summary>
         public TimeoutData[] ChannelTimeoutData { get; set; }
 
         public ChannelWarnings ChannelWarnings { get; set; } = ChannelWarnings.None;

@@ -150,7 +150,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             int count = channels.Max(c => c.Length);
             double[] time = Enumerable.Range(0, count).Select(i => i / rate).ToArray();
             OmDataArray[] data = channels.Select(c => new OmDataArray(time.Take(c.Length).ToArray(), c)).ToArray();
-            return new OmDataChannelCollection(Enumerable.Range(1, data.Length).Select(ch => "Ch" + ch).ToArray(), data, Unit.s, Unit.V, DateTime.Now, 0, DataType.Input);
+            return new OmDataChannelCollection(Enumerable.Range(1, data.Length).Select(ch => "Ch" + ch).ToArray(), data, Unit.s, Unit.V, DateTime.Now, double.NaN, DataType.Input);
         }
 
         private void Run(MeasurementProgressEventHandler progress, Func<OmDataChannelCollection> acquire)
