@@ -41,11 +41,7 @@ namespace DalleVex.FenmeVio.Tests
 
         private static UserModel.UserModel _model;
 
-        /// <summary>
-        /// A new project with its measurement run; onCreated sees it before it is saved in the
-        /// folder. Returns the text of the measurement's level result.
-        /// </summary>
-        public static ProjectFile Create(string folder, Action<ProjectFile> onCreated, out string resultValue)
+        private static void StartNewProject()
         {
             Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
             if (_model == null)
@@ -54,6 +50,29 @@ namespace DalleVex.FenmeVio.Tests
                 _model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
             }
             _model.TelviRix.CreateNewProject();
+        }
+
+        /// <summary>A measurement of a type added to a new project from the add-measurement menus, and run.</summary>
+        public static BaseMeasurement RunNewMeasurement(MeasurementType type)
+        {
+            StartNewProject();
+            SignalPathProxy path = _model.Project.GetActiveSignalPath();
+            AddMeasurementParams add = Enum.GetValues(typeof(MeasurementGroup)).Cast<MeasurementGroup>()
+                .SelectMany(g => g.GetAvailableMeasurements()).First(m => m.Type == type);
+            path.SignalPathRecord.Contexts.AddRange(new[] { add }, path.SignalPathRecord.Contexts.Count);
+            MeasurementContextItemProxy item = path.MeasurementContextItems.Last();
+            BaseMeasurement measurement = item.GetMeasurement(true);
+            item.Run();
+            return measurement;
+        }
+
+        /// <summary>
+        /// A new project with its measurement run; onCreated sees it before it is saved in the
+        /// folder. Returns the text of the measurement's level result.
+        /// </summary>
+        public static ProjectFile Create(string folder, Action<ProjectFile> onCreated, out string resultValue)
+        {
+            StartNewProject();
             ProjectFile project = _model.Project;
             onCreated(project);
             SignalPathProxy path = project.GetActiveSignalPath();

@@ -1,0 +1,71 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DalleVex.API;
+using DalleVex.FenmeVio.Controls;
+using DalleVex.FenmeVio.Graphs;
+using DalleVex.FenmeVio.UiModel;
+using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModel.Results;
+using FenmeVio.UiModel.Results;
+using Xunit;
+
+namespace DalleVex.FenmeVio.Tests
+{
+    public class GraphTests
+    {
+        private static T Find<T>(Control parent) where T : Control
+        {
+            return parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
+        }
+
+        [Fact]
+        public void TheAcquiredWaveformsGraphZoomsToARectangleDraggedWithTheZoomToolAndUndoesIt()
+        {
+            BaseMeasurement measurement = ReportProject.RunNewMeasurement(MeasurementType.SignalAcquisition);
+            var waveform = (AppendedGraphResult)measurement.ResultCollection[MeasurementResultType.AcquiredWaveform];
+            using (var results = new ResultCollectionUiModel(measurement.ResultCollection, true))
+            using (var form = new Form { ClientSize = new Size(900, 600) })
+            {
+                DisplayControl control = ResultControlsUiModel.CreateDisplayControl(waveform);
+                control.Dock = DockStyle.Fill;
+                form.Controls.Add(control);
+                control.Connect(results.FindModel(waveform.ResultKind), false);
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var graph = Find<Graphs.Graph>(control);
+                Assert.IsType<GraphControl>(control);
+
+                // The report image shows the trace: more than the background and the grid's colours.
+                using (var image = new Bitmap(600, 400))
+                {
+                    using (var g = Graphics.FromImage(image))
+                        control.DrawImage(new Rectangle(0, 0, 600, 400), g, false);
+                    var colours = Enumerable.Range(0, 600 * 400 / 97).Select(i => image.GetPixel(i * 97 % 600, i * 97 / 600).ToArgb()).Distinct().Count();
+                    Assert.True(colours > 3);
+                }
+
+                double min = waveform.XAxisModel.Minimum, max = waveform.XAxisModel.Maximum;
+                graph.Refresh();
+                Rectangle plot = graph.InnerRect;
+                control.IsZoomActive = true;
+                var from = new Point(plot.Left + plot.Width / 4, plot.Top + plot.Height / 4);
+                var to = new Point(plot.Left + plot.Width / 2, plot.Top + plot.Height / 2);
+                double expectedMin = graph.InternalXAxis.CalcPosPoint(from.X), expectedMax = graph.InternalXAxis.CalcPosPoint(to.X);
+                graph.OnGraphMouseDown(new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+                graph.OnGraphMouseMove(new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+                graph.OnGraphMouseUp(new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+
+                // The X axis now spans the values under the dragged rectangle's left and right edges.
+                Assert.True(min < expectedMin && expectedMin < expectedMax && expectedMax < max);
+                Assert.Equal(expectedMin, waveform.XAxisModel.Minimum, 9);
+                Assert.Equal(expectedMax, waveform.XAxisModel.Maximum, 9);
+
+                control.UndoPanZoom();
+                Assert.Equal(min, waveform.XAxisModel.Minimum, 9);
+                Assert.Equal(max, waveform.XAxisModel.Maximum, 9);
+                control.Disconnect();
+            }
+        }
+    }
+}
