@@ -12,7 +12,8 @@ namespace DalleVex.FenmeVio.Tests
         [Fact]
         public void TheSignalPathsRangeGridShowsARangeAChannelAndWritesAnEditedRangeToTheSetup()
         {
-            OmManager.Initialize(null);
+            if (OmManager.Instance == null)
+                OmManager.Initialize(null);
             var context = OmManager.Instance.Statebase.SignalPaths[0].SignalPathSetup;
             using (var setup = SignalPathSetupMeasurement.Create(context))
             using (var dialog = new AnalogInputRangesDialog(setup))

@@ -14,7 +14,8 @@ namespace DalleVex.FenmeVio.Tests
     {
         public AnalysisPanelTests()
         {
-            OmManager.Initialize(null);
+            if (OmManager.Instance == null)
+                OmManager.Initialize(null);
         }
 
         [Fact]
