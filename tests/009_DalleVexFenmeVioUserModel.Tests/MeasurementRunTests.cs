@@ -83,6 +83,61 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
     
         [Fact]
+        public void TheGeneratorSwitchedOnThroughTheApiAndTheStartMenuPlaysAndReadsBackOn()
+        {
+            Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            UserModel model = Started(() => (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+            model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            model.TelviRix.CreateNewProject();
+            SignalPathProxy path = model.Project.GetActiveSignalPath();
+            AddMeasurementParams levelAndGain = MeasurementGroup.Meters.GetAvailableMeasurements().Single(m => m.Type == MeasurementType.LevelAndGain);
+            path.SignalPathRecord.Contexts.AddRange(new[] { levelAndGain }, path.SignalPathRecord.Contexts.Count);
+            MeasurementContextItemProxy item = path.MeasurementContextItems.Last();
+            var measurement = (LevelAndGainMeasurement)item.GetMeasurement(true);
+            var level = (MeterResult)measurement.ResultCollection.Add(MeasurementResultType.LevelMeter);
+            ((LevelAndGainContext)item.ContextRecord).Generator.Ampl.Amplitude[0].Value = 0.5;
+
+            // Through the API: the measurement's generator switched on plays, and reads back on.
+            measurement.Generator.On = true;
+            Assert.True(measurement.Generator.On);
+            Assert.True(measurement.IsGeneratorOn);
+            item.Run();
+            Assert.Equal(0.5, level.GetValues().GetValues("V")[0], 3);
+
+            // The Stop and Start menus (SequenceView) switch it off and on again.
+            measurement.SetGeneratorOn(false);
+            Assert.False(measurement.Generator.On);
+            Assert.False(measurement.IsGeneratorOn);
+            measurement.SetGeneratorOn(true);
+            Assert.True(measurement.Generator.On);
+            Assert.True(measurement.IsGeneratorOn);
+            measurement.SetGeneratorOn(false);
+        }
+
+        [Fact]
+        public void OneAnalogInputChannelSetInTheSignalPathSetupIsTheOneChannelAMeasurementAcquires()
+        {
+            Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            UserModel model = Started(() => (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+            model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            model.TelviRix.CreateNewProject();
+            SignalPathProxy path = model.Project.GetActiveSignalPath();
+            var setup = (SignalPathSetupMeasurement)path.MeasurementContextItems.First().GetMeasurement(true);
+            setup.AnalogInputChannelSettings.NumChannelsSetting.Value = 1;
+            AddMeasurementParams levelAndGain = MeasurementGroup.Meters.GetAvailableMeasurements().Single(m => m.Type == MeasurementType.LevelAndGain);
+            path.SignalPathRecord.Contexts.AddRange(new[] { levelAndGain }, path.SignalPathRecord.Contexts.Count);
+            MeasurementContextItemProxy item = path.MeasurementContextItems.Last();
+            var level = (MeterResult)item.GetMeasurement(true).ResultCollection.Add(MeasurementResultType.LevelMeter);
+            var generator = ((LevelAndGainContext)item.ContextRecord).Generator;
+            generator.On.Value = true;
+            generator.Ampl.Amplitude[0].Value = 0.5;
+
+            item.Run();
+
+            Assert.Equal(new[] { 0.5 }, level.GetValues().GetValues("V").Select(v => Math.Round(v, 3)));
+        }
+
+        [Fact]
         public void EveryMeasurementOfTheAddMeasurementMenusIsMadeWithTheResultsItsMeasurementShows()
         {
             Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);

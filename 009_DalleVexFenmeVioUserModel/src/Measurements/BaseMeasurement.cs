@@ -588,11 +588,14 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             SetGeneratorOn(false);
         }
 
-        /// <summary>Starts the generator of the measurement (through the view when there is one), or stops it.</summary>
+        /// <summary>Switches the measurement's generator on and starts it (through the view when there is one), or off and stops it.</summary>
         public void SetGeneratorOn(bool on)
         {
             InvokeServices.DoInvoke(() =>
             {
+                GeneratorKind generator = ContextRecord.GetPromptGeneratorSettingsEditorIfAvailable()?.GenRecord;
+                if (generator != null && generator.On.Value != on)
+                    OmManager.Instance.CommitMultipleChanges(new[] { new ScalarChange(generator.On, on) }, false);
                 if (on)
                     StartGenerator();
                 else

@@ -526,9 +526,10 @@ namespace DalleVex.Om.PpcLib
         /// <summary>
         /// Plays the generator's samples (one array per output, repeated) at
         /// <paramref name="sampleRate"/> and acquires <paramref name="sampleCount"/> samples of as
-        /// many analyzer inputs: one channel per input, in volts over seconds.
+        /// many analyzer inputs: one channel per input (<paramref name="inputChannels"/>, or one per
+        /// output when 0), in volts over seconds.
         /// </summary>
-        public OmDataChannelCollection Acquire(double[][] generatorOutputs, double sampleRate, int sampleCount)
+        public OmDataChannelCollection Acquire(double[][] generatorOutputs, double sampleRate, int sampleCount, int inputChannels = 0)
         {
             if (_pipe == null)
             {
@@ -536,7 +537,7 @@ namespace DalleVex.Om.PpcLib
             }
             _pipe.SampleRate = sampleRate;
             _pipe.SetGenerator(generatorOutputs);
-            double[][] inputs = _pipe.Acquire(generatorOutputs.Length, sampleCount);
+            double[][] inputs = _pipe.Acquire(inputChannels > 0 ? inputChannels : generatorOutputs.Length, sampleCount);
             double[] time = Enumerable.Range(0, sampleCount).Select(i => i / sampleRate).ToArray();
             OmDataArray[] data = inputs.Select(samples => new OmDataArray(time, samples)).ToArray();
             string[] names = Enumerable.Range(1, inputs.Length).Select(ch => "Ch" + ch).ToArray();

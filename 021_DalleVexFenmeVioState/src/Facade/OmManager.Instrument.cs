@@ -217,9 +217,10 @@ namespace DalleVex.FenmeVio.State.Facade
 
         /// <summary>
         /// Plays the generator's samples (one array per output) on the instrument and acquires as
-        /// many samples of its inputs, one channel per output, in volts over seconds.
+        /// many samples of its inputs, <paramref name="inputChannels"/> channels (one per output
+        /// when 0), in volts over seconds.
         /// </summary>
-        public OmDataChannelCollection Acquire(double[][] generatorOutputs, double sampleRate, int sampleCount) =>
-            _instrument.Acquire(generatorOutputs, sampleRate, sampleCount);
+        public OmDataChannelCollection Acquire(double[][] generatorOutputs, double sampleRate, int sampleCount, int inputChannels = 0) =>
+            _instrument.Acquire(generatorOutputs, sampleRate, sampleCount, inputChannels);
     }
 }

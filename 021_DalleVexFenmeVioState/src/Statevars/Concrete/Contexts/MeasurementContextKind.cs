@@ -108,6 +108,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return SignalPath?.SignalPathSetup; }
         }
 
+        /// <summary>The channels a run acquires: those of the setup's first input (0, one per generator output, without a setup).</summary>
+        protected int InputChannelCount
+        {
+            get { return SetupContext?.InputSettings[0].NumTraces.Value ?? 0; }
+        }
+
         /// <summary>The reference values (dBrA, dBSPL, ...) that values of this measurement are shown against.</summary>
         public virtual ICustomKind_ReadOnly<ReferencedValues> UnitReferences
         {

@@ -68,7 +68,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 starting.Value = true;
             try
             {
-                Run(progress, () => OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunSampleCount));
+                Run(progress, () => OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunSampleCount, InputChannelCount));
             }
             finally
             {
@@ -241,7 +241,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     throw ApiExtensions.MakeException(APError.NoFileInputPathConfigured);
                 return ReadFiles(files);
             }
-            return OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunSampleCount);
+            return OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunSampleCount, InputChannelCount);
         }
 
         /// <summary>

@@ -155,6 +155,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 InputOrOutputConnectorChanged?.Invoke(this, EventArgs.Empty);
             };
             NumOutputChannels.ValueChanged += (s, e) => UpdateConnectorState();
+            // The analog channel count the user sets is the channel count of the analog input.
+            NumAnalogInputChannels.ValueChanged += (s, e) =>
+            {
+                IntKind numTraces = InputSettings[AnalogInputIndex.Value].NumTraces;
+                if (NumAnalogInputChannels.Value > 0 && numTraces.Value != NumAnalogInputChannels.Value)
+                    ChangeBatch.Commit(new ScalarChange(numTraces, NumAnalogInputChannels.Value));
+            };
             OutputConnectorValid.ValueChanged += (s, e) => UpdateConnectorState();
             AsioInputScalingMode.ValueChanged += (s, e) =>
             {
