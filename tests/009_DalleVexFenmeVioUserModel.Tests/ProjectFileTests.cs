@@ -56,7 +56,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         /// <summary>The program's host as the model needs it here: preferences in a file, work run at once, no windows.</summary>
-        private sealed class Host : IAPxHostApplication, IAPxAppUiServices, IBlockingActionFactory
+        internal sealed class Host : IAPxHostApplication, IAPxAppUiServices, IBlockingActionFactory
         {
             public Host(string preferencesFile) => SystemPreferences = new SystemPreferences(preferencesFile);
 

@@ -1339,9 +1339,14 @@ namespace DalleVex.FenmeVio.UserModel.Application
                   });
             else
             {
-               using (var blockingAction = BlockingActionFactory.CreateBlockingSequenceAction(progress => StartSequence(context, signalPath, runFromStartingObject, false, deviceId, progress)))
+               // The run reads the action's cancel (its window's Cancel, the API's cancel request) before each step.
+               BlockingAction blockingAction = null;
+               using (blockingAction = BlockingActionFactory.CreateBlockingSequenceAction(progress => StartSequence(context, signalPath, runFromStartingObject, false, deviceId, progress, () => blockingAction.CancelRequested)))
                {
+                  blockingAction.CancelEnabled = true;
                   blockingAction.Start();
+                  if (blockingAction.Exception != null)
+                     throw blockingAction.Exception;
                }
             }
          }
@@ -1365,7 +1370,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
       /// Returns without error if a sequence is already running. The data-append and stats-log
       /// callbacks go to the sequencer, which calls them during the run.
       /// </summary>
-      private void StartSequence(MeasurementContextKind context, SignalPathKind signalPath, bool runFromStartingObject, bool isRetry, string deviceId, MeasurementProgressEventHandler progress)
+      private void StartSequence(MeasurementContextKind context, SignalPathKind signalPath, bool runFromStartingObject, bool isRetry, string deviceId, MeasurementProgressEventHandler progress, Func<bool> cancelRequested = null)
       {
          if (Statebase.Sequencer.SequenceRunning.Value)
             return;
@@ -1379,7 +1384,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
 
          // The Stats fire after the sequence, so clearly we should run the sequence first
 
-         Statebase.Sequencer.Start(context, signalPath, runFromStartingObject, DoAppendDataToTable, WriteStatsLogFile, isRetry, deviceId, progress);
+         Statebase.Sequencer.Start(context, signalPath, runFromStartingObject, DoAppendDataToTable, WriteStatsLogFile, isRetry, deviceId, progress, cancelRequested);
       }
 
       /// <summary>
@@ -1476,8 +1481,11 @@ namespace DalleVex.FenmeVio.UserModel.Application
                   Statebase.SetGpoFromAuxControl(currentGroup.AuxControlForSequenceFailed);
                break;
 
-            // Limit failures and failed tests drive the "aborted" outputs, not the "failed" ones.
-            // Only Error, and Completed without a pass, use the failed outputs.
+            // Limit failures, failed tests and cancelled runs drive the "aborted" outputs, not the
+            // "failed" ones. Only errors, and Completed without a pass, use the failed outputs.
+            case SequenceCompletedStatus.SequenceCancelledByUser:
+            case SequenceCompletedStatus.SequenceAbortedByLimitFailure:
+            case SequenceCompletedStatus.SequenceFailedByUser:
             case SequenceCompletedStatus.Aborted:
             case SequenceCompletedStatus.SequenceFailedTest:
             case SequenceCompletedStatus.SequenceSetupFailure:
@@ -1488,6 +1496,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
                Statebase.SetGpoFromAuxControl(currentGroup.AuxControlForSequenceAborted);
                break;
 
+            case SequenceCompletedStatus.SequenceAbortedByError:
             case SequenceCompletedStatus.Error:
                Statebase.SetGpoFromAuxControl(currentGroup.AuxControlForSequenceFailed);
                break;

@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.Threading;
 using DalleVex.API;
 using DalleVex.Core;
 
@@ -19,12 +17,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             if (setup == null || !setup.IsBluetoothActive.Value || delay <= 0 || audioRouting() == BluetoothAudioRouting.None)
                 return;
-            var watch = Stopwatch.StartNew();
-            while (watch.Elapsed.TotalSeconds < delay && audioRouting() != BluetoothAudioRouting.None)
-            {
-                progress?.Invoke(Math.Min(100, 100 * watch.Elapsed.TotalSeconds / delay), ResourceService.GetString(ResourceString.WaitingForHardware));
-                Thread.Sleep(Math.Min(100, (int)Math.Ceiling((delay - watch.Elapsed.TotalSeconds) * 1000)));
-            }
+            Wait(delay, () => audioRouting() != BluetoothAudioRouting.None, progress);
         }
     }
 }

@@ -21,16 +21,29 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// cancelling it, or a measurement that fails its limits where its failure behavior
         /// cancels, ends the run. Afterwards the results are appended to the table and the
         /// statistics written when the project asks for it, and SequenceStopping tells how the
-        /// run ended. A run already going is not started again.
+        /// run ended. A run already going is not started again. A retry of a whole sequence whose
+        /// last run ended at a measurement that allows a retry starts again from that measurement.
+        /// A device id, where one is given, becomes the DeviceId variable. Where
+        /// <paramref name="cancelRequested"/> says so (the wait dialog's Cancel, the API's cancel
+        /// request), the run ends before its next step, cancelled by the user.
         /// </summary>
         public void Start(MeasurementContextKind context, SignalPathKind signalPath, bool runFromStartingObject,
             Action<string, MeasurementProgressEventHandler> appendDataToTable, Action<string, MeasurementProgressEventHandler> writeStatsLogFile,
-            bool isRetry, string deviceId, MeasurementProgressEventHandler progress)
+            bool isRetry, string deviceId, MeasurementProgressEventHandler progress, Func<bool> cancelRequested = null)
         {
             CoronaKind root = FindAncestor<CoronaKind>();
             if (root == null || SequenceRunning.Value)
                 return;
             progress = progress ?? ((p, m) => { });
+            _cancelRequested = cancelRequested ?? (() => false);
+            if (!string.IsNullOrEmpty(deviceId))
+                root.UserVariables.DeviceId.Value = deviceId;
+            if (isRetry && context == null && signalPath == null && _retryFrom != null)
+            {
+                context = _retryFrom;
+                runFromStartingObject = true;
+            }
+            _retryFrom = null;
             int group = root.ActiveSequenceGroupIndex;
             bool wholeSequence = context == null && signalPath == null || runFromStartingObject;
             List<Action> run = Plan(root, group, context, signalPath, runFromStartingObject, progress);
@@ -43,7 +56,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             {
                 SequenceStarting?.Invoke(wholeSequence);
                 foreach (Action item in run)
+                {
+                    ThrowIfCancelled();
                     item();
+                }
                 SequenceGroupKind sequenceGroup = root.SequenceGroups.Items.ElementAtOrDefault(group);
                 if (AppendDataToTable.IsChecked(group))
                     appendDataToTable?.Invoke(AppendDataFileName.Value, progress);
@@ -73,6 +89,22 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         private bool _failed;
+
+        /// <summary>Whether the user asked the run in progress to stop.</summary>
+        private Func<bool> _cancelRequested = () => false;
+
+        /// <summary>The measurement the last run ended at because it failed and allows a retry, or null.</summary>
+        private MeasurementContextKind _retryFrom;
+
+        /// <summary>How often the measurement that runs was tried again.</summary>
+        private int _retries;
+
+        /// <summary>Ends the run, cancelled by the user, where the user asked it to stop.</summary>
+        private void ThrowIfCancelled()
+        {
+            if (_cancelRequested())
+                throw new SequenceEndedException(SequenceCompletedStatus.SequenceCancelledByUser);
+        }
 
         /// <summary>The steps and measurements of the run, in order.</summary>
         private List<Action> Plan(CoronaKind root, int group, MeasurementContextKind context, SignalPathKind signalPath, bool fromStartingObject, MeasurementProgressEventHandler progress)
@@ -125,15 +157,33 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// A measurement's checked steps in order, the measurement itself where its measurement step stands (at the end if it has
-        /// none); a failure of its limits, or a Fail answer to its pass/fail step, ends the run where its failure behavior cancels.
+        /// none), with the measurement the active one while they run. A failure of its limits, or a Fail answer to its pass/fail
+        /// step, is handled as its failure behavior says (<see cref="Failed"/>); an automatic retry runs the measurement again.
         /// </summary>
         private void RunMeasurement(MeasurementContextKind context, int group, MeasurementProgressEventHandler progress)
+        {
+            State.Facade.OmManager.Instance.ChangeActiveContext(context);
+            for (_retries = 0; ; _retries++)
+            {
+                try
+                {
+                    RunMeasurementSteps(context, group, progress);
+                    return;
+                }
+                catch (RetryException)
+                {
+                }
+            }
+        }
+
+        private void RunMeasurementSteps(MeasurementContextKind context, int group, MeasurementProgressEventHandler progress)
         {
             bool measured = false;
             foreach (SequenceStepKind step in context.SequenceSteps.Items)
             {
                 if (step is MeasurementStepKind)
                 {
+                    ThrowIfCancelled();
                     Measure(context, progress);
                     measured = true;
                 }
@@ -153,10 +203,21 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 Failed(context);
         }
 
+        /// <summary>
+        /// The measurement failed: an automatic retry runs it again while it has attempts left; else the run has failed, and it
+        /// ends where the behavior cancels (after the automatic retries, where their failure behavior cancels). A measurement
+        /// that allows a retry ends the run too, and a retry of the run starts again from it.
+        /// </summary>
         private void Failed(MeasurementContextKind context)
         {
+            MeasurementFailureBehavior behavior = context.FailureBehavior.Value;
+            if (behavior == MeasurementFailureBehavior.AutoRetry && _retries < context.AutoRetryMaxAttempts.Value)
+                throw new RetryException();
             _failed = true;
-            if (context.FailureBehavior.Value == MeasurementFailureBehavior.CancelSequence)
+            if (behavior == MeasurementFailureBehavior.AllowRetry)
+                _retryFrom = context;
+            if (behavior == MeasurementFailureBehavior.CancelSequence || behavior == MeasurementFailureBehavior.AllowRetry
+                || behavior == MeasurementFailureBehavior.AutoRetry && context.AutoRetryFailureBehavior.Value == AutoRetryMeasurementFailureBehavior.CancelSequence)
                 throw new SequenceEndedException(SequenceCompletedStatus.SequenceAbortedByLimitFailure);
         }
 
@@ -168,6 +229,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Tells the program the step runs and has run; a prompt or pass/fail step shows its prompt, and Cancel or Abort ends the run.</summary>
         private void RunStep(SequenceStepKind step, MeasurementProgressEventHandler progress, MeasurementContextKind context = null)
         {
+            ThrowIfCancelled();
             PreExecutingSequenceStep?.Invoke(this, new StepEventArgs(step));
             if (step is PassFailStepKind passFail)
             {
@@ -206,28 +268,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                         _failed = true;
                 }
             }
-            DoStepWork(step, progress);
+            DoStepWork(step, context, progress);
             PostExecutingSequenceStep?.Invoke(this, new PostStepEventArgs(step));
         }
 
-        /// <summary>The work of a step that hands its job to the program: importing result data or limits, exporting a result, running a program.</summary>
-        private static void DoStepWork(SequenceStepKind step, MeasurementProgressEventHandler progress)
+        /// <summary>Runs the failed measurement again.</summary>
+        private sealed class RetryException : Exception
         {
-            switch (step)
-            {
-                case ImportResultDataStepKind import:
-                    import.Import(progress);
-                    break;
-                case ImportLimitsDataStepKind limits:
-                    limits.ImportLimits(progress);
-                    break;
-                case ExportResultDataStepKind export:
-                    export.Export(progress);
-                    break;
-                case ShellStepKind shell:
-                    shell.Execute();
-                    break;
-            }
         }
 
         /// <summary>Ends a run early with the status it ended with.</summary>
