@@ -22,7 +22,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         /// A host program without windows: its services (UI, clipboard, preferences) are such hosts too, and every other
         /// member answers its type's default; the project closes when asked. It has no progress dialog, so the model runs its work on the calling thread.
         /// </summary>
-        private class WindowlessHost : RealProxy
+        internal class WindowlessHost : RealProxy
         {
             public WindowlessHost(Type service) : base(service) { }
 

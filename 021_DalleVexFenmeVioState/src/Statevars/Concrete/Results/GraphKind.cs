@@ -49,12 +49,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             {
                 case AxisDataType.Frequency:
                 case AxisDataType.FftFrequency:
-                case AxisDataType.DistortionProductFrequency:
                 case AxisDataType.SmpteModAxisFrequency1:
                 case AxisDataType.SmpteModAxisFrequency2:
                 case AxisDataType.CcifDfdAxisFrequency1:
                 case AxisDataType.CcifDfdAxisFrequency2:
                     return new AxisConfigKind(name, horizontal, axisName, Unit.Hertz, 20, 20000, true);
+                case AxisDataType.DistortionProductFrequency:
+                    return new AxisConfigKind(name, horizontal, axisName, Unit.Harmonic, 1, 10);
                 case AxisDataType.FrequencyShift:
                 case AxisDataType.SampleRate:
                 case AxisDataType.InputSampleRate:

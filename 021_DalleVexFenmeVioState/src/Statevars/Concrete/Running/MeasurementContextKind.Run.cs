@@ -83,8 +83,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             string[] files = FileAnalysisSettings.WaveFilePaths.FileNames.Where(f => !string.IsNullOrEmpty(f)).ToArray();
             if (files.Length == 0)
                 throw ApiExtensions.MakeException(APError.NoFileInputPathConfigured);
-            Run(progress, () => ReadFiles(files));
+            AnalyzingFiles = true;
+            try
+            {
+                Run(progress, () => ReadFiles(files));
+            }
+            finally
+            {
+                AnalyzingFiles = false;
+            }
         }
+
+        /// <summary>Whether the run analyzes the measurement's files (its generator's signal is not what is read).</summary>
+        protected bool AnalyzingFiles { get; private set; }
 
         /// <summary>
         /// Starts the measurement's generator on the instrument (Statebase.GeneratorOn). With
@@ -190,7 +201,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             var changes = new List<StatebaseChange>();
             foreach (ResultKindBase result in results)
             {
-                Data data = Compute(result.ResultType, input, result.Data.Value as OmDataChannelCollectionList, index);
+                Data data = Compute(result, input, result.Data.Value as OmDataChannelCollectionList, index);
                 if (data != null)
                     changes.Add(new ScalarChange(result.Data, data));
             }
@@ -200,28 +211,27 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 info.Active.Value = info.DataSet.Equals(measured);
         }
 
-        private Data Compute(MeasurementResultType type, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        /// <summary>
+        /// A result's data from the acquired inputs, by what the result is: a meter's readings
+        /// (<see cref="MeterData"/>), a bar graph's distortion products, the acquired waveform over time; null for a result a run
+        /// does not compute. Each kind of result has its branch here.
+        /// </summary>
+        private Data Compute(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
-            double[][] channels = Enumerable.Range(0, input.ChannelCount).Select(ch => input[ch].YValues.ToArray()).ToArray();
+            MeasurementResultType type = result.ResultType;
             if (type.DisplayType == ResultDisplayType.Meter)
-            {
-                switch (type.DataAxis)
-                {
-                    case AxisDataType.Level:
-                        return new OmMeterDataChannelCollection(input.ChannelNames, Unit.V, channels.Select(c => Math.Sqrt(c.Average(v => v * v))).ToArray(), input.EndTime);
-                    case AxisDataType.PeakLevel:
-                        return new OmMeterDataChannelCollection(input.ChannelNames, Unit.V, channels.Select(c => c.Max(v => Math.Abs(v))).ToArray(), input.EndTime);
-                    case AxisDataType.DcLevel:
-                        return new OmMeterDataChannelCollection(input.ChannelNames, Unit.VoltDc, channels.Select(c => c.Average()).ToArray(), input.EndTime);
-                    case AxisDataType.Frequency:
-                        return new OmMeterDataChannelCollection(input.ChannelNames, Unit.Hz, channels.Select(c => ZeroCrossingFrequency(c, input[0].XValues.ToArray())).ToArray(), input.EndTime);
-                    default:
-                        return null;
-                }
-            }
+                return MeterData(result, input);
+            if (type.DisplayType == ResultDisplayType.VerticalBar)
+                return DistortionProductData(result, input);
             bool overTime = type.XAxis == AxisDataType.Time || type.XAxis == AxisDataType.ScopeTime || type.XAxis == AxisDataType.WaveformTime;
-            if (!overTime || type.DataAxis != AxisDataType.InstantaneousLevel)
-                return null;
+            if (overTime && type.DataAxis == AxisDataType.InstantaneousLevel)
+                return Waveform(input, held, index);
+            return null;
+        }
+
+        /// <summary>The acquired waveform as a measured data set, after the data sets held where the result list appends.</summary>
+        private Data Waveform(OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        {
             var measured = new OmDataChannelCollection(input.ChannelNames, input.GetData(), input.XUnit, input.YUnit, input.EndTime, input.LowFreqMark, DataType.Measured) { DataIndex = index };
             IEnumerable<OmDataChannelCollection> kept = ResultList.Append.Value && held != null ? held.AllData : Enumerable.Empty<OmDataChannelCollection>();
             return new OmDataChannelCollectionList(kept.Concat(new[] { measured }).ToArray());
@@ -245,47 +255,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// A bench meter's reading of one channel's samples, in its base unit: RMS, peak and DC
-        /// level, crest factor and frequency; NaN for a meter that samples alone cannot give.
+        /// A bench meter's reading of one channel's samples, in its base unit: the reading of its
+        /// data axis (<see cref="ChannelSignal.Reading"/>); NaN for a meter that samples alone cannot give.
         /// </summary>
         internal static double MeterReading(SettlingMeterType meterType, double[] samples, IReadOnlyList<double> time)
         {
-            if (samples.Length == 0)
-                return double.NaN;
-            double rms = Math.Sqrt(samples.Average(v => v * v));
-            switch (meterType)
-            {
-                case SettlingMeterType.RmsLevel:
-                    return rms;
-                case SettlingMeterType.PeakLevel:
-                    return samples.Max(v => Math.Abs(v));
-                case SettlingMeterType.DcLevel:
-                    return samples.Average();
-                case SettlingMeterType.CrestFactor:
-                    return rms > 0 ? samples.Max(v => Math.Abs(v)) / rms : double.NaN;
-                case SettlingMeterType.Frequency:
-                    return ZeroCrossingFrequency(samples, time);
-                default:
-                    return double.NaN;
-            }
-        }
-
-        /// <summary>The frequency of a signal from its rising zero crossings (interpolated); 0 with fewer than two.</summary>
-        private static double ZeroCrossingFrequency(double[] samples, IReadOnlyList<double> time)
-        {
-            double first = double.NaN, last = double.NaN;
-            int crossings = 0;
-            for (int i = 1; i < samples.Length; i++)
-            {
-                if (samples[i - 1] < 0 && samples[i] >= 0)
-                {
-                    double t = time[i - 1] + (time[i] - time[i - 1]) * -samples[i - 1] / (samples[i] - samples[i - 1]);
-                    if (crossings++ == 0)
-                        first = t;
-                    last = t;
-                }
-            }
-            return crossings < 2 ? 0 : (crossings - 1) / (last - first);
+            double rate = time.Count > 1 ? 1 / (time[1] - time[0]) : RunSampleRate;
+            return new ChannelSignal(samples, rate).Reading(MeterAxis(meterType));
         }
     }
 }

@@ -91,6 +91,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 case AxisDataType.PeakLevel:
                 case AxisDataType.BandpassLevel:
                 case AxisDataType.ThdNLevel:
+                case AxisDataType.ThdLevel:
+                case AxisDataType.DistortionProductLevel:
+                case AxisDataType.HarmonicSumLevel:
+                case AxisDataType.NoiseLevel:
+                case AxisDataType.TdPlusNLevel:
+                case AxisDataType.QpeakLevel:
                 case AxisDataType.DcLevel:
                     return LevelUnitOf(input);
                 case AxisDataType.GeneratorLevel:

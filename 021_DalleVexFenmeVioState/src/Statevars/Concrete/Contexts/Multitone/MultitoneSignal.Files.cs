@@ -9,6 +9,7 @@ using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Core.Services;
 using DalleVex.FenmeVio.UserModelServices;
+using DalleVex.Processing.Transforms;
 using DalleVex.Processing.Vector;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
@@ -260,7 +261,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The tones of one period of <paramref name="length"/> samples: the bins standing out of the noise, amplitude in rms of full scale, phase of the cosine in degrees.</summary>
         private static ToneDefinition[] TonesOfSpectrum(double[] samples, int length, double sampleRate, bool isOutputInternalDigital)
         {
-            Complex[] spectrum = Fft(samples.Take(length).Select(x => new Complex(x, 0)).ToArray());
+            Complex[] spectrum = Fft.Transform(samples.Take(length));
             int maxBin = FrequencyToBin(MaxAllowedFrequency(sampleRate, length, isOutputInternalDigital), sampleRate, length);
             double strongest = Enumerable.Range(1, maxBin).Max(k => spectrum[k].Magnitude);
             double threshold = strongest * Math.Pow(10, WaveformToneThresholdDb / 20);
@@ -270,43 +271,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 Amplitude = spectrum[k].Magnitude * 2 / length / Math.Sqrt(2),
                 Phase = spectrum[k].Phase * 180 / Math.PI,
             }).ToArray();
-        }
-
-        /// <summary>A radix-2 FFT of a power-of-two number of points.</summary>
-        private static Complex[] Fft(Complex[] x)
-        {
-            int n = x.Length;
-            var a = (Complex[])x.Clone();
-            for (int i = 1, j = 0; i < n; i++)
-            {
-                int bit = n >> 1;
-                for (; (j & bit) != 0; bit >>= 1)
-                    j ^= bit;
-                j ^= bit;
-                if (i < j)
-                {
-                    Complex t = a[i];
-                    a[i] = a[j];
-                    a[j] = t;
-                }
-            }
-            for (int size = 2; size <= n; size <<= 1)
-            {
-                Complex step = Complex.FromPolarCoordinates(1, -2 * Math.PI / size);
-                for (int start = 0; start < n; start += size)
-                {
-                    Complex w = Complex.One;
-                    for (int k = 0; k < size / 2; k++)
-                    {
-                        Complex u = a[start + k];
-                        Complex v = a[start + k + size / 2] * w;
-                        a[start + k] = u + v;
-                        a[start + k + size / 2] = u - v;
-                        w *= step;
-                    }
-                }
-            }
-            return a;
         }
 
         /// <summary>The samples of a WAV file (PCM 16, 24 or 32 bit, or 32 bit float), one array a channel, in units of full scale.</summary>

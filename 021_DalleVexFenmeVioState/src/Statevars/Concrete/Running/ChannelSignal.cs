@@ -1,0 +1,340 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Numerics;
+using DalleVex.API;
+using DalleVex.Processing.Transforms;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// One channel's acquired samples and what the measurement knows of them: the generator's level
+    /// and frequency on the channel, the band and weighting it is measured in, the harmonics its
+    /// distortion readings take, the level a gain is against, and the channel a ratio, phase or
+    /// crosstalk is read against. <see cref="Reading"/> gives the reading of a data axis, in the
+    /// axis's base unit (volts, a plain ratio, Hz, degrees); the analysis of the signal (its
+    /// fundamental and harmonics, fitted to the samples) is worked out once for all readings.
+    /// </summary>
+    public sealed class ChannelSignal
+    {
+        /// <summary>The harmonics a distortion reading takes when none are chosen: H2 to H10.</summary>
+        public const int DefaultHighestHarmonic = 10;
+
+        /// <summary>The highest harmonic fitted (and taken out of the noise).</summary>
+        public const int MaxHarmonic = 20;
+
+        private ToneFit _fit;
+        private Complex[] _spectrum;
+
+        public ChannelSignal(double[] samples, double sampleRate)
+        {
+            Samples = samples;
+            SampleRate = sampleRate;
+        }
+
+        public double[] Samples { get; }
+
+        public double SampleRate { get; }
+
+        /// <summary>The level (V rms) the measurement's generator plays on the output of this channel; NaN where it plays none.</summary>
+        public double GeneratorLevel { get; set; } = double.NaN;
+
+        /// <summary>The frequency the generator plays; NaN where it plays none.</summary>
+        public double GeneratorFrequency { get; set; } = double.NaN;
+
+        /// <summary>The level a gain is read against where the generator plays nothing on the channel (the output's gain reference).</summary>
+        public double GainReference { get; set; } = double.NaN;
+
+        /// <summary>The lower edge of the band the levels are read in (0: none).</summary>
+        public double HighpassFrequency { get; set; }
+
+        /// <summary>The upper edge of the band the levels are read in (NaN: half the sample rate).</summary>
+        public double LowpassFrequency { get; set; } = double.NaN;
+
+        /// <summary>The weighting filter the levels are read through (gain 1 at 1 kHz), or null for none.</summary>
+        public Func<double, double> Weighting { get; set; }
+
+        /// <summary>Which harmonics (entry 0 is H2) the distortion readings take; null for H2 to H10.</summary>
+        public bool[] Harmonics { get; set; }
+
+        /// <summary>The channel a ratio, phase or crosstalk reading is against, or null.</summary>
+        public ChannelSignal Reference { get; set; }
+
+        /// <summary>The reading of <paramref name="axis"/>, in its base unit; NaN for a reading the samples cannot give.</summary>
+        public double Reading(AxisDataType axis)
+        {
+            if (Samples.Length == 0)
+                return double.NaN;
+            switch (axis)
+            {
+                case AxisDataType.Level:
+                    return Level;
+                case AxisDataType.RmsLevelAcPlusDc:
+                    return Math.Sqrt(Samples.Average(v => v * v));
+                case AxisDataType.PeakLevel:
+                    return Samples.Max(v => Math.Abs(v));
+                case AxisDataType.DcLevel:
+                    return Samples.Average();
+                case AxisDataType.CrestFactor:
+                    return Reading(AxisDataType.PeakLevel) / Reading(AxisDataType.RmsLevelAcPlusDc);
+                case AxisDataType.Frequency:
+                    return Fit.Frequency;
+                case AxisDataType.SampleRate:
+                case AxisDataType.InputSampleRate:
+                    return SampleRate;
+                case AxisDataType.GeneratorLevel:
+                    return GeneratorLevel;
+                case AxisDataType.Gain:
+                    return Level / (double.IsNaN(GeneratorLevel) ? GainReference : GeneratorLevel);
+                case AxisDataType.LevelRatio:
+                case AxisDataType.RelativeLevel:
+                    return Level / (Reference?.Level ?? double.NaN);
+                case AxisDataType.ThdNLevel:
+                case AxisDataType.TdPlusNLevel:
+                    return ThdNLevel;
+                case AxisDataType.ThdNRatio:
+                case AxisDataType.TdPlusNRatio:
+                    return ThdNLevel / Level;
+                case AxisDataType.SinadRatio:
+                    return Level / ThdNLevel;
+                case AxisDataType.Enob:
+                    return (20 * Math.Log10(Level / ThdNLevel) - 1.76) / 6.02;
+                case AxisDataType.ThdLevel:
+                case AxisDataType.HarmonicSumLevel:
+                    return HarmonicSum;
+                case AxisDataType.ThdRatio:
+                case AxisDataType.HarmonicSumRatio:
+                    return HarmonicSum / Fit.Level(1);
+                case AxisDataType.DistortionProductLevel:
+                    return Fit.Level(SelectedHarmonics.DefaultIfEmpty(2).First());
+                case AxisDataType.DistortionProductRatio:
+                    return Fit.Level(SelectedHarmonics.DefaultIfEmpty(2).First()) / Fit.Level(1);
+                case AxisDataType.NoiseLevel:
+                    return NoiseLevel;
+                case AxisDataType.NoiseRatio:
+                    return NoiseLevel / Level;
+                default:
+                    return double.NaN;
+            }
+        }
+
+        /// <summary>The rms level in the band and weighting, without DC.</summary>
+        public double Level
+        {
+            get { return BandRms(Spectrum); }
+        }
+
+        /// <summary>Everything but the fundamental and DC, in the band and weighting.</summary>
+        public double ThdNLevel
+        {
+            get { return BandRms(Fft.Transform(Fit.Residue(1))); }
+        }
+
+        /// <summary>Everything but the fundamental, its harmonics in the band and DC, in the band and weighting.</summary>
+        public double NoiseLevel
+        {
+            get { return BandRms(Fft.Transform(Fit.Residue(MaxHarmonic))); }
+        }
+
+        /// <summary>The rms sum of the chosen harmonics that lie in the band.</summary>
+        public double HarmonicSum
+        {
+            get { return Math.Sqrt(SelectedHarmonics.Sum(h => Math.Pow(Fit.Level(h), 2))); }
+        }
+
+        /// <summary>The harmonic numbers the distortion readings take, those in the band.</summary>
+        private IEnumerable<int> SelectedHarmonics
+        {
+            get
+            {
+                return Enumerable.Range(2, MaxHarmonic - 1)
+                    .Where(h => Harmonics == null ? h <= DefaultHighestHarmonic : h - 2 < Harmonics.Length && Harmonics[h - 2])
+                    .Where(h => h * Fit.Frequency <= UpperBandEdge);
+            }
+        }
+
+        private double UpperBandEdge
+        {
+            get { return double.IsNaN(LowpassFrequency) ? SampleRate / 2 : Math.Min(LowpassFrequency, SampleRate / 2); }
+        }
+
+        private Complex[] Spectrum
+        {
+            get { return _spectrum ?? (_spectrum = Fft.Transform(Samples)); }
+        }
+
+        private ToneFit Fit
+        {
+            get { return _fit ?? (_fit = new ToneFit(Samples, SampleRate, UpperBandEdge)); }
+        }
+
+        /// <summary>
+        /// The rms of the signal whose transform is <paramref name="spectrum"/>, of its bins in the
+        /// band (DC left out), each through the weighting.
+        /// </summary>
+        private double BandRms(Complex[] spectrum)
+        {
+            int n = spectrum.Length;
+            double sum = 0;
+            for (int k = 1; k <= n / 2; k++)
+            {
+                double f = k * SampleRate / n;
+                if (f < HighpassFrequency || f > UpperBandEdge)
+                    continue;
+                double gain = Weighting?.Invoke(f) ?? 1;
+                double power = spectrum[k].Magnitude * spectrum[k].Magnitude * gain * gain;
+                sum += 2 * k == n ? power : 2 * power;
+            }
+            return Math.Sqrt(sum) / n;
+        }
+
+        /// <summary>
+        /// The fundamental of a signal and its harmonics, fitted to the samples by least squares:
+        /// the frequency found from the strongest bin of the Hann-windowed spectrum, refined by
+        /// fitting the sine and its change with frequency until it settles; then DC, the fundamental
+        /// and the harmonics up to the band's edge together.
+        /// </summary>
+        private sealed class ToneFit
+        {
+            private readonly double[] _samples;
+            private readonly double[] _time;
+            private readonly double[] _cos = new double[MaxHarmonic + 1];
+            private readonly double[] _sin = new double[MaxHarmonic + 1];
+            private readonly int _harmonics;
+
+            public ToneFit(double[] samples, double sampleRate, double upperEdge)
+            {
+                _samples = samples;
+                int n = samples.Length;
+                _time = Enumerable.Range(0, n).Select(i => (i - n / 2) / sampleRate).ToArray();
+                Frequency = StrongestFrequency(samples, sampleRate);
+                if (Frequency <= 0)
+                    return;
+                for (int i = 0; i < 20; i++)
+                {
+                    double w = 2 * Math.PI * Frequency;
+                    double[] ab = Solve(new[] { Ones(n), Column(t => Math.Cos(w * t)), Column(t => Math.Sin(w * t)) }, samples);
+                    double[] step = Solve(new[] { Ones(n), Column(t => Math.Cos(w * t)), Column(t => Math.Sin(w * t)),
+                        Column(t => t * (-ab[1] * Math.Sin(w * t) + ab[2] * Math.Cos(w * t))) }, samples);
+                    double change = step[3] / (2 * Math.PI);
+                    if (double.IsNaN(change) || Math.Abs(change) > sampleRate / n)
+                        break;
+                    Frequency += change;
+                    if (Math.Abs(change) < Frequency * 1e-12)
+                        break;
+                }
+                _harmonics = Math.Max(1, Math.Min(MaxHarmonic, (int)(Math.Min(upperEdge, sampleRate / 2) / Frequency)));
+                var columns = new List<double[]> { Ones(n) };
+                for (int h = 1; h <= _harmonics; h++)
+                {
+                    double w = 2 * Math.PI * Frequency * h;
+                    columns.Add(Column(t => Math.Cos(w * t)));
+                    columns.Add(Column(t => Math.Sin(w * t)));
+                }
+                double[] c = Solve(columns.ToArray(), samples);
+                for (int h = 1; h <= _harmonics; h++)
+                {
+                    _cos[h] = c[2 * h - 1];
+                    _sin[h] = c[2 * h];
+                }
+            }
+
+            /// <summary>The fundamental's frequency; 0 for a signal without one.</summary>
+            public double Frequency { get; }
+
+            /// <summary>The rms level of harmonic <paramref name="h"/> (1: the fundamental); 0 beyond the band.</summary>
+            public double Level(int h)
+            {
+                return h <= _harmonics ? Math.Sqrt((_cos[h] * _cos[h] + _sin[h] * _sin[h]) / 2) : 0;
+            }
+
+            /// <summary>The phase of harmonic <paramref name="h"/> at the middle sample, in degrees of a cosine.</summary>
+            public double Phase(int h)
+            {
+                return Math.Atan2(-_sin[h], _cos[h]) * 180 / Math.PI;
+            }
+
+            /// <summary>The samples less the fundamental and the harmonics up to <paramref name="highest"/> (DC stays; the readings leave it out).</summary>
+            public double[] Residue(int highest)
+            {
+                return Enumerable.Range(0, _samples.Length).Select(i =>
+                {
+                    double v = _samples[i];
+                    for (int h = 1; h <= Math.Min(highest, _harmonics); h++)
+                    {
+                        double wt = 2 * Math.PI * Frequency * h * _time[i];
+                        v -= _cos[h] * Math.Cos(wt) + _sin[h] * Math.Sin(wt);
+                    }
+                    return v;
+                }).ToArray();
+            }
+
+            private double[] Column(Func<double, double> f)
+            {
+                return _time.Select(f).ToArray();
+            }
+
+            private static double[] Ones(int n)
+            {
+                return Enumerable.Repeat(1.0, n).ToArray();
+            }
+
+            /// <summary>The frequency of the strongest bin above DC of the Hann-windowed spectrum, between bins after the window's shape; 0 for silence.</summary>
+            private static double StrongestFrequency(double[] samples, double sampleRate)
+            {
+                int n = samples.Length;
+                if (n < 8)
+                    return 0;
+                Complex[] spectrum = Fft.Transform(samples.Select((v, i) => v * (1 - Math.Cos(2 * Math.PI * i / n)) / 2));
+                double[] magnitude = spectrum.Take(n / 2).Select(c => c.Magnitude).ToArray();
+                int k = Enumerable.Range(2, n / 2 - 3).OrderByDescending(i => magnitude[i]).First();
+                if (magnitude[k] <= 1e-12 * n)
+                    return 0;
+                bool above = magnitude[k + 1] > magnitude[k - 1];
+                double ratio = (above ? magnitude[k + 1] : magnitude[k - 1]) / magnitude[k];
+                double offset = (2 * ratio - 1) / (ratio + 1);
+                return (k + (above ? offset : -offset)) * sampleRate / n;
+            }
+
+            /// <summary>The least-squares coefficients of the columns that best make up <paramref name="y"/> (the normal equations, solved by elimination).</summary>
+            private static double[] Solve(double[][] columns, double[] y)
+            {
+                int m = columns.Length;
+                var a = new double[m, m + 1];
+                for (int i = 0; i < m; i++)
+                {
+                    for (int j = i; j < m; j++)
+                    {
+                        double sum = 0;
+                        for (int n = 0; n < y.Length; n++)
+                            sum += columns[i][n] * columns[j][n];
+                        a[i, j] = a[j, i] = sum;
+                    }
+                    double right = 0;
+                    for (int n = 0; n < y.Length; n++)
+                        right += columns[i][n] * y[n];
+                    a[i, m] = right;
+                }
+                for (int col = 0; col < m; col++)
+                {
+                    int pivot = Enumerable.Range(col, m - col).OrderByDescending(r => Math.Abs(a[r, col])).First();
+                    for (int j = 0; j <= m; j++)
+                    {
+                        double t = a[col, j];
+                        a[col, j] = a[pivot, j];
+                        a[pivot, j] = t;
+                    }
+                    for (int r = 0; r < m; r++)
+                    {
+                        if (r == col || a[col, col] == 0)
+                            continue;
+                        double factor = a[r, col] / a[col, col];
+                        for (int j = col; j <= m; j++)
+                            a[r, j] -= factor * a[col, j];
+                    }
+                }
+                return Enumerable.Range(0, m).Select(i => a[i, i] == 0 ? 0 : a[i, m] / a[i, i]).ToArray();
+            }
+        }
+    }
+}

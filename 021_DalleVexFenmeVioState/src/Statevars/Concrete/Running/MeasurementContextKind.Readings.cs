@@ -1,0 +1,200 @@
+using System;
+using System.Linq;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// The readings of a run: each channel of the acquired inputs becomes a <see cref="ChannelSignal"/>
+    /// with what the measurement knows of it (<see cref="ReadingSignals"/>), and a result's reading
+    /// of a channel is the signal's reading of the result's data axis. A meter holds one reading a
+    /// channel; a sweep takes the same readings once a step.
+    /// </summary>
+    public abstract partial class MeasurementContextKind
+    {
+        /// <summary>A meter result's readings of the acquired inputs, one a channel, in the base unit of its data axis.</summary>
+        private Data MeterData(ResultKindBase result, OmDataChannelCollection input)
+        {
+            AxisDataType axis = result.ResultType.DataAxis;
+            double[] values = ReadingSignals(input, result).Select(s => s.Reading(axis)).ToArray();
+            return new OmMeterDataChannelCollection(input.ChannelNames, ReadingUnit(result), values, input.EndTime);
+        }
+
+        /// <summary>
+        /// A bar graph's readings of the acquired inputs: per channel the reading of its data axis
+        /// for each distortion product alone, H2 to H10.
+        /// </summary>
+        private Data DistortionProductData(ResultKindBase result, OmDataChannelCollection input)
+        {
+            int[] products = Enumerable.Range(2, ChannelSignal.DefaultHighestHarmonic - 1).ToArray();
+            AxisDataType axis = result.ResultType.DataAxis;
+            double[][] values = ReadingSignals(input, result).Select(s => products.Select(h =>
+            {
+                s.Harmonics = Enumerable.Range(2, h - 1).Select(n => n == h).ToArray();
+                return s.Reading(axis);
+            }).ToArray()).ToArray();
+            HarmonicLabel[] labels = products.Select(h => new HarmonicLabel(h, "H" + h, false)).ToArray();
+            return new HarmonicDataChannelCollection(input.ChannelNames, labels, values, ReadingUnit(result), input.EndTime);
+        }
+
+        /// <summary>The base unit of a result's readings: of the signal path's input domain where the measurement has a signal path.</summary>
+        protected Unit ReadingUnit(ResultKindBase result)
+        {
+            SignalPathSetupContext setup = SetupContext;
+            if (setup == null)
+                return result.Graph.DataAxis.DisplayUnit.Value.GetBaseUnit();
+            return setup.GetAxisDataBaseUnit(result.ResultType.DataAxis, setup.InputSettings[result.InputIndex].NumTraces.Value,
+                setup.InputSettings[result.InputIndex].InputDomain.Value, setup.OutputDomain.Value);
+        }
+
+        /// <summary>
+        /// The signals <paramref name="result"/>'s readings are worked out from, one a channel of
+        /// <paramref name="input"/>: with the generator's level and frequency on the channel (none
+        /// while files are analyzed), the output's gain reference, the band and weighting of the
+        /// measurement (or of its signal path), the harmonics the result chooses, and the channel
+        /// the reading is against (<see cref="ReferenceChannel"/>).
+        /// </summary>
+        protected internal virtual ChannelSignal[] ReadingSignals(OmDataChannelCollection input, ResultKindBase result)
+        {
+            GeneratorKind generator = AnalyzingFiles ? null : RunGenerator;
+            double frequency = (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? double.NaN;
+            SignalPathInputConnectorSettingsKind inputSettings = SetupContext?.InputSettings[result.InputIndex];
+            bool[] harmonics = Harmonics(result);
+            var signals = new ChannelSignal[input.ChannelCount];
+            for (int ch = 0; ch < signals.Length; ch++)
+            {
+                double[] time = input[ch].XValues.ToArray();
+                double rate = time.Length > 1 ? 1 / (time[1] - time[0]) : RunSampleRate;
+                var signal = new ChannelSignal(input[ch].YValues.ToArray(), rate)
+                {
+                    GainReference = SetupContext?.References.AnalogOutput.dBrG.Value ?? double.NaN,
+                    HighpassFrequency = HighpassFrequency(inputSettings),
+                    LowpassFrequency = LowpassFrequency(inputSettings),
+                    Weighting = WeightingOf((WeightingFilter == null || WeightingFilter.Value == WeightingFilterType.SignalPath
+                        ? (object)inputSettings?.SignalPathWeighting.Value : WeightingFilter.Value)?.ToString()),
+                    Harmonics = harmonics,
+                };
+                if (generator != null && generator.On.Value && generator.IsChannelOutput(ch))
+                {
+                    signal.GeneratorLevel = generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value;
+                    signal.GeneratorFrequency = frequency;
+                }
+                signals[ch] = signal;
+            }
+            for (int ch = 0; ch < signals.Length; ch++)
+            {
+                int reference = ReferenceChannel(ch, result.ResultType.DataAxis);
+                if (reference >= 0 && reference < signals.Length && reference != ch)
+                    signals[ch].Reference = signals[reference];
+            }
+            return signals;
+        }
+
+        /// <summary>
+        /// The channel a reading of <paramref name="channel"/> on <paramref name="axis"/> is against,
+        /// or -1: for crosstalk, the first channel the generator drives (none for a driven channel).
+        /// </summary>
+        protected virtual int ReferenceChannel(int channel, AxisDataType axis)
+        {
+            GeneratorKind generator = RunGenerator;
+            if (axis != AxisDataType.Crosstalk || generator == null || generator.IsChannelOutput(channel))
+                return -1;
+            return Enumerable.Range(0, generator.EffectiveOutputChannelCount.Value).Where(generator.IsChannelOutput).DefaultIfEmpty(-1).First();
+        }
+
+        /// <summary>The harmonics (entry 0 is H2) a distortion result chooses, or null for the default ones.</summary>
+        private static bool[] Harmonics(ResultKindBase result)
+        {
+            switch (result)
+            {
+                case DiscreteDistortionProductMeterKind meter when !meter.AllHarmonics.Value:
+                    return DiscreteDistortionProductMeterKind.DiscreteHarmonics.Select(h => (meter.SelectedHarmonics.Value & h) == h).ToArray();
+                case DistortionProductResultKind xy when xy.HarmonicSelectionType.Value == DistortionProductSelection.SingleHarmonic:
+                    return Enumerable.Range(DistortionProductResultKind.MinHarmonicNumber, DistortionProductResultKind.MaxHarmonicNumber - 1).Select(h => h == xy.HarmonicNumber.Value).ToArray();
+                case DistortionProductResultKind xy when !xy.AllHarmonics.Value:
+                    return xy.SelectedHarmonics.Value;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>The lower band edge: the measurement's highpass at its frequency, else the signal path input's.</summary>
+        private double HighpassFrequency(SignalPathInputConnectorSettingsKind input)
+        {
+            if (HighpassFilterType != null && HighpassFilterType.Value != MeasurementHighpassFilterType.SignalPath)
+                return HighpassFilterType.Value == MeasurementHighpassFilterType.Butterworth || HighpassFilterType.Value == MeasurementHighpassFilterType.Elliptic ? HighpassFilterFreq.Value : 0;
+            switch (input?.HpFilterMode.Value)
+            {
+                case HighpassFilterMode.Butterworth:
+                case HighpassFilterMode.Elliptic:
+                case HighpassFilterMode.HpfUserDefined:
+                    return input.HpFilterFreq.Value;
+                case HighpassFilterMode.Hpf20Hz:
+                    return 20;
+                case HighpassFilterMode.Hpf400Hz:
+                    return 400;
+                default:
+                    return 0;
+            }
+        }
+
+        /// <summary>The upper band edge: the measurement's lowpass at its frequency, else the signal path input's; NaN for the whole band acquired.</summary>
+        private double LowpassFrequency(SignalPathInputConnectorSettingsKind input)
+        {
+            if (LowpassFilterType != null && LowpassFilterType.Value != MeasurementLowpassFilterType.SignalPath)
+                return LowpassCornerFreq.Value;
+            switch (input?.LpFilterModeAnalog.Value)
+            {
+                case LowpassFilterModeAnalog.LpAes17_20k:
+                    return 20000;
+                case LowpassFilterModeAnalog.LpAes17_40k:
+                    return 40000;
+                case LowpassFilterModeAnalog.Butterworth:
+                case LowpassFilterModeAnalog.Elliptic:
+                    return input.LpFilterFreqAnalog.Value;
+                default:
+                    return double.NaN;
+            }
+        }
+
+        /// <summary>The gain over frequency of a weighting filter named as the weighting enums name it (wt_A, wt_B, wt_C), 1 at 1 kHz; null for none.</summary>
+        private static Func<double, double> WeightingOf(string name)
+        {
+            Func<double, double> shape;
+            switch (name)
+            {
+                case "wt_A":
+                    shape = f => f * f * f * f / ((f * f + 20.6 * 20.6) * Math.Sqrt((f * f + 107.7 * 107.7) * (f * f + 737.9 * 737.9)) * (f * f + 12194.0 * 12194.0));
+                    break;
+                case "wt_B":
+                    shape = f => f * f * f / ((f * f + 20.6 * 20.6) * Math.Sqrt(f * f + 158.5 * 158.5) * (f * f + 12194.0 * 12194.0));
+                    break;
+                case "wt_C":
+                    shape = f => f * f / ((f * f + 20.6 * 20.6) * (f * f + 12194.0 * 12194.0));
+                    break;
+                default:
+                    return null;
+            }
+            double atKilohertz = shape(1000);
+            return f => shape(f) / atKilohertz;
+        }
+
+        /// <summary>The data axis a bench meter reads.</summary>
+        private static AxisDataType MeterAxis(SettlingMeterType meterType)
+        {
+            switch (meterType)
+            {
+                case SettlingMeterType.RmsLevel:
+                    return AxisDataType.Level;
+                case SettlingMeterType.BitError:
+                    return AxisDataType.ErrorRate;
+                default:
+                    return (AxisDataType)Enum.Parse(typeof(AxisDataType), meterType.ToString());
+            }
+        }
+    }
+}

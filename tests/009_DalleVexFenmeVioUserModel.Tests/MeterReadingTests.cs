@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using System.Linq;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModel.Application;
+using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.Om.Csm;
+using Xunit;
+
+namespace DalleVex.FenmeVio.UserModel.Tests
+{
+    /// <summary>The meters of measurements added from the menu, read from the stand-in's loopback or from WAV files analyzed in place of the inputs.</summary>
+    public class MeterReadingTests : IDisposable
+    {
+        private const double Rate = 48000;
+        private readonly string _file = Path.Combine(Path.GetTempPath(), "meters-" + Guid.NewGuid() + ".wav");
+
+        public void Dispose()
+        {
+            File.Delete(_file);
+        }
+
+        /// <summary>A measurement of <paramref name="type"/> added from the menu at the end of the active signal path of a new project, in demo mode.</summary>
+        private static MeasurementContextItemProxy Add(MeasurementType type)
+        {
+            Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            UserModel model = MeasurementRunTests.Started(() => (IAPxHostApplication)new MeasurementRunTests.WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+            model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            model.TelviRix.CreateNewProject();
+            SignalPathProxy path = model.Project.GetActiveSignalPath();
+            AddMeasurementParams item = Enum.GetValues(typeof(MeasurementGroup)).Cast<MeasurementGroup>()
+                .SelectMany(g => g.GetAvailableMeasurements()).First(m => m.Type == type);
+            path.SignalPathRecord.Contexts.AddRange(new[] { item }, path.SignalPathRecord.Contexts.Count);
+            return path.MeasurementContextItems.Last();
+        }
+
+        /// <summary>Analyzes a 24-bit WAV file of 0.1 s at 48 kHz, one channel a function of time, in place of the inputs.</summary>
+        private BaseMeasurement Analyze(MeasurementContextItemProxy item, params Func<double, double>[] channels)
+        {
+            const int count = 4800;
+            using (var writer = new BinaryWriter(File.Create(_file)))
+            {
+                int block = 3 * channels.Length;
+                writer.Write("RIFF".ToCharArray());
+                writer.Write(36 + count * block);
+                writer.Write("WAVEfmt ".ToCharArray());
+                writer.Write(16);
+                writer.Write((short)1);
+                writer.Write((short)channels.Length);
+                writer.Write((int)Rate);
+                writer.Write((int)Rate * block);
+                writer.Write((short)block);
+                writer.Write((short)24);
+                writer.Write("data".ToCharArray());
+                writer.Write(count * block);
+                for (int n = 0; n < count; n++)
+                {
+                    foreach (Func<double, double> channel in channels)
+                    {
+                        int value = (int)Math.Round(channel(n / Rate) * 8388607);
+                        writer.Write(new[] { (byte)value, (byte)(value >> 8), (byte)(value >> 16) });
+                    }
+                }
+            }
+            BaseMeasurement measurement = item.GetMeasurement(true);
+            measurement.AnalyzeFileSettings.CommitChanges(new[] { _file }, FileAnalysisSampleRateMode.UseRatesFromFiles, Rate);
+            measurement.AnalyzeFiles();
+            return measurement;
+        }
+
+        private static Func<double, double> Sine(double rms, double frequency, double phaseDegrees = 0)
+        {
+            return t => rms * Math.Sqrt(2) * Math.Sin(2 * Math.PI * frequency * t + phaseDegrees * Math.PI / 180);
+        }
+
+        private static double Reading(BaseMeasurement measurement, MeasurementResultType type, string unit, int channel = 0)
+        {
+            return ((MeterResult)measurement.ResultCollection[type]).GetValues().GetValues(unit)[channel];
+        }
+
+        [Fact]
+        public void GainIsTheLevelAgainstTheGeneratorOrTheOutputReferenceAndDcLevelReadsAnOffset()
+        {
+            MeasurementContextItemProxy item = Add(MeasurementType.LevelAndGain);
+            var generator = ((LevelAndGainContext)item.ContextRecord).Generator;
+            generator.On.Value = true;
+            generator.Ampl.Amplitude[0].Value = 0.5;
+            item.Run();
+            BaseMeasurement measurement = item.GetMeasurement(true);
+            Assert.Equal(0.5, Reading(measurement, MeasurementResultType.LevelMeter, "V"), 3);
+            Assert.Equal(0.0, Reading(measurement, MeasurementResultType.GainMeter, "dB"), 2);
+
+            // 0.25 V on a 0.1 V offset, read from a file against the output's gain reference of 0.5 V.
+            item.ContextRecord.SetupContext.References.AnalogOutput.dBrG.Value = 0.5;
+            Func<double, double> sine = Sine(0.25, 1000);
+            measurement = Analyze(item, t => 0.1 + sine(t));
+            Assert.Equal(-6.02, Reading(measurement, MeasurementResultType.GainMeter, "dB"), 2);
+            Assert.Equal(0.25, Reading(measurement, MeasurementResultType.LevelMeter, "V"), 3);
+            Assert.Equal(Math.Sqrt(0.25 * 0.25 + 0.1 * 0.1), Reading(measurement, MeasurementResultType.RmsLevelAcPlusDcMeter, "V"), 3);
+            Assert.Equal(0.354, Reading(measurement, MeasurementResultType.PeakLevelMeter, "V") - 0.1, 3);
+
+            BaseMeasurement dcLevel = Analyze(Add(MeasurementType.DCLevel), t => 0.1 + sine(t));
+            Assert.Equal(0.1, Reading(dcLevel, MeasurementResultType.DcLevelMeter, "V"), 4);
+        }
+
+        [Fact]
+        public void TheThdNMetersReadTheHarmonicAndTheNoiseOfAFile()
+        {
+            Func<double, double> fundamental = Sine(0.5, 1000), second = Sine(0.005, 2000);
+            var random = new Random(1);
+            double[] noise = Enumerable.Range(0, 4800).Select(n => (random.NextDouble() - 0.5) * 0.0005 * Math.Sqrt(12)).ToArray();
+            BaseMeasurement thdN = Analyze(Add(MeasurementType.ThdN), t => fundamental(t) + second(t) + noise[(int)Math.Round(t * Rate)]);
+
+            Assert.Equal(-40.0, Reading(thdN, MeasurementResultType.ThdRatioMeter, "dB"), 1);
+            Assert.Equal(0.005, Reading(thdN, MeasurementResultType.ThdLevelMeter, "V"), 4);
+            GraphPoint[] products = ((IVerticalBarGraph)thdN.ResultCollection[MeasurementResultType.DistortionProductLevelMeter]).GetValues(InputChannelIndex.Ch1, "H", "V");
+            Assert.Equal(0.005, products.Single(p => p.X == 2).Y, 4);
+            Assert.True(products.Single(p => p.X == 3).Y < 1e-4);
+            // The noise is white over the 24 kHz band: 0.5 mV in all, and THD+N adds it to the harmonic.
+            Assert.Equal(0.0005, Reading(thdN, MeasurementResultType.NoiseLevelMeter, "V"), 4);
+            Assert.Equal(Math.Sqrt(0.005 * 0.005 + 0.0005 * 0.0005), Reading(thdN, MeasurementResultType.ThdNLevelMeter, "V"), 4);
+            Assert.Equal(1.0, Reading(thdN, MeasurementResultType.ThdNRatioMeter, "%"), 1);
+        }
+    }
+}
