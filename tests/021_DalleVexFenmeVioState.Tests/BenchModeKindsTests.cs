@@ -68,8 +68,9 @@ namespace DalleVex.FenmeVio.State.Tests
             TimeDomainFilters.SettledValues reading = Bench.MakeSettledReading(info, () => rounds++, true).Single();
 
             Assert.Equal(3, rounds);
-            Assert.Equal(new[] { 0.5, double.NaN, 0.5, double.NaN }.Select(v => Math.Round(v, 2)), reading.Readings.Select(v => Math.Round(v, 2)));
-            Assert.Equal(new[] { SettlerState.Settled, SettlerState.NotMeasured, SettlerState.Settled, SettlerState.NotMeasured }, reading.State);
+            Assert.Equal(new[] { 0.5, 48000, 0.5, 48000 }.Select(v => Math.Round(v, 2)), reading.Readings.Select(v => Math.Round(v, 2)));
+            // The sample rate is one reading for all channels: it settles on the first.
+            Assert.Equal(new[] { SettlerState.Settled, SettlerState.Settled, SettlerState.Settled, SettlerState.NotMeasured }, reading.State);
         }
 
         [Fact]
