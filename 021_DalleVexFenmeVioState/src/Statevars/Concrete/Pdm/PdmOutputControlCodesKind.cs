@@ -40,12 +40,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         public void SendControlCodes()
         {
+            bool indefinitely = ControlCodeSendType.Value == PdmControlCodeSendType.SingleCodeIndefinitely;
+            SendControlCodes(indefinitely ? ControlCodes.Value.Take(1).ToArray() : ControlCodes.Value, ControlCodeMsbFirst.Value, ControlCodeSendEdge.Value, indefinitely);
+        }
+
+        /// <summary>Sends these codes (a sequence step's) as the monitor sends its own: in series, or the first indefinitely.</summary>
+        public void SendControlCodes(PdmControlCode[] codes, bool msbFirst, PdmControlCodeEdge edge, bool indefinitely)
+        {
             if (!Active.Value)
                 throw ApiExtensions.MakeException(APError.PdmModuleNotPresent);
-            bool indefinitely = ControlCodeSendType.Value == PdmControlCodeSendType.SingleCodeIndefinitely;
-            PdmControlCode[] codes = indefinitely ? ControlCodes.Value.Take(1).ToArray() : ControlCodes.Value;
             OmManager.Instance.SendPdmControlCodes(codes.Select(c => c.Value).ToArray(), codes.Select(c => c.Count).ToArray(),
-                ControlCodeMsbFirst.Value, (int)ControlCodeSendEdge.Value, indefinitely);
+                msbFirst, (int)edge, indefinitely);
             SendingContinuousControlCode.Value = indefinitely && codes.Length > 0;
         }
 

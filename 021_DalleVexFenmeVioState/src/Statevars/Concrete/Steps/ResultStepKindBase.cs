@@ -37,7 +37,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The chosen result, which the step needs when it runs.</summary>
-        protected ResultKindBase RequireResult()
+        protected internal ResultKindBase RequireResult()
         {
             return FindResult() ?? throw ApiExtensions.MakeException(APError.StepResultNotSpecified);
         }
