@@ -113,8 +113,9 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.True(_project.Passed);
             Assert.Equal(new[] { "Connect the device", "Disconnect the device" }, _prompts);
             Assert.Equal(new[] { _exporting }, exportedFrom);
-            // The stand-in instrument loops the aux control outputs back to its inputs.
-            _model.DoIdleWork();
+            // The stand-in instrument loops the aux control outputs back to its inputs, which the engine reads as its start
+            // finishes (and in its idle work after that; a test before this one may have started the engine anew).
+            OmManager.Instance.FinishStartup();
             Assert.Equal(0x05, _project.Statebase.GpoData.Value);
             Assert.Equal(0x05, _project.Statebase.GpiData.Value);
         }
