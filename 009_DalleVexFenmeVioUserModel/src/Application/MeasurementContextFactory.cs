@@ -213,6 +213,11 @@ namespace DalleVex.FenmeVio.UserModel.Application
             Add(MeasurementType.SignalAcquisition,
                 SignalAcquisitionMeasurement.Create);
 
+            // A custom processing plug-in's measurement is an acquisition with the plug-in's
+            // properties and results.
+            Add(MeasurementType.Custom,
+                SignalAcquisitionMeasurement.Create);
+
             Add(MeasurementType.DutDelay,
                 DutDelayMeasurement.Create);
 

@@ -15,6 +15,8 @@ namespace DalleVex.Om.Common
         BitstreamCompare,
         /// <summary>The metadata readings of a digital input over a run.</summary>
         DigitalMetaData,
+        /// <summary>Rows of cells under column headings.</summary>
+        Table,
     }
 
     /// <summary>

@@ -53,6 +53,24 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             return _plugin?.GetPropertyActiveType(propertyName) ?? TelviRixPropertyActiveType.AlwaysEnabled;
         }
 
+        /// <summary>Hands the settings' values to the plug-in's property set, as it computes with them.</summary>
+        public void CopyTo(IAPxReadWritePropertySet set)
+        {
+            foreach (IScalarKind kind in Children.OfType<IScalarKind>())
+            {
+                switch (kind)
+                {
+                    case DoubleKind d: set.SetDouble(d.Name, d.Value); break;
+                    case IntKind i: set.SetInt(i.Name, i.Value); break;
+                    case BoolKind b: set.SetBool(b.Name, b.Value); break;
+                    case StringKind s: set.SetString(s.Name, s.Value); break;
+                    case ProjectItemKind p: set.SetString(p.Name, p.Value?.Name ?? string.Empty); break;
+                    case IGenericEnumKind_ReadWrite e: set.SetEnum(e.Name, e.Value); break;
+                    case CustomKind<CustomProcessingBoolArray> f: set.SetBoolArrayValues(f.Name, f.Value.ArrayType, f.Value.Labels, f.Value.Values); break;
+                }
+            }
+        }
+
         private static ScalarKind MakeKind(IAPxPropertySet set, string property)
         {
             switch (set.GetPropertyType(property))

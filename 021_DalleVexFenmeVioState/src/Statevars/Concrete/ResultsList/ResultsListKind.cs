@@ -252,6 +252,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (type == null || typeKind == null)
                 throw new XmlException("The project holds a result " + element.Name + " of no known kind.");
             MeasurementResultType resultType = ResultKindBase.DeserializeResultType(typeKind.SelectSingleNode("ResultType") as XmlElement ?? typeKind);
+            ResultKindBase own = this.FindAncestorOf<MeasurementContextKind>()?.CreateOwnResult(resultType);
+            if (own != null)
+                return own;
             ConstructorInfo ctor = type.GetConstructors().FirstOrDefault(c =>
             {
                 ParameterInfo[] p = c.GetParameters();

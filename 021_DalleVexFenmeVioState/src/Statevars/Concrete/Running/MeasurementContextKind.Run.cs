@@ -219,6 +219,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private Data Compute(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
             MeasurementResultType type = result.ResultType;
+            Data own = ComputeOwnResult(type, input, held, index);
+            if (own != null)
+                return own;
             if (type.DisplayType == ResultDisplayType.Meter)
                 return MeterData(result, input);
             if (type.DisplayType == ResultDisplayType.VerticalBar)
@@ -230,7 +233,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The acquired waveform as a measured data set, after the data sets held where the result list appends.</summary>
-        private Data Waveform(OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        protected Data Waveform(OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
             var measured = new OmDataChannelCollection(input.ChannelNames, input.GetData(), input.XUnit, input.YUnit, input.EndTime, input.LowFreqMark, DataType.Measured) { DataIndex = index };
             IEnumerable<OmDataChannelCollection> kept = ResultList.Append.Value && held != null ? held.AllData : Enumerable.Empty<OmDataChannelCollection>();

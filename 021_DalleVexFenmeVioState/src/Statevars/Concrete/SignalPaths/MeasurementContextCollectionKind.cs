@@ -102,6 +102,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return Enum.TryParse(tag, false, out MeasurementType type) ? ContextClassOf(type) : null;
         }
 
+        /// <summary>A custom measurement is read back through the plug-in of the class it keeps.</summary>
+        protected override MeasurementContextKind CreateItem(System.Xml.XmlElement element)
+        {
+            if (element.Name != MeasurementType.Custom.ToString())
+                return base.CreateItem(element);
+            string measurementClass = element.SelectSingleNode("MeasurementClass")?.InnerText;
+            CustomMeasurementInfo customMeasurement = CustomMeasurementContext.FindCustomMeasurement(measurementClass)
+                ?? throw new System.Xml.XmlException("The custom measurement " + measurementClass + " is in no plug-in of the CustomProcessing folder.");
+            return new CustomMeasurementContext(customMeasurement);
+        }
+
         /// <summary>Makes the context a pasted copy is read into; the setup cannot be pasted into a path that has one.</summary>
         private MeasurementContextKind CreatePasted(string tag)
         {

@@ -13,7 +13,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     public class SignalAcquisitionContext : MeasurementContextKind<SquareGeneratorKind, SignalAcquisitionSettingsKind>
     {
         public SignalAcquisitionContext()
-            : base(new SquareGeneratorKind(), new SignalAcquisitionSettingsKind())
+            : this(new SignalAcquisitionSettingsKind())
+        {
+        }
+
+        /// <summary>An acquisition with settings of its own (a custom measurement's, with its plug-in's properties).</summary>
+        protected SignalAcquisitionContext(SignalAcquisitionSettingsKind settings)
+            : base(new SquareGeneratorKind(), settings)
         {
         }
 
