@@ -7,7 +7,8 @@
 // what is acquired is the generated signal itself. An instrument that the setting no longer names
 // counts as unplugged. It holds no key box entries and no keys, so it licenses no option and refuses
 // every licence file; it has no stored adjustment, and no accessory (ATA, pod, DCX, microphone power
-// module), TEDS transducer or HDMI CEC device is attached.
+// module) or HDMI CEC device is attached. The TEDS transducers on its TEDS interfaces are those that the
+// setting FENMEVIO_TEDS names (MODULE:CHANNEL=HEX, the transducer's TEDS memory; several separated by ';').
 // Its Bluetooth radio finds the devices that the setting FENMEVIO_BLUETOOTH names (ADDRESS=NAME;...) and
 // opens a link to one of them; a link ends when the device leaves the setting.
 // DeviceBus.OpenDemo gives the same device for a model without a bus, for the program's demo mode.
@@ -170,10 +171,22 @@ namespace Instrument
             return null;
         }
 
-        /// <summary>The TEDS memory of the transducer on a module's channel; null, as none is attached.</summary>
+        /// <summary>The environment variable that names the TEDS transducers attached: MODULE:CHANNEL=HEX[;...], HEX their TEDS memory.</summary>
+        public const string TedsSettingName = "FENMEVIO_TEDS";
+
+        /// <summary>The TEDS memory of the transducer on a module's channel; null where the setting names none.</summary>
         public byte[] ReadTeds(string module, int channel)
         {
             CheckOpen();
+            string setting = Environment.GetEnvironmentVariable(TedsSettingName) ?? string.Empty;
+            foreach (string entry in setting.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = entry.Trim().Split('=');
+                if (parts.Length == 2 && string.Equals(parts[0], module + ":" + channel, StringComparison.OrdinalIgnoreCase) && parts[1].Length % 2 == 0)
+                {
+                    return Enumerable.Range(0, parts[1].Length / 2).Select(i => Convert.ToByte(parts[1].Substring(2 * i, 2), 16)).ToArray();
+                }
+            }
             return null;
         }
 

@@ -111,5 +111,55 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 CustomProcessingManager.Load(folder + "-none");
             }
         }
+
+        private static AddMeasurementParams MenuItem(MeasurementType type)
+        {
+            return Enum.GetValues(typeof(MeasurementGroup)).Cast<MeasurementGroup>().SelectMany(g => g.GetAvailableMeasurements()).First(m => m.Type == type);
+        }
+
+        [Fact]
+        public void TheTedsDataTableShowsTheTedsOfTheTransducerOnTheChannelSet()
+        {
+            // A transducer with serial number 123456 (bits 40 to 63 of its basic TEDS) on the microphone power module's channel 2.
+            Environment.SetEnvironmentVariable("FENMEVIO_TEDS", "MicPowerModule:2=000000000040E201");
+            try
+            {
+                MeasurementContextItemProxy item = Add(NewProject(out _), MenuItem(MeasurementType.TedsData));
+                var measurement = Assert.IsType<TedsDataMeasurement>(item.GetMeasurement(true));
+                measurement.TedsInterface = TedsInterfaceType.MicPowerModule;
+                measurement.TedsMicrophoneId = 2;
+
+                item.Run();
+
+                ITedsTabularResult table = measurement.TedsTabularData;
+                string serial = table.GetProperties.Single(p => p.Contains("Serial"));
+                Assert.Equal("123456", table.GetValue(serial));
+
+                // No transducer answers on another channel: the run fails with the TEDS error.
+                measurement.TedsMicrophoneId = 3;
+                Assert.Equal(APError.TedsError, Assert.Throws<APException>(() => item.Run()).ErrorCode);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FENMEVIO_TEDS", null);
+            }
+        }
+
+        [Fact]
+        public void SpeechQualityAveragesStopAtTheirLicenceCheckOnTheUnlicensedStandIn()
+        {
+            SignalPathProxy path = NewProject(out _);
+            foreach (MeasurementType type in new[] { MeasurementType.PesqAverage, MeasurementType.PolqaAverage })
+            {
+                MeasurementContextItemProxy item = Add(path, MenuItem(type));
+                BaseMeasurement measurement = item.GetMeasurement(true);
+
+                Assert.Equal(APError.FunctionRequiresAnOption, Assert.Throws<APException>(() => item.Run()).ErrorCode);
+
+                Assert.False(measurement.IsValid);
+                Assert.NotEmpty(item.RequiredOption);
+                Assert.All(item.ContextRecord.ResultList.Items, r => Assert.Null(r.Data.Value));
+            }
+        }
     }
 }

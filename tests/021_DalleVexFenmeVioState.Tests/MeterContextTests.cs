@@ -93,7 +93,7 @@ namespace DalleVex.FenmeVio.State.Tests
         internal static System.Collections.Generic.IEnumerable<MeasurementType> KindFactoryTypes()
         {
             return typeof(MeasurementContextKind).Assembly.GetTypes()
-                .Where(t => !t.IsAbstract && typeof(MeasurementContextKind).IsAssignableFrom(t) && t != typeof(SignalPathSetupContext) && t.GetConstructor(Type.EmptyTypes) != null)
+                .Where(t => !t.IsAbstract && typeof(MeasurementContextKind).IsAssignableFrom(t) && t != typeof(SignalPathSetupContext) && t.GetConstructor(System.Type.EmptyTypes) != null)
                 .Select(MeasurementContextKind.ContextTypeOf)
                 .OrderBy(t => t);
         }

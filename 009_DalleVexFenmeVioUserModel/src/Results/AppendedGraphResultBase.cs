@@ -163,7 +163,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
                 // When the data is absent or not in appended-XY form, the base class's list is
                 // returned.
                 var data = _dataconfig.Data.Value;
-                var dataSets = data?.AsAppendedXY();
+                var dataSets = data?.DatumType == DatumType.Om ? data.AsAppendedXY() : null;
                 if (dataSets == null)
                 {
                     return base.DataSets;

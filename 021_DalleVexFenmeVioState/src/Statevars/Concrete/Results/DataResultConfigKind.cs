@@ -104,10 +104,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
 
         public IntKind DataSpecPointCount { get; }
 
-        /// <summary>The result's data by data set; null before the first measurement.</summary>
+        /// <summary>The result's data by data set; null before the first measurement and for a reading that is no XY data (a table, a bitstream comparison).</summary>
         public OmDataChannelCollectionList AppendedData
         {
-            get { return Data.Value?.AsAppendedXY(); }
+            get { return Data.Value?.DatumType == DatumType.Om ? Data.Value.AsAppendedXY() : null; }
         }
 
         /// <summary>The data sets the result holds.</summary>

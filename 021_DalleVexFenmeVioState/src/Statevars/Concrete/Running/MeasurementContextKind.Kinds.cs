@@ -1,6 +1,10 @@
 using DalleVex.API;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om;
 using DalleVex.Om.Common;
+using DalleVex.Om.PpcLib;
+using DalleVex.Om.StatebaseServices;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
@@ -15,6 +19,21 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         protected internal virtual ResultKindBase CreateOwnResult(MeasurementResultType resultType)
         {
             return null;
+        }
+
+        /// <summary>
+        /// Stops a run of a measurement whose software option (PESQ, POLQA) the instrument is not
+        /// licensed for: the measurement is then not valid, and names the option it needs.
+        /// </summary>
+        private void CheckRequiredOption()
+        {
+            string required = MeasurementRestrictionsManager.Instance.GetRequiredOption(ContextType, true, OmManager.Instance.HardwareInfo);
+            ContextValidityFlags flags = string.IsNullOrEmpty(required)
+                ? ValidFlags.Value & ~ContextValidityFlags.OptionNotInstalled
+                : ValidFlags.Value | ContextValidityFlags.OptionNotInstalled;
+            ChangeBatch.Commit(new ScalarChange(RequiredContextOption, required ?? string.Empty), new ScalarChange(ValidFlags, flags));
+            if (!string.IsNullOrEmpty(required))
+                throw ApiExtensions.MakeException(APError.FunctionRequiresAnOption);
         }
 
         /// <summary>

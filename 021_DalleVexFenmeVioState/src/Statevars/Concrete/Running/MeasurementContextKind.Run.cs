@@ -166,6 +166,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         private void Run(MeasurementProgressEventHandler progress, Func<OmDataChannelCollection> acquire)
         {
+            CheckRequiredOption();
             ResultList.LastException = null;
             ResultList.DataSetInfos.Running.Value = true;
             try

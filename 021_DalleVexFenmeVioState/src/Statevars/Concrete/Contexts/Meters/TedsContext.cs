@@ -5,6 +5,7 @@ using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using DalleVex.TEDS;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
@@ -15,6 +16,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public TedsContext()
             : base(new TedsSettingsKind())
         {
+        }
+
+        /// <summary>The TEDS table: read from the transducer on the interface and channel set, as 017 parses it.</summary>
+        protected override Data ComputeOwnResult(MeasurementResultType type, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        {
+            if (!type.Equals(MeasurementResultType.TedsDataTable))
+                return base.ComputeOwnResult(type, input, held, index);
+            TransducerTedsChannel source = Settings.TedsSourceChannel.Value;
+            TedsAcquireResult teds = TedsManager.Acquire(TedsManager.GetModule(Settings.TedsInterface.Value, source, Settings.TedsMicChannel.Value), source);
+            return new OmTableData(teds.GetTabularData(), null);
         }
     }
 }
