@@ -120,6 +120,26 @@ namespace DalleVex.FenmeVio.UserModel
             return new TedsDataObject(serialNumber, dSensitivity, dFreq, acqResult.BasicData.KeyValues);
         }
 
+        /// <summary>
+        /// A sequence's TEDS calibration step: reads the TEDS of the step's microphone and applies its sensitivity to the
+        /// step's channel of the setup's first input, and, on the electrical step, to the dBSPL references it chooses.
+        /// </summary>
+        internal static void CalibrateFromStep(CalibrateFromTedsBaseStepKind step, SignalPathSetupContext setup)
+        {
+            TedsDataObject data = CreateTedsDataObject(TedsManager.Acquire(TedsManager.GetModule(step.TedsInterface.Value, step.Application.Value, step.TedsMicChannel.Value), step.Application.Value));
+            var calibration = new TedsCalibrationSettings(setup, () => 0);
+            try
+            {
+                calibration.ApplyToSensitivity(data, (InputChannelIndex)step.Channel.Value);
+                if (!step.IsAcoustic.Value)
+                    calibration.ApplyToDbsplReference(data, step.dBSPL1.Value, step.dBSPL2.Value);
+            }
+            finally
+            {
+                calibration.Dispose();
+            }
+        }
+
         public void ApplyToSensitivity(ITedsData data, InputChannelIndex ch)
         {
             InvokeServices.DoInvoke(() =>

@@ -157,6 +157,7 @@ namespace DalleVex.FenmeVio.UserModel
          ExportResultDataStepKind.ExportResult = _appHost.ExportResultFromSequence;
          ImportResultDataStepKind.ImportData = _appHost.ImportResultInSequence;
          ImportLimitsDataStepKind.ImportLimitData = _appHost.ImportLimitsInSequence;
+         CalibrateFromTedsBaseStepKind.Calibrate = TedsCalibrationSettings.CalibrateFromStep;
          SignalPathSetupContext.SetParseEqFileFunction(IoEqSettings.ParseEqFile);
          SignalPathSetupContext.SetSaveTempEqFileFunction(IoEqSettings.SaveEqToTempFile);
          AmplifierCorrectionCurveSettingsKind.ParseFile = AmplifierCorrectionSettings.ParseFile;

@@ -155,6 +155,24 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     // The step's volumes are ratios of full volume, the device's are in dB.
                     ChangeBatch.Commit(device.GetDeviceVolumeSetting().Zip(volume.GetVolumes(), (setting, level) => new ScalarChange(setting, 20 * Math.Log10(level.Value))).ToArray());
                     break;
+                case LoadCustomDataStepKind _:
+                    foreach (Results.ResultKindBase result in context?.ResultList.Items ?? Enumerable.Empty<Results.ResultKindBase>())
+                    {
+                        (result as Results.CustomXYResultKind)?.RefreshData(true);
+                        (result as Results.CustomMeterKind)?.RefreshData(true);
+                    }
+                    break;
+                case EnableVbiasStepKind _:
+                    ChangeBatch.Commit(new ScalarChange(root.ActiveSetup.VBiasSettings.Enable1, true));
+                    break;
+                case CalibrateFromTedsBaseStepKind teds:
+                    if (CalibrateFromTedsBaseStepKind.Calibrate == null)
+                        throw new InvalidOperationException("The program has not set how TEDS are read.");
+                    CalibrateFromTedsBaseStepKind.Calibrate(teds, root.ActiveSetup);
+                    break;
+                case BluetoothStepKind bluetooth:
+                    DoBluetoothStepWork(bluetooth, root, progress);
+                    break;
                 case DigitalSyncDelayStepKind sync:
                     while (!InputLocked())
                     {

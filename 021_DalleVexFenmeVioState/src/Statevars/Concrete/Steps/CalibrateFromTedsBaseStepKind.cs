@@ -1,3 +1,4 @@
+using System;
 using DalleVex.API;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
@@ -31,6 +32,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The hardware the TEDS is read through.</summary>
+        /// <summary>Reads the step's microphone's TEDS and applies them to a signal path setup as the step says; the program sets it.</summary>
+        public static Action<CalibrateFromTedsBaseStepKind, SignalPathSetupContext> Calibrate { get; set; }
+
         public EnumKind<TedsInterfaceType> TedsInterface { get; }
 
         /// <summary>The microphone's channel on the mic power module.</summary>
