@@ -161,5 +161,101 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 Assert.All(item.ContextRecord.ResultList.Items, r => Assert.Null(r.Data.Value));
             }
         }
+
+        [Fact]
+        public void TheRecordersReadTheLevelsOfTheInputsAtTheirReadingRateAndRecordThemToTheFileSet()
+        {
+            SignalPathProxy path = NewProject(out _);
+            MeasurementContextItemProxy item = Add(path, MenuItem(MeasurementType.MeasurementRecorder));
+            var context = (MeasurementRecorderContext)item.ContextRecord;
+            context.Generator.On.Value = true;
+            context.Generator.Ampl.Amplitude[0].Value = 0.25;
+            context.Generator.ChannelsEnabled[1].Value = false;
+            context.Settings.RecorderSettings.ReadingRate.Value = MeasurementRecorderReadingRate.TenPerSec;
+            context.Settings.RecorderSettings.SweepTime.Value = 0.3;
+            string folder = Path.GetTempPath(), name = "recorder-" + Guid.NewGuid().ToString("N");
+            context.RecordFileSettings.RecordToFile.Value = true;
+            context.RecordFileSettings.RecordingFolderName.Value = folder;
+            context.RecordFileSettings.RecordingFileName.Value = name;
+            try
+            {
+                item.Run();
+
+                var level = (AppendedGraphResult)item.GetMeasurement(true).ResultCollection[MeasurementResultType.LevelVsTime];
+                GraphPoint[] driven = level.GetValues(InputChannelIndex.Ch1, -1, "s", "V");
+                Assert.Equal(new[] { 0.0, 0.1, 0.2 }, driven.Select(p => Math.Round(p.X, 6)));
+                Assert.All(driven, p => Assert.Equal(0.25, p.Y, 3));
+                Assert.All(level.GetValues(InputChannelIndex.Ch2, -1, "s", "V"), p => Assert.Equal(0.0, p.Y, 6));
+                // The recording: 0.3 s of both inputs at 48 kHz, 16 bits.
+                Assert.Equal(44 + 3 * 4800 * 2 * 2, new FileInfo(Path.Combine(folder, name + ".wav")).Length);
+            }
+            finally
+            {
+                File.Delete(Path.Combine(folder, name + ".wav"));
+            }
+
+            // The noise recorder reads the noise levels of its inputs the same way: silence without its generator.
+            MeasurementContextItemProxy noise = Add(path, MenuItem(MeasurementType.NoiseRecorder));
+            ((NoiseRecorderContext)noise.ContextRecord).Settings.RecorderSettings.SweepTime.Value = 0.2;
+            noise.Run();
+            GraphPoint[] levels = ((AppendedGraphResult)noise.GetMeasurement(true).ResultCollection[MeasurementResultType.LevelVsTime]).GetValues(InputChannelIndex.Ch1, -1, "s", "V");
+            Assert.Equal(2, levels.Length);
+            Assert.All(levels, p => Assert.Equal(0.0, p.Y, 6));
+        }
+
+        [Fact]
+        public void TheModulatedNoiseRatioIsTheNoiseAboveItsHighPassFilterAgainstTheLevelOfTheFileAnalyzed()
+        {
+            // 0.25 V at 1 kHz with 0.025 V at 1.5 kHz (no harmonic of it), 0.1 s at 48 kHz.
+            string file = Path.Combine(Path.GetTempPath(), "modulated-" + Guid.NewGuid().ToString("N") + ".wav");
+            double[] samples = Enumerable.Range(0, 4800).Select(n => Math.Sqrt(2) * (0.25 * Math.Sin(2 * Math.PI * 1000 * n / 48000.0) + 0.025 * Math.Sin(2 * Math.PI * 1500 * n / 48000.0))).ToArray();
+            DalleVex.Processing.Vector.WriteWaveFile.QuantizeAndWriteWaveFile(48000, samples.Length, file, true, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { samples }, null);
+            try
+            {
+                MeasurementContextItemProxy item = Add(NewProject(out _), MenuItem(MeasurementType.ModulatedNoise));
+                BaseMeasurement measurement = item.GetMeasurement(true);
+                measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
+                var ratio = (MeterResult)measurement.ResultCollection[MeasurementResultType.ModulatedNoiseRatioMeter];
+
+                measurement.AnalyzeFiles();
+                Assert.Equal(-20.0, ratio.GetValues().GetValues("dB")[0], 1);
+
+                // Above a 2 kHz high-pass filter there is no noise left.
+                ((ModulatedNoiseContext)item.ContextRecord).Settings.HighpassFilter.Value = 2000;
+                measurement.AnalyzeFiles();
+                Assert.True(ratio.GetValues().GetValues("dB")[0] < -60);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void APassFailMeasurementPassesWhenItsTextFileHoldsWhatItIsToHold()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "passfail-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(file, "READY\r\n");
+            try
+            {
+                MeasurementContextItemProxy item = Add(NewProject(out _), MenuItem(MeasurementType.PassFail));
+                var context = (PassFailContext)item.ContextRecord;
+                context.Settings.RunMode.Value = PassFailRunMode.TextFile;
+                context.Settings.TextFilePath.Value = file;
+                context.Settings.TextFileExpectedContents.Value = "READY";
+
+                item.Run();
+                Assert.True(item.SequenceResults.Cast<SequenceResult>().Single().PassedResult);
+                Assert.Equal("READY\r\n", context.Settings.TextFileActualContents.Value);
+
+                File.WriteAllText(file, "BUSY");
+                item.Run();
+                Assert.False(item.SequenceResults.Cast<SequenceResult>().Single().PassedResult);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -304,6 +304,12 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 			}
 		}
 
+		/// <summary>The work of a run: the verdict, reached as the run mode says (PassFailContext.Run).</summary>
+		public override Action<MeasurementProgressEventHandler> GetStartFunction()
+		{
+			return progress => ContextRecord.Run();
+		}
+
 		protected override void CacheMeasurementResults(SequenceResultCollection sequenceResults, bool isCustom, bool updateOnlyIfPassFailChanged)
 		{
 			// The label text follows the same PassedLastRun flag that is stored as the result's

@@ -41,7 +41,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// result, a TEDS table, a bitstream comparison), or null for a result computed from the
         /// levels of the acquisition.
         /// </summary>
-        protected virtual Data ComputeOwnResult(MeasurementResultType type, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        protected virtual Data ComputeOwnResult(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
             return null;
         }

@@ -220,7 +220,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private Data Compute(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
             MeasurementResultType type = result.ResultType;
-            Data own = ComputeOwnResult(type, input, held, index);
+            Data own = ComputeOwnResult(result, input, held, index);
             if (own != null)
                 return own;
             if (type.DisplayType == ResultDisplayType.Meter)

@@ -117,11 +117,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// its values (a meter's per channel, XY data appended as the result list appends, a
         /// table). Null for a result that is not the plug-in's.
         /// </summary>
-        protected override Data ComputeOwnResult(MeasurementResultType type, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        protected override Data ComputeOwnResult(ResultKindBase resultKind, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
-            TelviRixCustomResult result = PluginResultOf(type);
+            TelviRixCustomResult result = PluginResultOf(resultKind.ResultType);
             if (result == null)
-                return base.ComputeOwnResult(type, input, held, index);
+                return base.ComputeOwnResult(resultKind, input, held, index);
             CustomProcessingComputeState state = new CustomProcessingComputeState(_plugin.Properties, UnitReferences?.Value, Settings.CustomProperties);
             if (!ReferenceEquals(_computedInput, input))
             {

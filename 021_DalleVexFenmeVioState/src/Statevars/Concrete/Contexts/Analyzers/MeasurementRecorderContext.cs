@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
@@ -18,6 +19,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             // A recorder saves what the inputs carry, an encoded stream too (as the bench mode's recorder).
             AddRecordFileSettings(true);
             AddMeasurementFilters();
+        }
+
+        /// <summary>A result over time holds the recorder's readings at its reading rate (<see cref="MeasurementContextKind.RecordedReadings"/>).</summary>
+        protected override Data ComputeOwnResult(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        {
+            return RecordedReadings(result, input, held, index, Settings.RecorderSettings) ?? base.ComputeOwnResult(result, input, held, index);
         }
     }
 }

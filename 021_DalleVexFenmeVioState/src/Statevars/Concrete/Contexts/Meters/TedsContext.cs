@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
@@ -19,10 +20,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The TEDS table: read from the transducer on the interface and channel set, as 017 parses it.</summary>
-        protected override Data ComputeOwnResult(MeasurementResultType type, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        protected override Data ComputeOwnResult(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
-            if (!type.Equals(MeasurementResultType.TedsDataTable))
-                return base.ComputeOwnResult(type, input, held, index);
+            if (!result.ResultType.Equals(MeasurementResultType.TedsDataTable))
+                return base.ComputeOwnResult(result, input, held, index);
             TransducerTedsChannel source = Settings.TedsSourceChannel.Value;
             TedsAcquireResult teds = TedsManager.Acquire(TedsManager.GetModule(Settings.TedsInterface.Value, source, Settings.TedsMicChannel.Value), source);
             return new OmTableData(teds.GetTabularData(), null);
