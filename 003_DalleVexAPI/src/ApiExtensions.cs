@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Reflection;
 
 namespace DalleVex.API
 {
@@ -33,6 +35,35 @@ namespace DalleVex.API
             // formatParams fill the resource message's placeholders. innerEx is kept as
             // InnerException and may be null.
             return new APException(ApiResourceService.GetString(errorCode, formatParams), errorCode, innerEx);
+        }
+
+        private static readonly Dictionary<Type, Dictionary<Enum, string>> CanonicalNames = new Dictionary<Type, Dictionary<Enum, string>>();
+
+        /// <summary>
+        /// The name an enum value is declared under first: an alias (a later name for the same
+        /// value) gives the name it stands for, so that its text is that name's; a value that no
+        /// member has alone (flags combined) gives its ToString.
+        /// </summary>
+        public static string CanonicalName(this Enum value)
+        {
+            Dictionary<Enum, string> names;
+            lock (CanonicalNames)
+            {
+                Type type = value.GetType();
+                if (!CanonicalNames.TryGetValue(type, out names))
+                {
+                    names = new Dictionary<Enum, string>();
+                    foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
+                    {
+                        var member = (Enum)field.GetValue(null);
+                        if (!names.ContainsKey(member))
+                            names.Add(member, field.Name);
+                    }
+                    CanonicalNames.Add(type, names);
+                }
+            }
+            string name;
+            return names.TryGetValue(value, out name) ? name : value.ToString();
         }
     }
 }

@@ -58,7 +58,7 @@ namespace DalleVex.API
 								resourceManager = new ResourceManager(keyType);
 								try
 								{
-									string keyName = key.ToString();
+									string keyName = (key as Enum)?.CanonicalName() ?? key.ToString();
 									string valueKey = key.GetType().Name + "." + keyName;
 									if (resourceManager.GetString(valueKey) != null)
 									{
@@ -85,7 +85,7 @@ namespace DalleVex.API
 								{
 									try
 									{
-										string keyName = key.ToString();
+										string keyName = (key as Enum)?.CanonicalName() ?? key.ToString();
 										string valueKey = key.GetType().Name + "." + keyName;
 										if (resourceManager.GetString(valueKey) != null)
 										{
@@ -138,7 +138,7 @@ namespace DalleVex.API
 			ResourceManager manager = GetResourceManagerForType(key);
 			if (manager != null)
 			{
-				string keyName = key.ToString();
+				string keyName = (key as Enum)?.CanonicalName() ?? key.ToString();
 				string valueKey = key.GetType().Name + "." + keyName;
 				string value = manager.GetString(valueKey);
 				if (value != null)
@@ -149,7 +149,7 @@ namespace DalleVex.API
 			}
 
 			// Falls back to the enum member name when no localized text is found.
-			return string.Intern(key.ToString());
+			return string.Intern(key.CanonicalName());
 		}
 
 		/// <summary>
@@ -163,7 +163,7 @@ namespace DalleVex.API
 			ResourceManager manager = GetResourceManagerForType(key);
 			if (manager != null)
 			{
-				string keyName = key.ToString();
+				string keyName = (key as Enum)?.CanonicalName() ?? key.ToString();
 				// For example, key Codec.SBC with modifier "Tip" looks up "Codec.SBCTip".
 				string valueKey = key.GetType().Name + "." + keyName + modifier;
 				string value = manager.GetString(valueKey);

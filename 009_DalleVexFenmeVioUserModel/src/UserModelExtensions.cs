@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using DalleVex.API;
@@ -45,7 +46,8 @@ namespace DalleVex.FenmeVio.UserModel
       {
          var measurements = new List<AddMeasurementParams>();
 
-         foreach (MeasurementType type in Enum.GetValues(typeof (MeasurementType)))
+         // An alias names a type that its first name lists already.
+         foreach (MeasurementType type in Enum.GetValues(typeof (MeasurementType)).Cast<MeasurementType>().Distinct())
          {
             MeasurementGroup typeGroup;
             if (OmManager.Instance.IsMeasurementSupported(type) &&

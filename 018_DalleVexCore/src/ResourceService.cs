@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
+using DalleVex.API;
 
 namespace DalleVex.Core
 {
@@ -18,7 +19,7 @@ namespace DalleVex.Core
 
         public static string GetString(Enum key)
         {
-            return Lookup(key, string.Empty) ?? string.Intern(key.ToString());
+            return Lookup(key, string.Empty) ?? string.Intern(key.CanonicalName());
         }
 
         /// <summary>The text with its {0}... placeholders filled from args.</summary>
@@ -44,7 +45,7 @@ namespace DalleVex.Core
         private static string Lookup(object key, string modifier)
         {
             Type type = key.GetType();
-            string name = type.Name + "." + key + modifier;
+            string name = type.Name + "." + ((key as Enum)?.CanonicalName() ?? key.ToString()) + modifier;
             foreach (ResourceManager manager in GetManagers(type.Assembly))
             {
                 string value = manager.GetString(name, CultureInfo.CurrentUICulture);

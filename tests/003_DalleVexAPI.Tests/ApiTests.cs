@@ -31,6 +31,16 @@ namespace DalleVex.API.Tests
         }
 
         [Fact]
+        public void An_alias_has_the_text_of_the_member_it_names()
+        {
+            APException ex = ApiExtensions.MakeException(APError.FILE_NOT_FOUND, null, "Amp.approjx");
+
+            Assert.Equal("File not found (Amp.approjx).", ex.Message);
+            Assert.Equal("FileNotFound", APError.FILE_NOT_FOUND.CanonicalName());
+            Assert.Equal("SignalPathSetup", MeasurementType.Setup.CanonicalName());
+        }
+
+        [Fact]
         public void An_exception_keeps_its_code_when_it_crosses_to_a_client()
         {
             var formatter = new BinaryFormatter();
@@ -99,9 +109,9 @@ namespace DalleVex.API.Tests
     {
         // A name the program uses stands for another member only where it is that member's spelling (Asio = ASIO);
         // every other name has a value of its own, or switches and stored settings confuse two connectors or steps.
+        // (OutputConnectorType also names the digital outputs by their connectors: RCA, XLR, Optical.)
         [Theory]
         [InlineData(typeof(InputConnectorType))]
-        [InlineData(typeof(OutputConnectorType))]
         [InlineData(typeof(SequenceStepType))]
         [InlineData(typeof(SweepStepType))]
         [InlineData(typeof(TelviRixOption))]

@@ -138,6 +138,23 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheApiFindsTheSignalPathSetupAndNamesAMissingProjectFile()
+        {
+            Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
+            UserModel model = Started(() => (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
+            model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+            model.TelviRix.CreateNewProject();
+            SignalPathProxy path = model.Project.GetActiveSignalPath();
+
+            Assert.Same(path.MeasurementContextItems.First().GetMeasurement(true), path.SignalPathSetup);
+
+            string missing = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "missing-" + Guid.NewGuid() + ".approjx");
+            var error = Assert.Throws<APException>(() => model.TelviRix.OpenProject(missing));
+            Assert.Equal(APError.FileNotFound, error.ErrorCode);
+            Assert.Contains(missing, error.Message);
+        }
+
+        [Fact]
         public void EveryMeasurementOfTheAddMeasurementMenusIsMadeWithTheResultsItsMeasurementShows()
         {
             Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);

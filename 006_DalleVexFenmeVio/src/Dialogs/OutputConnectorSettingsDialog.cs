@@ -57,10 +57,7 @@ namespace DalleVex.FenmeVio.Dialogs
                 case OutputConnectorType.Digital:
                 case OutputConnectorType.DigitalExtLoopback:
                 case OutputConnectorType.DigitalIntLoopback:
-                case OutputConnectorType.RCA:
                 case OutputConnectorType.BNC75:
-                case OutputConnectorType.XLR:
-                case OutputConnectorType.Optical:
                     var digital = new AdvancedSignalPathSetupDigitalOutput();
                     digital.Connect(_setup, _editor.ShowStatusBitsAndInfoFramesDialog);
                     return digital;

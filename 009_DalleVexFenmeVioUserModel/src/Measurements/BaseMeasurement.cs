@@ -121,7 +121,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         public string Name
         {
             get { return InvokeServices.DoInvoke(() => ContextRecord.Name.Value); }
-            set { InvokeServices.DoInvoke(() => ContextRecord.CustomName.Value = ContextRecord.Name.Value = value); }
+            set { InvokeServices.DoInvoke(() => ContextRecord.CustomName.Value = value); }
         }
 
         public string SignalPathName => InvokeServices.DoInvoke(() => ContextRecord.SignalPath.Name.Value);

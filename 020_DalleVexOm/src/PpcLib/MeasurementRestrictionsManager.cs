@@ -16,10 +16,8 @@ namespace DalleVex.Om.PpcLib
         {
             { MeasurementType.Pesq, TelviRixOption.Pesq },
             { MeasurementType.PesqAverage, TelviRixOption.Pesq },
-            { MeasurementType.PesqMeasurement, TelviRixOption.Pesq },
             { MeasurementType.Polqa, TelviRixOption.Polqa },
             { MeasurementType.PolqaAverage, TelviRixOption.Polqa },
-            { MeasurementType.PolqaAveraging, TelviRixOption.Polqa },
         };
 
         /// <summary>The hardware option a measurement needs, or null when it needs none.</summary>
@@ -35,20 +33,14 @@ namespace DalleVex.Om.PpcLib
                     present = hw.SupportsCmrr;
                     return TelviRixOption.Cmrr;
                 case MeasurementType.CmrrIec:
-                case MeasurementType.CmrrIecMeasurement:
                     present = hw.SupportsCmrrIec;
                     return TelviRixOption.IecCmrr;
                 case MeasurementType.JitterFrequencySweep:
                 case MeasurementType.JitterLevelSweep:
-                case MeasurementType.JitterFrequencySweepMeasurement:
-                case MeasurementType.JitterLevelSweepMeasurement:
                     present = hw.SupportsJitter;
                     return TelviRixOption.JitterGenerator;
                 case MeasurementType.DcLevelDcx:
                 case MeasurementType.ResistanceDcx:
-                case MeasurementType.DcxLevel:
-                case MeasurementType.DcxOhms:
-                case MeasurementType.DcxVolts:
                     present = hw.IsDcxPresent;
                     return TelviRixOption.DcxInputOption;
                 default:

@@ -41,9 +41,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 SavedWaveformFileSettings = AddTransient(new SaveFileSettingsKind("SavedWaveformFileSettings", true));
             AddDeclaredChildren();
             InitializeValidity();
+            CustomName.ValueChanged += (s, e) => Name.Value = string.IsNullOrEmpty(CustomName.Value) ? DefaultName : CustomName.Value;
         }
 
-        /// <summary>The measurement's name as the project tree shows it.</summary>
+        /// <summary>The measurement's name as the project tree shows it: its custom name, else its type's.</summary>
         public new StringKind Name { get; }
 
         /// <summary>A name the user gave the measurement, or empty.</summary>
