@@ -2593,19 +2593,21 @@ namespace DalleVex.API
 		SequenceFailedByUser,
 		SequenceFailedToSetReferences,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Abort,
 		Aborted,
-		Completed,
 		Error,
 		FailedMaximumLimit,
 		FailedMinimumLimit,
 		GoToMeasurementRequested,
 		InvalidSequenceSelection,
-		NotCompleted,
 		SequenceFailedTest,
 		SequenceSetupFailure,
 		Stopped,
 		Timeout,
+		// The sequencer's statuses under the names the program's windows read them by: a run the user stopped is a plain
+		// abort, a completed run and one not started keep the values the API reports.
+		Abort = SequenceCancelledByUser,
+		Completed = SequenceCompleted,
+		NotCompleted = SequenceNotStarted,
 	}
 
 	/// <summary>
