@@ -6,6 +6,8 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
 using Xunit;
 
@@ -22,14 +24,20 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             File.Delete(_file);
         }
 
-        /// <summary>A measurement of <paramref name="type"/> added from the menu at the end of the active signal path of a new project, in demo mode.</summary>
-        private static MeasurementContextItemProxy Add(MeasurementType type)
+        /// <summary>The active signal path of a new project, in demo mode.</summary>
+        private static SignalPathProxy NewProjectPath()
         {
             Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
             UserModel model = MeasurementRunTests.Started(() => (IAPxHostApplication)new MeasurementRunTests.WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
             model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
             model.TelviRix.CreateNewProject();
-            SignalPathProxy path = model.Project.GetActiveSignalPath();
+            return model.Project.GetActiveSignalPath();
+        }
+
+        /// <summary>A measurement of <paramref name="type"/> added from the menu at the end of the active signal path of a new project.</summary>
+        private static MeasurementContextItemProxy Add(MeasurementType type)
+        {
+            SignalPathProxy path = NewProjectPath();
             AddMeasurementParams item = Enum.GetValues(typeof(MeasurementGroup)).Cast<MeasurementGroup>()
                 .SelectMany(g => g.GetAvailableMeasurements()).First(m => m.Type == type);
             path.SignalPathRecord.Contexts.AddRange(new[] { item }, path.SignalPathRecord.Contexts.Count);
@@ -81,6 +89,21 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void EveryMeasurementOfTheAllListRunsAndItsMetersHoldAReadingAChannel()
+        {
+            SignalPathProxy path = NewProjectPath();
+            AddMeasurementParams[] all = MeasurementGroup.All.GetAvailableMeasurements().Where(m => m.CustomMeasurement == null).ToArray();
+            path.SignalPathRecord.Contexts.AddRange(all, path.SignalPathRecord.Contexts.Count);
+
+            foreach (MeasurementContextItemProxy item in path.MeasurementContextItems.Skip(path.MeasurementContextItems.Count() - all.Length))
+            {
+                item.Run();
+                foreach (ResultKindBase meter in item.ContextRecord.ResultList.Items.Where(r => r.ResultType.DisplayType == ResultDisplayType.Meter && !r.IsDerived))
+                    Assert.True(meter.Data.Value is OmMeterDataChannelCollection reading && reading.Length > 0, item.ContextRecord.GetType().Name + " " + meter.ResultType.Name);
+            }
+        }
+
+        [Fact]
         public void GainIsTheLevelAgainstTheGeneratorOrTheOutputReferenceAndDcLevelReadsAnOffset()
         {
             MeasurementContextItemProxy item = Add(MeasurementType.LevelAndGain);
@@ -103,6 +126,56 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
             BaseMeasurement dcLevel = Analyze(Add(MeasurementType.DCLevel), t => 0.1 + sine(t));
             Assert.Equal(0.1, Reading(dcLevel, MeasurementResultType.DcLevelMeter, "V"), 4);
+
+            // The bandpass level is read in 1/24 octave around the generator's 1 kHz.
+            Func<double, double> other = Sine(0.1, 5000);
+            BaseMeasurement bandpass = Analyze(Add(MeasurementType.BandpassLevel), t => sine(t) + other(t));
+            Assert.Equal(0.25, Reading(bandpass, MeasurementResultType.LevelMeter, "V"), 3);
+
+            BaseMeasurement levelRatio = Analyze(Add(MeasurementType.LevelRatio), Sine(0.5, 1000), sine);
+            Assert.Equal(-6.02, Reading(levelRatio, MeasurementResultType.LevelRatioMeter, "dB", 1), 2);
+        }
+
+        [Fact]
+        public void CrosstalkIsTheUndrivenChannelsLevelAtTheDrivenFrequencyAndPhaseIsAgainstTheReferenceChannel()
+        {
+            MeasurementContextItemProxy crosstalk = Add(MeasurementType.CrosstalkOneChannelDriven);
+            ((CrosstalkOneChannelDrivenContext)crosstalk.ContextRecord).Generator.ChannelsEnabled[1].Value = false;
+            Func<double, double> leak = Sine(0.0005, 1000, 45), other = Sine(0.1, 3000);
+            BaseMeasurement measurement = Analyze(crosstalk, Sine(0.5, 1000), t => leak(t) + other(t));
+            Assert.Equal(-60.0, Reading(measurement, MeasurementResultType.CrosstalkMeter, "dB", 1), 1);
+
+            BaseMeasurement phase = Analyze(Add(MeasurementType.InterchannelPhase), Sine(0.5, 1000), Sine(0.2, 1000, 30));
+            Assert.Equal(0.0, Reading(phase, MeasurementResultType.PhaseMeter, "deg", 0), 2);
+            Assert.Equal(30.0, Reading(phase, MeasurementResultType.PhaseMeter, "deg", 1), 2);
+        }
+
+        [Fact]
+        public void SignalToNoiseAndDynamicRangeReadTheNoiseAgainstTheSignal()
+        {
+            var random = new Random(2);
+            double[] noise = Enumerable.Range(0, 4800).Select(n => (random.NextDouble() - 0.5) * Math.Sqrt(12)).ToArray();
+            Func<double, double> signal = Sine(0.5, 1000), low = Sine(0.0005, 1000);
+            BaseMeasurement snr = Analyze(Add(MeasurementType.SignalToNoiseRatio), t => signal(t) + 0.0005 * noise[(int)Math.Round(t * Rate)]);
+            Assert.Equal(60.0, Reading(snr, MeasurementResultType.SignalToNoiseRatioMeter, "dB"), 1);
+
+            // The file holds the signal at the generator's level ratio (-60 dB): the full level is 0.5 V, the noise 5 uV.
+            BaseMeasurement dynamicRange = Analyze(Add(MeasurementType.DynamicRange), t => low(t) + 0.000005 * noise[(int)Math.Round(t * Rate)]);
+            Assert.Equal(100.0, Reading(dynamicRange, MeasurementResultType.DynamicRangeMeter, "dB"), 0);
+        }
+
+        [Fact]
+        public void ImdReadsTheProductsOfTheGeneratorsTwoTonesStandard()
+        {
+            MeasurementContextItemProxy item = Add(MeasurementType.Imd);
+            Func<double, double> low = Sine(0.4, 60), high = Sine(0.1, 7000), below = Sine(0.0005, 6940), above = Sine(0.0005, 7060);
+            BaseMeasurement smpte = Analyze(item, t => low(t) + high(t) + below(t) + above(t));
+            Assert.Equal(-43.0, Reading(smpte, MeasurementResultType.ImdRatioMeter, "dB"), 1);
+
+            ((ImdContext)item.ContextRecord).Generator.ImdType.Value = IMDType.DFD;
+            Func<double, double> f1 = Sine(0.25, 18000), f2 = Sine(0.25, 19000), difference = Sine(0.0005, 1000);
+            BaseMeasurement dfd = Analyze(item, t => f1(t) + f2(t) + difference(t));
+            Assert.Equal(-60.0, Reading(dfd, MeasurementResultType.ImdRatioMeter, "dB"), 1);
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace DalleVex.Om.Common
             IsFund = isFund;
         }
 
-        /// <summary>The bar's place on the x axis, in harmonic numbers (1 is the fundamental).</summary>
+        /// <summary>The bar's place on the x axis, in harmonic numbers (1 is the fundamental) or in the collection's X unit.</summary>
         public double Position { get; }
 
         public string Text { get; }
@@ -52,8 +52,9 @@ namespace DalleVex.Om.Common
     {
         private readonly double[][] _values;
 
-        public HarmonicDataChannelCollection(string[] channelNames, IList<HarmonicLabel> labels, double[][] values, Unit yUnit, DateTime endTime)
+        public HarmonicDataChannelCollection(string[] channelNames, IList<HarmonicLabel> labels, double[][] values, Unit yUnit, DateTime endTime, Unit xUnit = Unit.Harmonic)
         {
+            XUnit = xUnit;
             XLabels = labels ?? throw new ArgumentNullException(nameof(labels));
             _values = values ?? throw new ArgumentNullException(nameof(values));
             if (_values.Any(v => v == null || v.Length != labels.Count))
@@ -76,6 +77,9 @@ namespace DalleVex.Om.Common
         public string[] ChannelNames { get; }
 
         public Unit YUnit { get; }
+
+        /// <summary>The unit of the bars' positions: harmonic numbers, or Hz for products over frequency.</summary>
+        public Unit XUnit { get; }
 
         public DateTime EndTime { get; }
 
@@ -106,7 +110,7 @@ namespace DalleVex.Om.Common
         {
             double[] x = XLabels.Select(l => l.Position).ToArray();
             OmDataArray[] data = _values.Select(v => new OmDataArray((double[])x.Clone(), (double[])v.Clone())).ToArray();
-            return new OmDataChannelCollection(ChannelNames, data, Unit.Harmonic, YUnit, EndTime, double.NaN, DataType.Harmonic);
+            return new OmDataChannelCollection(ChannelNames, data, XUnit, YUnit, EndTime, double.NaN, DataType.Harmonic);
         }
     }
 }

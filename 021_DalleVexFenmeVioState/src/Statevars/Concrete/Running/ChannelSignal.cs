@@ -60,6 +60,21 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The channel a ratio, phase or crosstalk reading is against, or null.</summary>
         public ChannelSignal Reference { get; set; }
 
+        /// <summary>
+        /// The same channel acquired a second time, with the generator off (signal to noise) or at
+        /// <see cref="SecondLevelRatio"/> (dynamic range); null where the run acquires once (files).
+        /// </summary>
+        public ChannelSignal Second { get; set; }
+
+        /// <summary>The generator's level of the second reading against the first (0: off).</summary>
+        public double SecondLevelRatio { get; set; }
+
+        /// <summary>The IMD standard of the two tones (SMPTE and MOD: sidebands of the high tone; DFD and CCIF: difference products), or null.</summary>
+        public IMDType? ImdType { get; set; }
+
+        /// <summary>The orders of the IMD products read (2: d2, 3: d3, ...).</summary>
+        public int[] ImdOrders { get; set; } = { 2, 3 };
+
         /// <summary>The reading of <paramref name="axis"/>, in its base unit; NaN for a reading the samples cannot give.</summary>
         public double Reading(AxisDataType axis)
         {
@@ -113,6 +128,27 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     return NoiseLevel;
                 case AxisDataType.NoiseRatio:
                     return NoiseLevel / Level;
+                case AxisDataType.SignalToNoiseRatio:
+                    return Level / (Second?.Level ?? NoiseLevel);
+                case AxisDataType.DynamicRange:
+                    return Second != null ? Level / Second.ThdNLevel : Level / SecondLevelRatio / ThdNLevel;
+                case AxisDataType.Phase:
+                    return Reference == null ? double.NaN : Math.IEEERemainder(Fit.Phase(1) - Reference.Fit.Phase(1), 360);
+                case AxisDataType.Crosstalk:
+                    return Reference == null ? double.NaN
+                        : ToneFit.Levels(Samples, SampleRate, new[] { Reference.Fit.Frequency })[0] / Reference.Fit.Level(1);
+                case AxisDataType.BandpassLevel:
+                    double centre = double.IsNaN(GeneratorFrequency) ? Fit.Frequency : GeneratorFrequency;
+                    return BandRms(Spectrum, centre * Math.Pow(2, -1.0 / 6), centre * Math.Pow(2, 1.0 / 6));
+                case AxisDataType.QpeakLevel:
+                    return QuasiPeak;
+                case AxisDataType.ImdRatio:
+                case AxisDataType.SmpteRatio:
+                case AxisDataType.ModRatio:
+                case AxisDataType.DfdRatio:
+                case AxisDataType.CcifRatio:
+                case AxisDataType.DimRatio:
+                    return ImdRatio;
                 default:
                     return double.NaN;
             }
@@ -140,6 +176,66 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public double HarmonicSum
         {
             get { return Math.Sqrt(SelectedHarmonics.Sum(h => Math.Pow(Fit.Level(h), 2))); }
+        }
+
+        /// <summary>The rms sum of the IMD products against the tones (<see cref="ImdProductRatios"/>).</summary>
+        private double ImdRatio
+        {
+            get
+            {
+                double[] ratios = ImdProductRatios(out double[] frequencies);
+                return ratios == null ? double.NaN : Math.Sqrt(ratios.Sum(r => r * r));
+            }
+        }
+
+        /// <summary>
+        /// The IMD products of the two strongest tones, each against the tones, at
+        /// <paramref name="frequencies"/>: for SMPTE and MOD the sidebands of the high tone at the
+        /// low tone's multiples (d2: the first, d3: the second, ...) against the high tone; for
+        /// DFD, CCIF and DIM the difference products (d2: f2-f1, d3: 2f1-f2 and 2f2-f1) against the
+        /// sum of the tones. Null without two tones.
+        /// </summary>
+        public double[] ImdProductRatios(out double[] frequencies)
+        {
+            frequencies = null;
+            double[] tones = ToneFit.TwoTones(Samples, SampleRate);
+            if (tones == null)
+                return null;
+            double f1 = tones[0], f2 = tones[1];
+            bool sidebands = ImdType == IMDType.SMPTE || ImdType == IMDType.MOD;
+            frequencies = (sidebands
+                ? ImdOrders.SelectMany(d => new[] { f2 - (d - 1) * f1, f2 + (d - 1) * f1 })
+                : ImdOrders.SelectMany(d => d == 2 ? new[] { f2 - f1 } : d == 3 ? new[] { 2 * f1 - f2, 2 * f2 - f1 } : new double[0]))
+                .Where(f => f > 0 && f < SampleRate / 2).ToArray();
+            double[] levels = ToneFit.Levels(Samples, SampleRate, new[] { f1, f2 }.Concat(frequencies).ToArray());
+            double reference = sidebands ? levels[1] : levels[0] + levels[1];
+            return levels.Skip(2).Select(l => l / reference).ToArray();
+        }
+
+        /// <summary>
+        /// The quasi-peak level: the rectified signal in the band charges a detector in 1 ms and
+        /// lets it fall in 650 ms; its highest value, as the rms of a sine of that peak.
+        /// </summary>
+        private double QuasiPeak
+        {
+            get
+            {
+                int n = Samples.Length;
+                Complex[] spectrum = Spectrum.Select((c, k) =>
+                {
+                    double f = Math.Min(k, n - k) * SampleRate / n;
+                    return k == 0 || f < HighpassFrequency || f > UpperBandEdge ? Complex.Zero : c * (Weighting?.Invoke(f) ?? 1);
+                }).ToArray();
+                double[] band = Fft.Transform(spectrum.Select(Complex.Conjugate).ToArray()).Select(c => c.Real / n).ToArray();
+                double charge = 1 - Math.Exp(-1 / (0.001 * SampleRate)), release = Math.Exp(-1 / (0.65 * SampleRate));
+                double detector = 0, highest = 0;
+                foreach (double v in band)
+                {
+                    detector = Math.Abs(v) > detector ? detector + (Math.Abs(v) - detector) * charge : detector * release;
+                    highest = Math.Max(highest, detector);
+                }
+                return highest / Math.Sqrt(2);
+            }
         }
 
         /// <summary>The harmonic numbers the distortion readings take, those in the band.</summary>
@@ -174,12 +270,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         private double BandRms(Complex[] spectrum)
         {
+            return BandRms(spectrum, HighpassFrequency, UpperBandEdge);
+        }
+
+        /// <summary>The rms of the bins from <paramref name="lower"/> to <paramref name="upper"/> through the weighting.</summary>
+        private double BandRms(Complex[] spectrum, double lower, double upper)
+        {
             int n = spectrum.Length;
             double sum = 0;
             for (int k = 1; k <= n / 2; k++)
             {
                 double f = k * SampleRate / n;
-                if (f < HighpassFrequency || f > UpperBandEdge)
+                if (f < lower || f > upper)
                     continue;
                 double gain = Weighting?.Invoke(f) ?? 1;
                 double power = spectrum[k].Magnitude * spectrum[k].Magnitude * gain * gain;
@@ -269,6 +371,54 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 }).ToArray();
             }
 
+            /// <summary>The rms levels of tones at the given frequencies, fitted together (with DC) to the samples.</summary>
+            public static double[] Levels(double[] samples, double sampleRate, double[] frequencies)
+            {
+                int n = samples.Length;
+                double[] time = Enumerable.Range(0, n).Select(i => (i - n / 2) / sampleRate).ToArray();
+                var columns = new List<double[]> { Ones(n) };
+                foreach (double f in frequencies)
+                {
+                    columns.Add(time.Select(t => Math.Cos(2 * Math.PI * f * t)).ToArray());
+                    columns.Add(time.Select(t => Math.Sin(2 * Math.PI * f * t)).ToArray());
+                }
+                double[] c = Solve(columns.ToArray(), samples);
+                return frequencies.Select((f, i) => Math.Sqrt((c[2 * i + 1] * c[2 * i + 1] + c[2 * i + 2] * c[2 * i + 2]) / 2)).ToArray();
+            }
+
+            /// <summary>The frequencies of the two strongest tones, lower first (peaks of the Hann-windowed spectrum at least 3 bins apart, the second above -80 dB of the first); null for fewer.</summary>
+            public static double[] TwoTones(double[] samples, double sampleRate)
+            {
+                int n = samples.Length;
+                if (n < 16)
+                    return null;
+                double[] magnitude = HannMagnitude(samples);
+                int[] peaks = Enumerable.Range(2, n / 2 - 3).Where(k => magnitude[k] >= magnitude[k - 1] && magnitude[k] > magnitude[k + 1])
+                    .OrderByDescending(k => magnitude[k]).ToArray();
+                if (peaks.Length < 2 || magnitude[peaks[0]] <= 1e-12 * n)
+                    return null;
+                int second = peaks.Skip(1).FirstOrDefault(k => Math.Abs(k - peaks[0]) >= 3 && magnitude[k] > 1e-4 * magnitude[peaks[0]]);
+                if (second == 0)
+                    return null;
+                return new[] { peaks[0], second }.OrderBy(k => k).Select(k => Interpolated(magnitude, k) * sampleRate / n).ToArray();
+            }
+
+            /// <summary>The magnitudes of the Hann-windowed spectrum up to half the sample rate.</summary>
+            private static double[] HannMagnitude(double[] samples)
+            {
+                int n = samples.Length;
+                return Fft.Transform(samples.Select((v, i) => v * (1 - Math.Cos(2 * Math.PI * i / n)) / 2)).Take(n / 2).Select(c => c.Magnitude).ToArray();
+            }
+
+            /// <summary>The bin of a Hann-windowed peak between bins, after the window's shape.</summary>
+            private static double Interpolated(double[] magnitude, int k)
+            {
+                bool above = magnitude[k + 1] > magnitude[k - 1];
+                double ratio = (above ? magnitude[k + 1] : magnitude[k - 1]) / magnitude[k];
+                double offset = (2 * ratio - 1) / (ratio + 1);
+                return k + (above ? offset : -offset);
+            }
+
             private double[] Column(Func<double, double> f)
             {
                 return _time.Select(f).ToArray();
@@ -285,15 +435,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 int n = samples.Length;
                 if (n < 8)
                     return 0;
-                Complex[] spectrum = Fft.Transform(samples.Select((v, i) => v * (1 - Math.Cos(2 * Math.PI * i / n)) / 2));
-                double[] magnitude = spectrum.Take(n / 2).Select(c => c.Magnitude).ToArray();
+                double[] magnitude = HannMagnitude(samples);
                 int k = Enumerable.Range(2, n / 2 - 3).OrderByDescending(i => magnitude[i]).First();
-                if (magnitude[k] <= 1e-12 * n)
-                    return 0;
-                bool above = magnitude[k + 1] > magnitude[k - 1];
-                double ratio = (above ? magnitude[k + 1] : magnitude[k - 1]) / magnitude[k];
-                double offset = (2 * ratio - 1) / (ratio + 1);
-                return (k + (above ? offset : -offset)) * sampleRate / n;
+                return magnitude[k] <= 1e-12 * n ? 0 : Interpolated(magnitude, k) * sampleRate / n;
             }
 
             /// <summary>The least-squares coefficients of the columns that best make up <paramref name="y"/> (the normal equations, solved by elimination).</summary>

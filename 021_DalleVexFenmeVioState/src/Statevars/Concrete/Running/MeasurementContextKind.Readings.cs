@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
@@ -25,19 +26,34 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// A bar graph's readings of the acquired inputs: per channel the reading of its data axis
-        /// for each distortion product alone, H2 to H10.
+        /// A bar graph's readings of the acquired inputs, per channel the reading of its data axis
+        /// for each distortion product alone: the harmonics H2 to H10, or of a two-tone IMD signal
+        /// the products of each order (d2 to d5); over frequency, the IMD products of the first
+        /// channel's tones at their frequencies.
         /// </summary>
         private Data DistortionProductData(ResultKindBase result, OmDataChannelCollection input)
         {
-            int[] products = Enumerable.Range(2, ChannelSignal.DefaultHighestHarmonic - 1).ToArray();
-            AxisDataType axis = result.ResultType.DataAxis;
-            double[][] values = ReadingSignals(input, result).Select(s => products.Select(h =>
+            ChannelSignal[] signals = ReadingSignals(input, result);
+            if (result.ResultType.XAxis != AxisDataType.DistortionProductFrequency)
+            {
+                double[] frequencies = new double[0];
+                double[][] ratios = signals.Select((s, ch) => s.ImdProductRatios(out double[] f) ?? new double[0]).ToArray();
+                signals.FirstOrDefault()?.ImdProductRatios(out frequencies);
+                frequencies = frequencies ?? new double[0];
+                double[][] bars = ratios.Select(r => frequencies.Select((f, i) => i < r.Length ? r[i] : double.NaN).ToArray()).ToArray();
+                HarmonicLabel[] bands = frequencies.Select(f => new HarmonicLabel(f, f.ToString("0") + " Hz", false)).ToArray();
+                return new HarmonicDataChannelCollection(input.ChannelNames, bands, bars, ReadingUnit(result), input.EndTime, Unit.Hertz);
+            }
+            bool imd = signals.Any(s => s.ImdType != null);
+            int[] products = Enumerable.Range(2, imd ? 4 : ChannelSignal.DefaultHighestHarmonic - 1).ToArray();
+            AxisDataType axis = imd ? AxisDataType.ImdRatio : result.ResultType.DataAxis;
+            double[][] values = signals.Select(s => products.Select(h =>
             {
                 s.Harmonics = Enumerable.Range(2, h - 1).Select(n => n == h).ToArray();
+                s.ImdOrders = new[] { h };
                 return s.Reading(axis);
             }).ToArray()).ToArray();
-            HarmonicLabel[] labels = products.Select(h => new HarmonicLabel(h, "H" + h, false)).ToArray();
+            HarmonicLabel[] labels = products.Select(h => new HarmonicLabel(h, (imd ? "d" : "H") + h, false)).ToArray();
             return new HarmonicDataChannelCollection(input.ChannelNames, labels, values, ReadingUnit(result), input.EndTime);
         }
 
@@ -60,7 +76,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         protected internal virtual ChannelSignal[] ReadingSignals(OmDataChannelCollection input, ResultKindBase result)
         {
-            GeneratorKind generator = AnalyzingFiles ? null : RunGenerator;
+            GeneratorKind generator = RunGenerator;
             double frequency = (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? double.NaN;
             SignalPathInputConnectorSettingsKind inputSettings = SetupContext?.InputSettings[result.InputIndex];
             bool[] harmonics = Harmonics(result);
@@ -78,20 +94,48 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                         ? (object)inputSettings?.SignalPathWeighting.Value : WeightingFilter.Value)?.ToString()),
                     Harmonics = harmonics,
                 };
-                if (generator != null && generator.On.Value && generator.IsChannelOutput(ch))
+                if (generator is SquareGeneratorKind square && square.GeneratorType.Value == SquarewaveGeneratorType.IMD)
+                    signal.ImdType = square.ImdType.Value;
+                if (!AnalyzingFiles && generator != null && generator.On.Value && DrivesChannel(ch))
                 {
                     signal.GeneratorLevel = generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value;
                     signal.GeneratorFrequency = frequency;
                 }
                 signals[ch] = signal;
             }
+            double ratio = SecondReadingLevelRatio;
+            OmDataChannelCollection second = double.IsNaN(ratio) || AnalyzingFiles ? null
+                : OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount).Select(c => c.Select(v => v * ratio).ToArray()).ToArray(), RunSampleRate, RunSampleCount, InputChannelCount);
             for (int ch = 0; ch < signals.Length; ch++)
             {
                 int reference = ReferenceChannel(ch, result.ResultType.DataAxis);
-                if (reference >= 0 && reference < signals.Length && reference != ch)
+                if (reference >= 0 && reference < signals.Length)
                     signals[ch].Reference = signals[reference];
+                signals[ch].SecondLevelRatio = ratio;
+                if (second != null && ch < second.ChannelCount)
+                    signals[ch].Second = new ChannelSignal(second[ch].YValues.ToArray(), signals[ch].SampleRate)
+                    {
+                        HighpassFrequency = signals[ch].HighpassFrequency,
+                        LowpassFrequency = signals[ch].LowpassFrequency,
+                        Weighting = signals[ch].Weighting,
+                    };
             }
             return signals;
+        }
+
+        /// <summary>
+        /// The generator's level, against the first reading's, of a second reading the
+        /// measurement takes (0: the generator off); NaN for a measurement that reads once.
+        /// </summary>
+        protected virtual double SecondReadingLevelRatio
+        {
+            get { return double.NaN; }
+        }
+
+        /// <summary>Whether the generator plays on output <paramref name="channel"/> (0 = Ch1): an enabled output of its.</summary>
+        protected virtual bool DrivesChannel(int channel)
+        {
+            return RunGenerator?.IsChannelOutput(channel) ?? false;
         }
 
         /// <summary>
@@ -101,9 +145,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         protected virtual int ReferenceChannel(int channel, AxisDataType axis)
         {
             GeneratorKind generator = RunGenerator;
-            if (axis != AxisDataType.Crosstalk || generator == null || generator.IsChannelOutput(channel))
+            if (axis != AxisDataType.Crosstalk || generator == null || DrivesChannel(channel))
                 return -1;
-            return Enumerable.Range(0, generator.EffectiveOutputChannelCount.Value).Where(generator.IsChannelOutput).DefaultIfEmpty(-1).First();
+            return Enumerable.Range(0, generator.EffectiveOutputChannelCount.Value).Where(DrivesChannel).DefaultIfEmpty(-1).First();
         }
 
         /// <summary>The harmonics (entry 0 is H2) a distortion result chooses, or null for the default ones.</summary>

@@ -135,7 +135,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             for (int ch = 0; ch < channels; ch++)
             {
                 outputs[ch] = new double[length];
-                if (generator == null || !generator.On.Value || !generator.IsChannelOutput(ch))
+                if (generator == null || !generator.On.Value || !DrivesChannel(ch))
                     continue;
                 double peak = generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value * Math.Sqrt(2);
                 for (int n = 0; n < length; n++)

@@ -21,6 +21,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Crosstalk));
         }
 
+        /// <summary>The generator drives its selected channel alone.</summary>
+        protected override bool DrivesChannel(int channel)
+        {
+            return channel == Generator.SelectedChannel.Value && base.DrivesChannel(channel);
+        }
+
         /// <summary>The settling of the readings the measurement settles.</summary>
         public SettlingParamsCollectionKind Settling { get; }
 

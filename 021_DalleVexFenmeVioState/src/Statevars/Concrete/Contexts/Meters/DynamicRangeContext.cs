@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DalleVex.API;
 using DalleVex.Core;
@@ -20,6 +21,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Signal, SettlingParametersType.Noise));
             AddMeasurementFilters();
+        }
+
+        /// <summary>The second reading is at the generator's level ratio.</summary>
+        protected override double SecondReadingLevelRatio
+        {
+            get { return Math.Pow(10, Generator.LevelRatio.Value / 20); }
         }
 
         /// <summary>The settling of the readings the measurement settles.</summary>

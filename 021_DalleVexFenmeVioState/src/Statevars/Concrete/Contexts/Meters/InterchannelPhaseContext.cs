@@ -18,6 +18,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.InterchannelPhase));
         }
 
+        /// <summary>Every channel's phase is against the reference channel's.</summary>
+        protected override int ReferenceChannel(int channel, AxisDataType axis)
+        {
+            return Settings.RefChannel.Value;
+        }
+
         /// <summary>The settling of the readings the measurement settles.</summary>
         public SettlingParamsCollectionKind Settling { get; }
 

@@ -26,6 +26,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return Settling.Items; }
         }
 
+        /// <summary>Every channel's level is against the reference channel's.</summary>
+        protected override int ReferenceChannel(int channel, AxisDataType axis)
+        {
+            return Settings.RefChannel.Value;
+        }
+
         public new LevelRatioSettingsKind Settings
         {
             get { return (LevelRatioSettingsKind)base.Settings; }

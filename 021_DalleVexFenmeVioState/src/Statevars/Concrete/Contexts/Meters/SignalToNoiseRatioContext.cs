@@ -22,6 +22,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AddMeasurementFilters();
         }
 
+        /// <summary>The noise is read with the generator off.</summary>
+        protected override double SecondReadingLevelRatio
+        {
+            get { return 0; }
+        }
+
         /// <summary>The settling of the readings the measurement settles.</summary>
         public SettlingParamsCollectionKind Settling { get; }
 
