@@ -41,6 +41,13 @@ namespace DalleVex.FenmeVio.Tests
 
         private static UserModel.UserModel _model;
 
+        /// <summary>A new project of the user model (started once, in demo mode).</summary>
+        public static ProjectFile NewProject()
+        {
+            StartNewProject();
+            return _model.Project;
+        }
+
         private static void StartNewProject()
         {
             Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);

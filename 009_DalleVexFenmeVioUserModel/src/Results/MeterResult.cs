@@ -500,8 +500,8 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
 				var vals = GetValues();
 				// The result is identified by the measurement's full name and this result's name,
-				// joined by a dot.
-				var resName = $"{Measurement.FullName}.{Name}";
+				// joined by a dot; a bench meter, which has no measurement, by its name.
+				var resName = Measurement != null ? $"{Measurement.FullName}.{Name}" : Name;
 				DataExportHelper.AddMeasurementSummaryToSheet(summary, resName, "", UserModelResources.ColumnHeader_Channel,
 					vals.Count, vals.ChannelNames, vals.PassedLowerLimitOnChannels, vals.PassedUpperLimitOnChannels,
 					LowerLimit.Enabled, UpperLimit.Enabled);

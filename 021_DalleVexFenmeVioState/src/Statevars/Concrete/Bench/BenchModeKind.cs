@@ -39,6 +39,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Meters = Add(new ResultsListKind("Meters"));
             MetersVisible = Add(new BoolKind("MetersVisible", true));
             SignalPaths.Add(new SignalPathKind());
+            // The bench's one signal path is its active one, also once a project gives it anew.
+            SignalPaths.ActiveSignalPath.Value = SignalPaths[0];
+            SignalPaths.ListChanged += (sender, e) =>
+            {
+                if (SignalPaths.Length > 0 && SignalPaths.ActiveSignalPath.Value != SignalPaths[0])
+                    SignalPaths.ActiveSignalPath.Value = SignalPaths[0];
+            };
         }
 
         /// <summary>Raised after a bench measurement started or stopped.</summary>

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DalleVex.API;
+using DalleVex.FenmeVio.Controls;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModel;
+using DalleVex.FenmeVio.UserModel.Application;
+using Xunit;
+
+namespace DalleVex.FenmeVio.Tests
+{
+    /// <summary>The bench mode's meters of a new project of the user model in demo mode, shown in their monitor controls.</summary>
+    public class BenchMetersTests
+    {
+        [Fact]
+        public void BenchMetersFollowTheGeneratorKeepTheirMinMaxAndAreSavedUnderTheirNames()
+        {
+            ProjectFile project = ReportProject.NewProject();
+            TelviRixOperatingMode mode = OmManager.Instance.Statebase.OperatingMode.Value;
+            OmManager.Instance.Statebase.SetOperatingMode(TelviRixOperatingMode.BenchMode);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            try
+            {
+                UserModel.BenchMode.BenchMode bench = project.BenchMode;
+                SignalPathSetupContext setup = bench.SetupContext;
+                // The monitor panel shows each meter the list gains in a monitor control, whose meter result it
+                // hands back as the meters' results. Its Connect does not run under Mono: it makes the signal
+                // monitors too, whose PSIO monitor hosts a WPF control (see PLAN.md); this form does its meters' part.
+                var controls = new List<MonitorContainerControl>();
+                using (var form = new Form())
+                {
+                    form.Show();
+                    bench.MeterCollection.Added += items =>
+                    {
+                        foreach (ResultKindBase meter in items)
+                        {
+                            var control = new MonitorContainerControl(meter, bench.SetupContext, new MeterMonitorModel(meter));
+                            controls.Add(control);
+                            form.Controls.Add(control);
+                        }
+                    };
+                    bench.MeterCollection.SetResultLookup(
+                        key => controls.Select(c => c.AsMeter().MeterResult).Single(r => r.InputIndex == key.InputIndex && r.ResultType.ToMonitor() == key.MeterType),
+                        index => controls[index].AsMeter().MeterResult);
+
+                    // The user adds a level and a frequency meter on the first input (as the panel's add menu does).
+                    bench.Meters.Add(BenchModeMeterType.RmsLevelMeter, TelviRixInputSelection.Input1);
+                    bench.Meters.Add(BenchModeMeterType.FrequencyMeter, TelviRixInputSelection.Input1);
+                    Assert.Equal(2, controls.Count);
+
+                    setup.Generator.On.Value = true;
+                    setup.Generator.Ampl.TrackFirst.Value = true;
+                    OmManager.Instance.FinishStartup();
+                    OmManager.Instance.StartMonitors();
+                    // As the main window does once it follows the project.
+                    OmManager.Instance.EnableStreaming(true);
+                    bench.Meters.Enabled = true;
+                    Read(setup, 0.2, 1000);
+                    Assert.Equal(0.2, bench.Meters.GetReadings(BenchModeMeterType.RmsLevelMeter, TelviRixInputSelection.Input1, "V")[0], 2);
+                    Assert.Equal(1000, bench.Meters.GetReadings(BenchModeMeterType.FrequencyMeter, TelviRixInputSelection.Input1, "Hz")[0], 0);
+
+                    Read(setup, 0.7, 3150);
+                    Assert.Equal(0.7, bench.Meters.GetReadings(BenchModeMeterType.RmsLevelMeter, TelviRixInputSelection.Input1, "V")[0], 2);
+                    Assert.Equal(3150, bench.Meters.GetReadings(BenchModeMeterType.FrequencyMeter, TelviRixInputSelection.Input1, "Hz")[0], 0);
+                    Assert.Equal(0.2, bench.Meters.GetMinValues(BenchModeMeterType.RmsLevelMeter, TelviRixInputSelection.Input1, "V")[0], 2);
+                    Assert.Equal(0.7, bench.Meters.GetMaxValues(BenchModeMeterType.RmsLevelMeter, TelviRixInputSelection.Input1, "V")[0], 2);
+                    Assert.Equal(1000, bench.Meters.GetMinValues(BenchModeMeterType.FrequencyMeter, TelviRixInputSelection.Input1, "Hz")[0], 0);
+                    Assert.Equal(3150, bench.Meters.GetMaxValues(BenchModeMeterType.FrequencyMeter, TelviRixInputSelection.Input1, "Hz")[0], 0);
+
+                    bench.Meters.SetReadingChannel(0, BenchModeMeterReadingIndex.MeterCh1, 1);
+                    Assert.Equal(1, bench.Meters.GetReadingChannel(0, BenchModeMeterReadingIndex.MeterCh1));
+
+                    // The monitor panel's save button writes every meter's readings to the file the user names.
+                    bench.MeterCollection.SaveMeterData(file, false);
+                    string[] lines = File.ReadAllLines(file);
+                    double[] firstChannel = lines.Where(l => l.StartsWith("Ch1,") && !l.Contains("Not available"))
+                        .Select(l => double.Parse(l.Split(',')[1], CultureInfo.InvariantCulture)).ToArray();
+                    Assert.Equal(0.7, firstChannel[0], 2);
+                    Assert.Equal(3150, firstChannel[1], 0);
+                    Assert.Contains("Summary: Level Meter,,", lines);
+                    Assert.Contains("Summary: Frequency Meter,,", lines);
+                }
+            }
+            finally
+            {
+                OmManager.Instance.Statebase.SetOperatingMode(mode);
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>The generator plays a level and frequency, and the meters read once in the idle work.</summary>
+        private static void Read(SignalPathSetupContext setup, double volts, double hertz)
+        {
+            setup.Generator.Ampl.Amplitude[0].Value = volts;
+            setup.Generator.Frequency.Variable.Value = hertz;
+            OmManager.Instance.DoIdleWork();
+        }
+    }
+}
