@@ -63,6 +63,10 @@ namespace DalleVex.Om.PpcLib
             Torus = 1L << 34,
             Veles = 1L << 35,
             Psio = 1L << 36,
+            // The classic Bluetooth module (kept apart from the Bluetooth 5 module): the first one has
+            // the source radio, the second the source and sink radios.
+            Azul = 1L << 37,
+            Azul2 = 1L << 38,
 
             Analog = AnalogIn | AnalogOut | Videre | AuxOut | BrFilter | AnalogGenMon,
             Digital = Sirius | Spdif | DigitalOutputPro | TwoByteMode | Jitter,
@@ -90,13 +94,13 @@ namespace DalleVex.Om.PpcLib
         {
             { HwModel.TelviRix515, new ModelSpec(2, 2, 16.26, Hw.Analog) },
             { HwModel.TelviRix515_A, new ModelSpec(2, 2, 16.26, Hw.Analog | Hw.Ata1701) },
-            { HwModel.TelviRix525, new ModelSpec(2, 2, 16.26, Hw.Analog | Hw.Digital) },
+            { HwModel.TelviRix525, new ModelSpec(2, 2, 16.26, Hw.Analog | Hw.Digital | Hw.Azul2) },
             { HwModel.TelviRix525_A, new ModelSpec(2, 2, 16.26, Hw.Analog | Hw.Digital | Hw.Ata1701) },
-            { HwModel.TelviRix526, new ModelSpec(2, 2, 16.26, Hw.Analog | Hw.Digital | Hw.Ag52 | Hw.Hdmi) },
-            { HwModel.TelviRix555, new ModelSpec(2, 2, 22.63, Hw.Analog | Hw.Digital | Hw.Ag52 | Hw.HighBandwidth | Hw.Eag | Hw.Cmrr | Hw.CmrrIec | Hw.ExtSync | Hw.ExtTrig | Hw.Dars) },
-            { HwModel.TelviRix582, new ModelSpec(2, 2, 16.26, Hw.Analog | Hw.Digital | Hw.ExtTrig) },
-            { HwModel.TelviRix585, new ModelSpec(8, 8, 16.26, Hw.Analog | Hw.Digital | Hw.ExtTrig) },
-            { HwModel.TelviRix586, new ModelSpec(16, 8, 16.26, Hw.Analog | Hw.Digital | Hw.ExtTrig) },
+            { HwModel.TelviRix526, new ModelSpec(2, 2, 16.26, Hw.Analog | Hw.Digital | Hw.Ag52 | Hw.Hdmi | Hw.Azul2) },
+            { HwModel.TelviRix555, new ModelSpec(2, 2, 22.63, Hw.Analog | Hw.Digital | Hw.Ag52 | Hw.HighBandwidth | Hw.Eag | Hw.Cmrr | Hw.CmrrIec | Hw.ExtSync | Hw.ExtTrig | Hw.Dars | Hw.Azul2 | Hw.Bluetooth5) },
+            { HwModel.TelviRix582, new ModelSpec(2, 2, 16.26, Hw.Analog | Hw.Digital | Hw.ExtTrig | Hw.Azul) },
+            { HwModel.TelviRix585, new ModelSpec(8, 8, 16.26, Hw.Analog | Hw.Digital | Hw.ExtTrig | Hw.Azul) },
+            { HwModel.TelviRix586, new ModelSpec(16, 8, 16.26, Hw.Analog | Hw.Digital | Hw.ExtTrig | Hw.Azul) },
             { HwModel.TelviRix511, new ModelSpec(2, 2, 16.26, Hw.Analog | Hw.PdmAll | Hw.MultiChPdm) },
             { HwModel.TelviRix581, new ModelSpec(2, 2, 16.26, Hw.Analog) },
             { HwModel.TelviRix517, new ModelSpec(2, 2, 16.26, Hw.Analog | Hw.Torus) },
@@ -367,8 +371,8 @@ namespace DalleVex.Om.PpcLib
 
         #region Bluetooth
 
-        /// <summary>The version of the Bluetooth module (0 without one).</summary>
-        public int AzulVersion => Has(Hw.Bluetooth5) ? 2 : 0;
+        /// <summary>The version of the classic Bluetooth module (0 without one); the Bluetooth 5 module is <see cref="IsBluetooth5Present"/>.</summary>
+        public int AzulVersion => Has(Hw.Azul2) ? 2 : Has(Hw.Azul) ? 1 : 0;
 
         /// <summary>The addresses of the Bluetooth module's two radios (empty without one).</summary>
         public string AzulAddress1 { get; } = string.Empty;

@@ -66,10 +66,11 @@ namespace DalleVex.Om.PpcLib
         public bool ConnectionLost => LostException != null;
 
         /// <summary>
-        /// The instrument's Bluetooth radio (the connection to it): null in demo mode, before an
-        /// instrument is connected, or when the instrument has no Bluetooth module.
+        /// The instrument's Bluetooth radio (the connection to it; in demo mode the demo model's
+        /// stand-in's): null before an instrument is connected, or when the instrument has neither
+        /// the classic nor the Bluetooth 5 module.
         /// </summary>
-        public InstrumentPipe BluetoothRadio => _pipe != null && !_pipe.IsDemo && HardwareInfo.AzulVersion > 0 ? _pipe : null;
+        public InstrumentPipe BluetoothRadio => _pipe != null && (HardwareInfo.AzulVersion > 0 || HardwareInfo.IsBluetooth5Present) ? _pipe : null;
 
         /// <summary>The instruments on the bus.</summary>
         public UsbDeviceInfo[] EnumerateDevices()

@@ -47,7 +47,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         private InstrumentPipe Radio(Action<string> complete)
         {
-            InstrumentPipe radio = InstrumentConnection.Current?.BluetoothRadio;
+            InstrumentConnection instrument = InstrumentConnection.Current;
+            InstrumentPipe radio = instrument?.HardwareInfo.AzulVersion > 0 ? instrument.BluetoothRadio : null;
             if (ForceDisabled.Value || radio == null)
                 complete?.Invoke(ForceDisabled.Value ? DisabledMessage : NoModuleMessage);
             return ForceDisabled.Value ? null : radio;

@@ -100,7 +100,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         private static InstrumentPipe Radio()
         {
-            return InstrumentConnection.Current?.BluetoothRadio ?? throw new InvalidOperationException(NoModuleMessage);
+            InstrumentConnection instrument = InstrumentConnection.Current;
+            return (instrument != null && instrument.HardwareInfo.IsBluetooth5Present ? instrument.BluetoothRadio : null)
+                ?? throw new InvalidOperationException(NoModuleMessage);
         }
 
         private static string Plain(string address)
