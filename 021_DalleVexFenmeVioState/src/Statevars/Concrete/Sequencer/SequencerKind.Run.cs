@@ -162,7 +162,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         private void RunMeasurement(MeasurementContextKind context, int group, MeasurementProgressEventHandler progress)
         {
-            State.Facade.OmManager.Instance.ChangeActiveContext(context);
+            // The windows follow the active measurement: it changes on their thread.
+            State.Facade.OmManager.Instance.DoActionOnUiThread(() => State.Facade.OmManager.Instance.ChangeActiveContext(context));
             for (_retries = 0; ; _retries++)
             {
                 try

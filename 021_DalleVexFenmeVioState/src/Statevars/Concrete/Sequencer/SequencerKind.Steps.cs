@@ -134,7 +134,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                         ChangeBatch.Commit(new ScalarChange(variable.Value, string.Empty));
                     break;
                 case MakeResultVisibleStepKind visible:
-                    State.Facade.OmManager.Instance.ChangeActiveResult(visible.RequireResult(), context ?? root.CurrentContextRecord.Value);
+                    Results.ResultKindBase shown = visible.RequireResult();
+                    State.Facade.OmManager.Instance.DoActionOnUiThread(() => State.Facade.OmManager.Instance.ChangeActiveResult(shown, context ?? root.CurrentContextRecord.Value));
                     break;
                 case SendCecMessageStepKind cec:
                     root.SendCecMessage(cec.SendFrom.Value, cec.Target.Value, cec.MessageType.Value == CecMessageSendType.TypeId ? (byte)cec.MessageId.Value : (byte?)null,
