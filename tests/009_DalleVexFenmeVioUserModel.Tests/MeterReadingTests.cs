@@ -159,7 +159,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
-        public void SignalToNoiseAndDynamicRangeReadTheNoiseAgainstTheSignal()
+        public void SignalToNoiseDynamicRangeAndPsrReadTheNoiseAgainstTheSignal()
         {
             var random = new Random(2);
             double[] noise = Enumerable.Range(0, 4800).Select(n => (random.NextDouble() - 0.5) * Math.Sqrt(12)).ToArray();
@@ -170,6 +170,12 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             // The file holds the signal at the generator's level ratio (-60 dB): the full level is 0.5 V, the noise 5 uV.
             BaseMeasurement dynamicRange = Analyze(Add(MeasurementType.DynamicRange), t => low(t) + 0.000005 * noise[(int)Math.Round(t * Rate)]);
             Assert.Equal(100.0, Reading(dynamicRange, MeasurementResultType.DynamicRangeMeter, "dB"), 0);
+
+            // The supply's 0.1 V at 1 kHz comes out as 1 mV, with the noise: PSR 40 dB, PSR+N counts the noise too.
+            Func<double, double> ripple = Sine(0.001, 1000);
+            BaseMeasurement psr = Analyze(Add(MeasurementType.Psr), t => ripple(t) + 0.0005 * noise[(int)Math.Round(t * Rate)]);
+            Assert.Equal(40.0, Reading(psr, MeasurementResultType.PsrMeter, "dB"), 0);
+            Assert.Equal(-20 * Math.Log10(Math.Sqrt(0.001 * 0.001 + 0.0005 * 0.0005) / 0.1), Reading(psr, MeasurementResultType.PsrPlusNMeter, "dB"), 0);
         }
 
         [Fact]

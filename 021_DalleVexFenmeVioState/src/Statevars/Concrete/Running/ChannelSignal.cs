@@ -69,6 +69,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The generator's level of the second reading against the first (0: off).</summary>
         public double SecondLevelRatio { get; set; }
 
+        /// <summary>The level (V rms) of the AC signal a power supply rejection reading plays on the device's supply; NaN for none.</summary>
+        public double SupplyLevel { get; set; } = double.NaN;
+
+        /// <summary>The frequency of the supply's AC signal.</summary>
+        public double SupplyFrequency { get; set; } = double.NaN;
+
         /// <summary>The IMD standard of the two tones (SMPTE and MOD: sidebands of the high tone; DFD and CCIF: difference products), or null.</summary>
         public IMDType? ImdType { get; set; }
 
@@ -132,6 +138,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     return Level / (Second?.Level ?? NoiseLevel);
                 case AxisDataType.DynamicRange:
                     return Second != null ? Level / Second.ThdNLevel : Level / SecondLevelRatio / ThdNLevel;
+                case AxisDataType.Psr:
+                    return SupplyLevel / ToneFit.Levels(Samples, SampleRate, new[] { SupplyFrequency })[0];
+                case AxisDataType.PsrPlusN:
+                    return SupplyLevel / Level;
                 case AxisDataType.Phase:
                     return Reference == null ? double.NaN : Math.IEEERemainder(Fit.Phase(1) - Reference.Fit.Phase(1), 360);
                 case AxisDataType.Crosstalk:

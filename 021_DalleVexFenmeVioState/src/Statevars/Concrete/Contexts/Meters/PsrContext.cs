@@ -5,6 +5,7 @@ using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
@@ -26,6 +27,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public IEnumerable<SettlingItem> SettlingItems
         {
             get { return Settling.Items; }
+        }
+
+        /// <summary>The readings are of the device's output against the AC signal the supply plays on it.</summary>
+        protected internal override ChannelSignal[] ReadingSignals(OmDataChannelCollection input, ResultKindBase result)
+        {
+            ChannelSignal[] signals = base.ReadingSignals(input, result);
+            foreach (ChannelSignal signal in signals)
+            {
+                signal.SupplyLevel = Settings.AcLevel.Value;
+                signal.SupplyFrequency = Settings.Frequency.Value;
+            }
+            return signals;
         }
 
         /// <summary>Whether the supply plays its AC signal.</summary>
