@@ -257,5 +257,32 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void TheDigitalErrorRateCountsTheReceivedWordsThatDifferFromWhatTheGeneratorPlays()
+        {
+            // The generator is off (it plays silence); the file analyzed in place of the input holds 48 non-zero samples in 0.1 s.
+            string file = Path.Combine(Path.GetTempPath(), "errors-" + Guid.NewGuid().ToString("N") + ".wav");
+            double[] samples = Enumerable.Range(0, 4800).Select(n => n % 100 == 0 ? 0.5 : 0.0).ToArray();
+            DalleVex.Processing.Vector.WriteWaveFile.QuantizeAndWriteWaveFile(48000, samples.Length, file, true, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { samples }, null);
+            try
+            {
+                MeasurementContextItemProxy item = Add(NewProject(out _), MenuItem(MeasurementType.DigitalErrorRate));
+                ((DigitalErrorRateContext)item.ContextRecord).Settings.Duration.Value = 0.3;
+                BaseMeasurement measurement = item.GetMeasurement(true);
+                measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
+
+                measurement.AnalyzeFiles();
+
+                Assert.Equal(144.0, ((MeterResult)measurement.ResultCollection[MeasurementResultType.TotalErrors]).GetValues().GetValues("counts")[0]);
+                Assert.Equal(480.0, ((MeterResult)measurement.ResultCollection[MeasurementResultType.AverageErrorRate]).GetValues().GetValues("counts")[0], 6);
+                GraphPoint[] cumulative = ((AppendedGraphResult)measurement.ResultCollection[MeasurementResultType.CumulativeErrors]).GetValues(InputChannelIndex.Ch1, -1, "s", "counts");
+                Assert.Equal(new[] { 48.0, 96.0, 144.0 }, cumulative.Select(p => p.Y));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -248,7 +248,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         internal OmDataChannelCollection AcquireReading()
         {
-            if (SetupContext != null && SetupContext.IsInputFile.Value)
+            if (AnalyzingFiles || (SetupContext != null && SetupContext.IsInputFile.Value))
             {
                 string[] files = FileAnalysisSettings.WaveFilePaths.FileNames.Where(f => !string.IsNullOrEmpty(f)).ToArray();
                 if (files.Length == 0)
