@@ -81,7 +81,7 @@ namespace DalleVex.API
 		/// </summary>
 		None,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Hanning,
+		Hanning = Hann,
 	};
 
 
@@ -418,8 +418,8 @@ namespace DalleVex.API
 		/// <summary>To not detect transducer mis-connection and continue measurement</summary>
 		ContinueMeasurement,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Abort,
-		Continue,
+		Abort = AbortMeasurement,
+		Continue = ContinueMeasurement,
 	};
 
 
@@ -684,10 +684,10 @@ namespace DalleVex.API
 		DigitalAtaLevel,
 		DigitalAtaOffsetNegative,
 		DigitalAtaOffsetPositive,
-		HeadPhoneAmp,
-		HeadphoneConnector,
-		PowerAmp,
-		PowerAmplifierInput,
+		PowerAmplifierInput = PowerAmplifier,
+		PowerAmp = PowerAmplifier,
+		HeadphoneConnector = HeadphoneAmplifier,
+		HeadPhoneAmp = HeadphoneAmplifier,
 	};
 
 
@@ -701,11 +701,11 @@ namespace DalleVex.API
 		/// <summary> Wav file 32-bit </summary>
 		BitDepth32,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Bit24,
-		Bits16,
 		Extended,
-		Pcm16,
 		Unknown,
+		Pcm16 = BitDepth16,
+		Bits16 = BitDepth16,
+		Bit24 = BitDepth24,
 	};
 
 

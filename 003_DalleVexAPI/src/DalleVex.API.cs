@@ -198,8 +198,8 @@ namespace DalleVex.API
         
         FallingEdge,
         // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-        Rising,
-        SYNC_ON_FALLING,
+        Rising = RisingEdge,
+        SYNC_ON_FALLING = FallingEdge,
     }
     
     public enum EdidStatus {
@@ -306,7 +306,7 @@ namespace DalleVex.API
         
         UseFixedRate,
         // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-        Fixed,
+        Fixed = UseFixedRate,
     }
 
     /// <summary>
@@ -340,8 +340,8 @@ namespace DalleVex.API
         
         FixedFrequency,
         // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-        Fixed,
         FundamentalTracking,
+        Fixed = FixedFrequency,
     }
 
     /// <summary>

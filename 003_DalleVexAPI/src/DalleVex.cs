@@ -375,9 +375,9 @@ namespace DalleVex.API
 		PromptUser,
 		CustomPrefix,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		ModelName,
-		Prefix,
-		UserPrompt,
+		ModelName = AutoGenerate,
+		UserPrompt = PromptUser,
+		Prefix = CustomPrefix,
 	}
 }
 
@@ -508,10 +508,10 @@ namespace DalleVex.API
 		In,
 		Out,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Input,
-		Output,
-		Sink,
-		Source,
+		Input = In,
+		Output = Out,
+		Sink = In,
+		Source = Out,
 	}
 
 	/// <summary>
@@ -522,7 +522,7 @@ namespace DalleVex.API
 		Rising,
 		Falling,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		RisingEdge,
+		RisingEdge = Rising,
 	}
 
 
@@ -1320,10 +1320,10 @@ namespace DalleVex.API
 		HighPerformanceSineGenerator,
 		DacGenerator,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Dac,
 		Fantom,
-		HighPerformance,
 		HighPrecision,
+		Dac = DacGenerator,
+		HighPerformance = HighPerformanceSineGenerator,
 	}
 
 }
@@ -1349,8 +1349,8 @@ namespace DalleVex.API
 		FullInputSignal,
 		ThdNResidual,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		FullSignal,
-		ThdNSignal,
+		FullSignal = FullInputSignal,
+		ThdNSignal = ThdNResidual,
 	}
 
 }
@@ -1484,11 +1484,11 @@ namespace DalleVex.API
 		In,
 		Out,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Generator,
-		Input,
-		Master,
-		Measured,
-		Output,
+		Input = In,
+		Output = Out,
+		Master = Out,
+		Generator = Out,
+		Measured = In,
 	}
 }
 

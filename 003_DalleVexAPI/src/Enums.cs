@@ -813,8 +813,8 @@ public enum MeterDataSetType
 	MostRecent,
 	Specific,
 	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-	SpecificAcq,
-	SpecificAcquisition,
+	SpecificAcquisition = Specific,
+	SpecificAcq = Specific,
 }
 /// <summary>
 /// These values are implicit, starting at Min = 0. Inserting a member anywhere but at the end
@@ -833,7 +833,7 @@ public enum MeterStatisticsFunctionType
 	PowerAverage,
 	// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 	LogarithmicMean,
-	RootMeanSquare,
+	RootMeanSquare = Rms,
 }
 /// <summary>
 /// Follows the usual (sender, args) event pattern. Handlers receive the changed meter values in the

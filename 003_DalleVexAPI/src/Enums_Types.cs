@@ -214,14 +214,14 @@ namespace DalleVex.API
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		A_B,
-		AB,
-		All_A,
-		All_B,
-		AllA,
-		AllB,
-		B_A,
-		BA,
+		A_B = Default,
+		AB = Default,
+		B_A = InverseDefault,
+		BA = InverseDefault,
+		All_A = AllChA,
+		AllA = AllChA,
+		All_B = AllChB,
+		AllB = AllChB,
 	}
 
 	/// <summary>
@@ -243,8 +243,8 @@ namespace DalleVex.API
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		A,
-		B,
+		A = Left,
+		B = Right,
 	}
 
 	/// <summary>
@@ -1323,11 +1323,11 @@ namespace DalleVex.API
 		// **** You must add any new enumeration at the end of the list.
 		// **** Adding a new enumeration anywhere else will break existing user sequences
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Alpha,
 		DefaultUI,
 		Importance,
-		InputThenAlpha,
-		InputThenAlphab,
+		Alpha = Alphabetical,
+		InputThenAlpha = InputThenAlphabetical,
+		InputThenAlphab = InputThenAlphabetical,
 	}
 
 	#endregion // ResultSortSettingsData.h
@@ -1362,12 +1362,12 @@ namespace DalleVex.API
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 		AllBits,
 		Audio32BitIntAes3,
-		Bit16,
-		Bits24,
 		FloatingPoint,
 		Max,
-		SixteenBit,
-		TwentyFourBit,
+		SixteenBit = BitDepth16,
+		Bit16 = BitDepth16,
+		TwentyFourBit = BitDepth24,
+		Bits24 = BitDepth24,
 	}
 
 	#endregion // SavedAcquisitionSettingsData.h
@@ -1681,8 +1681,8 @@ namespace DalleVex.API
 		/// </summary>
 		WaitForExitStoreOutputInVariable,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		WaitForExit,
-		WaitForExitAndValidate,
+		WaitForExit = WaitForExitIgnoreResponse,
+		WaitForExitAndValidate = WaitForExitValidateResponse,
 	}
 
 	#endregion // IProgram_API.h
@@ -2529,8 +2529,8 @@ namespace DalleVex.API
 		Ch15,
 		Ch16,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Channel1,
-		Channel2,
+		Channel1 = Ch1,
+		Channel2 = Ch2,
 	}
 
 	/// <summary>
@@ -2866,7 +2866,7 @@ namespace DalleVex.API
 		Timeout,
 		NotMeasured,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		SettlerTimeout,
+		SettlerTimeout = Timeout,
 	}
 
 	public enum SettlingAlgorithmEx
@@ -3343,8 +3343,8 @@ namespace DalleVex.API
 		Bits24,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 		Bits16Or20,
-		Use20BitWordLength,
-		Use24BitWordLength,
+		Use20BitWordLength = Bits20,
+		Use24BitWordLength = Bits24,
 	}
 
 	public enum StatusBitsWordLength20Bits

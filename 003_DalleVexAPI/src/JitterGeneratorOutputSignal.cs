@@ -9,7 +9,7 @@ namespace DalleVex.API {
     JitterSec,
     JitterUI,
     // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-    Seconds,
-    UI,
+    Seconds = JitterSec,
+    UI = JitterUI,
   }
 }

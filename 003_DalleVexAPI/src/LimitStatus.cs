@@ -10,11 +10,11 @@ namespace DalleVex.API {
     Warning,
     Failed,
     // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-    Fail,
-    LimitFail,
     NA,
     NotRun,
     PartiallyComplete,
-    Pass,
+    Pass = Passed,
+    Fail = Failed,
+    LimitFail = Failed,
   }
 }

@@ -14,12 +14,12 @@ namespace DalleVex.API {
     BitDepth16,
     BitDepth24,
     // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-    Bits24,
     Bits32,
     Single,
-    SixteenBit,
     ThirtyTwoBit,
-    TwentyFour,
-    TwentyFourBit,
+    SixteenBit = BitDepth16,
+    TwentyFourBit = BitDepth24,
+    TwentyFour = BitDepth24,
+    Bits24 = BitDepth24,
   }
 }

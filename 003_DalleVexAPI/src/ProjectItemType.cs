@@ -25,10 +25,10 @@ namespace DalleVex.API
 		CapabilityDataStructure,
 		Edid,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		AmplifierCorrectionCurveDefinition,
-		CapabilityDataStruct,
-		LimitOffsetCurveDefinition,
 		MremDataSpecification,
-		OutputEqualizationDefinition,
+		OutputEqualizationDefinition = OutputEqDefinition,
+		AmplifierCorrectionCurveDefinition = AmplifierCorrectionCurve,
+		LimitOffsetCurveDefinition = LimitOffsetCurve,
+		CapabilityDataStruct = CapabilityDataStructure,
 	}
 }

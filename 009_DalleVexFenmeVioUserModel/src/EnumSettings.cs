@@ -72,7 +72,7 @@ namespace DalleVex.FenmeVio.UserModel
 
                     _enumValues.Clear();
 
-                    var enums = Enum.GetValues( Value.GetType() );
+                    var enums = Enum.GetValues( Value.GetType() ).Cast<Enum>().Distinct();
                     foreach( Enum e in enums )
                         _enumValues.Add( ResourceService.GetString( e ) );
 
@@ -206,9 +206,10 @@ namespace DalleVex.FenmeVio.UserModel
                         continue;
 
                     T value = (T)Enum.Parse( typeof( T ), field.Name );
-                    // Obsolete members are left out of Values. The parse happens first, so every
-                    // non-special field name must parse as T.
-                    if( field.IsObsolete() )
+                    // Obsolete members are left out of Values, and so is an alias (a later name of
+                    // a listed value). The parse happens first, so every non-special field name
+                    // must parse as T.
+                    if( field.IsObsolete() || FullEnumList.Contains( value ) )
                         continue;
 
                     FullEnumList.Add( value );

@@ -153,7 +153,7 @@ namespace DalleVex.FenmeVio.UserModel
                     // XyBalancedThreeWay is kept out of the sort so it can be placed by hand
                     // below. The current value is always kept, even when the hardware does not
                     // report it valid, so the selection stays listed.
-                    var validValues = Enum.GetValues(typeof(OutputConnectorType)).Cast<OutputConnectorType>()
+                    var validValues = Enum.GetValues(typeof(OutputConnectorType)).Cast<OutputConnectorType>().Distinct()
                         .Where(e => e != OutputConnectorType.XyBalancedThreeWay)
                         .Where(e => OmManager.Instance.HardwareInfo.IsValidOutputConnector(e) || e == currentValue).ToList();
                     // List.Sort is unstable, so connectors with equal display order have no fixed

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using DalleVex.API;
 using DalleVex.FenmeVio.UserModel;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 using Xunit;
@@ -33,6 +35,20 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal("Phase", name.Value);
             Assert.Equal(2, valueChanges);
             Assert.Equal(textChangesBefore + 1, textChanges);
+        }
+
+        [Fact]
+        public void AChoiceListsAValueWithTwoNamesOnceUnderItsMembersText()
+        {
+            if (DalleVex.FenmeVio.State.Facade.OmManager.Instance == null)
+                DalleVex.FenmeVio.State.Facade.OmManager.Initialize(null);
+            var order = new EnumKind<ResultSortType>("SortType", ResultSortType.Alpha);
+            var setting = new EnumSetting<ResultSortType>(order);
+
+            Assert.Single(setting.Values, DalleVex.Core.ResourceService.GetString(ResultSortType.Alphabetical));
+            Assert.Equal(setting.Values.Length, setting.Values.Distinct().Count());
+            setting.Text = DalleVex.Core.ResourceService.GetString(ResultSortType.InputThenAlpha);
+            Assert.Equal(ResultSortType.InputThenAlphabetical, order.Value);
         }
     }
 }
