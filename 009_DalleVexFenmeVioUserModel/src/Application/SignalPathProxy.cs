@@ -262,9 +262,9 @@ namespace DalleVex.FenmeVio.UserModel.Application
             set { InvokeServices.DoInvoke(() => SignalPathRecord.CheckedState.CurrentState.Value = value); }
         }
 
-        private void StartSequence(SignalPathKind signalPath, MeasurementProgressEventHandler progress)
+        private void StartSequence(SignalPathKind signalPath, MeasurementProgressEventHandler progress, Func<bool> cancelRequested)
         {
-            OmManager.Instance.Statebase.Sequencer.Start(null, signalPath, false, null, null, false, null, progress);
+            OmManager.Instance.Statebase.Sequencer.Start(null, signalPath, false, null, null, false, null, progress, cancelRequested);
         }
         
         public void Run()
@@ -272,12 +272,16 @@ namespace DalleVex.FenmeVio.UserModel.Application
             InvokeServices.DoInvoke(() =>
             {
                 // The blocker is disposed even when Start throws, because both catches sit inside
-                // the using block.
-                using (var blocker = BlockingActionFactory.CreateBlockingSequenceAction(progress => StartSequence(SignalPathRecord, progress)))
+                // the using block. The run reads the blocker's cancel (its window's Cancel) before each step.
+                BlockingAction blocker = null;
+                using (blocker = BlockingActionFactory.CreateBlockingSequenceAction(progress => StartSequence(SignalPathRecord, progress, () => blocker.CancelRequested)))
                 {
                     try
                     {
+                        blocker.CancelEnabled = true;
                         blocker.Start();
+                        if (blocker.Exception != null)
+                            throw blocker.Exception;
                     }
                     catch (APException e)
                     {
