@@ -115,7 +115,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     return ThdNLevel;
                 case AxisDataType.ThdNRatio:
                 case AxisDataType.TdPlusNRatio:
-                    return ThdNLevel / Level;
+                    return ThdNLevel / RatioReference(false);
                 case AxisDataType.SinadRatio:
                     return Level / ThdNLevel;
                 case AxisDataType.Enob:
@@ -125,15 +125,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     return HarmonicSum;
                 case AxisDataType.ThdRatio:
                 case AxisDataType.HarmonicSumRatio:
-                    return HarmonicSum / Fit.Level(1);
+                    return HarmonicSum / RatioReference(true);
                 case AxisDataType.DistortionProductLevel:
                     return Fit.Level(SelectedHarmonics.DefaultIfEmpty(2).First());
                 case AxisDataType.DistortionProductRatio:
-                    return Fit.Level(SelectedHarmonics.DefaultIfEmpty(2).First()) / Fit.Level(1);
+                    return Fit.Level(SelectedHarmonics.DefaultIfEmpty(2).First()) / RatioReference(true);
                 case AxisDataType.NoiseLevel:
                     return NoiseLevel;
                 case AxisDataType.NoiseRatio:
-                    return NoiseLevel / Level;
+                    return NoiseLevel / RatioReference(false);
                 case AxisDataType.SignalToNoiseRatio:
                     return Level / (Second?.Level ?? NoiseLevel);
                 case AxisDataType.DynamicRange:
@@ -162,6 +162,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 default:
                     return double.NaN;
             }
+        }
+
+        /// <summary>
+        /// Whether distortion ratios are against the fundamental (IEEE) or the whole signal (IEC);
+        /// null for each ratio's own: harmonics against the fundamental, THD+N and noise against the signal.
+        /// </summary>
+        public bool? RatioToFundamental { get; set; }
+
+        private double RatioReference(bool toFundamental)
+        {
+            return (RatioToFundamental ?? toFundamental) ? Fit.Level(1) : Level;
         }
 
         /// <summary>The rms level in the band and weighting, without DC.</summary>

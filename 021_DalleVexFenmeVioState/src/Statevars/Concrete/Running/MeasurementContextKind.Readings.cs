@@ -71,8 +71,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// The signals <paramref name="result"/>'s readings are worked out from, one a channel of
         /// <paramref name="input"/>: with the generator's level and frequency on the channel (none
         /// while files are analyzed), the output's gain reference, the band and weighting of the
-        /// measurement (or of its signal path), the harmonics the result chooses, and the channel
-        /// the reading is against (<see cref="ReferenceChannel"/>).
+        /// measurement (or of its signal path), the harmonics and ratio calculation (IEC, IEEE) the
+        /// result chooses, and the channel the reading is against (<see cref="ReferenceChannel"/>).
         /// </summary>
         protected internal virtual ChannelSignal[] ReadingSignals(OmDataChannelCollection input, ResultKindBase result)
         {
@@ -80,6 +80,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double frequency = (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? double.NaN;
             SignalPathInputConnectorSettingsKind inputSettings = SetupContext?.InputSettings[result.InputIndex];
             bool[] harmonics = Harmonics(result);
+            DistortionRatioCalculation? calculation = (result as ThdXyResultKind)?.Calculation.Value ?? (result as DistortionProductResultKind)?.Calculation.Value;
             var signals = new ChannelSignal[input.ChannelCount];
             for (int ch = 0; ch < signals.Length; ch++)
             {
@@ -93,6 +94,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     Weighting = WeightingOf((WeightingFilter == null || WeightingFilter.Value == WeightingFilterType.SignalPath
                         ? (object)inputSettings?.SignalPathWeighting.Value : WeightingFilter.Value)?.ToString()),
                     Harmonics = harmonics,
+                    RatioToFundamental = calculation == null ? (bool?)null : calculation != DistortionRatioCalculation.IEC,
                 };
                 if (generator is SquareGeneratorKind square && square.GeneratorType.Value == SquarewaveGeneratorType.IMD)
                     signal.ImdType = square.ImdType.Value;
