@@ -182,6 +182,14 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         public void ImdReadsTheProductsOfTheGeneratorsTwoTonesStandard()
         {
             MeasurementContextItemProxy item = Add(MeasurementType.Imd);
+            // The generator's SMPTE tones, looped back clean: no products.
+            SquareGeneratorKind generator = ((ImdContext)item.ContextRecord).Generator;
+            generator.On.Value = true;
+            generator.Frequency.Variable.Value = 60;
+            generator.Frequency2.Variable.Value = 7000;
+            item.Run();
+            Assert.InRange(Reading(item.GetMeasurement(true), MeasurementResultType.ImdRatioMeter, "dB"), -400, -100);
+
             Func<double, double> low = Sine(0.4, 60), high = Sine(0.1, 7000), below = Sine(0.0005, 6940), above = Sine(0.0005, 7060);
             BaseMeasurement smpte = Analyze(item, t => low(t) + high(t) + below(t) + above(t));
             Assert.Equal(-43.0, Reading(smpte, MeasurementResultType.ImdRatioMeter, "dB"), 1);

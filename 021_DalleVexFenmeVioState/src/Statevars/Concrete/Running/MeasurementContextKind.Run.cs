@@ -139,9 +139,26 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     continue;
                 double peak = generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value * Math.Sqrt(2);
                 for (int n = 0; n < length; n++)
-                    outputs[ch][n] = peak * Math.Sin(2 * Math.PI * frequency * n / RunSampleRate);
+                    outputs[ch][n] = peak * Waveform(generator, frequency, n / RunSampleRate);
             }
             return outputs;
+        }
+
+        /// <summary>
+        /// The generator's waveform at time <paramref name="t"/>, of the rms of a sine of peak 1: a
+        /// sine at <paramref name="frequency"/>, or an IMD generator's two tones at its frequency
+        /// and second frequency, the second against the first as its standard sets (SMPTE and MOD:
+        /// 1:1, 1:4 or 1:10; the others equal).
+        /// </summary>
+        private static double Waveform(GeneratorKind generator, double frequency, double t)
+        {
+            var square = generator as SquareGeneratorKind;
+            if (square == null || square.GeneratorType.Value != SquarewaveGeneratorType.IMD)
+                return Math.Sin(2 * Math.PI * frequency * t);
+            string lowToHigh = square.ImdType.Value == IMDType.SMPTE ? square.SmpteAmplitudeRatio.Value.ToString()
+                : square.ImdType.Value == IMDType.MOD ? square.ModAmplitudeRatio.Value.ToString() : "OneToOne";
+            double ratio = lowToHigh == "FourToOne" ? 0.25 : lowToHigh == "TenToOne" ? 0.1 : 1;
+            return (Math.Sin(2 * Math.PI * frequency * t) + ratio * Math.Sin(2 * Math.PI * square.Frequency2.Clipped.Value * t)) / Math.Sqrt(1 + ratio * ratio);
         }
 
         /// <summary>The first samples of each file (a channel per file channel), at the files' rate or the fixed rate set.</summary>
