@@ -95,7 +95,7 @@ namespace APIBrowser {
         writer.WriteAttributeString("IsObsolete", isObsolete.ToString());
         writer.WriteAttributeString("ObsoleteMessage", obsoleteMessage);
         writer.WriteAttributeString("ObsoleteVersion", obsoleteVersion);
-        writer.WriteAttributeString("Comment", comment);
+        writer.WriteAttributeString("Comment", Comment);
         writer.WriteAttributeString("Sample", GetSampleString());
       }
     }
@@ -143,12 +143,12 @@ namespace APIBrowser {
       return (obj == null)? base.Equals(obj) : this.GetHashCode() == obj.GetHashCode();
     }
     /// <summary>
-    /// Every field used here must be non-null. A reflected node never sets comment, so this throws
-    /// on such nodes unless the comment is set elsewhere.
+    /// Hashes the comment the node shows; a node without a comment or obsolete version hashes
+    /// them as empty.
     /// </summary>
     public override int GetHashCode() {
-      return this.ObjectType.GetHashCode() ^ this.Name.GetHashCode() ^ this.comment.GetHashCode() ^
-        this.isObsolete.GetHashCode() ^ this.obsoleteVersion.GetHashCode();
+      return this.ObjectType.GetHashCode() ^ this.Name.GetHashCode() ^ (this.Comment ?? "").GetHashCode() ^
+        this.isObsolete.GetHashCode() ^ (this.obsoleteVersion ?? "").GetHashCode();
     }
   }
 

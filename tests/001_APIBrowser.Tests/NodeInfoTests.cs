@@ -75,6 +75,9 @@ namespace APIBrowser.Tests
             Assert.Equal(new[] { typeof(ITedsData), typeof(InputChannelIndex) }, loaded.ParameterTypes);
             Assert.Equal("ApplyToSensitivity(data, InputChannelIndex.ch)", loaded.GetSampleString());
             Assert.False(loaded.IsObsolete);
+            Assert.Contains("Applies the TEDS data", loaded.Comment);
+            Assert.Equal(node.Comment, loaded.Comment);
+            Assert.True(loaded.Equals(node));
             Assert.Null(NodeInfo.LoadFromXml(doc.CreateElement("Empty")));
         }
     }
