@@ -44,8 +44,7 @@ namespace FenmeVio.UiModel
                 }
                 AudioFileState state = _settings.AudioFileState;
                 string fileName = OmManager.Instance.ExpandVariableString(state.FullPath, true);
-                var bitDepth = state.BitDepth == WavExportBitDepth.BitDepth16 ? SavedAcquisitionBitDepthType.BitDepth16 : SavedAcquisitionBitDepthType.BitDepth24;
-                graphResult.ExportWav(fileName, _settings.AudioType, bitDepth, SourceDataType.Measured, 1, state.Replace);
+                graphResult.ExportWav(fileName, _settings.AudioType, state.BitDepth, SourceDataType.Measured, 1, state.Replace);
                 _hasError = false;
             }
             catch (Exception ex)

@@ -229,7 +229,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
         /// Writes the data of a data set (samples over a time axis, in full scale) to a WAV file, a
         /// channel of the data per channel of the file, at the rate of its x spacing.
         /// </summary>
-        public void ExportDataToWav(string fileName, DataSet dataSet, FileAudioType audioType, SavedAcquisitionBitDepthType bitDepth, bool replaceFileIfExists)
+        public void ExportDataToWav(string fileName, DataSet dataSet, FileAudioType audioType, WavExportBitDepth bitDepth, bool replaceFileIfExists)
         {
             OmDataChannelCollection data = (Data.Value as OmDataChannelCollectionList)?[dataSet] ?? Data.Value as OmDataChannelCollection;
             if (data == null || data.Length == 0 || data[0].Length < 2)
@@ -238,8 +238,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
                 throw new APException("The file " + fileName + " exists.", APError.BlobFileExistsException);
             double rate = 1.0 / (data[0].XValues[1] - data[0].XValues[0]);
             double[][] channels = Enumerable.Range(0, data.Length).Select(c => data[c].YValues.ToArray()).ToArray();
-            var depth = bitDepth == SavedAcquisitionBitDepthType.BitDepth16 ? WavExportBitDepth.BitDepth16 : WavExportBitDepth.BitDepth24;
-            DalleVex.Processing.Vector.WriteWaveFile.QuantizeAndWriteWaveFile(rate, data.MaxDataLength, fileName, true, depth,
+            DalleVex.Processing.Vector.WriteWaveFile.QuantizeAndWriteWaveFile(rate, data.MaxDataLength, fileName, true, bitDepth,
                 (RecordedAudioType)(int)audioType, 1, 1, false, channels, null);
         }
 
