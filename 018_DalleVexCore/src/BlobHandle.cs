@@ -10,6 +10,7 @@ namespace DalleVex.Core
     /// its type and the digest of its content. Handles are values: two handles with the same name,
     /// type and digest are equal.
     /// </summary>
+    [Serializable]
     public sealed class BlobHandle : IEquatable<BlobHandle>
     {
         internal const string ElementName = "BlobHandle";

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Security;
 
 namespace DalleVex.Core
 {
@@ -16,6 +18,23 @@ namespace DalleVex.Core
             FileName = fileName;
             BlobHandleMatchesByName = matchesByName;
             BlobHandleMatchesByContent = matchesByContent;
+        }
+
+        /// <summary>Deserialization constructor: the file and the matching handles come back as GetObjectData stores them.</summary>
+        protected BlobHandleExistsException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+            FileName = info.GetString(nameof(FileName));
+            BlobHandleMatchesByName = (BlobHandle[])info.GetValue(nameof(BlobHandleMatchesByName), typeof(BlobHandle[]));
+            BlobHandleMatchesByContent = (BlobHandle[])info.GetValue(nameof(BlobHandleMatchesByContent), typeof(BlobHandle[]));
+        }
+
+        [SecurityCritical]
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(FileName), FileName);
+            info.AddValue(nameof(BlobHandleMatchesByName), BlobHandleMatchesByName);
+            info.AddValue(nameof(BlobHandleMatchesByContent), BlobHandleMatchesByContent);
         }
 
         /// <summary>The file that was being added.</summary>

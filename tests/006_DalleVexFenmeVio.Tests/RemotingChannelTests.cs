@@ -1,3 +1,4 @@
+extern alias api2;
 using System;
 using System.Collections;
 using System.Net;
@@ -6,7 +7,9 @@ using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Serialization.Formatters;
+using DalleVex.API;
 using DalleVex.Common.Remoting;
+using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.Services;
 using Xunit;
 
@@ -20,15 +23,14 @@ namespace DalleVex.FenmeVio.Tests
             public bool CalledRemotely() => RemoteTracking.Instance.IsInARemoteCall;
         }
 
-        [Fact]
-        public void TheModelPublishedOnLoopbackIsCalledThroughTheTrackingSink()
+        /// <summary>A free loopback port, and the channel on it as the program's start sets it up (Program.InitializeRemotingChannelForApplication).</summary>
+        private static TcpChannel RegisterProgramChannel(out int port)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
 
-            // The channel as the program's start sets it up (Program.InitializeRemotingChannelForApplication).
             IDictionary properties = new Hashtable();
             properties["port"] = port;
             properties["rejectRemoteRequests"] = true;
@@ -45,6 +47,13 @@ namespace DalleVex.FenmeVio.Tests
             binaryProvider.Next = new CustomServerSinkProvider(properties, customData);
             var channel = new TcpChannel(properties, null, binaryProvider);
             ChannelServices.RegisterChannel(channel, false);
+            return channel;
+        }
+
+        [Fact]
+        public void TheModelPublishedOnLoopbackIsCalledThroughTheTrackingSink()
+        {
+            TcpChannel channel = RegisterProgramChannel(out int port);
             var model = new PublishedModel();
             try
             {
@@ -59,6 +68,36 @@ namespace DalleVex.FenmeVio.Tests
             {
                 RemotingServices.Disconnect(model);
                 ChannelServices.UnregisterChannel(channel);
+            }
+        }
+
+        [Fact]
+        public void AUnitErrorReachesTheRemoteClientWithItsCode()
+        {
+            MeasurementContextItemProxy item = ReportProject.AddNewMeasurement(MeasurementType.LevelAndGain);
+            // The measurement is made as its page makes it when shown.
+            item.GetMeasurement(true);
+            TcpChannel channel = RegisterProgramChannel(out int port);
+            // Published as the program's start publishes it, with the port the client reads once the program has loaded.
+            var application = (MarshalByRefObject)(object)ReportProject.Model.TelviRix;
+            using (var notification = DalleVex.Core.MemoryMappedFile.Create(@"Local\sharedMemoryAP_FenmeVio_PortNum", DalleVex.Core.MemoryMappedFile.FileAccess.ReadWrite, 4))
+            {
+                try
+                {
+                    RemotingServices.Marshal(application, "DalleVex.FenmeVio");
+                    notification.WriteInt(port);
+                    var client = new api2::DalleVex.API.FenmeVio_Application();
+                    client.ShowMeasurement(0, item.Name);
+
+                    var error = Assert.Throws<APException>(() => client.LevelAndGain.Generator.Levels.SetValue(OutputChannelIndex.Ch1, "300 furlongs"));
+                    Assert.Equal(APError.UnitError, error.ErrorCode);
+                }
+                finally
+                {
+                    notification.WriteInt(0);
+                    RemotingServices.Disconnect(application);
+                    ChannelServices.UnregisterChannel(channel);
+                }
             }
         }
     }

@@ -62,16 +62,25 @@ namespace DalleVex.FenmeVio.Tests
         /// <summary>A measurement of a type added to a new project from the add-measurement menus, and run.</summary>
         public static BaseMeasurement RunNewMeasurement(MeasurementType type)
         {
+            MeasurementContextItemProxy item = AddNewMeasurement(type);
+            BaseMeasurement measurement = item.GetMeasurement(true);
+            item.Run();
+            return measurement;
+        }
+
+        /// <summary>A measurement of a type added to a new project from the add-measurement menus.</summary>
+        public static MeasurementContextItemProxy AddNewMeasurement(MeasurementType type)
+        {
             StartNewProject();
             SignalPathProxy path = _model.Project.GetActiveSignalPath();
             AddMeasurementParams add = Enum.GetValues(typeof(MeasurementGroup)).Cast<MeasurementGroup>()
                 .SelectMany(g => g.GetAvailableMeasurements()).First(m => m.Type == type);
             path.SignalPathRecord.Contexts.AddRange(new[] { add }, path.SignalPathRecord.Contexts.Count);
-            MeasurementContextItemProxy item = path.MeasurementContextItems.Last();
-            BaseMeasurement measurement = item.GetMeasurement(true);
-            item.Run();
-            return measurement;
+            return path.MeasurementContextItems.Last();
         }
+
+        /// <summary>The user model of the projects made here (its TelviRix is what the program's start publishes over remoting).</summary>
+        public static UserModel.UserModel Model => _model;
 
         /// <summary>
         /// A new project with its measurement run; onCreated sees it before it is saved in the

@@ -1,6 +1,7 @@
 namespace DalleVex.Core.Services
 {
     using System;
+    using System.Runtime.Serialization;
     using DalleVex.API;
 
     /// <summary>
@@ -16,6 +17,11 @@ namespace DalleVex.Core.Services
         }
 
         public InternalError(string message, Exception innerException) : base(message, APError.InternalError, innerException)
+        {
+        }
+
+        /// <summary>Deserialization constructor; the code travels with the APException's data.</summary>
+        protected InternalError(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
 

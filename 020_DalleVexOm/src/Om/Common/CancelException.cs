@@ -1,4 +1,6 @@
 using System;
+using System.Runtime.Serialization;
+using System.Security;
 
 namespace DalleVex.Om.Common
 {
@@ -22,6 +24,19 @@ namespace DalleVex.Om.Common
             CancelReason = reason;
         }
 
+        /// <summary>Deserialization constructor: the reason comes back as GetObjectData stores it.</summary>
+        protected CancelException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+            CancelReason = (Reason)info.GetValue(nameof(CancelReason), typeof(Reason));
+        }
+
         public Reason CancelReason { get; }
+
+        [SecurityCritical]
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(CancelReason), CancelReason);
+        }
     }
 }
