@@ -23,6 +23,9 @@ namespace DalleVex.FenmeVio.Tests
     {
         public const string Name = "Amplifier Check";
 
+        /// <summary>The level meter's reading of the generator's 0.25 V, in the meter's unit.</summary>
+        public const string LevelReading = "-12.041 dBV";
+
         /// <summary>A host program without windows: its services are such hosts too, every other member answers its type's default.</summary>
         private class WindowlessHost : RealProxy
         {
@@ -84,7 +87,7 @@ namespace DalleVex.FenmeVio.Tests
 
         /// <summary>
         /// A new project with its measurement run; onCreated sees it before it is saved in the
-        /// folder. Returns the text of the measurement's level result.
+        /// folder. Returns the text of the measurement's level result, read in dBV.
         /// </summary>
         public static ProjectFile Create(string folder, Action<ProjectFile> onCreated, out string resultValue)
         {
@@ -96,7 +99,9 @@ namespace DalleVex.FenmeVio.Tests
             path.SignalPathRecord.Contexts.AddRange(new[] { levelAndGain }, path.SignalPathRecord.Contexts.Count);
             MeasurementContextItemProxy item = path.MeasurementContextItems.Last();
             var measurement = (LevelAndGainMeasurement)item.GetMeasurement(true);
-            var level = (MeterResult)measurement.ResultCollection.Add(MeasurementResultType.LevelMeter);
+            var level = (MeterResult)measurement.ResultCollection[MeasurementResultType.LevelMeter];
+            // A unit that no setting of the report shows (the generator level reads "250.000 mV"), so only the reading's row holds it.
+            level.Unit = "dBV";
             var generator = ((LevelAndGainContext)item.ContextRecord).Generator;
             generator.On.Value = true;
             generator.Ampl.Amplitude[0].Value = 0.25;

@@ -19,6 +19,7 @@ namespace DalleVex.FenmeVio.Tests
                 // The report is made with the project, as the program opens one; the project is named when saved.
                 var project = ReportProject.Create(folder, created => report = new SequenceReport(created), out string resultValue);
                 Assert.True(report.HasMeasurementResults);
+                Assert.Equal(ReportProject.LevelReading, resultValue);
                 string file = Path.Combine(folder, "report" + WordExport.FileExtension);
 
                 // Through the API, which hands the custom (Word layout) export to the program's report.

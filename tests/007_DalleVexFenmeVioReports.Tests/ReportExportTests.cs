@@ -62,6 +62,7 @@ namespace DalleVex.FenmeVio.Reports.Tests
             {
                 // The report of a project with a measurement run, as the program makes it; the project is named when saved.
                 var project = ReportProject.Create(dir, created => report = new SequenceReport(created), out string resultValue);
+                Assert.Equal(ReportProject.LevelReading, resultValue);
                 var path = project.GetActiveSignalPath();
                 string measurementHeader = path.Name + " : " + path.MeasurementContextItems.Last().Name;
                 // What the report's run hands the viewer process through the report package, which lays it out there.

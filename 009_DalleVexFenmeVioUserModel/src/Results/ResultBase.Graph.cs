@@ -40,7 +40,8 @@ namespace DalleVex.FenmeVio.UserModel.Results
             XAxisModel = new AxisModel(AxisType.X, unitRefs);
             LeftAxisModel = new AxisModel(AxisType.Left, unitRefs);
             RightAxisModel = new AxisModel(AxisType.Right, unitRefs);
-            XAxisModel.Connect(this, ResultKind.Graph.XAxis);
+            // A meter's reading is its data axis (its Axis, DataName and the unit of its report rows).
+            XAxisModel.Connect(this, ResultKind is MeterKind ? ResultKind.Graph.DataAxis : ResultKind.Graph.XAxis);
             LeftAxisModel.Connect(this, ResultKind.Graph.DataAxis);
             PrimaryCursorModel = new CursorModel(this, true, ResultKind.Graph.PrimaryCursor, null);
             SecondaryCursorModel = new CursorModel(this, false, ResultKind.Graph.SecondaryCursor, null);
