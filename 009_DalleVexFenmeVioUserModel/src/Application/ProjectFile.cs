@@ -521,7 +521,8 @@ namespace DalleVex.FenmeVio.UserModel.Application
 
       #region SaveFile overrides ************************************************
 
-      public override string FileExtension => FilePath.GetFileExtension(FilePath.FileType.ProjectFile);
+      /// <summary>A project is saved under the project extension, a template (SaveAsTemplate) under the template extension.</summary>
+      public override string FileExtension => FilePath.GetFileExtension(savingAsTemplate ? FilePath.FileType.ProjectTemplate : FilePath.FileType.ProjectFile);
 
       /// <summary>
       /// After an aborted load, and while the project is locked, the project never reports itself
