@@ -23,7 +23,8 @@ namespace DalleVex.FenmeVio.Tests
                 project.Report.ExportText(file);
 
                 string text = File.ReadAllText(file);
-                Assert.Matches(@"Level Meter\r?\nChannel,Level Meter\r?\n,V\r?\nCh1,0\.2(5|49999)", text);
+                // The level meter's reading in its unit (dBV).
+                Assert.Matches(@"Level Meter\r?\nChannel,Level Meter\r?\n,dBV\r?\nCh1,-12\.04(1|0999)", text);
                 // A meter the run gave no reading is there too.
                 Assert.Contains("Gain Meter", text);
             }
