@@ -436,7 +436,7 @@ namespace DalleVex.FenmeVio.UserModel.Results {
         /// <param name="replaceFileIfExists">Whether an existing file with the same name is replaced.</param>
         public void ExportWav(string fileName, FileAudioType audioFileType, SavedAcquisitionBitDepthType bitDepth, SourceDataType dataType, int dataIndex, bool replaceFileIfExists)
         {
-            ExportWav(fileName, audioFileType, bitDepth == SavedAcquisitionBitDepthType.BitDepth16 ? WavExportBitDepth.BitDepth16 : WavExportBitDepth.BitDepth24, dataType, dataIndex, replaceFileIfExists);
+            ExportWav(fileName, audioFileType, ResultKindBase.ToWavExportBitDepth(bitDepth), dataType, dataIndex, replaceFileIfExists);
         }
 
         /// <summary>Exports data to the specified .WAV file at a bit depth the save-waveform dialog offers (16, 24 or 32 bits).</summary>

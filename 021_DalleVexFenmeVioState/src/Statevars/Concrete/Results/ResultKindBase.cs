@@ -225,9 +225,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
             }
         }
 
+        /// <summary>Writes the data of a data set to a WAV file at a saved acquisition's bit depth (a sequence's Export WAV step).</summary>
+        public void ExportDataToWav(string fileName, DataSet dataSet, FileAudioType audioType, SavedAcquisitionBitDepthType bitDepth, bool replaceFileIfExists) =>
+            ExportDataToWav(fileName, dataSet, audioType, ToWavExportBitDepth(bitDepth), replaceFileIfExists);
+
+        /// <summary>The WAV file bit depth of a saved acquisition's bit depth: 16 bits, else 24.</summary>
+        public static WavExportBitDepth ToWavExportBitDepth(SavedAcquisitionBitDepthType bitDepth) =>
+            bitDepth == SavedAcquisitionBitDepthType.BitDepth16 ? WavExportBitDepth.BitDepth16 : WavExportBitDepth.BitDepth24;
+
         /// <summary>
         /// Writes the data of a data set (samples over a time axis, in full scale) to a WAV file, a
-        /// channel of the data per channel of the file, at the rate of its x spacing.
+        /// channel of the data per channel of the file, at the rate of its x spacing, at 16, 24 or 32 bits.
         /// </summary>
         public void ExportDataToWav(string fileName, DataSet dataSet, FileAudioType audioType, WavExportBitDepth bitDepth, bool replaceFileIfExists)
         {
