@@ -284,5 +284,73 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 File.Delete(file);
             }
         }
+
+        /// <summary>A 16-bit stereo WAV file at 48 kHz of interleaved words.</summary>
+        private static void WriteStereo(string file, short[] words)
+        {
+            using (var writer = new BinaryWriter(File.Create(file)))
+            {
+                writer.Write("RIFF".ToCharArray());
+                writer.Write(36 + words.Length * 2);
+                writer.Write("WAVEfmt ".ToCharArray());
+                writer.Write(16);
+                writer.Write((short)1);
+                writer.Write((short)2);
+                writer.Write(48000);
+                writer.Write(48000 * 4);
+                writer.Write((short)4);
+                writer.Write((short)16);
+                writer.Write("data".ToCharArray());
+                writer.Write(words.Length * 2);
+                foreach (short word in words)
+                    writer.Write(word);
+            }
+        }
+
+        [Fact]
+        public void TheEncodedBitstreamIsComparedFrameByFrameWithItsReferenceFile()
+        {
+            // An IEC 61937 stream of 9 DTS bursts of 512 samples: the preamble (Pa, Pb, Pc = type I, Pd), then a payload.
+            var random = new Random(2);
+            short[] reference = new short[9 * 512 * 2];
+            for (int burst = 0; burst < 9; burst++)
+            {
+                int at = burst * 1024;
+                reference[at] = unchecked((short)0xF872);
+                reference[at + 1] = 0x4E1F;
+                reference[at + 2] = 11;
+                reference[at + 3] = 800;
+                for (int w = 4; w < 104; w++)
+                    reference[at + w] = (short)random.Next(short.MinValue, short.MaxValue);
+            }
+            // The stream received: 32 samples of silence, then the reference with one word of burst 5 wrong.
+            short[] received = new short[64].Concat(reference).ToArray();
+            received[64 + 5 * 1024 + 10] ^= 0x100;
+            string referenceFile = Path.Combine(Path.GetTempPath(), "reference-" + Guid.NewGuid().ToString("N") + ".wav");
+            string receivedFile = Path.Combine(Path.GetTempPath(), "received-" + Guid.NewGuid().ToString("N") + ".wav");
+            WriteStereo(referenceFile, reference);
+            WriteStereo(receivedFile, received);
+            try
+            {
+                MeasurementContextItemProxy item = Add(NewProject(out _), MenuItem(MeasurementType.CompareEncodedBitstream));
+                ((CompareBitstreamContext)item.ContextRecord).LoadSignalFromFile(referenceFile, null);
+                BaseMeasurement measurement = item.GetMeasurement(true);
+                measurement.AnalyzeFileSettings.CommitChanges(new[] { receivedFile }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
+
+                measurement.AnalyzeFiles();
+
+                var compare = (ICompareEncodedBitstreamResult)measurement.ResultCollection[MeasurementResultType.CompareBitstream];
+                Assert.Equal(0, compare.FirstSyncFrame);
+                Assert.Equal(8, compare.LastSyncFrame);
+                Assert.Equal(5, compare.Error.ErrorFrame);
+                Assert.Equal(10, compare.Error.ErrorFrameWordOffset);
+                Assert.False(compare.Passed);
+            }
+            finally
+            {
+                File.Delete(referenceFile);
+                File.Delete(receivedFile);
+            }
+        }
     }
 }

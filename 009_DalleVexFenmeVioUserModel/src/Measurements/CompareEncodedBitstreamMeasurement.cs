@@ -58,6 +58,14 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         }
         #endregion
 
+        /// <summary>The comparison's result is a CompareBitstreamResult; every other kind goes to the base class.</summary>
+        internal override Results.ResultBase CreateResult(State.Statebase.Statevars.Concrete.Results.ResultKindBase resultKind, Results.ResultParameters resultParams)
+        {
+            if (resultKind.ResultType.Equals(MeasurementResultType.CompareBitstream))
+                return new Results.CompareBitstreamResult((CompareBitstreamContext)((BaseMeasurement)this).ContextRecord, resultParams, resultKind);
+            return base.CreateResult(resultKind, resultParams);
+        }
+
         public override void SerializeReportSettings(ReportSection section)
         {
             base.SerializeReportSettings(section);

@@ -218,6 +218,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
         /// </summary>
         public override LimitStatus CheckPassedLimits(ResultKindBase secondary)
         {
+            // A bitstream comparison passes when the stream came in sync with its reference and no frame differed.
+            if (Data.Value is CompareBitstreamMetaData compare)
+                return compare.StartFrame >= 0 && compare.Errors.Count == 0 ? LimitStatus.Pass : LimitStatus.Fail;
             bool left = UpperLimit.Passed && LowerLimit.Passed;
             if (!(secondary is DataResultConfigKind right))
                 return left ? LimitStatus.Pass : LimitStatus.Fail;
