@@ -101,9 +101,9 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 {
                     item.Run();
                 }
-                catch (APException e) when (e.ErrorCode == APError.FunctionRequiresAnOption || e.ErrorCode == APError.TedsError)
+                catch (APException e) when (e.ErrorCode == APError.FunctionRequiresAnOption || e.ErrorCode == APError.TedsError || e.ErrorCode == APError.ReferenceFileCannotBeNone)
                 {
-                    // PESQ and POLQA stop at their licence check, TEDS data without a transducer on the stand-in.
+                    // PESQ and POLQA stop at their licence check, TEDS data without a transducer on the stand-in, a bitstream comparison without its reference file.
                     continue;
                 }
                 foreach (ResultKindBase meter in item.ContextRecord.ResultList.Items.Where(r => r.ResultType.DisplayType == ResultDisplayType.Meter && !r.IsDerived))

@@ -86,6 +86,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
         /// <summary>
         /// A flag indicating whether or not this graph supports the special pan/zoom feature.
         /// </summary>
+        /// <summary>The last comparison, or the reading before anything was received (CompareBitstreamMetaData.Default).</summary>
+        public override DalleVex.Om.Common.Data LatestReading => ResultKind.Data.Value ?? CompareBitstreamMetaData.Default;
+
         public override bool PanZoomVisible
         {
             get { return false; }
