@@ -151,7 +151,6 @@ namespace FenmeVio.UiModel
                     case OutputConnectorType.DigitalUnbalanced:
                     case OutputConnectorType.DigitalBalanced:
                     case OutputConnectorType.DigitalOptical:
-                    case OutputConnectorType.DigitalHdmi:
                     case OutputConnectorType.HdmiArc:
                     case OutputConnectorType.Hdmi2EArc:
                     case OutputConnectorType.Hdmi2Arc:
@@ -221,7 +220,6 @@ namespace FenmeVio.UiModel
                 case OutputConnectorType.DtSerialLoopback:
                     ActiveConnectorModel = Analog;
                     break;
-                case OutputConnectorType.AnalogBalancedAdcTest:
                 case OutputConnectorType.AnalogAdcTest:
                     ActiveConnectorModel = AnalogAdcTest;
                     break;
@@ -233,7 +231,6 @@ namespace FenmeVio.UiModel
                 case OutputConnectorType.DigitalIntLoopback:
                     ActiveConnectorModel = Digital;
                     break;
-                case OutputConnectorType.DigitalHdmi:
                 case OutputConnectorType.Hdmi:
                     ActiveConnectorModel = Hdmi;
                     break;
@@ -249,18 +246,15 @@ namespace FenmeVio.UiModel
                 case OutputConnectorType.Hdmi2ArcStream:
                     ActiveConnectorModel = Hdmi2Arc;
                     break;
-                case OutputConnectorType.DigitalHdmi2:
                 case OutputConnectorType.Hdmi2:
                     ActiveConnectorModel = Hdmi2;
                     break;
                 case OutputConnectorType.Bluetooth:
                     ActiveConnectorModel = BluetoothModel;
                     break;
-                case OutputConnectorType.BluetoothLe:
                 case OutputConnectorType.BleTx:
                     ActiveConnectorModel = BleModel;
                     break;
-                case OutputConnectorType.DigitalSerial:
                 case OutputConnectorType.SerialTx:
                     ActiveConnectorModel = Serial;
                     break;
@@ -268,14 +262,12 @@ namespace FenmeVio.UiModel
                 case OutputConnectorType.PsioLoopback:
                     ActiveConnectorModel = PsioTx;
                     break;
-                case OutputConnectorType.PDM:
                 case OutputConnectorType.PdmTx:
                     ActiveConnectorModel = Pdm;
                     break;
                 case OutputConnectorType.Asio:
                     ActiveConnectorModel = AsioModel;
                     break;
-                case OutputConnectorType.TransducerInterface:
                 case OutputConnectorType.Transducer:
                     ActiveConnectorModel = Transducer;
                     break;
@@ -283,11 +275,9 @@ namespace FenmeVio.UiModel
                 case OutputConnectorType.AcousticPlayback:
                     ActiveConnectorModel = Speaker;
                     break;
-                case OutputConnectorType.PowerAmp:
                 case OutputConnectorType.PowerAmplifier:
                     ActiveConnectorModel = PowerAmp;
                     break;
-                case OutputConnectorType.HeadphoneAmp:
                 case OutputConnectorType.HeadphoneAmplifier:
                     ActiveConnectorModel = HeadphoneAmp;
                     break;

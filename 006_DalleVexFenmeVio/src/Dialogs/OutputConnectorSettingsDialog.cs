@@ -39,14 +39,11 @@ namespace DalleVex.FenmeVio.Dialogs
                 case OutputConnectorType.AnalogUnbalanced:
                 case OutputConnectorType.AnalogBalanced:
                 case OutputConnectorType.Analog:
-                case OutputConnectorType.Analog_Bal:
-                case OutputConnectorType.Analog_Unbal:
                 case OutputConnectorType.Analog_Unbal_Vbias:
                     var analog = new AdvancedSignalPathSetupAnalogOutput();
                     analog.Connect(_setup);
                     return analog;
                 case OutputConnectorType.AnalogBalancedAdcTest:
-                case OutputConnectorType.AnalogAdcTest:
                     var adcTest = new AdcTestControl();
                     adcTest.Connect(_setup.VBiasSettings, true);
                     adcTest.Disposed += (sender, e) => adcTest.Disconnect();
@@ -62,13 +59,10 @@ namespace DalleVex.FenmeVio.Dialogs
                     digital.Connect(_setup, _editor.ShowStatusBitsAndInfoFramesDialog);
                     return digital;
                 case OutputConnectorType.DigitalSerial:
-                case OutputConnectorType.SerialTx:
-                case OutputConnectorType.SerDes:
                     var serial = new AdvancedSignalPathSetupSerialOutput();
                     serial.Connect(_setup.DigitalOutputBitDepthSetting, _setup.SerialTxModSettings, _setup.ContextRecord.SerialTx.MckMultiplierValid);
                     return serial;
                 case OutputConnectorType.PDM:
-                case OutputConnectorType.PdmTx:
                     return new AdvancedSignalPathSetupPdmOutputControl(_setup.PdmOutSettings);
                 case OutputConnectorType.Speaker:
                 case OutputConnectorType.AcousticPlayback:
