@@ -203,6 +203,27 @@ namespace DalleVex.FenmeVio.State.Tests
         }
 
         [Fact]
+        public void TheScopeMonitorShowsTheAcquiredWaveformAndItsLevelAndFrequencyInTheIdleWork()
+        {
+            SignalPathSetupContext setup = OmManager.Instance.Statebase.ActiveSetup;
+            setup.Generator.On.Value = true;
+            setup.Generator.Ampl.TrackFirst.Value = true;
+            setup.Generator.Ampl.Amplitude[0].Value = 0.4;
+            setup.Generator.Frequency.Variable.Value = 2000;
+            ScopeMonitorResultsCollectionKind scope = OmManager.Instance.Statebase.ScopeMonitor.Results[0];
+            OmManager.Instance.FinishStartup();
+            OmManager.Instance.StartMonitors();
+            OmManager.Instance.EnableStreaming(true);
+
+            OmManager.Instance.DoIdleWork();
+
+            OmDataChannelCollection waveform = scope.MonitorWaveformResultConfig.AppendedData.AllData.Single();
+            Assert.Equal(0.4 * Math.Sqrt(2), waveform[0].YValues.Max(), 2);
+            Assert.Equal(0.4, scope.LevelMeter.Data.Value.AsMeter()[0], 2);
+            Assert.Equal(2000, scope.FrequencyMeter.Data.Value.AsMeter()[1], 0);
+        }
+
+        [Fact]
         public void TheBatteryCurrentZeroAdjustNeedsTheBatteryCurrentInput()
         {
             Assert.Throws<APException>(() => OmManager.Instance.Statebase.RunBatteryCurrentCal());

@@ -117,27 +117,31 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 return;
             SignalPathSetupContext setup = Setup;
             OmDataChannelCollection acquired = setup.AcquireReading();
-            int settledMeters = Enum.GetValues(typeof(SettlingMeterType)).Length;
-            var changes = new List<StatebaseChange>();
-            foreach (ResultKindBase meter in Meters.Items)
+            ChangeBatch.Commit(Meters.Items.Select(meter => MeterReadingChange(setup, acquired, meter)).Where(change => change != null).ToList());
+        }
+
+        /// <summary>
+        /// The change that gives a monitor's meter its reading of each acquired channel of its input
+        /// on the setup, in the reading's base unit; null for a meter the readings cannot make (the
+        /// bits meter), which keeps its data.
+        /// </summary>
+        internal static StatebaseChange MeterReadingChange(SignalPathSetupContext setup, OmDataChannelCollection acquired, ResultKindBase meter)
+        {
+            BenchModeMeterType type = meter.ResultType.ToMonitor();
+            int settled = Array.IndexOf(BenchModeMeterType.Elements, type);
+            if (settled < 0 || settled >= Enum.GetValues(typeof(SettlingMeterType)).Length)
+                return null;
+            SignalPathInputConnectorSettingsKind input = setup.InputSettings[meter.InputIndex];
+            int numChs = input.NumTraces.Value;
+            var values = new double[numChs];
+            for (int ch = 0; ch < numChs; ch++)
             {
-                BenchModeMeterType type = meter.ResultType.ToMonitor();
-                int settled = Array.IndexOf(BenchModeMeterType.Elements, type);
-                if (settled < 0 || settled >= settledMeters)
-                    continue;
-                SignalPathInputConnectorSettingsKind input = setup.InputSettings[meter.InputIndex];
-                int numChs = input.NumTraces.Value;
-                var values = new double[numChs];
-                for (int ch = 0; ch < numChs; ch++)
-                {
-                    double[] samples = ch < acquired.ChannelCount ? acquired[ch].YValues.ToArray() : new double[0];
-                    IReadOnlyList<double> time = ch < acquired.ChannelCount ? acquired[ch].XValues.ToArray() : new double[0];
-                    values[ch] = MeasurementContextKind.MeterReading((SettlingMeterType)settled, samples, time);
-                }
-                Unit unit = setup.GetAxisDataBaseUnit(type.DataAxis, numChs, input.InputDomain.Value, setup.OutputDomain.Value);
-                changes.Add(new ScalarChange(meter.Data, new OmMeterDataChannelCollection(input.ChannelNames.Take(numChs).ToArray(), unit, values, acquired.EndTime)));
+                double[] samples = ch < acquired.ChannelCount ? acquired[ch].YValues.ToArray() : new double[0];
+                IReadOnlyList<double> time = ch < acquired.ChannelCount ? acquired[ch].XValues.ToArray() : new double[0];
+                values[ch] = MeasurementContextKind.MeterReading((SettlingMeterType)settled, samples, time);
             }
-            ChangeBatch.Commit(changes);
+            Unit unit = setup.GetAxisDataBaseUnit(type.DataAxis, numChs, input.InputDomain.Value, setup.OutputDomain.Value);
+            return new ScalarChange(meter.Data, new OmMeterDataChannelCollection(input.ChannelNames.Take(numChs).ToArray(), unit, values, acquired.EndTime));
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Om.Common;
@@ -70,6 +71,24 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 new ScalarChange(TorusInputFaultMessage, torusMic != null && torusMic.Any ? ResourceString.TorusInputFault : ResourceString.None),
                 new ScalarChange(VelesFaultMessage, velesGen != null && velesGen.Any ? ResourceString.VelesOutputOverload : ResourceString.None),
                 new ScalarChange(VelesInputFaultMessage, velesAnl != null && velesAnl.Any ? ResourceString.VelesInputProtect : ResourceString.None));
+        }
+
+        /// <summary>
+        /// One reading of the scope monitor (the idle work's, while the signal monitors are on): the
+        /// first input of the signal path shown (the bench's in bench mode, whose monitor panel
+        /// shows the scope) is acquired, and its results take the waveform and the readings of its
+        /// level, THD+N ratio and frequency meters, in their base units, in one change.
+        /// </summary>
+        internal void ReadScopeMonitor()
+        {
+            SignalPathSetupContext setup = OperatingMode.Value == TelviRixOperatingMode.BenchMode ? BenchMode.SignalPaths.ActiveSignalPath.Value?.SignalPathSetup : ActiveSetup;
+            ScopeMonitorResultsCollectionKind results = ScopeMonitor.Results[0];
+            if (setup == null || !results.IsActive.Value)
+                return;
+            OmDataChannelCollection acquired = setup.AcquireReading();
+            var changes = new List<StatebaseChange> { new ScalarChange(results.MonitorWaveformResultConfig.Data, setup.Waveform(acquired, null, 0)) };
+            changes.AddRange(new[] { results.LevelMeter, results.ThdNRatioMeter, results.FrequencyMeter }.Select(meter => BenchModeKind.MeterReadingChange(setup, acquired, meter)));
+            ChangeBatch.Commit(changes);
         }
 
         /// <summary>

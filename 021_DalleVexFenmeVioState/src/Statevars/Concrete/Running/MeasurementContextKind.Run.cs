@@ -251,7 +251,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The acquired waveform as a measured data set, after the data sets held where the result list appends.</summary>
-        protected Data Waveform(OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        protected internal Data Waveform(OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
             var measured = new OmDataChannelCollection(input.ChannelNames, input.GetData(), input.XUnit, input.YUnit, input.EndTime, input.LowFreqMark, DataType.Measured) { DataIndex = index };
             IEnumerable<OmDataChannelCollection> kept = ResultList.Append.Value && held != null ? held.AllData : Enumerable.Empty<OmDataChannelCollection>();
