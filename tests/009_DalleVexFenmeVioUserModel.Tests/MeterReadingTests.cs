@@ -145,6 +145,17 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheLevelMeterReadsThroughTheMeasurementsCcirWeighting()
+        {
+            MeasurementContextItemProxy item = Add(MeasurementType.LevelAndGain);
+            item.ContextRecord.WeightingFilter.Value = WeightingFilterType.wt_Ccir;
+            BaseMeasurement measurement = Analyze(item, Sine(0.1, 1000), Sine(0.1, 6300));
+            Assert.Equal(0.1, Reading(measurement, MeasurementResultType.LevelMeter, "V", 0), 4);
+            // ITU-R 468: +12.2 dB at 6.3 kHz against 1 kHz.
+            Assert.Equal(12.2, 20 * Math.Log10(Reading(measurement, MeasurementResultType.LevelMeter, "V", 1) / 0.1), 1);
+        }
+
+        [Fact]
         public void CrosstalkIsTheUndrivenChannelsLevelAtTheDrivenFrequencyAndPhaseIsAgainstTheReferenceChannel()
         {
             MeasurementContextItemProxy crosstalk = Add(MeasurementType.CrosstalkOneChannelDriven);

@@ -207,10 +207,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
         }
 
-        /// <summary>The gain over frequency of a weighting filter named as the weighting enums name it (wt_A, wt_B, wt_C), 1 at 1 kHz; null for none.</summary>
+        /// <summary>
+        /// The gain over frequency of a weighting filter named as the weighting enums name it, 1 where
+        /// its standard puts 0 dB: A, B, C (IEC 60651), CCIR (ITU-R 468) and C-message (IEEE 743) at
+        /// 1 kHz, Dolby 2k (the ITU-R 468 curve) at 2 kHz, CCITT (psophometric, ITU-T O.41) at 800 Hz,
+        /// the 50 us and 75 us de-emphasis at low frequencies (and with A-weighting, its gain besides);
+        /// null for none.
+        /// </summary>
         private static Func<double, double> WeightingOf(string name)
         {
             Func<double, double> shape;
+            double unity = 1000;
             switch (name)
             {
                 case "wt_A":
@@ -222,11 +229,47 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 case "wt_C":
                     shape = f => f * f / ((f * f + 20.6 * 20.6) * (f * f + 12194.0 * 12194.0));
                     break;
+                case "wt_Ccir":
+                case "wt_Dolby2k":
+                    shape = f =>
+                    {
+                        double h1 = -4.737338981378384e-24 * Math.Pow(f, 6) + 2.043828333606125e-15 * Math.Pow(f, 4) - 1.363894795463638e-07 * f * f + 1;
+                        double h2 = 1.306612257412824e-19 * Math.Pow(f, 5) - 2.118150887518656e-11 * f * f * f + 5.559488023498642e-04 * f;
+                        return f / Math.Sqrt(h1 * h1 + h2 * h2);
+                    };
+                    if (name == "wt_Dolby2k")
+                        unity = 2000;
+                    break;
+                case "wt_Ccitt":
+                    shape = Tabled(new double[] { 16.66, 50, 100, 200, 300, 400, 500, 600, 700, 800, 900, 1000, 1200, 1400, 1600, 1800, 2000, 2500, 3000, 3500, 4000, 4500, 5000, 6000 },
+                        new double[] { -85, -63, -41, -21, -10.6, -6.3, -3.6, -2, -0.9, 0, 0.6, 1, 0, -0.9, -1.7, -2.4, -3, -4.2, -5.6, -8.5, -15, -25, -36, -43 });
+                    unity = 800;
+                    break;
+                case "wt_CMessage":
+                    shape = Tabled(new double[] { 60, 100, 200, 300, 400, 500, 600, 700, 800, 900, 1000, 1200, 1300, 1500, 1800, 2000, 2500, 2800, 3000, 3300, 3500, 4000, 4500, 5000 },
+                        new double[] { -55.7, -42.5, -25.1, -16.3, -11.2, -7.7, -5, -2.8, -1.3, -0.2, 0, -0.4, -0.7, -1.2, -1.3, -1.1, -1.1, -2, -3, -5.2, -7.1, -14.6, -22.3, -28.7 });
+                    break;
+                case "wt_Deemph50us":
+                case "wt_Deemph75us":
+                    double tau = name == "wt_Deemph50us" ? 50e-6 : 75e-6;
+                    shape = f => 1 / Math.Sqrt(1 + (2 * Math.PI * f * tau) * (2 * Math.PI * f * tau));
+                    unity = 0;
+                    break;
+                case "wt_Deemph50usA":
+                case "wt_Deemph75usA":
+                    Func<double, double> a = WeightingOf("wt_A"), deemphasis = WeightingOf(name.Substring(0, name.Length - 1));
+                    return f => a(f) * deemphasis(f);
                 default:
                     return null;
             }
-            double atKilohertz = shape(1000);
-            return f => shape(f) / atKilohertz;
+            double atUnity = shape(unity);
+            return f => shape(f) / atUnity;
+        }
+
+        /// <summary>The gain over frequency of a weighting its standard gives as a table of dB over frequency (straight over log frequency between them, the end value beyond).</summary>
+        private static Func<double, double> Tabled(double[] frequencies, double[] decibels)
+        {
+            return f => Math.Pow(10, Interpolation.InterpolateYLimit(f, frequencies, decibels, true, false) / 20);
         }
 
         /// <summary>The data axis a bench meter reads.</summary>
