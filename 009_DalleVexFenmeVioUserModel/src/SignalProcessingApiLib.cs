@@ -80,43 +80,13 @@ namespace DalleVex.FenmeVio.UserModel
 
         public ThieleSmallApiResults(Double[] results, ThieleSmallModelFit modelFit)
         {
-            switch (modelFit)
-            {
-                case ThieleSmallModelFit.LinearModel:
-                    _data[ThieleSmallParameter.R02] = results[0];
-                    _data[ThieleSmallParameter.Re] = results[1];
-                    _data[ThieleSmallParameter.f01] = results[2];
-                    _data[ThieleSmallParameter.f02] = results[3];
-                    _data[ThieleSmallParameter.L2] = results[4];
-                    _data[ThieleSmallParameter.A02] = results[5];
-                    break;
-                case ThieleSmallModelFit.BiquadraticModel:
-                    _data[ThieleSmallParameter.R02] = results[0];
-                    _data[ThieleSmallParameter.Re] = results[1];
-                    _data[ThieleSmallParameter.f01] = results[2];
-                    _data[ThieleSmallParameter.f02] = results[3];
-                    _data[ThieleSmallParameter.L2] = results[4];
-                    _data[ThieleSmallParameter.A02] = results[5];
-                    _data[ThieleSmallParameter.SecondResonanceMagniture] = results[6];
-                    _data[ThieleSmallParameter.SecondResonanceQ] = results[7];
-                    break;
-                case ThieleSmallModelFit.ModifiedFataModel:
-                    _data[ThieleSmallParameter.R02] = results[0];
-                    _data[ThieleSmallParameter.Re] = results[1];
-                    _data[ThieleSmallParameter.f01] = results[2];
-                    _data[ThieleSmallParameter.f02] = results[3];
-                    _data[ThieleSmallParameter.L2] = results[4];
-                    _data[ThieleSmallParameter.C2] = results[5];
-                    _data[ThieleSmallParameter.R2] = results[6];
-                    _data[ThieleSmallParameter.k] = results[7];
-                    _data[ThieleSmallParameter.FataEcd] = results[8];
-                    break;
-                default:
-                    // An unknown model is rejected, so a results object always holds one of the
-                    // three parameter sets.
-                    throw new ArgumentOutOfRangeException(nameof(modelFit));
-            }
-
+            ThieleSmallParameter[] parameters = Processing.Measurements.Chirp.ThieleSmall.ParametersOf(modelFit);
+            // An unknown model is rejected, so a results object always holds one of the
+            // three parameter sets.
+            if (parameters.Length == 0)
+                throw new ArgumentOutOfRangeException(nameof(modelFit));
+            for (int i = 0; i < parameters.Length; i++)
+                _data[parameters[i]] = results[i];
         }
         
         public ThieleSmallParameter[] Parameters => InvokeServices.DoInvoke(() =>

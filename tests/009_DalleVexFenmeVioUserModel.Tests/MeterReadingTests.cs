@@ -35,7 +35,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         /// <summary>A measurement of <paramref name="type"/> added from the menu at the end of the active signal path of a new project.</summary>
-        private static MeasurementContextItemProxy Add(MeasurementType type)
+        internal static MeasurementContextItemProxy Add(MeasurementType type)
         {
             SignalPathProxy path = NewProjectPath();
             AddMeasurementParams item = Enum.GetValues(typeof(MeasurementGroup)).Cast<MeasurementGroup>()

@@ -29,6 +29,23 @@ namespace DalleVex.Processing.Measurements.Chirp
 
         private const int MinimumPoints = 8;
 
+        /// <summary>The parameters a fit of the model gives, in the order of its values; none for another model.</summary>
+        public static ThieleSmallParameter[] ParametersOf(ThieleSmallModelFit model)
+        {
+            var linear = new[] { ThieleSmallParameter.R02, ThieleSmallParameter.Re, ThieleSmallParameter.f01, ThieleSmallParameter.f02, ThieleSmallParameter.L2 };
+            switch (model)
+            {
+                case ThieleSmallModelFit.LinearModel:
+                    return linear.Concat(new[] { ThieleSmallParameter.A02 }).ToArray();
+                case ThieleSmallModelFit.BiquadraticModel:
+                    return linear.Concat(new[] { ThieleSmallParameter.A02, ThieleSmallParameter.SecondResonanceMagniture, ThieleSmallParameter.SecondResonanceQ }).ToArray();
+                case ThieleSmallModelFit.ModifiedFataModel:
+                    return linear.Concat(new[] { ThieleSmallParameter.C2, ThieleSmallParameter.R2, ThieleSmallParameter.k, ThieleSmallParameter.FataEcd }).ToArray();
+                default:
+                    return new ThieleSmallParameter[0];
+            }
+        }
+
         /// <param name="frequency">The frequencies of the impedance trace.</param>
         /// <param name="real">The real part of the impedance at each frequency.</param>
         /// <param name="imaginary">The imaginary part of the impedance at each frequency.</param>
@@ -173,7 +190,7 @@ namespace DalleVex.Processing.Measurements.Chirp
                 while (lambda < 1e12)
                 {
                     double[] step = Solve(jacobian, r, n, lambda);
-                    double[] q = p.Select((v, k) => v - (step == null ? 0 : step[k] * scale[k])).ToArray();
+                    double[] q = p.Select((v, k) => Math.Max(0, v - (step == null ? 0 : step[k] * scale[k]))).ToArray();
                     double c = step == null ? double.NaN : Cost(q, model, f, z);
                     if (c < cost)
                     {

@@ -68,7 +68,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 starting.Value = true;
             try
             {
-                Run(progress, () => OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunSampleCount, InputChannelCount));
+                Run(progress, () => AcquireRun(progress));
             }
             finally
             {
@@ -124,22 +124,23 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The samples the generator plays on each of its outputs: a sine at its frequency (1 kHz
         /// for a generator without one) and its level in volts RMS on each enabled output, silence
-        /// on the others and while it is off.
+        /// on the others and while it is off. A sweep's step sets the frequency, the level or a
+        /// DC offset in place of the generator's.
         /// </summary>
-        private double[][] GeneratorOutputs(int length)
+        private double[][] GeneratorOutputs(int length, double? stepFrequency = null, double? stepLevel = null, double offset = 0)
         {
             GeneratorKind generator = RunGenerator;
             int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
-            double frequency = (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
+            double frequency = stepFrequency ?? (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
             var outputs = new double[channels][];
             for (int ch = 0; ch < channels; ch++)
             {
                 outputs[ch] = new double[length];
                 if (generator == null || !generator.On.Value || !DrivesChannel(ch))
                     continue;
-                double peak = generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value * Math.Sqrt(2);
+                double peak = (stepLevel ?? generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value) * Math.Sqrt(2);
                 for (int n = 0; n < length; n++)
-                    outputs[ch][n] = peak * Waveform(generator, frequency, n / RunSampleRate);
+                    outputs[ch][n] = offset + peak * Waveform(generator, frequency, n / RunSampleRate);
             }
             return outputs;
         }
@@ -171,7 +172,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 WaveReader.WaveFileInfo info = WaveReader.WaveReader.GetFileInfo(file);
                 if (FileAnalysisSettings.AnalyzeFilesSampleRateMode.Value != FileAnalysisSampleRateMode.Fixed)
                     rate = info.SampleRate;
-                double[,] samples = info.CreateReader().ReadSamples(Math.Min(RunSampleCount, info.DurationInSamples), 1).Samples;
+                double[,] samples = info.CreateReader().ReadSamples(Math.Min(RunLength, info.DurationInSamples), 1).Samples;
                 for (int ch = 0; ch < samples.GetLength(0); ch++)
                     channels.Add(Enumerable.Range(0, samples.GetLength(1)).Select(i => samples[ch, i]).ToArray());
             }
@@ -202,6 +203,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             finally
             {
                 ResultList.DataSetInfos.Running.Value = false;
+                EndRun();
             }
         }
 
@@ -223,6 +225,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 if (data != null)
                     changes.Add(new ScalarChange(result.Data, data));
             }
+            changes.AddRange(ThieleSmallChanges(input));
             ChangeBatch.Commit(changes);
             var measured = new DataSet(DataType.Measured, index);
             foreach (DataSetInfoKind info in ResultList.DataSetInfos.Items)
@@ -231,7 +234,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// A result's data from the acquired inputs, by what the result is: a meter's readings
-        /// (<see cref="MeterData"/>), a bar graph's distortion products, the acquired waveform over time; null for a result a run
+        /// (<see cref="MeterData"/>), a bar graph's distortion products, the acquired waveform over time, a stepped sweep's,
+        /// chirp's or FFT's XY data (<see cref="ComputeSweep"/>, <see cref="ComputeChirp"/>, <see cref="ComputeSpectrum"/>); null for a result a run
         /// does not compute. Each kind of result has its branch here.
         /// </summary>
         private Data Compute(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
@@ -247,13 +251,20 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             bool overTime = type.XAxis == AxisDataType.Time || type.XAxis == AxisDataType.ScopeTime || type.XAxis == AxisDataType.WaveformTime;
             if (overTime && type.DataAxis == AxisDataType.InstantaneousLevel)
                 return Waveform(input, held, index);
-            return null;
+            return Appended(ComputeSweep(result, index) ?? ComputeChirp(result, input, index) ?? ComputeSpectrum(result, input, index), held);
         }
 
         /// <summary>The acquired waveform as a measured data set, after the data sets held where the result list appends.</summary>
         protected internal Data Waveform(OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
-            var measured = new OmDataChannelCollection(input.ChannelNames, input.GetData(), input.XUnit, input.YUnit, input.EndTime, input.LowFreqMark, DataType.Measured) { DataIndex = index };
+            return Appended(new OmDataChannelCollection(input.ChannelNames, input.GetData(), input.XUnit, input.YUnit, input.EndTime, input.LowFreqMark, DataType.Measured) { DataIndex = index }, held);
+        }
+
+        /// <summary>A measured data set after the data sets held where the result list appends; null for no data set.</summary>
+        private Data Appended(OmDataChannelCollection measured, OmDataChannelCollectionList held)
+        {
+            if (measured == null)
+                return null;
             IEnumerable<OmDataChannelCollection> kept = ResultList.Append.Value && held != null ? held.AllData : Enumerable.Empty<OmDataChannelCollection>();
             return new OmDataChannelCollectionList(kept.Concat(new[] { measured }).ToArray());
         }

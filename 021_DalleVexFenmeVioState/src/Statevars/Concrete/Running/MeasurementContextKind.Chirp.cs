@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Numerics;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices;
+using DalleVex.Processing.Measurements.Chirp;
+using DalleVex.Processing.Transforms;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// Running a chirp (continuous sweep) measurement: the generator plays its chirp on each
+    /// enabled output and one chirp's length is acquired; each input's response is its transform
+    /// against the chirp's (bins of the chirp's range where the stimulus has energy, at most one
+    /// every 1/48 octave), its delay (the impulse response's peak) made up for unless set
+    /// otherwise: level, gain, level relative to 1 kHz, phase, group delay and the impulse
+    /// response. A loudspeaker measurement's impedance of each driver is the sense resistance
+    /// times its drive voltage against the voltage across the resistance, less one; its
+    /// Thiele-Small parameters are fitted to it.
+    /// </summary>
+    public abstract partial class MeasurementContextKind
+    {
+        /// <summary>The fewest bins a chirp response keeps in an octave.</summary>
+        private const int ChirpPointsPerOctave = 48;
+
+        /// <summary>The last acquisition worked out, and its response and impedances: the results of one run read them.</summary>
+        private Tuple<OmDataChannelCollection, ChirpResponse> _chirpResponse;
+
+        private Tuple<OmDataChannelCollection, List<Tuple<string, double[], Complex[]>>> _impedances;
+
+        /// <summary>The settings of a chirp measurement; null for a measurement that plays no chirp.</summary>
+        private ChirpBaseSettingsKind RunChirp
+        {
+            get { return GetChild("Settings") as ChirpBaseSettingsKind; }
+        }
+
+        /// <summary>The samples of one chirp at the generator's rate.</summary>
+        private static int ChirpLength(ChirpBaseSettingsKind chirp)
+        {
+            return Math.Max(1, (int)Math.Round(chirp.EffectiveDuration * chirp.Generator.SampleRate.Value));
+        }
+
+        /// <summary>Plays the chirp (at each enabled output's level) and acquires one chirp's length.</summary>
+        private OmDataChannelCollection AcquireChirp(ChirpBaseSettingsKind chirp)
+        {
+            ChirpGeneratorKind generator = chirp.Generator;
+            double[] unit = generator.MakeChirp(chirp.EffectiveDuration, 1);
+            double[][] outputs = Enumerable.Range(0, generator.EffectiveOutputChannelCount.Value)
+                .Select(ch => generator.IsChannelOutput(ch) ? unit.Select(v => v * generator.Ampl.LevelOf(ch) * Math.Sqrt(2)).ToArray() : new double[unit.Length]).ToArray();
+            return OmManager.Instance.Acquire(outputs, generator.SampleRate.Value, unit.Length, InputChannelCount);
+        }
+
+        /// <summary>The response of each input to the chirp, as the results of a chirp measurement read it.</summary>
+        private sealed class ChirpResponse
+        {
+            /// <summary>The bins kept, in Hz.</summary>
+            public double[] Frequencies;
+
+            /// <summary>For each input, its transform against the chirp's of peak 1 at the bins kept, its delay made up for.</summary>
+            public Complex[][] Responses;
+
+            /// <summary>For each input, its impulse response (delay made up for) and its delay in seconds.</summary>
+            public double[][] ImpulseResponses;
+
+            public double[] Delays;
+
+            public double SampleRate;
+        }
+
+        /// <summary>The transforms of an acquisition's inputs over one chirp's length.</summary>
+        private static Complex[][] Transforms(OmDataChannelCollection input, int length)
+        {
+            return Enumerable.Range(0, input.ChannelCount).Select(ch => Fft.Transform(input[ch].YValues.Take(length).Concat(Enumerable.Repeat(0.0, Math.Max(0, length - input[ch].Length))))).ToArray();
+        }
+
+        /// <summary>Whether each bin up to half the rate lies in the chirp's range with energy in <paramref name="stimulus"/> (within 60 dB of its strongest bin there).</summary>
+        private static bool[] ChirpBand(ChirpBaseSettingsKind chirp, Complex[] stimulus, double rate)
+        {
+            int n = stimulus.Length;
+            double from = Math.Min(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value);
+            double to = Math.Max(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value);
+            bool[] band = Enumerable.Range(0, n / 2 + 1).Select(k => k > 0 && k * rate / n >= from && k * rate / n <= to).ToArray();
+            double strongest = Enumerable.Range(0, band.Length).Where(k => band[k]).Select(k => stimulus[k].Magnitude).DefaultIfEmpty(0).Max();
+            return band.Select((inRange, k) => inRange && stimulus[k].Magnitude >= strongest * 1e-3 && strongest > 0).ToArray();
+        }
+
+        /// <summary>The bins of <see cref="ChirpBand"/>, at most one every 1/48 octave.</summary>
+        private static int[] ChirpBins(bool[] band)
+        {
+            var bins = new List<int>();
+            for (int k = 1; k < band.Length; k++)
+            {
+                if (band[k] && (bins.Count == 0 || k >= bins[bins.Count - 1] * Math.Pow(2, 1.0 / ChirpPointsPerOctave)))
+                    bins.Add(k);
+            }
+            return bins.ToArray();
+        }
+
+        /// <summary>
+        /// Each input against the chirp: the ratio of their transforms over the chirp's range, its
+        /// impulse response, and the delay at the impulse response's peak, made up for when the
+        /// acquisition is set to.
+        /// </summary>
+        private ChirpResponse Respond(ChirpBaseSettingsKind chirp, OmDataChannelCollection input)
+        {
+            if (_chirpResponse?.Item1 == input)
+                return _chirpResponse.Item2;
+            double rate = RateOf(input);
+            double[] played = chirp.Generator.MakeChirp(chirp.EffectiveDuration, 1);
+            int n = played.Length;
+            Complex[] stimulus = Fft.Transform(played);
+            bool[] band = ChirpBand(chirp, stimulus, rate);
+            int[] bins = ChirpBins(band);
+            var response = new ChirpResponse { Frequencies = bins.Select(k => k * rate / n).ToArray(), SampleRate = rate };
+            Complex[][] heard = Transforms(input, n);
+            response.Responses = new Complex[heard.Length][];
+            response.ImpulseResponses = new double[heard.Length][];
+            response.Delays = new double[heard.Length];
+            for (int ch = 0; ch < heard.Length; ch++)
+            {
+                Complex[] h = Enumerable.Range(0, n).Select(k => band[Math.Min(k, n - k)] ? heard[ch][k] / stimulus[k] : Complex.Zero).ToArray();
+                double[] impulse = Fft.Inverse(h).Select(v => v.Real).ToArray();
+                int delay = 0;
+                for (int i = 1; i < n; i++)
+                {
+                    if (Math.Abs(impulse[i]) > Math.Abs(impulse[delay]))
+                        delay = i;
+                }
+                response.Delays[ch] = (delay > n / 2 ? delay - n : delay) / rate;
+                if (chirp.Acquisition.UseAutoDelayCompensation.Value)
+                {
+                    h = h.Select((v, k) => v * Complex.FromPolarCoordinates(1, 2 * Math.PI * ((long)k * delay % n) / n)).ToArray();
+                    impulse = Enumerable.Range(0, n).Select(i => impulse[(i + delay) % n]).ToArray();
+                }
+                response.Responses[ch] = bins.Select(k => h[k]).ToArray();
+                response.ImpulseResponses[ch] = impulse;
+            }
+            _chirpResponse = Tuple.Create(input, response);
+            return response;
+        }
+
+        /// <summary>
+        /// A chirp measurement's XY result on each input (each driver for impedance); null for a
+        /// result it does not read or a measurement that plays no chirp.
+        /// </summary>
+        private OmDataChannelCollection ComputeChirp(ResultKindBase result, OmDataChannelCollection input, int index)
+        {
+            MeasurementResultType type = result.ResultType;
+            ChirpBaseSettingsKind chirp = RunChirp;
+            if (chirp == null || type.DisplayType != ResultDisplayType.Xy || input.ChannelCount == 0)
+                return null;
+            switch (type.DataAxis)
+            {
+                case AxisDataType.ImpedanceMagnitude:
+                case AxisDataType.ImpedancePhase:
+                case AxisDataType.ImpedanceReal:
+                case AxisDataType.ImpedanceImaginary:
+                    List<Tuple<string, double[], Complex[]>> drivers = Impedances(chirp, input);
+                    Func<Complex, double> part = type.DataAxis == AxisDataType.ImpedanceMagnitude ? z => z.Magnitude
+                        : type.DataAxis == AxisDataType.ImpedancePhase ? z => z.Phase * 180 / Math.PI
+                        : type.DataAxis == AxisDataType.ImpedanceReal ? (Func<Complex, double>)(z => z.Real) : z => z.Imaginary;
+                    return new OmDataChannelCollection(drivers.Select(d => d.Item1).ToArray(), drivers.Select(d => new OmDataArray(d.Item2, d.Item3.Select(part).ToArray())).ToArray(),
+                        AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+                case AxisDataType.Level:
+                case AxisDataType.Gain:
+                case AxisDataType.RelativeLevel:
+                case AxisDataType.Phase:
+                case AxisDataType.GroupDelay:
+                case AxisDataType.ImpulseResponse:
+                    break;
+                default:
+                    return null;
+            }
+            ChirpResponse response = Respond(chirp, input);
+            ChirpGeneratorKind generator = chirp.Generator;
+            double[] f = response.Frequencies;
+            int reference = Enumerable.Range(0, f.Length).OrderBy(i => Math.Abs(Math.Log(f[i] / 1000))).FirstOrDefault();
+            OmDataArray[] arrays = Enumerable.Range(0, input.ChannelCount).Select(ch =>
+            {
+                Complex[] h = response.Responses[ch];
+                switch (type.DataAxis)
+                {
+                    case AxisDataType.Level:
+                        return new OmDataArray(f, h.Select(v => v.Magnitude / Math.Sqrt(2)).ToArray());
+                    case AxisDataType.Gain:
+                        double level = generator.Ampl.LevelOf(Math.Min(ch, generator.EffectiveOutputChannelCount.Value - 1));
+                        return new OmDataArray(f, h.Select(v => v.Magnitude / Math.Sqrt(2) / level).ToArray());
+                    case AxisDataType.RelativeLevel:
+                        return new OmDataArray(f, h.Select(v => f.Length == 0 ? 0 : v.Magnitude / h[reference].Magnitude).ToArray());
+                    case AxisDataType.Phase:
+                        return new OmDataArray(f, h.Select(v => v.Phase * 180 / Math.PI).ToArray());
+                    case AxisDataType.GroupDelay:
+                        double[] phase = Unwrap(h.Select(v => v.Phase).ToArray());
+                        return new OmDataArray(f, Enumerable.Range(0, f.Length).Select(i =>
+                        {
+                            int a = Math.Max(0, i - 1), b = Math.Min(f.Length - 1, i + 1);
+                            return b == a ? 0 : -(phase[b] - phase[a]) / (2 * Math.PI * (f[b] - f[a]));
+                        }).ToArray());
+                    default:
+                        double[] impulse = response.ImpulseResponses[ch];
+                        return new OmDataArray(Enumerable.Range(0, impulse.Length).Select(i => i / response.SampleRate).ToArray(), impulse);
+                }
+            }).ToArray();
+            return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+        }
+
+        /// <summary>Phases (radians) made continuous: each step of more than π between neighbours taken as a turn.</summary>
+        private static double[] Unwrap(double[] phase)
+        {
+            var result = (double[])phase.Clone();
+            for (int i = 1; i < result.Length; i++)
+                result[i] -= 2 * Math.PI * Math.Round((result[i] - result[i - 1]) / (2 * Math.PI));
+            return result;
+        }
+
+        /// <summary>
+        /// The impedance of each driver (its name, the frequencies, the impedance): from the drive
+        /// and sense voltages, or one of them against the chirp played, as the test configuration
+        /// says, against the sense resistance: Z = R·(Vdrive − Vsense) / Vsense.
+        /// </summary>
+        private List<Tuple<string, double[], Complex[]>> Impedances(ChirpBaseSettingsKind chirp, OmDataChannelCollection input)
+        {
+            if (_impedances?.Item1 == input)
+                return _impedances.Item2;
+            ImpedanceMeasureAndChannelSettingsKind channels = chirp.ImpedanceAnalysisSettings.ChannelSettings;
+            ImpedanceMeasurementType configuration = channels.TestConfiguration.Value;
+            int n = ChirpLength(chirp);
+            double rate = RateOf(input);
+            Complex[][] heard = Transforms(input, n);
+            ChirpResponse response = configuration == ImpedanceMeasurementType.VdrvrAndVsense ? null : Respond(chirp, input);
+            var drivers = new List<Tuple<string, double[], Complex[]>>();
+            foreach (DriverChannelSettingsKind driver in channels.Drivers.Items)
+            {
+                int drive = Math.Min(driver.VdrvrChannel.Value, input.ChannelCount - 1), sense = Math.Min(driver.VsenseChannel.Value, input.ChannelCount - 1);
+                double resistance = driver.ExternalResistance.Value;
+                double peak = chirp.Generator.Ampl.LevelOf(0) * Math.Sqrt(2);
+                if (response == null)
+                {
+                    int[] bins = ChirpBins(ChirpBand(chirp, heard[drive], rate));
+                    drivers.Add(Tuple.Create(driver.Name.Value, bins.Select(k => k * rate / n).ToArray(),
+                        bins.Select(k => resistance * (heard[drive][k] / heard[sense][k] - 1)).ToArray()));
+                }
+                else if (configuration == ImpedanceMeasurementType.VsenseOnly)
+                    drivers.Add(Tuple.Create(driver.Name.Value, response.Frequencies, response.Responses[sense].Select(h => resistance * (peak / h - 1)).ToArray()));
+                else
+                    drivers.Add(Tuple.Create(driver.Name.Value, response.Frequencies, response.Responses[drive].Select(h => resistance * h / (peak - h)).ToArray()));
+            }
+            _impedances = Tuple.Create(input, drivers);
+            return drivers;
+        }
+
+        /// <summary>
+        /// The Thiele-Small parameters of each driver for the measurement's Thiele-Small tables,
+        /// fitted (ThieleSmall.ComputeFreeAirTsParams) to its impedance over the fit range (the
+        /// chirp's range, or the one set), with its DC resistance found or the one set; a driver
+        /// whose fit fails has none. Nothing for a measurement that works none out.
+        /// </summary>
+        private IEnumerable<StatebaseChange> ThieleSmallChanges(OmDataChannelCollection input)
+        {
+            ChirpBaseSettingsKind chirp = RunChirp;
+            ThieleSmallResultKind[] tables = ResultList.Items.OfType<ThieleSmallResultKind>().ToArray();
+            ImpedanceAnalysisSettingsKind analysis = chirp?.ImpedanceAnalysisSettings;
+            if (tables.Length == 0 || analysis == null || !analysis.CanMeasureImpedance || !analysis.CalcTsPars.Value || input.ChannelCount == 0)
+                return Enumerable.Empty<StatebaseChange>();
+            bool custom = analysis.FitRangeType.Value == CurveFitRangeType.Custom;
+            double fitMin = custom ? analysis.FitMinFreq.Value : chirp.Generator.StartFreqClipped.Value;
+            double fitMax = custom ? analysis.FitMaxFreq.Value : chirp.Generator.StopFreqClipped.Value;
+            double? dcResistance = analysis.ReType.Value == ThieleSmallReType.Fixed ? analysis.Dcr.Value : (double?)null;
+            ThieleSmallModelFit model = analysis.ModelFit.Value == ThieleSmallModelFit.Standard ? ThieleSmallModelFit.LinearModel : analysis.ModelFit.Value;
+            ThieleSmallMetaData[] data = Impedances(chirp, input).Select(driver =>
+            {
+                var parameters = new ThieleSmallMetaData(driver.Item1);
+                double[] fit = ThieleSmall.ComputeFreeAirTsParams(driver.Item2, driver.Item3.Select(z => z.Real).ToArray(), driver.Item3.Select(z => z.Imaginary).ToArray(),
+                    fitMin, fitMax, dcResistance, model, out APError error);
+                if (error != ThieleSmall.Success)
+                    return parameters;
+                ThieleSmallParameter[] names = ThieleSmall.ParametersOf(model);
+                Func<ThieleSmallParameter, double> value = p => fit[Array.IndexOf(names, p)];
+                double f01 = value(ThieleSmallParameter.f01), f02 = value(ThieleSmallParameter.f02);
+                double qms = Math.Sqrt(f01 * f02) / (f02 - f01);
+                double qes = qms * value(ThieleSmallParameter.Re) / value(ThieleSmallParameter.R02);
+                parameters[ThieleSmallParameter.Fs] = Math.Sqrt(f01 * f02);
+                parameters[ThieleSmallParameter.Qms] = qms;
+                parameters[ThieleSmallParameter.Qes] = qes;
+                parameters[ThieleSmallParameter.Qts] = qms * qes / (qms + qes);
+                parameters[ThieleSmallParameter.Re] = value(ThieleSmallParameter.Re);
+                parameters[ThieleSmallParameter.Res] = value(ThieleSmallParameter.R02);
+                parameters[ThieleSmallParameter.Le] = value(ThieleSmallParameter.L2);
+                return parameters;
+            }).ToArray();
+            return tables.Select(t => (StatebaseChange)new ScalarChange(t.DriverData, data));
+        }
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om;
+using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// Running a stepped sweep: the generator steps through the sweep's points (its frequency,
+    /// level or DC offset, as the sweep's unit names), each step is acquired, and each XY result
+    /// gets one point a step on each channel: its data axis read at that step as the meter of the
+    /// same axis reads it, against the step's value (or another reading, for an X axis that is
+    /// one, such as the measured level).
+    /// </summary>
+    public abstract partial class MeasurementContextKind
+    {
+        /// <summary>One step of the last sweep: the value the generator was set to and the inputs acquired at it.</summary>
+        private sealed class SweepStep
+        {
+            public SweepStep(double value, double? frequency, double? level, OmDataChannelCollection input)
+            {
+                Value = value;
+                Frequency = frequency;
+                Level = level;
+                Input = input;
+            }
+
+            public double Value { get; }
+
+            /// <summary>The frequency and level the step played in place of the generator's, or null.</summary>
+            public double? Frequency { get; }
+
+            public double? Level { get; }
+
+            public OmDataChannelCollection Input { get; }
+
+            /// <summary>The step's signals, one a channel, kept for every result's readings so that each is analyzed once.</summary>
+            public ChannelSignal[] Signals { get; set; }
+        }
+
+        /// <summary>The steps the running sweep acquired; null while no sweep runs.</summary>
+        private List<SweepStep> _sweepSteps;
+
+        /// <summary>
+        /// What a run plays and acquires: each step of a stepped sweep (the last step's inputs
+        /// returned), the chirp of a chirp measurement, the frames of a measurement's FFT, or
+        /// else one reading's length of the generator.
+        /// </summary>
+        private OmDataChannelCollection AcquireRun(MeasurementProgressEventHandler progress)
+        {
+            SweepParamsBase sweep = SteppedSweep;
+            if (sweep != null)
+                return AcquireSweep(sweep, progress);
+            ChirpBaseSettingsKind chirp = RunChirp;
+            if (chirp != null)
+                return AcquireChirp(chirp);
+            return OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunLength, InputChannelCount);
+        }
+
+        /// <summary>The samples a run takes of each input (or of each file it analyzes): one chirp, the FFT's frames, or one reading.</summary>
+        private int RunLength
+        {
+            get
+            {
+                ChirpBaseSettingsKind chirp = RunChirp;
+                FftSettings fft = RunFft;
+                return chirp != null ? ChirpLength(chirp) : fft != null ? FftSampleCount(fft) : RunSampleCount;
+            }
+        }
+
+        /// <summary>The base unit of the unit a result's graph shows on its X or data axis, which its XY data is held in.</summary>
+        private static Unit AxisUnit(ResultKindBase result, bool ofXAxis)
+        {
+            return (ofXAxis ? result.Graph.XAxis : result.Graph.DataAxis).DisplayUnit.Value.GetBaseUnit();
+        }
+
+        /// <summary>Lets go of what a run acquired and worked out once its results are stored.</summary>
+        private void EndRun()
+        {
+            _sweepSteps = null;
+            _chirpResponse = null;
+            _impedances = null;
+        }
+
+        /// <summary>
+        /// The points a stepped sweep measurement steps its generator through: the sweep held by
+        /// the measurement, its settings or its generator (not an outer nested sweep, not a
+        /// chirp's range); null for a measurement that does not step.
+        /// </summary>
+        protected virtual SweepParamsBase SteppedSweep
+        {
+            get
+            {
+                var owners = new[] { this, GetChild("Settings") as CollectionKind, GetChild("Generator") as CollectionKind };
+                return owners.Where(o => o != null).SelectMany(o => o.Children).OfType<SweepParamsBase>().FirstOrDefault();
+            }
+        }
+
+        /// <summary>
+        /// The values a sweep steps through, in the unit of its From: its table (Custom), the
+        /// preferred numbers of its ISO R series between its ends, or its points spaced evenly on
+        /// a log or linear scale.
+        /// </summary>
+        internal static double[] SweepPoints(SweepParamsBase sweep)
+        {
+            double from = sweep.FromClipped.Value, to = sweep.ToClipped.Value;
+            switch (sweep.StepType.Value)
+            {
+                case SweepStepType.Custom:
+                    return (sweep.SourceValues.Value ?? new double[0]).Select(sweep.Clip).ToArray();
+                case SweepStepType.ISO_R:
+                    int perDecade = 10 << (int)sweep.IsoRSpacing.Value;
+                    double lo = Math.Min(from, to), hi = Math.Max(from, to);
+                    int first = (int)Math.Ceiling(Math.Log10(lo) * perDecade - 1e-9), last = (int)Math.Floor(Math.Log10(hi) * perDecade + 1e-9);
+                    double[] series = Enumerable.Range(first, Math.Max(0, last - first + 1)).Select(i => Math.Pow(10, i / (double)perDecade)).ToArray();
+                    return from <= to ? series : series.Reverse().ToArray();
+                default:
+                    int points = sweep.Points.Value;
+                    bool log = sweep.StepType.Value == SweepStepType.Log && from > 0 && to > 0;
+                    return Enumerable.Range(0, points).Select(i => Interpolation.GraphIdx2XValue(i, from, to, points, log)).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Steps the generator through the sweep and acquires each step: a whole number of
+        /// cycles of the step's frequency, about as long as one reading. Returns the last step's inputs.
+        /// </summary>
+        private OmDataChannelCollection AcquireSweep(SweepParamsBase sweep, MeasurementProgressEventHandler progress)
+        {
+            double[] points = SweepPoints(sweep);
+            if (points.Length == 0)
+                throw ApiExtensions.MakeException(APError.SweepPointsNotDefined);
+            Unit unit = sweep.From.Unit;
+            var steps = new List<SweepStep>();
+            for (int i = 0; i < points.Length; i++)
+            {
+                double value = points[i];
+                double? frequency = unit == Unit.Hertz ? value : (double?)null;
+                double? level = unit == Unit.Volts ? value : unit == Unit.VoltDc ? 0 : (double?)null;
+                double offset = unit == Unit.VoltDc ? value : 0;
+                double played = frequency ?? (RunGenerator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
+                int cycles = Math.Max(1, (int)Math.Round(played * RunSampleCount / RunSampleRate));
+                int length = Math.Max(1, (int)Math.Round(cycles * RunSampleRate / played));
+                steps.Add(new SweepStep(value, frequency, level, OmManager.Instance.Acquire(GeneratorOutputs(length, frequency, level, offset), RunSampleRate, length, InputChannelCount)));
+                progress?.Invoke(50 * (i + 1) / points.Length, Name.Value);
+            }
+            _sweepSteps = steps;
+            return steps[steps.Count - 1].Input;
+        }
+
+        /// <summary>
+        /// The XY result of a sweep: a point a step on each channel, the reading of the result's
+        /// data axis (<see cref="ReadingSignals"/>, with the step's frequency and level where the
+        /// generator plays) against the step's value, or against the level read at the step for
+        /// a result over the measured level. Null while no sweep runs or for a result not read at
+        /// each step.
+        /// </summary>
+        private OmDataChannelCollection ComputeSweep(ResultKindBase result, int index)
+        {
+            List<SweepStep> steps = _sweepSteps;
+            MeasurementResultType type = result.ResultType;
+            if (steps == null || type.DisplayType != ResultDisplayType.Xy)
+                return null;
+            var y = new double[steps.Count][];
+            var x = new double[steps.Count][];
+            for (int i = 0; i < steps.Count; i++)
+            {
+                ChannelSignal[] signals = ReadingSignals(steps[i].Input, result);
+                foreach (ChannelSignal signal in signals.Where(s => !double.IsNaN(s.GeneratorLevel)))
+                {
+                    signal.GeneratorFrequency = steps[i].Frequency ?? signal.GeneratorFrequency;
+                    signal.GeneratorLevel = steps[i].Level ?? signal.GeneratorLevel;
+                }
+                if (steps[i].Signals == null)
+                    steps[i].Signals = signals;
+                for (int ch = 0; ch < signals.Length; ch++)
+                {
+                    steps[i].Signals[ch].Harmonics = signals[ch].Harmonics;
+                    steps[i].Signals[ch].Reference = signals[ch].Reference == null ? null : steps[i].Signals[Array.IndexOf(signals, signals[ch].Reference)];
+                }
+                signals = steps[i].Signals;
+                y[i] = signals.Select(s => s.Reading(type.DataAxis)).ToArray();
+                x[i] = signals.Select(s => type.XAxis == AxisDataType.MeasuredLevel ? s.Reading(AxisDataType.Level) : steps[i].Value).ToArray();
+            }
+            OmDataChannelCollection first = steps[0].Input;
+            OmDataArray[] arrays = Enumerable.Range(0, first.ChannelCount).Select(ch => new OmDataArray(x.Select(r => r[ch]).ToArray(), y.Select(r => r[ch]).ToArray())).ToArray();
+            return new OmDataChannelCollection(first.ChannelNames, arrays, AxisUnit(result, true), ReadingUnit(result), DateTime.Now, double.NaN, DataType.Measured) { DataIndex = index };
+        }
+    }
+}

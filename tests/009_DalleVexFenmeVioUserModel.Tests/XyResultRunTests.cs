@@ -1,0 +1,134 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Numerics;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModel.Application;
+using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.Processing.Vector;
+using Xunit;
+
+namespace DalleVex.FenmeVio.UserModel.Tests
+{
+    /// <summary>The XY results of sweeps, spectra and chirps, measured on the stand-in's loopback or read from a WAV file.</summary>
+    public class XyResultRunTests
+    {
+        private static AppendedGraphResultBase Graph(MeasurementContextItemProxy item, MeasurementResultType type)
+        {
+            return (AppendedGraphResultBase)item.GetMeasurement(true).ResultCollection[type];
+        }
+
+        [Fact]
+        public void ASteppedFrequencySweepReadsTheGeneratorsLevelAtEachOfItsPoints()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SteppedFrequencySweep);
+            var context = (SteppedFrequencySweepContext)item.ContextRecord;
+            context.SweepParams.Points.Value = 10;
+            context.Generator.On.Value = true;
+            foreach (double volts in new[] { 0.4, 0.2 })
+            {
+                context.Generator.Ampl.Amplitude[0].Value = volts;
+                item.Run();
+
+                AppendedGraphResultBase level = Graph(item, MeasurementResultType.LevelVsFrequency);
+                double[] frequencies = level.GetXValues(0, -1, "Hz");
+                Assert.Equal(10, frequencies.Length);
+                Assert.Equal(20, frequencies[0], 6);
+                Assert.Equal(20000, frequencies[9], 3);
+                Assert.All(level.GetYValues(0, -1, "V"), v => Assert.Equal(volts, v, 3));
+            }
+        }
+
+        [Fact]
+        public void TheSpectrumOfASignalAnalyzerPeaksAtTheGeneratorsFrequencyAtItsLevel()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SignalAnalyzer);
+            var context = (SignalAnalyzerContext)item.ContextRecord;
+            context.Settings.FftLength.Value = 48000;
+            context.Generator.On.Value = true;
+            context.Generator.Ampl.Amplitude[0].Value = 0.4;
+
+            item.Run();
+
+            AppendedGraphResultBase spectrum = Graph(item, MeasurementResultType.FFTSpectrum);
+            double[] levels = spectrum.GetYValues(0, -1, "V");
+            int peak = Array.IndexOf(levels, levels.Max());
+            Assert.Equal(1000, spectrum.GetXValues(0, -1, "Hz")[peak], 6);
+            Assert.Equal(0.4, levels[peak], 4);
+        }
+
+        [Fact]
+        public void TheLoopedBackFrequencyResponseOfAChirpIsFlatAtTheGeneratorsLevel()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.FrequencyResponse);
+            ChirpBaseSettingsKind settings = ((FrequencyResponseContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            settings.Generator.Ampl.Amplitude[0].Value = 0.4;
+
+            item.Run();
+
+            AppendedGraphResultBase gain = Graph(item, MeasurementResultType.GainVsFrequency);
+            double[] frequencies = gain.GetXValues(0, -1, "Hz");
+            Assert.InRange(frequencies.Length, 100, 1000);
+            Assert.InRange(frequencies.Min(), 20, 21);
+            Assert.InRange(frequencies.Max(), 19000, 20000);
+            Assert.All(gain.GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 3));
+            Assert.All(Graph(item, MeasurementResultType.LevelVsFrequency).GetYValues(1, -1, "V"), v => Assert.Equal(0.4, v, 3));
+        }
+
+        [Fact]
+        public void TheThieleSmallTableHoldsTheParametersOfTheDriverWhoseImpedanceAFileHolds()
+        {
+            // A driver of Re 6 Ω and a 30 Ω resonance with half-power points at 40 and 60 Hz, 0.5 mH, in series with the
+            // 0.1 Ω sense resistance; its drive voltage is a second of tones from 20 Hz to 20 kHz, the sense voltage what it drives through.
+            double fs = Math.Sqrt(40 * 60), q = fs / 20;
+            int[] tones = Enumerable.Range(0, 120).Select(i => (int)Math.Round(20 * Math.Pow(1000, i / 119.0))).Distinct().ToArray();
+            var random = new Random(3);
+            double[] phases = tones.Select(t => random.NextDouble() * 2 * Math.PI).ToArray();
+            Func<double, Complex> impedance = f => 6 + 30 / new Complex(1, q * (f / fs - fs / f)) + new Complex(0, 2 * Math.PI * f * 0.5e-3);
+            Complex[] through = tones.Select(f => 0.1 / (0.1 + impedance(f))).ToArray();
+            var drive = new double[48000];
+            var sense = new double[48000];
+            for (int j = 0; j < tones.Length; j++)
+            {
+                for (int n = 0; n < drive.Length; n++)
+                {
+                    double w = 2 * Math.PI * tones[j] * n / 48000.0 + phases[j];
+                    drive[n] += 0.01 * Math.Sin(w);
+                    sense[n] += 0.01 * through[j].Magnitude * Math.Sin(w + through[j].Phase);
+                }
+            }
+            string file = Path.Combine(Path.GetTempPath(), "driver-" + Guid.NewGuid() + ".wav");
+            try
+            {
+                WriteWaveFile.QuantizeAndWriteWaveFile(48000, drive.Length, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { drive, sense }, null);
+                MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ImpedanceThieleSmall);
+                ChirpBaseSettingsKind settings = ((ImpedanceThieleSmallContext)item.ContextRecord).Settings;
+                settings.AutoSweepTime.Value = false;
+                settings.Duration.Value = 1;
+                var measurement = (ImpedanceThieleSmallMeasurement)item.GetMeasurement(true);
+                measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
+
+                measurement.AnalyzeFiles();
+
+                var table = (ThieleSmallResult)measurement.ThieleSmall;
+                Assert.Equal("Driver1", table.ColumnLabels[1]);
+                Assert.Equal(fs, table.GetValues(ThieleSmallParameter.Fs)[0], 1);
+                Assert.Equal(6, table.GetValues(ThieleSmallParameter.Re)[0], 2);
+                Assert.Equal(q, table.GetValues(ThieleSmallParameter.Qms)[0], 2);
+                Assert.Equal(q * 6 / 30, table.GetValues(ThieleSmallParameter.Qes)[0], 2);
+                Assert.Equal(0.5e-3, table.GetValues(ThieleSmallParameter.Le)[0], 5);
+                AppendedGraphResultBase magnitude = Graph(item, MeasurementResultType.ImpedanceMagnitude);
+                Assert.Equal(tones, magnitude.GetXValues(0, -1, "Hz").Select(f => (int)Math.Round(f)));
+                Assert.Equal(impedance(tones[20]).Magnitude, magnitude.GetYValues(0, -1, "")[20], 3);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
