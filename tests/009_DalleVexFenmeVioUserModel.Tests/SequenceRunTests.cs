@@ -10,6 +10,7 @@ using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.Om.Csm;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
 using Xunit;
 
 namespace DalleVex.FenmeVio.UserModel.Tests
@@ -161,6 +162,23 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             // The retry starts again from the measurement that failed.
             Assert.Equal(new[] { "Disconnect the device" }, _prompts);
             Assert.Empty(_errors);
+        }
+
+        [Fact]
+        public void TheSetDeviceDelayStepSetsTheSignalPathsDeviceDelayToTheDelayItMeasures()
+        {
+            _delay.Delay.Value = 0;
+            var step = new SetDeviceDelayStepKind();
+            step.MeasuredChannel.Value = 1;
+            _judged.SequenceSteps.Add(step);
+            DoubleKind deviceDelay = step.SetupContext.DeviceDelay;
+            deviceDelay.Value = 0.25;
+
+            _project.RunWithErrorReporting(null, null, false);
+
+            Assert.Empty(_errors);
+            // The stand-in loops its outputs back to its inputs without delay.
+            Assert.Equal(0, deviceDelay.Value, 9);
         }
 
         [Fact]

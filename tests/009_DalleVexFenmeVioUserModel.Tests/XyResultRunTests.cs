@@ -130,5 +130,53 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 File.Delete(file);
             }
         }
+        /// <summary>Analyzes a 24-bit WAV file at 48 kHz of the channels given in place of the inputs, and reads the measurement's delay meter in seconds on each.</summary>
+        private static double[] DelaysReadFromFile(MeasurementContextItemProxy item, params double[][] channels)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "delay-" + Guid.NewGuid() + ".wav");
+            try
+            {
+                WriteWaveFile.QuantizeAndWriteWaveFile(48000, channels[0].Length, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, channels, null);
+                BaseMeasurement measurement = item.GetMeasurement(true);
+                measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
+                measurement.AnalyzeFiles();
+                return ((MeterResult)measurement.ResultCollection[MeasurementResultType.GroupDelayMeter]).GetValues().GetValues("s");
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ADelayCalibrationReadsTheDelayOfThePulseOnEachChannelOfAFile()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.DelayCalibration);
+            var early = new double[4800];
+            var late = new double[4800];
+            early[24] = 0.5;
+            late[120] = 0.5;
+
+            double[] delays = DelaysReadFromFile(item, early, late);
+
+            Assert.Equal(0.5e-3, delays[0], 9);
+            Assert.Equal(2.5e-3, delays[1], 9);
+        }
+
+        [Fact]
+        public void AChirpDelayCalibrationReadsTheDelayOfTheChirpOnEachChannelOfAFile()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.DelayChirpCalibration);
+            ChirpBaseSettingsKind settings = ((DelayChirpCalibrationContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            double[] chirp = settings.Generator.MakeChirp(settings.EffectiveDuration, 0.5);
+            Func<int, double[]> delayed = lag => Enumerable.Range(0, chirp.Length).Select(i => chirp[(i - lag + chirp.Length) % chirp.Length]).ToArray();
+
+            double[] delays = DelaysReadFromFile(item, delayed(0), delayed(240));
+
+            Assert.Equal(0, delays[0], 9);
+            Assert.Equal(5e-3, delays[1], 9);
+        }
     }
 }

@@ -76,6 +76,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             { MeasurementType.SampleRate, new[] { MeasurementResultType.SampleRateMeter } },
             { MeasurementType.TedsData, new[] { MeasurementResultType.TedsDataTable } },
             { MeasurementType.SignalAcquisition, new[] { MeasurementResultType.AcquiredWaveform } },
+            { MeasurementType.DelayCalibration, new[] { MeasurementResultType.GroupDelayMeter } },
+            { MeasurementType.DelayChirpCalibration, new[] { MeasurementResultType.GroupDelayMeter, MeasurementResultType.PhaseVsFrequency } },
             { MeasurementType.DutDelay, new[] { MeasurementResultType.DelaySecondsMeter, MeasurementResultType.CorrelationVsTime, MeasurementResultType.AcquiredWaveform } },
             { MeasurementType.TransferFunction, new[] { MeasurementResultType.FFTSpectrum, MeasurementResultType.FFTSpectrumReference, MeasurementResultType.AmplitudeSpectralDensity, MeasurementResultType.AmplitudeSpectralDensityReference, MeasurementResultType.PowerSpectralDensity, MeasurementResultType.PowerSpectralDensityReference, MeasurementResultType.FrfImpulseResponse, MeasurementResultType.AcquiredWaveform, MeasurementResultType.ReferenceWaveform, MeasurementResultType.DelaySecondsMeter, MeasurementResultType.FrfMagnitudeSpectrum, MeasurementResultType.FrfPhaseSpectrum, MeasurementResultType.FrfRealSpectrum, MeasurementResultType.FrfImaginarySpectrum, MeasurementResultType.Coherence, MeasurementResultType.CorrelationVsTime } },
             { MeasurementType.AnsiS322ImdFrequencySweep, new[] { MeasurementResultType.TotalDifferenceFrequencyDistortionAnsi, MeasurementResultType.DifferenceFrequencyDistortionAnsi } },

@@ -51,9 +51,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             ChirpGeneratorKind generator = chirp.Generator;
             double[] unit = generator.MakeChirp(chirp.EffectiveDuration, 1);
-            double[][] outputs = Enumerable.Range(0, generator.EffectiveOutputChannelCount.Value)
-                .Select(ch => generator.IsChannelOutput(ch) ? unit.Select(v => v * generator.Ampl.LevelOf(ch) * Math.Sqrt(2)).ToArray() : new double[unit.Length]).ToArray();
-            return OmManager.Instance.Acquire(outputs, generator.SampleRate.Value, unit.Length, InputChannelCount);
+            return OmManager.Instance.Acquire(StimulusOutputs(generator, unit), generator.SampleRate.Value, unit.Length, InputChannelCount);
         }
 
         /// <summary>The response of each input to the chirp, as the results of a chirp measurement read it.</summary>
@@ -126,13 +124,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             {
                 Complex[] h = Enumerable.Range(0, n).Select(k => band[Math.Min(k, n - k)] ? heard[ch][k] / stimulus[k] : Complex.Zero).ToArray();
                 double[] impulse = Fft.Inverse(h).Select(v => v.Real).ToArray();
-                int delay = 0;
-                for (int i = 1; i < n; i++)
-                {
-                    if (Math.Abs(impulse[i]) > Math.Abs(impulse[delay]))
-                        delay = i;
-                }
-                response.Delays[ch] = (delay > n / 2 ? delay - n : delay) / rate;
+                int lag = PeakLag(impulse), delay = (lag + n) % n;
+                response.Delays[ch] = lag / rate;
                 if (chirp.Acquisition.UseAutoDelayCompensation.Value)
                 {
                     h = h.Select((v, k) => v * Complex.FromPolarCoordinates(1, 2 * Math.PI * ((long)k * delay % n) / n)).ToArray();

@@ -245,7 +245,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (own != null)
                 return own;
             if (type.DisplayType == ResultDisplayType.Meter)
-                return MeterData(result, input);
+                return DelayData(result, input) ?? MeterData(result, input);
             if (type.DisplayType == ResultDisplayType.VerticalBar)
                 return DistortionProductData(result, input);
             bool overTime = type.XAxis == AxisDataType.Time || type.XAxis == AxisDataType.ScopeTime || type.XAxis == AxisDataType.WaveformTime;

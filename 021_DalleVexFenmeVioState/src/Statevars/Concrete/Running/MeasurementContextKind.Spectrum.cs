@@ -179,8 +179,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 var folded = new double[period];
                 for (int i = 0; i < heard.Length; i++)
                     folded[i % period] += heard[i];
-                Complex[] a = Fft.Transform(folded), b = Fft.Transform(played);
-                double[] correlation = Fft.Inverse(a.Select((v, k) => Complex.Conjugate(v) * b[k]).ToArray()).Select(v => v.Real).ToArray();
+                double[] correlation = CrossCorrelation(folded, played);
                 lag = Array.IndexOf(correlation, correlation.Max());
             }
             return Enumerable.Range(0, length).Select(i => played[(i + lag) % period]).ToArray();

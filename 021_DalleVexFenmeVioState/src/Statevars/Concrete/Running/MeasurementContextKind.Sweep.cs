@@ -60,6 +60,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ChirpBaseSettingsKind chirp = RunChirp;
             if (chirp != null)
                 return AcquireChirp(chirp);
+            double[] stimulus = DelayStimulus;
+            if (stimulus != null)
+                return OmManager.Instance.Acquire(StimulusOutputs(RunGenerator, stimulus), RunSampleRate, stimulus.Length, InputChannelCount);
             return OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunLength, InputChannelCount);
         }
 
@@ -70,7 +73,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             {
                 ChirpBaseSettingsKind chirp = RunChirp;
                 FftSettings fft = RunFft;
-                return chirp != null ? ChirpLength(chirp) : fft != null ? FftSampleCount(fft) : RunSampleCount;
+                return chirp != null ? ChirpLength(chirp) : fft != null ? FftSampleCount(fft) : DelayStimulus?.Length ?? RunSampleCount;
             }
         }
 

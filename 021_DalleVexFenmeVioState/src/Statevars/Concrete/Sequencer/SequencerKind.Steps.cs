@@ -5,6 +5,8 @@ using System.Linq;
 using System.Threading;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
@@ -32,6 +34,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     break;
                 case ExportResultDataStepKind export:
                     export.Export(progress);
+                    break;
+                case SetDeviceDelayStepKind deviceDelay:
+                    double[] stimulus = deviceDelay.Settings.Stimulus(MeasurementContextKind.RunSampleRate);
+                    OmDataChannelCollection heard = OmManager.Instance.Acquire(MeasurementContextKind.StimulusOutputs(deviceDelay.Settings.Generator, stimulus),
+                        MeasurementContextKind.RunSampleRate, stimulus.Length, deviceDelay.MeasuredChannel.Value + 1);
+                    ChangeBatch.Commit(new ScalarChange(deviceDelay.SetupContext.DeviceDelay,
+                        MeasurementContextKind.Delays(stimulus, heard)[Math.Min(deviceDelay.MeasuredChannel.Value, heard.ChannelCount - 1)]));
                     break;
                 case ShellStepKind shell:
                     shell.Execute();

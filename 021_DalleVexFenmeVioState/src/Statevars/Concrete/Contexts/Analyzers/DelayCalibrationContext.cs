@@ -26,6 +26,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Whether the input runs at the output's rate.</summary>
         public BoolKind InputRateTracksOutput { get; }
 
+        /// <summary>The pulse: one sample of peak 1, then silence to a run's length.</summary>
+        protected override double[] DelayStimulus
+        {
+            get
+            {
+                var pulse = new double[RunSampleCount];
+                pulse[0] = 1;
+                return pulse;
+            }
+        }
+
         /// <summary>Whether the stimulus is shaped to be seen on an oscilloscope.</summary>
         public BoolKind ScopeFriendlyWaveform { get; }
     }

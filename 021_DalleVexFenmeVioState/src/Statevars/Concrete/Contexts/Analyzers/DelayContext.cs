@@ -18,5 +18,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             // A recording cannot hold an encoded stream: the delay is measured on PCM.
             AddRecordFileSettings(false);
         }
+
+        /// <summary>The settings' sequence, played and measured against.</summary>
+        protected override double[] DelayStimulus
+        {
+            get { return Settings.Stimulus(RunSampleRate); }
+        }
+
+        protected override GeneratorKind RunGenerator
+        {
+            get { return Settings.Generator; }
+        }
     }
 }

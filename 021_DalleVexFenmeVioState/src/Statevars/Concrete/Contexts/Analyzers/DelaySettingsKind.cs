@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Om;
@@ -33,6 +35,33 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         public DelayGeneratorKind Generator { get; }
+
+        /// <summary>
+        /// The stimulus of peak 1 at <paramref name="rate"/>: one maximum length sequence (a
+        /// linear feedback shift register of 14 to 17 stages for the 16k to 128k lengths) or
+        /// pseudo-random sequence of that length, of ±1, then silence to the acquisition length.
+        /// </summary>
+        public double[] Stimulus(double rate)
+        {
+            int order = 14 + (int)SequenceLength.Value;
+            int[][] taps = { new[] { 14, 13, 12, 2 }, new[] { 15, 14 }, new[] { 16, 15, 13, 4 }, new[] { 17, 14 } };
+            int length = (1 << order) - 1;
+            var stimulus = new double[Math.Max(length, (int)Math.Round(AcquisitionLengthSeconds.Value * rate))];
+            var random = new Random(order);
+            int register = 1;
+            for (int i = 0; i < length; i++)
+            {
+                if (SequenceType.Value == DelayStimulusType.PRS)
+                {
+                    stimulus[i] = random.Next(2) == 0 ? -1 : 1;
+                    continue;
+                }
+                stimulus[i] = (register & 1) == 0 ? -1 : 1;
+                int feedback = taps[order - 14].Aggregate(0, (bit, tap) => bit ^ (register >> (order - tap)));
+                register = (register >> 1) | ((feedback & 1) << (order - 1));
+            }
+            return stimulus;
+        }
 
         public EnumKind<DelayStimulusType> SequenceType { get; }
 
