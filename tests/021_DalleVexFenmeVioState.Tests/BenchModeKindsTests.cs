@@ -205,22 +205,45 @@ namespace DalleVex.FenmeVio.State.Tests
         [Fact]
         public void TheScopeMonitorShowsTheAcquiredWaveformAndItsLevelAndFrequencyInTheIdleWork()
         {
-            SignalPathSetupContext setup = OmManager.Instance.Statebase.ActiveSetup;
-            setup.Generator.On.Value = true;
-            setup.Generator.Ampl.TrackFirst.Value = true;
-            setup.Generator.Ampl.Amplitude[0].Value = 0.4;
-            setup.Generator.Frequency.Variable.Value = 2000;
             ScopeMonitorResultsCollectionKind scope = OmManager.Instance.Statebase.ScopeMonitor.Results[0];
-            OmManager.Instance.FinishStartup();
-            OmManager.Instance.StartMonitors();
-            OmManager.Instance.EnableStreaming(true);
 
-            OmManager.Instance.DoIdleWork();
+            ReadTheMonitorsOfTheGenerated2kHzSignal();
 
             OmDataChannelCollection waveform = scope.MonitorWaveformResultConfig.AppendedData.AllData.Single();
             Assert.Equal(0.4 * Math.Sqrt(2), waveform[0].YValues.Max(), 2);
             Assert.Equal(0.4, scope.LevelMeter.Data.Value.AsMeter()[0], 2);
             Assert.Equal(2000, scope.FrequencyMeter.Data.Value.AsMeter()[1], 0);
+        }
+
+        [Fact]
+        public void TheFftMonitorShowsTheSpectrumOfTheAcquiredSignalInTheIdleWork()
+        {
+            FftMonitorResultKind monitor = OmManager.Instance.Statebase.FftSpectrumMonitor.SpectrumResults[0];
+            monitor.FftLength.Value = FFTLength.FFT_4096;
+            monitor.WindowType.Value = WindowType.FlatTop;
+
+            ReadTheMonitorsOfTheGenerated2kHzSignal();
+
+            var spectrum = monitor.AppendedData.AllData.Single()[0];
+            int peak = Array.IndexOf(spectrum.YValues.ToArray(), spectrum.YValues.Max());
+            Assert.Equal(4096 / 2 + 1, spectrum.Length);
+            Assert.InRange(spectrum.XValues[peak], 2000 - 48000 / 4096.0, 2000 + 48000 / 4096.0);
+            Assert.Equal(0.4, spectrum.YValues[peak], 2);
+        }
+
+        /// <summary>The generator plays 0.4 V at 2 kHz, and the idle work reads the started monitors once.</summary>
+        private static void ReadTheMonitorsOfTheGenerated2kHzSignal()
+        {
+            SignalPathSetupContext setup = OmManager.Instance.Statebase.ActiveSetup;
+            setup.Generator.On.Value = true;
+            setup.Generator.Ampl.TrackFirst.Value = true;
+            setup.Generator.Ampl.Amplitude[0].Value = 0.4;
+            setup.Generator.Frequency.Variable.Value = 2000;
+            OmManager.Instance.FinishStartup();
+            OmManager.Instance.StartMonitors();
+            OmManager.Instance.EnableStreaming(true);
+
+            OmManager.Instance.DoIdleWork();
         }
 
         [Fact]

@@ -166,7 +166,7 @@ namespace DalleVex.FenmeVio.State.Facade
         /// <summary>
         /// The idle work (once <see cref="FinishStartup"/> has run): the instrument's aux control outputs follow Statebase.GpoData, its inputs (Statebase.GpiData)
         /// and faults are read, and once the monitors run and streaming is on, its real-time status
-        /// (Statebase.RealTimeStatus) and, while the signal monitors are on, the scope monitor's and the bench meters' readings.
+        /// (Statebase.RealTimeStatus) and, while the signal monitors are on, the scope and FFT monitors' and the bench meters' readings.
         /// </summary>
         public void DoIdleWork()
         {
@@ -182,6 +182,7 @@ namespace DalleVex.FenmeVio.State.Facade
             if (_monitorsStarted && _streaming && Statebase.SignalMonitorsEnabled.Value && !HardwareConnectionLost && !ThrottledNow())
             {
                 Statebase.ReadScopeMonitor();
+                Statebase.ReadFftMonitor();
                 Statebase.BenchMode.ReadMeters();
             }
         }

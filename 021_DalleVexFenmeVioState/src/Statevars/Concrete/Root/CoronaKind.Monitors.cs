@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om.Common;
 using DalleVex.Om.HwPrimitives.CoronaDown;
 using DalleVex.Om.StatebaseServices;
@@ -81,7 +82,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         internal void ReadScopeMonitor()
         {
-            SignalPathSetupContext setup = OperatingMode.Value == TelviRixOperatingMode.BenchMode ? BenchMode.SignalPaths.ActiveSignalPath.Value?.SignalPathSetup : ActiveSetup;
+            SignalPathSetupContext setup = MonitoredSetup;
             ScopeMonitorResultsCollectionKind results = ScopeMonitor.Results[0];
             if (setup == null || !results.IsActive.Value)
                 return;
@@ -89,6 +90,25 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             var changes = new List<StatebaseChange> { new ScalarChange(results.MonitorWaveformResultConfig.Data, setup.Waveform(acquired, null, 0)) };
             changes.AddRange(new[] { results.LevelMeter, results.ThdNRatioMeter, results.FrequencyMeter }.Select(meter => BenchModeKind.MeterReadingChange(setup, acquired, meter)));
             ChangeBatch.Commit(changes);
+        }
+
+        /// <summary>
+        /// One reading of the FFT monitor (the idle work's, while the signal monitors are on): the
+        /// first input of the signal path shown is acquired, and its spectrum taken by the
+        /// monitor's FFT length, window and averages.
+        /// </summary>
+        internal void ReadFftMonitor()
+        {
+            SignalPathSetupContext setup = MonitoredSetup;
+            FftMonitorResultKind spectrum = FftSpectrumMonitor.SpectrumResults[0];
+            if (setup != null && spectrum.IsInputActive.Value)
+                ChangeBatch.Commit(new ScalarChange(spectrum.Data, setup.MonitorSpectrum(spectrum)));
+        }
+
+        /// <summary>The signal path the monitors show: the bench's in bench mode, whose monitor panel shows them, else the active one.</summary>
+        private SignalPathSetupContext MonitoredSetup
+        {
+            get { return OperatingMode.Value == TelviRixOperatingMode.BenchMode ? BenchMode.SignalPaths.ActiveSignalPath.Value?.SignalPathSetup : ActiveSetup; }
         }
 
         /// <summary>

@@ -39,11 +39,28 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     case SignalAnalyzerSettingsKind analyzer:
                         return new FftSettings { Length = analyzer.FftLength.Value, Window = analyzer.WindowType.Value, Averages = analyzer.Averages.Value, Synchronous = analyzer.AveragingType.Value == AveragingType.Synchronous };
                     case TransferFunctionSettingsKind transfer:
-                        return new FftSettings { Length = int.Parse(transfer.FFTLength.Value.ToString().Substring("FFT_".Length)), Window = transfer.WindowType.Value, Averages = transfer.Averages.Value };
+                        return new FftSettings { Length = LengthOf(transfer.FFTLength.Value), Window = transfer.WindowType.Value, Averages = transfer.Averages.Value };
                     default:
                         return null;
                 }
             }
+        }
+
+        /// <summary>The number of samples an FFT length names.</summary>
+        private static int LengthOf(FFTLength length)
+        {
+            return int.Parse(length.ToString().Substring("FFT_".Length));
+        }
+
+        /// <summary>
+        /// One reading of the FFT monitor's spectrum (the idle work's): a frame of the monitor's
+        /// FFT length for each of its averages is acquired, and the spectrum taken through its
+        /// window and averaged as a measurement's FFT spectrum is.
+        /// </summary>
+        internal Data MonitorSpectrum(FftMonitorResultKind monitor)
+        {
+            var fft = new FftSettings { Length = LengthOf(monitor.FftLength.Value), Window = monitor.WindowType.Value, Averages = monitor.Averages.Value };
+            return Appended(ComputeSpectrum(monitor, AcquireReading(fft.Length * fft.Averages), 0, fft), null);
         }
 
         /// <summary>The samples a measurement with an FFT acquires on each input: a frame of the FFT length for each average.</summary>
@@ -66,11 +83,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 .Select(i => f * fft.Length + i < samples.Length ? samples[f * fft.Length + i] * window[i] : 0))).ToArray();
         }
 
-        /// <summary>The FFT-based XY result on each channel; null for a result that is not one or a measurement without FFT settings.</summary>
-        private OmDataChannelCollection ComputeSpectrum(ResultKindBase result, OmDataChannelCollection input, int index)
+        /// <summary>The FFT-based XY result on each channel, by the measurement's FFT settings or those given; null for a result that is not one or a measurement without FFT settings.</summary>
+        private OmDataChannelCollection ComputeSpectrum(ResultKindBase result, OmDataChannelCollection input, int index, FftSettings fft = null)
         {
             MeasurementResultType type = result.ResultType;
-            FftSettings fft = RunFft;
+            fft = fft ?? RunFft;
             if (fft == null || type.DisplayType != ResultDisplayType.Xy || input.ChannelCount == 0)
                 return null;
             double rate = RateOf(input);
