@@ -80,6 +80,42 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheSecondHarmonicOfAChirpThroughASquaredTermReadsOverTheBandAndTheLoopedBackChirpReadsClean()
+        {
+            // y = x + 0.2·x² of the chirp x at peak 0.5: its second harmonic is 0.2·0.5²/2 = 0.025 peak, 5 % of the fundamental.
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ContinuousSweep);
+            ChirpBaseSettingsKind settings = ((ContinuousSweepContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            double[] distorted = settings.Generator.MakeChirp(1, 0.5).Select(x => x + 0.2 * x * x).ToArray();
+            string file = Path.Combine(Path.GetTempPath(), "chirp-" + Guid.NewGuid() + ".wav");
+            try
+            {
+                WriteWaveFile.QuantizeAndWriteWaveFile(48000, distorted.Length, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { distorted }, null);
+                var measurement = (ContinuousSweepMeasurement)item.GetMeasurement(true);
+                measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
+
+                measurement.AnalyzeFiles();
+
+                AppendedGraphResultBase h2 = Graph(item, MeasurementResultType.DistortionProductRatioVsFrequency), thd = Graph(item, MeasurementResultType.ThdRatioVsFrequency);
+                double[] frequencies = h2.GetXValues(0, -1, "Hz");
+                Assert.InRange(frequencies.Min(), 40, 41);
+                Assert.InRange(frequencies.Max(), 8500, 9000);
+                Assert.All(h2.GetYValues(0, -1, "%"), v => Assert.InRange(v, 4.9, 5.1));
+                Assert.All(thd.GetYValues(0, -1, "%"), v => Assert.InRange(v, 4.9, 5.1));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            settings.Generator.Ampl.Amplitude[0].Value = 0.4;
+            item.Run();
+
+            Assert.All(Graph(item, MeasurementResultType.ThdRatioVsFrequency).GetYValues(0, -1, "%"), v => Assert.InRange(v, 0, 0.05));
+        }
+
+        [Fact]
         public void TheThieleSmallTableHoldsTheParametersOfTheDriverWhoseImpedanceAFileHolds()
         {
             // A driver of Re 6 Ω and a 30 Ω resonance with half-power points at 40 and 60 Hz, 0.5 mH, in series with the

@@ -264,10 +264,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             get
             {
-                return Enumerable.Range(2, MaxHarmonic - 1)
-                    .Where(h => Harmonics == null ? h <= DefaultHighestHarmonic : h - 2 < Harmonics.Length && Harmonics[h - 2])
-                    .Where(h => h * Fit.Frequency <= UpperBandEdge);
+                return HarmonicsIn(Harmonics, Fit.Frequency, UpperBandEdge);
             }
+        }
+
+        /// <summary>The harmonic numbers of <paramref name="harmonics"/> (entry 0 is H2; null for H2 to H10) of a fundamental at <paramref name="fundamental"/> that lie up to <paramref name="upperEdge"/>.</summary>
+        internal static IEnumerable<int> HarmonicsIn(bool[] harmonics, double fundamental, double upperEdge)
+        {
+            return Enumerable.Range(2, MaxHarmonic - 1)
+                .Where(h => harmonics == null ? h <= DefaultHighestHarmonic : h - 2 < harmonics.Length && harmonics[h - 2])
+                .Where(h => h * fundamental <= upperEdge);
         }
 
         private double UpperBandEdge

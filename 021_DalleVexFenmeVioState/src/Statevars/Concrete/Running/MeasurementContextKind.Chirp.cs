@@ -34,6 +34,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         private Tuple<OmDataChannelCollection, List<Tuple<string, double[], Complex[]>>> _impedances;
 
+        private Tuple<OmDataChannelCollection, double[][][]> _harmonics;
+
         /// <summary>The settings of a chirp measurement; null for a measurement that plays no chirp.</summary>
         private ChirpBaseSettingsKind RunChirp
         {
@@ -67,6 +69,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             public double[][] ImpulseResponses;
 
             public double[] Delays;
+
+            /// <summary>For each input, where in its impulse response the linear response's peak lies (0 with its delay made up for).</summary>
+            public int[] Peaks;
 
             public double SampleRate;
         }
@@ -120,6 +125,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             response.Responses = new Complex[heard.Length][];
             response.ImpulseResponses = new double[heard.Length][];
             response.Delays = new double[heard.Length];
+            response.Peaks = new int[heard.Length];
             for (int ch = 0; ch < heard.Length; ch++)
             {
                 Complex[] h = Enumerable.Range(0, n).Select(k => band[Math.Min(k, n - k)] ? heard[ch][k] / stimulus[k] : Complex.Zero).ToArray();
@@ -131,6 +137,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     h = h.Select((v, k) => v * Complex.FromPolarCoordinates(1, 2 * Math.PI * ((long)k * delay % n) / n)).ToArray();
                     impulse = Enumerable.Range(0, n).Select(i => impulse[(i + delay) % n]).ToArray();
                 }
+                else
+                    response.Peaks[ch] = delay;
                 response.Responses[ch] = bins.Select(k => h[k]).ToArray();
                 response.ImpulseResponses[ch] = impulse;
             }
@@ -160,6 +168,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                         : type.DataAxis == AxisDataType.ImpedanceReal ? (Func<Complex, double>)(z => z.Real) : z => z.Imaginary;
                     return new OmDataChannelCollection(drivers.Select(d => d.Item1).ToArray(), drivers.Select(d => new OmDataArray(d.Item2, d.Item3.Select(part).ToArray())).ToArray(),
                         AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+                case AxisDataType.ThdLevel:
+                case AxisDataType.ThdRatio:
+                case AxisDataType.DistortionProductLevel:
+                case AxisDataType.DistortionProductRatio:
+                case AxisDataType.HOHD:
+                    return ChirpDistortion(result, chirp, input, index);
                 case AxisDataType.Level:
                 case AxisDataType.Gain:
                 case AxisDataType.RelativeLevel:
@@ -201,6 +215,77 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 }
             }).ToArray();
             return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+        }
+
+        /// <summary>
+        /// A distortion result of a chirp on each input, over the fundamental's frequency: the
+        /// harmonics the result chooses (HOHD: its range; the distortion product: the first chosen)
+        /// from <see cref="HarmonicResponses"/>, their rms sum (or the one product) as a level, or
+        /// against the fundamental (IEEE) or the fundamental and all harmonics (IEC); at the
+        /// frequencies whose chosen harmonics lie in the chirp's range. The deconvolution's band
+        /// edges ring into the harmonics' windows: harmonics within a sixth of an octave of the
+        /// top, and fundamentals in the chirp's lowest octave, are left out.
+        /// </summary>
+        private OmDataChannelCollection ChirpDistortion(ResultKindBase result, ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int index)
+        {
+            AxisDataType axis = result.ResultType.DataAxis;
+            ChirpResponse response = Respond(chirp, input);
+            double top = Math.Min(Math.Max(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value), response.SampleRate / 2) * Math.Pow(2, -1.0 / 6);
+            double bottom = 2 * Math.Min(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value);
+            var hohd = result as HohdRatioXyResultKind;
+            bool[] chosen = hohd != null ? Enumerable.Range(2, ChannelSignal.MaxHarmonic - 1).Select(h => h >= hohd.MinHarmonic.Value && h <= hohd.MaxHarmonic.Value).ToArray() : Harmonics(result);
+            DistortionRatioCalculation calculation = (result as ThdXyResultKind)?.Calculation.Value ?? (result as DistortionProductResultKind)?.Calculation.Value ?? DistortionRatioCalculation.IEEE;
+            bool product = axis == AxisDataType.DistortionProductLevel || axis == AxisDataType.DistortionProductRatio;
+            bool level = axis == AxisDataType.ThdLevel || axis == AxisDataType.DistortionProductLevel;
+            double[] f = response.Frequencies;
+            int[] kept = Enumerable.Range(0, f.Length).Where(i => f[i] >= bottom && ChannelSignal.HarmonicsIn(chosen, f[i], top).Any()).ToArray();
+            if (_harmonics?.Item1 != input)
+                _harmonics = Tuple.Create(input, Enumerable.Range(0, input.ChannelCount).Select(ch => HarmonicResponses(chirp, response, ch, top)).ToArray());
+            OmDataArray[] arrays = Enumerable.Range(0, input.ChannelCount).Select(ch =>
+            {
+                double[][] harmonics = _harmonics.Item2[ch];
+                return new OmDataArray(kept.Select(i => f[i]).ToArray(), kept.Select(i =>
+                {
+                    int[] taken = ChannelSignal.HarmonicsIn(chosen, f[i], top).Take(product ? 1 : int.MaxValue).ToArray();
+                    double sum = Math.Sqrt(taken.Sum(h => harmonics[h][i] * harmonics[h][i]));
+                    double fundamental = harmonics[1][i];
+                    double all = Math.Sqrt(Enumerable.Range(1, ChannelSignal.MaxHarmonic).Where(h => h * f[i] <= top).Sum(h => harmonics[h][i] * harmonics[h][i]));
+                    return level ? sum : sum / (calculation == DistortionRatioCalculation.IEC ? all : fundamental);
+                }).ToArray());
+            }).ToArray();
+            return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+        }
+
+        /// <summary>
+        /// The rms level of each harmonic (entry 1 the fundamental, up to H20) of input
+        /// <paramref name="channel"/> at each of the response's frequencies, where the harmonic lies
+        /// up to <paramref name="top"/> (0 beyond). A log chirp's harmonic k answers ahead of its
+        /// linear response by the chirp's length times ln k / ln(f2/f1): each is cut out of the impulse
+        /// response up to half way to its neighbours, tapered by half Hann windows, and its
+        /// transform read at k times the fundamental's frequency.
+        /// </summary>
+        private static double[][] HarmonicResponses(ChirpBaseSettingsKind chirp, ChirpResponse response, int channel, double top)
+        {
+            double[] impulse = response.ImpulseResponses[channel];
+            int n = impulse.Length;
+            double[] f = response.Frequencies;
+            double spread = n / Math.Abs(Math.Log(chirp.Generator.StopFreqClipped.Value / chirp.Generator.StartFreqClipped.Value));
+            Func<int, double> ahead = k => spread * Math.Log(Math.Max(k, 0.5));
+            var levels = new double[ChannelSignal.MaxHarmonic + 1][];
+            levels[0] = new double[f.Length];
+            for (int k = 1; k <= ChannelSignal.MaxHarmonic; k++)
+            {
+                int centre = (int)Math.Round(response.Peaks[channel] - ahead(k));
+                int before = Math.Max(1, (int)((ahead(k + 1) - ahead(k)) / 2)), after = Math.Max(1, (int)((ahead(k) - ahead(k - 1)) / 2));
+                double[] rising = Fft.Window(WindowType.Hann, 2 * before), falling = Fft.Window(WindowType.Hann, 2 * after);
+                var cut = new double[n];
+                for (int i = -before; i < after; i++)
+                    cut[(i + n) % n] = impulse[((centre + i) % n + n) % n] * (i < 0 ? rising[before + i] : falling[after + i]);
+                Complex[] spectrum = Fft.Transform(cut);
+                int order = k;
+                levels[k] = f.Select(v => order * v > top ? 0 : spectrum[(int)Math.Round(order * v * n / response.SampleRate)].Magnitude / Math.Sqrt(2)).ToArray();
+            }
+            return levels;
         }
 
         /// <summary>Phases (radians) made continuous: each step of more than π between neighbours taken as a turn.</summary>
