@@ -11,6 +11,8 @@
 // setting FENMEVIO_TEDS names (MODULE:CHANNEL=HEX, the transducer's TEDS memory; several separated by ';').
 // Its Bluetooth radio finds the devices that the setting FENMEVIO_BLUETOOTH names (ADDRESS=NAME;...) and
 // opens a link to one of them; a link ends when the device leaves the setting.
+// Its digital input hears its digital output: the stream's sample rate, channel status, user bits and
+// audio info frame that the program has the output send.
 // DeviceBus.OpenDemo gives the same device for a model without a bus, for the program's demo mode.
 using System;
 using System.Collections.Generic;
@@ -89,6 +91,28 @@ namespace Instrument
         public int Type { get; }
         public int Code { get; }
         public DateTime Expiration { get; }
+    }
+
+    /// <summary>
+    /// What a digital audio stream carries beside its samples: its sample rate, the channel status
+    /// blocks of subframes A and B, the user bits (A's, then B's) and, on HDMI, the audio info frame.
+    /// </summary>
+    public sealed class DigitalStream
+    {
+        public DigitalStream(double sampleRate, byte[] channelStatusA, byte[] channelStatusB, byte[] userBits, byte[] audioInfoFrame)
+        {
+            SampleRate = sampleRate;
+            ChannelStatusA = (byte[])channelStatusA?.Clone();
+            ChannelStatusB = (byte[])channelStatusB?.Clone();
+            UserBits = (byte[])userBits?.Clone();
+            AudioInfoFrame = (byte[])audioInfoFrame?.Clone();
+        }
+
+        public double SampleRate { get; }
+        public byte[] ChannelStatusA { get; }
+        public byte[] ChannelStatusB { get; }
+        public byte[] UserBits { get; }
+        public byte[] AudioInfoFrame { get; }
     }
 
     /// <summary>An open instrument.</summary>
@@ -321,6 +345,18 @@ namespace Instrument
             CheckOpen();
             return Enumerable.Repeat(SampleRate, inputs).ToArray();
         }
+
+        private DigitalStream _digitalOutput;
+
+        /// <summary>What the digital output sends beside its samples; null while it sends no digital stream.</summary>
+        public DigitalStream DigitalOutput
+        {
+            get { CheckOpen(); return _digitalOutput; }
+            set { CheckOpen(); _digitalOutput = value; }
+        }
+
+        /// <summary>What the digital input receives: the digital output's stream, as the inputs hear the outputs; null (nothing to lock to) while none is sent.</summary>
+        public DigitalStream DigitalInput => DigitalOutput;
 
         /// <summary>Checks a licence file against the keys of the key box; this instrument holds none, so it refuses every file, saying why.</summary>
         public string CheckLicense(byte[] licenseFile)

@@ -204,6 +204,37 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheMetadataRecorderRecordsTheSampleRateAndStatusBitsTheDigitalOutputSends()
+        {
+            MeasurementContextItemProxy item = Add(NewProject(out _), MenuItem(MeasurementType.MetadataRecorder));
+            var context = (MetadataLogContext)item.ContextRecord;
+            context.Settings.SweepTime.Value = 0.3;
+            SignalPathSetupContext setup = context.SetupContext;
+            setup.OutputConnector.Value = OutputConnectorType.DigitalUnbalanced;
+            setup.InputSettings[0].InputConnector.Value = InputConnectorType.DigitalUnbalanced;
+            var log = (MetadataResult)item.GetMeasurement(true).ResultCollection[MeasurementResultType.Metadata];
+            log.MetadataFields[0].Field.Value = MetadataField.MeasuredSampleRate;
+            log.MetadataFields[1].Field.Value = MetadataField.CsA_SamplingFrequency;
+            foreach (var sent in new[] { Tuple.Create(44100.0, StatusBitsSamplingFrequencyConsumer.Frequency96k), Tuple.Create(96000.0, StatusBitsSamplingFrequencyConsumer.Frequency48k) })
+            {
+                setup.OutputSampleRate.Value = sent.Item1;
+                byte[] status = new byte[24];
+                status[3] = (byte)sent.Item2;
+                setup.SpdifOutput.CBytesA.Value = status;
+
+                item.Run();
+
+                object[,] rows = log.GetGridData();
+                Assert.Equal(3, rows.GetLength(0));
+                for (int r = 0; r < 3; r++)
+                {
+                    Assert.Equal(sent.Item1.ToString(), rows[r, 1]);
+                    Assert.Equal(DalleVex.Core.ResourceService.GetString(sent.Item2), rows[r, 2]);
+                }
+            }
+        }
+
+        [Fact]
         public void TheModulatedNoiseRatioIsTheNoiseAboveItsHighPassFilterAgainstTheLevelOfTheFileAnalyzed()
         {
             // 0.25 V at 1 kHz with 0.025 V at 1.5 kHz (no harmonic of it), 0.1 s at 48 kHz.

@@ -31,6 +31,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
         /// <summary>The fields the log shows, one per graph channel (an empty slot holds null).</summary>
         public MetadataFieldsArray MetadataFields => _kind.MetadataFields;
 
+        /// <summary>The metadata readings of the last run (no XY data), or null before one.</summary>
+        public override DalleVex.Om.Common.Data LatestReading => _kind.Data.Value;
+
         /// <summary>The readings of the last run, or null before one.</summary>
         public MetaDataResults Data => LatestReading as MetaDataResults;
 

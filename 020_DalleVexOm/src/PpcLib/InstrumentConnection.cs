@@ -545,6 +545,41 @@ namespace DalleVex.Om.PpcLib
             return new OmDataChannelCollection(names, data, Unit.s, Unit.V, DateTime.Now, double.NaN, DataType.Input);
         }
 
+
+        /// <summary>
+        /// Sets what the digital output sends beside its samples: its sample rate, the channel
+        /// status blocks of subframes A and B, the user bits (A's, then B's) and the HDMI audio
+        /// info frame; a rate of 0 sends no digital stream.
+        /// </summary>
+        public void SetDigitalOutput(double sampleRate, byte[] cBytesA, byte[] cBytesB, byte[] uBytes, byte[] audioInfoFrame)
+        {
+            if (_pipe == null)
+            {
+                throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
+            }
+            _pipe.SetDigitalOutput(sampleRate > 0 ? new Instrument.DigitalStream(sampleRate, cBytesA, cBytesB, uBytes, audioInfoFrame) : null);
+        }
+
+        /// <summary>
+        /// A metadata reading of an input that takes <paramref name="input"/>: a digital one
+        /// reads the stream it receives (its measured sample rate, channel status, user bits and
+        /// audio info frame), unlocked while it receives none; others read no metadata.
+        /// </summary>
+        public DigitalMetaData.DigitalMetaDataReading ReadDigitalMetadata(DigitalMetaData.InputType input)
+        {
+            if (_pipe == null)
+            {
+                throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
+            }
+            Instrument.DigitalStream received = input == DigitalMetaData.InputType.Digital ? _pipe.DigitalInput : null;
+            var values = new Dictionary<MetadataField, object>();
+            if (received != null)
+            {
+                values[MetadataField.MeasuredSampleRate] = received.SampleRate;
+            }
+            return new DigitalMetaData.DigitalMetaDataReading(DateTime.Now, input, input == DigitalMetaData.InputType.Digital && received == null, false,
+                received?.ChannelStatusA, received?.ChannelStatusB, received?.UserBits, received?.AudioInfoFrame, values);
+        }
         #endregion
 
         /// <summary>Closes the connection to the instrument.</summary>

@@ -166,7 +166,7 @@ namespace DalleVex.FenmeVio.State.Facade
         /// <summary>
         /// The idle work (once <see cref="FinishStartup"/> has run): the instrument's aux control outputs follow Statebase.GpoData, its inputs (Statebase.GpiData)
         /// and faults are read, and once the monitors run and streaming is on, its real-time status
-        /// (Statebase.RealTimeStatus) and, while the signal monitors are on, the scope and FFT monitors' and the bench meters' readings.
+        /// (Statebase.RealTimeStatus) and, while the signal monitors are on, the scope, FFT and metadata monitors' and the bench meters' readings.
         /// </summary>
         public void DoIdleWork()
         {
@@ -183,6 +183,7 @@ namespace DalleVex.FenmeVio.State.Facade
             {
                 Statebase.ReadScopeMonitor();
                 Statebase.ReadFftMonitor();
+                Statebase.ReadDigitalMetadata();
                 Statebase.BenchMode.ReadMeters();
             }
         }
@@ -218,6 +219,13 @@ namespace DalleVex.FenmeVio.State.Facade
             _instrument.PlayGenerator(generatorOutputs, sampleRate);
             CommitMultipleChanges(new[] { new ScalarChange(Statebase.GeneratorOn, true) });
         }
+
+        /// <summary>Sets what the instrument's digital output sends beside its samples (see InstrumentConnection.SetDigitalOutput).</summary>
+        public void SetDigitalOutput(double sampleRate, byte[] cBytesA, byte[] cBytesB, byte[] uBytes, byte[] audioInfoFrame) =>
+            _instrument.SetDigitalOutput(sampleRate, cBytesA, cBytesB, uBytes, audioInfoFrame);
+
+        /// <summary>A metadata reading of an input of the instrument (see InstrumentConnection.ReadDigitalMetadata).</summary>
+        public Om.DigitalMetaData.DigitalMetaDataReading ReadDigitalMetadata(Om.DigitalMetaData.InputType input) => _instrument.ReadDigitalMetadata(input);
 
         /// <summary>
         /// Plays the generator's samples (one array per output) on the instrument and acquires as

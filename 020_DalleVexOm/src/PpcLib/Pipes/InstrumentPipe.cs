@@ -124,6 +124,10 @@ namespace DalleVex.Om.PpcLib.Pipes
 
         public void StopPdmControlCodes() => Call(d => d.StopPdmControlCodes());
 
+        public void SetDigitalOutput(DigitalStream stream) => Call(d => d.DigitalOutput = stream);
+
+        public DigitalStream DigitalInput => Call(d => d.DigitalInput);
+
         public double[] MeasureInputRates(int inputs) => Call(d => d.MeasureInputRates(inputs));
 
         public System.Collections.Generic.KeyValuePair<string, string>[] BluetoothInquiry() => Call(d => d.BluetoothInquiry());

@@ -105,6 +105,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 ChangeBatch.Commit(new ScalarChange(spectrum.Data, setup.MonitorSpectrum(spectrum)));
         }
 
+        /// <summary>
+        /// One metadata reading of the digital input (the idle work's, while the signal monitors
+        /// are on), which the status bits, audio info frame and HDMI monitors show: of the signal
+        /// path shown (<see cref="SignalPathSetupContext.ReadDigitalMetadata"/>).
+        /// </summary>
+        internal void ReadDigitalMetadata()
+        {
+            SignalPathSetupContext setup = MonitoredSetup;
+            if (setup != null)
+                _digitalMetadata.Value = setup.ReadDigitalMetadata();
+        }
+
         /// <summary>The signal path the monitors show: the bench's in bench mode, whose monitor panel shows them, else the active one.</summary>
         private SignalPathSetupContext MonitoredSetup
         {

@@ -1,3 +1,8 @@
+using System.Linq;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.Facade;
+using DalleVex.Om.Common;
+using DalleVex.Om.DigitalMetaData;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
@@ -16,6 +21,28 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             SpdifOutput.CBytesA.ValueChanged += (s, e) => UpdateProfessionalMode();
             UpdateProfessionalMode();
+        }
+
+        /// <summary>
+        /// A metadata reading of the first input, as the instrument reports it: its digital output
+        /// first sends what this setup's does beside the samples (on an AES3, S/PDIF or HDMI
+        /// connector: the output sample rate, the channel status of subframes A and B, the user
+        /// bits of A (B's left clear) and, on HDMI, the audio info frame; no stream on the others), and the input
+        /// reads the stream it receives where it is digital.
+        /// </summary>
+        internal DigitalMetaDataReading ReadDigitalMetadata()
+        {
+            OutputConnectorType connector = OutputConnector.Value;
+            IHdmiOutputAdapter hdmi = connector == OutputConnectorType.DigitalHdmi ? HdmiOutput : connector == OutputConnectorType.DigitalHdmi2 ? (IHdmiOutputAdapter)Hdmi2Output : null;
+            bool aes = connector == OutputConnectorType.DigitalUnbalanced || connector == OutputConnectorType.DigitalBalanced || connector == OutputConnectorType.DigitalOptical;
+            if (hdmi != null)
+                OmManager.Instance.SetDigitalOutput(OutputSampleRate.Value, hdmi.CBytesA.Value, hdmi.CBytesA.Value, null, hdmi.AudioInfoFrame.Value);
+            else
+                OmManager.Instance.SetDigitalOutput(aes ? OutputSampleRate.Value : 0, SpdifOutput.CBytesA.Value, SpdifOutput.CBytesB.Value,
+                    SpdifOutput.UBytes.Value.Concat(new byte[SpdifOutputKind.ChannelStatusLength]).ToArray(), null);
+            SignalPathInputConnectorSettingsKind input = InputSettings[0];
+            return OmManager.Instance.ReadDigitalMetadata(input.EffectiveInputConnector.Value == InputConnectorType.None ? InputType.NoSignal
+                : input.IsInputDigital.Value ? InputType.Digital : InputType.Analog);
         }
 
         private void UpdateProfessionalMode()
