@@ -15,16 +15,20 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 {
     /// <summary>
     /// A custom processing plug-in as a DLL built on the SDK brings it (this assembly is copied into the plug-in folder):
-    /// the RMS level of each input times its Gain setting.
+    /// the RMS level of each input times its Gain setting, as a meter and a table, and the input's samples times it as XY data.
     /// </summary>
     public class GainPluginMeasurement : TelviRixCustomMeasurement
     {
         private readonly GainedLevelResult _level = new GainedLevelResult();
+        private readonly GainedWaveformResult _waveform = new GainedWaveformResult();
+        private readonly GainedLevelTable _table = new GainedLevelTable();
 
         public GainPluginMeasurement()
         {
             Properties.SetDouble("Gain", 1);
             AddResult(_level);
+            AddResult(_waveform);
+            AddResult(_table);
         }
 
         public override string Name => "Gained Level";
@@ -37,6 +41,44 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         {
             double gain = Properties.GetDouble("Gain");
             _level.Values = inputData.YValues.Select(ch => gain * Math.Sqrt(ch.Average(v => v * v))).ToArray();
+            _waveform.Data = new ProcessedXyData(inputData.YValues.Select(ch => inputData.XValues).ToArray(), inputData.YValues.Select(ch => ch.Select(v => gain * v).ToArray()).ToArray());
+            var rows = new string[_level.Values.Length, 2];
+            for (int ch = 0; ch < rows.GetLength(0); ch++)
+            {
+                rows[ch, 0] = "Ch" + (ch + 1);
+                rows[ch, 1] = _level.Values[ch].ToString("0.000");
+            }
+            _table.Data = new ProcessedTabularData(rows, _table.ColumnLabels, null);
+        }
+    }
+
+    /// <summary>The plug-in's XY result: each input's samples times the gain, over time.</summary>
+    public class GainedWaveformResult : TelviRixCustomMeasurementXyResult
+    {
+        public ProcessedXyData Data { get; set; }
+
+        public override string Name => "Gained Waveform";
+
+        public override void ValidatePropertyValues(IAPxComputeState state)
+        {
+        }
+
+        public override ProcessedXyData GetData() => Data;
+
+        public override TelviRixCustomResultAxisSettings ComputeXAxisSettings(IAPxComputeState state) => new TelviRixCustomResultAxisSettings("Time", "s", false, true, 0, 0.1, true);
+
+        public override TelviRixCustomResultAxisSettings ComputeDataAxisSettings(IAPxComputeState state) => new TelviRixCustomResultAxisSettings("Level", "V", false, true, -1, 1, true);
+    }
+
+    /// <summary>The plug-in's table: a row per input with its gained level.</summary>
+    public class GainedLevelTable : TelviRixCustomMeasurementTabularResult
+    {
+        public override string Name => "Gained Levels";
+
+        public override string[] ColumnLabels => new[] { "Channel", "Level (V)" };
+
+        public override void ValidatePropertyValues(IAPxComputeState state)
+        {
         }
     }
 
@@ -96,6 +138,13 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 item.Run();
 
                 Assert.Equal(0.5, level.GetValues().GetValues("V")[0], 3);
+                // Its XY and table results show its other outputs.
+                GraphPoint[] waveform = Assert.IsAssignableFrom<AppendedGraphResult>(measurement.ResultCollection.OfType<ICustomProcessingXyResult>().Single()).GetValues(InputChannelIndex.Ch1, -1, "s", "V");
+                Assert.Equal(4800, waveform.Length);
+                Assert.Equal(0.5 * Math.Sqrt(2), waveform.Max(p => p.Y), 3);
+                var table = Assert.IsAssignableFrom<TabularDataResult>(measurement.ResultCollection.OfType<ICustomProcessingTabularResult>().Single());
+                Assert.Equal(new[] { "Channel", "Level (V)" }, table.ColumnLabels);
+                Assert.Equal("0.500", table.GetValue(0, 1));
 
                 // The project keeps the measurement by its plug-in class, with its setting.
                 string fileName = Path.Combine(folder, "plugin." + model.Project.FileExtension);
