@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Core.Services;
-using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using Xunit;
 
 namespace DalleVex.FenmeVio.UserModel.Tests

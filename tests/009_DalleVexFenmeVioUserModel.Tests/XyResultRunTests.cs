@@ -42,6 +42,37 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void ASteppedFrequencySweepOfAFileReadsEachStepOfItsExternalSweepTable()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SteppedFrequencySweep);
+            var measurement = (SteppedFrequencySweepMeasurement)item.GetMeasurement(true);
+            string table = Path.Combine(Path.GetTempPath(), "sweep-" + Guid.NewGuid() + ".csv"), file = Path.ChangeExtension(table, ".wav");
+            try
+            {
+                File.WriteAllText(table, "Pilot Tone,True\nPilot Frequency,1000\nPilot Duration,0.3\nFrequency (Hz),Duration (s)\n100,0.2\n2000,0.3\n15000,0.2\n");
+                measurement.LoadSweepSignalFile(table, true);
+                SteppedFrequencySweepDefinition sweep = measurement.InternalSweepSignalDefinition;
+                // The pilot tone at 0.1 V, then each step at its own level, as the file plays them.
+                double[] levels = { 0.1, 0.2, 0.3, 0.4 }, ends = { 0.3, 0.5, 0.8, 1.0 };
+                double[] wave = ExternalSweepDefinition.SweepDefinition.CreateWaveform(48000, sweep.SweepPoints, sweep.SweepPointDurations, sweep.PilotToneFrequency, sweep.PilotToneDuration)
+                    .Select((v, n) => Math.Sqrt(2) * levels[Array.FindIndex(ends, e => n < e * 48000)] * v).ToArray();
+                WriteWaveFile.QuantizeAndWriteWaveFile(48000, wave.Length, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { wave }, null);
+                measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
+
+                measurement.AnalyzeFiles();
+
+                AppendedGraphResultBase level = Graph(item, MeasurementResultType.LevelVsFrequency);
+                Assert.Equal(new[] { 100.0, 2000, 15000 }, level.GetXValues(0, -1, "Hz"));
+                Assert.Equal(new[] { 0.2, 0.3, 0.4 }, level.GetYValues(0, -1, "V").Select(v => Math.Round(v, 3)));
+            }
+            finally
+            {
+                File.Delete(table);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void TheSpectrumOfASignalAnalyzerPeaksAtTheGeneratorsFrequencyAtItsLevel()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SignalAnalyzer);

@@ -36,7 +36,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 		/// <summary>The standard sweep selected (ExternalTable while a definition file is).</summary>
 		public IEnumKind_ReadOnly<FrequencySweepSignalType> SignalVar => _settings.Signal;
 
-		private bool IsExternal => _settings.Signal.Value == FrequencySweepSignalType.ExternalTable && _settings.SignalHandle.Value != null;
+		private bool IsExternal => _settings.IsExternal;
 
 		/// <summary>Only a definition file of the project is edited; the standard sweeps are fixed.</summary>
 		public bool CanEditSelectedSignal => InvokeServices.DoInvoke(() => IsExternal);
@@ -106,13 +106,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 		{
 			get
 			{
-				return InvokeServices.DoInvoke(() =>
-				{
-					ExternalSweepDefinition.SweepDefinition sweep = IsExternal
-						? ExternalSweepDefinition.SweepDefinition.ParseDefinitionInBlobHandle(_settings.SignalHandle.Value)
-						: ExternalSweepDefinition.Lookup(_settings.Signal.Value);
-					return new SteppedFrequencySweepDefinition(SelectedSignal, sweep, _unitRefs);
-				});
+				return InvokeServices.DoInvoke(() => new SteppedFrequencySweepDefinition(SelectedSignal, _settings.Definition, _unitRefs));
 			}
 		}
 

@@ -86,7 +86,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AnalyzingFiles = true;
             try
             {
-                Run(progress, () => ReadFiles(files));
+                Run(progress, () => ReadSweepFiles(files) ?? ReadFiles(files));
             }
             finally
             {
@@ -162,8 +162,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return (Math.Sin(2 * Math.PI * frequency * t) + ratio * Math.Sin(2 * Math.PI * square.Frequency2.Clipped.Value * t)) / Math.Sqrt(1 + ratio * ratio);
         }
 
-        /// <summary>The first samples of each file (a channel per file channel), at the files' rate or the fixed rate set.</summary>
-        private OmDataChannelCollection ReadFiles(string[] files)
+        /// <summary>The first samples of each file (a run's length, or <paramref name="length"/>; a channel per file channel), at the files' rate or the fixed rate set.</summary>
+        private OmDataChannelCollection ReadFiles(string[] files, int? length = null)
         {
             var channels = new List<double[]>();
             double rate = FileAnalysisSettings.AnalyzeFilesFixedSampleRate.Value;
@@ -172,7 +172,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 WaveReader.WaveFileInfo info = WaveReader.WaveReader.GetFileInfo(file);
                 if (FileAnalysisSettings.AnalyzeFilesSampleRateMode.Value != FileAnalysisSampleRateMode.Fixed)
                     rate = info.SampleRate;
-                double[,] samples = info.CreateReader().ReadSamples(Math.Min(RunLength, info.DurationInSamples), 1).Samples;
+                double[,] samples = info.CreateReader().ReadSamples(Math.Min(length ?? RunLength, info.DurationInSamples), 1).Samples;
                 for (int ch = 0; ch < samples.GetLength(0); ch++)
                     channels.Add(Enumerable.Range(0, samples.GetLength(1)).Select(i => samples[ch, i]).ToArray());
             }

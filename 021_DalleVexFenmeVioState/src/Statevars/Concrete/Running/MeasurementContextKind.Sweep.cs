@@ -158,6 +158,39 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
+        /// Analyzing files for a stepped frequency sweep: the files hold the sweep of the analyzer's
+        /// sweep table (<see cref="SteppedFrequencySweepSettingsKind.AnalyzerSignalSettings"/>) as
+        /// its waveform plays it: the pilot tone where the table has one, then each step's frequency
+        /// for the step's duration. Each step is cut out of the middle of its duration, a whole number
+        /// of cycles of its frequency about as long as one reading (at most half the step). Returns
+        /// the last step's samples; null for a measurement without a sweep table.
+        /// </summary>
+        private OmDataChannelCollection ReadSweepFiles(string[] files)
+        {
+            ExternalSweepDefinition.SweepDefinition table = (GetChild("Settings") as SteppedFrequencySweepSettingsKind)?.AnalyzerSignalSettings.Definition;
+            if (table == null)
+                return null;
+            OmDataChannelCollection all = ReadFiles(files, int.MaxValue);
+            double[][] time = Enumerable.Range(0, all.ChannelCount).Select(ch => all[ch].XValues.ToArray()).ToArray();
+            double rate = time[0].Length > 1 ? 1 / (time[0][1] - time[0][0]) : RunSampleRate;
+            double start = table.UsingPilotTone ? table.PilotFrequencyDuration : 0;
+            var steps = new List<SweepStep>();
+            for (int i = 0; i < table.RealToneFrequency.Length; i++)
+            {
+                double frequency = table.RealToneFrequency[i], duration = table.RealToneFrequencyDuration[i];
+                int cycles = Math.Max(1, (int)Math.Round(frequency * Math.Min(RunSampleCount / RunSampleRate, duration / 2)));
+                int length = (int)Math.Round(cycles * rate / frequency), first = (int)Math.Round((start + duration / 2) * rate) - length / 2;
+                OmDataArray[] arrays = Enumerable.Range(0, all.ChannelCount).Select(ch => new OmDataArray(time[ch].Skip(first).Take(length).ToArray(), all[ch].YValues.Skip(first).Take(length).ToArray())).ToArray();
+                steps.Add(new SweepStep(frequency, null, null, new OmDataChannelCollection(all.ChannelNames, arrays, all.XUnit, all.YUnit, all.EndTime, double.NaN, DataType.Input)));
+                start += duration;
+            }
+            if (steps.Count == 0)
+                throw ApiExtensions.MakeException(APError.SweepPointsNotDefined);
+            _sweepSteps = steps;
+            return steps[steps.Count - 1].Input;
+        }
+
+        /// <summary>
         /// The XY result of a sweep: a point a step on each channel, the reading of the result's
         /// data axis (<see cref="ReadingSignals"/>, with the step's frequency and level where the
         /// generator plays) against the step's value, or against the level read at the step for

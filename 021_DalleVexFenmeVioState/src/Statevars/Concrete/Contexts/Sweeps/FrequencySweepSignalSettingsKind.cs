@@ -25,5 +25,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The sweep definition file, or null for a standard sweep.</summary>
         public CustomKind<BlobHandle> SignalHandle { get; }
+
+        /// <summary>Whether a sweep definition file is selected.</summary>
+        public bool IsExternal
+        {
+            get { return Signal.Value == FrequencySweepSignalType.ExternalTable && SignalHandle.Value != null; }
+        }
+
+        /// <summary>The steps of the selected sweep: the definition file's table, or the standard sweep's.</summary>
+        public ExternalSweepDefinition.SweepDefinition Definition
+        {
+            get { return IsExternal ? ExternalSweepDefinition.SweepDefinition.ParseDefinitionInBlobHandle(SignalHandle.Value) : ExternalSweepDefinition.Lookup(Signal.Value); }
+        }
     }
 }

@@ -7,7 +7,7 @@ using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.Core.Services;
 
-namespace DalleVex.FenmeVio.UserModel.Measurements
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>
     /// Stepped frequency sweeps given as a table of steps (each a frequency held for a duration), with an optional
