@@ -25,6 +25,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         private ToneFit _fit;
         private Complex[] _spectrum;
+        private readonly Dictionary<int, Complex[]> _residues = new Dictionary<int, Complex[]>();
 
         public ChannelSignal(double[] samples, double sampleRate)
         {
@@ -184,13 +185,21 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Everything but the fundamental and DC, in the band and weighting.</summary>
         public double ThdNLevel
         {
-            get { return BandRms(Fft.Transform(Fit.Residue(1))); }
+            get { return BandRms(ResidueSpectrum(1)); }
         }
 
         /// <summary>Everything but the fundamental, its harmonics in the band and DC, in the band and weighting.</summary>
         public double NoiseLevel
         {
-            get { return BandRms(Fft.Transform(Fit.Residue(MaxHarmonic))); }
+            get { return BandRms(ResidueSpectrum(MaxHarmonic)); }
+        }
+
+        /// <summary>The transform of the samples less the fundamental and the harmonics up to <paramref name="highest"/>, worked out once for all readings.</summary>
+        private Complex[] ResidueSpectrum(int highest)
+        {
+            if (!_residues.TryGetValue(highest, out Complex[] spectrum))
+                _residues[highest] = spectrum = Fft.Transform(Fit.Residue(highest));
+            return spectrum;
         }
 
         /// <summary>The rms sum of the chosen harmonics that lie in the band.</summary>
