@@ -754,13 +754,13 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         {
         }
 
-        /// <summary>Writes the checked results with their sequence readings.</summary>
+        /// <summary>Writes the checked results, each with its own sequence reading (names may repeat, IDs do not).</summary>
         public virtual void SerializeReportResults(ReportSection measurementSection, ISequenceResultCollection sequenceResults)
         {
             if (!IncludeResultsInReport)
                 return;
             foreach (var result in ResultCollection.Where(r => r.Checked))
-                MeasurementReportHelper.SerializeMeasurementResult(result, (SequenceResult)sequenceResults?[result.Name], measurementSection);
+                MeasurementReportHelper.SerializeMeasurementResult(result, sequenceResults?.OfType<SequenceResult>().FirstOrDefault(s => s.ResultID == result.ResultID), measurementSection);
         }
 
         /// <summary>Writes the results of the extra section.</summary>

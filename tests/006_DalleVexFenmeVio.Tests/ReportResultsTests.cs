@@ -1,0 +1,54 @@
+using System.IO;
+using System.Linq;
+using System.Xml;
+using DalleVex.API;
+using DalleVex.FenmeVio.Reports;
+using DalleVex.FenmeVio.UserModel;
+using DalleVex.FenmeVio.UserModel.Application;
+using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModel.Results;
+using Xunit;
+
+namespace DalleVex.FenmeVio.Tests
+{
+    [Collection(nameof(ReportProject))]
+    public class ReportResultsTests
+    {
+        [Fact]
+        public void TwoMetersOfOneNameReportEachItsOwnReading()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "report-results-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            SequenceReport report = null;
+            try
+            {
+                var project = ReportProject.Create(folder, created => report = new SequenceReport(created), out _);
+                MeasurementContextItemProxy item = project.GetActiveSignalPath().MeasurementContextItems.Last();
+                BaseMeasurement measurement = item.GetMeasurement(true);
+                // A second Level Meter on the same input, whose upper limit of 0.1 V the generator's 0.25 V fails.
+                item.ContextRecord.ResultList.AddResultOnInput(0, MeasurementResultType.LevelMeter);
+                var second = (MeterResult)measurement.ResultCollection.Last(r => r.ResultType == MeasurementResultType.LevelMeter);
+                second.Checked = true;
+                second.Limits.Upper.SetValue(0, 0.1, "V");
+                second.Limits.Upper.Enabled = true;
+                item.Run();
+
+                var xml = new XmlDocument();
+                report.GetReportXmlDocument(report.GetRenderingOptions(true), true, xml);
+                XmlNodeList levels = xml.SelectNodes("//Result[@Name='Level Meter']");
+                Assert.Equal(2, levels.Count);
+                // Each reports its own reading: the first in dBV, the second in V and failing its limit.
+                Assert.Equal("-12.041 dBV", levels[0].SelectSingleNode("Readings/MeterReading[@Name='Ch1']/Reading/@Value").Value);
+                Assert.Null(levels[0].Attributes["ResultLabel"]);
+                Assert.Equal("250.000 mV", levels[1].SelectSingleNode("Readings/MeterReading[@Name='Ch1']/Reading/@Value").Value);
+                Assert.Equal("Result fail", levels[1].Attributes["ResultLabel"].Value);
+            }
+            finally
+            {
+                report?.Dispose();
+                Directory.Delete(folder, true);
+            }
+        }
+
+    }
+}
