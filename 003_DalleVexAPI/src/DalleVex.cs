@@ -1208,11 +1208,11 @@ namespace DalleVex.API
 		CMTST_Pin3,
 		SingleEnded,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		CmtstIecPin2,
-		CmtstIecPin3,
-		Type1,
 		Type2,
+		Type1 = Normal,
 		Cmtst = CMTST,
+		CmtstIecPin2 = CMTST_Pin2,
+		CmtstIecPin3 = CMTST_Pin3,
 	}
 }
 

@@ -50,5 +50,35 @@ namespace DalleVex.FenmeVio.Tests
             }
         }
 
+        [Fact]
+        public void TheSignalPathSetupWithACheckedResultIsReported()
+        {
+            SequenceReport report = null;
+            try
+            {
+                ProjectFile project = ReportProject.NewProject();
+                report = new SequenceReport(project);
+                MeasurementContextItemProxy item = project.GetActiveSignalPath().MeasurementContextItems.First();
+                var setup = (SignalPathSetupMeasurement)item.GetMeasurement(true);
+                setup.ResultCollection.Add(MeasurementResultType.LevelMeter).Checked = true;
+                var generator = ((DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.SignalPathSetupContext)item.ContextRecord).Generator;
+                generator.On.Value = true;
+                generator.Ampl.Amplitude[0].Value = 0.25;
+                item.Run();
+                generator.On.Value = false;
+
+                // The setup's section writes its balanced output's settings (its default configuration
+                // among them), then its results go into its verify-connections section.
+                var xml = new XmlDocument();
+                report.GetReportXmlDocument(report.GetRenderingOptions(true), true, xml);
+                XmlNode section = xml.SelectSingleNode("//Measurement[@Element='Setup']");
+                Assert.Equal("Verify connections", section.Attributes["FieldName"].Value);
+                Assert.Equal("250.000 mV", section.SelectSingleNode("Results/Result[@Name='Level Meter']/Readings/MeterReading[@Name='Ch1']/Reading/@Value").Value);
+            }
+            finally
+            {
+                report?.Dispose();
+            }
+        }
     }
 }

@@ -216,9 +216,7 @@ namespace DalleVex.FenmeVio.Reports
                     pathSection = new SignalPathReportSection(entry.Path.Name);
                     sections.AddSection(pathSection);
                 }
-                var section = pathSection.AddMeasurementSection(entry.Path.Name, measurement.Name, entry.Item.MeasurementType, entry.Index + 1);
-                measurement.SerializeReportSettings(section);
-                measurement.SerializeReportResults(section, measurement.SequenceResults);
+                measurement.SerializeReport(pathSection, entry.Index + 1);
                 bool passed = Passed(measurement);
                 summary?.AddMeasurement(entry.Path.SignalPathRecord, measurement.Name, entry.Item.MeasurementType,
                     ResourceService.GetString(passed ? LimitEvalType.Passed : LimitEvalType.Failed),

@@ -743,6 +743,24 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             WaveformFileSettings?.SerializeReportSettings(section);
         }
 
+        /// <summary>
+        /// Writes the measurement into its signal path's report section: a section titled <see cref="ReportSectionName"/>
+        /// with its settings and results, and, where it has one, a second section titled <see cref="ExtraReportSettingsSectionName"/>
+        /// with its extra settings and results; both read the sequence results of the last run.
+        /// </summary>
+        public void SerializeReport(SignalPathReportSection pathSection, int sequenceIndex)
+        {
+            ISequenceResultCollection sequenceResults = SequenceResults;
+            ReportSection section = pathSection.AddMeasurementSection(SignalPathName, ReportSectionName, Type, sequenceIndex);
+            SerializeReportSettings(section);
+            SerializeReportResults(section, sequenceResults);
+            if (string.IsNullOrEmpty(ExtraReportSettingsSectionName))
+                return;
+            ReportSection extra = pathSection.AddMeasurementSection(SignalPathName, ExtraReportSettingsSectionName, Type, sequenceIndex);
+            SerializeExtraReportSettings(extra);
+            SerializeExtraReportResults(extra, sequenceResults);
+        }
+
         /// <summary>Writes the measurement's own settings, in the order they were added.</summary>
         protected virtual void SerializeMeasurementSettings(ReportSection section)
         {
