@@ -111,13 +111,14 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
-        public void TheSecondHarmonicOfAChirpThroughASquaredTermReadsOverTheBandAndTheLoopedBackChirpReadsClean()
+        public void TheSecondHarmonicAndThdNOfAChirpThroughASquaredTermReadOverTheBandAndTheLoopedBackChirpReadsClean()
         {
             // y = x + 0.2·x² of the chirp x at peak 0.5: its second harmonic is 0.2·0.5²/2 = 0.025 peak, 5 % of the fundamental.
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ContinuousSweep);
             ChirpBaseSettingsKind settings = ((ContinuousSweepContext)item.ContextRecord).Settings;
             settings.AutoSweepTime.Value = false;
             settings.Duration.Value = 1;
+            settings.MeasureThdn.Value = true;
             double[] distorted = settings.Generator.MakeChirp(1, 0.5).Select(x => x + 0.2 * x * x).ToArray();
             string file = Path.Combine(Path.GetTempPath(), "chirp-" + Guid.NewGuid() + ".wav");
             try
@@ -134,6 +135,14 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 Assert.InRange(frequencies.Max(), 8500, 9000);
                 Assert.All(h2.GetYValues(0, -1, "%"), v => Assert.InRange(v, 4.9, 5.1));
                 Assert.All(thd.GetYValues(0, -1, "%"), v => Assert.InRange(v, 4.9, 5.1));
+                AppendedGraphResultBase thdn = Graph(item, MeasurementResultType.ThdNRatioVsFrequency), thdnLevel = Graph(item, MeasurementResultType.ThdNLevelVsFrequency);
+                frequencies = thdn.GetXValues(0, -1, "Hz");
+                Assert.InRange(frequencies.Min(), 30, 41);
+                Assert.InRange(frequencies.Max(), 13000, 13500);
+                // Where the second harmonic lies in the chirp's range: 0.025 peak, 5 % of the fundamental.
+                double[] ratios = thdn.GetYValues(0, -1, "%"), levels = thdnLevel.GetYValues(0, -1, "V");
+                Assert.All(Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] <= 10000), i => Assert.InRange(ratios[i], 4.9, 5.1));
+                Assert.All(Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] <= 10000), i => Assert.Equal(0.025 / Math.Sqrt(2), levels[i], 4));
             }
             finally
             {
@@ -144,6 +153,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             item.Run();
 
             Assert.All(Graph(item, MeasurementResultType.ThdRatioVsFrequency).GetYValues(0, -1, "%"), v => Assert.InRange(v, 0, 0.05));
+            Assert.All(Graph(item, MeasurementResultType.ThdNRatioVsFrequency).GetYValues(0, -1, "%"), v => Assert.InRange(v, 0, 0.1));
         }
 
         [Fact]

@@ -74,6 +74,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             public int[] Peaks;
 
             public double SampleRate;
+
+            /// <summary>The transforms of the chirp of peak 1 and of each input, over one chirp's length.</summary>
+            public Complex[] Stimulus;
+
+            public Complex[][] Heard;
         }
 
         /// <summary>The transforms of an acquisition's inputs over one chirp's length.</summary>
@@ -82,15 +87,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return Enumerable.Range(0, input.ChannelCount).Select(ch => Fft.Transform(input[ch].YValues.Take(length).Concat(Enumerable.Repeat(0.0, Math.Max(0, length - input[ch].Length))))).ToArray();
         }
 
-        /// <summary>Whether each bin up to half the rate lies in the chirp's range with energy in <paramref name="stimulus"/> (within 60 dB of its strongest bin there).</summary>
-        private static bool[] ChirpBand(ChirpBaseSettingsKind chirp, Complex[] stimulus, double rate)
+        /// <summary>
+        /// Whether each bin up to half the rate has energy in <paramref name="stimulus"/> (within 60 dB
+        /// of its strongest bin in the chirp's range), and lies in the chirp's range unless
+        /// <paramref name="beyondRange"/>.
+        /// </summary>
+        private static bool[] ChirpBand(ChirpBaseSettingsKind chirp, Complex[] stimulus, double rate, bool beyondRange = false)
         {
             int n = stimulus.Length;
             double from = Math.Min(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value);
             double to = Math.Max(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value);
             bool[] band = Enumerable.Range(0, n / 2 + 1).Select(k => k > 0 && k * rate / n >= from && k * rate / n <= to).ToArray();
             double strongest = Enumerable.Range(0, band.Length).Where(k => band[k]).Select(k => stimulus[k].Magnitude).DefaultIfEmpty(0).Max();
-            return band.Select((inRange, k) => inRange && stimulus[k].Magnitude >= strongest * 1e-3 && strongest > 0).ToArray();
+            return band.Select((inRange, k) => (inRange || beyondRange && k > 0) && stimulus[k].Magnitude >= strongest * 1e-3 && strongest > 0).ToArray();
         }
 
         /// <summary>The bins of <see cref="ChirpBand"/>, at most one every 1/48 octave.</summary>
@@ -106,9 +115,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// Each input against the chirp: the ratio of their transforms over the chirp's range, its
-        /// impulse response, and the delay at the impulse response's peak, made up for when the
-        /// acquisition is set to.
+        /// Each input against the chirp: the ratio of their transforms where the chirp has energy
+        /// (beyond its range too, so that the impulse response does not ring at the range's edges;
+        /// the results read the bins of its range), its impulse response, and the delay at the
+        /// impulse response's peak, made up for when the acquisition is set to.
         /// </summary>
         private ChirpResponse Respond(ChirpBaseSettingsKind chirp, OmDataChannelCollection input)
         {
@@ -118,10 +128,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[] played = chirp.Generator.MakeChirp(chirp.EffectiveDuration, 1);
             int n = played.Length;
             Complex[] stimulus = Fft.Transform(played);
-            bool[] band = ChirpBand(chirp, stimulus, rate);
-            int[] bins = ChirpBins(band);
-            var response = new ChirpResponse { Frequencies = bins.Select(k => k * rate / n).ToArray(), SampleRate = rate };
+            bool[] band = ChirpBand(chirp, stimulus, rate, true);
+            int[] bins = ChirpBins(ChirpBand(chirp, stimulus, rate));
             Complex[][] heard = Transforms(input, n);
+            var response = new ChirpResponse { Frequencies = bins.Select(k => k * rate / n).ToArray(), SampleRate = rate, Stimulus = stimulus, Heard = heard };
             response.Responses = new Complex[heard.Length][];
             response.ImpulseResponses = new double[heard.Length][];
             response.Delays = new double[heard.Length];
@@ -174,6 +184,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 case AxisDataType.DistortionProductRatio:
                 case AxisDataType.HOHD:
                     return ChirpDistortion(result, chirp, input, index);
+                case AxisDataType.ThdNLevel:
+                case AxisDataType.ThdNRatio:
+                    return chirp.MeasureThdn.Value ? ChirpThdN(result, chirp, input, index) : null;
                 case AxisDataType.Level:
                 case AxisDataType.Gain:
                 case AxisDataType.RelativeLevel:
@@ -222,9 +235,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// harmonics the result chooses (HOHD: its range; the distortion product: the first chosen)
         /// from <see cref="HarmonicResponses"/>, their rms sum (or the one product) as a level, or
         /// against the fundamental (IEEE) or the fundamental and all harmonics (IEC); at the
-        /// frequencies whose chosen harmonics lie in the chirp's range. The deconvolution's band
-        /// edges ring into the harmonics' windows: harmonics within a sixth of an octave of the
-        /// top, and fundamentals in the chirp's lowest octave, are left out.
+        /// frequencies whose chosen harmonics lie in the chirp's range. The harmonics' windows are
+        /// too short to resolve where the chirp starts and stops abruptly: harmonics within a sixth
+        /// of an octave of the top, and fundamentals in the chirp's lowest octave, are left out.
         /// </summary>
         private OmDataChannelCollection ChirpDistortion(ResultKindBase result, ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int index)
         {
@@ -257,35 +270,100 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
+        /// THD+N of a chirp on each input over the fundamental's frequency: the residual of the
+        /// response less its linear part (the chirp through the linear part of the impulse response,
+        /// <see cref="HarmonicImpulse"/>, at its delay), read around the time the chirp plays each
+        /// frequency, in a Hann window a sixth of an octave of the chirp long (at least two periods
+        /// of the frequency), its mean (DC) left out: its rms as a level, or against the linear
+        /// part's (IEEE) or the whole response's (IEC) in the same window. The linear part reaches
+        /// half an octave of the chirp to each side: frequencies whose window comes that near the
+        /// chirp's start or end, where it stops abruptly, are left out.
+        /// </summary>
+        private OmDataChannelCollection ChirpThdN(ResultKindBase result, ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int index)
+        {
+            ChirpResponse response = Respond(chirp, input);
+            double rate = response.SampleRate;
+            int n = response.Stimulus.Length;
+            double[] f = response.Frequencies;
+            DistortionRatioCalculation calculation = (result as ThdXyResultKind)?.Calculation.Value ?? DistortionRatioCalculation.IEC;
+            double spread = ChirpSpread(chirp, n), octave = Math.Abs(spread) * Math.Log(2);
+            Func<double, double> at = v => spread * Math.Log(v / chirp.Generator.StartFreqClipped.Value), half = v => Math.Max(octave / 12, rate / v);
+            double[] kept = f.Where(v => Math.Min(at(v), n - at(v)) - half(v) >= octave / 2).ToArray();
+            OmDataArray[] arrays = Enumerable.Range(0, input.ChannelCount).Select(ch =>
+            {
+                int lag = (int)Math.Round(response.Delays[ch] * rate);
+                Complex[] transform = Fft.Transform(HarmonicImpulse(chirp, response, ch, 1));
+                Complex[] linear = Enumerable.Range(0, n).Select(k => k == 0 ? Complex.Zero
+                    : transform[k] * response.Stimulus[k] * Complex.FromPolarCoordinates(1, -2 * Math.PI * ((long)k * ((lag % n + n) % n) % n) / n)).ToArray();
+                double[] fundamental = Fft.Inverse(linear).Select(v => v.Real).ToArray();
+                double[] residual = Fft.Inverse(response.Heard[ch].Select((v, k) => k == 0 ? Complex.Zero : v - linear[k]).ToArray()).Select(v => v.Real).ToArray();
+                return new OmDataArray(kept, kept.Select(v =>
+                {
+                    double centre = at(v), width = half(v);
+                    var window = Enumerable.Range((int)Math.Ceiling(centre - width), (int)(2 * width) + 1).Where(s => Math.Abs(s - centre) <= width)
+                        .Select(s => Tuple.Create(0.5 + 0.5 * Math.Cos(Math.PI * (s - centre) / width), ((s + lag) % n + n) % n)).ToArray();
+                    Func<Func<int, double>, double> power = sample =>
+                    {
+                        double mean = window.Sum(w => w.Item1 * sample(w.Item2)) / window.Sum(w => w.Item1);
+                        return window.Sum(w => w.Item1 * Math.Pow(sample(w.Item2) - mean, 2)) / window.Sum(w => w.Item1);
+                    };
+                    double noise = power(i => residual[i]);
+                    return Math.Sqrt(noise / (result.ResultType.DataAxis == AxisDataType.ThdNLevel ? 1
+                        : calculation == DistortionRatioCalculation.IEC ? power(i => residual[i] + fundamental[i]) : power(i => fundamental[i])));
+                }).ToArray());
+            }).ToArray();
+            return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+        }
+
+        /// <summary>
         /// The rms level of each harmonic (entry 1 the fundamental, up to H20) of input
         /// <paramref name="channel"/> at each of the response's frequencies, where the harmonic lies
-        /// up to <paramref name="top"/> (0 beyond). A log chirp's harmonic k answers ahead of its
-        /// linear response by the chirp's length times ln k / ln(f2/f1): each is cut out of the impulse
-        /// response up to half way to its neighbours, tapered by half Hann windows, and its
-        /// transform read at k times the fundamental's frequency.
+        /// up to <paramref name="top"/> (0 beyond): the transform of each harmonic's part of the
+        /// impulse response (<see cref="HarmonicImpulse"/>) read at k times the fundamental's frequency.
         /// </summary>
         private static double[][] HarmonicResponses(ChirpBaseSettingsKind chirp, ChirpResponse response, int channel, double top)
         {
-            double[] impulse = response.ImpulseResponses[channel];
-            int n = impulse.Length;
+            int n = response.ImpulseResponses[channel].Length;
             double[] f = response.Frequencies;
-            double spread = n / Math.Abs(Math.Log(chirp.Generator.StopFreqClipped.Value / chirp.Generator.StartFreqClipped.Value));
-            Func<int, double> ahead = k => spread * Math.Log(Math.Max(k, 0.5));
             var levels = new double[ChannelSignal.MaxHarmonic + 1][];
             levels[0] = new double[f.Length];
             for (int k = 1; k <= ChannelSignal.MaxHarmonic; k++)
             {
-                int centre = (int)Math.Round(response.Peaks[channel] - ahead(k));
-                int before = Math.Max(1, (int)((ahead(k + 1) - ahead(k)) / 2)), after = Math.Max(1, (int)((ahead(k) - ahead(k - 1)) / 2));
-                double[] rising = Fft.Window(WindowType.Hann, 2 * before), falling = Fft.Window(WindowType.Hann, 2 * after);
-                var cut = new double[n];
-                for (int i = -before; i < after; i++)
-                    cut[(i + n) % n] = impulse[((centre + i) % n + n) % n] * (i < 0 ? rising[before + i] : falling[after + i]);
-                Complex[] spectrum = Fft.Transform(cut);
+                Complex[] spectrum = Fft.Transform(HarmonicImpulse(chirp, response, channel, k));
                 int order = k;
                 levels[k] = f.Select(v => order * v > top ? 0 : spectrum[(int)Math.Round(order * v * n / response.SampleRate)].Magnitude / Math.Sqrt(2)).ToArray();
             }
             return levels;
+        }
+
+        /// <summary>
+        /// The samples in which a log chirp of <paramref name="length"/> samples changes its
+        /// frequency e-fold (negative for a falling chirp): it plays f1·e^(i / spread) at sample i.
+        /// </summary>
+        private static double ChirpSpread(ChirpBaseSettingsKind chirp, int length)
+        {
+            return length / Math.Log(chirp.Generator.StopFreqClipped.Value / chirp.Generator.StartFreqClipped.Value);
+        }
+
+        /// <summary>
+        /// Harmonic <paramref name="k"/>'s part of input <paramref name="channel"/>'s impulse
+        /// response (1: the linear response), its peak at sample 0: a log chirp's harmonic k answers
+        /// ahead of its linear response by the chirp's length times ln k / ln(f2/f1); it is cut out
+        /// up to half way to its neighbours, tapered by half Hann windows.
+        /// </summary>
+        private static double[] HarmonicImpulse(ChirpBaseSettingsKind chirp, ChirpResponse response, int channel, int k)
+        {
+            double[] impulse = response.ImpulseResponses[channel];
+            int n = impulse.Length;
+            double spread = Math.Abs(ChirpSpread(chirp, n));
+            Func<int, double> ahead = h => spread * Math.Log(Math.Max(h, 0.5));
+            int centre = (int)Math.Round(response.Peaks[channel] - ahead(k));
+            int before = Math.Max(1, (int)((ahead(k + 1) - ahead(k)) / 2)), after = Math.Max(1, (int)((ahead(k) - ahead(k - 1)) / 2));
+            double[] rising = Fft.Window(WindowType.Hann, 2 * before), falling = Fft.Window(WindowType.Hann, 2 * after);
+            var cut = new double[n];
+            for (int i = -before; i < after; i++)
+                cut[(i + n) % n] = impulse[((centre + i) % n + n) % n] * (i < 0 ? rising[before + i] : falling[after + i]);
+            return cut;
         }
 
         /// <summary>Phases (radians) made continuous: each step of more than π between neighbours taken as a turn.</summary>
