@@ -4,7 +4,8 @@
 // process, with as many analyzer inputs and generator outputs as the program uses. It reports its
 // model and serial, keeps the firmware versions written to it, and loops its aux control outputs back
 // to its inputs; its analyzer inputs play back its generator outputs (input n hears output n), so
-// what is acquired is the generated signal itself. An instrument that the setting no longer names
+// what is acquired is the generated signal itself, and its PDM receiver sees the control codes that its
+// PDM interface clocks out. An instrument that the setting no longer names
 // counts as unplugged. It holds no key box entries and no keys, so it licenses no option and refuses
 // every licence file; it has no stored adjustment, and no accessory (ATA, pod, DCX, microphone power
 // module) or HDMI CEC device is attached. The TEDS transducers on its TEDS interfaces are those that the
@@ -327,9 +328,31 @@ namespace Instrument
             CheckOpen();
             if (values.Length != counts.Length || edge < 0 || edge > 2)
                 throw new ArgumentException("Each PDM control code needs its count, and the edge is 0, 1 or 2.");
-            byte Order(byte v) => msbFirst ? v : (byte)Enumerable.Range(0, 8).Sum(b => ((v >> b) & 1) << (7 - b));
-            PdmControlCodesSent = values.SelectMany((v, i) => Enumerable.Repeat(Order(v), indefinitely ? 1 : counts[i])).ToArray();
+            PdmControlCodesSent = values.SelectMany((v, i) => Enumerable.Repeat(msbFirst ? v : Reversed(v), indefinitely ? 1 : counts[i])).ToArray();
             PdmControlCodeRepeating = indefinitely;
+            _pdmControlCodeEdge = edge;
+        }
+
+        private int _pdmControlCodeEdge;
+
+        private static byte Reversed(byte v) => (byte)Enumerable.Range(0, 8).Sum(b => ((v >> b) & 1) << (7 - b));
+
+        /// <summary>
+        /// Whether the PDM line carries a control code as a receiver watching for it reads it: the
+        /// last codes clocked out hold <paramref name="value"/> (read most significant bit first or
+        /// not) <paramref name="count"/> times in a row (a code sent indefinitely any number of
+        /// times), on an edge the receiver watches (0 both, 1 rising, 2 falling).
+        /// </summary>
+        public bool PdmControlCodeObserved(byte value, int count, bool msbFirst, int edge)
+        {
+            CheckOpen();
+            if (edge != 0 && _pdmControlCodeEdge != 0 && edge != _pdmControlCodeEdge)
+                return false;
+            byte onLine = msbFirst ? value : Reversed(value);
+            int run = 0, longest = 0;
+            foreach (byte sent in PdmControlCodesSent)
+                longest = Math.Max(longest, run = sent == onLine ? run + 1 : 0);
+            return longest > 0 && (PdmControlCodeRepeating || longest >= count);
         }
 
         /// <summary>Stops a control code that is sent indefinitely.</summary>

@@ -500,6 +500,16 @@ namespace DalleVex.Om.PpcLib
             }
         }
 
+        /// <summary>
+        /// Whether the PDM interface's receiver sees a control code: the value (read most significant
+        /// bit first or not) as many times in a row as the count, on the edges given (0 both, 1
+        /// rising, 2 falling); false without an instrument.
+        /// </summary>
+        public bool PdmControlCodeObserved(byte value, int count, bool msbFirst, int edge)
+        {
+            return _pipe != null && _pipe.IsConnected && _pipe.PdmControlCodeObserved(value, count, msbFirst, edge);
+        }
+
         #endregion
 
         #region Signals

@@ -65,6 +65,9 @@ namespace DalleVex.FenmeVio.State.Facade
 
         public void StopPdmControlCodes() => _instrument.StopPdmControlCodes();
 
+        /// <summary>Whether the PDM interface's receiver sees a control code (see InstrumentConnection.PdmControlCodeObserved).</summary>
+        public bool PdmControlCodeObserved(byte value, int count, bool msbFirst, int edge) => _instrument.PdmControlCodeObserved(value, count, msbFirst, edge);
+
         /// <summary>Whether the instrument is licensed for an option.</summary>
         public bool IsOptionLicensed(TelviRixOption option) => _instrument.IsLicensed(option);
 
@@ -175,6 +178,7 @@ namespace DalleVex.FenmeVio.State.Facade
             RealTimeStatusInfo status = _instrument.Poll(Statebase.GpoData.Value);
             CommitMultipleChanges(new[] { new ScalarChange(Statebase.GpiData, _instrument.GpiValue) });
             Statebase.SetFaultMessages(ATAStatus, TorusGenGetFaultsStatus, TorusInputFaultStatus, VelesGenGetFaultsStatus, VelesInputFaultStatus);
+            Statebase.ReadPdmMonitor();
             if (status != null && _monitorsStarted && _streaming)
             {
                 Statebase.SetRealTimeStatus(status);

@@ -119,6 +119,8 @@ namespace DalleVex.Om.PpcLib.Pipes
         /// <summary>Sends an HDMI CEC frame; whether a follower acknowledged it (a broadcast counts as acknowledged).</summary>
         public bool SendCec(byte[] frame) => Call(d => d.SendCec(frame));
 
+        public bool PdmControlCodeObserved(byte value, int count, bool msbFirst, int edge) => Call(d => d.PdmControlCodeObserved(value, count, msbFirst, edge));
+
         public void SendPdmControlCodes(byte[] values, short[] counts, bool msbFirst, int edge, bool indefinitely) =>
             Call(d => d.SendPdmControlCodes(values, counts, msbFirst, edge, indefinitely));
 

@@ -61,7 +61,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             SendingContinuousControlCode.Value = false;
         }
 
-        /// <summary>Whether codes can be sent (the PDM interface is in use).</summary>
+        /// <summary>Whether codes can be sent (the instrument has the PDM module).</summary>
         public BoolKind Active { get; }
 
         /// <summary>Whether a code is being sent continuously.</summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om.Common;
 using DalleVex.Om.HwPrimitives.CoronaDown;
@@ -72,6 +73,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 new ScalarChange(TorusInputFaultMessage, torusMic != null && torusMic.Any ? ResourceString.TorusInputFault : ResourceString.None),
                 new ScalarChange(VelesFaultMessage, velesGen != null && velesGen.Any ? ResourceString.VelesOutputOverload : ResourceString.None),
                 new ScalarChange(VelesInputFaultMessage, velesAnl != null && velesAnl.Any ? ResourceString.VelesInputProtect : ResourceString.None));
+        }
+
+        /// <summary>
+        /// One reading of the PDM monitor (the idle work's): codes can be sent where the instrument
+        /// has the PDM module, and the watched control code is observed while the monitor watches
+        /// for it and the instrument's PDM receiver sees it (its value and count, bit order and edge).
+        /// </summary>
+        internal void ReadPdmMonitor()
+        {
+            PdmMonitorKind monitor = PdmMonitor;
+            bool observed = monitor.MonitorControlCode.Value && OmManager.Instance.PdmControlCodeObserved((byte)monitor.ControlCodeValue.Value,
+                monitor.ControlCodeCount.Value, monitor.ControlCodeMsbFirst.Value, (int)monitor.ControlCodeReceiveEdge.Value);
+            ChangeBatch.Commit(new ScalarChange(monitor.OutputControlCodes.Active, OmManager.Instance.HardwareInfo.IsPdmPresent), new ScalarChange(monitor.ControlCodeObserved, observed));
         }
 
         /// <summary>
