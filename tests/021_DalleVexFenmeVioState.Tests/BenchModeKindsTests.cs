@@ -229,6 +229,14 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(4096 / 2 + 1, spectrum.Length);
             Assert.InRange(spectrum.XValues[peak], 2000 - 48000 / 4096.0, 2000 + 48000 / 4096.0);
             Assert.Equal(0.4, spectrum.YValues[peak], 2);
+            // Two averages: the spectra of the last two readings, in power.
+            monitor.Averages.Value = 2;
+            OmManager.Instance.Statebase.ActiveSetup.Generator.Ampl.Amplitude[0].Value = 0.2;
+            OmManager.Instance.DoIdleWork();
+            Assert.Equal(Math.Sqrt((0.4 * 0.4 + 0.2 * 0.2) / 2), monitor.AppendedData.AllData.Single()[0].YValues[peak], 2);
+            OmManager.Instance.Statebase.FftSpectrumMonitor.ResetAveraging(0);
+            OmManager.Instance.DoIdleWork();
+            Assert.Equal(0.2, monitor.AppendedData.AllData.Single()[0].YValues[peak], 2);
         }
 
         /// <summary>The generator plays 0.4 V at 2 kHz, and the idle work reads the started monitors once.</summary>

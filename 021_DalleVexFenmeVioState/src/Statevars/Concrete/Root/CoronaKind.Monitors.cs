@@ -106,17 +106,34 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ChangeBatch.Commit(changes);
         }
 
+        /// <summary>The latest spectra of each input (as many as its averages, since its averaging was reset), by input index.</summary>
+        private readonly List<OmDataChannelCollection>[] _fftMonitorSpectra = Enumerable.Range(0, InputSettingsArrayKind.InputCount).Select(i => new List<OmDataChannelCollection>()).ToArray();
+
         /// <summary>
-        /// One reading of the FFT monitor (the idle work's, while the signal monitors are on): the
-        /// first input of the signal path shown is acquired, and its spectrum taken by the
-        /// monitor's FFT length, window and averages.
+        /// One reading of the FFT monitor (the idle work's, while the signal monitors are on): each
+        /// active input of the signal path shown is acquired, its spectrum taken by the monitor's
+        /// FFT length and window, and the power average of its latest spectra (as many as its
+        /// averages, since the averaging was reset or the FFT length changed) shown.
         /// </summary>
         internal void ReadFftMonitor()
         {
             SignalPathSetupContext setup = MonitoredSetup;
-            FftMonitorResultKind spectrum = FftSpectrumMonitor.SpectrumResults[0];
-            if (setup != null && spectrum.IsInputActive.Value)
-                ChangeBatch.Commit(new ScalarChange(spectrum.Data, setup.MonitorSpectrum(spectrum)));
+            if (setup == null)
+                return;
+            var changes = new List<StatebaseChange>();
+            foreach (FftMonitorResultKind spectrum in FftSpectrumMonitor.SpectrumResults.Where(s => s.IsInputActive.Value))
+            {
+                List<OmDataChannelCollection> held = _fftMonitorSpectra[spectrum.InputIndex];
+                OmDataChannelCollection latest = setup.MonitorSpectrum(spectrum);
+                if (spectrum.Data.Value == null || held.Count > 0 && held[0][0].Length != latest[0].Length)
+                    held.Clear();
+                held.Add(latest);
+                held.RemoveRange(0, Math.Max(0, held.Count - spectrum.Averages.Value));
+                OmDataArray[] averaged = Enumerable.Range(0, latest.ChannelCount).Select(ch => new OmDataArray(latest[ch].XValues.ToArray(),
+                    Enumerable.Range(0, latest[ch].Length).Select(k => Math.Sqrt(held.Average(h => h[ch].YValues[k] * h[ch].YValues[k]))).ToArray())).ToArray();
+                changes.Add(new ScalarChange(spectrum.Data, new OmDataChannelCollectionList(new[] { new OmDataChannelCollection(latest, averaged, latest.XUnit, latest.YUnit) })));
+            }
+            ChangeBatch.Commit(changes);
         }
 
         /// <summary>

@@ -270,11 +270,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// One reading of the inputs for the bench meters and monitors (of the samples given): the generator plays through the
+        /// One reading of the inputs for the bench meters and monitors (of the samples and channels given, else the first input's): the generator plays through the
         /// instrument while its inputs are acquired (or the measurement's files are read in their
         /// place).
         /// </summary>
-        internal OmDataChannelCollection AcquireReading(int sampleCount = RunSampleCount)
+        internal OmDataChannelCollection AcquireReading(int sampleCount = RunSampleCount, int channels = 0)
         {
             if (AnalyzingFiles || (SetupContext != null && SetupContext.IsInputFile.Value))
             {
@@ -283,7 +283,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     throw ApiExtensions.MakeException(APError.NoFileInputPathConfigured);
                 return ReadFiles(files);
             }
-            return OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, sampleCount, InputChannelCount);
+            return OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, sampleCount, channels > 0 ? channels : InputChannelCount);
         }
 
         /// <summary>

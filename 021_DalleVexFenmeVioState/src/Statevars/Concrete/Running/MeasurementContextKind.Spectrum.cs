@@ -53,14 +53,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// One reading of the FFT monitor's spectrum (the idle work's): a frame of the monitor's
-        /// FFT length for each of its averages is acquired, and the spectrum taken through its
-        /// window and averaged as a measurement's FFT spectrum is.
+        /// One spectrum of the FFT monitor's input (the idle work's): a frame of the monitor's FFT
+        /// length is acquired on the input's channels, and its spectrum taken through its window as
+        /// a measurement's FFT spectrum is (the monitor averages the spectra of its readings).
         /// </summary>
-        internal Data MonitorSpectrum(FftMonitorResultKind monitor)
+        internal OmDataChannelCollection MonitorSpectrum(FftMonitorResultKind monitor)
         {
-            var fft = new FftSettings { Length = LengthOf(monitor.FftLength.Value), Window = monitor.WindowType.Value, Averages = monitor.Averages.Value };
-            return Appended(ComputeSpectrum(monitor, AcquireReading(fft.Length * fft.Averages), 0, fft), null);
+            var fft = new FftSettings { Length = LengthOf(monitor.FftLength.Value), Window = monitor.WindowType.Value, Averages = 1 };
+            return ComputeSpectrum(monitor, AcquireReading(fft.Length, SetupContext.InputSettings[monitor.InputIndex].NumTraces.Value), 0, fft);
         }
 
         /// <summary>The samples a measurement with an FFT acquires on each input: a frame of the FFT length for each average.</summary>
