@@ -1088,7 +1088,7 @@ namespace DalleVex.API
 		Timeout,
 		Unknown,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Success,
+		Success = Ack,
 	}
 
 	/// <summary>

@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Monitors;
 using DalleVex.Om.Csm;
 using Xunit;
@@ -26,6 +29,71 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
         private static void Reconnect(UserModel model) =>
             model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
+
+        /// <summary>The signal path setup of the new project's active signal path, its output and first input on the connector given.</summary>
+        private static SignalPathSetupMeasurement Setup(UserModel model, OutputConnectorType output, InputConnectorType input)
+        {
+            SignalPathSetupContext context = model.Project.Statebase.ActiveSetup;
+            context.OutputConnector.Value = output;
+            context.InputSettings[0].InputConnector.Value = input;
+            return (SignalPathSetupMeasurement)model.Project.GetActiveSignalPath().MeasurementContextItems.First().GetMeasurement(true);
+        }
+
+        [Fact]
+        public void TheStatusBitsMonitorShowsTheChannelStatusTheDigitalOutputSends()
+        {
+            UserModel model = Connect(HwModel.AP2722);
+            try
+            {
+                var sent = Setup(model, OutputConnectorType.DigitalUnbalanced, InputConnectorType.DigitalUnbalanced).SpdifOutputSettings.MetadataSettings;
+                sent.AutoStatusBits = false;
+                StatusBitsMonitorModel monitor = model.Project.StatusBitsMonitor;
+                foreach (StatusBitsSamplingFrequencyConsumer frequency in new[] { StatusBitsSamplingFrequencyConsumer.Frequency96k, StatusBitsSamplingFrequencyConsumer.Frequency44k })
+                {
+                    sent.StatusBits.ConsumerSettings.SamplingFrequency = frequency;
+
+                    model.DoIdleWork();
+
+                    Assert.Equal(frequency, monitor.StatusBitsA.ConsumerValues.SamplingFrequency);
+                    Assert.Equal(ChannelStatusValidity.Valid, monitor.ValidityA);
+                }
+            }
+            finally
+            {
+                Reconnect(model);
+            }
+        }
+
+        [Fact]
+        public void TheHdmiMonitorShowsTheInfoFrameTheHdmiOutputSendsAndWhetherACecMessageIsAcknowledged()
+        {
+            UserModel model = Connect(HwModel.TelviRix526);
+            try
+            {
+                var frames = Setup(model, OutputConnectorType.DigitalHdmi, InputConnectorType.DigitalHdmi).HdmiOutSettings.OutputMetadata.InternalAudioInfoFrames;
+                HdmiMonitorModel monitor = model.Project.HdmiMonitor;
+                foreach (AudioInfoFrameChannelCount channels in new[] { AudioInfoFrameChannelCount.SixChannel, AudioInfoFrameChannelCount.TwoChannel })
+                {
+                    frames.ChannelCount = channels;
+
+                    model.DoIdleWork();
+
+                    Assert.Equal(channels, monitor.AudioInfoFrameValues.ChannelCount);
+                }
+
+                // Nothing is attached to the stand-in's HDMI port: a broadcast ping goes through, the TV does not acknowledge one.
+                monitor.CecMessageType = CecMessageSendType.Ping;
+                monitor.SendCecMessageFrom = CecMessageSendFrom.Source;
+                monitor.CecMessageFollower = CecDeviceType.DeviceTypeBroadcast;
+                Assert.Equal(CecSendResult.Success, monitor.SendCecMessage());
+                monitor.CecMessageFollower = CecDeviceType.DeviceTypeTv;
+                Assert.Equal(CecSendResult.Nak, monitor.SendCecMessage());
+            }
+            finally
+            {
+                Reconnect(model);
+            }
+        }
 
         [Fact]
         public void ThePdmMonitorShowsTheWatchedControlCodeOnceTheInstrumentSendsItAsOftenOnItsEdgeAndBitOrder()
