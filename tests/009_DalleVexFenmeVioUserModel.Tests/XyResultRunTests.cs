@@ -56,7 +56,9 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 double[] levels = { 0.1, 0.2, 0.3, 0.4 }, ends = { 0.3, 0.5, 0.8, 1.0 };
                 double[] wave = ExternalSweepDefinition.SweepDefinition.CreateWaveform(48000, sweep.SweepPoints, sweep.SweepPointDurations, sweep.PilotToneFrequency, sweep.PilotToneDuration)
                     .Select((v, n) => Math.Sqrt(2) * levels[Array.FindIndex(ends, e => n < e * 48000)] * v).ToArray();
-                WriteWaveFile.QuantizeAndWriteWaveFile(48000, wave.Length, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { wave }, null);
+                // The second channel hears the first a sample late.
+                double[] late = new[] { 0.0 }.Concat(wave.Take(wave.Length - 1)).ToArray();
+                WriteWaveFile.QuantizeAndWriteWaveFile(48000, wave.Length, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { wave, late }, null);
                 measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
 
                 measurement.AnalyzeFiles();
@@ -64,6 +66,9 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 AppendedGraphResultBase level = Graph(item, MeasurementResultType.LevelVsFrequency);
                 Assert.Equal(new[] { 100.0, 2000, 15000 }, level.GetXValues(0, -1, "Hz"));
                 Assert.Equal(new[] { 0.2, 0.3, 0.4 }, level.GetYValues(0, -1, "V").Select(v => Math.Round(v, 3)));
+                // The level relative to the step nearest 1 kHz, and the phase of the second channel against the first.
+                Assert.Equal(new[] { 66.67, 100, 133.33 }, Graph(item, MeasurementResultType.RelativeLevelVsFrequency).GetYValues(0, -1, "%").Select(v => Math.Round(v, 2)));
+                Assert.Equal(new[] { -0.75, -15, -112.5 }, Graph(item, MeasurementResultType.PhaseVsFrequency).GetYValues(1, -1, "deg").Select(v => Math.Round(v, 2)));
             }
             finally
             {
@@ -254,6 +259,23 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
             Assert.Equal(0, delays[0], 9);
             Assert.Equal(5e-3, delays[1], 9);
+        }
+    
+        [Fact]
+        public void ACrosstalkSweepWithOneChannelDrivenReadsTheOthersAgainstIt()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.CrosstalkFrequencySweepOneChannelDriven);
+            var context = (CrosstalkFrequencySweepOneChannelDrivenContext)item.ContextRecord;
+            context.Generator.On.Value = true;
+            context.Generator.Ampl.Amplitude[0].Value = 0.4;
+            context.Generator.SelectedChannel.Value = 1;
+
+            item.Run();
+
+            // The stand-in's inputs hear no more of the driven channel than it plays on each: nothing on the first.
+            AppendedGraphResultBase crosstalk = Graph(item, MeasurementResultType.CrosstalkVsFrequency);
+            Assert.All(crosstalk.GetYValues(0, -1, "%"), v => Assert.Equal(0, v, 6));
+            Assert.All(crosstalk.GetYValues(1, -1, "%"), v => Assert.True(double.IsNaN(v)));
         }
     }
 }

@@ -200,7 +200,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ChirpResponse response = Respond(chirp, input);
             ChirpGeneratorKind generator = chirp.Generator;
             double[] f = response.Frequencies;
-            int reference = Enumerable.Range(0, f.Length).OrderBy(i => Math.Abs(Math.Log(f[i] / 1000))).FirstOrDefault();
+            int reference = RelativeLevelReference(result, f);
             OmDataArray[] arrays = Enumerable.Range(0, input.ChannelCount).Select(ch =>
             {
                 Complex[] h = response.Responses[ch];

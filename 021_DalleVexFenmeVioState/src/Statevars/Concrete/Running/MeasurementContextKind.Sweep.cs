@@ -224,9 +224,21 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 y[i] = signals.Select(s => s.Reading(type.DataAxis)).ToArray();
                 x[i] = signals.Select(s => type.XAxis == AxisDataType.MeasuredLevel ? s.Reading(AxisDataType.Level) : steps[i].Value).ToArray();
             }
+            if (type.DataAxis == AxisDataType.RelativeLevel && type.XAxis == AxisDataType.Frequency)
+            {
+                int reference = RelativeLevelReference(result, steps.Select(s => s.Value).ToArray());
+                y = steps.Select(s => s.Signals.Select((g, ch) => g.Level / steps[reference].Signals[ch].Level).ToArray()).ToArray();
+            }
             OmDataChannelCollection first = steps[0].Input;
             OmDataArray[] arrays = Enumerable.Range(0, first.ChannelCount).Select(ch => new OmDataArray(x.Select(r => r[ch]).ToArray(), y.Select(r => r[ch]).ToArray())).ToArray();
             return new OmDataChannelCollection(first.ChannelNames, arrays, AxisUnit(result, true), ReadingUnit(result), DateTime.Now, double.NaN, DataType.Measured) { DataIndex = index };
+        }
+
+        /// <summary>The index of the frequency a relative level is against: the one nearest the result's reference frequency (1 kHz where it has none).</summary>
+        private static int RelativeLevelReference(ResultKindBase result, double[] frequencies)
+        {
+            double reference = (result as RelativeLevelResultKind)?.RelativeLevelFrequency.Value ?? 1000;
+            return Enumerable.Range(0, frequencies.Length).OrderBy(i => Math.Abs(Math.Log(frequencies[i] / reference))).FirstOrDefault();
         }
     }
 }

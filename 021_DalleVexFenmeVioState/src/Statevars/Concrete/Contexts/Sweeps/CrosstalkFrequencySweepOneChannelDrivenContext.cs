@@ -15,5 +15,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public CrosstalkFrequencySweepOneChannelDrivenContext()
         {
         }
+
+        /// <summary>The generator drives its selected channel alone.</summary>
+        protected override bool DrivesChannel(int channel)
+        {
+            return channel == Generator.SelectedChannel.Value && base.DrivesChannel(channel);
+        }
     }
 }

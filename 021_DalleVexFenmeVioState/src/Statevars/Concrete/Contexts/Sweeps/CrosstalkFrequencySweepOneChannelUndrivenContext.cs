@@ -15,5 +15,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public CrosstalkFrequencySweepOneChannelUndrivenContext()
         {
         }
+
+        /// <summary>The generator drives every channel but its selected one.</summary>
+        protected override bool DrivesChannel(int channel)
+        {
+            return channel != Generator.SelectedChannel.Value && base.DrivesChannel(channel);
+        }
     }
 }
