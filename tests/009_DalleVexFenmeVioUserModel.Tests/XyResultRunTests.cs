@@ -212,8 +212,8 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 File.Delete(file);
             }
         }
-        /// <summary>Analyzes a 24-bit WAV file at 48 kHz of the channels given in place of the inputs, and reads the measurement's delay meter in seconds on each.</summary>
-        private static double[] DelaysReadFromFile(MeasurementContextItemProxy item, params double[][] channels)
+        /// <summary>Analyzes a 24-bit WAV file at 48 kHz of the channels given in place of the inputs.</summary>
+        private static BaseMeasurement AnalyzeFile(MeasurementContextItemProxy item, params double[][] channels)
         {
             string file = Path.Combine(Path.GetTempPath(), "delay-" + Guid.NewGuid() + ".wav");
             try
@@ -222,12 +222,18 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 BaseMeasurement measurement = item.GetMeasurement(true);
                 measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
                 measurement.AnalyzeFiles();
-                return ((MeterResult)measurement.ResultCollection[MeasurementResultType.GroupDelayMeter]).GetValues().GetValues("s");
+                return measurement;
             }
             finally
             {
                 File.Delete(file);
             }
+        }
+
+        /// <summary>The measurement's delay meter in seconds on each channel of a file analyzed (<see cref="AnalyzeFile"/>).</summary>
+        private static double[] DelaysReadFromFile(MeasurementContextItemProxy item, params double[][] channels)
+        {
+            return ((MeterResult)AnalyzeFile(item, channels).ResultCollection[MeasurementResultType.GroupDelayMeter]).GetValues().GetValues("s");
         }
 
         [Fact]
@@ -261,6 +267,32 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal(5e-3, delays[1], 9);
         }
     
+        [Fact]
+        public void AChirpsReferenceWaveformIsTheChirpPlayedAndItsCorrelationPeaksAtTheDelayOfTheChirpInAFile()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ContinuousSweep);
+            ChirpBaseSettingsKind settings = ((ContinuousSweepContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            settings.Generator.Ampl.Amplitude[0].Value = 0.4;
+            double[] chirp = settings.Generator.MakeChirp(settings.EffectiveDuration, 0.4 * Math.Sqrt(2));
+
+            item.Run();
+
+            double[] played = Graph(item, MeasurementResultType.ReferenceWaveform).GetYValues(0, -1, "V");
+            Assert.Equal(chirp.Length, played.Length);
+            Assert.All(chirp.Zip(played, (a, b) => a - b), d => Assert.Equal(0, d, 9));
+
+            Func<int, double[]> delayed = lag => Enumerable.Range(0, chirp.Length).Select(i => chirp[(i - lag + chirp.Length) % chirp.Length]).ToArray();
+            AnalyzeFile(item, delayed(0), delayed(240));
+
+            AppendedGraphResultBase correlation = Graph(item, MeasurementResultType.CorrelationVsTime);
+            double[] values = correlation.GetYValues(1, -1, "");
+            int peak = Array.IndexOf(values, values.Max());
+            Assert.Equal(5e-3, correlation.GetXValues(1, -1, "s")[peak], 9);
+            Assert.Equal(1, values[peak], 3);
+        }
+
         [Fact]
         public void ACrosstalkSweepWithOneChannelDrivenReadsTheOthersAgainstIt()
         {

@@ -48,14 +48,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return Math.Max(1, (int)Math.Round(chirp.EffectiveDuration * chirp.Generator.SampleRate.Value));
         }
 
-        /// <summary>Plays the chirp (at each enabled output's level) and acquires one chirp's length.</summary>
-        private OmDataChannelCollection AcquireChirp(ChirpBaseSettingsKind chirp)
-        {
-            ChirpGeneratorKind generator = chirp.Generator;
-            double[] unit = generator.MakeChirp(chirp.EffectiveDuration, 1);
-            return OmManager.Instance.Acquire(StimulusOutputs(generator, unit), generator.SampleRate.Value, unit.Length, InputChannelCount);
-        }
-
         /// <summary>The response of each input to the chirp, as the results of a chirp measurement read it.</summary>
         private sealed class ChirpResponse
         {
@@ -125,7 +117,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (_chirpResponse?.Item1 == input)
                 return _chirpResponse.Item2;
             double rate = RateOf(input);
-            double[] played = chirp.Generator.MakeChirp(chirp.EffectiveDuration, 1);
+            double[] played = RunStimulus;
             int n = played.Length;
             Complex[] stimulus = Fft.Transform(played);
             bool[] band = ChirpBand(chirp, stimulus, rate, true);

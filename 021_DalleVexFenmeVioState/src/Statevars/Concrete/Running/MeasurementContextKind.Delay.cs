@@ -49,9 +49,34 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         internal static double[] Delays(double[] stimulus, OmDataChannelCollection input)
         {
             double rate = RateOf(input);
-            int n = stimulus.Length;
-            return Enumerable.Range(0, input.ChannelCount).Select(ch =>
-                PeakLag(CrossCorrelation(stimulus, input[ch].YValues.Take(n).Concat(Enumerable.Repeat(0.0, Math.Max(0, n - input[ch].Length))).ToArray())) / rate).ToArray();
+            return Enumerable.Range(0, input.ChannelCount).Select(ch => PeakLag(CrossCorrelation(stimulus, Heard(input, ch, stimulus.Length))) / rate).ToArray();
+        }
+
+        /// <summary>The first <paramref name="n"/> samples of an input channel, padded with silence.</summary>
+        private static double[] Heard(OmDataChannelCollection input, int ch, int n)
+        {
+            return input[ch].YValues.Take(n).Concat(Enumerable.Repeat(0.0, Math.Max(0, n - input[ch].Length))).ToArray();
+        }
+
+        /// <summary>
+        /// Each input's cross-correlation against the stimulus the run plays (a chirp or a delay
+        /// stimulus) over the lag, normalized (1 for the stimulus delayed); null for another result
+        /// or a measurement that plays no stimulus.
+        /// </summary>
+        private OmDataChannelCollection StimulusCorrelation(ResultKindBase result, OmDataChannelCollection input, int index)
+        {
+            double[] stimulus = result.ResultType.DataAxis == AxisDataType.CrossCorrelation ? RunStimulus : null;
+            if (stimulus == null)
+                return null;
+            double rate = RateOf(input);
+            double[] lags = Enumerable.Range(0, stimulus.Length).Select(i => i / rate).ToArray();
+            OmDataArray[] arrays = Enumerable.Range(0, input.ChannelCount).Select(ch =>
+            {
+                double[] heard = Heard(input, ch, stimulus.Length);
+                double norm = Math.Sqrt(stimulus.Sum(v => v * v) * heard.Sum(v => v * v));
+                return new OmDataArray(lags, CrossCorrelation(stimulus, heard).Select(v => norm > 0 ? v / norm : 0).ToArray());
+            }).ToArray();
+            return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
         }
 
         /// <summary>The samples <paramref name="generator"/> plays of a stimulus of peak 1: at each enabled output's level, silence on the others.</summary>

@@ -145,6 +145,34 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return outputs;
         }
 
+        /// <summary>The stimulus (peak 1) a run plays in place of the generator's signal: a chirp measurement's chirp, a delay measurement's stimulus; null for none.</summary>
+        private double[] RunStimulus
+        {
+            get
+            {
+                ChirpBaseSettingsKind chirp = RunChirp;
+                return chirp != null ? chirp.Generator.MakeChirp(chirp.EffectiveDuration, 1) : DelayStimulus;
+            }
+        }
+
+        /// <summary>What a run that steps no sweep plays on each output (its stimulus at each enabled output's level, else <paramref name="length"/> samples of the generator's signal), and at what rate.</summary>
+        private double[][] RunOutputs(int length, out double rate)
+        {
+            ChirpBaseSettingsKind chirp = RunChirp;
+            rate = chirp?.Generator.SampleRate.Value ?? RunSampleRate;
+            double[] stimulus = RunStimulus;
+            return stimulus != null ? StimulusOutputs((GeneratorKind)chirp?.Generator ?? RunGenerator, stimulus) : GeneratorOutputs(length);
+        }
+
+        /// <summary>What the run played on each output over the run's length, as a measured data set (the reference waveform).</summary>
+        private OmDataChannelCollection PlayedWaveform(OmDataChannelCollection input, int index)
+        {
+            double[][] outputs = RunOutputs(RunLength, out double rate);
+            double[] time = Enumerable.Range(0, outputs.Select(o => o.Length).DefaultIfEmpty(0).Max()).Select(i => i / rate).ToArray();
+            return new OmDataChannelCollection(outputs.Select((o, ch) => "Ch" + (ch + 1)).ToArray(), outputs.Select(o => new OmDataArray(time.Take(o.Length).ToArray(), o)).ToArray(),
+                input.XUnit, input.YUnit, input.EndTime, input.LowFreqMark, DataType.Measured) { DataIndex = index };
+        }
+
         /// <summary>
         /// The generator's waveform at time <paramref name="t"/>, of the rms of a sine of peak 1: a
         /// sine at <paramref name="frequency"/>, or an IMD generator's two tones at its frequency
@@ -251,7 +279,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             bool overTime = type.XAxis == AxisDataType.Time || type.XAxis == AxisDataType.ScopeTime || type.XAxis == AxisDataType.WaveformTime;
             if (overTime && type.DataAxis == AxisDataType.InstantaneousLevel)
                 return Waveform(input, held, index);
-            return Appended(ComputeSweep(result, index) ?? ComputeChirp(result, input, index) ?? ComputeSpectrum(result, input, index), held);
+            if (overTime && type.DataAxis == AxisDataType.InstantaneousOutputLevel)
+                return AnalyzingFiles ? null : Appended(PlayedWaveform(input, index), held);
+            return Appended(ComputeSweep(result, index) ?? ComputeChirp(result, input, index) ?? ComputeSpectrum(result, input, index) ?? StimulusCorrelation(result, input, index), held);
         }
 
         /// <summary>The acquired waveform as a measured data set, after the data sets held where the result list appends.</summary>

@@ -57,13 +57,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             SweepParamsBase sweep = SteppedSweep;
             if (sweep != null)
                 return AcquireSweep(sweep, progress);
-            ChirpBaseSettingsKind chirp = RunChirp;
-            if (chirp != null)
-                return AcquireChirp(chirp);
-            double[] stimulus = DelayStimulus;
-            if (stimulus != null)
-                return OmManager.Instance.Acquire(StimulusOutputs(RunGenerator, stimulus), RunSampleRate, stimulus.Length, InputChannelCount);
-            return OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, RunLength, InputChannelCount);
+            double[][] outputs = RunOutputs(RunSampleCount, out double rate);
+            return OmManager.Instance.Acquire(outputs, rate, RunLength, InputChannelCount);
         }
 
         /// <summary>The samples a run takes of each input (or of each file it analyzes): one chirp, the FFT's frames, or one reading.</summary>
