@@ -277,6 +277,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 Assert.Equal(3, rows.GetLength(0));
                 for (int r = 0; r < 3; r++)
                 {
+                    Assert.Equal(r * 0.1, (double)rows[r, 0], 6);
                     Assert.Equal(sent.Item1.ToString(), rows[r, 1]);
                     Assert.Equal(DalleVex.Core.ResourceService.GetString(sent.Item2), rows[r, 2]);
                 }

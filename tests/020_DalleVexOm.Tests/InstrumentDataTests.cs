@@ -56,11 +56,11 @@ namespace DalleVex.Om.Tests
             byte[] block = values.GetBytes();
             Assert.Equal("ST1", new ProfessionalStatusBitsValues(block).GetDecodedValue(ProfessionalStatusBits.ChannelOrigin));
             Assert.Equal("123456", new ProfessionalStatusBitsValues(block).GetDecodedValue(ProfessionalStatusBits.TimeOfDay));
-            var reading = new DigitalMetaDataReading(DateTime.Now, InputType.Digital, false, false, block, null, null, null, null);
+            var reading = new DigitalMetaDataReading(0, InputType.Digital, false, false, block, null, null, null, null);
             Assert.Equal(ChannelStatusValidity.Valid, reading.GetChannelStatusValidityA);
             Assert.Equal(ChannelStatusValidity.None, reading.GetChannelStatusValidityB);
             block[5] ^= 0x10;
-            Assert.Equal(ChannelStatusValidity.Invalid, new DigitalMetaDataReading(DateTime.Now, InputType.Digital, false, false, block, null, null, null, null).GetChannelStatusValidityA);
+            Assert.Equal(ChannelStatusValidity.Invalid, new DigitalMetaDataReading(0, InputType.Digital, false, false, block, null, null, null, null).GetChannelStatusValidityA);
         }
 
         [Fact]
@@ -72,7 +72,7 @@ namespace DalleVex.Om.Tests
             frame.SetValue(AudioInfoFrameBits.Downmix, (int)AudioInfoFrameInhibitDownmixFlag.Prohibited);
 
             Assert.Equal(new byte[] { 0x25, 0, 0, 0, 0x80, 0, 0, 0, 0, 0 }, frame.GetBytes());
-            var reading = new DigitalMetaDataReading(DateTime.Now, InputType.Digital, false, false, null, null, null, frame.GetBytes(), null);
+            var reading = new DigitalMetaDataReading(0, InputType.Digital, false, false, null, null, null, frame.GetBytes(), null);
             Assert.Equal(frame.GetDecodedValue(AudioInfoFrameBits.CodingType), reading.GetDecodedValue(MetadataField.HdmiAifCodingType));
             Assert.Equal(MetaDataState.NotPresent, reading.GetValue(MetadataField.DolbyBsid, out _));
             Assert.Equal(MetadataField.CsB_Lock, MetaDataGroups.LookupB(MetadataField.CsA_Lock));

@@ -38,7 +38,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
         public MetaDataResults Data => LatestReading as MetaDataResults;
 
         /// <summary>
-        /// A row per reading from <paramref name="row"/> on: the seconds since the first reading, then the
+        /// A row per reading from <paramref name="row"/> on: its time in seconds from the recording's start, then the
         /// value of each chosen field as text.
         /// </summary>
         public override object[,] GetGridData(int row = 0, int rowCount = -1, VerticalAxis verticalAxis = VerticalAxis.Left)
@@ -52,11 +52,10 @@ namespace DalleVex.FenmeVio.UserModel.Results
                 .ToArray();
             int count = rowCount < 0 ? Math.Max(0, data.Count - row) : Math.Min(rowCount, Math.Max(0, data.Count - row));
             var values = new object[count, fields.Length + 1];
-            DateTime start = data[0].Timestamp;
             for (int r = 0; r < count; r++)
             {
                 DigitalMetaDataReading reading = data[row + r];
-                values[r, 0] = (reading.Timestamp - start).TotalSeconds;
+                values[r, 0] = reading.Timestamp;
                 for (int f = 0; f < fields.Length; f++)
                     values[r, f + 1] = reading.GetDecodedValue(fields[f]);
             }

@@ -96,7 +96,7 @@ namespace DalleVex.Om.DigitalMetaData
     }
 
     /// <summary>
-    /// One metadata reading of a digital input: when, from what input, whether it was locked or
+    /// One metadata reading of a digital input: when (in seconds, a recording's from its start), from what input, whether it was locked or
     /// timed out, the channel status of both subframes, the user bytes, the HDMI audio info frame,
     /// and the other fields by key, each as the value the input reports (text, a number or an
     /// enum value such as the HDMI video resolution).
@@ -105,7 +105,7 @@ namespace DalleVex.Om.DigitalMetaData
     {
         private readonly IDictionary<MetadataField, object> _values;
 
-        public DigitalMetaDataReading(DateTime timestamp, InputType input, bool unlocked, bool timedOut,
+        public DigitalMetaDataReading(double timestamp, InputType input, bool unlocked, bool timedOut,
             byte[] cBytesA, byte[] cBytesB, byte[] uBytes, byte[] audioInfoFrame, IDictionary<MetadataField, object> values)
         {
             Timestamp = timestamp;
@@ -119,7 +119,7 @@ namespace DalleVex.Om.DigitalMetaData
             _values = values ?? new Dictionary<MetadataField, object>();
         }
 
-        public DateTime Timestamp { get; }
+        public double Timestamp { get; }
         public InputType Input { get; }
         public bool Unlocked { get; }
         public bool TimedOut { get; }

@@ -571,11 +571,11 @@ namespace DalleVex.Om.PpcLib
         }
 
         /// <summary>
-        /// A metadata reading of an input that takes <paramref name="input"/>: a digital one
+        /// A metadata reading, at <paramref name="time"/> (seconds, as the caller counts them), of an input that takes <paramref name="input"/>: a digital one
         /// reads the stream it receives (its measured sample rate, channel status, user bits and
         /// audio info frame), unlocked while it receives none; others read no metadata.
         /// </summary>
-        public DigitalMetaData.DigitalMetaDataReading ReadDigitalMetadata(DigitalMetaData.InputType input)
+        public DigitalMetaData.DigitalMetaDataReading ReadDigitalMetadata(DigitalMetaData.InputType input, double time)
         {
             if (_pipe == null)
             {
@@ -587,7 +587,7 @@ namespace DalleVex.Om.PpcLib
             {
                 values[MetadataField.MeasuredSampleRate] = received.SampleRate;
             }
-            return new DigitalMetaData.DigitalMetaDataReading(DateTime.Now, input, input == DigitalMetaData.InputType.Digital && received == null, false,
+            return new DigitalMetaData.DigitalMetaDataReading(time, input, input == DigitalMetaData.InputType.Digital && received == null, false,
                 received?.ChannelStatusA, received?.ChannelStatusB, received?.UserBits, received?.AudioInfoFrame, values);
         }
         #endregion

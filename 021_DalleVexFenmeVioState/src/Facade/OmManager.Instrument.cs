@@ -229,7 +229,7 @@ namespace DalleVex.FenmeVio.State.Facade
             _instrument.SetDigitalOutput(sampleRate, cBytesA, cBytesB, uBytes, audioInfoFrame);
 
         /// <summary>A metadata reading of an input of the instrument (see InstrumentConnection.ReadDigitalMetadata).</summary>
-        public Om.DigitalMetaData.DigitalMetaDataReading ReadDigitalMetadata(Om.DigitalMetaData.InputType input) => _instrument.ReadDigitalMetadata(input);
+        public Om.DigitalMetaData.DigitalMetaDataReading ReadDigitalMetadata(Om.DigitalMetaData.InputType input, double time) => _instrument.ReadDigitalMetadata(input, time);
 
         /// <summary>
         /// Plays the generator's samples (one array per output) on the instrument and acquires as

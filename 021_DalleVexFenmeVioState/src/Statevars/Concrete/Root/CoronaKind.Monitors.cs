@@ -139,14 +139,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// One metadata reading of the digital input (the idle work's, while the signal monitors
         /// are on), which the status bits, audio info frame and HDMI monitors show: of the signal
-        /// path shown (<see cref="SignalPathSetupContext.ReadDigitalMetadata"/>).
+        /// path shown (<see cref="SignalPathSetupContext.ReadDigitalMetadata"/>), timed from the first.
         /// </summary>
         internal void ReadDigitalMetadata()
         {
             SignalPathSetupContext setup = MonitoredSetup;
             if (setup != null)
-                _digitalMetadata.Value = setup.ReadDigitalMetadata();
+                _digitalMetadata.Value = setup.ReadDigitalMetadata(_metadataClock.Elapsed.TotalSeconds);
         }
+
+        private readonly System.Diagnostics.Stopwatch _metadataClock = System.Diagnostics.Stopwatch.StartNew();
 
         /// <summary>The signal path the monitors show: the bench's in bench mode, whose monitor panel shows them, else the active one.</summary>
         private SignalPathSetupContext MonitoredSetup

@@ -24,13 +24,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// A metadata reading of the first input, as the instrument reports it: its digital output
+        /// A metadata reading of the first input at <paramref name="time"/> (seconds), as the instrument reports it: its digital output
         /// first sends what this setup's does beside the samples (on an AES3, S/PDIF or HDMI
         /// connector: the output sample rate, the channel status of subframes A and B, the user
         /// bits of A (B's left clear) and, on HDMI, the audio info frame; no stream on the others), and the input
         /// reads the stream it receives where it is digital.
         /// </summary>
-        internal DigitalMetaDataReading ReadDigitalMetadata()
+        internal DigitalMetaDataReading ReadDigitalMetadata(double time)
         {
             OutputConnectorType connector = OutputConnector.Value;
             IHdmiOutputAdapter hdmi = connector == OutputConnectorType.DigitalHdmi ? HdmiOutput : connector == OutputConnectorType.DigitalHdmi2 ? (IHdmiOutputAdapter)Hdmi2Output : null;
@@ -42,7 +42,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     SpdifOutput.UBytes.Value.Concat(new byte[SpdifOutputKind.ChannelStatusLength]).ToArray(), null);
             SignalPathInputConnectorSettingsKind input = InputSettings[0];
             return OmManager.Instance.ReadDigitalMetadata(input.EffectiveInputConnector.Value == InputConnectorType.None ? InputType.NoSignal
-                : input.IsInputDigital.Value ? InputType.Digital : InputType.Analog);
+                : input.IsInputDigital.Value ? InputType.Digital : InputType.Analog, time);
         }
 
         private void UpdateProfessionalMode()

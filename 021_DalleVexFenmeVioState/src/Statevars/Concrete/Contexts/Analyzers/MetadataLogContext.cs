@@ -25,7 +25,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The metadata log: a reading of the digital input's metadata at the end of each
         /// acquisition's length (<see cref="MeasurementContextKind.RunSampleCount"/> samples) over
-        /// the sweep time, the first after the run's acquisition, in the order they came.
+        /// the sweep time, the first after the run's acquisition, in the order they came, each
+        /// at its tick's time from the recording's start.
         /// </summary>
         protected override Data ComputeOwnResult(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
@@ -40,7 +41,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 int wait = (int)(i * interval * 1000 - clock.ElapsedMilliseconds);
                 if (wait > 0)
                     Thread.Sleep(wait);
-                readings.Add(SetupContext.ReadDigitalMetadata());
+                readings.Add(SetupContext.ReadDigitalMetadata(i * interval));
             }
             return new MetaDataResults(readings);
         }
