@@ -572,7 +572,7 @@ namespace DalleVex.Om.PpcLib
 
         /// <summary>
         /// A metadata reading, at <paramref name="time"/> (seconds, as the caller counts them), of an input that takes <paramref name="input"/>: a digital one
-        /// reads the stream it receives (its measured sample rate, channel status, user bits and
+        /// reads the stream it receives (its lock, measured sample rate, channel status, user bits and
         /// audio info frame), unlocked while it receives none; others read no metadata.
         /// </summary>
         public DigitalMetaData.DigitalMetaDataReading ReadDigitalMetadata(DigitalMetaData.InputType input, double time)
@@ -583,6 +583,10 @@ namespace DalleVex.Om.PpcLib
             }
             Instrument.DigitalStream received = input == DigitalMetaData.InputType.Digital ? _pipe.DigitalInput : null;
             var values = new Dictionary<MetadataField, object>();
+            if (input == DigitalMetaData.InputType.Digital)
+            {
+                values[MetadataField.LockStatus] = received != null ? LockStatusValue.Locked : LockStatusValue.Unlocked;
+            }
             if (received != null)
             {
                 values[MetadataField.MeasuredSampleRate] = received.SampleRate;
