@@ -19,10 +19,11 @@ namespace DalleVex.FenmeVio.Tests
             MeasurementContextItemProxy item = ReportProject.AddNewMeasurement(MeasurementType.LevelAndGain);
             string measurementName = item.Name;
             ProjectFile project = ReportProject.Model.Project;
-            string name = "Amp Template " + Guid.NewGuid().ToString("N");
-            // The path SaveProjectAsTemplateDialog's OK composes for the Default group.
+            // A group of this test's own: saving writes a temporary file of a fixed name beside the template, and other runs share the templates folder.
+            string name = Path.Combine("Tests " + Guid.NewGuid().ToString("N"), "Amp Template");
+            // The path SaveProjectAsTemplateDialog's OK composes for a group.
             string path = ProjectFile.TemplatesDirectory + Path.DirectorySeparatorChar + name + "." + FilePath.GetFileExtension(FilePath.FileType.ProjectTemplate);
-            Directory.CreateDirectory(ProjectFile.TemplatesDirectory);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
             try
             {
                 project.Description = "Amplifier checks";
@@ -52,7 +53,7 @@ namespace DalleVex.FenmeVio.Tests
             }
             finally
             {
-                File.Delete(path);
+                Directory.Delete(Path.GetDirectoryName(path), true);
             }
         }
     }
