@@ -78,6 +78,40 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void APsrSweepPlaysTheSupplysRippleAtEachFrequencyAndTheLoopbackPassesItWhole()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.PsrSweep);
+            PsrSweepSettingsKind settings = ((PsrSweepContext)item.ContextRecord).Settings;
+            settings.SweepParams.Points.Value = 5;
+
+            item.Run();
+
+            AppendedGraphResultBase psr = Graph(item, MeasurementResultType.PsrVsFrequency);
+            Assert.Equal(5, psr.GetXValues(0, -1, "Hz").Length);
+            Assert.All(psr.GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 3));
+            Assert.All(Graph(item, MeasurementResultType.PsrrPlusNVsFrequency).GetYValues(1, -1, "dB"), v => Assert.Equal(0, v, 2));
+        }
+
+        [Fact]
+        public void AJitterLevelSweepJittersTheGeneratorsSineAndReadsTheJitterOfEachStep()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.JitterLevelSweep);
+            var context = (JitterLevelSweepContext)item.ContextRecord;
+            context.SweepParams.Points.Value = 4;
+            context.Generator.On.Value = true;
+            context.Generator.Frequency.Variable.Value = 5000;
+
+            item.Run();
+
+            // The jitter's sine at 1 kHz of 1 ns to 1 us peak reads its rms.
+            AppendedGraphResultBase jitter = Graph(item, MeasurementResultType.AverageJitterLevelVsJitterLevel);
+            double[] peaks = jitter.GetXValues(0, -1, "s"), levels = jitter.GetYValues(0, -1, "s");
+            Assert.Equal(new[] { 1e-9, 1e-8, 1e-7, 1e-6 }, peaks.Select(p => Math.Round(p, 15)));
+            for (int i = 0; i < peaks.Length; i++)
+                Assert.Equal(peaks[i] / Math.Sqrt(2), levels[i], 1e-3 * peaks[i]);
+        }
+
+        [Fact]
         public void TheSpectrumOfASignalAnalyzerPeaksAtTheGeneratorsFrequencyAtItsLevel()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SignalAnalyzer);

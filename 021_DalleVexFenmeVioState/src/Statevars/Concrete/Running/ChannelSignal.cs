@@ -140,9 +140,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 case AxisDataType.DynamicRange:
                     return Second != null ? Level / Second.ThdNLevel : Level / SecondLevelRatio / ThdNLevel;
                 case AxisDataType.Psr:
+                case AxisDataType.Psrr:
+                    // The supply's sine against the output's at its frequency: as levels (PSR) or amplitudes (PSRR), the same ratio.
                     return SupplyLevel / ToneFit.Levels(Samples, SampleRate, new[] { SupplyFrequency })[0];
                 case AxisDataType.PsrPlusN:
                     return SupplyLevel / Level;
+                case AxisDataType.PsrrPlusN:
+                    double mean = Samples.Average();
+                    return SupplyLevel * Math.Sqrt(2) / Samples.Max(v => Math.Abs(v - mean));
+                case AxisDataType.AverageJitterLevel:
+                    return JitterLevel;
                 case AxisDataType.Phase:
                     return Reference == null ? double.NaN : Math.IEEERemainder(Fit.Phase(1) - Reference.Fit.Phase(1), 360);
                 case AxisDataType.Crosstalk:
@@ -240,6 +247,35 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[] levels = ToneFit.Levels(Samples, SampleRate, new[] { f1, f2 }.Concat(frequencies).ToArray());
             double reference = sidebands ? levels[1] : levels[0] + levels[1];
             return levels.Skip(2).Select(l => l / reference).ToArray();
+        }
+
+        /// <summary>
+        /// The rms time error (s) of the fundamental, its jitter: the phase of the signal without
+        /// its harmonics in analytic form (its bins above DC doubled, transformed back), less the
+        /// straight line fitted to it, over the fundamental's angular frequency; the first and last
+        /// eighth of the samples, where the transform's wrap-round bends the phase, are left out.
+        /// Jitter slower than the fundamental reads whole.
+        /// </summary>
+        private double JitterLevel
+        {
+            get
+            {
+                int n = Samples.Length;
+                if (Fit.Frequency <= 0)
+                    return double.NaN;
+                double[] all = Fit.Residue(MaxHarmonic), others = Fit.Residue(1);
+                Complex[] spectrum = Fft.Transform(Enumerable.Range(0, n).Select(i => Samples[i] - others[i] + all[i]));
+                Complex[] analytic = Fft.Inverse(spectrum.Select((c, k) => k > 0 && 2 * k < n ? 2 * c : Complex.Zero).ToArray());
+                var phase = new double[n];
+                for (int i = 1; i < n; i++)
+                    phase[i] = phase[i - 1] + Math.IEEERemainder(analytic[i].Phase - analytic[i - 1].Phase, 2 * Math.PI);
+                int from = n / 8, count = n - 2 * from;
+                double meanIndex = from + (count - 1) / 2.0, meanPhase = phase.Skip(from).Take(count).Average();
+                double slope = Enumerable.Range(from, count).Sum(i => (i - meanIndex) * (phase[i] - meanPhase))
+                    / Enumerable.Range(from, count).Sum(i => (i - meanIndex) * (i - meanIndex));
+                double power = Enumerable.Range(from, count).Average(i => Math.Pow(phase[i] - meanPhase - slope * (i - meanIndex), 2));
+                return Math.Sqrt(power) / (2 * Math.PI * Fit.Frequency);
+            }
         }
 
         /// <summary>

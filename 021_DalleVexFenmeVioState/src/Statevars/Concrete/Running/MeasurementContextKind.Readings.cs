@@ -72,7 +72,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <paramref name="input"/>: with the generator's level and frequency on the channel (none
         /// while files are analyzed), the output's gain reference, the band and weighting of the
         /// measurement (or of its signal path), the harmonics and ratio calculation (IEC, IEEE) the
-        /// result chooses, and the channel the reading is against (<see cref="ReferenceChannel"/>).
+        /// result chooses, the channel the reading is against (<see cref="ReferenceChannel"/>), and
+        /// the AC signal of the supply a power supply rejection reading is against (<see cref="SupplyRipple"/>).
         /// </summary>
         protected internal virtual ChannelSignal[] ReadingSignals(OmDataChannelCollection input, ResultKindBase result)
         {
@@ -96,6 +97,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     Harmonics = harmonics,
                     RatioToFundamental = calculation == null ? (bool?)null : calculation != DistortionRatioCalculation.IEC,
                 };
+                if (SupplyRipple != null)
+                {
+                    signal.SupplyLevel = SupplyRipple.Value.Level;
+                    signal.SupplyFrequency = SupplyRipple.Value.Frequency;
+                }
                 if (generator is SquareGeneratorKind square && square.GeneratorType.Value == SquarewaveGeneratorType.IMD)
                     signal.ImdType = square.ImdType.Value;
                 if (!AnalyzingFiles && generator != null && generator.On.Value && DrivesChannel(ch))

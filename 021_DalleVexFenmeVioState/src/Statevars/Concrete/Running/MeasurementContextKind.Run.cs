@@ -124,23 +124,36 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The samples the generator plays on each of its outputs: a sine at its frequency (1 kHz
         /// for a generator without one) and its level in volts RMS on each enabled output, silence
-        /// on the others and while it is off. A sweep's step sets the frequency, the level or a
-        /// DC offset in place of the generator's.
+        /// on the others and while it is off, each sample taken at its time moved by the
+        /// measurement's jitter (<see cref="JitterAt"/>). A measurement of a supply's rejection
+        /// plays the supply (<see cref="SupplyRipple"/>) on every output while it plays. A sweep's
+        /// step sets the frequency, the level or a DC offset in place of the generator's (the
+        /// supply's frequency), or the jitter's frequency or peak level in place of its settings'.
         /// </summary>
-        private double[][] GeneratorOutputs(int length, double? stepFrequency = null, double? stepLevel = null, double offset = 0)
+        private double[][] GeneratorOutputs(int length, double? stepFrequency = null, double? stepLevel = null, double offset = 0,
+            double? jitterFrequency = null, double? jitterPeak = null)
         {
             GeneratorKind generator = RunGenerator;
+            var supply = SupplyPlays ? SupplyRipple : null;
             int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
             double frequency = stepFrequency ?? (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
+            Func<double, double> jitter = JitterAt(jitterFrequency, jitterPeak);
             var outputs = new double[channels][];
             for (int ch = 0; ch < channels; ch++)
             {
                 outputs[ch] = new double[length];
+                if (supply != null)
+                {
+                    double ripple = supply.Value.Level * Math.Sqrt(2), rippleFrequency = stepFrequency ?? supply.Value.Frequency;
+                    for (int n = 0; n < length; n++)
+                        outputs[ch][n] = supply.Value.Dc + ripple * Math.Sin(2 * Math.PI * rippleFrequency * n / RunSampleRate);
+                    continue;
+                }
                 if (generator == null || !generator.On.Value || !DrivesChannel(ch))
                     continue;
                 double peak = (stepLevel ?? generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value) * Math.Sqrt(2);
                 for (int n = 0; n < length; n++)
-                    outputs[ch][n] = offset + peak * Waveform(generator, frequency, n / RunSampleRate);
+                    outputs[ch][n] = offset + peak * Waveform(generator, frequency, n / RunSampleRate + jitter(n / RunSampleRate));
             }
             return outputs;
         }
@@ -171,6 +184,60 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[] time = Enumerable.Range(0, outputs.Select(o => o.Length).DefaultIfEmpty(0).Max()).Select(i => i / rate).ToArray();
             return new OmDataChannelCollection(outputs.Select((o, ch) => "Ch" + (ch + 1)).ToArray(), outputs.Select(o => new OmDataArray(time.Take(o.Length).ToArray(), o)).ToArray(),
                 input.XUnit, input.YUnit, input.EndTime, input.LowFreqMark, DataType.Measured) { DataIndex = index };
+        }
+
+        /// <summary>
+        /// The DC voltage, and the level (V rms) and frequency of the AC sine on it, of the supply
+        /// a power supply rejection measurement plays in place of a generator; null for a
+        /// measurement without one.
+        /// </summary>
+        protected internal virtual (double Dc, double Level, double Frequency)? SupplyRipple
+        {
+            get { return null; }
+        }
+
+        /// <summary>Whether the supply (<see cref="SupplyRipple"/>) plays while the measurement runs.</summary>
+        protected virtual bool SupplyPlays
+        {
+            get { return SupplyRipple != null; }
+        }
+
+        /// <summary>The jitter generator's settings the measurement's generator plays with (its own or its settings'), or null for none.</summary>
+        protected JitterSettingsKind RunJitter
+        {
+            get
+            {
+                var owners = new[] { this, GetChild("Settings") as CollectionKind };
+                return owners.Where(o => o != null).SelectMany(o => o.Children).OfType<JitterSettingsKind>().FirstOrDefault();
+            }
+        }
+
+        /// <summary>
+        /// The time error (s) the jitter generator puts on the generator's samples at time t, as
+        /// its settings set it (while enabled, on the analog or digital output the generator plays
+        /// through): its source (sine, square or noise) at its frequency and peak level, in seconds
+        /// or in unit intervals of an AES3 stream at the run's rate (128 a sample); a sweep's step
+        /// sets the frequency or the peak in place of the settings'. None without jitter.
+        /// </summary>
+        private Func<double, double> JitterAt(double? stepFrequency, double? stepPeak)
+        {
+            JitterSettingsKind jitter = RunJitter;
+            if (jitter == null || !jitter.JitterEnableSetting.Value
+                || (jitter.OutputPort.Value != JitterApplication.Analog && jitter.OutputPort.Value != JitterApplication.DigitalOutput))
+                return t => 0;
+            double peak = stepPeak ?? (jitter.JitterLevelUnit.Value == JitterGeneratorOutputSignal.UI
+                ? jitter.JitterLevelUI.Value / (128 * RunSampleRate) : jitter.JitterLevelSec.Value);
+            double frequency = stepFrequency ?? jitter.JitterFrequency.Value;
+            var random = new Random(0);
+            switch (jitter.JitterSource.Value)
+            {
+                case JitterSource.Square:
+                    return t => peak * Math.Sign(Math.Sin(2 * Math.PI * frequency * t));
+                case JitterSource.Noise:
+                    return t => peak * (2 * random.NextDouble() - 1);
+                default:
+                    return t => peak * Math.Sin(2 * Math.PI * frequency * t);
+            }
         }
 
         /// <summary>

@@ -127,7 +127,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// Steps the generator through the sweep and acquires each step: a whole number of
-        /// cycles of the step's frequency, about as long as one reading. Returns the last step's inputs.
+        /// cycles of the step's frequency, about as long as one reading. A sweep of a measurement
+        /// with a jitter generator steps the jitter's frequency or peak level. Returns the last step's inputs.
         /// </summary>
         private OmDataChannelCollection AcquireSweep(SweepParamsBase sweep, MeasurementProgressEventHandler progress)
         {
@@ -135,17 +136,21 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (points.Length == 0)
                 throw ApiExtensions.MakeException(APError.SweepPointsNotDefined);
             Unit unit = sweep.From.Unit;
+            bool jitter = RunJitter != null;
             var steps = new List<SweepStep>();
             for (int i = 0; i < points.Length; i++)
             {
                 double value = points[i];
-                double? frequency = unit == Unit.Hertz ? value : (double?)null;
+                double? frequency = unit == Unit.Hertz && !jitter ? value : (double?)null;
                 double? level = unit == Unit.Volts ? value : unit == Unit.VoltDc ? 0 : (double?)null;
                 double offset = unit == Unit.VoltDc ? value : 0;
-                double played = frequency ?? (RunGenerator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
+                double? jitterFrequency = unit == Unit.Hertz && jitter ? value : (double?)null;
+                double? jitterPeak = unit == Unit.JitterSeconds ? value : unit == Unit.Ui ? value / (128 * RunSampleRate) : (double?)null;
+                double played = frequency ?? (RunGenerator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? SupplyRipple?.Frequency ?? 1000;
                 int cycles = Math.Max(1, (int)Math.Round(played * RunSampleCount / RunSampleRate));
                 int length = Math.Max(1, (int)Math.Round(cycles * RunSampleRate / played));
-                steps.Add(new SweepStep(value, frequency, level, OmManager.Instance.Acquire(GeneratorOutputs(length, frequency, level, offset), RunSampleRate, length, InputChannelCount)));
+                double[][] outputs = GeneratorOutputs(length, frequency, level, offset, jitterFrequency, jitterPeak);
+                steps.Add(new SweepStep(value, frequency, level, OmManager.Instance.Acquire(outputs, RunSampleRate, length, InputChannelCount)));
                 progress?.Invoke(50 * (i + 1) / points.Length, Name.Value);
             }
             _sweepSteps = steps;
@@ -208,6 +213,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     signal.GeneratorFrequency = steps[i].Frequency ?? signal.GeneratorFrequency;
                     signal.GeneratorLevel = steps[i].Level ?? signal.GeneratorLevel;
                 }
+                foreach (ChannelSignal signal in signals.Where(s => !double.IsNaN(s.SupplyLevel)))
+                    signal.SupplyFrequency = steps[i].Frequency ?? signal.SupplyFrequency;
                 if (steps[i].Signals == null)
                     steps[i].Signals = signals;
                 for (int ch = 0; ch < signals.Length; ch++)

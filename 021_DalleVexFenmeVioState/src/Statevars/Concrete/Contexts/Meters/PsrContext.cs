@@ -29,16 +29,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return Settling.Items; }
         }
 
-        /// <summary>The readings are of the device's output against the AC signal the supply plays on it.</summary>
-        protected internal override ChannelSignal[] ReadingSignals(OmDataChannelCollection input, ResultKindBase result)
+        /// <summary>The supply's DC voltage and the AC signal on it, which the readings are against.</summary>
+        protected internal override (double Dc, double Level, double Frequency)? SupplyRipple
         {
-            ChannelSignal[] signals = base.ReadingSignals(input, result);
-            foreach (ChannelSignal signal in signals)
-            {
-                signal.SupplyLevel = Settings.AcLevel.Value;
-                signal.SupplyFrequency = Settings.Frequency.Value;
-            }
-            return signals;
+            get { return (Settings.DcVoltage.Value, Settings.AcLevel.Value, Settings.Frequency.Value); }
+        }
+
+        /// <summary>The supply plays while its generator is on.</summary>
+        protected override bool SupplyPlays
+        {
+            get { return IsGeneratorOn.Value; }
         }
 
         /// <summary>Whether the supply plays its AC signal.</summary>

@@ -19,6 +19,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AddMeasurementFilters();
         }
 
+        /// <summary>The supply's DC voltage and the AC level on it, at the frequency each step sets (the sweep's start before).</summary>
+        protected internal override (double Dc, double Level, double Frequency)? SupplyRipple
+        {
+            get { return (Settings.DcVoltage.Value, Settings.AcLevel.Value, Settings.SweepParams.FromClipped.Value); }
+        }
+
         /// <summary>The settling of the readings the sweep settles at each step.</summary>
         public SettlingParamsCollectionKind Settling { get; }
 
