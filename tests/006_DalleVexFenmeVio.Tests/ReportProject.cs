@@ -56,8 +56,6 @@ namespace DalleVex.FenmeVio.Tests
             Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
             if (_model == null)
             {
-                // The program's scratch packages and preferences go in this run's own folder (Mono reads it as the user's application data), not the user's that other runs share.
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config"));
                 _model = new UserModel.UserModel("1.0", false, (IAPxHostApplication)new WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());
                 _model.FinishConnect(new SystemOptions { DeviceOptions = new DeviceOptions { IsDemoMode = true, DemoModel = HwModel.AP2722 } });
             }
