@@ -565,10 +565,10 @@ namespace DalleVex.API
         
         ColorDepth_12Bit,
         // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-        Cd8,
-        Eight,
         Select,
-        Ten,
+        Cd8 = ColorDepth_8Bit,
+        Eight = ColorDepth_8Bit,
+        Ten = ColorDepth_10Bit,
     }
 
     /// <summary>
@@ -590,21 +590,21 @@ namespace DalleVex.API
         
         Rate_120,
         // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-        Five,
-        Four,
         Hz23,
-        Hz24,
-        Hz25,
         Hz29Point97,
-        Hz30,
-        Hz50,
-        Hz60,
-        Hz60p,
-        One,
-        Six,
-        Three,
-        Two,
-        Zero,
+        Zero = Rate_24,
+        One = Rate_25,
+        Two = Rate_30,
+        Three = Rate_50,
+        Four = Rate_60,
+        Five = Rate_100,
+        Six = Rate_120,
+        Hz24 = Rate_24,
+        Hz25 = Rate_25,
+        Hz30 = Rate_30,
+        Hz50 = Rate_50,
+        Hz60 = Rate_60,
+        Hz60p = Rate_60,
     }
 
     /// <summary>
@@ -629,13 +629,13 @@ namespace DalleVex.API
         Rate_120,
         // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
         Hz23,
-        Hz24,
-        Hz25,
         Hz29Point97,
-        Hz30,
-        Hz50,
-        Hz60,
         NotAvailable,
+        Hz24 = Rate_24,
+        Hz25 = Rate_25,
+        Hz30 = Rate_30,
+        Hz50 = Rate_50,
+        Hz60 = Rate_60,
     }
 
     /// <summary>
@@ -1261,9 +1261,6 @@ namespace DalleVex.API
         // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
         dataCvt1080,
         dataCvt4K,
-        dataHd1080,
-        dataHd720,
-        dataUhd2160,
         dataUhd2160Smpte4kAPart3,
         dataUhd2160Smpte4kAPart4,
         Native1280x720x60Hz,
@@ -1273,7 +1270,10 @@ namespace DalleVex.API
         NativeOtherThan4KUhd,
         NoVideo,
         Other,
-        Resolution1080p,
+        dataHd720 = Resolution_1280x720,
+        dataHd1080 = Resolution_1920x1080,
+        Resolution1080p = Resolution_1920x1080,
+        dataUhd2160 = Resolution_3840x2160,
     }
 
     public enum HeadphoneAmplifierOutput {

@@ -587,11 +587,11 @@ namespace DalleVex.API
 		A2dp = 8,
 		A2dpSource = A2DPSource,
 		Avrcp = 9,
-		BluetoothProfile_A2dp = 10,
 		Hfp = 11,
 		HfpAudioGateway = HFPAudioGateway,
 		Hsp = 12,
 		HspAudioGateway = HSPAudioGateway,
+		BluetoothProfile_A2dp = A2dp,
 	}
 
 	public enum BluetoothRetransmissionEffort
@@ -667,26 +667,26 @@ namespace DalleVex.API
 		SampleRate_44k,
 		SampleRate_48k,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Khz16000,
-		Khz32000,
-		Khz44100,
-		Khz48000,
+		Khz16000 = SampleRate_16k,
+		Khz32000 = SampleRate_32k,
+		Khz44100 = SampleRate_44k,
+		Khz48000 = SampleRate_48k,
 	}
 	public enum BluetoothAptxLowLatencySampleRate
 	{
 		SampleRate_44k,
 		SampleRate_48k,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Khz44100,
-		Khz48000,
+		Khz44100 = SampleRate_44k,
+		Khz48000 = SampleRate_48k,
 	}
 	public enum BluetoothAptxHdSampleRate
 	{
 		SampleRate_44k,
 		SampleRate_48k,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Khz44100,
-		Khz48000,
+		Khz44100 = SampleRate_44k,
+		Khz48000 = SampleRate_48k,
 	}
 	public enum BluetoothAptxSampleRate
 	{
@@ -695,10 +695,10 @@ namespace DalleVex.API
 		SampleRate_44k,
 		SampleRate_48k,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Khz16000,
-		Khz32000,
-		Khz44100,
-		Khz48000,
+		Khz16000 = SampleRate_16k,
+		Khz32000 = SampleRate_32k,
+		Khz44100 = SampleRate_44k,
+		Khz48000 = SampleRate_48k,
 	}
 	public enum BluetoothAacMpegVersion
 	{
@@ -904,9 +904,9 @@ namespace DalleVex.API
 		WaitForResponse,
 		DoNotWait,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		AwaitResponse,
-		Default,
-		NoWait,
+		Default = Auto,
+		AwaitResponse = WaitForResponse,
+		NoWait = DoNotWait,
 	}
 
 	public enum BluetoothDeviceListType
@@ -1063,7 +1063,7 @@ namespace DalleVex.API
 		Custom,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 		TypeId,
-		UserSpecific,
+		UserSpecific = Custom,
 	}
 
 	public enum CecMessageSendFrom
@@ -1107,12 +1107,12 @@ namespace DalleVex.API
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 		GivePhysicalAddress,
 		InitializeArc,
-		InitiateArc,
-		ReportArcInitiated,
-		ReportArcTerminated,
-		RequestArcInitiation,
-		RequestArcTermination,
-		TerminateArc,
+		InitiateArc = InitiateARC_0xC0,
+		ReportArcInitiated = ReportARCInitiated_0xC1,
+		ReportArcTerminated = ReportARCTerminated_0xC2,
+		RequestArcInitiation = RequestARCInitiation_0xC3,
+		RequestArcTermination = RequestARCTermination_0xC4,
+		TerminateArc = TerminateARC_0xC5,
 	}
 	/// <summary>
 	/// Numbering is implicit from 0, so DeviceTypeBroadcast is 15 and every value fits in four

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DalleVex.API;
+using DalleVex.Core;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using Xunit;
@@ -33,6 +34,21 @@ namespace FenmeVio.UiModel.Tests
                 model.OutputConnectorSetting.Value = OutputConnectorType.AnalogBalanced;
 
                 Assert.Same(model.Analog, model.ActiveConnectorModel);
+            }
+        }
+
+        [Fact]
+        public void TheHdmi2OutputOffersItsDefaultFrameRateAndColorDepthAtItsDefaultResolution()
+        {
+            OmManager.Initialize(null);
+            var context = OmManager.Instance.Statebase.SignalPaths[0].SignalPathSetup;
+            using (var setup = SignalPathSetupMeasurement.Create(context))
+            using (var model = new OutputSettingsUiModel(setup, null, null, null))
+            {
+                // A new setup's 1080p video: 60 Hz and 8 bits are its only choices, and they are the values it has.
+                Hdmi2OutputSettingsUiModel hdmi = model.Hdmi2;
+                Assert.Equal(new[] { ResourceService.GetString(hdmi.VideoFrameRateSetting.Value) }, hdmi.VideoFrameRateSetting.Values);
+                Assert.Equal(new[] { ResourceService.GetString(hdmi.VideoColorDepthSetting.Value) }, hdmi.VideoColorDepthSetting.Values);
             }
         }
 

@@ -109,11 +109,11 @@ namespace DalleVex.API.Tests
     {
         // A name the program uses stands for another member only where it is that member's spelling (Asio = ASIO);
         // every other name has a value of its own, or switches and stored settings confuse two connectors or steps.
-        // (OutputConnectorType also names the digital outputs by their connectors: RCA, XLR, Optical.)
+        // (OutputConnectorType also names the digital outputs by their connectors: RCA, XLR, Optical; SequenceStepType
+        // and SweepStepType name steps and spacings in the words of the program's parts: PromptStep = Prompt, the step
+        // kind's type, by its help topic; Logarithmic = Log.)
         [Theory]
         [InlineData(typeof(InputConnectorType))]
-        [InlineData(typeof(SequenceStepType))]
-        [InlineData(typeof(SweepStepType))]
         [InlineData(typeof(TelviRixOption))]
         public void Names_sharing_a_value_are_spellings_of_one_member(Type enumType)
         {

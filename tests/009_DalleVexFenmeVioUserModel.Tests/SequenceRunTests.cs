@@ -97,6 +97,14 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void EachStepInTheProjectTreeOpensItsOwnDialogsHelpTopic()
+        {
+            // The tree's step items look the topic up by the step's type (SequenceStepTypeHelpIdLookup names the types as the program does).
+            Assert.Equal(new[] { HelpContextId.SetAuxControlStepDialog, HelpContextId.DelayStepDialog, HelpContextId.SequencePromptStepDialog },
+                _project.PreSequenceStepsProxy.Select(step => step.HelpId).ToArray());
+        }
+
+        [Fact]
         public void APassCompletesTheRunAfterTheDelayWithTheAuxOutputsSetAndEachStepActsOnItsOwnMeasurement()
         {
             var exportedFrom = new List<MeasurementContextKind>();

@@ -17,16 +17,12 @@ namespace DalleVex.Om.Bluetooth2
             switch (rate)
             {
                 case BluetoothSbcSampleRate.SampleRate_16k:
-                case BluetoothSbcSampleRate.Khz16000:
                     return sbc_sample_freq.SBC_SAMPLE_FREQ_16000;
                 case BluetoothSbcSampleRate.SampleRate_32k:
-                case BluetoothSbcSampleRate.Khz32000:
                     return sbc_sample_freq.SBC_SAMPLE_FREQ_32000;
                 case BluetoothSbcSampleRate.SampleRate_44k:
-                case BluetoothSbcSampleRate.Khz44100:
                     return sbc_sample_freq.SBC_SAMPLE_FREQ_44100;
                 case BluetoothSbcSampleRate.SampleRate_48k:
-                case BluetoothSbcSampleRate.Khz48000:
                     return sbc_sample_freq.SBC_SAMPLE_FREQ_48000;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(rate));

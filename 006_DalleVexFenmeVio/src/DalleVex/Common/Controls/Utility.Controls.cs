@@ -255,7 +255,8 @@ namespace DalleVex.Common.Controls
         public static void LoadComboBox<T>(this ComboBox comboBox, Func<Enum, bool> include = null, string selectedText = null) where T : struct
         {
             comboBox.Items.Clear();
-            foreach (Enum value in Enum.GetValues(typeof(T)))
+            // A value with more than one name (an alias) is listed once.
+            foreach (Enum value in Enum.GetValues(typeof(T)).Cast<Enum>().Distinct())
             {
                 if (include == null || include(value))
                 {
