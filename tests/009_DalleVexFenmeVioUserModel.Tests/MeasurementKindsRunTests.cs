@@ -261,9 +261,12 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             SignalPathSetupContext setup = context.SetupContext;
             setup.OutputConnector.Value = OutputConnectorType.DigitalUnbalanced;
             setup.InputSettings[0].InputConnector.Value = InputConnectorType.DigitalUnbalanced;
-            var log = (MetadataResult)item.GetMeasurement(true).ResultCollection[MeasurementResultType.Metadata];
-            log.MetadataFields[0].Field.Value = MetadataField.MeasuredSampleRate;
-            log.MetadataFields[1].Field.Value = MetadataField.CsA_SamplingFrequency;
+            var measurement = (MetadataRecorderMeasurement)item.GetMeasurement(true);
+            var log = (MetadataResult)measurement.ResultCollection[MeasurementResultType.Metadata];
+            // The fields are chosen, and the readings read, as an API client does: through the result's metadata graph.
+            IMetadataGraph graph = measurement.MetadataGraph;
+            log.AsMetadataGraph().SetFieldTrace(0, MetadataField.MeasuredSampleRate);
+            graph.SetFieldTrace(1, MetadataField.CsA_SamplingFrequency);
             foreach (var sent in new[] { Tuple.Create(44100.0, StatusBitsSamplingFrequencyConsumer.Frequency96k), Tuple.Create(96000.0, StatusBitsSamplingFrequencyConsumer.Frequency48k) })
             {
                 setup.OutputSampleRate.Value = sent.Item1;
@@ -275,11 +278,15 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
                 object[,] rows = log.GetGridData();
                 Assert.Equal(3, rows.GetLength(0));
+                Assert.Equal(3, graph.NumberOfReadings);
                 for (int r = 0; r < 3; r++)
                 {
                     Assert.Equal(r * 0.1, (double)rows[r, 0], 6);
+                    Assert.Equal(r * 0.1, graph.GetTimestamp(r), 6);
                     Assert.Equal(sent.Item1.ToString(), rows[r, 1]);
+                    Assert.Equal(sent.Item1.ToString(), graph.GetFieldTraceValue(r, 0));
                     Assert.Equal(DalleVex.Core.ResourceService.GetString(sent.Item2), rows[r, 2]);
+                    Assert.Equal(rows[r, 2], graph.GetFieldTraceValue(r, MetadataField.CsA_SamplingFrequency));
                 }
             }
         }

@@ -577,6 +577,20 @@ namespace DalleVex.FenmeVio.UserModel.Data
 				return xlsView;
 			}
 
+			/// <summary>Writes a table to a text file: the result's name, the column headings, then each row's cells as text (an empty cell as empty text).</summary>
+			public static void ExportTable ( string fileName, string resultName, IEnumerable<string> fieldNames, object[,] data )
+			{
+				var text = new string[data.GetLength ( 0 ), data.GetLength ( 1 )];
+				for ( int r = 0; r < text.GetLength ( 0 ); r++ )
+					for ( int c = 0; c < text.GetLength ( 1 ); c++ )
+						text [r, c] = data [r, c]?.ToString () ?? string.Empty;
+				using ( var spread = new FakeSpreadsheet () )
+				{
+					spread.Sheets.Add ( PopulateSheet ( resultName, fieldNames, text ) );
+					ExportSpreadsheet ( spread, fileName, false, false, null );
+				}
+			}
+
 			public static FakeSpreadsheet.SheetView PopulateSheet ( string resultName, List<ThieleSmallDriverData> resultData )
 			{
 				var xlsView = new FakeSpreadsheet.SheetView () {Tag = ExportSheetType.ThieleSmall};

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Common;
-using DalleVex.Core.Services;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Data;
 
@@ -81,19 +80,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         public void ExportData(string fileName)
         {
-            InvokeServices.DoInvoke(() =>
-            {
-                object[,] data = GetData();
-                var text = new string[data.GetLength(0), data.GetLength(1)];
-                for (int r = 0; r < text.GetLength(0); r++)
-                    for (int c = 0; c < text.GetLength(1); c++)
-                        text[r, c] = data[r, c]?.ToString() ?? string.Empty;
-                using (var spread = new FakeSpreadsheet())
-                {
-                    spread.Sheets.Add(DataExportHelper.PopulateSheet(Name, ColumnLabels ?? Enumerable.Empty<string>(), text));
-                    DataExportHelper.ExportSpreadsheet(spread, fileName, false, false, null);
-                }
-            });
+            InvokeServices.DoInvoke(() => DataExportHelper.ExportTable(fileName, Name, ColumnLabels ?? Enumerable.Empty<string>(), GetData()));
         }
     }
 }
