@@ -130,6 +130,39 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheLoopedBackTransferFunctionReadsUnityGainAndFullCoherenceAtTheGeneratorsFrequency()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.TransferFunction);
+            var context = (TransferFunctionContext)item.ContextRecord;
+            context.Generator.On.Value = true;
+            context.Generator.Ampl.Amplitude[0].Value = 0.4;
+
+            item.Run();
+
+            AppendedGraphResultBase magnitude = Graph(item, MeasurementResultType.FrfMagnitudeSpectrum);
+            double[] frequencies = magnitude.GetXValues(0, -1, "Hz");
+            int bin = Array.IndexOf(frequencies, frequencies.OrderBy(f => Math.Abs(f - 1000)).First());
+            Assert.Equal(1, magnitude.GetYValues(0, -1, "")[bin], 4);
+            Assert.Equal(0, Graph(item, MeasurementResultType.FrfPhaseSpectrum).GetYValues(0, -1, "deg")[bin], 2);
+            Assert.Equal(1, Graph(item, MeasurementResultType.Coherence).GetYValues(0, -1, "")[bin], 4);
+        }
+
+        [Fact]
+        public void ThePowerSpectralDensityOfASineSumsOverItsBinsToItsPower()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SignalAnalyzer);
+            var context = (SignalAnalyzerContext)item.ContextRecord;
+            context.Generator.On.Value = true;
+            context.Generator.Ampl.Amplitude[0].Value = 0.4;
+
+            item.Run();
+
+            AppendedGraphResultBase density = Graph(item, MeasurementResultType.PowerSpectralDensity);
+            double[] frequencies = density.GetXValues(0, -1, "Hz");
+            Assert.Equal(0.16, density.GetYValues(0, -1, "").Sum() * (frequencies[1] - frequencies[0]), 4);
+        }
+
+        [Fact]
         public void TheLoopedBackFrequencyResponseOfAChirpIsFlatAtTheGeneratorsLevel()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.FrequencyResponse);
