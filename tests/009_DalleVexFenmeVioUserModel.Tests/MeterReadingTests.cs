@@ -9,6 +9,7 @@ using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om.Common;
 using DalleVex.Om.Csm;
+using DalleVex.Processing.Vector;
 using Xunit;
 
 namespace DalleVex.FenmeVio.UserModel.Tests
@@ -142,6 +143,22 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
             BaseMeasurement levelRatio = Analyze(Add(MeasurementType.LevelRatio), Sine(0.5, 1000), sine);
             Assert.Equal(-6.02, Reading(levelRatio, MeasurementResultType.LevelRatioMeter, "dB", 1), 2);
+        }
+
+        [Fact]
+        public void ADcLevelIsReadOverItsAcquisitionTime()
+        {
+            MeasurementContextItemProxy item = Add(MeasurementType.DCLevel);
+            ((DCLevelContext)item.ContextRecord).Settings.AcquisitionTime.Value = 0.5;
+            // 0.1 V for the first 0.1 s, 0.4 V after: over 0.5 s the DC level is 0.34 V.
+            double[] steps = Enumerable.Range(0, 48000).Select(n => n < 4800 ? 0.1 : 0.4).ToArray();
+            WriteWaveFile.QuantizeAndWriteWaveFile(48000, steps.Length, _file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { steps }, null);
+            BaseMeasurement measurement = item.GetMeasurement(true);
+            measurement.AnalyzeFileSettings.CommitChanges(new[] { _file }, FileAnalysisSampleRateMode.UseRatesFromFiles, Rate);
+
+            measurement.AnalyzeFiles();
+
+            Assert.Equal(0.34, Reading(measurement, MeasurementResultType.DcLevelMeter, "V"), 4);
         }
 
         [Fact]

@@ -61,14 +61,24 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return OmManager.Instance.Acquire(outputs, rate, RunLength, InputChannelCount);
         }
 
-        /// <summary>The samples a run takes of each input (or of each file it analyzes): one chirp, the FFT's frames, or one reading.</summary>
+        /// <summary>The samples a run takes of each input (or of each file it analyzes): one chirp, the FFT's frames, the acquisition time set, or one reading.</summary>
         private int RunLength
         {
             get
             {
                 ChirpBaseSettingsKind chirp = RunChirp;
                 FftSettings fft = RunFft;
-                return chirp != null ? ChirpLength(chirp) : fft != null ? FftSampleCount(fft) : DelayStimulus?.Length ?? RunSampleCount;
+                return chirp != null ? ChirpLength(chirp) : fft != null ? FftSampleCount(fft) : DelayStimulus?.Length ?? AcquisitionLength ?? RunSampleCount;
+            }
+        }
+
+        /// <summary>The samples a measurement that acquires for a set time (a DC level or noise reading) takes: its settings' acquisition time; null for others.</summary>
+        private int? AcquisitionLength
+        {
+            get
+            {
+                double seconds = (GetChild("Settings") as AcquisitionTimingSettingsKind)?.AcquisitionTime.Value ?? 0;
+                return seconds > 0 ? (int)Math.Round(seconds * RunSampleRate) : (int?)null;
             }
         }
 
