@@ -361,6 +361,24 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheEnergyTimeCurveOfAnAcousticResponseIsTheEnvelopeOfItsImpulseResponse()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.AcousticResponse);
+            ChirpBaseSettingsKind settings = ((AcousticResponseContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+
+            item.Run();
+
+            double[] impulse = Graph(item, MeasurementResultType.ImpulseResponseWithWindow).GetYValues(0, -1, "");
+            double[] energy = Graph(item, MeasurementResultType.EnergyTimeCurve).GetYValues(0, -1, "");
+            int peak = Array.IndexOf(impulse, impulse.Max());
+            Assert.Equal(peak, Array.IndexOf(energy, energy.Max()));
+            Assert.Equal(impulse[peak], energy[peak], 2);
+            Assert.All(impulse.Zip(energy, (h, e) => e - Math.Abs(h)), d => Assert.True(d > -1e-9));
+        }
+
+        [Fact]
         public void ACrosstalkSweepWithOneChannelDrivenReadsTheOthersAgainstIt()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.CrosstalkFrequencySweepOneChannelDriven);

@@ -185,6 +185,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 case AxisDataType.Phase:
                 case AxisDataType.GroupDelay:
                 case AxisDataType.ImpulseResponse:
+                case AxisDataType.Energy:
                     break;
                 default:
                     return null;
@@ -215,11 +216,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                             return b == a ? 0 : -(phase[b] - phase[a]) / (2 * Math.PI * (f[b] - f[a]));
                         }).ToArray());
                     default:
-                        double[] impulse = response.ImpulseResponses[ch];
+                        double[] impulse = type.DataAxis == AxisDataType.Energy ? Envelope(response.ImpulseResponses[ch]) : response.ImpulseResponses[ch];
                         return new OmDataArray(Enumerable.Range(0, impulse.Length).Select(i => i / response.SampleRate).ToArray(), impulse);
                 }
             }).ToArray();
             return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+        }
+
+        /// <summary>The envelope of a signal (an impulse response's energy over time): the magnitude of its analytic signal, its transform without the negative frequencies.</summary>
+        private static double[] Envelope(double[] signal)
+        {
+            int n = signal.Length;
+            Complex[] analytic = Fft.Inverse(Fft.Transform(signal).Select((v, k) => k == 0 || 2 * k == n ? v : 2 * k < n ? 2 * v : Complex.Zero).ToArray());
+            return analytic.Select(v => v.Magnitude).ToArray();
         }
 
         /// <summary>
