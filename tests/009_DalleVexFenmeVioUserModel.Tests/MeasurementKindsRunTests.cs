@@ -253,6 +253,34 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheMeasurementRecorderReadsThePhaseOfEachInputAgainstItsPhaseReferenceChannel()
+        {
+            MeasurementContextItemProxy item = Add(NewProject(out _), MenuItem(MeasurementType.MeasurementRecorder));
+            var context = (MeasurementRecorderContext)item.ContextRecord;
+            context.Settings.RecorderSettings.ReadingRate.Value = MeasurementRecorderReadingRate.TenPerSec;
+            context.Settings.RecorderSettings.SweepTime.Value = 0.2;
+            // A file of 1 kHz whose second channel is a sample late: 7.5 degrees behind the first.
+            double[] sine = Enumerable.Range(0, 4801).Select(n => 0.5 * Math.Sin(2 * Math.PI * 1000 * n / 48000.0)).ToArray();
+            string file = Path.Combine(Path.GetTempPath(), "phase-" + Guid.NewGuid() + ".wav");
+            try
+            {
+                DalleVex.Processing.Vector.WriteWaveFile.QuantizeAndWriteWaveFile(48000, 4800, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { sine.Skip(1).ToArray(), sine.Take(4800).ToArray() }, null);
+                BaseMeasurement measurement = item.GetMeasurement(true);
+                measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
+
+                measurement.AnalyzeFiles();
+
+                var phase = (AppendedGraphResult)measurement.ResultCollection[MeasurementResultType.PhaseVsTime];
+                Assert.All(phase.GetValues(InputChannelIndex.Ch1, -1, "s", "deg"), p => Assert.Equal(0, p.Y, 6));
+                Assert.Equal(new[] { -7.5, -7.5 }, phase.GetValues(InputChannelIndex.Ch2, -1, "s", "deg").Select(p => Math.Round(p.Y, 2)));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void TheMetadataRecorderRecordsTheSampleRateAndStatusBitsTheDigitalOutputSends()
         {
             MeasurementContextItemProxy item = Add(NewProject(out _), MenuItem(MeasurementType.MetadataRecorder));

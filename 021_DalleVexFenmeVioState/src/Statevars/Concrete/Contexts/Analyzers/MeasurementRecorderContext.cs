@@ -26,5 +26,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             return RecordedReadings(result, input, held, index, Settings.RecorderSettings) ?? base.ComputeOwnResult(result, input, held, index);
         }
+
+        /// <summary>A phase reading is against the channel the result's input takes its phase against (<see cref="MeasurementRecorderSettingsKind.PhaseRefChannels"/>).</summary>
+        protected internal override ChannelSignal[] ReadingSignals(OmDataChannelCollection input, ResultKindBase result)
+        {
+            ChannelSignal[] signals = base.ReadingSignals(input, result);
+            int reference = Settings.PhaseRefChannels[System.Math.Min(result.InputIndex, Settings.PhaseRefChannels.Length - 1)].Value;
+            if (result.ResultType.DataAxis == AxisDataType.Phase && reference < signals.Length)
+            {
+                foreach (ChannelSignal signal in signals)
+                    signal.Reference = signals[reference];
+            }
+            return signals;
+        }
     }
 }
