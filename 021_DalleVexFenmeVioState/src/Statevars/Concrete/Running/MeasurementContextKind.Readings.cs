@@ -6,6 +6,7 @@ using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
+using DalleVex.Om.StatebaseServices.ConcreteKinds;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
@@ -148,10 +149,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// The channel a reading of <paramref name="channel"/> on <paramref name="axis"/> is against,
-        /// or -1: for crosstalk, the first channel the generator drives (none for a driven channel).
+        /// or -1: for phase, the context's PhaseRefChannel where it has one (the stepped and jitter
+        /// frequency sweeps); for crosstalk, the first channel the generator drives (none for a driven channel).
         /// </summary>
         protected virtual int ReferenceChannel(int channel, AxisDataType axis)
         {
+            if (axis == AxisDataType.Phase && GetChild("PhaseRefChannel") is IntKind phaseReference)
+                return phaseReference.Value;
             GeneratorKind generator = RunGenerator;
             if (axis != AxisDataType.Crosstalk || generator == null || DrivesChannel(channel))
                 return -1;

@@ -29,11 +29,5 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>The input channel phase is measured against (0 = Ch1).</summary>
         public IntKind PhaseRefChannel { get; }
-
-        /// <summary>A phase reading is against <see cref="PhaseRefChannel"/>.</summary>
-        protected override int ReferenceChannel(int channel, AxisDataType axis)
-        {
-            return axis == AxisDataType.Phase ? PhaseRefChannel.Value : base.ReferenceChannel(channel, axis);
-        }
     }
 }
