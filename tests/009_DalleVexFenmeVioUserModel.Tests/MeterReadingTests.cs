@@ -229,6 +229,27 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void DimReadsTheProductsOfTheSquareWithTheSineAgainstTheSine()
+        {
+            MeasurementContextItemProxy item = Add(MeasurementType.DimImd);
+            // The generator's DIM 30 square (3.15 kHz) and sine (15 kHz), looped back clean: no products.
+            var context = (DimContext)item.ContextRecord;
+            context.Generator.On.Value = true;
+            item.Run();
+            Assert.InRange(Reading(item.GetMeasurement(true), MeasurementResultType.DimRatioMeter, "dB"), -400, -100);
+
+            // A file of the square (its harmonics below 24 kHz) and the sine 4:1 peak to peak, with U4 (f2 - 4 f1,
+            // 2.4 kHz) and U1 (f2 - f1, 11.85 kHz) each at 1 % of the sine: U1 to U9 read both, U4 and U5 the one.
+            Func<double, double> square = t => 0.4 * 4 / Math.PI * new[] { 1, 3, 5, 7 }.Sum(k => Math.Sin(2 * Math.PI * k * 3150 * t) / k);
+            Func<double, double> sine = Sine(0.1 / Math.Sqrt(2), 15000), u4 = Sine(0.001 / Math.Sqrt(2), 2400), u1 = Sine(0.001 / Math.Sqrt(2), 11850);
+            BaseMeasurement dim = Analyze(item, t => square(t) + sine(t) + u4(t) + u1(t));
+            Assert.Equal(20 * Math.Log10(0.01 * Math.Sqrt(2)), Reading(dim, MeasurementResultType.DimRatioMeter, "dB"), 1);
+            context.Settings.MeasurementMode.Value = DimMode.U4U5;
+            dim.AnalyzeFiles();
+            Assert.Equal(-40.0, Reading(dim, MeasurementResultType.DimRatioMeter, "dB"), 1);
+        }
+
+        [Fact]
         public void TheThdNMetersReadTheHarmonicAndTheNoiseOfAFile()
         {
             Func<double, double> fundamental = Sine(0.5, 1000), second = Sine(0.005, 2000);

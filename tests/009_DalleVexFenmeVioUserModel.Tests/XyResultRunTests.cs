@@ -112,6 +112,23 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void ADimLevelSweepReadsTheLoopedBackSquareAndSineCleanAtEachLevel()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.DimLevelSweep);
+            var context = (SteppedDimSweepContext)item.ContextRecord;
+            context.Settings.SweepParams.Points.Value = 4;
+            context.Generator.On.Value = true;
+            item.Run();
+
+            AppendedGraphResultBase vsLevel = Graph(item, MeasurementResultType.DimRatioVsLevel), vsMeasured = Graph(item, MeasurementResultType.DimRatioVsMeasuredLevel);
+            double[] levels = vsLevel.GetXValues(0, -1, "V"), measured = vsMeasured.GetXValues(0, -1, "V");
+            Assert.Equal(new[] { 0.001, 0.01, 0.1, 1 }, levels.Select(v => Math.Round(v, 6)));
+            // The square and the sine together play at each step's level.
+            Assert.All(levels.Zip(measured, (level, reading) => reading / level), r => Assert.Equal(1, r, 6));
+            Assert.All(vsLevel.GetYValues(0, -1, "dB").Concat(vsMeasured.GetYValues(0, -1, "dB")), v => Assert.InRange(v, -400, -100));
+        }
+
+        [Fact]
         public void TheSpectrumOfASignalAnalyzerPeaksAtTheGeneratorsFrequencyAtItsLevel()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SignalAnalyzer);

@@ -82,6 +82,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The orders of the IMD products read (2: d2, 3: d3, ...).</summary>
         public int[] ImdOrders { get; set; } = { 2, 3 };
 
+        /// <summary>The frequencies of a DIM signal's square and sine (f1, f2), or null for a signal of other tones.</summary>
+        public double[] DimTones { get; set; }
+
+        /// <summary>The DIM products read, each n the product Un at |f2 - n f1| (U1U9: 1 to 9); null for none known.</summary>
+        public int[] DimProducts { get; set; }
+
         /// <summary>The reading of <paramref name="axis"/>, in its base unit; NaN for a reading the samples cannot give.</summary>
         public double Reading(AxisDataType axis)
         {
@@ -229,12 +235,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// The IMD products of the two strongest tones, each against the tones, at
         /// <paramref name="frequencies"/>: for SMPTE and MOD the sidebands of the high tone at the
         /// low tone's multiples (d2: the first, d3: the second, ...) against the high tone; for
-        /// DFD, CCIF and DIM the difference products (d2: f2-f1, d3: 2f1-f2 and 2f2-f1) against the
-        /// sum of the tones. Null without two tones.
+        /// DFD and CCIF the difference products (d2: f2-f1, d3: 2f1-f2 and 2f2-f1) against the
+        /// sum of the tones; of a DIM signal its DIM products (<see cref="DimProductRatios"/>). Null without two tones.
         /// </summary>
         public double[] ImdProductRatios(out double[] frequencies)
         {
             frequencies = null;
+            if (DimTones != null)
+                return DimProductRatios(out frequencies);
             double[] tones = ToneFit.TwoTones(Samples, SampleRate);
             if (tones == null)
                 return null;
@@ -247,6 +255,23 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[] levels = ToneFit.Levels(Samples, SampleRate, new[] { f1, f2 }.Concat(frequencies).ToArray());
             double reference = sidebands ? levels[1] : levels[0] + levels[1];
             return levels.Skip(2).Select(l => l / reference).ToArray();
+        }
+
+        /// <summary>
+        /// The DIM products (<see cref="DimProducts"/>) of the square at f1 and the sine at f2
+        /// (<see cref="DimTones"/>), each against the sine, at <paramref name="frequencies"/>: fitted
+        /// together with the sine and the square's odd harmonics below half the sample rate. Null
+        /// where no products are known.
+        /// </summary>
+        private double[] DimProductRatios(out double[] frequencies)
+        {
+            double f1 = DimTones[0], f2 = DimTones[1];
+            frequencies = DimProducts?.Select(n => Math.Abs(f2 - n * f1)).Where(f => f > 0 && f < SampleRate / 2).ToArray();
+            if (frequencies == null)
+                return null;
+            double[] square = Enumerable.Range(0, (int)Math.Ceiling(SampleRate / 4 / f1)).Select(k => (2 * k + 1) * f1).Where(f => f < SampleRate / 2).ToArray();
+            double[] levels = ToneFit.Levels(Samples, SampleRate, new[] { f2 }.Concat(square).Concat(frequencies).ToArray());
+            return levels.Skip(1 + square.Length).Select(l => l / levels[0]).ToArray();
         }
 
         /// <summary>

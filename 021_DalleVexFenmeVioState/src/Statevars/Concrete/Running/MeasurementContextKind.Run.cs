@@ -244,10 +244,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// The generator's waveform at time <paramref name="t"/>, of the rms of a sine of peak 1: a
         /// sine at <paramref name="frequency"/>, or an IMD generator's two tones at its frequency
         /// and second frequency, the second against the first as its standard sets (SMPTE and MOD:
-        /// 1:1, 1:4 or 1:10; the others equal).
+        /// 1:1, 1:4 or 1:10; the others equal), or a DIM generator's signal (<see cref="DimSignal"/>).
         /// </summary>
         private static double Waveform(GeneratorKind generator, double frequency, double t)
         {
+            if (generator is DimGeneratorKind dim)
+                return DimSignal(dim, t);
             var square = generator as SquareGeneratorKind;
             if (square == null || square.GeneratorType.Value != SquarewaveGeneratorType.IMD)
                 return Math.Sin(2 * Math.PI * frequency * t);

@@ -5,6 +5,7 @@ using DalleVex.Om;
 using DalleVex.Om.Common;
 using DalleVex.Om.StatebaseServices;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
@@ -16,6 +17,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             : base(new DimGeneratorKind(), new DimSettingsKind())
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.DimSettling));
+        }
+
+        /// <summary>The DIM products read are those of the measurement mode.</summary>
+        protected internal override ChannelSignal[] ReadingSignals(OmDataChannelCollection input, ResultKindBase result)
+        {
+            return WithDimProducts(base.ReadingSignals(input, result), Settings.MeasurementMode.Value);
         }
 
         /// <summary>The settling of the readings the measurement settles.</summary>
