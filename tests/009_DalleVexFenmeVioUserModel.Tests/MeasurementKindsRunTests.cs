@@ -320,6 +320,29 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void AVddRampAcquiresTheSupplyRampingFromItsStartToItsStopLevelAndTheExtraTimeAfter()
+        {
+            MeasurementContextItemProxy item = Add(NewProject(out _), MenuItem(MeasurementType.VddRamp));
+            var measurement = (VddRampMeasurement)item.GetMeasurement(true);
+            measurement.StartLevel = 0.5;
+            measurement.StopLevel = 1.5;
+            measurement.RampTime = 0.2;
+            measurement.ExtraAcquisitionTime = 0.05;
+
+            item.Run();
+
+            // 0.25 s at 48 kHz: up 5 V a second from 0.5 V for 0.2 s, then 1.5 V.
+            var acquisition = (AppendedGraphResultBase)measurement.Acquisition;
+            double[] time = acquisition.GetXValues(0, -1, "s"), volts = acquisition.GetYValues(0, -1, "V");
+            Assert.Equal(12000, volts.Length);
+            Assert.Equal(0.5, volts[0], 6);
+            Assert.Equal(0.1, time[4800], 9);
+            Assert.Equal(1.0, volts[4800], 6);
+            Assert.Equal(1.5, volts[9600], 6);
+            Assert.Equal(1.5, volts[11999], 6);
+        }
+
+        [Fact]
         public void TheModulatedNoiseRatioIsTheNoiseAboveItsHighPassFilterAgainstTheLevelOfTheFileAnalyzed()
         {
             // 0.25 V at 1 kHz with 0.025 V at 1.5 kHz (no harmonic of it), 0.1 s at 48 kHz.

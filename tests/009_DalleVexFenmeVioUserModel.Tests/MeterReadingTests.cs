@@ -207,6 +207,25 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void APsrMeterPlaysThePulseItsGeneratorTypeNamesAndReadsTheOutputAgainstIt()
+        {
+            MeasurementContextItemProxy item = Add(MeasurementType.Psr);
+            var context = (PsrContext)item.ContextRecord;
+            context.Settings.GeneratorType.Value = PsrGeneratorType.Pulse250;
+            context.Settings.DcVoltage.Value = 0.5;
+            MeasurementResultType[] meters = { MeasurementResultType.PsrMeter, MeasurementResultType.PsrrMeter, MeasurementResultType.PsrPlusNMeter, MeasurementResultType.PsrrPlusNMeter };
+
+            // Looped back, the output is the supply's pulse itself.
+            context.IsGeneratorOn.Value = true;
+            item.Run();
+            Assert.All(meters, m => Assert.Equal(0, Reading(item.GetMeasurement(true), m, "dB"), 6));
+
+            // The supply's 0.1 V pulse at 1 kHz, high a quarter of each period, comes out at a tenth on the DC: 20 dB on each meter.
+            BaseMeasurement psr = Analyze(item, t => 0.5 + 0.01 * ((t * 1000 + 1e-9) % 1 < 0.25 ? Math.Sqrt(3) : -1 / Math.Sqrt(3)));
+            Assert.All(meters, m => Assert.Equal(20, Reading(psr, m, "dB"), 2));
+        }
+
+        [Fact]
         public void ImdReadsTheProductsOfTheGeneratorsTwoTonesStandard()
         {
             MeasurementContextItemProxy item = Add(MeasurementType.Imd);

@@ -76,6 +76,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The frequency of the supply's AC signal.</summary>
         public double SupplyFrequency { get; set; } = double.NaN;
 
+        /// <summary>The waveform of the supply's AC signal, as the PSR generator types name it.</summary>
+        public string SupplyWaveform { get; set; } = nameof(PsrGeneratorType.Sine);
+
+        /// <summary>The supply's AC signal as it plays over as many samples as the channel's, at its rate.</summary>
+        private double[] SupplySamples
+        {
+            get { return MeasurementContextKind.SupplyAc(SupplyWaveform, SupplyLevel, SupplyFrequency, Samples.Length, SampleRate); }
+        }
+
         /// <summary>The IMD standard of the two tones (SMPTE and MOD: sidebands of the high tone; DFD and CCIF: difference products), or null.</summary>
         public IMDType? ImdType { get; set; }
 
@@ -147,13 +156,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     return Second != null ? Level / Second.ThdNLevel : Level / SecondLevelRatio / ThdNLevel;
                 case AxisDataType.Psr:
                 case AxisDataType.Psrr:
-                    // The supply's sine against the output's at its frequency: as levels (PSR) or amplitudes (PSRR), the same ratio.
-                    return SupplyLevel / ToneFit.Levels(Samples, SampleRate, new[] { SupplyFrequency })[0];
+                    // The supply's AC signal against the output's at its frequency: as levels (PSR) or amplitudes (PSRR), the same ratio.
+                    return ToneFit.Levels(SupplySamples, SampleRate, new[] { SupplyFrequency })[0] / ToneFit.Levels(Samples, SampleRate, new[] { SupplyFrequency })[0];
                 case AxisDataType.PsrPlusN:
                     return SupplyLevel / Level;
                 case AxisDataType.PsrrPlusN:
                     double mean = Samples.Average();
-                    return SupplyLevel * Math.Sqrt(2) / Samples.Max(v => Math.Abs(v - mean));
+                    return SupplySamples.Max(v => Math.Abs(v)) / Samples.Max(v => Math.Abs(v - mean));
                 case AxisDataType.AverageJitterLevel:
                     return JitterLevel;
                 case AxisDataType.Phase:

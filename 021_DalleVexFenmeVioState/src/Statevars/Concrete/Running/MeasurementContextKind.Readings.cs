@@ -102,6 +102,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 {
                     signal.SupplyLevel = SupplyRipple.Value.Level;
                     signal.SupplyFrequency = SupplyRipple.Value.Frequency;
+                    signal.SupplyWaveform = SupplyWaveform;
                 }
                 if (generator is SquareGeneratorKind square && square.GeneratorType.Value == SquarewaveGeneratorType.IMD)
                     signal.ImdType = square.ImdType.Value;

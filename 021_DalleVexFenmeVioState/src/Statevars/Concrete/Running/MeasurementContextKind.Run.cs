@@ -125,8 +125,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// The samples the generator plays on each of its outputs: a sine at its frequency (1 kHz
         /// for a generator without one) and its level in volts RMS on each enabled output, silence
         /// on the others and while it is off, each sample taken at its time moved by the
-        /// measurement's jitter (<see cref="JitterAt"/>). A measurement of a supply's rejection
-        /// plays the supply (<see cref="SupplyRipple"/>) on every output while it plays. A sweep's
+        /// measurement's jitter (<see cref="JitterAt"/>). A measurement that drives a supply plays
+        /// it (<see cref="SupplySamples"/>) on every output while it plays. A sweep's
         /// step sets the frequency, the level or a DC offset in place of the generator's (the
         /// supply's frequency), or the jitter's frequency or peak level in place of its settings'.
         /// </summary>
@@ -134,22 +134,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double? jitterFrequency = null, double? jitterPeak = null)
         {
             GeneratorKind generator = RunGenerator;
-            var supply = SupplyPlays ? SupplyRipple : null;
+            double[] supply = SupplySamples(length, stepFrequency);
             int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
             double frequency = stepFrequency ?? (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
             Func<double, double> jitter = JitterAt(jitterFrequency, jitterPeak);
             var outputs = new double[channels][];
             for (int ch = 0; ch < channels; ch++)
             {
-                outputs[ch] = new double[length];
-                if (supply != null)
-                {
-                    double ripple = supply.Value.Level * Math.Sqrt(2), rippleFrequency = stepFrequency ?? supply.Value.Frequency;
-                    for (int n = 0; n < length; n++)
-                        outputs[ch][n] = supply.Value.Dc + ripple * Math.Sin(2 * Math.PI * rippleFrequency * n / RunSampleRate);
-                    continue;
-                }
-                if (generator == null || !generator.On.Value || !DrivesChannel(ch))
+                outputs[ch] = supply != null ? (double[])supply.Clone() : new double[length];
+                if (supply != null || generator == null || !generator.On.Value || !DrivesChannel(ch))
                     continue;
                 double peak = (stepLevel ?? generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value) * Math.Sqrt(2);
                 for (int n = 0; n < length; n++)
@@ -215,7 +208,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The time error (s) the jitter generator puts on the generator's samples at time t, as
         /// its settings set it (while enabled, on the analog or digital output the generator plays
-        /// through): its source (sine, square or noise) at its frequency and peak level, in seconds
+        /// through): its source (sine, square or noise, <see cref="Wave"/>) at its frequency and peak level, in seconds
         /// or in unit intervals of an AES3 stream at the run's rate (128 a sample); a sweep's step
         /// sets the frequency or the peak in place of the settings'. None without jitter.
         /// </summary>
@@ -228,16 +221,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double peak = stepPeak ?? (jitter.JitterLevelUnit.Value == JitterGeneratorOutputSignal.UI
                 ? jitter.JitterLevelUI.Value / (128 * RunSampleRate) : jitter.JitterLevelSec.Value);
             double frequency = stepFrequency ?? jitter.JitterFrequency.Value;
-            var random = new Random(0);
-            switch (jitter.JitterSource.Value)
-            {
-                case JitterSource.Square:
-                    return t => peak * Math.Sign(Math.Sin(2 * Math.PI * frequency * t));
-                case JitterSource.Noise:
-                    return t => peak * (2 * random.NextDouble() - 1);
-                default:
-                    return t => peak * Math.Sin(2 * Math.PI * frequency * t);
-            }
+            Func<double, double> wave = Wave(jitter.JitterSource.Value.ToString(), frequency, out _, out _);
+            return t => peak * wave(t);
         }
 
         /// <summary>

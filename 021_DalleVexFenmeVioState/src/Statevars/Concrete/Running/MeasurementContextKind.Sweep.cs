@@ -72,14 +72,20 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
         }
 
-        /// <summary>The samples a measurement that acquires for a set time (a DC level or noise reading) takes: its settings' acquisition time; null for others.</summary>
+        /// <summary>The samples a measurement that acquires for a set time (<see cref="AcquisitionTime"/>) takes; null for others.</summary>
         private int? AcquisitionLength
         {
             get
             {
-                double seconds = (GetChild("Settings") as AcquisitionTimingSettingsKind)?.AcquisitionTime.Value ?? 0;
+                double seconds = AcquisitionTime;
                 return seconds > 0 ? (int)Math.Round(seconds * RunSampleRate) : (int?)null;
             }
+        }
+
+        /// <summary>The time (s) a measurement that acquires for a set time (a DC level or noise reading) acquires: its settings' acquisition time; 0 for others.</summary>
+        protected virtual double AcquisitionTime
+        {
+            get { return (GetChild("Settings") as AcquisitionTimingSettingsKind)?.AcquisitionTime.Value ?? 0; }
         }
 
         /// <summary>The base unit of the unit a result's graph shows on its X or data axis, which its XY data is held in.</summary>

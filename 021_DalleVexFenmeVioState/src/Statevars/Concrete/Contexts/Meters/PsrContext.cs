@@ -35,6 +35,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return (Settings.DcVoltage.Value, Settings.AcLevel.Value, Settings.Frequency.Value); }
         }
 
+        /// <summary>The AC signal's waveform, as the generator type chooses it.</summary>
+        protected internal override string SupplyWaveform
+        {
+            get { return Settings.GeneratorType.Value.ToString(); }
+        }
+
         /// <summary>The supply plays while its generator is on.</summary>
         protected override bool SupplyPlays
         {
