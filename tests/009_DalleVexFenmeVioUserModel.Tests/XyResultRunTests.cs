@@ -378,6 +378,44 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheRubAndBuzzOfAChirpWithA31stHarmonicIsItsCrestFactorAndItsPeakAgainstTheFundamentals()
+        {
+            // y = x + 0.005·0.5·T31(x / 0.5) of the chirp x at peak 0.5 adds its 31st harmonic alone (T31(sin θ) = −sin 31θ), at
+            // 0.5 % of its peak, while the chirp is below 700 Hz (the harmonic below half the rate): above 20 times the chirp's
+            // frequency the residual is that sine, of crest factor √2 (3.01 dB) and a peak of 0.005 of the fundamental's (−46.02 dB).
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.AcousticResponse);
+            ChirpBaseSettingsKind settings = ((AcousticResponseContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            double f1 = settings.Generator.StartFreqClipped.Value, f2 = settings.Generator.StopFreqClipped.Value;
+            int below700 = (int)(48000 * Math.Log(700 / f1) / Math.Log(f2 / f1));
+            double[] distorted = settings.Generator.MakeChirp(1, 0.5).Select((x, n) =>
+            {
+                double u = x / 0.5, previous = 1, chebyshev = u;
+                for (int k = 1; k < 31; k++)
+                {
+                    double next = 2 * u * chebyshev - previous;
+                    previous = chebyshev;
+                    chebyshev = next;
+                }
+                return x + (n < below700 ? 0.005 * 0.5 * chebyshev : 0);
+            }).ToArray();
+
+            AnalyzeFile(item, distorted);
+
+            AppendedGraphResultBase crest = Graph(item, MeasurementResultType.RubAndBuzzCrestFactor), peak = Graph(item, MeasurementResultType.RubAndBuzzPeakRatio);
+            Assert.Equal(20, ((IRubAndBuzzGraph)crest).HPFactor);
+            double[] frequencies = crest.GetXValues(0, -1, "Hz"), crests = crest.GetYValues(0, -1, "dB"), peaks = peak.GetYValues(0, -1, "dB");
+            Assert.InRange(frequencies.Min(), 25, 35);
+            Assert.InRange(frequencies.Max(), 1150, 1200);
+            int[] read = Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] <= 500).ToArray();
+            Assert.InRange(read.Length, 100, 400);
+            Assert.All(read, i => Assert.InRange(crests[i], 2.9, 3.1));
+            Assert.All(read, i => Assert.InRange(peaks[i], -46.1, -45.9));
+            Assert.Equal(crests, Graph(item, MeasurementResultType.RubAndBuzz).GetYValues(0, -1, "dB"));
+        }
+
+        [Fact]
         public void TheEnergyTimeCurveOfAnAcousticResponseIsTheEnvelopeOfItsImpulseResponse()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.AcousticResponse);

@@ -21,6 +21,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
                 // XY results
                 case SoneTracRubAndBuzzResultKind k: return new SoneTracRubAndBuzzResult(resultParams, k);
                 case SoneTracResultKind k: return new SoneTracResidualResult(resultParams, k);
+                case RubAndBuzzResultKind k: return new RubAndBuzzResult(resultParams, k);
                 case HohdRatioXyResultKind k: return new HohdRatioXyResult(resultParams, k);
                 case ThdXyResultKind k: return new ThdXyResult(resultParams, k);
                 case SensitivityXyResultKind k: return new SensitivityXyResult(resultParams, k);

@@ -106,6 +106,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             { Key(MeasurementType.LoudspeakerProductionTest, MeasurementResultType.ThieleSmall), (t, i) => new ThieleSmallResultKind(t, i) },
             { Key(MeasurementType.MetadataRecorder, MeasurementResultType.Metadata), (t, i) => new MetadataResultKind(t, i) },
             { Key(MeasurementType.MultitoneAnalyzer, MeasurementResultType.SignalToNoiseRatioMeter), (t, i) => new RatioToneMeterKind(t, i) },
+            { Key(MeasurementType.AcousticResponse, MeasurementResultType.RubAndBuzz), (t, i) => new RubAndBuzzResultKind(t, i) },
+            { Key(MeasurementType.AcousticResponse, MeasurementResultType.RubAndBuzzCrestFactor), (t, i) => new RubAndBuzzResultKind(t, i) },
+            { Key(MeasurementType.AcousticResponse, MeasurementResultType.RubAndBuzzPeakRatio), (t, i) => new RubAndBuzzResultKind(t, i) },
+            { Key(MeasurementType.LoudspeakerProductionTest, MeasurementResultType.RubAndBuzz), (t, i) => new RubAndBuzzResultKind(t, i) },
+            { Key(MeasurementType.LoudspeakerProductionTest, MeasurementResultType.RubAndBuzzCrestFactor), (t, i) => new RubAndBuzzResultKind(t, i) },
+            { Key(MeasurementType.LoudspeakerProductionTest, MeasurementResultType.RubAndBuzzPeakRatio), (t, i) => new RubAndBuzzResultKind(t, i) },
             { Key(MeasurementType.CrosstalkFrequencySweepOneChannelDriven, MeasurementResultType.CrosstalkVsFrequency), (t, i) => new CrossTalkOneKind(t, i) },
         };
 

@@ -36,6 +36,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         private Tuple<OmDataChannelCollection, double[][][]> _harmonics;
 
+        private Tuple<OmDataChannelCollection, ChirpResidual[]> _residuals;
+
         /// <summary>The settings of a chirp measurement; null for a measurement that plays no chirp.</summary>
         private ChirpBaseSettingsKind RunChirp
         {
@@ -179,6 +181,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 case AxisDataType.ThdNLevel:
                 case AxisDataType.ThdNRatio:
                     return chirp.MeasureThdn.Value ? ChirpThdN(result, chirp, input, index) : null;
+                case AxisDataType.RubAndBuzzCrestFactor:
+                case AxisDataType.RubAndBuzzPeakRatio:
+                    return ChirpRubAndBuzz(result, chirp, input, index);
                 case AxisDataType.Level:
                 case AxisDataType.Gain:
                 case AxisDataType.RelativeLevel:
@@ -272,48 +277,89 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// THD+N of a chirp on each input over the fundamental's frequency: the residual of the
-        /// response less its linear part (the chirp through the linear part of the impulse response,
-        /// <see cref="HarmonicImpulse"/>, at its delay), read around the time the chirp plays each
-        /// frequency, in a Hann window a sixth of an octave of the chirp long (at least two periods
-        /// of the frequency), its mean (DC) left out: its rms as a level, or against the linear
-        /// part's (IEEE) or the whole response's (IEC) in the same window. The linear part reaches
-        /// half an octave of the chirp to each side: frequencies whose window comes that near the
-        /// chirp's start or end, where it stops abruptly, are left out.
+        /// response less its linear part (<see cref="Residuals"/>), read around the time the chirp
+        /// plays each frequency, in a Hann window of <see cref="ResidualWindows"/>, its mean (DC)
+        /// left out: its rms as a level, or against the linear part's (IEEE) or the whole
+        /// response's (IEC) in the same window.
         /// </summary>
         private OmDataChannelCollection ChirpThdN(ResultKindBase result, ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int index)
         {
             ChirpResponse response = Respond(chirp, input);
-            double rate = response.SampleRate;
             int n = response.Stimulus.Length;
-            double[] f = response.Frequencies;
             DistortionRatioCalculation calculation = (result as ThdXyResultKind)?.Calculation.Value ?? DistortionRatioCalculation.IEC;
-            double spread = ChirpSpread(chirp, n), octave = Math.Abs(spread) * Math.Log(2);
-            Func<double, double> at = v => spread * Math.Log(v / chirp.Generator.StartFreqClipped.Value), half = v => Math.Max(octave / 12, rate / v);
-            double[] kept = f.Where(v => Math.Min(at(v), n - at(v)) - half(v) >= octave / 2).ToArray();
-            OmDataArray[] arrays = Enumerable.Range(0, input.ChannelCount).Select(ch =>
+            double[] kept = ResidualWindows(chirp, response, out Func<double, double> at, out Func<double, double> half);
+            OmDataArray[] arrays = Residuals(chirp, input).Select(part => new OmDataArray(kept, kept.Select(v =>
             {
-                int lag = (int)Math.Round(response.Delays[ch] * rate);
+                double centre = at(v), width = half(v);
+                var window = Enumerable.Range((int)Math.Ceiling(centre - width), (int)(2 * width) + 1).Where(s => Math.Abs(s - centre) <= width)
+                    .Select(s => Tuple.Create(0.5 + 0.5 * Math.Cos(Math.PI * (s - centre) / width), ((s + part.Lag) % n + n) % n)).ToArray();
+                Func<Func<int, double>, double> power = sample =>
+                {
+                    double mean = window.Sum(w => w.Item1 * sample(w.Item2)) / window.Sum(w => w.Item1);
+                    return window.Sum(w => w.Item1 * Math.Pow(sample(w.Item2) - mean, 2)) / window.Sum(w => w.Item1);
+                };
+                double noise = power(i => part.Residual[i]);
+                return Math.Sqrt(noise / (result.ResultType.DataAxis == AxisDataType.ThdNLevel ? 1
+                    : calculation == DistortionRatioCalculation.IEC ? power(i => part.Residual[i] + part.Linear[i]) : power(i => part.Linear[i])));
+            }).ToArray())).ToArray();
+            return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+        }
+
+        /// <summary>An input's response less its linear part over one chirp's length (the residual), the linear part, and the samples the response lags the chirp by.</summary>
+        private sealed class ChirpResidual
+        {
+            public double[] Residual;
+
+            public double[] Linear;
+
+            public int Lag;
+        }
+
+        /// <summary>
+        /// Each input's <see cref="ChirpResidual"/>: the linear part is the chirp through the linear
+        /// part of the impulse response (<see cref="HarmonicImpulse"/>) at its delay, the residual
+        /// what the input heard less it, DC left out.
+        /// </summary>
+        private ChirpResidual[] Residuals(ChirpBaseSettingsKind chirp, OmDataChannelCollection input)
+        {
+            if (_residuals?.Item1 == input)
+                return _residuals.Item2;
+            ChirpResponse response = Respond(chirp, input);
+            int n = response.Stimulus.Length;
+            ChirpResidual[] parts = Enumerable.Range(0, input.ChannelCount).Select(ch =>
+            {
+                int lag = (int)Math.Round(response.Delays[ch] * response.SampleRate);
                 Complex[] transform = Fft.Transform(HarmonicImpulse(chirp, response, ch, 1));
                 Complex[] linear = Enumerable.Range(0, n).Select(k => k == 0 ? Complex.Zero
                     : transform[k] * response.Stimulus[k] * Complex.FromPolarCoordinates(1, -2 * Math.PI * ((long)k * ((lag % n + n) % n) % n) / n)).ToArray();
-                double[] fundamental = Fft.Inverse(linear).Select(v => v.Real).ToArray();
-                double[] residual = Fft.Inverse(response.Heard[ch].Select((v, k) => k == 0 ? Complex.Zero : v - linear[k]).ToArray()).Select(v => v.Real).ToArray();
-                return new OmDataArray(kept, kept.Select(v =>
+                return new ChirpResidual
                 {
-                    double centre = at(v), width = half(v);
-                    var window = Enumerable.Range((int)Math.Ceiling(centre - width), (int)(2 * width) + 1).Where(s => Math.Abs(s - centre) <= width)
-                        .Select(s => Tuple.Create(0.5 + 0.5 * Math.Cos(Math.PI * (s - centre) / width), ((s + lag) % n + n) % n)).ToArray();
-                    Func<Func<int, double>, double> power = sample =>
-                    {
-                        double mean = window.Sum(w => w.Item1 * sample(w.Item2)) / window.Sum(w => w.Item1);
-                        return window.Sum(w => w.Item1 * Math.Pow(sample(w.Item2) - mean, 2)) / window.Sum(w => w.Item1);
-                    };
-                    double noise = power(i => residual[i]);
-                    return Math.Sqrt(noise / (result.ResultType.DataAxis == AxisDataType.ThdNLevel ? 1
-                        : calculation == DistortionRatioCalculation.IEC ? power(i => residual[i] + fundamental[i]) : power(i => fundamental[i])));
-                }).ToArray());
+                    Lag = lag,
+                    Linear = Fft.Inverse(linear).Select(v => v.Real).ToArray(),
+                    Residual = Fft.Inverse(response.Heard[ch].Select((v, k) => k == 0 ? Complex.Zero : v - linear[k]).ToArray()).Select(v => v.Real).ToArray(),
+                };
             }).ToArray();
-            return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+            _residuals = Tuple.Create(input, parts);
+            return parts;
+        }
+
+        /// <summary>
+        /// Where a residual is read for each of the response's frequencies: around the sample at
+        /// which the chirp plays it (<paramref name="at"/>, from the chirp's start), up to a sixth
+        /// of an octave of the chirp long (at least two periods of the frequency; <paramref name="half"/>
+        /// is half that). The linear part reaches half an octave of the chirp to each side: the
+        /// frequencies kept are those whose window stays that far from the chirp's start and end,
+        /// where it stops abruptly.
+        /// </summary>
+        private static double[] ResidualWindows(ChirpBaseSettingsKind chirp, ChirpResponse response, out Func<double, double> at, out Func<double, double> half)
+        {
+            double rate = response.SampleRate;
+            int n = response.Stimulus.Length;
+            double spread = ChirpSpread(chirp, n), octave = Math.Abs(spread) * Math.Log(2);
+            Func<double, double> centre = v => spread * Math.Log(v / chirp.Generator.StartFreqClipped.Value), width = v => Math.Max(octave / 12, rate / v);
+            at = centre;
+            half = width;
+            return response.Frequencies.Where(v => Math.Min(centre(v), n - centre(v)) - width(v) >= octave / 2).ToArray();
         }
 
         /// <summary>

@@ -100,6 +100,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             _sweepSteps = null;
             _chirpResponse = null;
             _impedances = null;
+            _residuals = null;
+            _rubAndBuzz = null;
         }
 
         /// <summary>
