@@ -15,7 +15,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
     /// <summary>The XY results of sweeps, spectra and chirps, measured on the stand-in's loopback or read from a WAV file.</summary>
     public class XyResultRunTests
     {
-        private static AppendedGraphResultBase Graph(MeasurementContextItemProxy item, MeasurementResultType type)
+        internal static AppendedGraphResultBase Graph(MeasurementContextItemProxy item, MeasurementResultType type)
         {
             return (AppendedGraphResultBase)item.GetMeasurement(true).ResultCollection[type];
         }
@@ -297,7 +297,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             }
         }
         /// <summary>Analyzes a 24-bit WAV file at 48 kHz of the channels given in place of the inputs.</summary>
-        private static BaseMeasurement AnalyzeFile(MeasurementContextItemProxy item, params double[][] channels)
+        internal static BaseMeasurement AnalyzeFile(MeasurementContextItemProxy item, params double[][] channels)
         {
             string file = Path.Combine(Path.GetTempPath(), "delay-" + Guid.NewGuid() + ".wav");
             try

@@ -56,12 +56,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
                     return new AxisConfigKind(name, horizontal, axisName, Unit.Hertz, 20, 20000, true);
                 case AxisDataType.DistortionProductFrequency:
                     return new AxisConfigKind(name, horizontal, axisName, Unit.Harmonic, 1, 10);
-                case AxisDataType.FrequencyShift:
                 case AxisDataType.SampleRate:
                 case AxisDataType.InputSampleRate:
                 case AxisDataType.OutputSampleRate:
                 case AxisDataType.RefSyncOutputRate:
                     return new AxisConfigKind(name, horizontal, axisName, Unit.Hertz, 0, 192000);
+                case AxisDataType.FrequencyShift:
+                    return new AxisConfigKind(name, horizontal, axisName, Unit.Percent, -1, 1);
                 case AxisDataType.Phase:
                 case AxisDataType.ImpedancePhase:
                 case AxisDataType.FrfPhase:

@@ -86,7 +86,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 .Select(ch => generator.IsChannelOutput(ch) ? unit.Select(v => v * generator.Ampl.LevelOf(ch) * Math.Sqrt(2)).ToArray() : new double[unit.Length]).ToArray();
         }
 
-        /// <summary>A delay meter's readings (each input's delay against the stimulus, or a chirp's delay); null for another result or a measurement that measures no delay.</summary>
+        /// <summary>
+        /// A delay meter's readings (each input's delay against the stimulus, a chirp's delay, or a
+        /// transfer function's against its reference before it is aligned); null for another result
+        /// or a measurement that measures no delay.
+        /// </summary>
         private Data DelayData(ResultKindBase result, OmDataChannelCollection input)
         {
             MeasurementResultType type = result.ResultType;
@@ -94,7 +98,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 return null;
             double[] stimulus = DelayStimulus;
             ChirpBaseSettingsKind chirp = RunChirp;
-            double[] delays = stimulus != null ? Delays(stimulus, input) : chirp != null ? Respond(chirp, input).Delays : null;
+            double[] delays = stimulus != null ? Delays(stimulus, input) : chirp != null ? Respond(chirp, input).Delays
+                : GetChild("Settings") is TransferFunctionSettingsKind ? Delays(ReferenceSignal(input, false), input) : null;
             return delays == null ? null : new OmMeterDataChannelCollection(input.ChannelNames, Unit.s, delays, input.EndTime);
         }
     }

@@ -123,7 +123,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// The samples the generator plays on each of its outputs: a sine at its frequency (1 kHz
-        /// for a generator without one) and its level in volts RMS on each enabled output, silence
+        /// for a generator without one), or the noise of a generator set to noise
+        /// (<see cref="GeneratorNoise"/>), at its level in volts RMS on each enabled output, silence
         /// on the others and while it is off, each sample taken at its time moved by the
         /// measurement's jitter (<see cref="JitterAt"/>). A measurement that drives a supply plays
         /// it (<see cref="SupplySamples"/>) on every output while it plays. A sweep's
@@ -138,6 +139,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
             double frequency = stepFrequency ?? (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
             Func<double, double> jitter = JitterAt(jitterFrequency, jitterPeak);
+            double[] noise = GeneratorNoise(generator as SquareGeneratorKind, length);
             var outputs = new double[channels][];
             for (int ch = 0; ch < channels; ch++)
             {
@@ -146,7 +148,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     continue;
                 double peak = (stepLevel ?? generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value) * Math.Sqrt(2);
                 for (int n = 0; n < length; n++)
-                    outputs[ch][n] = offset + peak * Waveform(generator, frequency, n / RunSampleRate + jitter(n / RunSampleRate));
+                    outputs[ch][n] = offset + peak * (noise != null ? noise[n] : Waveform(generator, frequency, n / RunSampleRate + jitter(n / RunSampleRate)));
             }
             return outputs;
         }
@@ -327,7 +329,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (own != null)
                 return own;
             if (type.DisplayType == ResultDisplayType.Meter)
-                return DelayData(result, input) ?? MeterData(result, input);
+                return DelayData(result, input) ?? FrequencyShiftData(result, input) ?? MeterData(result, input);
             if (type.DisplayType == ResultDisplayType.VerticalBar)
                 return DistortionProductData(result, input);
             bool overTime = type.XAxis == AxisDataType.Time || type.XAxis == AxisDataType.ScopeTime || type.XAxis == AxisDataType.WaveformTime;

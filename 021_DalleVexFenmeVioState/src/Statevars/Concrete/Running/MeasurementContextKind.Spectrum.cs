@@ -178,9 +178,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// the generator's waveform on the output it names, repeated over the acquisition and
         /// moved (unless set to no alignment) to where it lines up best with the input it is
         /// aligned to (the largest cross-correlation). A measurement without such settings takes
-        /// its first input.
+        /// its first input. Not <paramref name="aligned"/>, the generator's waveform is one period
+        /// of it as played, neither repeated nor moved.
         /// </summary>
-        private double[] ReferenceSignal(OmDataChannelCollection input)
+        private double[] ReferenceSignal(OmDataChannelCollection input, bool aligned = true)
         {
             var transfer = GetChild("Settings") as TransferFunctionSettingsKind;
             int Clamp(int ch) => Math.Max(0, Math.Min(input.ChannelCount - 1, ch));
@@ -188,6 +189,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 return input[Clamp(transfer?.ReferenceInputChannel.Value ?? 0)].YValues.ToArray();
             double[][] outputs = GeneratorOutputs(RunSampleCount);
             double[] played = outputs[Math.Max(0, Math.Min(outputs.Length - 1, transfer.GeneratorReferenceChannel.Value))];
+            if (!aligned)
+                return played;
             int length = input[0].Length, period = played.Length;
             int lag = 0;
             if (transfer.TimeAlign.Value != TransferFunctionTimeAlignType.None)
