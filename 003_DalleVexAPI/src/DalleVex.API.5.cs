@@ -654,7 +654,7 @@ namespace DalleVex.API
 		Right,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
 		Default,
-		Primary,
+		Primary = Left,
 	};
 	
 

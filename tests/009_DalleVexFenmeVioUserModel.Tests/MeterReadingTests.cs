@@ -229,11 +229,8 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         public void ImdReadsTheProductsOfTheGeneratorsTwoTonesStandard()
         {
             MeasurementContextItemProxy item = Add(MeasurementType.Imd);
-            // The generator's SMPTE tones, looped back clean: no products.
-            SquareGeneratorKind generator = ((ImdContext)item.ContextRecord).Generator;
-            generator.On.Value = true;
-            generator.Frequency.Variable.Value = 60;
-            generator.Frequency2.Variable.Value = 7000;
+            // The generator's SMPTE tones as it starts (60 Hz and 7 kHz at 4:1), looped back clean: no products.
+            ((ImdContext)item.ContextRecord).Generator.On.Value = true;
             item.Run();
             Assert.InRange(Reading(item.GetMeasurement(true), MeasurementResultType.ImdRatioMeter, "dB"), -400, -100);
 

@@ -449,5 +449,57 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.All(crosstalk.GetYValues(0, -1, "%"), v => Assert.Equal(0, v, 6));
             Assert.All(crosstalk.GetYValues(1, -1, "%"), v => Assert.True(double.IsNaN(v)));
         }
+
+        [Fact]
+        public void AnImdLevelSweepPlaysItsStandardsTonesAtEachLevelAndReadsTheirRatio()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ImdLevelSweep);
+            var context = (SteppedImdSweepContext)item.ContextRecord;
+            context.SweepParams.Points.Value = 4;
+            context.Generator.On.Value = true;
+
+            item.Run();
+
+            // The SMPTE tones as the generator starts, at 1 mV to 1 V in all, looped back clean: the two tones' level, no products.
+            AppendedGraphResultBase byLevel = Graph(item, MeasurementResultType.ImdRatioVsGeneratorLevel), byMeasured = Graph(item, MeasurementResultType.ImdRatioVsMeasuredLevel);
+            double[] levels = { 0.001, 0.01, 0.1, 1 };
+            Assert.Equal(levels, byLevel.GetXValues(0, -1, "V").Select(v => Math.Round(v, 6)));
+            Assert.Equal(levels, byMeasured.GetXValues(0, -1, "V").Select(v => Math.Round(v, 6)));
+            Assert.All(byLevel.GetYValues(0, -1, "dB"), v => Assert.InRange(v, -400, -100));
+        }
+
+        [Fact]
+        public void TheDifferenceFrequencySweepsStepTheirTonePairAndReadTheProductsOfEachOrder()
+        {
+            foreach (MeasurementType type in new[] { MeasurementType.AnsiS322ImdFrequencySweep, MeasurementType.Iec60118ImdFrequencySweep })
+            {
+                MeasurementContextItemProxy item = MeterReadingTests.Add(type);
+                var context = (MeasurementContextKind<SquareGeneratorKind, FrequencySweepSettingsKind>)item.ContextRecord;
+                context.Settings.SweepParams.From.Value = 100;
+                context.Settings.SweepParams.To.Value = 8000;
+                context.Settings.SweepParams.Points.Value = 3;
+                context.Generator.On.Value = true;
+                context.Generator.Ampl.Amplitude[0].Value = 0.4;
+
+                item.Run();
+
+                // At 100 Hz the second tone would lie below 0 Hz: no pair, no reading. Above, the pair 125 Hz apart, looped back clean.
+                var measurement = item.GetMeasurement(true);
+                var total = (AppendedGraphResultBase)measurement.ResultCollection[type == MeasurementType.AnsiS322ImdFrequencySweep
+                    ? MeasurementResultType.TotalDifferenceFrequencyDistortionAnsi : MeasurementResultType.TotalDifferenceFrequencyDistortionIec];
+                IDifferenceFrequencyDistortionXyGraph products = type == MeasurementType.AnsiS322ImdFrequencySweep
+                    ? ((AnsiS322ImdFrequencySweepMeasurement)measurement).DifferenceFrequencyDistortion : ((Iec60118ImdFrequencySweepMeasurement)measurement).DifferenceFrequencyDistortion;
+                Assert.Equal(new[] { 894.43, 8000 }, total.GetXValues(0, -1, "Hz").Select(v => Math.Round(v, 2)));
+                // The products of each order in dB, as the graph shows them; in all, their power sum.
+                double[] all = total.GetYValues(0, -1, "dB");
+                double[] second = products.GetYValues(0, SourceDataType.Measured, 1).Where(v => !double.IsNaN(v)).ToArray(), third = products.GetYValues(1, SourceDataType.Measured, 1).Where(v => !double.IsNaN(v)).ToArray();
+                Assert.Equal(2, second.Length);
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.InRange(all[i], -400, -100);
+                    Assert.Equal(all[i], 10 * Math.Log10(Math.Pow(10, second[i] / 10) + Math.Pow(10, third[i] / 10)), 2);
+                }
+            }
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         };
 
         public SquareGeneratorKind(string name = "Generator", SquarewaveGeneratorType[] types = null, SquarewaveGeneratorType defaultType = SquarewaveGeneratorType.Sine, double defaultFrequency = 1000,
-            AmplKind ampl = null)
+            AmplKind ampl = null, double defaultFrequency2 = 1000)
             : base(name, ampl)
         {
             Types = (types ?? StandardTypes).ToArray();
@@ -45,7 +45,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AnalogSineMode = Add(new EnumKind<AnalogSineGeneratorMode>("AnalogSineMode", AnalogSineGeneratorMode.Dac));
             PrecisionTune = Add(new BoolKind("PrecisionTune"));
             Frequency = Add(new DoubleClippedKind("Frequency", Unit.Hz, defaultFrequency, MinFrequency, MaxFrequency, 0));
-            Frequency2 = Add(new DoubleClippedKind("Frequency2", Unit.Hz, 1000, MinFrequency, MaxFrequency, 0));
+            Frequency2 = Add(new DoubleClippedKind("Frequency2", Unit.Hz, defaultFrequency2, MinFrequency, MaxFrequency, 0));
             DualSineAmplRatioDisplayUnit = Add(new EnumKind<Unit>("DualSineAmplRatioDisplayUnit", Unit.Ratio));
             DualSineAmplRatio = Add(new DoubleKind("DualSineAmplRatio", Unit.Ratio, 1, DualSineAmplRatioDisplayUnit, 0));
             PhaseDisplayUnit = Add(new EnumKind<Unit>("PhaseDisplayUnit", Unit.Degrees));
@@ -79,6 +79,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             On.ValueChanged += (s, e) => ArbWfmSettings.Update();
             ArbWfmSettings.ComputedBitExact.ValueChanged += (s, e) => Follow(Ampl.LevelControlActive, !ArbWfmSettings.ComputedBitExact.Value);
             UpdateMappingsActive();
+        }
+
+        /// <summary>
+        /// The generator of an IMD measurement: the two tones of its standard, SMPTE at 4:1 (the
+        /// low tone and the high tone of the SMPTE waveform, 60 Hz and 7 kHz), as it starts.
+        /// </summary>
+        public static SquareGeneratorKind Imd()
+        {
+            return new SquareGeneratorKind("Generator", new[] { SquarewaveGeneratorType.IMD }, SquarewaveGeneratorType.IMD,
+                DimGeneratorKind.LowTone(DimWaveform.SmpteWaveform), defaultFrequency2: DimGeneratorKind.HighTone(DimWaveform.SmpteWaveform));
         }
 
         /// <summary>The signal types the generator offers, in the order its waveform list shows them.</summary>

@@ -112,6 +112,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
                 case AxisDataType.CcifRatio:
                 case AxisDataType.SmpteDinRatio:
                 case AxisDataType.DifferenceFrequencyDistortionRatio:
+                case AxisDataType.DifferenceFrequencyDistortion:
+                case AxisDataType.TotalDifferenceFrequencyDistortion:
                 case AxisDataType.DimRatio:
                 case AxisDataType.HarmonicSumRatio:
                 case AxisDataType.TdPlusNRatio:

@@ -113,6 +113,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             { Key(MeasurementType.LoudspeakerProductionTest, MeasurementResultType.RubAndBuzzCrestFactor), (t, i) => new RubAndBuzzResultKind(t, i) },
             { Key(MeasurementType.LoudspeakerProductionTest, MeasurementResultType.RubAndBuzzPeakRatio), (t, i) => new RubAndBuzzResultKind(t, i) },
             { Key(MeasurementType.CrosstalkFrequencySweepOneChannelDriven, MeasurementResultType.CrosstalkVsFrequency), (t, i) => new CrossTalkOneKind(t, i) },
+            { Key(MeasurementType.AnsiS322ImdFrequencySweep, MeasurementResultType.DifferenceFrequencyDistortionAnsi), (t, i) => new DifferenceFrequencyDistortionXyResultKind(t, i) },
+            { Key(MeasurementType.Iec60118ImdFrequencySweep, MeasurementResultType.DifferenceFrequencyDistortionIec), (t, i) => new DifferenceFrequencyDistortionXyResultKind(t, i) },
         };
 
         private static Tuple<MeasurementType, string> Key(MeasurementType measurement, MeasurementResultType result)

@@ -181,6 +181,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 case AxisDataType.DfdRatio:
                 case AxisDataType.CcifRatio:
                 case AxisDataType.DimRatio:
+                case AxisDataType.TotalDifferenceFrequencyDistortion:
+                case AxisDataType.DifferenceFrequencyDistortion:
+                case AxisDataType.DifferenceFrequencyDistortionRatio:
                     return ImdRatio;
                 default:
                     return double.NaN;

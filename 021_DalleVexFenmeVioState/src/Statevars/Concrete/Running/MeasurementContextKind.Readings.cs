@@ -106,6 +106,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 }
                 if (generator is SquareGeneratorKind square && square.GeneratorType.Value == SquarewaveGeneratorType.IMD)
                     signal.ImdType = square.ImdType.Value;
+                else if (!double.IsNaN(DifferenceFrequency))
+                    signal.ImdType = IMDType.DFD;
                 if (!AnalyzingFiles && generator != null && generator.On.Value && DrivesChannel(ch))
                 {
                     signal.GeneratorLevel = generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value;

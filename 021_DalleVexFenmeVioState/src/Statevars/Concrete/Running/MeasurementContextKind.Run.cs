@@ -129,11 +129,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// measurement's jitter (<see cref="JitterAt"/>). A measurement that drives a supply plays
         /// it (<see cref="SupplySamples"/>) on every output while it plays. A sweep's
         /// step sets the frequency, the level or a DC offset in place of the generator's (the
-        /// supply's frequency), or the jitter's frequency or peak level in place of its settings'.
+        /// supply's frequency), or the jitter's frequency or peak level in place of its settings';
+        /// a step of a difference frequency sweep plays a second tone with it (<see cref="SecondTone"/>).
         /// </summary>
         private double[][] GeneratorOutputs(int length, double? stepFrequency = null, double? stepLevel = null, double offset = 0,
             double? jitterFrequency = null, double? jitterPeak = null)
         {
+            double? secondTone = stepFrequency == null ? null : SecondTone(stepFrequency.Value);
             GeneratorKind generator = RunGenerator;
             double[] supply = SupplySamples(length, stepFrequency);
             int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
@@ -148,7 +150,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     continue;
                 double peak = (stepLevel ?? generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value) * Math.Sqrt(2);
                 for (int n = 0; n < length; n++)
-                    outputs[ch][n] = offset + peak * (noise != null ? noise[n] : Waveform(generator, frequency, n / RunSampleRate + jitter(n / RunSampleRate)));
+                    outputs[ch][n] = offset + peak * (noise != null ? noise[n] : Waveform(generator, frequency, n / RunSampleRate + jitter(n / RunSampleRate), secondTone));
             }
             return outputs;
         }
@@ -231,19 +233,21 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// The generator's waveform at time <paramref name="t"/>, of the rms of a sine of peak 1: a
         /// sine at <paramref name="frequency"/>, or an IMD generator's two tones at its frequency
         /// and second frequency, the second against the first as its standard sets (SMPTE and MOD:
-        /// 1:1, 1:4 or 1:10; the others equal), or a DIM generator's signal (<see cref="DimSignal"/>).
+        /// 1:1, 1:4 or 1:10; the others equal), or a DIM generator's signal (<see cref="DimSignal"/>),
+        /// or two equal tones at <paramref name="frequency"/> and <paramref name="secondTone"/> where a step sets one.
         /// </summary>
-        private static double Waveform(GeneratorKind generator, double frequency, double t)
+        private static double Waveform(GeneratorKind generator, double frequency, double t, double? secondTone = null)
         {
             if (generator is DimGeneratorKind dim)
                 return DimSignal(dim, t);
             var square = generator as SquareGeneratorKind;
-            if (square == null || square.GeneratorType.Value != SquarewaveGeneratorType.IMD)
+            bool imd = square != null && square.GeneratorType.Value == SquarewaveGeneratorType.IMD;
+            if (!imd && secondTone == null)
                 return Math.Sin(2 * Math.PI * frequency * t);
-            string lowToHigh = square.ImdType.Value == IMDType.SMPTE ? square.SmpteAmplitudeRatio.Value.ToString()
+            string lowToHigh = !imd || secondTone != null ? "OneToOne" : square.ImdType.Value == IMDType.SMPTE ? square.SmpteAmplitudeRatio.Value.ToString()
                 : square.ImdType.Value == IMDType.MOD ? square.ModAmplitudeRatio.Value.ToString() : "OneToOne";
             double ratio = lowToHigh == "FourToOne" ? 0.25 : lowToHigh == "TenToOne" ? 0.1 : 1;
-            return (Math.Sin(2 * Math.PI * frequency * t) + ratio * Math.Sin(2 * Math.PI * square.Frequency2.Clipped.Value * t)) / Math.Sqrt(1 + ratio * ratio);
+            return (Math.Sin(2 * Math.PI * frequency * t) + ratio * Math.Sin(2 * Math.PI * (secondTone ?? square.Frequency2.Clipped.Value) * t)) / Math.Sqrt(1 + ratio * ratio);
         }
 
         /// <summary>The first samples of each file (a run's length, or <paramref name="length"/>; a channel per file channel), at the files' rate or the fixed rate set.</summary>

@@ -212,7 +212,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// The XY result of a sweep: a point a step on each channel, the reading of the result's
         /// data axis (<see cref="ReadingSignals"/>, with the step's frequency and level where the
         /// generator plays) against the step's value, or against the level read at the step for
-        /// a result over the measured level. Null while no sweep runs or for a result not read at
+        /// a result over the measured level; a result of several traces a channel has each trace's
+        /// reading (<see cref="TraceReading"/>). Null while no sweep runs or for a result not read at
         /// each step.
         /// </summary>
         private OmDataChannelCollection ComputeSweep(ResultKindBase result, int index)
@@ -221,6 +222,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             MeasurementResultType type = result.ResultType;
             if (steps == null || type.DisplayType != ResultDisplayType.Xy)
                 return null;
+            int traces = result.NumTracesPerChannel;
             var y = new double[steps.Count][];
             var x = new double[steps.Count][];
             for (int i = 0; i < steps.Count; i++)
@@ -238,11 +240,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 for (int ch = 0; ch < signals.Length; ch++)
                 {
                     steps[i].Signals[ch].Harmonics = signals[ch].Harmonics;
+                    steps[i].Signals[ch].ImdOrders = signals[ch].ImdOrders;
                     steps[i].Signals[ch].Reference = signals[ch].Reference == null ? null : steps[i].Signals[Array.IndexOf(signals, signals[ch].Reference)];
                 }
                 signals = steps[i].Signals;
-                y[i] = signals.Select(s => s.Reading(type.DataAxis)).ToArray();
-                x[i] = signals.Select(s => type.XAxis == AxisDataType.MeasuredLevel ? s.Reading(AxisDataType.Level) : steps[i].Value).ToArray();
+                y[i] = signals.SelectMany(s => Enumerable.Range(0, traces).Select(trace => TraceReading(s, type.DataAxis, trace, traces))).ToArray();
+                x[i] = signals.SelectMany(s => Enumerable.Repeat(type.XAxis == AxisDataType.MeasuredLevel ? s.Reading(AxisDataType.Level) : steps[i].Value, traces)).ToArray();
             }
             if (type.DataAxis == AxisDataType.RelativeLevel && type.XAxis == AxisDataType.Frequency)
             {
@@ -250,8 +253,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 y = steps.Select(s => s.Signals.Select((g, ch) => g.Level / steps[reference].Signals[ch].Level).ToArray()).ToArray();
             }
             OmDataChannelCollection first = steps[0].Input;
-            OmDataArray[] arrays = Enumerable.Range(0, first.ChannelCount).Select(ch => new OmDataArray(x.Select(r => r[ch]).ToArray(), y.Select(r => r[ch]).ToArray())).ToArray();
-            return new OmDataChannelCollection(first.ChannelNames, arrays, AxisUnit(result, true), ReadingUnit(result), DateTime.Now, double.NaN, DataType.Measured) { DataIndex = index };
+            OmDataArray[] arrays = Enumerable.Range(0, first.ChannelCount * traces).Select(k => new OmDataArray(x.Select(r => r[k]).ToArray(), y.Select(r => r[k]).ToArray())).ToArray();
+            return new OmDataChannelCollection(first.ChannelNames, traces, arrays, AxisUnit(result, true), ReadingUnit(result), DataType.Measured, DateTime.Now) { DataIndex = index };
         }
 
         /// <summary>The index of the frequency a relative level is against: the one nearest the result's reference frequency (1 kHz where it has none).</summary>

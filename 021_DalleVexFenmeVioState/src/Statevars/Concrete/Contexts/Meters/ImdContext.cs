@@ -14,7 +14,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     public class ImdContext : MeasurementContextKind<SquareGeneratorKind, ImdSettingsKind>, ISettlingInfo
     {
         public ImdContext()
-            : base(new SquareGeneratorKind("Generator", new[] { SquarewaveGeneratorType.IMD }, SquarewaveGeneratorType.IMD), new ImdSettingsKind())
+            : base(SquareGeneratorKind.Imd(), new ImdSettingsKind())
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Imd));
         }

@@ -18,6 +18,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.TotalFrequencyDistortionIec));
         }
 
+        /// <summary>Each step's second tone is 125 Hz below the swept one.</summary>
+        protected override double DifferenceFrequency
+        {
+            get { return 125; }
+        }
+
         /// <summary>The settling of the readings the measurement settles.</summary>
         public SettlingParamsCollectionKind Settling { get; }
 

@@ -16,7 +16,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     public class SteppedImdSweepContext : MeasurementContextKind<SquareGeneratorKind, SteppedImdSweepSettingsKind>, ISettlingInfo
     {
         public SteppedImdSweepContext()
-            : base(new SquareGeneratorKind("Generator", new[] { SquarewaveGeneratorType.IMD }, SquarewaveGeneratorType.IMD), new SteppedImdSweepSettingsKind())
+            : base(SquareGeneratorKind.Imd(), new SteppedImdSweepSettingsKind())
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.ImdRatio, SettlingParametersType.Level));
             SweepParams = Add(new LevelSweepParams());
