@@ -469,6 +469,26 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void AnImdFrequencySweepStepsTheToneItsSweepTypeNamesAndReadsTheRatioAtEachStep()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ImdFrequencySweep);
+            var context = (ImdFrequencySweepContext)item.ContextRecord;
+            context.Settings.SweepType.Value = ImdFrequencySweepType.Frequency2;
+            context.Settings.SweepParams.From.Value = 1000;
+            context.Settings.SweepParams.To.Value = 7000;
+            context.Settings.SweepParams.Points.Value = 4;
+            context.Generator.On.Value = true;
+
+            item.Run();
+
+            // The SMPTE high tone steps from 1 kHz to 7 kHz over the 60 Hz low tone (stepping the low tone, the last step would
+            // play one tone twice and read nothing), looped back clean: no sidebands at any step.
+            AppendedGraphResultBase ratio = Graph(item, MeasurementResultType.ImdRatioVsFrequency);
+            Assert.Equal(new[] { 1000.0, 1913, 3659, 7000 }, ratio.GetXValues(0, -1, "Hz").Select(v => Math.Round(v)));
+            Assert.All(ratio.GetYValues(0, -1, "dB"), v => Assert.InRange(v, -400, -100));
+        }
+
+        [Fact]
         public void TheDifferenceFrequencySweepsStepTheirTonePairAndReadTheProductsOfEachOrder()
         {
             foreach (MeasurementType type in new[] { MeasurementType.AnsiS322ImdFrequencySweep, MeasurementType.Iec60118ImdFrequencySweep })

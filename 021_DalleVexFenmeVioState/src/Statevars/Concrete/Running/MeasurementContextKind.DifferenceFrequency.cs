@@ -16,11 +16,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return double.NaN; }
         }
 
-        /// <summary>The second tone a sweep's step at <paramref name="stepFrequency"/> plays, or null: none below the generator's lowest frequency.</summary>
-        private double? SecondTone(double stepFrequency)
+        /// <summary>
+        /// The tones a sweep's step at <paramref name="stepFrequency"/> plays: the step's frequency
+        /// as the first, and the second tone of a difference frequency sweep (none below the
+        /// generator's lowest frequency), else the generator's own second.
+        /// </summary>
+        protected virtual (double First, double? Second) StepTones(double stepFrequency)
         {
             double second = stepFrequency - DifferenceFrequency;
-            return second >= SquareGeneratorKind.MinFrequency ? second : (double?)null;
+            return (stepFrequency, second >= SquareGeneratorKind.MinFrequency ? second : (double?)null);
         }
 
         /// <summary>

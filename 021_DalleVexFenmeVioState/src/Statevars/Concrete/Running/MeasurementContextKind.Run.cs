@@ -130,16 +130,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// it (<see cref="SupplySamples"/>) on every output while it plays. A sweep's
         /// step sets the frequency, the level or a DC offset in place of the generator's (the
         /// supply's frequency), or the jitter's frequency or peak level in place of its settings';
-        /// a step of a difference frequency sweep plays a second tone with it (<see cref="SecondTone"/>).
+        /// a step of a difference frequency sweep or an IMD frequency sweep plays the tones it sets (<see cref="StepTones"/>).
         /// </summary>
         private double[][] GeneratorOutputs(int length, double? stepFrequency = null, double? stepLevel = null, double offset = 0,
             double? jitterFrequency = null, double? jitterPeak = null)
         {
-            double? secondTone = stepFrequency == null ? null : SecondTone(stepFrequency.Value);
+            (double First, double? Second)? tones = stepFrequency == null ? null : StepTones(stepFrequency.Value);
+            double? secondTone = tones?.Second;
             GeneratorKind generator = RunGenerator;
             double[] supply = SupplySamples(length, stepFrequency);
             int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
-            double frequency = stepFrequency ?? (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
+            double frequency = tones?.First ?? (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
             Func<double, double> jitter = JitterAt(jitterFrequency, jitterPeak);
             double[] noise = GeneratorNoise(generator as SquareGeneratorKind, length);
             var outputs = new double[channels][];
@@ -234,7 +235,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// sine at <paramref name="frequency"/>, or an IMD generator's two tones at its frequency
         /// and second frequency, the second against the first as its standard sets (SMPTE and MOD:
         /// 1:1, 1:4 or 1:10; the others equal), or a DIM generator's signal (<see cref="DimSignal"/>),
-        /// or two equal tones at <paramref name="frequency"/> and <paramref name="secondTone"/> where a step sets one.
+        /// with <paramref name="secondTone"/> in place of its second where a step sets one, or a
+        /// sine's generator two equal tones at <paramref name="frequency"/> and <paramref name="secondTone"/>.
         /// </summary>
         private static double Waveform(GeneratorKind generator, double frequency, double t, double? secondTone = null)
         {
@@ -244,7 +246,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             bool imd = square != null && square.GeneratorType.Value == SquarewaveGeneratorType.IMD;
             if (!imd && secondTone == null)
                 return Math.Sin(2 * Math.PI * frequency * t);
-            string lowToHigh = !imd || secondTone != null ? "OneToOne" : square.ImdType.Value == IMDType.SMPTE ? square.SmpteAmplitudeRatio.Value.ToString()
+            string lowToHigh = !imd ? "OneToOne" : square.ImdType.Value == IMDType.SMPTE ? square.SmpteAmplitudeRatio.Value.ToString()
                 : square.ImdType.Value == IMDType.MOD ? square.ModAmplitudeRatio.Value.ToString() : "OneToOne";
             double ratio = lowToHigh == "FourToOne" ? 0.25 : lowToHigh == "TenToOne" ? 0.1 : 1;
             return (Math.Sin(2 * Math.PI * frequency * t) + ratio * Math.Sin(2 * Math.PI * (secondTone ?? square.Frequency2.Clipped.Value) * t)) / Math.Sqrt(1 + ratio * ratio);

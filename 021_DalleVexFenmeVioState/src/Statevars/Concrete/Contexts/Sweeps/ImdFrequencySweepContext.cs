@@ -13,7 +13,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     public class ImdFrequencySweepContext : MeasurementContextKind<SquareGeneratorKind, ImdFrequencySweepSettingsKind>, ISettlingInfo
     {
         public ImdFrequencySweepContext()
-            : base(new SquareGeneratorKind("Generator", new[] { SquarewaveGeneratorType.IMD }, SquarewaveGeneratorType.IMD), new ImdFrequencySweepSettingsKind())
+            : base(SquareGeneratorKind.Imd(), new ImdFrequencySweepSettingsKind())
         {
             Settling = Add(new SettlingParamsCollectionKind(SettlingParametersType.Imd));
         }
@@ -24,6 +24,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public IEnumerable<SettlingItem> SettlingItems
         {
             get { return Settling.Items; }
+        }
+
+        /// <summary>A step sets the tone the sweep type names: the first, or the second with the generator's first.</summary>
+        protected override (double First, double? Second) StepTones(double stepFrequency)
+        {
+            return Settings.SweepType.Value == ImdFrequencySweepType.Frequency2 ? (Generator.Frequency.Clipped.Value, stepFrequency) : (stepFrequency, (double?)null);
         }
 
         /// <summary>The IMD standard of the sweep (the generator's).</summary>
