@@ -60,6 +60,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 double[] late = new[] { 0.0 }.Concat(wave.Take(wave.Length - 1)).ToArray();
                 WriteWaveFile.QuantizeAndWriteWaveFile(48000, wave.Length, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { wave, late }, null);
                 measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
+                measurement.Deviation.MaxFrequency.Value = 5000;
 
                 measurement.AnalyzeFiles();
 
@@ -69,6 +70,8 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 // The level relative to the step nearest 1 kHz, and the phase of the second channel against the first.
                 Assert.Equal(new[] { 66.67, 100, 133.33 }, Graph(item, MeasurementResultType.RelativeLevelVsFrequency).GetYValues(0, -1, "%").Select(v => Math.Round(v, 2)));
                 Assert.Equal(new[] { -0.75, -15, -112.5 }, Graph(item, MeasurementResultType.PhaseVsFrequency).GetYValues(1, -1, "deg").Select(v => Math.Round(v, 2)));
+                // Within its band up to 5 kHz, the deviation meter reads the steps of 0.2 V and 0.3 V each half their ratio from their mean in dB.
+                Assert.Equal(10 * Math.Log10(1.5), measurement.Deviation.GetValues("dB")[0], 3);
             }
             finally
             {
@@ -197,6 +200,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.InRange(frequencies.Max(), 19000, 20000);
             Assert.All(gain.GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 3));
             Assert.All(Graph(item, MeasurementResultType.LevelVsFrequency).GetYValues(1, -1, "V"), v => Assert.Equal(0.4, v, 3));
+            Assert.All(((FrequencyResponseMeasurement)item.GetMeasurement(true)).Deviation.GetValues("dB"), v => Assert.Equal(0, v, 3));
         }
 
         [Fact]

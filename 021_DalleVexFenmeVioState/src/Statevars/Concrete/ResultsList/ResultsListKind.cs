@@ -106,9 +106,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return made;
         }
 
-        /// <summary>A new result of the type: a meter for a meter reading, the distortion products for a bar graph, else XY data by data set.</summary>
+        /// <summary>A new result of the type: a deviation meter with its band, a meter for a meter reading, the distortion products for a bar graph, else XY data by data set.</summary>
         public static ResultKindBase CreateResult(MeasurementResultType resultType, int inputIndex)
         {
+            if (resultType.Equals(MeasurementResultType.DeviationMeter))
+                return new DeviationMeterKind(resultType, inputIndex);
             if (resultType.DisplayType == ResultDisplayType.Meter)
                 return new MeterKind(resultType, inputIndex);
             if (resultType.DisplayType == ResultDisplayType.VerticalBar)

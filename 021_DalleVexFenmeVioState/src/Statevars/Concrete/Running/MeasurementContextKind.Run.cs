@@ -335,7 +335,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (own != null)
                 return own;
             if (type.DisplayType == ResultDisplayType.Meter)
-                return DelayData(result, input) ?? FrequencyShiftData(result, input) ?? MeterData(result, input);
+                return DelayData(result, input) ?? FrequencyShiftData(result, input) ?? DeviationData(result, input) ?? MeterData(result, input);
             if (type.DisplayType == ResultDisplayType.VerticalBar)
                 return DistortionProductData(result, input);
             bool overTime = type.XAxis == AxisDataType.Time || type.XAxis == AxisDataType.ScopeTime || type.XAxis == AxisDataType.WaveformTime;

@@ -1,0 +1,45 @@
+using System;
+using System.Linq;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om.Common;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// The deviation meter of a frequency sweep: how far the run's level over frequency (each
+    /// step's level of a stepped sweep, the chirp's response of a continuous sweep) deviates from
+    /// its mean within the meter's band.
+    /// </summary>
+    public abstract partial class MeasurementContextKind
+    {
+        /// <summary>
+        /// A deviation meter's readings, one a channel: of the levels over frequency that a Level vs
+        /// Frequency result of the run holds, those within the meter's band (<see cref="DeviationMeterKind.MinDeviationFrequency"/>
+        /// to <see cref="DeviationMeterKind.MaxDeviationFrequency"/>), the largest ratio in dB between
+        /// one and their mean in dB, as a ratio (1 where they are flat; NaN for a channel with no
+        /// level in the band). Null for another meter, or a run that reads no level over frequency.
+        /// </summary>
+        private Data DeviationData(ResultKindBase result, OmDataChannelCollection input)
+        {
+            if (result.ResultType.DataAxis != AxisDataType.Deviation)
+                return null;
+            var band = result as DeviationMeterKind;
+            double low = band?.MinDeviationFrequency.Value ?? 20, high = band?.MaxDeviationFrequency.Value ?? 20000;
+            var levelResult = new DataResultConfigKind(MeasurementResultType.LevelVsFrequency, result.InputIndex);
+            OmDataChannelCollection levels = ComputeSweep(levelResult, 0) ?? ComputeChirp(levelResult, input, 0);
+            if (levels == null)
+                return null;
+            double[] values = levels.GetData().Select(curve =>
+            {
+                double[] decibels = curve.XValues.Zip(curve.YValues, (f, v) => new { f, v })
+                    .Where(p => p.f >= Math.Min(low, high) && p.f <= Math.Max(low, high)).Select(p => 20 * Math.Log10(p.v)).ToArray();
+                if (decibels.Length == 0)
+                    return double.NaN;
+                double mean = decibels.Average();
+                return Math.Pow(10, decibels.Max(d => Math.Abs(d - mean)) / 20);
+            }).ToArray();
+            return new OmMeterDataChannelCollection(levels.ChannelNames, ReadingUnit(result), values, input.EndTime);
+        }
+    }
+}
