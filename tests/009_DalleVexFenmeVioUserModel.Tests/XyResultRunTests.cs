@@ -81,6 +81,23 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void ALevelSweepsLinearityIsItsGainAgainstItsGainAtTheRelativeLevel()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SteppedLevelSweep);
+            var context = (SteppedLevelSweepContext)item.ContextRecord;
+            context.SweepParams.Points.Value = 4;
+            context.Generator.On.Value = true;
+            ((SteppedLevelSweepMeasurement)item.GetMeasurement(true)).Linearity.RelativeLevel.Value = 0.1;
+
+            item.Run();
+
+            // The loopback passes each level whole: its gain at 1 mV to 1 V is its gain at 100 mV.
+            AppendedGraphResultBase linearity = Graph(item, MeasurementResultType.Linearity);
+            Assert.Equal(new[] { 0.001, 0.01, 0.1, 1 }, linearity.GetXValues(0, -1, "V").Select(v => Math.Round(v, 6)));
+            Assert.All(linearity.GetYValues(1, -1, "dB"), v => Assert.Equal(0, v, 3));
+        }
+
+        [Fact]
         public void APsrSweepPlaysTheSupplysRippleAtEachFrequencyAndTheLoopbackPassesItWhole()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.PsrSweep);
@@ -112,6 +129,8 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal(new[] { 1e-9, 1e-8, 1e-7, 1e-6 }, peaks.Select(p => Math.Round(p, 15)));
             for (int i = 0; i < peaks.Length; i++)
                 Assert.Equal(peaks[i] / Math.Sqrt(2), levels[i], 1e-3 * peaks[i]);
+            // The jitter leaves the sine's level, so its gain at each jitter level is its gain at the linearity's (1 s: the top step).
+            Assert.All(Graph(item, MeasurementResultType.LinearityVsJitterLevel).GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 3));
         }
 
         [Fact]

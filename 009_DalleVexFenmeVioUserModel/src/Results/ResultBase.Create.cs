@@ -43,6 +43,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
                 case SpecifyDataPointsResultKind k: return new SpecifyDataPointsResult(resultParams, k);
                 case PhaseResultKind k: return new PhaseResult(resultParams, k);
                 case RelativeLevelResultKind k: return new RelativeLevelResult(resultParams, k);
+                case LinearityResultKind k: return new LinearityResult(resultParams, k);
                 case PesqAcquiredWaveformResultKind k: return new PesqAcquiredWaveformResult(resultParams, k);
                 case PolqaAcquiredWaveformResultKind k: return new PolqaAcquiredWaveformResult(resultParams, k);
                 case PesqAverageResultKind k: return new PesqAverageXYResult(resultParams, k);

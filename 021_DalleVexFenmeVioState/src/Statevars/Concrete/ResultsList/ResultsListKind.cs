@@ -106,11 +106,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return made;
         }
 
-        /// <summary>A new result of the type: a deviation meter with its band, a meter for a meter reading, the distortion products for a bar graph, else XY data by data set.</summary>
+        /// <summary>A new result of the type: a deviation meter with its band, a linearity with its relative level, a meter for a meter reading, the distortion products for a bar graph, else XY data by data set.</summary>
         public static ResultKindBase CreateResult(MeasurementResultType resultType, int inputIndex)
         {
             if (resultType.Equals(MeasurementResultType.DeviationMeter))
                 return new DeviationMeterKind(resultType, inputIndex);
+            if (resultType.Equals(MeasurementResultType.Linearity) || resultType.DataAxis == AxisDataType.Linearity)
+                return new LinearityResultKind(resultType, inputIndex);
             if (resultType.DisplayType == ResultDisplayType.Meter)
                 return new MeterKind(resultType, inputIndex);
             if (resultType.DisplayType == ResultDisplayType.VerticalBar)

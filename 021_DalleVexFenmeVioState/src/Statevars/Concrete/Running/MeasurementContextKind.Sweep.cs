@@ -213,7 +213,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// data axis (<see cref="ReadingSignals"/>, with the step's frequency and level where the
         /// generator plays) against the step's value, or against the level read at the step for
         /// a result over the measured level; a result of several traces a channel has each trace's
-        /// reading (<see cref="TraceReading"/>). Null while no sweep runs or for a result not read at
+        /// reading (<see cref="TraceReading"/>); a relative level over frequency is the level against
+        /// the step nearest the reference frequency, a linearity the gain against the gain at the
+        /// step nearest its relative level. Null while no sweep runs or for a result not read at
         /// each step.
         /// </summary>
         private OmDataChannelCollection ComputeSweep(ResultKindBase result, int index)
@@ -247,20 +249,26 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 y[i] = signals.SelectMany(s => Enumerable.Range(0, traces).Select(trace => TraceReading(s, type.DataAxis, trace, traces))).ToArray();
                 x[i] = signals.SelectMany(s => Enumerable.Repeat(type.XAxis == AxisDataType.MeasuredLevel ? s.Reading(AxisDataType.Level) : steps[i].Value, traces)).ToArray();
             }
-            if (type.DataAxis == AxisDataType.RelativeLevel && type.XAxis == AxisDataType.Frequency)
+            AxisDataType? relative = type.DataAxis == AxisDataType.RelativeLevel && type.XAxis == AxisDataType.Frequency ? AxisDataType.Level
+                : result is LinearityResultKind ? AxisDataType.Gain : (AxisDataType?)null;
+            if (relative != null)
             {
                 int reference = RelativeLevelReference(result, steps.Select(s => s.Value).ToArray());
-                y = steps.Select(s => s.Signals.Select((g, ch) => g.Level / steps[reference].Signals[ch].Level).ToArray()).ToArray();
+                y = steps.Select(s => s.Signals.Select((g, ch) => g.Reading(relative.Value) / steps[reference].Signals[ch].Reading(relative.Value)).ToArray()).ToArray();
             }
             OmDataChannelCollection first = steps[0].Input;
             OmDataArray[] arrays = Enumerable.Range(0, first.ChannelCount * traces).Select(k => new OmDataArray(x.Select(r => r[k]).ToArray(), y.Select(r => r[k]).ToArray())).ToArray();
             return new OmDataChannelCollection(first.ChannelNames, traces, arrays, AxisUnit(result, true), ReadingUnit(result), DataType.Measured, DateTime.Now) { DataIndex = index };
         }
 
-        /// <summary>The index of the frequency a relative level is against: the one nearest the result's reference frequency (1 kHz where it has none).</summary>
+        /// <summary>
+        /// The index of the frequency a relative level is against, or of the step's level a
+        /// linearity is against: the one nearest (on a log scale) the result's reference frequency
+        /// (1 kHz where it has none) or the linearity's relative level.
+        /// </summary>
         private static int RelativeLevelReference(ResultKindBase result, double[] frequencies)
         {
-            double reference = (result as RelativeLevelResultKind)?.RelativeLevelFrequency.Value ?? 1000;
+            double reference = result is LinearityResultKind linearity ? linearity.RelativeLevel.Value : (result as RelativeLevelResultKind)?.RelativeLevelFrequency.Value ?? 1000;
             return Enumerable.Range(0, frequencies.Length).OrderBy(i => Math.Abs(Math.Log(frequencies[i] / reference))).FirstOrDefault();
         }
     }
