@@ -439,6 +439,39 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void AChirpsHighAccuracyCrosstalkReadsEachInputAgainstTheChannelDrivenAloneOrLeftUndriven()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ContinuousSweep);
+            ChirpBaseSettingsKind settings = ((ContinuousSweepContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            settings.CrosstalkType.Value = ChirpCrosstalkType.HighAccuracyOneChannelDriven;
+            var measurement = (ContinuousSweepMeasurement)item.GetMeasurement(true);
+            ((ICrosstalkXYGraph)measurement.CrosstalkOneChannelDriven).SourceChannel = OutputChannelIndex.Ch2;
+            measurement.AcquiredCrosstalkWaveformOneChannelDriven.SourceChannel = OutputChannelIndex.Ch2;
+            Func<MeasurementResultType, object> data = type => item.ContextRecord.ResultList.Items.First(r => r.ResultType.Equals(type)).Data.Value;
+
+            item.Run();
+
+            // The stand-in's inputs hear each output alone: with the second driven alone, nothing reaches the first.
+            AppendedGraphResultBase driven = Graph(item, MeasurementResultType.CrosstalkOneChannelDriven);
+            Assert.InRange(driven.GetXValues(0, -1, "Hz").Length, 100, 1000);
+            Assert.All(driven.GetYValues(0, -1, "%"), v => Assert.Equal(0, v, 6));
+            Assert.All(driven.GetYValues(1, -1, "%"), v => Assert.True(double.IsNaN(v)));
+            AppendedGraphResultBase waveform = Graph(item, MeasurementResultType.AcquiredCrosstalkWaveformOneChannelDriven);
+            Assert.All(waveform.GetYValues(0, -1, "V"), v => Assert.Equal(0, v, 9));
+            Assert.Equal(settings.Generator.Ampl.LevelOf(1) * Math.Sqrt(2), waveform.GetYValues(1, -1, "V").Max(), 3);
+            Assert.Null(data(MeasurementResultType.CrosstalkOneChannelUndriven));
+
+            settings.CrosstalkType.Value = ChirpCrosstalkType.HighAccuracyOneChannelUndriven;
+            item.Run();
+
+            AppendedGraphResultBase undriven = Graph(item, MeasurementResultType.CrosstalkOneChannelUndriven);
+            Assert.All(new[] { 0, 1 }, ch => Assert.All(undriven.GetYValues(ch, -1, "%"), v => Assert.Equal(0, v, 6)));
+            Assert.All(new[] { 0, 1 }, ch => Assert.All(Graph(item, MeasurementResultType.AcquiredCrosstalkWaveformOneChannelUndriven).GetYValues(ch, -1, "V"), v => Assert.Equal(0, v, 9)));
+        }
+
+        [Fact]
         public void TheEnergyTimeCurveOfAnAcousticResponseIsTheEnvelopeOfItsImpulseResponse()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.AcousticResponse);

@@ -181,6 +181,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 case AxisDataType.ThdNLevel:
                 case AxisDataType.ThdNRatio:
                     return chirp.MeasureThdn.Value ? ChirpThdN(result, chirp, input, index) : null;
+                case AxisDataType.Crosstalk:
+                    return ChirpCrosstalk(result, chirp, input, index);
                 case AxisDataType.RubAndBuzzCrestFactor:
                 case AxisDataType.RubAndBuzzPeakRatio:
                     return ChirpRubAndBuzz(result, chirp, input, index);

@@ -340,7 +340,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 return DistortionProductData(result, input);
             bool overTime = type.XAxis == AxisDataType.Time || type.XAxis == AxisDataType.ScopeTime || type.XAxis == AxisDataType.WaveformTime;
             if (overTime && type.DataAxis == AxisDataType.InstantaneousLevel)
-                return Waveform(input, held, index);
+                return IsCrosstalkWaveform(type) ? Appended(CrosstalkWaveform(result, input, index), held) : Waveform(input, held, index);
             if (overTime && type.DataAxis == AxisDataType.InstantaneousOutputLevel)
                 return AnalyzingFiles ? null : Appended(PlayedWaveform(input, index), held);
             return Appended(ComputeSweep(result, index) ?? ComputeChirp(result, input, index) ?? ComputeSpectrum(result, input, index) ?? StimulusCorrelation(result, input, index), held);

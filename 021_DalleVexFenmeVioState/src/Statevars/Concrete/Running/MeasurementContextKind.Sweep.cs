@@ -58,6 +58,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (sweep != null)
                 return AcquireSweep(sweep, progress);
             double[][] outputs = RunOutputs(RunSampleCount, out double rate);
+            _crosstalkAcquisitions = AcquireChirpCrosstalk(outputs, rate);
             return OmManager.Instance.Acquire(outputs, rate, RunLength, InputChannelCount);
         }
 
@@ -102,6 +103,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             _impedances = null;
             _residuals = null;
             _rubAndBuzz = null;
+            _crosstalkAcquisitions = null;
         }
 
         /// <summary>
