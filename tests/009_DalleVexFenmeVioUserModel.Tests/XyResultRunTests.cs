@@ -5,6 +5,7 @@ using System.Numerics;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Application;
+using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Processing.Vector;
@@ -39,6 +40,25 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 Assert.Equal(20000, frequencies[9], 3);
                 Assert.All(level.GetYValues(0, -1, "V"), v => Assert.Equal(volts, v, 3));
             }
+        }
+
+        [Fact]
+        public void ASteppedFrequencySweepOfATableStepsThroughTheTablesFrequencies()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SteppedFrequencySweep);
+            SteppedFrequencySweepGenerator generator = ((SteppedFrequencySweepMeasurement)item.GetMeasurement(true)).InternalGenerator;
+            generator.StepType = SweepStepType.Custom;
+            generator.SweepPoints = new[] { 100, 1000, 5000.0 };
+            var context = (SteppedFrequencySweepContext)item.ContextRecord;
+            context.Generator.On.Value = true;
+            context.Generator.Ampl.Amplitude[0].Value = 0.4;
+
+            item.Run();
+
+            // The table's steps, each at the generator's level.
+            AppendedGraphResultBase level = Graph(item, MeasurementResultType.LevelVsFrequency);
+            Assert.Equal(new[] { 100, 1000, 5000.0 }, level.GetXValues(0, -1, "Hz"));
+            Assert.All(level.GetYValues(0, -1, "V"), v => Assert.Equal(0.4, v, 3));
         }
 
         [Fact]
