@@ -48,8 +48,18 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         /// <summary>Analyzes a 24-bit WAV file of 0.1 s at 48 kHz, one channel a function of time, in place of the inputs.</summary>
         private BaseMeasurement Analyze(MeasurementContextItemProxy item, params Func<double, double>[] channels)
         {
+            WriteWave(_file, channels);
+            BaseMeasurement measurement = item.GetMeasurement(true);
+            measurement.AnalyzeFileSettings.CommitChanges(new[] { _file }, FileAnalysisSampleRateMode.UseRatesFromFiles, Rate);
+            measurement.AnalyzeFiles();
+            return measurement;
+        }
+
+        /// <summary>Writes a 24-bit WAV file of 0.1 s at 48 kHz, one channel a function of time.</summary>
+        internal static void WriteWave(string file, params Func<double, double>[] channels)
+        {
             const int count = 4800;
-            using (var writer = new BinaryWriter(File.Create(_file)))
+            using (var writer = new BinaryWriter(File.Create(file)))
             {
                 int block = 3 * channels.Length;
                 writer.Write("RIFF".ToCharArray());
@@ -73,18 +83,14 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                     }
                 }
             }
-            BaseMeasurement measurement = item.GetMeasurement(true);
-            measurement.AnalyzeFileSettings.CommitChanges(new[] { _file }, FileAnalysisSampleRateMode.UseRatesFromFiles, Rate);
-            measurement.AnalyzeFiles();
-            return measurement;
         }
 
-        private static Func<double, double> Sine(double rms, double frequency, double phaseDegrees = 0)
+        internal static Func<double, double> Sine(double rms, double frequency, double phaseDegrees = 0)
         {
             return t => rms * Math.Sqrt(2) * Math.Sin(2 * Math.PI * frequency * t + phaseDegrees * Math.PI / 180);
         }
 
-        private static double Reading(BaseMeasurement measurement, MeasurementResultType type, string unit, int channel = 0)
+        internal static double Reading(BaseMeasurement measurement, MeasurementResultType type, string unit, int channel = 0)
         {
             return ((MeterResult)measurement.ResultCollection[type]).GetValues().GetValues(unit)[channel];
         }

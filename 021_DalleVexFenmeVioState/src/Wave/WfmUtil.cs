@@ -29,13 +29,32 @@ namespace DalleVex.Om.Wave
         /// <summary>Reads what a waveform blob of the project holds.</summary>
         public static WfmBlobInfo GetWaveformFileInfoFromBlob(BlobHandle bh)
         {
+            return FromBlob(bh, temp => new WfmBlobInfo(bh, ReadInfo(temp, bh)));
+        }
+
+        /// <summary>The samples of a waveform blob of the project ([channel, sample], full scale 1), and their rate.</summary>
+        public static double[,] ReadSamples(BlobHandle bh, out double sampleRate)
+        {
+            WaveReader.WaveFileInfo info = null;
+            double[,] samples = FromBlob(bh, temp =>
+            {
+                info = WaveReader.WaveReader.GetFileInfo(temp);
+                return info.CreateReader().ReadSamples(info.DurationInSamples, 1).Samples;
+            });
+            sampleRate = info.SampleRate;
+            return samples;
+        }
+
+        /// <summary>What <paramref name="read"/> reads of a blob saved to a file of its own for the while.</summary>
+        private static T FromBlob<T>(BlobHandle bh, Func<string, T> read)
+        {
             if (bh == null)
                 throw new ArgumentNullException(nameof(bh));
             string temp = Path.Combine(Path.GetTempPath(), "FenmeVio." + Guid.NewGuid().ToString("N") + ".wav");
             try
             {
                 BlobStore.Instance.SaveBlobToFile(bh, temp);
-                return new WfmBlobInfo(bh, ReadInfo(temp, bh));
+                return read(temp);
             }
             finally
             {

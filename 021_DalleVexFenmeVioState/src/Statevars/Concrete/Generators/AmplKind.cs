@@ -103,6 +103,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return TrackFirst.Value ? Amplitude[0].Value : Amplitude[ch].Value;
         }
 
+        /// <summary>The DC offset that channel <paramref name="ch"/> plays: Ch1's while it is tracked; none while the output plays no offsets.</summary>
+        public double OffsetOf(int ch)
+        {
+            return !OffsetActive.Value ? 0 : TrackFirst.Value ? Offset[0].Value : Offset[ch].Value;
+        }
+
         private void SetHeld(DoubleKind target, double value, double min, double max, bool isLevel)
         {
             if (target.Value == value)

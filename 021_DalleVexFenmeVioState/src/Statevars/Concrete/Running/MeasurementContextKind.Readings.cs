@@ -110,8 +110,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     signal.ImdType = IMDType.DFD;
                 if (!AnalyzingFiles && generator != null && generator.On.Value && DrivesChannel(ch))
                 {
-                    signal.GeneratorLevel = generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value;
-                    signal.GeneratorFrequency = frequency;
+                    bool dualB = generator is SquareGeneratorKind dual && dual.GeneratorType.Value == SquarewaveGeneratorType.SineDual && ChannelWave(dual, ch, frequency) != null;
+                    signal.GeneratorLevel = generator.Ampl.LevelOf(ch) * (dualB ? ((SquareGeneratorKind)generator).DualSineAmplRatio.Value : 1);
+                    signal.GeneratorFrequency = dualB ? ((SquareGeneratorKind)generator).Frequency2.Clipped.Value : frequency;
                 }
                 signals[ch] = signal;
             }

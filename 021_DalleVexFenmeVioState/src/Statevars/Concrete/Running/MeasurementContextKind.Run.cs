@@ -122,17 +122,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// The samples the generator plays on each of its outputs: a sine at its frequency (1 kHz
-        /// for a generator without one), or the noise of a generator set to noise
-        /// (<see cref="GeneratorNoise"/>), at its level in volts RMS on each enabled output, silence
-        /// on the others and while it is off, each sample taken at its time moved by the
-        /// measurement's jitter (<see cref="JitterAt"/>). A measurement that drives a supply plays
+        /// The samples the generator plays on each of its outputs: its signal (<see cref="PlayedSignal"/>)
+        /// at its frequency (1 kHz for a generator without one) and its level in volts RMS, on its
+        /// DC offset, on each enabled output, silence on the others and while it is off, each sample
+        /// taken at its time moved by the measurement's jitter (<see cref="JitterAt"/>). A measurement that drives a supply plays
         /// it (<see cref="SupplySamples"/>) on every output while it plays. A sweep's
         /// step sets the frequency, the level or a DC offset in place of the generator's (the
         /// supply's frequency), or the jitter's frequency or peak level in place of its settings';
         /// a step of a difference frequency sweep or an IMD frequency sweep plays the tones it sets (<see cref="StepTones"/>).
         /// </summary>
-        private double[][] GeneratorOutputs(int length, double? stepFrequency = null, double? stepLevel = null, double offset = 0,
+        private double[][] GeneratorOutputs(int length, double? stepFrequency = null, double? stepLevel = null, double? offset = null,
             double? jitterFrequency = null, double? jitterPeak = null)
         {
             (double First, double? Second)? tones = stepFrequency == null ? null : StepTones(stepFrequency.Value);
@@ -142,16 +141,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
             double frequency = tones?.First ?? (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
             Func<double, double> jitter = JitterAt(jitterFrequency, jitterPeak);
-            double[] noise = GeneratorNoise(generator as SquareGeneratorKind, length);
             var outputs = new double[channels][];
             for (int ch = 0; ch < channels; ch++)
             {
                 outputs[ch] = supply != null ? (double[])supply.Clone() : new double[length];
                 if (supply != null || generator == null || !generator.On.Value || !DrivesChannel(ch))
                     continue;
-                double peak = (stepLevel ?? generator.Ampl.Amplitude[generator.Ampl.TrackFirst.Value ? 0 : ch].Value) * Math.Sqrt(2);
-                for (int n = 0; n < length; n++)
-                    outputs[ch][n] = offset + peak * (noise != null ? noise[n] : Waveform(generator, frequency, n / RunSampleRate + jitter(n / RunSampleRate), secondTone));
+                double peak = (stepLevel ?? generator.Ampl.LevelOf(ch)) * Math.Sqrt(2), dc = offset ?? generator.Ampl.OffsetOf(ch);
+                outputs[ch] = PlayedSignal(generator, ch, frequency, length, jitter, secondTone).Select(v => dc + peak * v).ToArray();
             }
             return outputs;
         }

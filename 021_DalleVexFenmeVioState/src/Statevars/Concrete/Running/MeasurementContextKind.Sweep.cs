@@ -163,7 +163,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 double value = points[i];
                 double? frequency = unit == Unit.Hertz && !jitter ? value : (double?)null;
                 double? level = unit == Unit.Volts ? value : unit == Unit.VoltDc ? 0 : (double?)null;
-                double offset = unit == Unit.VoltDc ? value : 0;
+                double? offset = unit == Unit.VoltDc ? value : (double?)null;
                 double? jitterFrequency = unit == Unit.Hertz && jitter ? value : (double?)null;
                 double? jitterPeak = unit == Unit.JitterSeconds ? value : unit == Unit.Ui ? value / (128 * RunSampleRate) : (double?)null;
                 double played = frequency ?? (RunGenerator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? SupplyRipple?.Frequency ?? 1000;

@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.Om.Wave;
+
+namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
+{
+    /// <summary>
+    /// What a generator plays on one output as its signal type sets it: beside the sine and the
+    /// IMD and DIM tones (<see cref="Waveform"/>) and the noise, the standard
+    /// generator's square, sine burst, dual and variable phase sines, and its waveform file.
+    /// </summary>
+    public abstract partial class MeasurementContextKind
+    {
+        /// <summary>
+        /// The samples <paramref name="generator"/> plays on output <paramref name="ch"/>, of the rms
+        /// of a sine of peak 1: its noise (<see cref="GeneratorNoise"/>) or its waveform file
+        /// (<see cref="FileSamples"/>) where it plays one, else <paramref name="length"/> samples
+        /// of its signal at <paramref name="frequency"/> (<see cref="ChannelWave"/>, else the sine,
+        /// IMD or DIM tones, with the <paramref name="secondTone"/> a step sets), each taken at its
+        /// time moved by <paramref name="jitter"/>.
+        /// </summary>
+        private static double[] PlayedSignal(GeneratorKind generator, int ch, double frequency, int length, Func<double, double> jitter, double? secondTone)
+        {
+            var square = generator as SquareGeneratorKind;
+            double[] samples = GeneratorNoise(square, length) ?? FileSamples(square, ch, length);
+            if (samples != null)
+                return samples;
+            Func<double, double> wave = ChannelWave(square, ch, frequency) ?? (t => Waveform(generator, frequency, t, secondTone));
+            return Enumerable.Range(0, length).Select(n => wave(n / RunSampleRate + jitter(n / RunSampleRate))).ToArray();
+        }
+
+        /// <summary>
+        /// The standard generator's signal on output <paramref name="ch"/> over time, of the rms of a
+        /// sine of peak 1, for the types that play other than a sine at <paramref name="frequency"/>:
+        /// a square (<see cref="Wave"/>) of that rms; a sine burst, the sine at full level for its
+        /// cycles (or seconds) on out of each interval from one burst's start to the next, at its low
+        /// level (a ratio) for the rest; the dual sine and the variable phase sine, on the outputs
+        /// the output mappings give signal B, a sine at the second frequency at the dual sine's
+        /// amplitude ratio, or the sine moved by the phase offset (B against A). Null for the other
+        /// types and generators, and on the outputs that play signal A.
+        /// </summary>
+        private static Func<double, double> ChannelWave(SquareGeneratorKind generator, int ch, double frequency)
+        {
+            bool signalB = generator != null && generator.OutputChannelMappings[ch].Value == OutputChannelAssignment.Right;
+            switch (generator?.GeneratorType.Value)
+            {
+                case SquarewaveGeneratorType.Square:
+                    Func<double, double> square = Wave("Square", frequency, out _, out _);
+                    return t => square(t) / Math.Sqrt(2);
+                case SquarewaveGeneratorType.SineBurst:
+                    bool inCycles = generator.BurstLengthType.Value == SineBurstLengthType.Cycles;
+                    double on = inCycles ? generator.BurstCyclesOn.Value / frequency : generator.BurstSecondsOn.Value;
+                    double interval = inCycles ? generator.BurstCylesInterval.Value / frequency : generator.BurstSecondsInterval.Value;
+                    double low = generator.BurstLowLevel.Value;
+                    // The time into the interval, a rounding error late so that a sample at an interval's start counts as in it.
+                    return t => Math.Sin(2 * Math.PI * frequency * t) * (interval <= 0 || (t + 1e-9) % interval < on ? 1 : low);
+                case SquarewaveGeneratorType.SineDual when signalB:
+                    double ratio = generator.DualSineAmplRatio.Value, second = generator.Frequency2.Clipped.Value;
+                    return t => ratio * Math.Sin(2 * Math.PI * second * t);
+                case SquarewaveGeneratorType.SineVarPhase when signalB:
+                    double phase = generator.PhaseOffset.Value * Math.PI / 180;
+                    return t => Math.Sin(2 * Math.PI * frequency * t + phase);
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// The samples of the waveform file a generator set to play a file plays on output
+        /// <paramref name="ch"/>, full scale a sine's peak of 1: the file's channel its
+        /// waveform channel mappings give the output, from its start offset, the whole file
+        /// where it loops (the instrument repeats it), else once and silence to
+        /// <paramref name="length"/>; samples of another rate than the run's taken at the nearest
+        /// time. Null for a generator that plays no file, or whose file is not in the project.
+        /// </summary>
+        private static double[] FileSamples(SquareGeneratorKind generator, int ch, int length)
+        {
+            ArbWfmSettings settings = generator?.ArbWfmSettings;
+            if (generator == null || generator.GeneratorType.Value != SquarewaveGeneratorType.File || settings.WfmHandle.Value == null || BlobStore.Instance == null
+                || !BlobStore.Instance.GetAllBlobHandles().Contains(settings.WfmHandle.Value))
+                return null;
+            double[,] samples = WfmUtil.ReadSamples(settings.WfmHandle.Value, out double rate);
+            int channel = Math.Min((int)settings.WaveChannelMappings[ch].Value, samples.GetLength(0) - 1);
+            int start = Math.Min(settings.StartOffsetInSamples.Value, samples.GetLength(1));
+            int count = (int)Math.Round((samples.GetLength(1) - start) * RunSampleRate / rate);
+            return Enumerable.Range(0, settings.LoopWfm.Value ? count : Math.Max(count, length)).Select(n =>
+            {
+                int i = start + (int)Math.Round(n * rate / RunSampleRate);
+                return n < count && i < samples.GetLength(1) ? samples[channel, i] : 0;
+            }).ToArray();
+        }
+    }
+}

@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Linq;
+using DalleVex.API;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModel.Application;
+using DalleVex.FenmeVio.UserModel.Generators;
+using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModel.Results;
+using Xunit;
+
+namespace DalleVex.FenmeVio.UserModel.Tests
+{
+    /// <summary>Measurements added from the menu read what their generator plays, looped back by the stand-in, as its signal type and levels set it.</summary>
+    public class GeneratorSignalTests
+    {
+        private static double Reading(MeasurementContextItemProxy item, MeasurementResultType type, string unit, int channel = 0)
+        {
+            return MeterReadingTests.Reading(item.GetMeasurement(true), type, unit, channel);
+        }
+
+        [Fact]
+        public void ASignalAnalyzerOfTheGeneratorsSquareShowsItsOddHarmonics()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SignalAnalyzer);
+            var context = (SignalAnalyzerContext)item.ContextRecord;
+            context.Settings.FftLength.Value = 48000;
+            context.Generator.GeneratorType.Value = SquarewaveGeneratorType.Square;
+            context.Generator.On.Value = true;
+            context.Generator.Ampl.Amplitude[0].Value = 0.4;
+
+            item.Run();
+
+            // A square of 0.4 V rms (peak 0.4 V) at 1 kHz: its fundamental 4/pi of it, no even harmonics, the third a third of the fundamental.
+            double[] levels = ((AppendedGraphResultBase)item.GetMeasurement(true).ResultCollection[MeasurementResultType.FFTSpectrum]).GetYValues(0, -1, "V");
+            Assert.Equal(4 / Math.PI * 0.4 / Math.Sqrt(2), levels[1000], 3);
+            Assert.True(levels[2000] < 1e-6);
+            Assert.InRange(levels[3000] / levels[1000], 0.33, 0.34);
+        }
+
+        [Fact]
+        public void ALevelMeterReadsTheGeneratorsSineBurstOnForItsCyclesAndAtItsLowLevelBetween()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.LevelAndGain);
+            var generator = ((LevelAndGainContext)item.ContextRecord).Generator;
+            generator.GeneratorType.Value = SquarewaveGeneratorType.SineBurst;
+            generator.BurstCyclesOn.Value = 2;
+            generator.BurstCylesInterval.Value = 10;
+            generator.BurstLowLevel.Value = 0.1;
+            generator.On.Value = true;
+            generator.Ampl.Amplitude[0].Value = 0.4;
+
+            item.Run();
+
+            // 2 of every 10 cycles at 0.4 V, the other 8 at 0.04 V.
+            Assert.Equal(0.4 * Math.Sqrt((2 + 8 * 0.01) / 10), Reading(item, MeasurementResultType.RmsLevelAcPlusDcMeter, "V"), 4);
+            Assert.Equal(0.4 * Math.Sqrt(2), Reading(item, MeasurementResultType.PeakLevelMeter, "V"), 4);
+        }
+
+        [Fact]
+        public void TheDualAndVariablePhaseSinesPlaySignalBOnTheOutputsItsMappingsGiveIt()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.InterchannelPhase);
+            var generator = ((InterchannelPhaseContext)item.ContextRecord).Generator;
+            generator.GeneratorType.Value = SquarewaveGeneratorType.SineVarPhase;
+            generator.PhaseOffset.Value = 30;
+            generator.On.Value = true;
+            item.Run();
+            Assert.Equal(30, Reading(item, MeasurementResultType.PhaseMeter, "deg", 1), 3);
+
+            // The second sine at half the level on Ch2, which its gain is against.
+            MeasurementContextItemProxy level = MeterReadingTests.Add(MeasurementType.LevelAndGain);
+            var dual = ((LevelAndGainContext)level.ContextRecord).Generator;
+            dual.GeneratorType.Value = SquarewaveGeneratorType.SineDual;
+            dual.Frequency2.Variable.Value = 3000;
+            dual.DualSineAmplRatio.Value = 0.5;
+            dual.On.Value = true;
+            dual.Ampl.Amplitude[0].Value = 0.4;
+            level.Run();
+            Assert.Equal(0.4, Reading(level, MeasurementResultType.LevelMeter, "V", 0), 4);
+            Assert.Equal(0.2, Reading(level, MeasurementResultType.LevelMeter, "V", 1), 4);
+            Assert.Equal(0, Reading(level, MeasurementResultType.GainMeter, "dB", 1), 3);
+        }
+
+        [Fact]
+        public void ADcLevelMeterReadsTheGeneratorsOffset()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.DCLevel);
+            var generator = ((DCLevelContext)item.ContextRecord).Generator;
+            generator.Ampl.Offset[0].Value = 0.1;
+            generator.On.Value = true;
+
+            item.Run();
+
+            Assert.Equal(0.1, Reading(item, MeasurementResultType.DcLevelMeter, "V"), 4);
+        }
+
+        [Fact]
+        public void ALevelMeterReadsTheWaveformFileTheGeneratorPlaysAtItsLevel()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "generator-" + Guid.NewGuid() + ".wav");
+            try
+            {
+                // Peaks of half and a quarter of full scale; full scale plays at the level's peak.
+                MeterReadingTests.WriteWave(file, t => 0.5 * Math.Sin(2 * Math.PI * 1000 * t), t => 0.25 * Math.Sin(2 * Math.PI * 2000 * t));
+                MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.LevelAndGain);
+                var measurement = (LevelAndGainMeasurement)item.GetMeasurement(true);
+                ((BaseSineGenerator)measurement.Generator).LoadWaveformFile(file);
+                var generator = ((LevelAndGainContext)item.ContextRecord).Generator;
+                generator.On.Value = true;
+                generator.Ampl.Amplitude[0].Value = 0.4;
+
+                item.Run();
+
+                Assert.Equal(0.2, Reading(item, MeasurementResultType.LevelMeter, "V", 0), 4);
+                Assert.Equal(0.1, Reading(item, MeasurementResultType.LevelMeter, "V", 1), 4);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
