@@ -58,6 +58,21 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void AMaxOutputBurstMeasurementReadsTheStandardToneBurstItsGeneratorPlays()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.MaxOutputBurst);
+            var generator = ((MaxOutputBurstContext)item.ContextRecord).Generator;
+            generator.BurstSignalType.Value = BurstSignalType.Burst50Hz_20dB;
+            generator.On.Value = true;
+            generator.Ampl.Amplitude[0].Value = 0.4;
+
+            item.Run();
+
+            // The first 0.1 s of the burst: a cycle of 50 Hz (20 ms) at 0.4 V, then 80 ms at 0.04 V.
+            Assert.Equal(0.4 * Math.Sqrt((0.02 + 0.08 * 0.01) / 0.1), Reading(item, MeasurementResultType.RmsLevelAcPlusDcMeter, "V"), 4);
+        }
+
+        [Fact]
         public void TheDualAndVariablePhaseSinesPlaySignalBOnTheOutputsItsMappingsGiveIt()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.InterchannelPhase);

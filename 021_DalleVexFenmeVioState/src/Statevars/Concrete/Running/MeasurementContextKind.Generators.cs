@@ -27,44 +27,60 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[] samples = GeneratorNoise(square, length) ?? FileSamples(square, ch, length);
             if (samples != null)
                 return samples;
-            Func<double, double> wave = ChannelWave(square, ch, frequency) ?? (t => Waveform(generator, frequency, t, secondTone));
-            return Enumerable.Range(0, length).Select(n => wave(n / RunSampleRate + jitter(n / RunSampleRate))).ToArray();
+            Func<double, double> wave = ChannelWave(generator, ch, frequency, out double period) ?? (t => Waveform(generator, frequency, t, secondTone));
+            // A burst plays whole intervals, which the instrument repeats.
+            int interval = (int)Math.Round(period * RunSampleRate), count = interval > 0 ? interval * ((length + interval - 1) / interval) : length;
+            return Enumerable.Range(0, count).Select(n => wave(n / RunSampleRate + jitter(n / RunSampleRate))).ToArray();
         }
 
         /// <summary>
-        /// The standard generator's signal on output <paramref name="ch"/> over time, of the rms of a
-        /// sine of peak 1, for the types that play other than a sine at <paramref name="frequency"/>:
-        /// a square (<see cref="Wave"/>) of that rms; a sine burst, the sine at full level for its
-        /// cycles (or seconds) on out of each interval from one burst's start to the next, at its low
-        /// level (a ratio) for the rest; the dual sine and the variable phase sine, on the outputs
-        /// the output mappings give signal B, a sine at the second frequency at the dual sine's
-        /// amplitude ratio, or the sine moved by the phase offset (B against A). Null for the other
-        /// types and generators, and on the outputs that play signal A.
+        /// A generator's signal on output <paramref name="ch"/> over time, of the rms of a sine of
+        /// peak 1, for the types that play other than a sine at <paramref name="frequency"/>, and
+        /// the interval a burst repeats at (0 for none): the standard tone burst of a burst
+        /// generator (<see cref="Burst"/>, at its frequency, 1 kHz or 50 Hz, full for 20 ms of every
+        /// 500 ms and 20 dB down between, as CEA-2006 bursts); the standard generator's square
+        /// (<see cref="Wave"/>) of that rms; its sine burst, for its cycles (or seconds) on out of
+        /// each interval from one burst's start to the next, at its low level (a ratio) for the
+        /// rest; its dual sine and variable phase sine, on the outputs the output mappings give
+        /// signal B, a sine at the second frequency at the dual sine's amplitude ratio, or the sine
+        /// moved by the phase offset (B against A). Null for the other types and generators, and
+        /// on the outputs that play signal A.
         /// </summary>
-        private static Func<double, double> ChannelWave(SquareGeneratorKind generator, int ch, double frequency)
+        private static Func<double, double> ChannelWave(GeneratorKind generator, int ch, double frequency, out double period)
         {
-            bool signalB = generator != null && generator.OutputChannelMappings[ch].Value == OutputChannelAssignment.Right;
-            switch (generator?.GeneratorType.Value)
+            period = 0;
+            if (generator is BurstGeneratorKind standard)
+            {
+                period = 0.5;
+                return Burst(standard.BurstSignalType.Value == BurstSignalType.Burst50Hz_20dB ? 50 : 1000, 0.02, period, 0.1);
+            }
+            var square = generator as SquareGeneratorKind;
+            bool signalB = square != null && square.OutputChannelMappings[ch].Value == OutputChannelAssignment.Right;
+            switch (square?.GeneratorType.Value)
             {
                 case SquarewaveGeneratorType.Square:
-                    Func<double, double> square = Wave("Square", frequency, out _, out _);
-                    return t => square(t) / Math.Sqrt(2);
+                    Func<double, double> wave = Wave("Square", frequency, out _, out _);
+                    return t => wave(t) / Math.Sqrt(2);
                 case SquarewaveGeneratorType.SineBurst:
-                    bool inCycles = generator.BurstLengthType.Value == SineBurstLengthType.Cycles;
-                    double on = inCycles ? generator.BurstCyclesOn.Value / frequency : generator.BurstSecondsOn.Value;
-                    double interval = inCycles ? generator.BurstCylesInterval.Value / frequency : generator.BurstSecondsInterval.Value;
-                    double low = generator.BurstLowLevel.Value;
-                    // The time into the interval, a rounding error late so that a sample at an interval's start counts as in it.
-                    return t => Math.Sin(2 * Math.PI * frequency * t) * (interval <= 0 || (t + 1e-9) % interval < on ? 1 : low);
+                    bool inCycles = square.BurstLengthType.Value == SineBurstLengthType.Cycles;
+                    period = inCycles ? square.BurstCylesInterval.Value / frequency : square.BurstSecondsInterval.Value;
+                    return Burst(frequency, inCycles ? square.BurstCyclesOn.Value / frequency : square.BurstSecondsOn.Value, period, square.BurstLowLevel.Value);
                 case SquarewaveGeneratorType.SineDual when signalB:
-                    double ratio = generator.DualSineAmplRatio.Value, second = generator.Frequency2.Clipped.Value;
+                    double ratio = square.DualSineAmplRatio.Value, second = square.Frequency2.Clipped.Value;
                     return t => ratio * Math.Sin(2 * Math.PI * second * t);
                 case SquarewaveGeneratorType.SineVarPhase when signalB:
-                    double phase = generator.PhaseOffset.Value * Math.PI / 180;
+                    double phase = square.PhaseOffset.Value * Math.PI / 180;
                     return t => Math.Sin(2 * Math.PI * frequency * t + phase);
                 default:
                     return null;
             }
+        }
+
+        /// <summary>A sine burst over time: a sine of peak 1 at <paramref name="frequency"/> for <paramref name="on"/> seconds of each <paramref name="interval"/> from the start, at <paramref name="low"/> of it for the rest (a sine throughout for no interval).</summary>
+        private static Func<double, double> Burst(double frequency, double on, double interval, double low)
+        {
+            // The time into the interval, a rounding error late so that a sample at an interval's start counts as in it.
+            return t => Math.Sin(2 * Math.PI * frequency * t) * (interval <= 0 || (t + 1e-9) % interval < on ? 1 : low);
         }
 
         /// <summary>
