@@ -26,7 +26,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         /// <summary>The active signal path of a new project, in demo mode.</summary>
-        private static SignalPathProxy NewProjectPath()
+        internal static SignalPathProxy NewProjectPath()
         {
             Environment.SetEnvironmentVariable("FENMEVIO_INSTRUMENT", null);
             UserModel model = MeasurementRunTests.Started(() => (IAPxHostApplication)new MeasurementRunTests.WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy());

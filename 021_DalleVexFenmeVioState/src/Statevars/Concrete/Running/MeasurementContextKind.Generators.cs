@@ -16,7 +16,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The samples <paramref name="generator"/> plays on output <paramref name="ch"/>, of the rms
         /// of a sine of peak 1: its noise (<see cref="GeneratorNoise"/>) or its waveform file
-        /// (<see cref="FileSamples"/>) where it plays one, else <paramref name="length"/> samples
+        /// (<see cref="FileSamples"/>) where it plays one, a period of a multitone generator's tones
+        /// (<see cref="MultitoneWave"/>, its length set by the signal), else <paramref name="length"/> samples
         /// of its signal at <paramref name="frequency"/> (<see cref="ChannelWave"/>, else the sine,
         /// IMD or DIM tones, with the <paramref name="secondTone"/> a step sets), each taken at its
         /// time moved by <paramref name="jitter"/>.
@@ -24,7 +25,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private static double[] PlayedSignal(GeneratorKind generator, int ch, double frequency, int length, Func<double, double> jitter, double? secondTone)
         {
             var square = generator as SquareGeneratorKind;
-            double[] samples = GeneratorNoise(square, length) ?? FileSamples(square, ch, length);
+            double[] samples = GeneratorNoise(square, length) ?? FileSamples(square, ch, length) ?? MultitoneWave(generator, ch);
             if (samples != null)
                 return samples;
             Func<double, double> wave = ChannelWave(generator, ch, frequency, out double period) ?? (t => Waveform(generator, frequency, t, secondTone));

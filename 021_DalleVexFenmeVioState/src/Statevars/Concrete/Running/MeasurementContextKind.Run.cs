@@ -137,6 +137,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             (double First, double? Second)? tones = stepFrequency == null ? null : StepTones(stepFrequency.Value);
             double? secondTone = tones?.Second;
             GeneratorKind generator = RunGenerator;
+            length = PlayedMultitone(generator)?.Length ?? length;
             double[] supply = SupplySamples(length, stepFrequency);
             int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
             double frequency = tones?.First ?? (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.Om.Common;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
@@ -19,6 +21,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             // The tones are analyzed on PCM: a recording holds no encoded stream.
             AddRecordFileSettings(false);
             Settings.SelectedSignal.ValueChanged += (s, e) => MeasuredToneFrequenciesChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The analyzer acquires as many periods of the signal it expects as its averages.</summary>
+        protected override double AcquisitionTime
+        {
+            get { return (Settings.SelectedSignal.Value?.Length ?? 0) * Settings.Averages.Value / RunSampleRate; }
+        }
+
+        /// <summary>The tones of the signal the analyzer expects, read from the inputs (<see cref="MeasurementContextKind.MultitoneReadings"/>).</summary>
+        protected override Data ComputeOwnResult(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
+        {
+            return MultitoneReadings(result, input, held, index, Settings.SelectedSignal.Value, Settings.Averages.Value, Settings.PhaseRefChannel.Value, Settings.SkirtWidth.Value)
+                ?? base.ComputeOwnResult(result, input, held, index);
         }
 
         /// <summary>Raised when the tones the analyzer measures change.</summary>
