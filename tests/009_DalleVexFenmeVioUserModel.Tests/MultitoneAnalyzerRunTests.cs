@@ -12,7 +12,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
     public class MultitoneAnalyzerRunTests
     {
         [Fact]
-        public void TheLoopedBackMultitoneReadsEachToneAtItsShareOfTheGeneratorsLevelWithFlatGain()
+        public void TheLoopedBackMultitoneReadsEachToneAtItsShareOfTheGeneratorsLevelWithFlatGainAndNoDeviation()
         {
             SignalPathProxy path = MeterReadingTests.NewProjectPath();
             path.Insert(path.SignalPathRecord.Contexts.Count, MeasurementType.MultitoneAnalyzer);
@@ -34,6 +34,8 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.All(XyResultRunTests.Graph(item, MeasurementResultType.PhaseVsFrequency).GetYValues(1, -1, "deg"), v => Assert.Equal(0, v, 6));
             var tones = (MeterResult)item.GetMeasurement(true).ResultCollection[MeasurementResultType.ToneRmsLevelMeter];
             Assert.All(tones.GetValues().GetValues("V"), v => Assert.Equal(0.4, v, 6));
+            var deviation = (MeterResult)item.GetMeasurement(true).ResultCollection[MeasurementResultType.DeviationMeter];
+            Assert.All(deviation.GetValues().GetValues("dB"), v => Assert.Equal(0, v, 6));
             var tdn = (MeterResult)item.GetMeasurement(true).ResultCollection[MeasurementResultType.TdPlusNRatioMeter];
             Assert.All(tdn.GetValues().GetValues("dB"), v => Assert.InRange(v, -400, -100));
         }

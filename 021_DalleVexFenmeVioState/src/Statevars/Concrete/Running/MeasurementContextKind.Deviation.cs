@@ -15,7 +15,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     {
         /// <summary>
         /// A deviation meter's readings, one a channel: of the levels over frequency that a Level vs
-        /// Frequency result of the run holds, those within the meter's band (<see cref="DeviationMeterKind.MinDeviationFrequency"/>
+        /// Frequency result of the run holds (a sweep's, a chirp's, or one the measurement reads itself, as a multitone analyzer its tones), those within the meter's band (<see cref="DeviationMeterKind.MinDeviationFrequency"/>
         /// to <see cref="DeviationMeterKind.MaxDeviationFrequency"/>), the largest ratio in dB between
         /// one and their mean in dB, as a ratio (1 where they are flat; NaN for a channel with no
         /// level in the band). Null for another meter, or a run that reads no level over frequency.
@@ -27,7 +27,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             var band = result as DeviationMeterKind;
             double low = band?.MinDeviationFrequency.Value ?? 20, high = band?.MaxDeviationFrequency.Value ?? 20000;
             var levelResult = new DataResultConfigKind(MeasurementResultType.LevelVsFrequency, result.InputIndex);
-            OmDataChannelCollection levels = ComputeSweep(levelResult, 0) ?? ComputeChirp(levelResult, input, 0);
+            OmDataChannelCollection levels = ComputeSweep(levelResult, 0) ?? ComputeChirp(levelResult, input, 0)
+                ?? (ComputeOwnResult(levelResult, input, null, 0) as OmDataChannelCollectionList)?.AllData.LastOrDefault();
             if (levels == null)
                 return null;
             double[] values = levels.GetData().Select(curve =>
