@@ -3,7 +3,9 @@ using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Application;
+using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.FenmeVio.UserModelServices;
 using Xunit;
 
 namespace DalleVex.FenmeVio.UserModel.Tests
@@ -11,12 +13,25 @@ namespace DalleVex.FenmeVio.UserModel.Tests
     /// <summary>A multitone analyzer inserted in a new project's signal path, as the API inserts a measurement of its type, on the stand-in's loopback.</summary>
     public class MultitoneAnalyzerRunTests
     {
-        [Fact]
-        public void TheLoopedBackMultitoneReadsEachToneAtItsShareOfTheGeneratorsLevelWithFlatGainAndNoDeviation()
+        /// <summary>A multitone analyzer inserted in a new project's signal path.</summary>
+        private static MeasurementContextItemProxy Inserted()
         {
             SignalPathProxy path = MeterReadingTests.NewProjectPath();
             path.Insert(path.SignalPathRecord.Contexts.Count, MeasurementType.MultitoneAnalyzer);
-            MeasurementContextItemProxy item = path.MeasurementContextItems.Last();
+            return path.MeasurementContextItems.Last();
+        }
+
+        /// <summary>One period of <paramref name="tones"/> at <paramref name="scale"/> of their amplitudes (V rms), <paramref name="delay"/> samples late, at the signal's rate.</summary>
+        private static double[] Period(MultitoneSignal signal, ToneDefinition[] tones, double scale, int delay = 0)
+        {
+            return Enumerable.Range(0, signal.Length).Select(n => tones.Sum(t =>
+                scale * t.Amplitude * Math.Sqrt(2) * Math.Cos(2 * Math.PI * t.Frequency * (n - delay) / signal.SampleRate + t.Phase * Math.PI / 180))).ToArray();
+        }
+
+        [Fact]
+        public void TheLoopedBackMultitoneReadsEachToneAtItsShareOfTheGeneratorsLevelWithFlatGainAndNoDeviation()
+        {
+            MeasurementContextItemProxy item = Inserted();
             var context = (MultitoneContext)item.ContextRecord;
             context.Generator.On.Value = true;
             context.Generator.Ampl.Amplitude[0].Value = 0.4;
@@ -38,6 +53,48 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.All(deviation.GetValues().GetValues("dB"), v => Assert.Equal(0, v, 6));
             var tdn = (MeterResult)item.GetMeasurement(true).ResultCollection[MeasurementResultType.TdPlusNRatioMeter];
             Assert.All(tdn.GetValues().GetValues("dB"), v => Assert.InRange(v, -400, -100));
+        }
+    
+        [Fact]
+        public void AFilesCrosstalkTonesReadTheirLevelOnTheChannelThatDoesNotPlayThemAgainstTheOneThatDoes()
+        {
+            MeasurementContextItemProxy item = Inserted();
+            var context = (MultitoneContext)item.ContextRecord;
+            MultitoneSignal signal = context.Settings.SelectedSignal.Value.CreateCrosstalkTonesAtSpecificFrequency(1000);
+            context.Settings.SelectedSignal.Value = signal;
+            ToneDefinition onlyA = signal.Tones[0].Single(t => !signal.Tones[1].Any(b => b.Frequency == t.Frequency));
+            ToneDefinition onlyB = signal.Tones[1].Single(t => !signal.Tones[0].Any(a => a.Frequency == t.Frequency));
+
+            // Channel 1 plays tones A and hears B's crosstalk tone 60 dB down; channel 2 plays tones B and hears A's 40 dB down.
+            BaseMeasurement measurement = XyResultRunTests.AnalyzeFile(item,
+                Period(signal, signal.Tones[0], 0.01).Zip(Period(signal, new[] { onlyB }, 1e-5), (a, b) => a + b).ToArray(),
+                Period(signal, signal.Tones[1], 0.01).Zip(Period(signal, new[] { onlyA }, 1e-4), (a, b) => a + b).ToArray());
+
+            IToneCrosstalkMeterGraph meter = ((IMultitoneAnalyzerMeasurement)measurement).ToneCrosstalk;
+            Assert.Equal(1, meter.CrosstalkToneCount);
+            Assert.Equal(new[] { -60.0, -40.0 }, meter.GetValues("dB").Select(v => Math.Round(v, 2)));
+            AppendedGraphResultBase graph = XyResultRunTests.Graph(item, MeasurementResultType.CrosstalkVsFrequency);
+            Assert.Equal(new[] { onlyB.Frequency }, graph.GetXValues(0, -1, "Hz"));
+            Assert.Equal(new[] { onlyA.Frequency }, graph.GetXValues(1, -1, "Hz"));
+            Assert.Equal(-60, graph.GetYValues(0, -1, "dB").Single(), 2);
+            Assert.Equal(-40, graph.GetYValues(1, -1, "dB").Single(), 2);
+        }
+
+        [Fact]
+        public void TheToneInterchannelPhaseMeterReadsThePickedTonesPhaseAgainstTheReferenceChannel()
+        {
+            MeasurementContextItemProxy item = Inserted();
+            MultitoneSignal signal = ((MultitoneContext)item.ContextRecord).Settings.SelectedSignal.Value;
+
+            IToneMeterGraph meter = ((IMultitoneAnalyzerMeasurement)item.GetMeasurement(true)).ToneInterchannelPhase;
+            Assert.Equal(32, meter.ToneCount);
+            meter.SelectedToneIndex = 10;
+
+            // The second channel is a sample late: each tone f lies 360 f / 48 kHz degrees behind the first's.
+            XyResultRunTests.AnalyzeFile(item, Period(signal, signal.Tones[0], 0.01), Period(signal, signal.Tones[1], 0.01, 1));
+
+            double tone = signal.Tones[0].Select(t => t.Frequency).OrderBy(f => f).ElementAt(10);
+            Assert.Equal(new[] { 0, Math.Round(-360 * tone / 48000, 3) }, meter.GetValues("deg").Select(v => Math.Round(v, 3)));
         }
     }
 }

@@ -667,14 +667,25 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
 
         /// <summary>
-        /// Signal-to-noise results need the ratio tone meter result type. All other kinds are built
-        /// by the base class.
+        /// Signal-to-noise results need the ratio tone meter result type, the tone crosstalk meter
+        /// its crosstalk pair and the tone interchannel phase meter its tone (of those both channels
+        /// carry). All other kinds are built by the base class.
         /// </summary>
         internal override ResultBase CreateResult(ResultKindBase resultKind, ResultParameters resultParams)
         {
             if (resultKind.ResultType.Equals(MeasurementResultType.SignalToNoiseRatioMeter))
             {
                 return new RatioToneMeterResult(resultParams, (RatioToneMeterKind)resultKind);
+            }
+
+            if (resultKind.ResultType.Equals(MeasurementResultType.ToneCrosstalkMeter))
+            {
+                return new ToneCrosstalkMeterResult(resultParams, (ToneCrosstalkMeterKind)resultKind);
+            }
+
+            if (resultKind.ResultType.Equals(MeasurementResultType.ToneInterchannelPhaseMeter))
+            {
+                return new ToneMeterResult(resultParams, (ToneMeterKind)resultKind, true, false);
             }
 
             return base.CreateResult(resultKind, resultParams);

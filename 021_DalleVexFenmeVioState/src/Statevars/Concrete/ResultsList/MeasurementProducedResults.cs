@@ -106,6 +106,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             { Key(MeasurementType.LoudspeakerProductionTest, MeasurementResultType.ThieleSmall), (t, i) => new ThieleSmallResultKind(t, i) },
             { Key(MeasurementType.MetadataRecorder, MeasurementResultType.Metadata), (t, i) => new MetadataResultKind(t, i) },
             { Key(MeasurementType.MultitoneAnalyzer, MeasurementResultType.SignalToNoiseRatioMeter), (t, i) => new RatioToneMeterKind(t, i) },
+            { Key(MeasurementType.MultitoneAnalyzer, MeasurementResultType.ToneCrosstalkMeter), (t, i) => new ToneCrosstalkMeterKind(t, i) },
+            { Key(MeasurementType.MultitoneAnalyzer, MeasurementResultType.ToneInterchannelPhaseMeter), (t, i) => new ToneMeterKind(t, i) },
             { Key(MeasurementType.AcousticResponse, MeasurementResultType.RubAndBuzz), (t, i) => new RubAndBuzzResultKind(t, i) },
             { Key(MeasurementType.AcousticResponse, MeasurementResultType.RubAndBuzzCrestFactor), (t, i) => new RubAndBuzzResultKind(t, i) },
             { Key(MeasurementType.AcousticResponse, MeasurementResultType.RubAndBuzzPeakRatio), (t, i) => new RubAndBuzzResultKind(t, i) },

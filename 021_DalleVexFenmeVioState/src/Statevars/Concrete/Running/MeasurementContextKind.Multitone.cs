@@ -63,10 +63,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// frequency (level, gain against the level the generator plays the tone at or the gain
         /// reference, level against the tone nearest the result's reference frequency, phase), the
         /// FFT spectrum, the spectrum of what is not a tone and its level (TD+N) and ratio to the
-        /// tones, and the total, tones' and highest tone's rms level; null for other results.
+        /// tones, and the total, tones' and highest tone's rms level; each crosstalk tone's level
+        /// on the channels that do not carry it against the channel that does, over frequency and
+        /// at the crosstalk pair a tone crosstalk meter picks, and the phase of the tone a tone
+        /// interchannel phase meter picks among <paramref name="toneChoices"/>; null for other results.
         /// </summary>
         protected Data MultitoneReadings(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index,
-            MultitoneSignal signal, int averages, int phaseReference, double skirtWidth)
+            MultitoneSignal signal, int averages, int phaseReference, double skirtWidth, double[] toneChoices)
         {
             MeasurementResultType type = result.ResultType;
             if (signal == null || input.ChannelCount == 0)
@@ -87,6 +90,20 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Func<int, bool[]> notTone = ch => Enumerable.Range(0, bins).Select(k => k > 0 && toneBins[ch].All(b => Math.Abs(k - b) * rate / fft.Length > skirtWidth)).ToArray();
             Func<int, double> tonesRms = ch => Math.Sqrt(levels[ch].Sum(l => l * l));
             Func<int, double> tdn = ch => { bool[] rest = notTone(ch); return Math.Sqrt(power[ch].Where((p, k) => rest[k]).Sum()); };
+            // A tone's phase on a channel against the phase reference channel, where both carry it.
+            int reference = Math.Max(0, Math.Min(channels - 1, phaseReference));
+            Func<int, int, double> phase = (ch, k) => toneBins[ch].Contains(k) && toneBins[reference].Contains(k)
+                ? Math.IEEERemainder((mean[ch][k].Phase - mean[reference][k].Phase) * 180 / Math.PI, 360) : double.NaN;
+            // A crosstalk tone's level on a channel that does not carry it against the first channel that does.
+            Func<int, double, double> crosstalk = (ch, f) =>
+            {
+                int k = MultitoneSignal.FrequencyToBin(f, rate, fft.Length), driven = Array.FindIndex(toneBins, b => b.Contains(k));
+                return driven < 0 || toneBins[ch].Contains(k) ? double.NaN : mean[ch][k].Magnitude / mean[driven][k].Magnitude;
+            };
+            // The crosstalk tones (on one channel of the signal only) a channel does not carry, in frequency order: the other channel's, one a crosstalk pair.
+            double[] oneChannel = MultitoneSignal.OneChannelTones(signal.Tones).SelectMany(t => t).Select(t => t.Frequency).OrderBy(f => f).ToArray();
+            Func<int, double[]> crosstalkTones = ch => oneChannel.Where(f => !toneBins[ch].Contains(MultitoneSignal.FrequencyToBin(f, rate, fft.Length))).ToArray();
+            Func<double[], int, double> at = (values, i) => i >= 0 && i < values.Length ? values[i] : double.NaN;
             if (type.DisplayType == ResultDisplayType.Meter)
             {
                 Func<int, double> reading;
@@ -100,6 +117,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     reading = tdn;
                 else if (type == MeasurementResultType.TdPlusNRatioMeter)
                     reading = ch => tdn(ch) / tonesRms(ch);
+                else if (result is ToneCrosstalkMeterKind crosstalkMeter)
+                    reading = ch => crosstalk(ch, at(crosstalkTones(ch), crosstalkMeter.ToneIndex.Value));
+                else if (type == MeasurementResultType.ToneInterchannelPhaseMeter && result is ToneMeterKind toneMeter)
+                    reading = ch => phase(ch, MultitoneSignal.FrequencyToBin(at(toneChoices, toneMeter.SelectedToneIndex.Value), rate, fft.Length));
                 else
                     return null;
                 return new OmMeterDataChannelCollection(input.ChannelNames, ReadingUnit(result), Enumerable.Range(0, channels).Select(reading).ToArray(), input.EndTime);
@@ -117,10 +138,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             else if (type == MeasurementResultType.RelativeLevelVsFrequency)
                 y = ch => levels[ch].Select(l => l / levels[ch].ElementAtOrDefault(RelativeLevelReference(result, x(ch)))).ToArray();
             else if (type == MeasurementResultType.PhaseVsFrequency)
+                y = ch => toneBins[ch].Select(k => phase(ch, k)).ToArray();
+            else if (type == MeasurementResultType.CrosstalkVsFrequency)
             {
-                int reference = Math.Max(0, Math.Min(channels - 1, phaseReference));
-                y = ch => toneBins[ch].Select(k => toneBins[reference].Contains(k)
-                    ? Math.IEEERemainder((mean[ch][k].Phase - mean[reference][k].Phase) * 180 / Math.PI, 360) : double.NaN).ToArray();
+                x = crosstalkTones;
+                y = ch => crosstalkTones(ch).Select(f => crosstalk(ch, f)).ToArray();
             }
             else
                 return null;
