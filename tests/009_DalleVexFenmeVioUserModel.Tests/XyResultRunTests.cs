@@ -3,11 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Numerics;
 using DalleVex.API;
+using DalleVex.Core;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Results;
+using DalleVex.Om.Common;
 using DalleVex.Processing.Vector;
 using Xunit;
 
@@ -42,16 +44,23 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             }
         }
 
-        [Fact]
-        public void ASteppedFrequencySweepOfATableStepsThroughTheTablesFrequencies()
+        /// <summary>A stepped frequency sweep added from the menu, its generator on at 0.4 V, stepping through the table 100 Hz, 1 kHz, 5 kHz.</summary>
+        private static MeasurementContextItemProxy TableSweep(out SteppedFrequencySweepGenerator generator)
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SteppedFrequencySweep);
-            SteppedFrequencySweepGenerator generator = ((SteppedFrequencySweepMeasurement)item.GetMeasurement(true)).InternalGenerator;
+            generator = ((SteppedFrequencySweepMeasurement)item.GetMeasurement(true)).InternalGenerator;
             generator.StepType = SweepStepType.Custom;
             generator.SweepPoints = new[] { 100, 1000, 5000.0 };
             var context = (SteppedFrequencySweepContext)item.ContextRecord;
             context.Generator.On.Value = true;
             context.Generator.Ampl.Amplitude[0].Value = 0.4;
+            return item;
+        }
+
+        [Fact]
+        public void ASteppedFrequencySweepOfATableStepsThroughTheTablesFrequencies()
+        {
+            MeasurementContextItemProxy item = TableSweep(out _);
 
             item.Run();
 
@@ -59,6 +68,26 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             AppendedGraphResultBase level = Graph(item, MeasurementResultType.LevelVsFrequency);
             Assert.Equal(new[] { 100, 1000, 5000.0 }, level.GetXValues(0, -1, "Hz"));
             Assert.All(level.GetYValues(0, -1, "V"), v => Assert.Equal(0.4, v, 3));
+        }
+
+        [Fact]
+        public void ASteppedFrequencySweepPlaysEachStepAtTheLevelOfTheGeneratorsEq()
+        {
+            MeasurementContextItemProxy item = TableSweep(out SteppedFrequencySweepGenerator generator);
+            // A relative EQ 6 dB down at 1 kHz (its levels in dB, the relative unit).
+            ((SteppedFrequencySweepContext)item.ContextRecord).Generator.Ampl.GenEqSettings.YUnit.Value = Unit.dB;
+            generator.EQSettings.SetEQTable(new[] { 100, 1000, 5000.0 }, new[] { 0, -6, 0.0 });
+            generator.EQSettings.EQTableType = EQType.Relative;
+
+            item.Run();
+
+            // The looped-back level follows the EQ; the gain is against the level played.
+            double[] levels = Graph(item, MeasurementResultType.LevelVsFrequency).GetYValues(0, -1, "V");
+            Assert.Equal(3, levels.Length);
+            Assert.Equal(0.4, levels[0], 4);
+            Assert.Equal(0.4 * Math.Pow(10, -6 / 20.0), levels[1], 4);
+            Assert.Equal(0.4, levels[2], 4);
+            Assert.All(Graph(item, MeasurementResultType.GainVsFrequency).GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 3));
         }
 
         [Fact]
@@ -240,6 +269,31 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.All(gain.GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 3));
             Assert.All(Graph(item, MeasurementResultType.LevelVsFrequency).GetYValues(1, -1, "V"), v => Assert.Equal(0.4, v, 3));
             Assert.All(((FrequencyResponseMeasurement)item.GetMeasurement(true)).Deviation.GetValues("dB"), v => Assert.Equal(0, v, 3));
+        }
+
+        [Fact]
+        public void AChirpIsShapedByTheGeneratorsEqAndItsGainIsAgainstTheLevelPlayed()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.FrequencyResponse);
+            ChirpBaseSettingsKind settings = ((FrequencyResponseContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            settings.Generator.Ampl.Amplitude[0].Value = 0.4;
+            // A relative EQ 6 dB down at 1 kHz, flat below 200 Hz and above 5 kHz.
+            GenEqSettingsKind eq = settings.Generator.Ampl.GenEqSettings;
+            eq.YUnit.Value = Unit.dB;
+            eq.Table.Value = new OmDataArray(new[] { 200, 1000, 5000.0 }, new[] { 0, -6, 0.0 });
+            eq.EqType.Value = EQType.Relative;
+
+            item.Run();
+
+            AppendedGraphResultBase level = Graph(item, MeasurementResultType.LevelVsFrequency);
+            double[] frequencies = level.GetXValues(0, -1, "Hz"), volts = level.GetYValues(0, -1, "V");
+            Func<double, double> at = f => volts[Array.IndexOf(frequencies, frequencies.OrderBy(x => Math.Abs(Math.Log(x / f))).First())];
+            Assert.Equal(0.4, at(100), 2);
+            Assert.Equal(0.4 * Math.Pow(10, -6 / 20.0), at(1000), 2);
+            Assert.Equal(0.4, at(10000), 2);
+            Assert.All(Graph(item, MeasurementResultType.GainVsFrequency).GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 1));
         }
 
         [Fact]

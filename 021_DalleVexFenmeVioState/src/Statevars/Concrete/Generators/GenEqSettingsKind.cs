@@ -85,6 +85,25 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
+        /// The level (in the base unit of <see cref="YUnitAbsolute"/>, V rms) the generator plays
+        /// over frequency (Hz) for its set <paramref name="level"/> through this EQ: a Relative
+        /// table's gain (in its relative unit) times the set level, or an Absolute table's level;
+        /// straight between the table's points on the log frequency and level scales its graph
+        /// shows, the end point's value beyond the table's ends. Null where no EQ is played
+        /// (EqType None, or no table).
+        /// </summary>
+        public Func<double, double> LevelOver(double level, IReferencedValues unitRefs)
+        {
+            OmDataArray table = Table.Value;
+            if (EqType.Value == API.EQType.None || table == null || table.Length == 0)
+                return null;
+            bool relative = EqType.Value == API.EQType.Relative;
+            double[] hz = UnitServices.ConvertTo(unitRefs, table.XValues.ToArray(), XUnit.Value, Unit.Hertz);
+            double[] levels = UnitServices.ConvertTo(unitRefs, table.YValues.ToArray(), YUnit.Value, relative ? Unit.Ratio : YUnitAbsolute.Value.GetBaseUnit());
+            return frequency => (relative ? level : 1) * Interpolation.InterpolateYLimit(frequency, hz, levels, true, true);
+        }
+
+        /// <summary>
         /// Refuses x values that do not increase (a value twice, or a smaller one after a larger).
         /// For an EQ (<paramref name="isEq"/>) the values are frequencies above 0, and with
         /// <paramref name="lowestMaxFreq"/> the table must reach at least that frequency (Hz).

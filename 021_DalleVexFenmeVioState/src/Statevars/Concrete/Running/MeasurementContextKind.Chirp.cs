@@ -19,8 +19,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// enabled output and one chirp's length is acquired; each input's response is its transform
     /// against the chirp's (bins of the chirp's range where the stimulus has energy, at most one
     /// every 1/48 octave), its delay (the impulse response's peak) made up for unless set
-    /// otherwise: level, gain, level relative to 1 kHz, phase, group delay and the impulse
-    /// response. A loudspeaker measurement's impedance of each driver is the sense resistance
+    /// otherwise: level, gain (against the level played through the generator's EQ), level
+    /// relative to 1 kHz, phase, group delay and the impulse response. A loudspeaker measurement's impedance of each driver is the sense resistance
     /// times its drive voltage against the voltage across the resistance, less one; its
     /// Thiele-Small parameters are fitted to it.
     /// </summary>
@@ -209,8 +209,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     case AxisDataType.Level:
                         return new OmDataArray(f, h.Select(v => v.Magnitude / Math.Sqrt(2)).ToArray());
                     case AxisDataType.Gain:
-                        double level = generator.Ampl.LevelOf(Math.Min(ch, generator.EffectiveOutputChannelCount.Value - 1));
-                        return new OmDataArray(f, h.Select(v => v.Magnitude / Math.Sqrt(2) / level).ToArray());
+                        Func<double, double> level = PlayedLevels(generator, generator.Ampl.LevelOf(Math.Min(ch, generator.EffectiveOutputChannelCount.Value - 1)));
+                        return new OmDataArray(f, h.Select((v, i) => v.Magnitude / Math.Sqrt(2) / level(f[i])).ToArray());
                     case AxisDataType.RelativeLevel:
                         return new OmDataArray(f, h.Select(v => f.Length == 0 ? 0 : v.Magnitude / h[reference].Magnitude).ToArray());
                     case AxisDataType.Phase:
@@ -426,7 +426,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// The impedance of each driver (its name, the frequencies, the impedance): from the drive
-        /// and sense voltages, or one of them against the chirp played, as the test configuration
+        /// and sense voltages, or one of them against the chirp played (through its EQ), as the test configuration
         /// says, against the sense resistance: Z = R·(Vdrive − Vsense) / Vsense.
         /// </summary>
         private List<Tuple<string, double[], Complex[]>> Impedances(ChirpBaseSettingsKind chirp, OmDataChannelCollection input)
@@ -444,7 +444,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             {
                 int drive = Math.Min(driver.VdrvrChannel.Value, input.ChannelCount - 1), sense = Math.Min(driver.VsenseChannel.Value, input.ChannelCount - 1);
                 double resistance = driver.ExternalResistance.Value;
-                double peak = chirp.Generator.Ampl.LevelOf(0) * Math.Sqrt(2);
+                Func<double, double> played = PlayedLevels(chirp.Generator, chirp.Generator.Ampl.LevelOf(0));
                 if (response == null)
                 {
                     int[] bins = ChirpBins(ChirpBand(chirp, heard[drive], rate));
@@ -452,9 +452,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                         bins.Select(k => resistance * (heard[drive][k] / heard[sense][k] - 1)).ToArray()));
                 }
                 else if (configuration == ImpedanceMeasurementType.VsenseOnly)
-                    drivers.Add(Tuple.Create(driver.Name.Value, response.Frequencies, response.Responses[sense].Select(h => resistance * (peak / h - 1)).ToArray()));
+                    drivers.Add(Tuple.Create(driver.Name.Value, response.Frequencies, response.Responses[sense].Select((h, i) => resistance * (played(response.Frequencies[i]) * Math.Sqrt(2) / h - 1)).ToArray()));
                 else
-                    drivers.Add(Tuple.Create(driver.Name.Value, response.Frequencies, response.Responses[drive].Select(h => resistance * h / (peak - h)).ToArray()));
+                    drivers.Add(Tuple.Create(driver.Name.Value, response.Frequencies, response.Responses[drive].Select((h, i) => resistance * h / (played(response.Frequencies[i]) * Math.Sqrt(2) - h)).ToArray()));
             }
             _impedances = Tuple.Create(input, drivers);
             return drivers;

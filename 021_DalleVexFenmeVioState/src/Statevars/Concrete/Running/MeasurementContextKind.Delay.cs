@@ -79,11 +79,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
         }
 
-        /// <summary>The samples <paramref name="generator"/> plays of a stimulus of peak 1: at each enabled output's level, silence on the others.</summary>
+        /// <summary>The samples <paramref name="generator"/> plays of a stimulus of peak 1: at each enabled output's level through its EQ (<see cref="EqualizedStimulus"/>), silence on the others.</summary>
         internal static double[][] StimulusOutputs(GeneratorKind generator, double[] unit)
         {
+            double rate = (generator as ChirpGeneratorKind)?.SampleRate.Value ?? RunSampleRate;
             return Enumerable.Range(0, generator.EffectiveOutputChannelCount.Value)
-                .Select(ch => generator.IsChannelOutput(ch) ? unit.Select(v => v * generator.Ampl.LevelOf(ch) * Math.Sqrt(2)).ToArray() : new double[unit.Length]).ToArray();
+                .Select(ch => generator.IsChannelOutput(ch) ? EqualizedStimulus(generator, unit, generator.Ampl.LevelOf(ch), rate) : new double[unit.Length]).ToArray();
         }
 
         /// <summary>

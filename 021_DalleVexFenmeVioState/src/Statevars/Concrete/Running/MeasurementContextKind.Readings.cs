@@ -111,7 +111,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 if (!AnalyzingFiles && generator != null && generator.On.Value && DrivesChannel(ch))
                 {
                     bool dualB = generator is SquareGeneratorKind dual && dual.GeneratorType.Value == SquarewaveGeneratorType.SineDual && ChannelWave(dual, ch, frequency, out _) != null;
-                    signal.GeneratorLevel = generator.Ampl.LevelOf(ch) * (dualB ? ((SquareGeneratorKind)generator).DualSineAmplRatio.Value : 1);
+                    signal.GeneratorLevel = PlayedLevels(generator, generator.Ampl.LevelOf(ch))(frequency) * (dualB ? ((SquareGeneratorKind)generator).DualSineAmplRatio.Value : 1);
                     signal.GeneratorFrequency = dualB ? ((SquareGeneratorKind)generator).Frequency2.Clipped.Value : frequency;
                 }
                 signals[ch] = signal;

@@ -123,7 +123,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// The samples the generator plays on each of its outputs: its signal (<see cref="PlayedSignal"/>)
-        /// at its frequency (1 kHz for a generator without one) and its level in volts RMS, on its
+        /// at its frequency (1 kHz for a generator without one) and its level in volts RMS (through
+        /// its EQ at that frequency, <see cref="PlayedLevels"/>), on its
         /// DC offset, on each enabled output, silence on the others and while it is off, each sample
         /// taken at its time moved by the measurement's jitter (<see cref="JitterAt"/>). A measurement that drives a supply plays
         /// it (<see cref="SupplySamples"/>) on every output while it plays. A sweep's
@@ -148,7 +149,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 outputs[ch] = supply != null ? (double[])supply.Clone() : new double[length];
                 if (supply != null || generator == null || !generator.On.Value || !DrivesChannel(ch))
                     continue;
-                double peak = (stepLevel ?? generator.Ampl.LevelOf(ch)) * Math.Sqrt(2), dc = offset ?? generator.Ampl.OffsetOf(ch);
+                double peak = PlayedLevels(generator, stepLevel ?? generator.Ampl.LevelOf(ch))(frequency) * Math.Sqrt(2), dc = offset ?? generator.Ampl.OffsetOf(ch);
                 outputs[ch] = PlayedSignal(generator, ch, frequency, length, jitter, secondTone).Select(v => dc + peak * v).ToArray();
             }
             return outputs;

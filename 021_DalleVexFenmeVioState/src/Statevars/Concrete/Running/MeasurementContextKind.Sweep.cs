@@ -213,7 +213,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The XY result of a sweep: a point a step on each channel, the reading of the result's
         /// data axis (<see cref="ReadingSignals"/>, with the step's frequency and level where the
-        /// generator plays) against the step's value, or against the level read at the step for
+        /// generator plays, the level through the generator's EQ at the step's frequency) against the step's value, or against the level read at the step for
         /// a result over the measured level; a result of several traces a channel has each trace's
         /// reading (<see cref="TraceReading"/>); a relative level over frequency is the level against
         /// the step nearest the reference frequency, a linearity the gain against the gain at the
@@ -232,10 +232,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             for (int i = 0; i < steps.Count; i++)
             {
                 ChannelSignal[] signals = ReadingSignals(steps[i].Input, result);
-                foreach (ChannelSignal signal in signals.Where(s => !double.IsNaN(s.GeneratorLevel)))
+                for (int ch = 0; ch < signals.Length; ch++)
                 {
+                    ChannelSignal signal = signals[ch];
+                    if (double.IsNaN(signal.GeneratorLevel))
+                        continue;
                     signal.GeneratorFrequency = steps[i].Frequency ?? signal.GeneratorFrequency;
-                    signal.GeneratorLevel = steps[i].Level ?? signal.GeneratorLevel;
+                    Func<double, double> eq = steps[i].Frequency == null && steps[i].Level == null ? null : Eq(RunGenerator, steps[i].Level ?? RunGenerator.Ampl.LevelOf(ch));
+                    signal.GeneratorLevel = eq?.Invoke(signal.GeneratorFrequency) ?? steps[i].Level ?? signal.GeneratorLevel;
                 }
                 foreach (ChannelSignal signal in signals.Where(s => !double.IsNaN(s.SupplyLevel)))
                     signal.SupplyFrequency = steps[i].Frequency ?? signal.SupplyFrequency;
