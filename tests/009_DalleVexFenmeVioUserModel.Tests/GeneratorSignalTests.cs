@@ -58,18 +58,47 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
-        public void AMaxOutputBurstMeasurementReadsTheStandardToneBurstItsGeneratorPlays()
+        public void AMaxOutputBurstMeasurementRegulatesTheStandardToneBurstItsGeneratorPlaysToItsTarget()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.MaxOutputBurst);
-            var generator = ((MaxOutputBurstContext)item.ContextRecord).Generator;
-            generator.BurstSignalType.Value = BurstSignalType.Burst50Hz_20dB;
-            generator.On.Value = true;
-            generator.Ampl.Amplitude[0].Value = 0.4;
+            var context = (MaxOutputBurstContext)item.ContextRecord;
+            context.Generator.BurstSignalType.Value = BurstSignalType.Burst50Hz_20dB;
+            context.Generator.On.Value = true;
+            context.Settings.RegulationSettings.Target.Value = RegulationTarget.RmsLevel;
+            context.Settings.RegulationSettings.TargetValue.Value = 0.2;
 
             item.Run();
 
-            // The first 0.1 s of the burst: a cycle of 50 Hz (20 ms) at 0.4 V, then 80 ms at 0.04 V.
-            Assert.Equal(0.4 * Math.Sqrt((0.02 + 0.08 * 0.01) / 0.1), Reading(item, MeasurementResultType.RmsLevelAcPlusDcMeter, "V"), 4);
+            // The first 0.1 s of the burst: a cycle of 50 Hz (20 ms) at the generator's level, then 80 ms 20 dB down, read at 0.2 V.
+            Assert.Equal(0.2, Reading(item, MeasurementResultType.RmsLevelAcPlusDcMeter, "V"), 4);
+            Assert.Equal(0.2 / Math.Sqrt((0.02 + 0.08 * 0.01) / 0.1), Reading(item, MeasurementResultType.GeneratorLevelMeter, "V"), 3);
+        }
+
+        [Fact]
+        public void AMaxOutputMeasurementRegulatesItsGeneratorUntilTheTargetChannelReadsTheTarget()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.MaxOutput);
+            var context = (MaxOutputContext)item.ContextRecord;
+            context.Generator.GeneratorType.Value = SquarewaveGeneratorType.SineDual;
+            context.Generator.Frequency2.Variable.Value = 3000;
+            context.Generator.DualSineAmplRatio.Value = 0.5;
+            context.Generator.On.Value = true;
+            RegulationSettingsKind regulation = context.Settings.RegulationSettings;
+            regulation.Target.Value = RegulationTarget.RmsLevel;
+            regulation.TargetValue.Value = 0.3;
+            regulation.TargetChannelType.Value = RegulationTargetChannel.LowestMeasuredValue;
+
+            item.Run();
+
+            // Ch2 plays signal B at half the level: it reads 0.3 V with the generator at 0.6 V.
+            Assert.Equal(0.6, Reading(item, MeasurementResultType.GeneratorLevelMeter, "V"), 3);
+            Assert.Equal(0.6, Reading(item, MeasurementResultType.LevelMeter, "V", 0), 3);
+            Assert.Equal(0.3, Reading(item, MeasurementResultType.LevelMeter, "V", 1), 4);
+
+            // The looped-back sine never distorts to 1 % THD+N up to the maximum level.
+            regulation.Target.Value = RegulationTarget.ThdNRatio;
+            regulation.TargetValue.Value = 0.01;
+            Assert.Equal(APError.SetGeneratorLevelForTargetTHDNRatioFailed, Assert.Throws<APException>(() => item.Run()).ErrorCode);
         }
 
         [Fact]

@@ -108,9 +108,11 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 {
                     item.Run();
                 }
-                catch (APException e) when (e.ErrorCode == APError.FunctionRequiresAnOption || e.ErrorCode == APError.TedsError || e.ErrorCode == APError.ReferenceFileCannotBeNone)
+                catch (APException e) when (e.ErrorCode == APError.FunctionRequiresAnOption || e.ErrorCode == APError.TedsError || e.ErrorCode == APError.ReferenceFileCannotBeNone
+                    || e.ErrorCode == APError.SetGeneratorLevelForTargetTHDNRatioFailed)
                 {
-                    // PESQ and POLQA stop at their licence check, TEDS data without a transducer on the stand-in, a bitstream comparison without its reference file.
+                    // PESQ and POLQA stop at their licence check, TEDS data without a transducer on the stand-in, a bitstream comparison without its reference file,
+                    // the maximum output measurements at their THD+N target, which the looped-back sine never reaches.
                     continue;
                 }
                 foreach (ResultKindBase meter in item.ContextRecord.ResultList.Items.Where(r => r.ResultType.DisplayType == ResultDisplayType.Meter && !r.IsDerived))

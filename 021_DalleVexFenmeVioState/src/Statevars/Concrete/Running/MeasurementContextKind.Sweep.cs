@@ -48,12 +48,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private List<SweepStep> _sweepSteps;
 
         /// <summary>
-        /// What a run plays and acquires: each step of a stepped sweep (the last step's inputs
+        /// What a run plays and acquires, once its generator is regulated where it regulates
+        /// (<see cref="Regulate"/>): each step of a stepped sweep (the last step's inputs
         /// returned), the chirp of a chirp measurement, the frames of a measurement's FFT, or
         /// else one reading's length of the generator.
         /// </summary>
         private OmDataChannelCollection AcquireRun(MeasurementProgressEventHandler progress)
         {
+            Regulate(progress);
             SweepParamsBase sweep = SteppedSweep;
             if (sweep != null)
                 return AcquireSweep(sweep, progress);

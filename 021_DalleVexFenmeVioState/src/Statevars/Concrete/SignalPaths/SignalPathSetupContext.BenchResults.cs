@@ -141,119 +141,22 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// Regulates the generator for the reference levels (<see cref="AutoGeneratorLevelSettings"/>):
-        /// the source is stepped from its minimum to its maximum in the first steps until the
-        /// target reading passes the target value, then halved between the last two steps until
-        /// the reading lies within the tolerance (a percentage of the target). With the Maximum or
-        /// Minimum target type the highest or lowest source value whose reading stays under or
-        /// over the target is kept. The source is left at the value found; a reading that never
-        /// reaches the target is refused.
+        /// Regulates the generator for the reference levels (<see cref="AutoGeneratorLevelSettings"/>,
+        /// <see cref="RegulationSettingsKind.Regulate"/>): the source is left at the value found,
+        /// the target read settled; a reading that never reaches the target is refused.
         /// </summary>
         public void DoRefLevelsRegulation(MeasurementProgressEventHandler progress)
         {
             RegulationSettingsKind reg = AutoGeneratorLevelSettings;
-            DoubleKind source = RegulationSourceKind(reg.Source.Value);
-            SettlingMeterType meter;
-            if (!Enum.TryParse(reg.Target.Value.ToString(), out meter))
-                throw ApiExtensions.MakeException(APError.RegulationTargetInvalid);
-            int input = reg.RegulationInput.Value == TelviRixInputSelection.Input2 ? 1 : 0;
-            double target = reg.TargetValue.Value;
-            double tolerance = Math.Abs(target) * reg.Tolerance.Value / 100;
-            Func<double, double> error = value =>
+            DoubleKind source = reg.SourceOf(Generator);
+            SettlingMeterType meter = reg.TargetMeter;
+            reg.Regulate(value =>
             {
                 ChangeBatch.Commit(new ScalarChange(source, value));
-                return ReadRegulationTarget(meter, input, reg) - target;
-            };
-
-            int steps = reg.NumSteps.Value;
-            double min = reg.MinVal.Value, max = reg.MaxVal.Value;
-            double previous = min, previousError = error(min);
-            for (int i = 1; i < steps && !double.IsNaN(previousError) && previousError < 0; i++)
-            {
-                progress?.Invoke(100.0 * i / steps, null);
-                double value = min + (max - min) * i / (steps - 1);
-                double e = error(value);
-                if (e >= 0 || double.IsNaN(e))
-                {
-                    Bisect(error, previous, value, tolerance, reg, progress);
-                    return;
-                }
-                previous = value;
-                previousError = e;
-            }
-            if (double.IsNaN(previousError) || previousError < -tolerance && reg.TargetValueType.Value == RegulationTargetValueType.Target)
-                throw RegulationFailed(reg);
-        }
-
-        private static void Bisect(Func<double, double> error, double low, double high, double tolerance, RegulationSettingsKind reg, MeasurementProgressEventHandler progress)
-        {
-            RegulationTargetValueType type = reg.TargetValueType.Value;
-            double below = low;
-            for (int i = 0; i < 50; i++)
-            {
-                double middle = (low + high) / 2;
-                double e = error(middle);
-                progress?.Invoke(100, null);
-                if (double.IsNaN(e))
-                    throw RegulationFailed(reg);
-                if (Math.Abs(e) <= tolerance && type == RegulationTargetValueType.Target)
-                    return;
-                if (e < 0)
-                {
-                    low = middle;
-                    below = middle;
-                }
-                else
-                {
-                    high = middle;
-                }
-            }
-            double kept = type == RegulationTargetValueType.Minimum ? high : below;
-            if (double.IsNaN(error(kept)))
-                throw RegulationFailed(reg);
-        }
-
-        /// <summary>The error of a regulation that did not reach its target: the one named for its target and target type where there is one.</summary>
-        private static APException RegulationFailed(RegulationSettingsKind reg)
-        {
-            RegulationTargetValueType type = reg.TargetValueType.Value;
-            string kind = type == RegulationTargetValueType.Target ? "Target" : type == RegulationTargetValueType.Maximum ? "Max" : "Min";
-            APError error;
-            if (!Enum.TryParse("SetGeneratorLevelFor" + kind + reg.Target.Value + "Failed", out error))
-                error = APError.SetGeneratorLevelForTargetLevelFailed;
-            return ApiExtensions.MakeException(error);
-        }
-
-        private DoubleKind RegulationSourceKind(RegulationSource source)
-        {
-            switch (source)
-            {
-                case RegulationSource.GeneratorLevel:
-                    return Generator.Ampl.ClippingAmplitude;
-                case RegulationSource.GeneratorFrequency:
-                    return Generator.Frequency.Clipped;
-                default:
-                    throw ApiExtensions.MakeException(APError.RegulationSourceInvalid);
-            }
-        }
-
-        /// <summary>The settled target reading: on the channel named, or the highest or lowest of the input's channels.</summary>
-        private double ReadRegulationTarget(SettlingMeterType meter, int input, RegulationSettingsKind reg)
-        {
-            var info = new SettlingMeterInfoCollection();
-            info.Add(input, meter);
-            double[] readings = BenchModeKind.MakeSettledReading(this, info, null, true).First().Readings;
-            if (readings.Length == 0)
-                return double.NaN;
-            switch (reg.TargetChannelType.Value)
-            {
-                case RegulationTargetChannel.HighestMeasuredValue:
-                    return readings.Max();
-                case RegulationTargetChannel.LowestMeasuredValue:
-                    return readings.Min();
-                default:
-                    return reg.RegulationChannel.Value < readings.Length ? readings[reg.RegulationChannel.Value] : double.NaN;
-            }
+                var info = new SettlingMeterInfoCollection();
+                info.Add(reg.InputIndex, meter);
+                return reg.TargetReading(BenchModeKind.MakeSettledReading(this, info, null, true).First().Readings);
+            }, progress);
         }
     }
 }

@@ -14,6 +14,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AddMeasurementFilters();
         }
 
+        /// <summary>A run regulates the generator to the target before it measures.</summary>
+        protected override RegulationSettingsKind RunRegulation
+        {
+            get { return Settings.RegulationSettings; }
+        }
+
         /// <summary>The settling of the readings the measurement settles.</summary>
         public SettlingParamsCollectionKind Settling { get; }
 
