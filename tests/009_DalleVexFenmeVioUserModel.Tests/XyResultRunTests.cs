@@ -91,6 +91,29 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void ASteppedFrequencySweepPlaysThroughTheSignalPathsOutputEq()
+        {
+            MeasurementContextItemProxy item = TableSweep(out _);
+            string file = Path.Combine(Path.GetTempPath(), "output-eq-" + Guid.NewGuid() + ".csv");
+            File.WriteAllText(file, "Eq\r\nCh1,Ch1\r\nX,Y\r\nHz,dB\r\n100,0\r\n1000,-6\r\n5000,0\r\n");
+            try
+            {
+                ((SteppedFrequencySweepContext)item.ContextRecord).SetupContext.LoadOutputEqFile(file, true, false, false, true);
+                item.Run();
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            // The looped-back level at 1 kHz is 6 dB down; the gain is against the generator's level.
+            double[] levels = Graph(item, MeasurementResultType.LevelVsFrequency).GetYValues(0, -1, "V");
+            Assert.Equal(0.4, levels[0], 4);
+            Assert.Equal(0.4 * Math.Pow(10, -6 / 20.0), levels[1], 4);
+            Assert.Equal(-6, Graph(item, MeasurementResultType.GainVsFrequency).GetYValues(0, -1, "dB")[1], 3);
+        }
+
+        [Fact]
         public void ASteppedFrequencySweepOfAFileReadsEachStepOfItsExternalSweepTable()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SteppedFrequencySweep);

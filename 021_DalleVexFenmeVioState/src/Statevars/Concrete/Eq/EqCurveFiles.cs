@@ -70,6 +70,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
         }
 
+        /// <summary>
+        /// A curve's value over frequency (Hz, as its <paramref name="hz"/>, ascending): straight
+        /// between its points on the log frequency and level scales an EQ graph shows, the end
+        /// point's value beyond its ends.
+        /// </summary>
+        public static Func<double, double> Over(double[] hz, double[] values)
+        {
+            return frequency => Interpolation.InterpolateYLimit(frequency, hz, values, true, true);
+        }
+
         /// <summary>Refuses frequencies that are not above 0 (MinimumEqFrequency) or do not increase (EqTableXValuesMustBeMonotonicallyIncreasing).</summary>
         public static void CheckXValues(double[] xValues, IReferencedValues unitRefs, Unit xUnit)
         {

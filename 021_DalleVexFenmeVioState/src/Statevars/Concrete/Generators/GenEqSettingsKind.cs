@@ -87,10 +87,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The level (in the base unit of <see cref="YUnitAbsolute"/>, V rms) the generator plays
         /// over frequency (Hz) for its set <paramref name="level"/> through this EQ: a Relative
-        /// table's gain (in its relative unit) times the set level, or an Absolute table's level;
-        /// straight between the table's points on the log frequency and level scales its graph
-        /// shows, the end point's value beyond the table's ends. Null where no EQ is played
-        /// (EqType None, or no table).
+        /// table's gain (in its relative unit) times the set level, or an Absolute table's level,
+        /// between the table's points as <see cref="EqCurveFiles.Over"/> reads a curve. Null where
+        /// no EQ is played (EqType None, or no table).
         /// </summary>
         public Func<double, double> LevelOver(double level, IReferencedValues unitRefs)
         {
@@ -100,7 +99,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             bool relative = EqType.Value == API.EQType.Relative;
             double[] hz = UnitServices.ConvertTo(unitRefs, table.XValues.ToArray(), XUnit.Value, Unit.Hertz);
             double[] levels = UnitServices.ConvertTo(unitRefs, table.YValues.ToArray(), YUnit.Value, relative ? Unit.Ratio : YUnitAbsolute.Value.GetBaseUnit());
-            return frequency => (relative ? level : 1) * Interpolation.InterpolateYLimit(frequency, hz, levels, true, true);
+            Func<double, double> curve = EqCurveFiles.Over(hz, levels);
+            return frequency => (relative ? level : 1) * curve(frequency);
         }
 
         /// <summary>

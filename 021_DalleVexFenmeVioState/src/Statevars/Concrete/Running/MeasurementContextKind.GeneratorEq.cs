@@ -2,13 +2,15 @@ using System;
 using System.Linq;
 using System.Numerics;
 using DalleVex.API;
+using DalleVex.Om.Common;
 using DalleVex.Processing.Transforms;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>
     /// What a generator with an EQ (a stepped frequency sweep's, a chirp's) plays through it: its
-    /// tone at the level the EQ gives at the tone's frequency, its chirp shaped by the curve.
+    /// tone at the level the EQ gives at the tone's frequency, its chirp shaped by the curve; and
+    /// what every output plays through the signal path's output EQ.
     /// </summary>
     public abstract partial class MeasurementContextKind
     {
@@ -43,9 +45,30 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             Func<double, double> levels = Eq(generator, level);
             if (levels == null)
                 return unit.Select(v => v * level * Math.Sqrt(2)).ToArray();
-            int n = unit.Length;
-            Complex[] spectrum = Fft.Transform(unit);
-            return Fft.Inverse(spectrum.Select((v, k) => v * levels(Math.Min(k, n - k) * rate / n) * Math.Sqrt(2)).ToArray()).Select(v => v.Real).ToArray();
+            return Shaped(unit, rate, f => levels(f) * Math.Sqrt(2));
+        }
+
+        /// <summary>
+        /// The outputs as the signal path's output EQ passes them on (<see cref="SignalPathSetupContext.OutputEqTable"/>,
+        /// a ratio over frequency, read as <see cref="EqCurveFiles.Over"/> reads a curve): each
+        /// output's samples times the curve's ratio at each frequency but DC (<see cref="Shaped"/>);
+        /// as they are where no curve is chosen. The readings are against the generator's level.
+        /// </summary>
+        private double[][] ThroughOutputEq(double[][] outputs, double rate)
+        {
+            OmDataArray table = SetupContext?.OutputEqTable.Value;
+            if (table == null || table.Length == 0)
+                return outputs;
+            Func<double, double> ratio = EqCurveFiles.Over(table.XValues.ToArray(), table.YValues.ToArray());
+            return outputs.Select(o => o.Any(v => v != 0) ? Shaped(o, rate, f => f == 0 ? 1 : ratio(f)) : o).ToArray();
+        }
+
+        /// <summary>Samples, taken as repeating (as the instrument plays them), each bin of their transform times <paramref name="gain"/> at its frequency (Hz, at <paramref name="rate"/>).</summary>
+        private static double[] Shaped(double[] samples, double rate, Func<double, double> gain)
+        {
+            int n = samples.Length;
+            Complex[] spectrum = Fft.Transform(samples);
+            return Fft.Inverse(spectrum.Select((v, k) => v * gain(Math.Min(k, n - k) * rate / n)).ToArray()).Select(v => v.Real).ToArray();
         }
     }
 }

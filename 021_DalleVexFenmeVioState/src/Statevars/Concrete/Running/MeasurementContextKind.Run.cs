@@ -127,7 +127,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// its EQ at that frequency, <see cref="PlayedLevels"/>), on its
         /// DC offset, on each enabled output, silence on the others and while it is off, each sample
         /// taken at its time moved by the measurement's jitter (<see cref="JitterAt"/>). A measurement that drives a supply plays
-        /// it (<see cref="SupplySamples"/>) on every output while it plays. A sweep's
+        /// it (<see cref="SupplySamples"/>) on every output while it plays; else the outputs play
+        /// through the signal path's output EQ (<see cref="ThroughOutputEq"/>). A sweep's
         /// step sets the frequency, the level or a DC offset in place of the generator's (the
         /// supply's frequency), or the jitter's frequency or peak level in place of its settings';
         /// a step of a difference frequency sweep or an IMD frequency sweep plays the tones it sets (<see cref="StepTones"/>).
@@ -152,7 +153,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 double peak = PlayedLevels(generator, stepLevel ?? generator.Ampl.LevelOf(ch))(frequency) * Math.Sqrt(2), dc = offset ?? generator.Ampl.OffsetOf(ch);
                 outputs[ch] = PlayedSignal(generator, ch, frequency, length, jitter, secondTone).Select(v => dc + peak * v).ToArray();
             }
-            return outputs;
+            return supply != null ? outputs : ThroughOutputEq(outputs, RunSampleRate);
         }
 
         /// <summary>The stimulus (peak 1) a run plays in place of the generator's signal: a chirp measurement's chirp, a delay measurement's stimulus; null for none.</summary>
@@ -165,13 +166,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
         }
 
-        /// <summary>What a run that steps no sweep plays on each output (its stimulus at each enabled output's level, else <paramref name="length"/> samples of the generator's signal), and at what rate.</summary>
+        /// <summary>What a run that steps no sweep plays on each output (its stimulus at each enabled output's level, through the output EQ, else <paramref name="length"/> samples of the generator's signal), and at what rate.</summary>
         private double[][] RunOutputs(int length, out double rate)
         {
             ChirpBaseSettingsKind chirp = RunChirp;
             rate = chirp?.Generator.SampleRate.Value ?? RunSampleRate;
             double[] stimulus = RunStimulus;
-            return stimulus != null ? StimulusOutputs((GeneratorKind)chirp?.Generator ?? RunGenerator, stimulus) : GeneratorOutputs(length);
+            return stimulus != null ? ThroughOutputEq(StimulusOutputs((GeneratorKind)chirp?.Generator ?? RunGenerator, stimulus), rate) : GeneratorOutputs(length);
         }
 
         /// <summary>What the run played on each output over the run's length, as a measured data set (the reference waveform).</summary>
