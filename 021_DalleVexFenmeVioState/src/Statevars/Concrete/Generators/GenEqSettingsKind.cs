@@ -86,17 +86,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// The level (in the base unit of <see cref="YUnitAbsolute"/>, V rms) the generator plays
-        /// over frequency (Hz) for its set <paramref name="level"/> through this EQ: a Relative
-        /// table's gain (in its relative unit) times the set level, or an Absolute table's level,
-        /// between the table's points as <see cref="EqCurveFiles.Over"/> reads a curve. Null where
-        /// no EQ is played (EqType None, or no table).
+        /// over frequency (Hz) for its set <paramref name="level"/> through this EQ: a relative
+        /// table's gain times the set level, or an absolute table's level, between the table's
+        /// points as <see cref="EqCurveFiles.Over"/> reads a curve. The table's unit tells which it
+        /// holds (a relative unit such as dB: gains), as an imported table's unit sets its type.
+        /// Null where no EQ is played (EqType None, or no table).
         /// </summary>
         public Func<double, double> LevelOver(double level, IReferencedValues unitRefs)
         {
             OmDataArray table = Table.Value;
             if (EqType.Value == API.EQType.None || table == null || table.Length == 0)
                 return null;
-            bool relative = EqType.Value == API.EQType.Relative;
+            bool relative = YUnit.Value.IsInSameFamily(Unit.Ratio);
             double[] hz = UnitServices.ConvertTo(unitRefs, table.XValues.ToArray(), XUnit.Value, Unit.Hertz);
             double[] levels = UnitServices.ConvertTo(unitRefs, table.YValues.ToArray(), YUnit.Value, relative ? Unit.Ratio : YUnitAbsolute.Value.GetBaseUnit());
             Func<double, double> curve = EqCurveFiles.Over(hz, levels);
