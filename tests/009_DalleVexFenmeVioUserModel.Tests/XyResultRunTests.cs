@@ -648,26 +648,26 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             {
                 MeasurementContextItemProxy item = MeterReadingTests.Add(type);
                 var context = (MeasurementContextKind<SquareGeneratorKind, FrequencySweepSettingsKind>)item.ContextRecord;
-                context.Settings.SweepParams.From.Value = 100;
-                context.Settings.SweepParams.To.Value = 8000;
-                context.Settings.SweepParams.Points.Value = 3;
+                context.Settings.SweepParams.StepType.Value = SweepStepType.Custom;
+                context.Settings.SweepParams.SourceValues.Value = new[] { 100, 129, 130, 160, 8000.0 };
                 context.Generator.On.Value = true;
                 context.Generator.Ampl.Amplitude[0].Value = 0.4;
 
                 item.Run();
 
-                // At 100 Hz the second tone would lie below 0 Hz: no pair, no reading. Above, the pair 125 Hz apart, looped back clean.
+                // At 100 Hz and 129 Hz the second tone would lie below the generator's 5 Hz: no pair, no reading. From 130 Hz (a
+                // 5 Hz second tone) up, every step reads the pair 125 Hz apart, looped back clean.
                 var measurement = item.GetMeasurement(true);
                 var total = (AppendedGraphResultBase)measurement.ResultCollection[type == MeasurementType.AnsiS322ImdFrequencySweep
                     ? MeasurementResultType.TotalDifferenceFrequencyDistortionAnsi : MeasurementResultType.TotalDifferenceFrequencyDistortionIec];
                 IDifferenceFrequencyDistortionXyGraph products = type == MeasurementType.AnsiS322ImdFrequencySweep
                     ? ((AnsiS322ImdFrequencySweepMeasurement)measurement).DifferenceFrequencyDistortion : ((Iec60118ImdFrequencySweepMeasurement)measurement).DifferenceFrequencyDistortion;
-                Assert.Equal(new[] { 894.43, 8000 }, total.GetXValues(0, -1, "Hz").Select(v => Math.Round(v, 2)));
+                Assert.Equal(new[] { 130, 160, 8000.0 }, total.GetXValues(0, -1, "Hz").Select(v => Math.Round(v, 2)));
                 // The products of each order in dB, as the graph shows them; in all, their power sum.
                 double[] all = total.GetYValues(0, -1, "dB");
                 double[] second = products.GetYValues(0, SourceDataType.Measured, 1).Where(v => !double.IsNaN(v)).ToArray(), third = products.GetYValues(1, SourceDataType.Measured, 1).Where(v => !double.IsNaN(v)).ToArray();
-                Assert.Equal(2, second.Length);
-                for (int i = 0; i < 2; i++)
+                Assert.Equal(3, second.Length);
+                for (int i = 0; i < 3; i++)
                 {
                     Assert.InRange(all[i], -400, -100);
                     Assert.Equal(all[i], 10 * Math.Log10(Math.Pow(10, second[i] / 10) + Math.Pow(10, third[i] / 10)), 2);

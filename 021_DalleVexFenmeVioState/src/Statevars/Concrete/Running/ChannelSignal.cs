@@ -417,23 +417,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             {
                 _samples = samples;
                 int n = samples.Length;
-                _time = Enumerable.Range(0, n).Select(i => (i - n / 2) / sampleRate).ToArray();
+                _time = Time(n, sampleRate);
                 Frequency = StrongestFrequency(samples, sampleRate);
                 if (Frequency <= 0)
                     return;
-                for (int i = 0; i < 20; i++)
-                {
-                    double w = 2 * Math.PI * Frequency;
-                    double[] ab = Solve(new[] { Ones(n), Column(t => Math.Cos(w * t)), Column(t => Math.Sin(w * t)) }, samples);
-                    double[] step = Solve(new[] { Ones(n), Column(t => Math.Cos(w * t)), Column(t => Math.Sin(w * t)),
-                        Column(t => t * (-ab[1] * Math.Sin(w * t) + ab[2] * Math.Cos(w * t))) }, samples);
-                    double change = step[3] / (2 * Math.PI);
-                    if (double.IsNaN(change) || Math.Abs(change) > sampleRate / n)
-                        break;
-                    Frequency += change;
-                    if (Math.Abs(change) < Frequency * 1e-12)
-                        break;
-                }
+                Frequency = Refined(samples, sampleRate, new[] { Frequency })[0];
                 _harmonics = Math.Max(1, Math.Min(MaxHarmonic, (int)(Math.Min(upperEdge, sampleRate / 2) / Frequency)));
                 var columns = new List<double[]> { Ones(n) };
                 for (int h = 1; h <= _harmonics; h++)
@@ -484,7 +472,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             public static double[] Levels(double[] samples, double sampleRate, double[] frequencies)
             {
                 int n = samples.Length;
-                double[] time = Enumerable.Range(0, n).Select(i => (i - n / 2) / sampleRate).ToArray();
+                double[] time = Time(n, sampleRate);
                 var columns = new List<double[]> { Ones(n) };
                 foreach (double f in frequencies)
                 {
@@ -495,7 +483,39 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 return frequencies.Select((f, i) => Math.Sqrt((c[2 * i + 1] * c[2 * i + 1] + c[2 * i + 2] * c[2 * i + 2]) / 2)).ToArray();
             }
 
-            /// <summary>The frequencies of the two strongest tones, lower first (peaks of the Hann-windowed spectrum at least 3 bins apart, the second above -80 dB of the first); null for fewer.</summary>
+            /// <summary>
+            /// The frequencies of tones near <paramref name="frequencies"/> that fit the samples best:
+            /// each tone fitted as a sine together with its change with frequency, all tones (and DC)
+            /// at once, each moved by its change until they settle; they stay where a change would
+            /// move a tone by more than a bin.
+            /// </summary>
+            private static double[] Refined(double[] samples, double sampleRate, double[] frequencies)
+            {
+                int n = samples.Length, m = frequencies.Length;
+                double[] time = Time(n, sampleRate), f = (double[])frequencies.Clone();
+                for (int i = 0; i < 20; i++)
+                {
+                    double[] w = f.Select(v => 2 * Math.PI * v).ToArray();
+                    double[][] tones = w.SelectMany(v => new[] { time.Select(t => Math.Cos(v * t)).ToArray(), time.Select(t => Math.Sin(v * t)).ToArray() }).ToArray();
+                    double[] ab = Solve(new[] { Ones(n) }.Concat(tones).ToArray(), samples);
+                    double[][] slopes = w.Select((v, k) => time.Select(t => t * (-ab[2 * k + 1] * Math.Sin(v * t) + ab[2 * k + 2] * Math.Cos(v * t))).ToArray()).ToArray();
+                    double[] step = Solve(new[] { Ones(n) }.Concat(tones).Concat(slopes).ToArray(), samples);
+                    double[] change = Enumerable.Range(0, m).Select(k => step[1 + 2 * m + k] / (2 * Math.PI)).ToArray();
+                    if (change.Any(c => double.IsNaN(c) || Math.Abs(c) > sampleRate / n))
+                        break;
+                    for (int k = 0; k < m; k++)
+                        f[k] += change[k];
+                    if (Enumerable.Range(0, m).All(k => Math.Abs(change[k]) < f[k] * 1e-12))
+                        break;
+                }
+                return f;
+            }
+
+            /// <summary>
+            /// The frequencies of the two strongest tones, lower first: peaks of the Hann-windowed
+            /// spectrum at least 3 bins apart, the second above -80 dB of the first, fitted together
+            /// to the samples (<see cref="Refined"/>) so that close tones read apart; null for fewer.
+            /// </summary>
             public static double[] TwoTones(double[] samples, double sampleRate)
             {
                 int n = samples.Length;
@@ -509,7 +529,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 int second = peaks.Skip(1).FirstOrDefault(k => Math.Abs(k - peaks[0]) >= 3 && magnitude[k] > 1e-4 * magnitude[peaks[0]]);
                 if (second == 0)
                     return null;
-                return new[] { peaks[0], second }.OrderBy(k => k).Select(k => Interpolated(magnitude, k) * sampleRate / n).ToArray();
+                return Refined(samples, sampleRate, new[] { peaks[0], second }.OrderBy(k => k).Select(k => Interpolated(magnitude, k) * sampleRate / n).ToArray());
             }
 
             /// <summary>The magnitudes of the Hann-windowed spectrum up to half the sample rate.</summary>
@@ -531,6 +551,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             private double[] Column(Func<double, double> f)
             {
                 return _time.Select(f).ToArray();
+            }
+
+            /// <summary>The times of <paramref name="n"/> samples from the middle sample, which the fits' phases are at.</summary>
+            private static double[] Time(int n, double sampleRate)
+            {
+                return Enumerable.Range(0, n).Select(i => (i - n / 2) / sampleRate).ToArray();
             }
 
             private static double[] Ones(int n)

@@ -149,7 +149,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// Steps the generator through the sweep and acquires each step: a whole number of
-        /// cycles of the step's frequency, about as long as one reading. A sweep of a measurement
+        /// cycles of the step's frequency, about as long as one reading, and at least three
+        /// cycles of the lower of a tone pair it plays, so that the pair reads apart. A sweep of a measurement
         /// with a jitter generator steps the jitter's frequency or peak level. Returns the last step's inputs.
         /// </summary>
         private OmDataChannelCollection AcquireSweep(SweepParamsBase sweep, MeasurementProgressEventHandler progress)
@@ -169,7 +170,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 double? jitterFrequency = unit == Unit.Hertz && jitter ? value : (double?)null;
                 double? jitterPeak = unit == Unit.JitterSeconds ? value : unit == Unit.Ui ? value / (128 * RunSampleRate) : (double?)null;
                 double played = frequency ?? (RunGenerator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? SupplyRipple?.Frequency ?? 1000;
-                int cycles = Math.Max(1, (int)Math.Round(played * RunSampleCount / RunSampleRate));
+                (double First, double? Second)? tones = frequency == null ? null : StepTones(frequency.Value);
+                double lowest = tones?.Second == null ? double.PositiveInfinity : Math.Min(tones.Value.First, tones.Value.Second.Value);
+                int cycles = Math.Max(1, (int)Math.Round(played * Math.Max(RunSampleCount / RunSampleRate, 3 / lowest)));
                 int length = Math.Max(1, (int)Math.Round(cycles * RunSampleRate / played));
                 double[][] outputs = GeneratorOutputs(length, frequency, level, offset, jitterFrequency, jitterPeak);
                 steps.Add(new SweepStep(value, frequency, level, OmManager.Instance.Acquire(outputs, RunSampleRate, length, InputChannelCount)));
