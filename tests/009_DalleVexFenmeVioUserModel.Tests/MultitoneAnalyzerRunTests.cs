@@ -21,11 +21,14 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             return path.MeasurementContextItems.Last();
         }
 
-        /// <summary>One period of <paramref name="tones"/> at <paramref name="scale"/> of their amplitudes (V rms), <paramref name="delay"/> samples late, at the signal's rate.</summary>
-        private static double[] Period(MultitoneSignal signal, ToneDefinition[] tones, double scale, int delay = 0)
+        /// <summary>
+        /// <paramref name="periods"/> periods of <paramref name="tones"/> at <paramref name="scale"/> of their amplitudes (V rms),
+        /// <paramref name="delay"/> samples late, at the signal's rate (each tone at <paramref name="speed"/> times its frequency).
+        /// </summary>
+        private static double[] Period(MultitoneSignal signal, ToneDefinition[] tones, double scale, int delay = 0, int periods = 1, double speed = 1)
         {
-            return Enumerable.Range(0, signal.Length).Select(n => tones.Sum(t =>
-                scale * t.Amplitude * Math.Sqrt(2) * Math.Cos(2 * Math.PI * t.Frequency * (n - delay) / signal.SampleRate + t.Phase * Math.PI / 180))).ToArray();
+            return Enumerable.Range(0, signal.Length * periods).Select(n => tones.Sum(t =>
+                scale * t.Amplitude * Math.Sqrt(2) * Math.Cos(2 * Math.PI * t.Frequency * speed * (n - delay) / signal.SampleRate + t.Phase * Math.PI / 180))).ToArray();
         }
 
         [Fact]
@@ -95,6 +98,22 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
             double tone = signal.Tones[0].Select(t => t.Frequency).OrderBy(f => f).ElementAt(10);
             Assert.Equal(new[] { 0, Math.Round(-360 * tone / 48000, 3) }, meter.GetValues("deg").Select(v => Math.Round(v, 3)));
+        }
+
+        [Fact]
+        public void TheFrequencyShiftMeterReadsHowMuchFasterAFilePlaysTheTonesOverTwoPeriods()
+        {
+            MeasurementContextItemProxy item = Inserted();
+            var context = (MultitoneContext)item.ContextRecord;
+            context.Settings.Averages.Value = 2;
+            MultitoneSignal signal = context.Settings.SelectedSignal.Value;
+
+            BaseMeasurement measurement = XyResultRunTests.AnalyzeFile(item,
+                Period(signal, signal.Tones[0], 0.01, periods: 2), Period(signal, signal.Tones[1], 0.01, periods: 2, speed: 1.001));
+
+            double[] percent = ((IMultitoneAnalyzerMeasurement)measurement).FrequencyShift.GetValues("%");
+            Assert.Equal(0, percent[0], 4);
+            Assert.Equal(0.1, percent[1], 3);
         }
     }
 }

@@ -66,10 +66,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// tones, and the total, tones' and highest tone's rms level; each crosstalk tone's level
         /// on the channels that do not carry it against the channel that does, over frequency and
         /// at the crosstalk pair a tone crosstalk meter picks, and the phase of the tone a tone
-        /// interchannel phase meter picks among <paramref name="toneChoices"/>; null for other results.
+        /// interchannel phase meter picks among <paramref name="toneChoices"/>; the frequency shift
+        /// of the tones heard against those expected, up to <paramref name="maxShift"/> (<see cref="ToneFrequencyShift"/>); null for other results.
         /// </summary>
         protected Data MultitoneReadings(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index,
-            MultitoneSignal signal, int averages, int phaseReference, double skirtWidth, double[] toneChoices)
+            MultitoneSignal signal, int averages, int phaseReference, double skirtWidth, double[] toneChoices, double maxShift)
         {
             MeasurementResultType type = result.ResultType;
             if (signal == null || input.ChannelCount == 0)
@@ -119,6 +120,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     reading = ch => tdn(ch) / tonesRms(ch);
                 else if (result is ToneCrosstalkMeterKind crosstalkMeter)
                     reading = ch => crosstalk(ch, at(crosstalkTones(ch), crosstalkMeter.ToneIndex.Value));
+                else if (type.DataAxis == AxisDataType.FrequencyShift)
+                    reading = ch => ToneFrequencyShift(frames[ch], toneBins[ch], maxShift);
                 else if (type == MeasurementResultType.ToneInterchannelPhaseMeter && result is ToneMeterKind toneMeter)
                     reading = ch => phase(ch, MultitoneSignal.FrequencyToBin(at(toneChoices, toneMeter.SelectedToneIndex.Value), rate, fft.Length));
                 else
@@ -148,6 +151,26 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 return null;
             OmDataArray[] arrays = Enumerable.Range(0, channels).Select(ch => new OmDataArray(x(ch), y(ch))).ToArray();
             return Appended(new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), ReadingUnit(result), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index }, held);
+        }
+
+        /// <summary>
+        /// How far the frequencies of a channel's tones (on <paramref name="bins"/>) lie above
+        /// those expected, as a ratio (the meter shows it in percent), from how far each tone's
+        /// phase turns from one period (<paramref name="frames"/>) to the next: a tone heard
+        /// r times its frequency, k·r bins, turns k·(r - 1) of a turn a period. Only the tones
+        /// that turn less than half a turn at the largest shift the analyzer follows
+        /// (<paramref name="maxShift"/>) are read, as no turn is taken for another; r - 1 is the
+        /// least-squares slope of their turns over k. NaN for one period (nothing turns) or no
+        /// tone low enough.
+        /// </summary>
+        private static double ToneFrequencyShift(Complex[][] frames, int[] bins, double maxShift)
+        {
+            int[] read = bins.Where(k => k * maxShift < 0.5).ToArray();
+            if (frames.Length < 2 || read.Length == 0)
+                return double.NaN;
+            double[] turns = read.Select(k => Enumerable.Range(1, frames.Length - 1)
+                .Aggregate(Complex.Zero, (a, m) => a + frames[m][k] * Complex.Conjugate(frames[m - 1][k])).Phase / (2 * Math.PI)).ToArray();
+            return read.Select((k, i) => k * turns[i]).Sum() / read.Sum(k => (double)k * k);
         }
 
         /// <summary>The rms level the generator plays the tone at <paramref name="frequency"/> at on output <paramref name="ch"/> (where it plays a multitone on it), else the gain reference.</summary>

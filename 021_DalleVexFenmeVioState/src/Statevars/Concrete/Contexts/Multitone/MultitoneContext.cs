@@ -33,7 +33,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         protected override Data ComputeOwnResult(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
             return MultitoneReadings(result, input, held, index, Settings.SelectedSignal.Value, Settings.Averages.Value, Settings.PhaseRefChannel.Value, Settings.SkirtWidth.Value,
-                GetMeasuredToneFrequencies(true).OrderBy(f => f).ToArray())
+                GetMeasuredToneFrequencies(true).OrderBy(f => f).ToArray(), Settings.MaxFrequencyShift.Value / 100)
                 ?? base.ComputeOwnResult(result, input, held, index);
         }
 
