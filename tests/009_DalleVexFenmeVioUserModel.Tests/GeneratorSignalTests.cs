@@ -102,6 +102,29 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void ARegulatedFrequencySweepRegulatesTheGeneratorLevelAtEachStep()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.RegulatedFrequencySweep);
+            var context = (RegulatedFrequencySweepContext)item.ContextRecord;
+            context.Settings.SweepParams.From.Value = 100;
+            context.Settings.SweepParams.To.Value = 10000;
+            context.Settings.SweepParams.Points.Value = 3;
+            context.Settings.RegulationSettings.Target.Value = RegulationTarget.RmsLevel;
+            context.Settings.RegulationSettings.TargetValue.Value = 0.1;
+            context.WeightingFilter.Value = WeightingFilterType.wt_A;
+            context.Generator.On.Value = true;
+
+            item.Run();
+
+            // Each step reads 0.1 V A-weighted: the generator plays 19.1 dB more at 100 Hz, 0 dB at 1 kHz and 2.5 dB more at 10 kHz.
+            Assert.All(XyResultRunTests.Graph(item, MeasurementResultType.LevelVsFrequency).GetYValues(0, -1, "V"), v => Assert.Equal(0.1, v, 4));
+            double[] generator = XyResultRunTests.Graph(item, MeasurementResultType.GeneratorLevelVsFrequency).GetYValues(0, -1, "V");
+            Assert.InRange(20 * Math.Log10(generator[0] / 0.1), 19.0, 19.2);
+            Assert.Equal(0.1, generator[1], 4);
+            Assert.InRange(20 * Math.Log10(generator[2] / 0.1), 2.4, 2.6);
+        }
+
+        [Fact]
         public void TheDualAndVariablePhaseSinesPlaySignalBOnTheOutputsItsMappingsGiveIt()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.InterchannelPhase);

@@ -112,7 +112,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                     || e.ErrorCode == APError.SetGeneratorLevelForTargetTHDNRatioFailed)
                 {
                     // PESQ and POLQA stop at their licence check, TEDS data without a transducer on the stand-in, a bitstream comparison without its reference file,
-                    // the maximum output measurements at their THD+N target, which the looped-back sine never reaches.
+                    // the maximum output measurements and the regulated sweep at their THD+N target, which the looped-back sine never reaches.
                     continue;
                 }
                 foreach (ResultKindBase meter in item.ContextRecord.ResultList.Items.Where(r => r.ResultType.DisplayType == ResultDisplayType.Meter && !r.IsDerived))

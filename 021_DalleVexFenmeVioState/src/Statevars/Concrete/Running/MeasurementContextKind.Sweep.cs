@@ -150,7 +150,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// Steps the generator through the sweep and acquires each step: a whole number of
         /// cycles of the step's frequency, about as long as one reading, and at least three
-        /// cycles of the lower of a tone pair it plays, so that the pair reads apart. A sweep of a measurement
+        /// cycles of the lower of a tone pair it plays, so that the pair reads apart, at the level its
+        /// regulation finds where the sweep regulates at each step (<see cref="RegulatedStepLevel"/>). A sweep of a measurement
         /// with a jitter generator steps the jitter's frequency or peak level. Returns the last step's inputs.
         /// </summary>
         private OmDataChannelCollection AcquireSweep(SweepParamsBase sweep, MeasurementProgressEventHandler progress)
@@ -174,6 +175,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 double lowest = tones?.Second == null ? double.PositiveInfinity : Math.Min(tones.Value.First, tones.Value.Second.Value);
                 int cycles = Math.Max(1, (int)Math.Round(played * Math.Max(RunSampleCount / RunSampleRate, 3 / lowest)));
                 int length = Math.Max(1, (int)Math.Round(cycles * RunSampleRate / played));
+                level = RegulatedStepLevel(length, frequency) ?? level;
                 double[][] outputs = GeneratorOutputs(length, frequency, level, offset, jitterFrequency, jitterPeak);
                 steps.Add(new SweepStep(value, frequency, level, OmManager.Instance.Acquire(outputs, RunSampleRate, length, InputChannelCount)));
                 progress?.Invoke(50 * (i + 1) / points.Length, Name.Value);
@@ -236,16 +238,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             var x = new double[steps.Count][];
             for (int i = 0; i < steps.Count; i++)
             {
-                ChannelSignal[] signals = ReadingSignals(steps[i].Input, result);
-                for (int ch = 0; ch < signals.Length; ch++)
-                {
-                    ChannelSignal signal = signals[ch];
-                    if (double.IsNaN(signal.GeneratorLevel))
-                        continue;
-                    signal.GeneratorFrequency = steps[i].Frequency ?? signal.GeneratorFrequency;
-                    Func<double, double> eq = steps[i].Frequency == null && steps[i].Level == null ? null : Eq(RunGenerator, steps[i].Level ?? RunGenerator.Ampl.LevelOf(ch));
-                    signal.GeneratorLevel = eq?.Invoke(signal.GeneratorFrequency) ?? steps[i].Level ?? signal.GeneratorLevel;
-                }
+                ChannelSignal[] signals = AtStep(ReadingSignals(steps[i].Input, result), steps[i].Frequency, steps[i].Level);
                 foreach (ChannelSignal signal in signals.Where(s => !double.IsNaN(s.SupplyLevel)))
                     signal.SupplyFrequency = steps[i].Frequency ?? signal.SupplyFrequency;
                 if (steps[i].Signals == null)
@@ -270,6 +263,25 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             OmDataChannelCollection first = steps[0].Input;
             OmDataArray[] arrays = Enumerable.Range(0, first.ChannelCount * traces).Select(k => new OmDataArray(x.Select(r => r[k]).ToArray(), y.Select(r => r[k]).ToArray())).ToArray();
             return new OmDataChannelCollection(first.ChannelNames, traces, arrays, AxisUnit(result, true), ReadingUnit(result), DataType.Measured, DateTime.Now) { DataIndex = index };
+        }
+
+        /// <summary>
+        /// <paramref name="signals"/> read at a step that played <paramref name="frequency"/> or
+        /// <paramref name="level"/> in place of the generator's: on each channel the generator
+        /// plays, the step's frequency and the level played there (through the generator's EQ).
+        /// </summary>
+        private ChannelSignal[] AtStep(ChannelSignal[] signals, double? frequency, double? level)
+        {
+            for (int ch = 0; ch < signals.Length; ch++)
+            {
+                ChannelSignal signal = signals[ch];
+                if (double.IsNaN(signal.GeneratorLevel))
+                    continue;
+                signal.GeneratorFrequency = frequency ?? signal.GeneratorFrequency;
+                Func<double, double> eq = frequency == null && level == null ? null : Eq(RunGenerator, level ?? RunGenerator.Ampl.LevelOf(ch));
+                signal.GeneratorLevel = eq?.Invoke(signal.GeneratorFrequency) ?? level ?? signal.GeneratorLevel;
+            }
+            return signals;
         }
 
         /// <summary>

@@ -19,6 +19,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AddMeasurementFilters();
         }
 
+        /// <summary>Each step of the sweep regulates the generator level to the target.</summary>
+        protected override RegulationSettingsKind StepRegulation
+        {
+            get { return Settings.RegulationSettings; }
+        }
+
         /// <summary>The settling of the readings the measurement settles.</summary>
         public SettlingParamsCollectionKind Settling { get; }
 
