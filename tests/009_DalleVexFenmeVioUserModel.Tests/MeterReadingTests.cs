@@ -154,6 +154,24 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void OnADigitalSignalPathTheMetersReadTheLevelsInFullScale()
+        {
+            MeasurementContextItemProxy item = Add(MeasurementType.LevelAndGain);
+            SignalPathSetupContext setup = item.ContextRecord.SetupContext;
+            setup.OutputConnector.Value = OutputConnectorType.DigitalUnbalanced;
+            setup.InputSettings[0].InputConnector.Value = InputConnectorType.DigitalUnbalanced;
+            var generator = ((LevelAndGainContext)item.ContextRecord).Generator;
+            generator.On.Value = true;
+            generator.Ampl.Amplitude[0].Value = 0.5;
+            item.Run();
+            BaseMeasurement measurement = item.GetMeasurement(true);
+            // The level meter shown in V on an analog path moves to FS.
+            Assert.Equal("FS", ((MeterResult)measurement.ResultCollection[MeasurementResultType.LevelMeter]).Unit);
+            Assert.Equal(-6.02, Reading(measurement, MeasurementResultType.LevelMeter, "dBFS"), 2);
+            Assert.Equal(0.707, Reading(measurement, MeasurementResultType.PeakLevelMeter, "FS", 1), 3);
+        }
+
+        [Fact]
         public void ADcLevelIsReadOverItsAcquisitionTime()
         {
             MeasurementContextItemProxy item = Add(MeasurementType.DCLevel);

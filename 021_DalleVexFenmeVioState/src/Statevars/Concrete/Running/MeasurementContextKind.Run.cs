@@ -313,7 +313,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             {
                 Data data = Compute(result, input, result.Data.Value as OmDataChannelCollectionList, index);
                 if (data != null)
-                    changes.Add(new ScalarChange(result.Data, data));
+                    changes.AddRange(DisplayUnitChanges(result, data).Concat(new[] { new ScalarChange(result.Data, data) }));
             }
             changes.AddRange(ThieleSmallChanges(input));
             ChangeBatch.Commit(changes);
