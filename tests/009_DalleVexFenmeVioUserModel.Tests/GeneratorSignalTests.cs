@@ -187,5 +187,59 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 File.Delete(file);
             }
         }
+
+        /// <summary>A measurement of <paramref name="type"/> run with its generator on at 0.4 V, playing a WAV file of <paramref name="count"/> samples at <paramref name="rate"/> of a 1 kHz sine of peak 0.5 as <paramref name="set"/> sets its file settings (and the measurement's).</summary>
+        private static MeasurementContextItemProxy RunFile(MeasurementType type, double rate, int count, Action<ArbWfmSettings, MeasurementContextKind> set)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "generator-" + Guid.NewGuid() + ".wav");
+            try
+            {
+                MeterReadingTests.WriteWave(file, rate, count, t => 0.5 * Math.Sin(2 * Math.PI * 1000 * t));
+                MeasurementContextItemProxy item = MeterReadingTests.Add(type);
+                ((BaseSineGenerator)item.GetMeasurement(true).BaseGenerator).LoadWaveformFile(file);
+                var generator = (SquareGeneratorKind)item.ContextRecord.GetChild("Generator");
+                set(generator.ArbWfmSettings, item.ContextRecord);
+                generator.On.Value = true;
+                generator.Ampl.Amplitude[0].Value = 0.4;
+                item.Run();
+                return item;
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AWaveformFileOfAnotherRateIsResampledToTheOutputsRateAndPlaysAtItsOwnSpeed()
+        {
+            // 0.1 s of 1 kHz at 44.1 kHz: taken at the nearest sample time it would spread spurs about -40 dB down, played at 48 kHz it would peak at 1088 Hz.
+            MeasurementContextItemProxy item = RunFile(MeasurementType.SignalAnalyzer, 44100, 4410, (settings, context) => ((SignalAnalyzerContext)context).Settings.FftLength.Value = 48000);
+
+            double[] levels = ((AppendedGraphResultBase)item.GetMeasurement(true).ResultCollection[MeasurementResultType.FFTSpectrum]).GetYValues(0, -1, "V");
+            Assert.Equal(0.2, levels[1000], 4);
+            Assert.True(levels.Where((v, k) => Math.Abs(k - 1000) > 2).Max() < 1e-5);
+        }
+
+        [Fact]
+        public void AWaveformFilePlayedBitExactPlaysItsSamplesWithoutTheGeneratorsLevel()
+        {
+            MeasurementContextItemProxy item = RunFile(MeasurementType.LevelAndGain, 48000, 4800, (settings, context) => settings.BitExact.Value = true);
+
+            Assert.Equal(0.5 / Math.Sqrt(2), Reading(item, MeasurementResultType.RmsLevelAcPlusDcMeter, "V"), 4);
+        }
+
+        [Fact]
+        public void AWaveformFileThatDoesNotLoopPlaysItsRepeatCountTimesThenSilence()
+        {
+            // 10 ms of the file three times, then silence, over the 0.1 s read.
+            MeasurementContextItemProxy item = RunFile(MeasurementType.LevelAndGain, 48000, 480, (settings, context) =>
+            {
+                settings.LoopWfm.Value = false;
+                settings.RepeatWfmCount.Value = 3;
+            });
+
+            Assert.Equal(0.2 * Math.Sqrt(0.3), Reading(item, MeasurementResultType.RmsLevelAcPlusDcMeter, "V"), 4);
+        }
     }
 }

@@ -58,7 +58,12 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         /// <summary>Writes a 24-bit WAV file of 0.1 s at 48 kHz, one channel a function of time.</summary>
         internal static void WriteWave(string file, params Func<double, double>[] channels)
         {
-            const int count = 4800;
+            WriteWave(file, Rate, 4800, channels);
+        }
+
+        /// <summary>Writes a 24-bit WAV file of <paramref name="count"/> samples at <paramref name="rate"/>, one channel a function of time.</summary>
+        internal static void WriteWave(string file, double rate, int count, params Func<double, double>[] channels)
+        {
             using (var writer = new BinaryWriter(File.Create(file)))
             {
                 int block = 3 * channels.Length;
@@ -68,8 +73,8 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 writer.Write(16);
                 writer.Write((short)1);
                 writer.Write((short)channels.Length);
-                writer.Write((int)Rate);
-                writer.Write((int)Rate * block);
+                writer.Write((int)rate);
+                writer.Write((int)rate * block);
                 writer.Write((short)block);
                 writer.Write((short)24);
                 writer.Write("data".ToCharArray());
@@ -78,7 +83,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 {
                     foreach (Func<double, double> channel in channels)
                     {
-                        int value = (int)Math.Round(channel(n / Rate) * 8388607);
+                        int value = (int)Math.Round(channel(n / rate) * 8388607);
                         writer.Write(new[] { (byte)value, (byte)(value >> 8), (byte)(value >> 16) });
                     }
                 }

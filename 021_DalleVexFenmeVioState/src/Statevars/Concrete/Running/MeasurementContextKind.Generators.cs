@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.Om.Common;
 using DalleVex.Om.Wave;
 
 namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
@@ -87,10 +88,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The samples of the waveform file a generator set to play a file plays on output
         /// <paramref name="ch"/>, full scale a sine's peak of 1: the file's channel its
-        /// waveform channel mappings give the output, from its start offset, the whole file
-        /// where it loops (the instrument repeats it), else once and silence to
-        /// <paramref name="length"/>; samples of another rate than the run's taken at the nearest
-        /// time. Null for a generator that plays no file, or whose file is not in the project.
+        /// waveform channel mappings give the output, from its start offset, resampled to the
+        /// run's rate (<see cref="Resampled"/>); the whole file where it loops (the instrument
+        /// repeats it), else as many times as its repeat count and silence to
+        /// <paramref name="length"/>. Null for a generator that plays no file, or whose file is not in the project.
         /// </summary>
         private static double[] FileSamples(SquareGeneratorKind generator, int ch, int length)
         {
@@ -101,12 +102,30 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[,] samples = WfmUtil.ReadSamples(settings.WfmHandle.Value, out double rate);
             int channel = Math.Min((int)settings.WaveChannelMappings[ch].Value, samples.GetLength(0) - 1);
             int start = Math.Min(settings.StartOffsetInSamples.Value, samples.GetLength(1));
-            int count = (int)Math.Round((samples.GetLength(1) - start) * RunSampleRate / rate);
-            return Enumerable.Range(0, settings.LoopWfm.Value ? count : Math.Max(count, length)).Select(n =>
-            {
-                int i = start + (int)Math.Round(n * rate / RunSampleRate);
-                return n < count && i < samples.GetLength(1) ? samples[channel, i] : 0;
-            }).ToArray();
+            double[] played = Resampled(Enumerable.Range(start, samples.GetLength(1) - start).Select(i => samples[channel, i]).ToArray(), rate);
+            int count = played.Length * (settings.LoopWfm.Value ? 1 : settings.RepeatWfmCount.Value);
+            return Enumerable.Range(0, settings.LoopWfm.Value ? count : Math.Max(count, length)).Select(n => n < count ? played[n % played.Length] : 0).ToArray();
+        }
+
+        /// <summary>Whether a generator plays its waveform file bit for bit (asked for, or an encoded stream): its samples as they are, its level not applied.</summary>
+        private static bool PlaysBitExact(GeneratorKind generator)
+        {
+            return generator is SquareGeneratorKind square && square.GeneratorType.Value == SquarewaveGeneratorType.File && square.ArbWfmSettings.ComputedBitExact.Value;
+        }
+
+        /// <summary>
+        /// Samples taken at <paramref name="rate"/> over the same time at the run's rate, by the
+        /// natural cubic spline through them, running on into their first sample, as they play
+        /// again; the samples themselves at the run's rate.
+        /// </summary>
+        private static double[] Resampled(double[] samples, double rate)
+        {
+            if (rate == RunSampleRate || samples.Length == 0)
+                return samples;
+            double[] times = Enumerable.Range(0, samples.Length + 1).Select(i => i / rate).ToArray();
+            int count = (int)Math.Round(samples.Length * RunSampleRate / rate);
+            return Interpolation.InterpolateAt(InterpolationType.CubicSpline, times, samples.Concat(new[] { samples[0] }).ToArray(),
+                Enumerable.Range(0, count).Select(n => Math.Min(n / RunSampleRate, times[samples.Length])).ToArray(), false);
         }
     }
 }

@@ -124,7 +124,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The samples the generator plays on each of its outputs: its signal (<see cref="PlayedSignal"/>)
         /// at its frequency (1 kHz for a generator without one) and its level in volts RMS (through
-        /// its EQ at that frequency, <see cref="PlayedLevels"/>), on its
+        /// its EQ at that frequency, <see cref="PlayedLevels"/>; a file played bit exact as its
+        /// samples are, <see cref="PlaysBitExact"/>), on its
         /// DC offset, on each enabled output, silence on the others and while it is off, each sample
         /// taken at its time moved by the measurement's jitter (<see cref="JitterAt"/>). A measurement that drives a supply plays
         /// it (<see cref="SupplySamples"/>) on every output while it plays; else the outputs play
@@ -150,7 +151,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 outputs[ch] = supply != null ? (double[])supply.Clone() : new double[length];
                 if (supply != null || generator == null || !generator.On.Value || !DrivesChannel(ch))
                     continue;
-                double peak = PlayedLevels(generator, stepLevel ?? generator.Ampl.LevelOf(ch))(frequency) * Math.Sqrt(2), dc = offset ?? generator.Ampl.OffsetOf(ch);
+                double peak = PlaysBitExact(generator) ? 1 : PlayedLevels(generator, stepLevel ?? generator.Ampl.LevelOf(ch))(frequency) * Math.Sqrt(2), dc = offset ?? generator.Ampl.OffsetOf(ch);
                 outputs[ch] = PlayedSignal(generator, ch, frequency, length, jitter, secondTone).Select(v => dc + peak * v).ToArray();
             }
             return supply != null ? outputs : ThroughOutputEq(outputs, RunSampleRate);
