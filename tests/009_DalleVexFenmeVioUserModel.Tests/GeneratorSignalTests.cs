@@ -188,13 +188,16 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             }
         }
 
-        /// <summary>A measurement of <paramref name="type"/> run with its generator on at 0.4 V, playing a WAV file of <paramref name="count"/> samples at <paramref name="rate"/> of a 1 kHz sine of peak 0.5 as <paramref name="set"/> sets its file settings (and the measurement's).</summary>
-        private static MeasurementContextItemProxy RunFile(MeasurementType type, double rate, int count, Action<ArbWfmSettings, MeasurementContextKind> set)
+        /// <summary>A 1 kHz sine of peak 0.5.</summary>
+        private static readonly Func<double, double> HalfScaleSine = t => 0.5 * Math.Sin(2 * Math.PI * 1000 * t);
+
+        /// <summary>A measurement of <paramref name="type"/> run with its generator on at 0.4 V, playing a WAV file of <paramref name="count"/> samples at <paramref name="rate"/> of <paramref name="wave"/> as <paramref name="set"/> sets its file settings (and the measurement's).</summary>
+        private static MeasurementContextItemProxy RunFile(MeasurementType type, double rate, int count, Func<double, double> wave, Action<ArbWfmSettings, MeasurementContextKind> set)
         {
             string file = Path.Combine(Path.GetTempPath(), "generator-" + Guid.NewGuid() + ".wav");
             try
             {
-                MeterReadingTests.WriteWave(file, rate, count, t => 0.5 * Math.Sin(2 * Math.PI * 1000 * t));
+                MeterReadingTests.WriteWave(file, rate, count, wave);
                 MeasurementContextItemProxy item = MeterReadingTests.Add(type);
                 ((BaseSineGenerator)item.GetMeasurement(true).BaseGenerator).LoadWaveformFile(file);
                 var generator = (SquareGeneratorKind)item.ContextRecord.GetChild("Generator");
@@ -214,7 +217,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         public void AWaveformFileOfAnotherRateIsResampledToTheOutputsRateAndPlaysAtItsOwnSpeed()
         {
             // 0.1 s of 1 kHz at 44.1 kHz: taken at the nearest sample time it would spread spurs about -40 dB down, played at 48 kHz it would peak at 1088 Hz.
-            MeasurementContextItemProxy item = RunFile(MeasurementType.SignalAnalyzer, 44100, 4410, (settings, context) => ((SignalAnalyzerContext)context).Settings.FftLength.Value = 48000);
+            MeasurementContextItemProxy item = RunFile(MeasurementType.SignalAnalyzer, 44100, 4410, HalfScaleSine, (settings, context) => ((SignalAnalyzerContext)context).Settings.FftLength.Value = 48000);
 
             double[] levels = ((AppendedGraphResultBase)item.GetMeasurement(true).ResultCollection[MeasurementResultType.FFTSpectrum]).GetYValues(0, -1, "V");
             Assert.Equal(0.2, levels[1000], 4);
@@ -224,7 +227,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         [Fact]
         public void AWaveformFilePlayedBitExactPlaysItsSamplesWithoutTheGeneratorsLevel()
         {
-            MeasurementContextItemProxy item = RunFile(MeasurementType.LevelAndGain, 48000, 4800, (settings, context) => settings.BitExact.Value = true);
+            MeasurementContextItemProxy item = RunFile(MeasurementType.LevelAndGain, 48000, 4800, HalfScaleSine, (settings, context) => settings.BitExact.Value = true);
 
             Assert.Equal(0.5 / Math.Sqrt(2), Reading(item, MeasurementResultType.RmsLevelAcPlusDcMeter, "V"), 4);
         }
@@ -233,13 +236,50 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         public void AWaveformFileThatDoesNotLoopPlaysItsRepeatCountTimesThenSilence()
         {
             // 10 ms of the file three times, then silence, over the 0.1 s read.
-            MeasurementContextItemProxy item = RunFile(MeasurementType.LevelAndGain, 48000, 480, (settings, context) =>
+            MeasurementContextItemProxy item = RunFile(MeasurementType.LevelAndGain, 48000, 480, HalfScaleSine, (settings, context) =>
             {
                 settings.LoopWfm.Value = false;
                 settings.RepeatWfmCount.Value = 3;
             });
 
             Assert.Equal(0.2 * Math.Sqrt(0.3), Reading(item, MeasurementResultType.RmsLevelAcPlusDcMeter, "V"), 4);
+        }
+
+        [Fact]
+        public void AWaveformFilePlaysFromItsStartOffsetSetInSeconds()
+        {
+            // Half scale for the first 50 ms, a quarter after: from 50 ms on it plays a quarter of 0.4 V.
+            MeasurementContextItemProxy item = RunFile(MeasurementType.LevelAndGain, 48000, 4800, t => (t < 0.05 ? 0.5 : 0.25) * Math.Sin(2 * Math.PI * 1000 * t),
+                (settings, context) => settings.StartOffsetInSeconds.Value = 0.05);
+
+            Assert.Equal(0.1, Reading(item, MeasurementResultType.RmsLevelAcPlusDcMeter, "V"), 4);
+        }
+
+        [Fact]
+        public void AMultitoneGeneratorSetToAWaveformFilePlaysTheFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "generator-" + Guid.NewGuid() + ".wfm");
+            try
+            {
+                MeterReadingTests.WriteWave(file, t => 0.5 * Math.Sin(2 * Math.PI * 1000 * t));
+                SignalPathProxy path = MeterReadingTests.NewProjectPath();
+                path.Insert(path.SignalPathRecord.Contexts.Count, MeasurementType.MultitoneAnalyzer);
+                MeasurementContextItemProxy item = path.MeasurementContextItems.Last();
+                ((MultitoneGenerator)item.GetMeasurement(true).BaseGenerator).LoadWaveformFile(file);
+                var generator = ((MultitoneContext)item.ContextRecord).Generator;
+                generator.On.Value = true;
+                generator.Ampl.Amplitude[0].Value = 0.4;
+
+                item.Run();
+
+                // Full scale at the level's peak: the file's 0.5 of it is 0.2 V rms (its tones played 0.4 V).
+                Assert.Equal(MultitoneGeneratorType.File, generator.GeneratorType.Value);
+                Assert.Equal(0.2, Reading(item, MeasurementResultType.TotalRmsLevelMeter, "V"), 4);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }

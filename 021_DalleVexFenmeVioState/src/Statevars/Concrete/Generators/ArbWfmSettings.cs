@@ -10,8 +10,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 {
     /// <summary>
     /// The waveform file a generator plays, and how: the file's blob (null while a signal type is
-    /// played), bit-exact output, start offset, looping and the mapping of the file's channels to
-    /// the outputs. What the file holds (<see cref="MetaData"/>) and the values worked out from it
+    /// played), bit-exact output, start offset (in samples and in seconds at the file's rate, one
+    /// following the other), looping and the mapping of the file's channels to the outputs. What the file holds (<see cref="MetaData"/>) and the values worked out from it
     /// are running state, read again from the project's blobs when the file changes.
     /// </summary>
     public class ArbWfmSettings : ContainerKind
@@ -48,6 +48,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             WfmHandle.ValueChanged += (s, e) => ReadMetaData();
             MetaData.ValueChanged += (s, e) => Update();
             BitExact.ValueChanged += (s, e) => Update();
+            StartOffsetInSamples.ValueChanged += (s, e) => FollowStartOffset(true);
+            StartOffsetInSeconds.ValueChanged += (s, e) => FollowStartOffset(false);
         }
 
         /// <summary>The waveform's blob, or null while the generator plays one of its signal types.</summary>
@@ -149,6 +151,24 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return bytes;
         }
 
+        /// <summary>
+        /// Keeps the start offset one offset in its two forms at the file's rate: the seconds from
+        /// the samples, or (<paramref name="fromSamples"/> false) the samples from the seconds,
+        /// to the nearest sample. Nothing follows while no file is read.
+        /// </summary>
+        private void FollowStartOffset(bool fromSamples)
+        {
+            double rate = MetaData.Value?.SampleRate ?? 0;
+            if (rate <= 0)
+                return;
+            double seconds = StartOffsetInSamples.Value / rate;
+            int samples = (int)Math.Round(StartOffsetInSeconds.Value * rate);
+            if (fromSamples && StartOffsetInSeconds.Value != seconds)
+                ChangeBatch.Commit(new ScalarChange(StartOffsetInSeconds, seconds));
+            else if (!fromSamples && StartOffsetInSamples.Value != samples)
+                ChangeBatch.Commit(new ScalarChange(StartOffsetInSamples, samples));
+        }
+
         /// <summary>Works the values that follow from the file out again.</summary>
         internal void Update()
         {
@@ -169,6 +189,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 new ScalarChange(RequiresDownload, has && info == null),
                 new ScalarChange(PlaybackActive, has && generator != null && generator.On.Value),
                 new ScalarChange(WaveChannelMappings.Active, info != null && info.GetNumCarrierChannels() > 1));
+            FollowStartOffset(true);
         }
     }
 }

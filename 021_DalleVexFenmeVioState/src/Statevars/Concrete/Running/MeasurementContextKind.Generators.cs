@@ -26,7 +26,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private static double[] PlayedSignal(GeneratorKind generator, int ch, double frequency, int length, Func<double, double> jitter, double? secondTone)
         {
             var square = generator as SquareGeneratorKind;
-            double[] samples = GeneratorNoise(square, length) ?? FileSamples(square, ch, length) ?? MultitoneWave(generator, ch);
+            double[] samples = GeneratorNoise(square, length) ?? FileSamples(generator, ch, length) ?? MultitoneWave(generator, ch);
             if (samples != null)
                 return samples;
             Func<double, double> wave = ChannelWave(generator, ch, frequency, out double period) ?? (t => Waveform(generator, frequency, t, secondTone));
@@ -85,18 +85,26 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return t => Math.Sin(2 * Math.PI * frequency * t) * (interval <= 0 || (t + 1e-9) % interval < on ? 1 : low);
         }
 
+        /// <summary>The waveform file settings of a generator set to play a file (the standard generator and those built on it, the multitone generator); null for others.</summary>
+        private static ArbWfmSettings PlayedFile(GeneratorKind generator)
+        {
+            if (generator is SquareGeneratorKind square && square.GeneratorType.Value == SquarewaveGeneratorType.File)
+                return square.ArbWfmSettings;
+            return generator is MultitoneGeneratorKind multitone && multitone.GeneratorType.Value == MultitoneGeneratorType.File ? multitone.ArbWfmSettings : null;
+        }
+
         /// <summary>
-        /// The samples of the waveform file a generator set to play a file plays on output
+        /// The samples of the waveform file a generator set to play a file (<see cref="PlayedFile"/>) plays on output
         /// <paramref name="ch"/>, full scale a sine's peak of 1: the file's channel its
         /// waveform channel mappings give the output, from its start offset, resampled to the
         /// run's rate (<see cref="Resampled"/>); the whole file where it loops (the instrument
         /// repeats it), else as many times as its repeat count and silence to
         /// <paramref name="length"/>. Null for a generator that plays no file, or whose file is not in the project.
         /// </summary>
-        private static double[] FileSamples(SquareGeneratorKind generator, int ch, int length)
+        private static double[] FileSamples(GeneratorKind generator, int ch, int length)
         {
-            ArbWfmSettings settings = generator?.ArbWfmSettings;
-            if (generator == null || generator.GeneratorType.Value != SquarewaveGeneratorType.File || settings.WfmHandle.Value == null || BlobStore.Instance == null
+            ArbWfmSettings settings = PlayedFile(generator);
+            if (settings == null || settings.WfmHandle.Value == null || BlobStore.Instance == null
                 || !BlobStore.Instance.GetAllBlobHandles().Contains(settings.WfmHandle.Value))
                 return null;
             double[,] samples = WfmUtil.ReadSamples(settings.WfmHandle.Value, out double rate);
@@ -110,7 +118,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Whether a generator plays its waveform file bit for bit (asked for, or an encoded stream): its samples as they are, its level not applied.</summary>
         private static bool PlaysBitExact(GeneratorKind generator)
         {
-            return generator is SquareGeneratorKind square && square.GeneratorType.Value == SquarewaveGeneratorType.File && square.ArbWfmSettings.ComputedBitExact.Value;
+            return PlayedFile(generator)?.ComputedBitExact.Value == true;
         }
 
         /// <summary>
