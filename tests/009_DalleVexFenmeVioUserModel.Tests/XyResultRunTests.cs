@@ -587,6 +587,21 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheLoopedBackAcousticResponsesSmoothedDeviationReadsItsFlatResponse()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.AcousticResponse);
+            ChirpBaseSettingsKind settings = ((AcousticResponseContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            IDeviationMeterWithSmoothingGraph deviation = ((IAcousticResponseMeasurement)item.GetMeasurement(true)).Deviation;
+            deviation.OctaveSmoothing = OctaveSmoothingType.Octave3;
+
+            item.Run();
+
+            Assert.All(deviation.GetValues("dB"), v => Assert.Equal(0, v, 3));
+        }
+
+        [Fact]
         public void ACrosstalkSweepWithOneChannelDrivenReadsTheOthersAgainstIt()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.CrosstalkFrequencySweepOneChannelDriven);

@@ -1,5 +1,7 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
+using DalleVex.FenmeVio.UserModel.Results;
 
 namespace DalleVex.FenmeVio.UserModel.Measurements
 {
@@ -19,6 +21,40 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         /// InvalidCastException, and an empty array throws IndexOutOfRangeException.
         /// </summary>
         public static AcousticResponseMeasurement Create(params object[] args) => new AcousticResponseMeasurement((ChirpBaseMeasurementKind)args[0]);
+
+        /// <summary>
+        /// The impulse response and energy-time curve are gated with the time window of the chirp's
+        /// settings, the deviation meter smoothed as they set; every other type falls through to the
+        /// base factory.
+        /// </summary>
+        internal override ResultBase CreateResult(ResultKindBase resultKind, ResultParameters resultParams)
+        {
+            return CreateWindowedResult(((ChirpBaseMeasurementKind)ContextRecord).Settings, resultKind, resultParams)
+                ?? base.CreateResult(resultKind, resultParams);
+        }
+
+        /// <summary>
+        /// The results an acoustic response (this measurement, or the bench mode's) makes of its chirp
+        /// settings <paramref name="c"/>: the impulse response and the energy-time curve with their time
+        /// window, the deviation meter with its octave smoothing; null for any other result.
+        /// </summary>
+        internal static ResultBase CreateWindowedResult(ChirpBaseSettingsKind c, ResultKindBase resultKind, ResultParameters resultParams)
+        {
+            // The impulse response and energy-time curve results both take the same ten
+            // acoustic window values, in the same order. Any change to the argument list has
+            // to be made in both places.
+            if (resultKind.ResultType.Equals(MeasurementResultType.ImpulseResponseWithWindow))
+                return new ImpulseResponseWithWindowResult(resultParams, (DataResultConfigKind)resultKind,
+                    c.TaperType, c.TimeWindowStart, c.StartTaperWidth, c.TimeWindowEnd, c.EndTaperWidth, c.TimeWindowType, c.TimeWindowAutoStart,
+                    c.TaperActive, c.StartTimeActive, c.TimeWindowActive);
+            if (resultKind.ResultType.Equals(MeasurementResultType.EnergyTimeCurve))
+                return new TimeDomainGatedLinearResult(resultParams, (DataResultConfigKind)resultKind,
+                    c.TaperType, c.TimeWindowStart, c.StartTaperWidth, c.TimeWindowEnd, c.EndTaperWidth, c.TimeWindowType, c.TimeWindowAutoStart,
+                    c.TaperActive, c.StartTimeActive, c.TimeWindowActive);
+            if (resultKind.ResultType.Equals(MeasurementResultType.DeviationMeter))
+                return new SmoothedDeviationResult(resultParams, (DeviationMeterKind)resultKind, c.OctaveSmoothing);
+            return null;
+        }
 
         #region IAcousticResponseMeasurement
         /// <summary>

@@ -974,31 +974,10 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             {
                 return new BitsResult(resultParams, (MeterKind)resultKind, ContextRecord.ActiveDataBits);
             }
-            else if (resultKind.ResultType.Equals(MeasurementResultType.ImpulseResponseWithWindow))
-            {
-                var c = ContextRecord.AcousticResponseSettings;
-                // The impulse response and energy-time curve results both take the same ten
-                // acoustic window values, in the same order. Any change to the argument list has
-                // to be made in both places.
-                return new ImpulseResponseWithWindowResult(resultParams, (DataResultConfigKind)resultKind,
-                    c.TaperType, c.TimeWindowStart, c.StartTaperWidth, c.TimeWindowEnd, c.EndTaperWidth, c.TimeWindowType, c.TimeWindowAutoStart, 
-                    c.TaperActive, c.StartTimeActive, c.TimeWindowActive);
-            }
-            else if (resultKind.ResultType.Equals(MeasurementResultType.EnergyTimeCurve))
-            {
-                var c = ContextRecord.AcousticResponseSettings;
-                return new TimeDomainGatedLinearResult(resultParams, (DataResultConfigKind)resultKind,
-                    c.TaperType, c.TimeWindowStart, c.StartTaperWidth, c.TimeWindowEnd, c.EndTaperWidth, c.TimeWindowType, c.TimeWindowAutoStart, 
-                    c.TaperActive, c.StartTimeActive, c.TimeWindowActive);
-            }
-            else if (resultKind.ResultType.Equals(MeasurementResultType.DeviationMeter))
-            {
-                return new SmoothedDeviationResult(resultParams, (DeviationMeterKind)resultKind,
-                    ContextRecord.AcousticResponseSettings.OctaveSmoothing);
-            }
             else
             {
-                return base.CreateResult(resultKind, resultParams);
+                return AcousticResponseMeasurement.CreateWindowedResult(ContextRecord.AcousticResponseSettings, resultKind, resultParams)
+                    ?? base.CreateResult(resultKind, resultParams);
             }
         }
 

@@ -13,7 +13,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// <summary>
     /// The settings of a chirp measurement: its generator, the sweep type and length, acquisition,
     /// averaging, crosstalk and time window, an outer sweep, open-loop operation with a pilot tone,
-    /// and the impedance analysis of the loudspeaker measurements.
+    /// and the impedance analysis of the loudspeaker measurements. The time window gates an
+    /// acoustic response's impulse response and energy-time curve: its start follows the
+    /// impulse's peak unless it is set (TimeWindowAutoStart off), its taper widths apply to a window
+    /// that is not rectangular; the octave smoothing is its deviation meter's.
     /// </summary>
     public class ChirpBaseSettingsKind : MeasurementSettingsKind, ICommandSettings
     {
@@ -35,6 +38,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             TimeWindowActive = Add(new BoolKind("TimeWindowActive"));
             TimeWindowStart = Add(new DoubleKind("TimeWindowStart", Unit.Seconds, 0, null, 0));
             TimeWindowEnd = Add(new DoubleKind("TimeWindowEnd", Unit.Seconds, 0.01, null, 0));
+            TaperType = Add(new EnumKind<TaperType>("TaperType", API.TaperType.BlackmanHarris));
+            StartTaperWidth = Add(new DoubleKind("StartTaperWidth", Unit.Seconds, 0.0005, null, 0));
+            EndTaperWidth = Add(new DoubleKind("EndTaperWidth", Unit.Seconds, 0.0005, null, 0));
+            TimeWindowType = Add(new EnumKind<TimeWindowType>("TimeWindowType", API.TimeWindowType.TrackPeak));
+            TimeWindowAutoStart = Add(new BoolKind("TimeWindowAutoStart", true));
+            OctaveSmoothing = Add(new EnumKind<OctaveSmoothingType>("OctaveSmoothing", OctaveSmoothingType.None));
             IsOpenLoop = Add(new BoolKind("IsOpenLoop"));
             PilotToneDetectionSettings = Add(new PilotToneDetectionKind("PilotToneDetectionSettings"));
             NestedSweepSettings = Add(new NestedSweepSettingsKind());
@@ -47,6 +56,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AnalyzeAvailable = AddTransient(new BoolKind("AnalyzeAvailable", true));
             AnalyzeActive = AddTransient(new BoolKind("AnalyzeActive", true));
             AnalyzeWarning = AddTransient(new EnumKind<APWarning>("AnalyzeWarning", APWarning.None));
+            TaperActive = AddTransient(new BoolKind("TaperActive", ComputeTaperActive()));
+            StartTimeActive = AddTransient(new BoolKind("StartTimeActive", ComputeStartTimeActive()));
+            TimeWindowActive.ValueChanged += (s, e) => UpdateActive();
+            TimeWindowType.ValueChanged += (s, e) => UpdateActive();
+            TimeWindowAutoStart.ValueChanged += (s, e) => UpdateActive();
             DurationWarning = AddTransient(new StringKind("DurationWarning"));
             IsAcousticResponse = isAcousticResponse;
             Duration.SetActiveRule(ActiveRuleType.Normal, () => !AutoSweepTime.Value, AutoSweepTime);
@@ -103,6 +117,43 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public DoubleKind TimeWindowStart { get; }
 
         public DoubleKind TimeWindowEnd { get; }
+
+        public EnumKind<TaperType> TaperType { get; }
+
+        public DoubleKind StartTaperWidth { get; }
+
+        public DoubleKind EndTaperWidth { get; }
+
+        public EnumKind<TimeWindowType> TimeWindowType { get; }
+
+        /// <summary>Whether the window's start follows the impulse's peak.</summary>
+        public BoolKind TimeWindowAutoStart { get; }
+
+        /// <summary>The fractional-octave smoothing of the deviation meter.</summary>
+        public EnumKind<OctaveSmoothingType> OctaveSmoothing { get; }
+
+        /// <summary>Whether the taper settings apply (running state).</summary>
+        public BoolKind TaperActive { get; }
+
+        /// <summary>Whether the window's start is set by hand (running state).</summary>
+        public BoolKind StartTimeActive { get; }
+
+        private bool ComputeTaperActive()
+        {
+            return TimeWindowActive.Value && TimeWindowType.Value != API.TimeWindowType.Rectangular;
+        }
+
+        private bool ComputeStartTimeActive()
+        {
+            return TimeWindowActive.Value && !TimeWindowAutoStart.Value;
+        }
+
+        private void UpdateActive()
+        {
+            ChangeBatch.Commit(
+                new ScalarChange(TaperActive, ComputeTaperActive()),
+                new ScalarChange(StartTimeActive, ComputeStartTimeActive()));
+        }
 
         /// <summary>Whether the chirp is played elsewhere (a file) and found in the input by its pilot tone.</summary>
         public BoolKind IsOpenLoop { get; }
