@@ -576,10 +576,12 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             settings.AutoSweepTime.Value = false;
             settings.Duration.Value = 1;
 
+            var measurement = (IAcousticResponseMeasurement)item.GetMeasurement(true);
+
             item.Run();
 
-            double[] impulse = Graph(item, MeasurementResultType.ImpulseResponseWithWindow).GetYValues(0, -1, "");
-            double[] energy = Graph(item, MeasurementResultType.EnergyTimeCurve).GetYValues(0, -1, "");
+            double[] impulse = measurement.ImpulseResponse.GetYValues(0, -1, "");
+            double[] energy = measurement.EnergyTimeCurve.GetYValues(0, -1, "");
             int peak = Array.IndexOf(impulse, impulse.Max());
             Assert.Equal(peak, Array.IndexOf(energy, energy.Max()));
             Assert.Equal(impulse[peak], energy[peak], 2);
@@ -587,18 +589,47 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
-        public void TheLoopedBackAcousticResponsesSmoothedDeviationReadsItsFlatResponse()
+        public void TheLoopedBackAcousticResponseReadsItsFlatResponseOnTheGraphsItsApiReads()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.AcousticResponse);
             ChirpBaseSettingsKind settings = ((AcousticResponseContext)item.ContextRecord).Settings;
             settings.AutoSweepTime.Value = false;
             settings.Duration.Value = 1;
-            IDeviationMeterWithSmoothingGraph deviation = ((IAcousticResponseMeasurement)item.GetMeasurement(true)).Deviation;
-            deviation.OctaveSmoothing = OctaveSmoothingType.Octave3;
+            var measurement = (IAcousticResponseMeasurement)item.GetMeasurement(true);
+            measurement.Deviation.OctaveSmoothing = OctaveSmoothingType.Octave3;
 
             item.Run();
 
-            Assert.All(deviation.GetValues("dB"), v => Assert.Equal(0, v, 3));
+            Assert.All(measurement.Deviation.GetValues("dB"), v => Assert.Equal(0, v, 3));
+            Assert.All(measurement.RelativeLevel.GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 3));
+            Assert.All(measurement.Phase.GetYValues(0, -1, "deg"), v => Assert.Equal(0, v, 3));
+            Assert.All(new IXYGraph[] { measurement.ThdRatio, measurement.DistortionProductRatio },
+                graph => Assert.All(graph.GetYValues(0, -1, "dB"), v => Assert.InRange(v, double.NegativeInfinity, -80)));
+            Assert.Equal(settings.Generator.Ampl.LevelOf(0) * Math.Sqrt(2), measurement.AcquiredWaveform.GetYValues(0, -1, "V").Max(), 3);
+        }
+
+        [Fact]
+        public void AnAcousticResponsesDeviationIsReadOnItsResponseSmoothedOverTheFractionOfAnOctaveItSets()
+        {
+            // The chirp with its echo at half its level 1 ms later: a response of |1 + 0.5 e^-j2πf·1ms|, from 0.5 (-6.02 dB) to
+            // 1.5 every 1 kHz, whose mean in dB is 0; over an octave from 4 kHz up it spans several periods, smoothed to their rms.
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.AcousticResponse);
+            ChirpBaseSettingsKind settings = ((AcousticResponseContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            double[] chirp = settings.Generator.MakeChirp(1, 0.5);
+            double[] echoed = chirp.Select((x, n) => x + (n >= 48 ? 0.5 * chirp[n - 48] : 0)).ToArray();
+            var measurement = (IAcousticResponseMeasurement)item.GetMeasurement(true);
+            measurement.Deviation.MinFrequency.Value = 4000;
+            measurement.Deviation.MaxFrequency.Value = 16000;
+
+            AnalyzeFile(item, echoed);
+            double plain = measurement.Deviation.GetValues("dB")[0];
+            measurement.Deviation.OctaveSmoothing = OctaveSmoothingType.Octave1;
+            AnalyzeFile(item, echoed);
+
+            Assert.InRange(plain, 5.5, 6.5);
+            Assert.InRange(measurement.Deviation.GetValues("dB")[0], 0, 0.5);
         }
 
         [Fact]

@@ -111,9 +111,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
     }
 
     /// <summary>
-    /// Implements base class for time domain measurement result
+    /// Implements base class for time domain measurement result (an acquired waveform's graph too)
     /// </summary>
-    class TimeDomainMeasurementResult : AppendedGraphResult, ITimeDomainXYGraph
+    class TimeDomainMeasurementResult : AppendedGraphResult, ITimeDomainXYGraph, IAcquiredWaveformGraph
     {
         private BoolSetting _interpolatedSetting;
 
