@@ -74,10 +74,10 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         public void ASteppedFrequencySweepPlaysEachStepAtTheLevelOfTheGeneratorsEq()
         {
             MeasurementContextItemProxy item = TableSweep(out SteppedFrequencySweepGenerator generator);
-            // A relative EQ 6 dB down at 1 kHz (its levels in dB, the relative unit).
-            ((SteppedFrequencySweepContext)item.ContextRecord).Generator.Ampl.GenEqSettings.YUnit.Value = Unit.dB;
-            generator.EQSettings.SetEQTable(new[] { 100, 1000, 5000.0 }, new[] { 0, -6, 0.0 });
+            // A relative EQ 6 dB down at 1 kHz (a relative table's levels are in dB).
             generator.EQSettings.EQTableType = EQType.Relative;
+            generator.EQSettings.LevelUnit = "dB";
+            generator.EQSettings.SetEQTable(new[] { 100, 1000, 5000.0 }, new[] { 0, -6, 0.0 });
 
             item.Run();
 
@@ -304,9 +304,8 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             settings.Generator.Ampl.Amplitude[0].Value = 0.4;
             // A relative EQ 6 dB down at 1 kHz, flat below 200 Hz and above 5 kHz.
             GenEqSettingsKind eq = settings.Generator.Ampl.GenEqSettings;
-            eq.YUnit.Value = Unit.dB;
-            eq.Table.Value = new OmDataArray(new[] { 200, 1000, 5000.0 }, new[] { 0, -6, 0.0 });
             eq.EqType.Value = EQType.Relative;
+            eq.Table.Value = new OmDataArray(new[] { 200, 1000, 5000.0 }, new[] { 0, -6, 0.0 });
 
             item.Run();
 

@@ -169,19 +169,21 @@ namespace DalleVex.FenmeVio.UserModel.Generators
 
         /// <summary>
         /// The parsed file is taken to be in dB. It is sorted by frequency, converted from dB into
-        /// the current Y unit, and marked Relative, all in one commit.
+        /// the Y unit of a relative table (the current one where it is relative), and marked
+        /// Relative, all in one commit.
         /// </summary>
         public void ImportRelativeEqData(string fileName, bool invertData)
         {
             InvokeServices.DoInvoke(() =>
             {
+                Unit yUnit = _eqSettings.UnitFor(EQType.Relative);
                 var eqtable = IoEqSettings.ParseEqFile(fileName, XUnit, UnitReferences.Value, invertData);
                 OmManager.Instance.CommitMultipleChanges(new StatebaseChange[]
                 {
-                    new ScalarChange(_eqSettings.Table, OmDataArray.SortAscending(eqtable).ConvertArray(UnitReferences.Value, XUnit, XUnit, Unit.dB, YUnit)),
+                    new ScalarChange(_eqSettings.Table, OmDataArray.SortAscending(eqtable).ConvertArray(UnitReferences.Value, XUnit, XUnit, Unit.dB, yUnit)),
                     new ScalarChange(_eqSettings.EqType, EQType.Relative),
                     new ScalarChange(_eqSettings.XUnit, XUnit),
-                    new ScalarChange(_eqSettings.YUnit, YUnit),
+                    new ScalarChange(_eqSettings.YUnit, yUnit),
                 });
             });
         }

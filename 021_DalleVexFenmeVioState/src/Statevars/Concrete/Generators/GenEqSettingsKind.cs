@@ -33,6 +33,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             EqType.ValueChanged += (s, e) =>
             {
                 EnableTable.Value = EqType.Value != API.EQType.None;
+                YUnit.Value = UnitFor(EqType.Value);
                 OnValuesChanged();
             };
             XUnit.ValueChanged += (s, e) => OnValuesChanged();
@@ -82,6 +83,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public bool IncludeEqType(EQType type)
         {
             return type == API.EQType.None || type == API.EQType.Relative || type == API.EQType.Absolute;
+        }
+
+        /// <summary>
+        /// The unit a table of <paramref name="type"/> holds its levels in: the table's own where
+        /// it is of that type's unit family, else that type's (Relative: <see cref="YUnitRelative"/>,
+        /// Absolute: <see cref="YUnitAbsolute"/>); the table's own for None.
+        /// </summary>
+        public Unit UnitFor(EQType type)
+        {
+            Unit unit = type == API.EQType.Relative ? YUnitRelative.Value : type == API.EQType.Absolute ? YUnitAbsolute.Value : YUnit.Value;
+            return YUnit.Value.IsInSameFamily(unit) ? YUnit.Value : unit;
         }
 
         /// <summary>

@@ -63,10 +63,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
             if (EqCurveFiles.ParseEqFile == null)
                 throw new InvalidOperationException("The program has not set how EQ files are read.");
-            Unit xUnit = eqSettings.XUnit.Value;
+            Unit xUnit = eqSettings.XUnit.Value, yUnit = eqSettings.UnitFor(API.EQType.Relative);
             OmDataArray table = OmDataArray.SortAscending(EqCurveFiles.ParseEqFile(FilePath.Value, xUnit, unitRefs, Invert.Value))
-                .ConvertArray(unitRefs, xUnit, xUnit, Unit.dB, eqSettings.YUnit.Value);
-            ChangeBatch.Commit(new ScalarChange(eqSettings.Table, table), new ScalarChange(eqSettings.EqType, API.EQType.Relative));
+                .ConvertArray(unitRefs, xUnit, xUnit, Unit.dB, yUnit);
+            ChangeBatch.Commit(new ScalarChange(eqSettings.Table, table), new ScalarChange(eqSettings.YUnit, yUnit), new ScalarChange(eqSettings.EqType, API.EQType.Relative));
         }
     }
 }
