@@ -178,15 +178,15 @@ namespace DalleVex.API
         
         Absolute,
         // Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-        AbsoluteCurve,
         DirectUserValues,
-        eqNone,
         Frequency,
-        NoEq,
         OutputEQ,
-        RelativeCurve,
         Unspecified,
         Ushaped,
+        AbsoluteCurve = Absolute,
+        eqNone = None,
+        NoEq = None,
+        RelativeCurve = Relative,
     }
 
     /// <summary>
