@@ -94,23 +94,43 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         public void ASteppedFrequencySweepPlaysThroughTheSignalPathsOutputEq()
         {
             MeasurementContextItemProxy item = TableSweep(out _);
-            string file = Path.Combine(Path.GetTempPath(), "output-eq-" + Guid.NewGuid() + ".csv");
-            File.WriteAllText(file, "Eq\r\nCh1,Ch1\r\nX,Y\r\nHz,dB\r\n100,0\r\n1000,-6\r\n5000,0\r\n");
-            try
-            {
-                ((SteppedFrequencySweepContext)item.ContextRecord).SetupContext.LoadOutputEqFile(file, true, false, false, true);
-                item.Run();
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            RunThroughEqFile(item, (setup, file) => setup.LoadOutputEqFile(file, true, false, false, true));
 
             // The looped-back level at 1 kHz is 6 dB down; the gain is against the generator's level.
             double[] levels = Graph(item, MeasurementResultType.LevelVsFrequency).GetYValues(0, -1, "V");
             Assert.Equal(0.4, levels[0], 4);
             Assert.Equal(0.4 * Math.Pow(10, -6 / 20.0), levels[1], 4);
             Assert.Equal(-6, Graph(item, MeasurementResultType.GainVsFrequency).GetYValues(0, -1, "dB")[1], 3);
+        }
+
+        [Fact]
+        public void ASteppedFrequencySweepReadsEachInputChannelThroughItsInputEq()
+        {
+            MeasurementContextItemProxy item = TableSweep(out _);
+            RunThroughEqFile(item, (setup, file) => setup.LoadInputEqFile(file, setup.InputSettings[0].InputEq[0], true, false, false, true));
+
+            // The first channel reads 6 dB down at 1 kHz, the second (no curve) the level played.
+            AppendedGraphResultBase level = Graph(item, MeasurementResultType.LevelVsFrequency);
+            Assert.Equal(0.4, level.GetYValues(0, -1, "V")[0], 4);
+            Assert.Equal(0.4 * Math.Pow(10, -6 / 20.0), level.GetYValues(0, -1, "V")[1], 4);
+            Assert.Equal(-6, Graph(item, MeasurementResultType.GainVsFrequency).GetYValues(0, -1, "dB")[1], 3);
+            Assert.Equal(0.4, level.GetYValues(1, -1, "V")[1], 4);
+        }
+
+        /// <summary>Runs <paramref name="item"/> with an EQ curve 6 dB down at 1 kHz (flat at 100 Hz and 5 kHz) loaded from a file into its setup as <paramref name="load"/> loads it.</summary>
+        private static void RunThroughEqFile(MeasurementContextItemProxy item, Action<SignalPathSetupContext, string> load)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "eq-" + Guid.NewGuid() + ".csv");
+            File.WriteAllText(file, "Eq\r\nCh1,Ch1\r\nX,Y\r\nHz,dB\r\n100,0\r\n1000,-6\r\n5000,0\r\n");
+            try
+            {
+                load(((SteppedFrequencySweepContext)item.ContextRecord).SetupContext, file);
+                item.Run();
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]

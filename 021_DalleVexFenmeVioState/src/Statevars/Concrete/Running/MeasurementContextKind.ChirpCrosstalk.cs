@@ -42,7 +42,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 return null;
             bool driven = type == ChirpCrosstalkType.HighAccuracyOneChannelDriven;
             return Enumerable.Range(0, outputs.Length).Select(channel =>
-                OmManager.Instance.Acquire(outputs.Select((o, ch) => (ch == channel) == driven ? o : new double[o.Length]).ToArray(), rate, RunLength, InputChannelCount)).ToArray();
+                Acquire(outputs.Select((o, ch) => (ch == channel) == driven ? o : new double[o.Length]).ToArray(), rate, RunLength)).ToArray();
         }
 
         /// <summary>Whether <paramref name="result"/> is the one-channel-driven kind of a chirp's crosstalk result (else the undriven), and its source channel.</summary>

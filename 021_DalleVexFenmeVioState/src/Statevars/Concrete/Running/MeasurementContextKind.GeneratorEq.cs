@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Numerics;
 using DalleVex.API;
+using DalleVex.FenmeVio.State.Facade;
 using DalleVex.Om.Common;
 using DalleVex.Processing.Transforms;
 
@@ -10,7 +11,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// <summary>
     /// What a generator with an EQ (a stepped frequency sweep's, a chirp's) plays through it: its
     /// tone at the level the EQ gives at the tone's frequency, its chirp shaped by the curve; and
-    /// what every output plays through the signal path's output EQ.
+    /// what every output plays through the signal path's output EQ, and each input reads through
+    /// its input EQ.
     /// </summary>
     public abstract partial class MeasurementContextKind
     {
@@ -57,10 +59,38 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private double[][] ThroughOutputEq(double[][] outputs, double rate)
         {
             OmDataArray table = SetupContext?.OutputEqTable.Value;
+            return outputs.Select(o => o.Any(v => v != 0) ? ThroughCurve(table, o, rate) : o).ToArray();
+        }
+
+        /// <summary>
+        /// Plays <paramref name="outputs"/> (at <paramref name="rate"/>) and acquires <paramref name="length"/>
+        /// samples of the run's input (<paramref name="channels"/> channels, else <see cref="InputChannelCount"/>),
+        /// each channel as it reads through its curve of the signal path's input EQ
+        /// (<see cref="InputEqArrayKind"/>; the first channel's for every channel with TrackFirst),
+        /// as the output EQ passes an output on.
+        /// </summary>
+        private OmDataChannelCollection Acquire(double[][] outputs, double rate, int length, int channels = 0)
+        {
+            OmDataChannelCollection heard = OmManager.Instance.Acquire(outputs, rate, length, channels > 0 ? channels : InputChannelCount);
+            InputEqArrayKind eqs = SetupContext?.InputSettings[0].InputEq;
+            if (eqs == null)
+                return heard;
+            OmDataArray[] data = heard.GetData().Select((a, ch) => new OmDataArray(a.XValues.ToArray(),
+                ThroughCurve(eqs[eqs.TrackFirst.Value ? 0 : ch].EqTable.Value, a.YValues.ToArray(), rate))).ToArray();
+            return new OmDataChannelCollection(heard.ChannelNames, data, heard.XUnit, heard.YUnit, heard.EndTime, heard.LowFreqMark, heard.DataType);
+        }
+
+        /// <summary>
+        /// Samples through an EQ curve (<paramref name="table"/>, a ratio over frequency, read as
+        /// <see cref="EqCurveFiles.Over"/> reads a curve): times its ratio at each frequency but DC
+        /// (<see cref="Shaped"/>); as they are without a curve.
+        /// </summary>
+        private static double[] ThroughCurve(OmDataArray table, double[] samples, double rate)
+        {
             if (table == null || table.Length == 0)
-                return outputs;
+                return samples;
             Func<double, double> ratio = EqCurveFiles.Over(table.XValues.ToArray(), table.YValues.ToArray());
-            return outputs.Select(o => o.Any(v => v != 0) ? Shaped(o, rate, f => f == 0 ? 1 : ratio(f)) : o).ToArray();
+            return Shaped(samples, rate, f => f == 0 ? 1 : ratio(f));
         }
 
         /// <summary>Samples, taken as repeating (as the instrument plays them), each bin of their transform times <paramref name="gain"/> at its frequency (Hz, at <paramref name="rate"/>).</summary>

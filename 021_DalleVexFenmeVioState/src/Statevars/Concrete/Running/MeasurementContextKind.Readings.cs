@@ -118,7 +118,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
             double ratio = SecondReadingLevelRatio;
             OmDataChannelCollection second = double.IsNaN(ratio) || AnalyzingFiles ? null
-                : OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount).Select(c => c.Select(v => v * ratio).ToArray()).ToArray(), RunSampleRate, RunSampleCount, InputChannelCount);
+                : Acquire(GeneratorOutputs(RunSampleCount).Select(c => c.Select(v => v * ratio).ToArray()).ToArray(), RunSampleRate, RunSampleCount);
             for (int ch = 0; ch < signals.Length; ch++)
             {
                 int reference = ReferenceChannel(ch, result.ResultType.DataAxis);

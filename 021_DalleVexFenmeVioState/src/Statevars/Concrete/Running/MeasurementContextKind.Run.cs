@@ -376,7 +376,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     throw ApiExtensions.MakeException(APError.NoFileInputPathConfigured);
                 return ReadFiles(files);
             }
-            return OmManager.Instance.Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, sampleCount, channels > 0 ? channels : InputChannelCount);
+            return Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, sampleCount, channels);
         }
 
         /// <summary>

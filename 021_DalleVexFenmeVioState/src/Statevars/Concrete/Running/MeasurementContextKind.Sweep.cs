@@ -61,7 +61,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 return AcquireSweep(sweep, progress);
             double[][] outputs = RunOutputs(RunSampleCount, out double rate);
             _crosstalkAcquisitions = AcquireChirpCrosstalk(outputs, rate);
-            return OmManager.Instance.Acquire(outputs, rate, RunLength, InputChannelCount);
+            return Acquire(outputs, rate, RunLength);
         }
 
         /// <summary>The samples a run takes of each input (or of each file it analyzes): one chirp, the FFT's frames, the acquisition time set, or one reading.</summary>
@@ -177,7 +177,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 int length = Math.Max(1, (int)Math.Round(cycles * RunSampleRate / played));
                 level = RegulatedStepLevel(length, frequency) ?? level;
                 double[][] outputs = GeneratorOutputs(length, frequency, level, offset, jitterFrequency, jitterPeak);
-                steps.Add(new SweepStep(value, frequency, level, OmManager.Instance.Acquire(outputs, RunSampleRate, length, InputChannelCount)));
+                steps.Add(new SweepStep(value, frequency, level, Acquire(outputs, RunSampleRate, length)));
                 progress?.Invoke(50 * (i + 1) / points.Length, Name.Value);
             }
             _sweepSteps = steps;
