@@ -50,12 +50,13 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.All(level.GetYValues(1, -1, "V"), v => Assert.Equal(0.4 / Math.Sqrt(32), v, 6));
             Assert.All(XyResultRunTests.Graph(item, MeasurementResultType.GainVsFrequency).GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 6));
             Assert.All(XyResultRunTests.Graph(item, MeasurementResultType.PhaseVsFrequency).GetYValues(1, -1, "deg"), v => Assert.Equal(0, v, 6));
-            var tones = (MeterResult)item.GetMeasurement(true).ResultCollection[MeasurementResultType.ToneRmsLevelMeter];
-            Assert.All(tones.GetValues().GetValues("V"), v => Assert.Equal(0.4, v, 6));
+            // The tone meters read through the API's interfaces: the tones' rms, the highest tone, and TD+N against the tones.
+            var analyzer = (IMultitoneAnalyzerMeasurement)item.GetMeasurement(true);
+            Assert.All(analyzer.ToneRmsLevel.GetValues("V"), v => Assert.Equal(0.4, v, 6));
+            Assert.All(analyzer.MaximumToneLevel.GetValues("V"), v => Assert.Equal(0.4 / Math.Sqrt(32), v, 6));
             var deviation = (MeterResult)item.GetMeasurement(true).ResultCollection[MeasurementResultType.DeviationMeter];
             Assert.All(deviation.GetValues().GetValues("dB"), v => Assert.Equal(0, v, 6));
-            var tdn = (MeterResult)item.GetMeasurement(true).ResultCollection[MeasurementResultType.TdPlusNRatioMeter];
-            Assert.All(tdn.GetValues().GetValues("dB"), v => Assert.InRange(v, -400, -100));
+            Assert.All(analyzer.TotalDistortionPlusNoiseRatio.GetValues("dB"), v => Assert.InRange(v, -400, -100));
         }
     
         [Fact]

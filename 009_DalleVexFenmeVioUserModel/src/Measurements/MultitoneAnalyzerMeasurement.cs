@@ -673,7 +673,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         /// </summary>
         internal override ResultBase CreateResult(ResultKindBase resultKind, ResultParameters resultParams)
         {
-            if (resultKind.ResultType.Equals(MeasurementResultType.SignalToNoiseRatioMeter))
+            if (resultKind.ResultType.Equals(MeasurementResultType.SignalToNoiseRatioMeter) || resultKind.ResultType.Equals(MeasurementResultType.TdPlusNRatioMeter))
             {
                 return new RatioToneMeterResult(resultParams, (RatioToneMeterKind)resultKind);
             }
@@ -686,6 +686,11 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             if (resultKind.ResultType.Equals(MeasurementResultType.ToneInterchannelPhaseMeter))
             {
                 return new ToneMeterResult(resultParams, (ToneMeterKind)resultKind, true, false);
+            }
+
+            if (resultKind.ResultType.Equals(MeasurementResultType.ToneRmsLevelMeter) || resultKind.ResultType.Equals(MeasurementResultType.MaximumToneLevelMeter))
+            {
+                return new ToneMeterResult(resultParams, (ToneMeterKind)resultKind, false, true);
             }
 
             return base.CreateResult(resultKind, resultParams);
