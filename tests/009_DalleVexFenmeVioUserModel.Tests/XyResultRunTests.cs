@@ -628,6 +628,38 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheLoopedBackContinuousSweepAndLoudspeakerTestReadTheirFlatResponseAndImpulseOnTheGraphsTheirApisRead()
+        {
+            Func<MeasurementType, IMeasurement> run = type =>
+            {
+                MeasurementContextItemProxy item = MeterReadingTests.Add(type);
+                ChirpBaseSettingsKind settings = ((ChirpBaseMeasurementKind)item.ContextRecord).Settings;
+                settings.AutoSweepTime.Value = false;
+                settings.Duration.Value = 1;
+                item.Run();
+                return (IMeasurement)item.GetMeasurement(true);
+            };
+            Action<IXYGraph[], IXYGraph[], IXYGraph[]> flat = (relative, phase, distortion) =>
+            {
+                Assert.All(relative, graph => Assert.All(graph.GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 3)));
+                Assert.All(phase, graph => Assert.All(graph.GetYValues(0, -1, "deg"), v => Assert.Equal(0, v, 3)));
+                Assert.All(distortion, graph => Assert.All(graph.GetYValues(0, -1, "dB"), v => Assert.InRange(v, double.NegativeInfinity, -80)));
+            };
+
+            var sweep = (IContinuousSweepMeasurement)run(MeasurementType.ContinuousSweep);
+            Assert.Equal(new object[] { WeightingFilterType.SignalPath, MeasurementLowpassFilterType.SignalPath, MeasurementHighpassFilterType.SignalPath },
+                new object[] { sweep.NoiseWeighting, sweep.LowpassFilterType, sweep.HighpassFilterType });
+            flat(new IXYGraph[] { sweep.RelativeLevel }, new IXYGraph[] { sweep.Phase }, new IXYGraph[] { sweep.ThdRatio, sweep.DistortionProductRatio });
+            double[] impulse = sweep.ImpulseResponse.GetYValues(0, -1, "");
+            Assert.Equal(0, Array.IndexOf(impulse, impulse.Max()));
+
+            var speaker = (ILoudspeakerProductionTestMeasurement)run(MeasurementType.LoudspeakerProductionTest);
+            flat(new IXYGraph[] { speaker.RelativeLevel }, new IXYGraph[] { speaker.Phase }, new IXYGraph[] { speaker.ThdRatio, speaker.DistortionProductRatio });
+            Assert.All(speaker.HOHD.GetYValues(0, -1, ""), v => Assert.InRange(v, 0, 1e-4));
+            Assert.Equal(impulse, speaker.ImpulseResponse.GetYValues(0, -1, ""));
+        }
+
+        [Fact]
         public void AnAcousticResponsesDeviationIsReadOnItsResponseSmoothedOverTheFractionOfAnOctaveItSets()
         {
             // The chirp with its echo at half its level 1 ms later: a response of |1 + 0.5 e^-j2πf·1ms|, from 0.5 (-6.02 dB) to

@@ -55,7 +55,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
                 case TedsResultKind k: return new TedsTabularResult(k, resultParams);
                 case ThieleSmallResultKind k: return new ThieleSmallResult(resultParams, k);
                 case MetadataResultKind k: return new MetadataResult(resultParams, k);
-                case DataResultConfigKind k when k.ResultType.DataAxis == AxisDataType.InstantaneousLevel: return new TimeDomainMeasurementResult(resultParams, k);
+                case DataResultConfigKind k when k.ResultType.DataAxis == AxisDataType.InstantaneousLevel || k.ResultType.Equals(MeasurementResultType.ImpulseResponse): return new TimeDomainMeasurementResult(resultParams, k);
                 case DataResultConfigKind k: return new AppendedGraphResult(resultParams, k);
                 case DistortionResultKind k: return new HarmonicResult(resultParams, k);
 

@@ -111,9 +111,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
     }
 
     /// <summary>
-    /// Implements base class for time domain measurement result (an acquired waveform's graph too)
+    /// Implements base class for time domain measurement result (an acquired waveform's graph too, and a chirp's plain impulse response's)
     /// </summary>
-    class TimeDomainMeasurementResult : AppendedGraphResult, ITimeDomainXYGraph, IAcquiredWaveformGraph
+    class TimeDomainMeasurementResult : AppendedGraphResult, ITimeDomainXYGraph, IAcquiredWaveformGraph, IImpulseResponseGraph
     {
         private BoolSetting _interpolatedSetting;
 

@@ -111,12 +111,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             { Key(MeasurementType.MultitoneAnalyzer, MeasurementResultType.TdPlusNRatioMeter), (t, i) => new RatioToneMeterKind(t, i) },
             { Key(MeasurementType.MultitoneAnalyzer, MeasurementResultType.ToneRmsLevelMeter), (t, i) => new ToneMeterKind(t, i) },
             { Key(MeasurementType.MultitoneAnalyzer, MeasurementResultType.MaximumToneLevelMeter), (t, i) => new ToneMeterKind(t, i) },
-            { Key(MeasurementType.AcousticResponse, MeasurementResultType.RelativeLevelVsFrequency), (t, i) => new RelativeLevelResultKind(t, i) },
-            { Key(MeasurementType.AcousticResponse, MeasurementResultType.PhaseVsFrequency), (t, i) => new PhaseResultKind(t, i) },
-            { Key(MeasurementType.AcousticResponse, MeasurementResultType.ThdRatioVsFrequency), (t, i) => new ThdXyResultKind(t, i) },
-            { Key(MeasurementType.AcousticResponse, MeasurementResultType.ThdNRatioVsFrequency), (t, i) => new ThdXyResultKind(t, i) },
-            { Key(MeasurementType.AcousticResponse, MeasurementResultType.DistortionProductLevelVsFrequency), (t, i) => new DistortionProductResultKind(t, i) },
-            { Key(MeasurementType.AcousticResponse, MeasurementResultType.DistortionProductRatioVsFrequency), (t, i) => new DistortionProductResultKind(t, i) },
             { Key(MeasurementType.AcousticResponse, MeasurementResultType.RubAndBuzz), (t, i) => new RubAndBuzzResultKind(t, i) },
             { Key(MeasurementType.AcousticResponse, MeasurementResultType.RubAndBuzzCrestFactor), (t, i) => new RubAndBuzzResultKind(t, i) },
             { Key(MeasurementType.AcousticResponse, MeasurementResultType.RubAndBuzzPeakRatio), (t, i) => new RubAndBuzzResultKind(t, i) },
@@ -134,6 +128,25 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             { Key(MeasurementType.Iec60118ImdFrequencySweep, MeasurementResultType.DifferenceFrequencyDistortionIec), (t, i) => new DifferenceFrequencyDistortionXyResultKind(t, i) },
         };
 
+        /// <summary>
+        /// The results the chirp sweeps (the acoustic response, the continuous sweep, the loudspeaker
+        /// production test) keep in the kinds that their chirp's computation reads and their graphs are made of.
+        /// </summary>
+        private static readonly MeasurementType[] ChirpSweeps = { MeasurementType.AcousticResponse, MeasurementType.ContinuousSweep, MeasurementType.LoudspeakerProductionTest };
+
+        private static readonly Dictionary<string, Func<MeasurementResultType, int, ResultKindBase>> ChirpSweepKinds = new Dictionary<string, Func<MeasurementResultType, int, ResultKindBase>>
+        {
+            { MeasurementResultType.RelativeLevelVsFrequency.Name, (t, i) => new RelativeLevelResultKind(t, i) },
+            { MeasurementResultType.PhaseVsFrequency.Name, (t, i) => new PhaseResultKind(t, i) },
+            { MeasurementResultType.ThdRatioVsFrequency.Name, (t, i) => new ThdXyResultKind(t, i) },
+            { MeasurementResultType.ThdNRatioVsFrequency.Name, (t, i) => new ThdXyResultKind(t, i) },
+            { MeasurementResultType.DistortionProductLevelVsFrequency.Name, (t, i) => new DistortionProductResultKind(t, i) },
+            { MeasurementResultType.DistortionProductRatioVsFrequency.Name, (t, i) => new DistortionProductResultKind(t, i) },
+            { MeasurementResultType.HOHD.Name, (t, i) => new HohdRatioXyResultKind(t, i) },
+            { MeasurementResultType.ImpedanceMagnitude.Name, (t, i) => new ImpedanceResultKind(t, i) },
+            { MeasurementResultType.ImpedancePhase.Name, (t, i) => new ImpedanceResultKind(t, i) },
+        };
+
         private static Tuple<MeasurementType, string> Key(MeasurementType measurement, MeasurementResultType result)
         {
             return Tuple.Create(measurement, result.Name);
@@ -143,6 +156,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         public static ResultKindBase CreateResult(MeasurementType measurement, MeasurementResultType resultType, int inputIndex)
         {
             return OwnKinds.TryGetValue(Key(measurement, resultType), out Func<MeasurementResultType, int, ResultKindBase> make)
+                || ChirpSweeps.Contains(measurement) && ChirpSweepKinds.TryGetValue(resultType.Name, out make)
                 ? make(resultType, inputIndex)
                 : ResultsListKind.CreateResult(resultType, inputIndex);
         }

@@ -18,6 +18,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             : base(new ChirpBaseSettingsKind(isAcousticResponse, canMeasureImpedance, canMeasureAddedMass))
         {
             AddedMassImpedance = AddTransient(new CustomKind<Om.Common.OmDataArray>("AddedMassImpedance"));
+            AddMeasurementFilters();
         }
 
         public override NestedSweepSettingsKind NestedSweepSettings
