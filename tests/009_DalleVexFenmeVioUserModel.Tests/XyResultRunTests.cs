@@ -435,6 +435,30 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void TheImpedanceMeasurementsGraphsReadTheImpedanceOfItsSenseSetupThroughItsApi()
+        {
+            // The drive voltage on the first input at 0.4 V, the sense voltage on the second at 0.1 V, through a 2 Ω
+            // sense resistance: Z = 2 Ω · (0.4 / 0.1 - 1) = 6 Ω at every frequency, resistive.
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ImpedanceThieleSmall);
+            ChirpBaseSettingsKind settings = ((ImpedanceThieleSmallContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            settings.Generator.Ampl.TrackFirst.Value = false;
+            settings.Generator.Ampl.Amplitude[0].Value = 0.4;
+            settings.Generator.Ampl.Amplitude[1].Value = 0.1;
+            var measurement = (IImpedanceThieleSmallMeasurement)item.GetMeasurement(true);
+            measurement.ExternalSenseResistance = 2;
+
+            item.Run();
+
+            Assert.All(measurement.Magnitude.GetYValues(0, -1, "Ω"), v => Assert.Equal(6, v, 6));
+            Assert.All(measurement.Phase.GetYValues(0, -1, "deg"), v => Assert.Equal(0, v, 6));
+            Assert.All(measurement.Real.GetYValues(0, -1, ""), v => Assert.Equal(6, v, 6));
+            Assert.All(measurement.Imaginary.GetYValues(0, -1, ""), v => Assert.Equal(0, v, 6));
+        }
+
         /// <summary>Analyzes a 24-bit WAV file at 48 kHz of the channels given in place of the inputs.</summary>
         internal static BaseMeasurement AnalyzeFile(MeasurementContextItemProxy item, params double[][] channels)
         {
@@ -655,7 +679,9 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
             var speaker = (ILoudspeakerProductionTestMeasurement)run(MeasurementType.LoudspeakerProductionTest);
             flat(new IXYGraph[] { speaker.RelativeLevel }, new IXYGraph[] { speaker.Phase }, new IXYGraph[] { speaker.ThdRatio, speaker.DistortionProductRatio });
-            Assert.All(speaker.HOHD.GetYValues(0, -1, ""), v => Assert.InRange(v, 0, 1e-4));
+            double[] hohd = speaker.HOHD.GetYValues(0, -1, "X");
+            Assert.All(hohd, v => Assert.InRange(v, 0, 1e-4));
+            Assert.All(speaker.HOHD.GetYValues(0, -1, "dB").Zip(hohd, (db, ratio) => db - 20 * Math.Log10(ratio)), d => Assert.Equal(0, d, 6));
             Assert.Equal(impulse, speaker.ImpulseResponse.GetYValues(0, -1, ""));
         }
 

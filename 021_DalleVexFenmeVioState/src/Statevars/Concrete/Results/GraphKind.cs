@@ -117,6 +117,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
                 case AxisDataType.DimRatio:
                 case AxisDataType.HarmonicSumRatio:
                 case AxisDataType.TdPlusNRatio:
+                case AxisDataType.HOHD:
                 case AxisDataType.NoiseRatio:
                 case AxisDataType.Crosstalk:
                     return new AxisConfigKind(name, horizontal, axisName, Unit.dB, -140, 0);

@@ -130,9 +130,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// The results the chirp sweeps (the acoustic response, the continuous sweep, the loudspeaker
-        /// production test) keep in the kinds that their chirp's computation reads and their graphs are made of.
+        /// production test, the impedance measurement) keep in the kinds that their chirp's computation reads and their graphs are made of.
         /// </summary>
-        private static readonly MeasurementType[] ChirpSweeps = { MeasurementType.AcousticResponse, MeasurementType.ContinuousSweep, MeasurementType.LoudspeakerProductionTest };
+        private static readonly MeasurementType[] ChirpSweeps = { MeasurementType.AcousticResponse, MeasurementType.ContinuousSweep, MeasurementType.LoudspeakerProductionTest, MeasurementType.ImpedanceThieleSmall };
 
         private static readonly Dictionary<string, Func<MeasurementResultType, int, ResultKindBase>> ChirpSweepKinds = new Dictionary<string, Func<MeasurementResultType, int, ResultKindBase>>
         {
@@ -145,6 +145,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             { MeasurementResultType.HOHD.Name, (t, i) => new HohdRatioXyResultKind(t, i) },
             { MeasurementResultType.ImpedanceMagnitude.Name, (t, i) => new ImpedanceResultKind(t, i) },
             { MeasurementResultType.ImpedancePhase.Name, (t, i) => new ImpedanceResultKind(t, i) },
+            { MeasurementResultType.ImpedanceReal.Name, (t, i) => new ImpedanceResultKind(t, i) },
+            { MeasurementResultType.ImpedanceImaginary.Name, (t, i) => new ImpedanceResultKind(t, i) },
         };
 
         private static Tuple<MeasurementType, string> Key(MeasurementType measurement, MeasurementResultType result)
