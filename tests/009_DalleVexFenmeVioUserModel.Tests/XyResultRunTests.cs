@@ -117,15 +117,33 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal(0.4, level.GetYValues(1, -1, "V")[1], 4);
         }
 
-        /// <summary>Runs <paramref name="item"/> with an EQ curve 6 dB down at 1 kHz (flat at 100 Hz and 5 kHz) loaded from a file into its setup as <paramref name="load"/> loads it.</summary>
-        private static void RunThroughEqFile(MeasurementContextItemProxy item, Action<SignalPathSetupContext, string> load)
+        [Fact]
+        public void AnImpedanceMeasurementsAmplifierGainReadsThroughTheInputEq()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ImpedanceThieleSmall);
+            ChirpGeneratorKind chirp = ((ImpedanceThieleSmallContext)item.ContextRecord).Settings.Generator;
+            chirp.StartFreq.Value = 100;
+            chirp.StopFreq.Value = 10000;
+            var measurement = (ImpedanceThieleSmallMeasurement)item.GetMeasurement(true);
+            RunThroughEqFile(item, (setup, file) => setup.LoadInputEqFile(file, setup.InputSettings[0].InputEq[0], true, false, false, true),
+                measurement.MeasurementSettings.MeasureCorrectionCurve);
+
+            // The stepped sine's 31 points from 100 Hz to 10 kHz: the correction channel's gain 6 dB down at 1 kHz, flat at the ends.
+            double[] gains = measurement.ImpedanceSettings.AmplifierSettings.GraphKind.GetGain(null, true).YValues.ToArray();
+            Assert.Equal(1, gains[0], 3);
+            Assert.Equal(Math.Pow(10, -6 / 20.0), gains[15], 3);
+            Assert.Equal(1, gains[30], 3);
+        }
+
+        /// <summary>Runs <paramref name="item"/> (or <paramref name="run"/>) with an EQ curve 6 dB down at 1 kHz (flat at 100 Hz and 5 kHz) loaded from a file into its setup as <paramref name="load"/> loads it.</summary>
+        private static void RunThroughEqFile(MeasurementContextItemProxy item, Action<SignalPathSetupContext, string> load, Action run = null)
         {
             string file = Path.Combine(Path.GetTempPath(), "eq-" + Guid.NewGuid() + ".csv");
             File.WriteAllText(file, "Eq\r\nCh1,Ch1\r\nX,Y\r\nHz,dB\r\n100,0\r\n1000,-6\r\n5000,0\r\n");
             try
             {
-                load(((SteppedFrequencySweepContext)item.ContextRecord).SetupContext, file);
-                item.Run();
+                load(item.ContextRecord.SetupContext, file);
+                (run ?? item.Run)();
             }
             finally
             {

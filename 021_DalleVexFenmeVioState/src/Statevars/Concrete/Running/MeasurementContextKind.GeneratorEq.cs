@@ -69,10 +69,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// (<see cref="InputEqArrayKind"/>; the first channel's for every channel with TrackFirst),
         /// as the output EQ passes an output on.
         /// </summary>
-        private OmDataChannelCollection Acquire(double[][] outputs, double rate, int length, int channels = 0)
+        private OmDataChannelCollection Acquire(double[][] outputs, double rate, int length, int channels = 0) =>
+            Acquire(SetupContext, outputs, rate, length, channels > 0 ? channels : InputChannelCount);
+
+        /// <summary>
+        /// Plays <paramref name="outputs"/> and acquires <paramref name="length"/> samples of
+        /// <paramref name="channels"/> inputs (one per output when 0), each read through its curve
+        /// of <paramref name="setup"/>'s input EQ, as a run acquires (a step's or a stepped probe's).
+        /// </summary>
+        internal static OmDataChannelCollection Acquire(SignalPathSetupContext setup, double[][] outputs, double rate, int length, int channels = 0)
         {
-            OmDataChannelCollection heard = OmManager.Instance.Acquire(outputs, rate, length, channels > 0 ? channels : InputChannelCount);
-            InputEqArrayKind eqs = SetupContext?.InputSettings[0].InputEq;
+            OmDataChannelCollection heard = OmManager.Instance.Acquire(outputs, rate, length, channels);
+            InputEqArrayKind eqs = setup?.InputSettings[0].InputEq;
             if (eqs == null)
                 return heard;
             OmDataArray[] data = heard.GetData().Select((a, ch) => new OmDataArray(a.XValues.ToArray(),

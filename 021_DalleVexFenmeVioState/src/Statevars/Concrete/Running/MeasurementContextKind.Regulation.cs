@@ -66,7 +66,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             regulation.Regulate(level =>
             {
                 found = level;
-                OmDataChannelCollection input = OmManager.Instance.Acquire(GeneratorOutputs(length, frequency, level), RunSampleRate, length, InputChannelCount);
+                OmDataChannelCollection input = Acquire(GeneratorOutputs(length, frequency, level), RunSampleRate, length);
                 return TargetReading(regulation, input, frequency, level);
             }, null);
             return found;

@@ -24,9 +24,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The ratio (magnitude, phase in degrees) of <paramref name="numeratorChannel"/> to
         /// <paramref name="denominatorChannel"/> at each frequency; a negative denominator channel
-        /// compares with the sine played.
+        /// compares with the sine played. The inputs read through <paramref name="setup"/>'s input EQ.
         /// </summary>
-        public static void Measure(double[] frequencies, double sampleRate, double peak, int outputs, int numeratorChannel, int denominatorChannel,
+        public static void Measure(SignalPathSetupContext setup, double[] frequencies, double sampleRate, double peak, int outputs, int numeratorChannel, int denominatorChannel,
             MeasurementProgressEventHandler progress, out double[] magnitudes, out double[] phases)
         {
             if (OmManager.Instance == null)
@@ -43,7 +43,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 var outs = new double[Math.Max(1, outputs)][];
                 for (int ch = 0; ch < outs.Length; ch++)
                     outs[ch] = sine;
-                OmDataChannelCollection heard = OmManager.Instance.Acquire(outs, sampleRate, samples);
+                OmDataChannelCollection heard = MeasurementContextKind.Acquire(setup, outs, sampleRate, samples);
                 Correlate(Channel(heard, numeratorChannel), f, sampleRate, out double yr, out double yi);
                 double xr, xi;
                 if (denominatorChannel < 0)
