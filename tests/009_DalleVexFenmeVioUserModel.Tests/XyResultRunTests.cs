@@ -473,8 +473,32 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
             Assert.All(measurement.Magnitude.GetYValues(0, -1, "Ω"), v => Assert.Equal(6, v, 6));
             Assert.All(measurement.Phase.GetYValues(0, -1, "deg"), v => Assert.Equal(0, v, 6));
-            Assert.All(measurement.Real.GetYValues(0, -1, ""), v => Assert.Equal(6, v, 6));
-            Assert.All(measurement.Imaginary.GetYValues(0, -1, ""), v => Assert.Equal(0, v, 6));
+            Assert.All(measurement.Real.GetYValues(0, -1, "Ω"), v => Assert.Equal(6, v, 6));
+            Assert.All(measurement.Imaginary.GetYValues(0, -1, "Ω"), v => Assert.Equal(0, v, 6));
+            Assert.All(new[] { measurement.Magnitude, measurement.Real, measurement.Imaginary }, graph => Assert.Equal("Ω", graph.YAxis.Unit));
+        }
+
+        [Fact]
+        public void TheLoudspeakerTestsHohdIsCalculatedAsItsApiSets()
+        {
+            // y = x + 1.6·x² of the chirp x at peak 0.5: its second harmonic is 1.6·0.5²/2 = 0.2 peak, 40 % of the
+            // fundamental (IEEE), 0.4 / √(1 + 0.4²) of the fundamental and harmonic together (IEC).
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.LoudspeakerProductionTest);
+            ChirpBaseSettingsKind settings = ((ChirpBaseMeasurementKind)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            double[] distorted = settings.Generator.MakeChirp(1, 0.5).Select(x => x + 1.6 * x * x).ToArray();
+            IHighOrderHarmonicDistortionXyGraph hohd = ((ILoudspeakerProductionTestMeasurement)item.GetMeasurement(true)).HOHD;
+
+            hohd.Calculation = DistortionRatioCalculation.IEEE;
+            AnalyzeFile(item, distorted);
+            double[] ieee = hohd.GetYValues(0, -1, "%");
+            hohd.Calculation = DistortionRatioCalculation.IEC;
+            AnalyzeFile(item, distorted);
+
+            Assert.NotEmpty(ieee);
+            Assert.All(ieee, v => Assert.InRange(v, 39.5, 40.5));
+            Assert.All(hohd.GetYValues(0, -1, "%").Zip(ieee, (iec, r) => iec - r / Math.Sqrt(1 + r * r / 1e4)), d => Assert.Equal(0, d, 3));
         }
 
         /// <summary>Analyzes a 24-bit WAV file at 48 kHz of the channels given in place of the inputs.</summary>

@@ -144,6 +144,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
                 case AxisDataType.JitterLevelUi:
                     return new AxisConfigKind(name, horizontal, axisName, Unit.Ui, 0, 1);
                 case AxisDataType.ImpedanceMagnitude:
+                case AxisDataType.ImpedanceReal:
+                case AxisDataType.ImpedanceImaginary:
                 case AxisDataType.DcxOhms:
                     return new AxisConfigKind(name, horizontal, axisName, Unit.Ohms, 0, 100);
                 case AxisDataType.DcxVolts:

@@ -41,6 +41,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results
                 case AxisDataType.DistortionProductRatio:
                 case AxisDataType.HarmonicSumRatio:
                 case AxisDataType.TdPlusNRatio:
+                case AxisDataType.HOHD:
                     return true;
                 default:
                     return false;
