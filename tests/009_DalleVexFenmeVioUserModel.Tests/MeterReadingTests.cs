@@ -314,5 +314,25 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal(Math.Sqrt(0.005 * 0.005 + 0.0005 * 0.0005), Reading(thdN, MeasurementResultType.ThdNLevelMeter, "V"), 4);
             Assert.Equal(1.0, Reading(thdN, MeasurementResultType.ThdNRatioMeter, "%"), 1);
         }
-    }
+    
+        [Fact]
+        public void ALevelReadingSettlesOnTheLevelTheSignalSettlesTo()
+        {
+            // A 1 kHz sine falling from 0.6 V to 0.2 V (time constant 50 ms) over a 1 s file. Settled as the
+            // measurement's flat 1 % settling sets, readings of 0.1 s from 20 ms on follow the file until two in
+            // a row agree within 1 %: the fourth, from 0.32 s, at 0.2003 V. Unsettled, the first 0.1 s reads 0.385 V.
+            Func<double, double> sine = Sine(1, 1000);
+            WriteWave(_file, Rate, 48000, t => (0.2 + 0.4 * Math.Exp(-t / 0.05)) * sine(t));
+            BaseMeasurement measurement = Add(MeasurementType.LevelAndGain).GetMeasurement(true);
+            measurement.AnalyzeFileSettings.CommitChanges(new[] { _file }, FileAnalysisSampleRateMode.UseRatesFromFiles, Rate);
+
+            measurement.AnalyzeFiles();
+            Assert.Equal(0.2003, Reading(measurement, MeasurementResultType.LevelMeter, "V"), 4);
+
+            foreach (SettlingParameters settling in measurement.SettlingParameters.ToArray())
+                settling.Enabled = false;
+            measurement.AnalyzeFiles();
+            Assert.Equal(0.3853, Reading(measurement, MeasurementResultType.LevelMeter, "V"), 4);
+        }
+}
 }

@@ -354,7 +354,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     double[] recent = history.Skip(history.Count - points).Select(r => r[i]).ToArray();
                     double mean = recent.Average();
                     bool belowFloor = recent.All(v => Math.Abs(v) <= p.Floor.Value);
-                    bool within = recent.Max() - recent.Min() <= Math.Abs(mean) * p.Tolerance.Value / 100;
+                    bool within = MeasurementContextKind.Agree(recent, p.Tolerance.Value, false);
                     states[i] = belowFloor || within ? SettlerState.Settled : SettlerState.NotSettled;
                     if (p.SettlingType.Value == SettlingAlgorithmEx.Average)
                         readings[i] = mean;

@@ -86,7 +86,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             AnalyzingFiles = true;
             try
             {
-                Run(progress, () => ReadSweepFiles(files) ?? ReadFiles(files));
+                Run(progress, () => ReadSweepFiles(files) ?? SettledFiles(files));
             }
             finally
             {

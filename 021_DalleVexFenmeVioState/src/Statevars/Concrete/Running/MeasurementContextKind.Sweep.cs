@@ -61,7 +61,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 return AcquireSweep(sweep, progress);
             double[][] outputs = RunOutputs(RunSampleCount, out double rate);
             _crosstalkAcquisitions = AcquireChirpCrosstalk(outputs, rate);
-            return Acquire(outputs, rate, RunLength);
+            return SettledAcquire(outputs, rate, RunLength);
         }
 
         /// <summary>The samples a run takes of each input (or of each file it analyzes): one chirp, the FFT's frames, the acquisition time set, or one reading.</summary>
@@ -177,7 +177,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 int length = Math.Max(1, (int)Math.Round(cycles * RunSampleRate / played));
                 level = RegulatedStepLevel(length, frequency) ?? level;
                 double[][] outputs = GeneratorOutputs(length, frequency, level, offset, jitterFrequency, jitterPeak);
-                steps.Add(new SweepStep(value, frequency, level, Acquire(outputs, RunSampleRate, length)));
+                steps.Add(new SweepStep(value, frequency, level, SettledAcquire(outputs, RunSampleRate, length, played, frequency, level)));
                 progress?.Invoke(50 * (i + 1) / points.Length, Name.Value);
             }
             _sweepSteps = steps;
@@ -198,8 +198,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (table == null)
                 return null;
             OmDataChannelCollection all = ReadFiles(files, int.MaxValue);
-            double[][] time = Enumerable.Range(0, all.ChannelCount).Select(ch => all[ch].XValues.ToArray()).ToArray();
-            double rate = time[0].Length > 1 ? 1 / (time[0][1] - time[0][0]) : RunSampleRate;
+            double[] time = all[0].XValues.Take(2).ToArray();
+            double rate = time.Length > 1 ? 1 / (time[1] - time[0]) : RunSampleRate;
             double start = table.UsingPilotTone ? table.PilotFrequencyDuration : 0;
             var steps = new List<SweepStep>();
             for (int i = 0; i < table.RealToneFrequency.Length; i++)
@@ -207,8 +207,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 double frequency = table.RealToneFrequency[i], duration = table.RealToneFrequencyDuration[i];
                 int cycles = Math.Max(1, (int)Math.Round(frequency * Math.Min(RunSampleCount / RunSampleRate, duration / 2)));
                 int length = (int)Math.Round(cycles * rate / frequency), first = (int)Math.Round((start + duration / 2) * rate) - length / 2;
-                OmDataArray[] arrays = Enumerable.Range(0, all.ChannelCount).Select(ch => new OmDataArray(time[ch].Skip(first).Take(length).ToArray(), all[ch].YValues.Skip(first).Take(length).ToArray())).ToArray();
-                steps.Add(new SweepStep(frequency, null, null, new OmDataChannelCollection(all.ChannelNames, arrays, all.XUnit, all.YUnit, all.EndTime, double.NaN, DataType.Input)));
+                steps.Add(new SweepStep(frequency, null, null, Block(all, first, length)));
                 start += duration;
             }
             if (steps.Count == 0)
