@@ -158,13 +158,20 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal(-6.02, Reading(levelRatio, MeasurementResultType.LevelRatioMeter, "dB", 1), 2);
         }
 
-        [Fact]
-        public void OnADigitalSignalPathTheMetersReadTheLevelsInFullScale()
+        /// <summary>A measurement of <paramref name="type"/> added from the menu, its signal path's output and input digital.</summary>
+        internal static MeasurementContextItemProxy AddOnDigitalPath(MeasurementType type)
         {
-            MeasurementContextItemProxy item = Add(MeasurementType.LevelAndGain);
+            MeasurementContextItemProxy item = Add(type);
             SignalPathSetupContext setup = item.ContextRecord.SetupContext;
             setup.OutputConnector.Value = OutputConnectorType.DigitalUnbalanced;
             setup.InputSettings[0].InputConnector.Value = InputConnectorType.DigitalUnbalanced;
+            return item;
+        }
+
+        [Fact]
+        public void OnADigitalSignalPathTheMetersReadTheLevelsInFullScale()
+        {
+            MeasurementContextItemProxy item = AddOnDigitalPath(MeasurementType.LevelAndGain);
             var generator = ((LevelAndGainContext)item.ContextRecord).Generator;
             generator.On.Value = true;
             generator.Ampl.Amplitude[0].Value = 0.5;
@@ -174,6 +181,45 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal("FS", ((MeterResult)measurement.ResultCollection[MeasurementResultType.LevelMeter]).Unit);
             Assert.Equal(-6.02, Reading(measurement, MeasurementResultType.LevelMeter, "dBFS"), 2);
             Assert.Equal(0.707, Reading(measurement, MeasurementResultType.PeakLevelMeter, "FS", 1), 3);
+        }
+
+        [Fact]
+        public void OnADigitalSignalPathSweepsSpectraAndWaveformsShowTheirLevelsInFullScale()
+        {
+            MeasurementContextItemProxy sweep = AddOnDigitalPath(MeasurementType.SteppedLevelSweep);
+            var context = (SteppedLevelSweepContext)sweep.ContextRecord;
+            context.SweepParams.Points.Value = 4;
+            context.Generator.On.Value = true;
+            sweep.Run();
+            // The generator's steps and the levels looped back, both in FS.
+            AppendedGraphResultBase level = XyResultRunTests.Graph(sweep, MeasurementResultType.LevelVsGeneratorLevel);
+            Assert.Equal(new[] { -60, -40, -20, 0.0 }, level.GetXValues(0, -1, "dBFS").Select(v => Math.Round(v, 6)));
+            Assert.Equal(new[] { 0.001, 0.01, 0.1, 1 }, level.GetYValues(0, -1, "FS").Select(v => Math.Round(v, 6)));
+
+            MeasurementContextItemProxy analyzer = AddOnDigitalPath(MeasurementType.SignalAnalyzer);
+            var signalAnalyzer = (SignalAnalyzerContext)analyzer.ContextRecord;
+            signalAnalyzer.Settings.FftLength.Value = 48000;
+            signalAnalyzer.Generator.On.Value = true;
+            signalAnalyzer.Generator.Ampl.Amplitude[0].Value = 0.5;
+            analyzer.Run();
+            Assert.Equal(-6.02, XyResultRunTests.Graph(analyzer, MeasurementResultType.FFTSpectrum).GetYValues(0, -1, "dBFS").Max(), 2);
+            Assert.Equal(0.707, XyResultRunTests.Graph(analyzer, MeasurementResultType.Scope).GetYValues(0, -1, "FS").Max(), 3);
+        }
+
+        [Fact]
+        public void TheSampleRateMeterOfADigitalInputReadsTheRateItsFrequencyScalingSets()
+        {
+            MeasurementContextItemProxy item = AddOnDigitalPath(MeasurementType.SampleRate);
+            SignalPathSetupContext setup = item.ContextRecord.SetupContext;
+            // By the input's rate: the rate of the stream the digital output sends.
+            setup.OutputSampleRate.Value = 96000;
+            item.Run();
+            Assert.Equal(96000, Reading(item.GetMeasurement(true), MeasurementResultType.SampleRateMeter, "Hz"));
+
+            setup.InputFrequencyScalingType.Value = InputFrequencyScalingType.FixedRate;
+            setup.FixedInputSampleRate.Value = 44100;
+            item.Run();
+            Assert.Equal(44100, Reading(item.GetMeasurement(true), MeasurementResultType.SampleRateMeter, "Hz"));
         }
 
         [Fact]

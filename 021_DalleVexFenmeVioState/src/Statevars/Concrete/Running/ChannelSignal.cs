@@ -37,6 +37,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         public double SampleRate { get; }
 
+        /// <summary>The sample rate the input reports (a digital input's, as the signal path sets it); NaN: <see cref="SampleRate"/>.</summary>
+        public double InputSampleRate { get; set; } = double.NaN;
+
         /// <summary>The level (V rms) the measurement's generator plays on the output of this channel; NaN where it plays none.</summary>
         public double GeneratorLevel { get; set; } = double.NaN;
 
@@ -118,7 +121,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     return Fit.Frequency;
                 case AxisDataType.SampleRate:
                 case AxisDataType.InputSampleRate:
-                    return SampleRate;
+                    return double.IsNaN(InputSampleRate) ? SampleRate : InputSampleRate;
                 case AxisDataType.GeneratorLevel:
                     return GeneratorLevel;
                 case AxisDataType.Gain:

@@ -75,7 +75,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// Plays <paramref name="outputs"/> and acquires <paramref name="length"/> samples of
         /// <paramref name="channels"/> inputs (one per output when 0), each read through its curve
-        /// of <paramref name="setup"/>'s input EQ, as a run acquires (a step's or a stepped probe's).
+        /// of <paramref name="setup"/>'s input EQ, as a run acquires (a step's or a stepped probe's),
+        /// in the level unit of the input's domain (FS from a digital input).
         /// </summary>
         internal static OmDataChannelCollection Acquire(SignalPathSetupContext setup, double[][] outputs, double rate, int length, int channels = 0)
         {
@@ -85,7 +86,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 return heard;
             OmDataArray[] data = heard.GetData().Select((a, ch) => new OmDataArray(a.XValues.ToArray(),
                 ThroughCurve(eqs[eqs.TrackFirst.Value ? 0 : ch].EqTable.Value, a.YValues.ToArray(), rate))).ToArray();
-            return new OmDataChannelCollection(heard.ChannelNames, data, heard.XUnit, heard.YUnit, heard.EndTime, heard.LowFreqMark, heard.DataType);
+            return new OmDataChannelCollection(heard.ChannelNames, data, heard.XUnit, DomainUnit(setup, AxisDataType.Level, 0).Value, heard.EndTime, heard.LowFreqMark, heard.DataType);
         }
 
         /// <summary>

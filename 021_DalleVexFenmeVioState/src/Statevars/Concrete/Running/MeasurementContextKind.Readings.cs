@@ -61,11 +61,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The base unit of a result's readings: of the signal path's input domain where the measurement has a signal path.</summary>
         protected Unit ReadingUnit(ResultKindBase result)
         {
-            SignalPathSetupContext setup = SetupContext;
-            if (setup == null)
-                return result.Graph.DataAxis.DisplayUnit.Value.GetBaseUnit();
-            return setup.GetAxisDataBaseUnit(result.ResultType.DataAxis, setup.InputSettings[result.InputIndex].NumTraces.Value,
-                setup.InputSettings[result.InputIndex].InputDomain.Value, setup.OutputDomain.Value);
+            return DomainUnit(SetupContext, result.ResultType.DataAxis, result.InputIndex) ?? result.Graph.DataAxis.DisplayUnit.Value.GetBaseUnit();
         }
 
         /// <summary>
@@ -74,7 +70,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// while files are analyzed), the output's gain reference, the band and weighting of the
         /// measurement (or of its signal path), the harmonics and ratio calculation (IEC, IEEE) the
         /// result chooses, the channel the reading is against (<see cref="ReferenceChannel"/>), and
-        /// the AC signal of the supply a power supply rejection reading is against (<see cref="SupplyRipple"/>).
+        /// the AC signal of the supply a power supply rejection reading is against (<see cref="SupplyRipple"/>),
+        /// and for a sample rate reading the rate a digital input reports (<see cref="SignalPathSetupContext.DigitalInputSampleRate"/>).
         /// </summary>
         protected internal virtual ChannelSignal[] ReadingSignals(OmDataChannelCollection input, ResultKindBase result)
         {
@@ -84,12 +81,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             bool[] harmonics = Harmonics(result);
             DistortionRatioCalculation? calculation = (result as ThdXyResultKind)?.Calculation.Value ?? (result as DistortionProductResultKind)?.Calculation.Value;
             var signals = new ChannelSignal[input.ChannelCount];
+            AxisDataType axis = result.ResultType.DataAxis;
+            double inputRate = !AnalyzingFiles && (axis == AxisDataType.SampleRate || axis == AxisDataType.InputSampleRate) ? SetupContext?.DigitalInputSampleRate() ?? double.NaN : double.NaN;
             for (int ch = 0; ch < signals.Length; ch++)
             {
                 double[] time = input[ch].XValues.ToArray();
                 double rate = time.Length > 1 ? 1 / (time[1] - time[0]) : RunSampleRate;
                 var signal = new ChannelSignal(input[ch].YValues.ToArray(), rate)
                 {
+                    InputSampleRate = inputRate,
                     GainReference = SetupContext?.References.AnalogOutput.dBrG.Value ?? double.NaN,
                     HighpassFrequency = HighpassFrequency(inputSettings),
                     LowpassFrequency = LowpassFrequency(inputSettings),

@@ -176,13 +176,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return stimulus != null ? ThroughOutputEq(StimulusOutputs((GeneratorKind)chirp?.Generator ?? RunGenerator, stimulus), rate) : GeneratorOutputs(length);
         }
 
-        /// <summary>What the run played on each output over the run's length, as a measured data set (the reference waveform).</summary>
-        private OmDataChannelCollection PlayedWaveform(OmDataChannelCollection input, int index)
+        /// <summary>What the run played on each output over the run's length, as a measured data set (the reference waveform), in the level unit of the output's domain.</summary>
+        private OmDataChannelCollection PlayedWaveform(ResultKindBase result, OmDataChannelCollection input, int index)
         {
             double[][] outputs = RunOutputs(RunLength, out double rate);
             double[] time = Enumerable.Range(0, outputs.Select(o => o.Length).DefaultIfEmpty(0).Max()).Select(i => i / rate).ToArray();
             return new OmDataChannelCollection(outputs.Select((o, ch) => "Ch" + (ch + 1)).ToArray(), outputs.Select(o => new OmDataArray(time.Take(o.Length).ToArray(), o)).ToArray(),
-                input.XUnit, input.YUnit, input.EndTime, input.LowFreqMark, DataType.Measured) { DataIndex = index };
+                input.XUnit, AxisUnit(result, false), input.EndTime, input.LowFreqMark, DataType.Measured) { DataIndex = index };
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (overTime && type.DataAxis == AxisDataType.InstantaneousLevel)
                 return IsCrosstalkWaveform(type) ? Appended(CrosstalkWaveform(result, input, index), held) : Waveform(input, held, index);
             if (overTime && type.DataAxis == AxisDataType.InstantaneousOutputLevel)
-                return AnalyzingFiles ? null : Appended(PlayedWaveform(input, index), held);
+                return AnalyzingFiles ? null : Appended(PlayedWaveform(result, input, index), held);
             return Appended(ComputeSweep(result, index) ?? ComputeChirp(result, input, index) ?? ComputeSpectrum(result, input, index) ?? StimulusCorrelation(result, input, index), held);
         }
 

@@ -91,12 +91,6 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return (GetChild("Settings") as AcquisitionTimingSettingsKind)?.AcquisitionTime.Value ?? 0; }
         }
 
-        /// <summary>The base unit of the unit a result's graph shows on its X or data axis, which its XY data is held in.</summary>
-        private static Unit AxisUnit(ResultKindBase result, bool ofXAxis)
-        {
-            return (ofXAxis ? result.Graph.XAxis : result.Graph.DataAxis).DisplayUnit.Value.GetBaseUnit();
-        }
-
         /// <summary>Lets go of what a run acquired and worked out once its results are stored.</summary>
         private void EndRun()
         {

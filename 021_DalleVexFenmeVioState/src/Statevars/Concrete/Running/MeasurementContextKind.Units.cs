@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using DalleVex.API;
 using DalleVex.Core;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Axis;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
@@ -42,6 +43,33 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     break;
             }
             return new[] { DomainUnitChange(result.Graph.XAxis, x), DomainUnitChange(result.Graph.DataAxis, y) }.Where(c => c != null);
+        }
+
+        /// <summary>The base unit of a reading of <paramref name="axis"/> on an input of a run's signal path (<see cref="SignalPathSetupContext.GetAxisDataBaseUnit"/>); null without a signal path.</summary>
+        private static Unit? DomainUnit(SignalPathSetupContext setup, AxisDataType axis, int inputIndex)
+        {
+            return setup?.GetAxisDataBaseUnit(axis, setup.InputSettings[inputIndex].NumTraces.Value, setup.InputSettings[inputIndex].InputDomain.Value, setup.OutputDomain.Value);
+        }
+
+        /// <summary>
+        /// The base unit a result's XY data is held in on its X or data axis: that of the unit its
+        /// graph shows, but a level's of the domain it is read in: a level a meter reads in the
+        /// meter's unit (<see cref="DomainUnit"/>: a generator level in the output's domain), and
+        /// another level of the signal shown in V or FS (an instantaneous or FFT level, a measured
+        /// level) in the input's domain, one played (instantaneous output level, generator offset)
+        /// in the output's.
+        /// </summary>
+        private Unit AxisUnit(ResultKindBase result, bool ofXAxis)
+        {
+            Unit shown = (ofXAxis ? result.Graph.XAxis : result.Graph.DataAxis).DisplayUnit.Value.GetBaseUnit();
+            AxisDataType axis = ofXAxis ? result.ResultType.XAxis : result.ResultType.DataAxis;
+            Unit? read = DomainUnit(SetupContext, axis, result.InputIndex);
+            if (read == null || !DomainLevelUnits.Contains(shown))
+                return shown;
+            if (DomainLevelUnits.Contains(read.Value))
+                return read.Value;
+            bool played = axis == AxisDataType.InstantaneousOutputLevel || axis == AxisDataType.GeneratorOffset;
+            return shown == Unit.Volts || shown == Unit.FS ? DomainUnit(SetupContext, played ? AxisDataType.GeneratorLevel : AxisDataType.Level, result.InputIndex).Value : shown;
         }
 
         private static StatebaseChange DomainUnitChange(AxisConfigKind axis, Unit? dataUnit)

@@ -45,6 +45,23 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 : input.IsInputDigital.Value ? InputType.Digital : InputType.Analog, time);
         }
 
+        /// <summary>
+        /// The sample rate (Hz) of the first input where it is digital, as its frequency scaling
+        /// sets it: the rate of the stream it receives (<see cref="ReadDigitalMetadata"/>, NaN
+        /// while it receives none), the output's sample rate or the fixed rate set; NaN for an
+        /// input that is not digital.
+        /// </summary>
+        internal double DigitalInputSampleRate()
+        {
+            if (!InputSettings[0].IsInputDigital.Value)
+                return double.NaN;
+            if (InputFrequencyScalingType.Value == API.InputFrequencyScalingType.OutputSampleRate)
+                return OutputSampleRate.Value;
+            if (InputFrequencyScalingType.Value == API.InputFrequencyScalingType.FixedRate)
+                return FixedInputSampleRate.Value;
+            return System.Convert.ToDouble(ReadDigitalMetadata(0)[MetadataField.MeasuredSampleRate] ?? double.NaN);
+        }
+
         private void UpdateProfessionalMode()
         {
             byte[] status = SpdifOutput.CBytesA.Value;
