@@ -694,6 +694,31 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheLoopedBackAcousticResponseReadsThePlayedLevelAndCleanDistortionOnItsLevelAndDistortionGraph()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.AcousticResponse);
+            ChirpBaseSettingsKind settings = ((AcousticResponseContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            item.Run();
+
+            IXYDistortionGraph graph = ((IAcousticResponseMeasurement)item.GetMeasurement(true)).LevelAndDistortion;
+            IXyDistortionValues values = graph.GetValues(SourceDataType.Measured, 1);
+            double level = settings.Generator.Ampl.LevelOf(0);
+            Assert.Equal(2, graph.ChannelCount);
+            foreach (InputChannelIndex ch in new[] { InputChannelIndex.Ch1, InputChannelIndex.Ch2 })
+            {
+                Assert.All(graph.GetHarmonicYValues(ch, DistortionHarmonicIndex.Fundamental, "V"), v => Assert.Equal(level, v, 3));
+                foreach (DistortionHarmonicIndex harmonic in new[] { DistortionHarmonicIndex.H2, DistortionHarmonicIndex.H3, DistortionHarmonicIndex.Total })
+                {
+                    double[] distortion = values.GetYValues(ch, harmonic, "V");
+                    Assert.NotEmpty(distortion);
+                    Assert.All(distortion, v => Assert.InRange(v, 0, level * 1e-4));
+                }
+            }
+        }
+
+        [Fact]
         public void TheLoopedBackContinuousSweepAndLoudspeakerTestReadTheirFlatResponseAndImpulseOnTheGraphsTheirApisRead()
         {
             Func<MeasurementType, IMeasurement> run = type =>

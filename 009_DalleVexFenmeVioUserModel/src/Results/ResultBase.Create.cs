@@ -25,6 +25,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
                 case HohdRatioXyResultKind k: return new HohdRatioXyResult(resultParams, k);
                 case ThdXyResultKind k: return new ThdXyResult(resultParams, k);
                 case SensitivityXyResultKind k: return new SensitivityXyResult(resultParams, k);
+                case LevelAndDistortionResultKind k: return new LevelAndDistortionResult(resultParams, k);
                 case CompareResultKind k:
                     return k.ResultType.Equals(MeasurementResultType.LevelAndDistortion)
                         ? (ResultBase)new CompareLevelAndDistortionResult(resultParams, k)

@@ -147,6 +147,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             { MeasurementResultType.ImpedancePhase.Name, (t, i) => new ImpedanceResultKind(t, i) },
             { MeasurementResultType.ImpedanceReal.Name, (t, i) => new ImpedanceResultKind(t, i) },
             { MeasurementResultType.ImpedanceImaginary.Name, (t, i) => new ImpedanceResultKind(t, i) },
+            { MeasurementResultType.LevelAndDistortion.Name, (t, i) => new LevelAndDistortionResultKind(t, i) },
         };
 
         private static Tuple<MeasurementType, string> Key(MeasurementType measurement, MeasurementResultType result)

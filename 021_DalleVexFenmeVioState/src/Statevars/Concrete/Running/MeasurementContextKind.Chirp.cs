@@ -160,6 +160,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ChirpBaseSettingsKind chirp = RunChirp;
             if (chirp == null || type.DisplayType != ResultDisplayType.Xy || input.ChannelCount == 0)
                 return null;
+            if (type.Equals(MeasurementResultType.LevelAndDistortion))
+                return ChirpLevelAndDistortion(result, chirp, input, index);
             switch (type.DataAxis)
             {
                 case AxisDataType.ImpedanceMagnitude:
@@ -207,7 +209,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 switch (type.DataAxis)
                 {
                     case AxisDataType.Level:
-                        return new OmDataArray(f, h.Select(v => v.Magnitude / Math.Sqrt(2)).ToArray());
+                        return ChirpLevel(response, ch);
                     case AxisDataType.Gain:
                         Func<double, double> level = PlayedLevels(generator, generator.Ampl.LevelOf(Math.Min(ch, generator.EffectiveOutputChannelCount.Value - 1)));
                         return new OmDataArray(f, h.Select((v, i) => v.Magnitude / Math.Sqrt(2) / level(f[i])).ToArray());
@@ -230,6 +232,33 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
         }
 
+        /// <summary>Input <paramref name="channel"/>'s rms level at each of the response's frequencies.</summary>
+        private static OmDataArray ChirpLevel(ChirpResponse response, int channel)
+        {
+            return new OmDataArray(response.Frequencies, response.Responses[channel].Select(v => v.Magnitude / Math.Sqrt(2)).ToArray());
+        }
+
+        /// <summary>
+        /// The level and distortion of a chirp on each input, a trace for each <see cref="DistortionHarmonicIndex"/>
+        /// in its order: the fundamental's level (<see cref="ChirpLevel"/>), H2's and H3's level (the
+        /// distortion product of that harmonic) and the total harmonic distortion's level (THD of the
+        /// default harmonics), as <see cref="ChirpDistortion(ChirpBaseSettingsKind, OmDataChannelCollection, int, bool[], bool, DistortionRatioCalculation?)"/> works them out.
+        /// </summary>
+        private OmDataChannelCollection ChirpLevelAndDistortion(ResultKindBase result, ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int index)
+        {
+            ChirpResponse response = Respond(chirp, input);
+            Func<int, bool[]> only = harmonic => Enumerable.Range(2, ChannelSignal.MaxHarmonic - 1).Select(h => h == harmonic).ToArray();
+            OmDataArray[][] traces = Enumerable.Range(0, input.ChannelCount).Select(ch => new[]
+            {
+                ChirpLevel(response, ch),
+                ChirpDistortion(chirp, input, ch, only(2), true, null),
+                ChirpDistortion(chirp, input, ch, only(3), true, null),
+                ChirpDistortion(chirp, input, ch, null, false, null),
+            }).ToArray();
+            return new OmDataChannelCollection(input.ChannelNames, traces[0].Length, traces.SelectMany(t => t).ToArray(), AxisUnit(result, true), AxisUnit(result, false),
+                DataType.Measured, input.EndTime) { DataIndex = index };
+        }
+
         /// <summary>The envelope of a signal (an impulse response's energy over time): the magnitude of its analytic signal, its transform without the negative frequencies.</summary>
         private static double[] Envelope(double[] signal)
         {
@@ -250,31 +279,38 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private OmDataChannelCollection ChirpDistortion(ResultKindBase result, ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int index)
         {
             AxisDataType axis = result.ResultType.DataAxis;
-            ChirpResponse response = Respond(chirp, input);
-            double top = Math.Min(Math.Max(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value), response.SampleRate / 2) * Math.Pow(2, -1.0 / 6);
-            double bottom = 2 * Math.Min(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value);
             var hohd = result as HohdRatioXyResultKind;
             bool[] chosen = hohd != null ? Enumerable.Range(2, ChannelSignal.MaxHarmonic - 1).Select(h => h >= hohd.MinHarmonic.Value && h <= hohd.MaxHarmonic.Value).ToArray() : Harmonics(result);
             DistortionRatioCalculation calculation = (result as ThdXyResultKind)?.Calculation.Value ?? (result as DistortionProductResultKind)?.Calculation.Value ?? DistortionRatioCalculation.IEEE;
             bool product = axis == AxisDataType.DistortionProductLevel || axis == AxisDataType.DistortionProductRatio;
             bool level = axis == AxisDataType.ThdLevel || axis == AxisDataType.DistortionProductLevel;
+            OmDataArray[] arrays = Enumerable.Range(0, input.ChannelCount).Select(ch => ChirpDistortion(chirp, input, ch, chosen, product, level ? (DistortionRatioCalculation?)null : calculation)).ToArray();
+            return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+        }
+
+        /// <summary>
+        /// The distortion of input <paramref name="channel"/> over the fundamental's frequency (see
+        /// above): the <paramref name="chosen"/> harmonics (null: the default ones), the first of
+        /// them alone for a <paramref name="product"/>, as a level, or as a ratio after <paramref name="ratio"/>.
+        /// </summary>
+        private OmDataArray ChirpDistortion(ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int channel, bool[] chosen, bool product, DistortionRatioCalculation? ratio)
+        {
+            ChirpResponse response = Respond(chirp, input);
+            double top = Math.Min(Math.Max(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value), response.SampleRate / 2) * Math.Pow(2, -1.0 / 6);
+            double bottom = 2 * Math.Min(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value);
             double[] f = response.Frequencies;
             int[] kept = Enumerable.Range(0, f.Length).Where(i => f[i] >= bottom && ChannelSignal.HarmonicsIn(chosen, f[i], top).Any()).ToArray();
             if (_harmonics?.Item1 != input)
                 _harmonics = Tuple.Create(input, Enumerable.Range(0, input.ChannelCount).Select(ch => HarmonicResponses(chirp, response, ch, top)).ToArray());
-            OmDataArray[] arrays = Enumerable.Range(0, input.ChannelCount).Select(ch =>
+            double[][] harmonics = _harmonics.Item2[channel];
+            return new OmDataArray(kept.Select(i => f[i]).ToArray(), kept.Select(i =>
             {
-                double[][] harmonics = _harmonics.Item2[ch];
-                return new OmDataArray(kept.Select(i => f[i]).ToArray(), kept.Select(i =>
-                {
-                    int[] taken = ChannelSignal.HarmonicsIn(chosen, f[i], top).Take(product ? 1 : int.MaxValue).ToArray();
-                    double sum = Math.Sqrt(taken.Sum(h => harmonics[h][i] * harmonics[h][i]));
-                    double fundamental = harmonics[1][i];
-                    double all = Math.Sqrt(Enumerable.Range(1, ChannelSignal.MaxHarmonic).Where(h => h * f[i] <= top).Sum(h => harmonics[h][i] * harmonics[h][i]));
-                    return level ? sum : sum / (calculation == DistortionRatioCalculation.IEC ? all : fundamental);
-                }).ToArray());
-            }).ToArray();
-            return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
+                int[] taken = ChannelSignal.HarmonicsIn(chosen, f[i], top).Take(product ? 1 : int.MaxValue).ToArray();
+                double sum = Math.Sqrt(taken.Sum(h => harmonics[h][i] * harmonics[h][i]));
+                double fundamental = harmonics[1][i];
+                double all = Math.Sqrt(Enumerable.Range(1, ChannelSignal.MaxHarmonic).Where(h => h * f[i] <= top).Sum(h => harmonics[h][i] * harmonics[h][i]));
+                return ratio == null ? sum : sum / (ratio == DistortionRatioCalculation.IEC ? all : fundamental);
+            }).ToArray());
         }
 
         /// <summary>
