@@ -101,6 +101,44 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal(new[] { 0, Math.Round(-360 * tone / 48000, 3) }, meter.GetValues("deg").Select(v => Math.Round(v, 3)));
         }
 
+        /// <summary>A file of <paramref name="signal"/>'s tones at 0.01 of their amplitudes, a tone of 1 mV on the bin above the lowest tone's added on both channels.</summary>
+        private static BaseMeasurement AnalyzeTonesWithNoise(MeasurementContextItemProxy item, MultitoneSignal signal)
+        {
+            int bin = MultitoneSignal.FrequencyToBin(signal.Tones[0].Min(t => t.Frequency), signal.SampleRate, signal.Length) + 1;
+            var noise = new ToneDefinition { Frequency = bin * signal.SampleRate / signal.Length, Amplitude = 0.001 };
+            return XyResultRunTests.AnalyzeFile(item,
+                Period(signal, signal.Tones[0], 0.01).Zip(Period(signal, new[] { noise }, 1), (a, b) => a + b).ToArray(),
+                Period(signal, signal.Tones[1], 0.01).Zip(Period(signal, new[] { noise }, 1), (a, b) => a + b).ToArray());
+        }
+
+        [Fact]
+        public void TheTdPlusNRatioSetAgainstTheMaximumToneReadsWhatIsNotAToneAgainstTheHighestTone()
+        {
+            MeasurementContextItemProxy item = Inserted();
+            MultitoneSignal signal = ((MultitoneContext)item.ContextRecord).Settings.SelectedSignal.Value;
+            IRatioToneMeterGraph meter = ((IMultitoneAnalyzerMeasurement)item.GetMeasurement(true)).TotalDistortionPlusNoiseRatio;
+            meter.RatioType = MultitoneLevelRatioType.MaxLevel;
+
+            AnalyzeTonesWithNoise(item, signal);
+
+            double highest = 0.01 * signal.Tones[0].Max(t => t.Amplitude);
+            double expected = Math.Round(20 * Math.Log10(0.001 / highest), 3);
+            Assert.Equal(new[] { expected, expected }, meter.GetValues("dB").Select(v => Math.Round(v, 3)));
+        }
+
+        [Fact]
+        public void TheSignalToNoiseRatioReadsTheTonesRmsAgainstWhatIsNotATone()
+        {
+            MeasurementContextItemProxy item = Inserted();
+            MultitoneSignal signal = ((MultitoneContext)item.ContextRecord).Settings.SelectedSignal.Value;
+
+            BaseMeasurement measurement = AnalyzeTonesWithNoise(item, signal);
+
+            double tones = 0.01 * Math.Sqrt(signal.Tones[0].Sum(t => t.Amplitude * t.Amplitude));
+            double expected = Math.Round(20 * Math.Log10(tones / 0.001), 3);
+            Assert.Equal(new[] { expected, expected }, ((IMultitoneAnalyzerMeasurement)measurement).SignalToNoiseRatio.GetValues("dB").Select(v => Math.Round(v, 3)));
+        }
+
         [Fact]
         public void TheFrequencyShiftMeterReadsHowMuchFasterAFilePlaysTheTonesOverTwoPeriods()
         {

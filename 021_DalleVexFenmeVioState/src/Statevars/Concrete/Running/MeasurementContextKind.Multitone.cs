@@ -62,8 +62,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// a tone's band reaching <paramref name="skirtWidth"/> Hz to each side: the tones over
         /// frequency (level, gain against the level the generator plays the tone at or the gain
         /// reference, level against the tone nearest the result's reference frequency, phase), the
-        /// FFT spectrum, the spectrum of what is not a tone and its level (TD+N) and ratio to the
-        /// tones, and the total, tones' and highest tone's rms level; each crosstalk tone's level
+        /// FFT spectrum, the spectrum of what is not a tone and its level (TD+N), its ratio to the
+        /// tones and theirs to it (signal to noise), the tones taken at their rms or the highest's as
+        /// the meter's ratio type sets, and the total, tones' and highest tone's rms level; each crosstalk tone's level
         /// on the channels that do not carry it against the channel that does, over frequency and
         /// at the crosstalk pair a tone crosstalk meter picks, and the phase of the tone a tone
         /// interchannel phase meter picks among <paramref name="toneChoices"/>; the frequency shift
@@ -90,7 +91,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[][] levels = mean.Select((m, ch) => toneBins[ch].Select(k => m[k].Magnitude).ToArray()).ToArray();
             Func<int, bool[]> notTone = ch => Enumerable.Range(0, bins).Select(k => k > 0 && toneBins[ch].All(b => Math.Abs(k - b) * rate / fft.Length > skirtWidth)).ToArray();
             Func<int, double> tonesRms = ch => Math.Sqrt(levels[ch].Sum(l => l * l));
+            Func<int, double> maxTone = ch => levels[ch].DefaultIfEmpty(double.NaN).Max();
             Func<int, double> tdn = ch => { bool[] rest = notTone(ch); return Math.Sqrt(power[ch].Where((p, k) => rest[k]).Sum()); };
+            // What a ratio meter holds the tones' level as: their rms, or the highest tone's, as its ratio type sets.
+            Func<int, double> signalLevel = ch => result is RatioToneMeterKind ratio && ratio.RatioType.Value == MultitoneLevelRatioType.MaxLevel ? maxTone(ch) : tonesRms(ch);
             // A tone's phase on a channel against the phase reference channel, where both carry it.
             int reference = Math.Max(0, Math.Min(channels - 1, phaseReference));
             Func<int, int, double> phase = (ch, k) => toneBins[ch].Contains(k) && toneBins[reference].Contains(k)
@@ -113,11 +117,13 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 else if (type == MeasurementResultType.ToneRmsLevelMeter)
                     reading = tonesRms;
                 else if (type == MeasurementResultType.MaximumToneLevelMeter)
-                    reading = ch => levels[ch].DefaultIfEmpty(double.NaN).Max();
+                    reading = maxTone;
                 else if (type == MeasurementResultType.TdPlusNLevelMeter)
                     reading = tdn;
                 else if (type == MeasurementResultType.TdPlusNRatioMeter)
-                    reading = ch => tdn(ch) / tonesRms(ch);
+                    reading = ch => tdn(ch) / signalLevel(ch);
+                else if (type == MeasurementResultType.SignalToNoiseRatioMeter)
+                    reading = ch => signalLevel(ch) / tdn(ch);
                 else if (result is ToneCrosstalkMeterKind crosstalkMeter)
                     reading = ch => crosstalk(ch, at(crosstalkTones(ch), crosstalkMeter.ToneIndex.Value));
                 else if (type.DataAxis == AxisDataType.FrequencyShift)
