@@ -205,7 +205,8 @@ namespace DalleVex.FenmeVio.State.Tests
         [Fact]
         public void TheScopeMonitorShowsTheAcquiredWaveformAndItsLevelAndFrequencyInTheIdleWork()
         {
-            ScopeMonitorResultsCollectionKind scope = OmManager.Instance.Statebase.ScopeMonitor.Results[0];
+            ScopeMonitorResultsCollectionKind scope = OmManager.Instance.Statebase.ScopeMonitor.Results[0], second = OmManager.Instance.Statebase.ScopeMonitor.Results[1];
+            OmManager.Instance.Statebase.ActiveSetup.InputSettings[1].SetInputConnector(InputConnectorType.AnalogUnbalanced);
 
             ReadTheMonitorsOfTheGenerated2kHzSignal();
 
@@ -213,6 +214,9 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(0.4 * Math.Sqrt(2), waveform[0].YValues.Max(), 2);
             Assert.Equal(0.4, scope.LevelMeter.Data.Value.AsMeter()[0], 2);
             Assert.Equal(2000, scope.FrequencyMeter.Data.Value.AsMeter()[1], 0);
+            // The second input, given a connector, shows its own reading too.
+            Assert.Equal(0.4, second.LevelMeter.Data.Value.AsMeter()[0], 2);
+            Assert.Equal(0.4 * Math.Sqrt(2), second.MonitorWaveformResultConfig.AppendedData.AllData.Single()[0].YValues.Max(), 2);
         }
 
         [Fact]
@@ -237,6 +241,12 @@ namespace DalleVex.FenmeVio.State.Tests
             OmManager.Instance.Statebase.FftSpectrumMonitor.ResetAveraging(0);
             OmManager.Instance.DoIdleWork();
             Assert.Equal(0.2, monitor.AppendedData.AllData.Single()[0].YValues[peak], 2);
+            // A new window starts the average anew: its first spectrum reads as its second does.
+            monitor.WindowType.Value = WindowType.Hann;
+            OmManager.Instance.DoIdleWork();
+            double first = monitor.AppendedData.AllData.Single()[0].YValues[peak];
+            OmManager.Instance.DoIdleWork();
+            Assert.Equal(monitor.AppendedData.AllData.Single()[0].YValues[peak], first, 4);
         }
 
         /// <summary>The generator plays 0.4 V at 2 kHz, and the idle work reads the started monitors once.</summary>

@@ -89,31 +89,37 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// One reading of the scope monitor (the idle work's, while the signal monitors are on): the
-        /// first input of the signal path shown (the bench's in bench mode, whose monitor panel
-        /// shows the scope) is acquired, and its results take the waveform and the readings of its
-        /// level, THD+N ratio and frequency meters, in their base units, in one change.
+        /// One reading of the scope monitor (the idle work's, while the signal monitors are on): each
+        /// active input of the signal path shown (the bench's in bench mode, whose monitor panel
+        /// shows the scope) is acquired on its channels, and its results take the waveform and the
+        /// readings of its level, THD+N ratio and frequency meters, in their base units, in one change.
         /// </summary>
         internal void ReadScopeMonitor()
         {
             SignalPathSetupContext setup = MonitoredSetup;
-            ScopeMonitorResultsCollectionKind results = ScopeMonitor.Results[0];
-            if (setup == null || !results.IsActive.Value)
+            if (setup == null)
                 return;
-            OmDataChannelCollection acquired = setup.AcquireReading();
-            var changes = new List<StatebaseChange> { new ScalarChange(results.MonitorWaveformResultConfig.Data, setup.Waveform(acquired, null, 0)) };
-            changes.AddRange(new[] { results.LevelMeter, results.ThdNRatioMeter, results.FrequencyMeter }.Select(meter => BenchModeKind.MeterReadingChange(setup, acquired, meter)));
+            var changes = new List<StatebaseChange>();
+            foreach (ScopeMonitorResultsCollectionKind results in ScopeMonitor.Results.Where(r => r.IsActive.Value))
+            {
+                OmDataChannelCollection acquired = setup.AcquireReading(channels: setup.InputSettings[results.InputIndex].NumTraces.Value);
+                changes.Add(new ScalarChange(results.MonitorWaveformResultConfig.Data, setup.Waveform(acquired, null, 0)));
+                changes.AddRange(new[] { results.LevelMeter, results.ThdNRatioMeter, results.FrequencyMeter }.Select(meter => BenchModeKind.MeterReadingChange(setup, acquired, meter)));
+            }
             ChangeBatch.Commit(changes);
         }
 
         /// <summary>The latest spectra of each input (as many as its averages, since its averaging was reset), by input index.</summary>
         private readonly List<OmDataChannelCollection>[] _fftMonitorSpectra = Enumerable.Range(0, InputSettingsArrayKind.InputCount).Select(i => new List<OmDataChannelCollection>()).ToArray();
 
+        /// <summary>The window each input's held spectra were taken through, by input index.</summary>
+        private readonly WindowType[] _fftMonitorWindows = new WindowType[InputSettingsArrayKind.InputCount];
+
         /// <summary>
         /// One reading of the FFT monitor (the idle work's, while the signal monitors are on): each
         /// active input of the signal path shown is acquired, its spectrum taken by the monitor's
         /// FFT length and window, and the power average of its latest spectra (as many as its
-        /// averages, since the averaging was reset or the FFT length changed) shown.
+        /// averages, since the averaging was reset or the FFT length or window changed) shown.
         /// </summary>
         internal void ReadFftMonitor()
         {
@@ -124,9 +130,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             foreach (FftMonitorResultKind spectrum in FftSpectrumMonitor.SpectrumResults.Where(s => s.IsInputActive.Value))
             {
                 List<OmDataChannelCollection> held = _fftMonitorSpectra[spectrum.InputIndex];
+                WindowType window = spectrum.WindowType.Value;
                 OmDataChannelCollection latest = setup.MonitorSpectrum(spectrum);
-                if (spectrum.Data.Value == null || held.Count > 0 && held[0][0].Length != latest[0].Length)
+                if (spectrum.Data.Value == null || held.Count > 0 && (held[0][0].Length != latest[0].Length || _fftMonitorWindows[spectrum.InputIndex] != window))
                     held.Clear();
+                _fftMonitorWindows[spectrum.InputIndex] = window;
                 held.Add(latest);
                 held.RemoveRange(0, Math.Max(0, held.Count - spectrum.Averages.Value));
                 OmDataArray[] averaged = Enumerable.Range(0, latest.ChannelCount).Select(ch => new OmDataArray(latest[ch].XValues.ToArray(),
