@@ -3409,13 +3409,14 @@ namespace DalleVex.API
 		Custom,
 		ISO_R,
 		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Crosstalk,
+		// Crosstalk and Freeform come last: the multitone editor (006) lists the others as rows of their values.
 		Decade,
 		EqualLogTones,
 		External,
-		Freeform,
 		SubjectivelyOptimized,
 		UserDefined,
+		Crosstalk,
+		Freeform,
 		IsoR = ISO_R,
 		Linear = Lin,
 		LinearSteps = Lin,

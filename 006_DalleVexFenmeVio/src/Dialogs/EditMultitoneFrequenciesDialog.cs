@@ -120,7 +120,8 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
     private void LoadStepTypeCombo()
     {
         comboBoxSweepType.Items.Clear();
-        foreach (SweepStepType value in Enum.GetValues(typeof(SweepStepType)))
+        // A value with more than one name (an alias) is listed once.
+        foreach (SweepStepType value in Enum.GetValues(typeof(SweepStepType)).Cast<SweepStepType>().Distinct())
         {
             // Freeform is never offered. Crosstalk is listed only while it is the current value,
             // so it can be shown but not chosen from the list. When it is absent, every later
