@@ -727,25 +727,33 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 ChirpBaseSettingsKind settings = ((ChirpBaseMeasurementKind)item.ContextRecord).Settings;
                 settings.AutoSweepTime.Value = false;
                 settings.Duration.Value = 1;
+                var measurement = (IFastFrequencyThdNSettings)item.GetMeasurement(true);
+                measurement.MeasureThdN = true;
                 item.Run();
-                return (IMeasurement)item.GetMeasurement(true);
+                return (IMeasurement)measurement;
             };
+            // The loopback is clean: its THD, THD+N and products read below -100 dB over the band, as a stepped sweep's do.
             Action<IXYGraph[], IXYGraph[], IXYGraph[]> flat = (relative, phase, distortion) =>
             {
                 Assert.All(relative, graph => Assert.All(graph.GetYValues(0, -1, "dB"), v => Assert.Equal(0, v, 3)));
                 Assert.All(phase, graph => Assert.All(graph.GetYValues(0, -1, "deg"), v => Assert.Equal(0, v, 3)));
-                Assert.All(distortion, graph => Assert.All(graph.GetYValues(0, -1, "dB"), v => Assert.InRange(v, double.NegativeInfinity, -80)));
+                Assert.All(distortion, graph =>
+                {
+                    double[] ratios = graph.GetYValues(0, -1, "dB");
+                    Assert.NotEmpty(ratios);
+                    Assert.All(ratios, v => Assert.InRange(v, double.NegativeInfinity, -100));
+                });
             };
 
             var sweep = (IContinuousSweepMeasurement)run(MeasurementType.ContinuousSweep);
             Assert.Equal(new object[] { WeightingFilterType.SignalPath, MeasurementLowpassFilterType.SignalPath, MeasurementHighpassFilterType.SignalPath },
                 new object[] { sweep.NoiseWeighting, sweep.LowpassFilterType, sweep.HighpassFilterType });
-            flat(new IXYGraph[] { sweep.RelativeLevel }, new IXYGraph[] { sweep.Phase }, new IXYGraph[] { sweep.ThdRatio, sweep.DistortionProductRatio });
+            flat(new IXYGraph[] { sweep.RelativeLevel }, new IXYGraph[] { sweep.Phase }, new IXYGraph[] { sweep.ThdRatio, sweep.ThdNRatio, sweep.DistortionProductRatio });
             double[] impulse = sweep.ImpulseResponse.GetYValues(0, -1, "");
             Assert.Equal(0, Array.IndexOf(impulse, impulse.Max()));
 
             var speaker = (ILoudspeakerProductionTestMeasurement)run(MeasurementType.LoudspeakerProductionTest);
-            flat(new IXYGraph[] { speaker.RelativeLevel }, new IXYGraph[] { speaker.Phase }, new IXYGraph[] { speaker.ThdRatio, speaker.DistortionProductRatio });
+            flat(new IXYGraph[] { speaker.RelativeLevel }, new IXYGraph[] { speaker.Phase }, new IXYGraph[] { speaker.ThdRatio, speaker.ThdNRatio, speaker.DistortionProductRatio });
             double[] hohd = speaker.HOHD.GetYValues(0, -1, "X");
             Assert.All(hohd, v => Assert.InRange(v, 0, 1e-4));
             Assert.All(speaker.HOHD.GetYValues(0, -1, "dB").Zip(hohd, (db, ratio) => db - 20 * Math.Log10(ratio)), d => Assert.Equal(0, d, 6));

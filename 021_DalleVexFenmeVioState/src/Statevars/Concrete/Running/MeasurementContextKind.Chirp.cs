@@ -112,7 +112,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// Each input against the chirp: the ratio of their transforms where the chirp has energy
         /// (beyond its range too, so that the impulse response does not ring at the range's edges;
         /// the results read the bins of its range), its impulse response, and the delay at the
-        /// impulse response's peak, made up for when the acquisition is set to.
+        /// impulse response's peak, made up for when the acquisition is set to. The input's DC is
+        /// no response to the chirp (an offset): the response there is its lowest bin's, its delay
+        /// taken out, so that the impulse response holds no offset that the harmonics' windows cut
+        /// into a dip about DC (which read as THD+N in the chirp's lowest octaves).
         /// </summary>
         private ChirpResponse Respond(ChirpBaseSettingsKind chirp, OmDataChannelCollection input)
         {
@@ -135,6 +138,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 Complex[] h = Enumerable.Range(0, n).Select(k => band[Math.Min(k, n - k)] ? heard[ch][k] / stimulus[k] : Complex.Zero).ToArray();
                 double[] impulse = Fft.Inverse(h).Select(v => v.Real).ToArray();
                 int lag = PeakLag(impulse), delay = (lag + n) % n;
+                h[0] = n > 1 ? (h[1] * Complex.FromPolarCoordinates(1, 2 * Math.PI * delay / n)).Real : 0;
+                impulse = impulse.Select(v => v + h[0].Real / n).ToArray();
                 response.Delays[ch] = lag / rate;
                 if (chirp.Acquisition.UseAutoDelayCompensation.Value)
                 {
