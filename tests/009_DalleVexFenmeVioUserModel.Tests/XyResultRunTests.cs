@@ -117,18 +117,25 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal(0.4, level.GetYValues(1, -1, "V")[1], 4);
         }
 
-        [Fact]
-        public void AnImpedanceMeasurementsAmplifierGainReadsThroughTheInputEq()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AnImpedanceMeasurementsAmplifierGainReadsThroughTheInputEqAndPlaysThroughTheOutputEq(bool output)
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ImpedanceThieleSmall);
             ChirpGeneratorKind chirp = ((ImpedanceThieleSmallContext)item.ContextRecord).Settings.Generator;
             chirp.StartFreq.Value = 100;
             chirp.StopFreq.Value = 10000;
             var measurement = (ImpedanceThieleSmallMeasurement)item.GetMeasurement(true);
-            RunThroughEqFile(item, (setup, file) => setup.LoadInputEqFile(file, setup.InputSettings[0].InputEq[0], true, false, false, true),
-                measurement.MeasurementSettings.MeasureCorrectionCurve);
+            RunThroughEqFile(item, (setup, file) =>
+            {
+                if (output)
+                    setup.LoadOutputEqFile(file, true, false, false, true);
+                else
+                    setup.LoadInputEqFile(file, setup.InputSettings[0].InputEq[0], true, false, false, true);
+            }, measurement.MeasurementSettings.MeasureCorrectionCurve);
 
-            // The stepped sine's 31 points from 100 Hz to 10 kHz: the correction channel's gain 6 dB down at 1 kHz, flat at the ends.
+            // The stepped sine's 31 points from 100 Hz to 10 kHz: the correction channel's gain 6 dB down at 1 kHz, flat at the ends (against the sine before the output EQ).
             double[] gains = measurement.ImpedanceSettings.AmplifierSettings.GraphKind.GetGain(null, true).YValues.ToArray();
             Assert.Equal(1, gains[0], 3);
             Assert.Equal(Math.Pow(10, -6 / 20.0), gains[15], 3);

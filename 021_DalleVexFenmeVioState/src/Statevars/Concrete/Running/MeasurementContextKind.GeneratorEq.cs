@@ -22,7 +22,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// (<see cref="GenEqSettingsKind.LevelOver"/>) where it has one on, else that level at every
         /// frequency (and at no frequency). Its noise and waveform file are played as they are.
         /// </summary>
-        private static Func<double, double> PlayedLevels(GeneratorKind generator, double level)
+        internal static Func<double, double> PlayedLevels(GeneratorKind generator, double level)
         {
             Func<double, double> eq = Eq(generator, level);
             return f => eq == null || double.IsNaN(f) ? level : eq(f);
@@ -51,14 +51,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// The outputs as the signal path's output EQ passes them on (<see cref="SignalPathSetupContext.OutputEqTable"/>,
+        /// The outputs as <paramref name="setup"/>'s output EQ passes them on (<see cref="SignalPathSetupContext.OutputEqTable"/>,
         /// a ratio over frequency, read as <see cref="EqCurveFiles.Over"/> reads a curve): each
         /// output's samples times the curve's ratio at each frequency but DC (<see cref="Shaped"/>);
         /// as they are where no curve is chosen. The readings are against the generator's level.
+        /// A run's outputs, a Set Device Delay step's and a stepped probe's play through it.
         /// </summary>
-        private double[][] ThroughOutputEq(double[][] outputs, double rate)
+        internal static double[][] ThroughOutputEq(SignalPathSetupContext setup, double[][] outputs, double rate)
         {
-            OmDataArray table = SetupContext?.OutputEqTable.Value;
+            OmDataArray table = setup?.OutputEqTable.Value;
             return outputs.Select(o => o.Any(v => v != 0) ? ThroughCurve(table, o, rate) : o).ToArray();
         }
 

@@ -154,7 +154,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 double peak = PlaysBitExact(generator) ? 1 : PlayedLevels(generator, stepLevel ?? generator.Ampl.LevelOf(ch))(frequency) * Math.Sqrt(2), dc = offset ?? generator.Ampl.OffsetOf(ch);
                 outputs[ch] = PlayedSignal(generator, ch, frequency, length, jitter, secondTone).Select(v => dc + peak * v).ToArray();
             }
-            return supply != null ? outputs : ThroughOutputEq(outputs, RunSampleRate);
+            return supply != null ? outputs : ThroughOutputEq(SetupContext, outputs, RunSampleRate);
         }
 
         /// <summary>The stimulus (peak 1) a run plays in place of the generator's signal: a chirp measurement's chirp, a delay measurement's stimulus; null for none.</summary>
@@ -173,7 +173,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ChirpBaseSettingsKind chirp = RunChirp;
             rate = chirp?.Generator.SampleRate.Value ?? RunSampleRate;
             double[] stimulus = RunStimulus;
-            return stimulus != null ? ThroughOutputEq(StimulusOutputs((GeneratorKind)chirp?.Generator ?? RunGenerator, stimulus), rate) : GeneratorOutputs(length);
+            return stimulus != null ? ThroughOutputEq(SetupContext, StimulusOutputs((GeneratorKind)chirp?.Generator ?? RunGenerator, stimulus), rate) : GeneratorOutputs(length);
         }
 
         /// <summary>What the run played on each output over the run's length, as a measured data set (the reference waveform), in the level unit of the output's domain.</summary>

@@ -37,7 +37,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     break;
                 case SetDeviceDelayStepKind deviceDelay:
                     double[] stimulus = deviceDelay.Settings.Stimulus(MeasurementContextKind.RunSampleRate);
-                    OmDataChannelCollection heard = MeasurementContextKind.Acquire(deviceDelay.SetupContext, MeasurementContextKind.StimulusOutputs(deviceDelay.Settings.Generator, stimulus),
+                    OmDataChannelCollection heard = MeasurementContextKind.Acquire(deviceDelay.SetupContext, MeasurementContextKind.ThroughOutputEq(deviceDelay.SetupContext,
+                        MeasurementContextKind.StimulusOutputs(deviceDelay.Settings.Generator, stimulus), MeasurementContextKind.RunSampleRate),
                         MeasurementContextKind.RunSampleRate, stimulus.Length, deviceDelay.MeasuredChannel.Value + 1);
                     ChangeBatch.Commit(new ScalarChange(deviceDelay.SetupContext.DeviceDelay,
                         MeasurementContextKind.Delays(stimulus, heard)[Math.Min(deviceDelay.MeasuredChannel.Value, heard.ChannelCount - 1)]));

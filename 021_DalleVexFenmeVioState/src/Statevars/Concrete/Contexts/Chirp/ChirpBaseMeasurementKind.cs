@@ -39,8 +39,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ChirpGeneratorKind generator = Settings.Generator;
             ImpedanceAnalysisSettingsKind impedance = Settings.ImpedanceAnalysisSettings;
             double[] frequencies = SteppedSineProbe.LogFrequencies(generator.StartFreqClipped.Value, generator.StopFreqClipped.Value, ProbePoints);
-            SteppedSineProbe.Measure(SetupContext, frequencies, generator.SampleRate.Value, generator.Ampl.LevelOf(0) * Math.Sqrt(2), generator.EffectiveOutputChannelCount.Value,
-                impedance.ChannelSettings.CorrectionChannel.Value, -1, progress, out double[] gains, out double[] phases);
+            SteppedSineProbe.Measure(SetupContext, generator, frequencies, impedance.ChannelSettings.CorrectionChannel.Value, -1, progress, out double[] gains, out double[] phases);
             impedance.AmplifierGainGraph.SetResponse(frequencies, gains, phases);
         }
 
@@ -53,8 +52,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ChirpGeneratorKind generator = Settings.Generator;
             DriverChannelSettingsKind driver = Settings.ImpedanceAnalysisSettings.ChannelSettings.Drivers.Items[0];
             double[] frequencies = SteppedSineProbe.LogFrequencies(generator.StartFreqClipped.Value, generator.StopFreqClipped.Value, ProbePoints);
-            SteppedSineProbe.Measure(SetupContext, frequencies, generator.SampleRate.Value, generator.Ampl.LevelOf(0) * Math.Sqrt(2), generator.EffectiveOutputChannelCount.Value,
-                driver.VdrvrChannel.Value, driver.VsenseChannel.Value, progress, out double[] ratios, out _);
+            SteppedSineProbe.Measure(SetupContext, generator, frequencies, driver.VdrvrChannel.Value, driver.VsenseChannel.Value, progress, out double[] ratios, out _);
             double resistance = driver.ExternalResistance.Value;
             var impedance = new double[ratios.Length];
             for (int i = 0; i < ratios.Length; i++)

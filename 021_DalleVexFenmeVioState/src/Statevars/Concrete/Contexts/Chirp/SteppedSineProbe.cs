@@ -24,11 +24,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// The ratio (magnitude, phase in degrees) of <paramref name="numeratorChannel"/> to
         /// <paramref name="denominatorChannel"/> at each frequency; a negative denominator channel
-        /// compares with the sine played. The inputs read through <paramref name="setup"/>'s input EQ.
+        /// compares with the sine played. <paramref name="generator"/> plays the sine on each of its
+        /// outputs at its first output's level through its EQ at the frequency, as a run's tone
+        /// (<see cref="MeasurementContextKind.PlayedLevels"/>), through <paramref name="setup"/>'s
+        /// output EQ; the inputs read through its input EQ.
         /// </summary>
-        public static void Measure(SignalPathSetupContext setup, double[] frequencies, double sampleRate, double peak, int outputs, int numeratorChannel, int denominatorChannel,
+        public static void Measure(SignalPathSetupContext setup, ChirpGeneratorKind generator, double[] frequencies, int numeratorChannel, int denominatorChannel,
             MeasurementProgressEventHandler progress, out double[] magnitudes, out double[] phases)
         {
+            double sampleRate = generator.SampleRate.Value;
             if (OmManager.Instance == null)
                 throw new InvalidOperationException("There is no instrument to measure with.");
             magnitudes = new double[frequencies.Length];
@@ -37,13 +41,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             {
                 double f = frequencies[i];
                 int samples = (int)Math.Round(Math.Max(10, f * 0.05) / f * sampleRate);
+                double peak = MeasurementContextKind.PlayedLevels(generator, generator.Ampl.LevelOf(0))(f) * Math.Sqrt(2);
                 var sine = new double[samples];
                 for (int n = 0; n < samples; n++)
                     sine[n] = peak * Math.Sin(2 * Math.PI * f * n / sampleRate);
-                var outs = new double[Math.Max(1, outputs)][];
+                var outs = new double[Math.Max(1, generator.EffectiveOutputChannelCount.Value)][];
                 for (int ch = 0; ch < outs.Length; ch++)
                     outs[ch] = sine;
-                OmDataChannelCollection heard = MeasurementContextKind.Acquire(setup, outs, sampleRate, samples);
+                OmDataChannelCollection heard = MeasurementContextKind.Acquire(setup, MeasurementContextKind.ThroughOutputEq(setup, outs, sampleRate), sampleRate, samples);
                 Correlate(Channel(heard, numeratorChannel), f, sampleRate, out double yr, out double yi);
                 double xr, xi;
                 if (denominatorChannel < 0)
