@@ -1207,9 +1207,9 @@ namespace DalleVex.API
 		CMTST_Pin2,
 		CMTST_Pin3,
 		SingleEnded,
-		// Names the program uses: each alias keeps the value of the member it names, the rest follow the last value above.
-		Type2,
+		// Names the program uses: each alias keeps the value of the member it names.
 		Type1 = Normal,
+		Type2 = SingleEnded,
 		Cmtst = CMTST,
 		CmtstIecPin2 = CMTST_Pin2,
 		CmtstIecPin3 = CMTST_Pin3,

@@ -80,5 +80,31 @@ namespace DalleVex.FenmeVio.Tests
                 report?.Dispose();
             }
         }
+
+        [Fact]
+        public void ASingleEndedBalancedOutputIsReported()
+        {
+            SequenceReport report = null;
+            try
+            {
+                ProjectFile project = ReportProject.NewProject();
+                report = new SequenceReport(project);
+                MeasurementContextItemProxy item = project.GetActiveSignalPath().MeasurementContextItems.First();
+                var setup = (SignalPathSetupMeasurement)item.GetMeasurement(true);
+                setup.AnalogOutputConfigurationSettings.SetConfiguration(OutputChannelIndex.Ch1, AnalogBalancedOutputConfigurationType.SingleEnded);
+                setup.ResultCollection.Add(MeasurementResultType.LevelMeter).Checked = true;
+                item.Run();
+
+                // The setup's section writes its single-ended balanced output's configuration and source impedance
+                // (it threw, having no case for it), then the report holds its results.
+                var xml = new XmlDocument();
+                report.GetReportXmlDocument(report.GetRenderingOptions(true), true, xml);
+                Assert.Equal("0.000 V", xml.SelectSingleNode("//Measurement[@Element='Setup']/Results/Result[@Name='Level Meter']/Readings/MeterReading[@Name='Ch1']/Reading/@Value").Value);
+            }
+            finally
+            {
+                report?.Dispose();
+            }
+        }
     }
 }
