@@ -289,6 +289,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             SignalPathSetupContext setup = context.SetupContext;
             setup.OutputConnector.Value = OutputConnectorType.DigitalUnbalanced;
             setup.InputSettings[0].InputConnector.Value = InputConnectorType.DigitalUnbalanced;
+            setup.SpdifOutput.AutoStatusBits.Value = false;
             var measurement = (MetadataRecorderMeasurement)item.GetMeasurement(true);
             var log = (MetadataResult)measurement.ResultCollection[MeasurementResultType.Metadata];
             // The fields are chosen, and the readings read, as an API client does: through the result's metadata graph.

@@ -65,6 +65,28 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void AutoStatusBitsIndicateTheDigitalOutputsSampleRate()
+        {
+            UserModel model = Connect(HwModel.AP2722);
+            try
+            {
+                var sent = Setup(model, OutputConnectorType.DigitalUnbalanced, InputConnectorType.DigitalUnbalanced).SpdifOutputSettings.MetadataSettings;
+                sent.AutoStatusBits = true;
+                sent.StatusBits.ConsumerSettings.SamplingFrequency = StatusBitsSamplingFrequencyConsumer.Frequency32k;
+                model.Project.Statebase.ActiveSetup.OutputSampleRate.Value = 96000;
+
+                model.DoIdleWork();
+
+                // The status the output sends is made from its rate, not the bits set by hand.
+                Assert.Equal(StatusBitsSamplingFrequencyConsumer.Frequency96k, model.Project.StatusBitsMonitor.StatusBitsA.ConsumerValues.SamplingFrequency);
+            }
+            finally
+            {
+                Reconnect(model);
+            }
+        }
+
+        [Fact]
         public void TheHdmiMonitorShowsTheInfoFrameTheHdmiOutputSendsAndWhetherACecMessageIsAcknowledged()
         {
             UserModel model = Connect(HwModel.TelviRix526);

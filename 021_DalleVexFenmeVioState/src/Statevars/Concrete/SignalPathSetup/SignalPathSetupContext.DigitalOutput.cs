@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
@@ -36,9 +37,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             IHdmiOutputAdapter hdmi = connector == OutputConnectorType.DigitalHdmi ? HdmiOutput : connector == OutputConnectorType.DigitalHdmi2 ? (IHdmiOutputAdapter)Hdmi2Output : null;
             bool aes = connector == OutputConnectorType.DigitalUnbalanced || connector == OutputConnectorType.DigitalBalanced || connector == OutputConnectorType.DigitalOptical;
             if (hdmi != null)
-                OmManager.Instance.SetDigitalOutput(OutputSampleRate.Value, hdmi.CBytesA.Value, hdmi.CBytesA.Value, null, hdmi.AudioInfoFrame.Value);
+                OmManager.Instance.SetDigitalOutput(OutputSampleRate.Value, SentStatus(hdmi, hdmi.CBytesA.Value), SentStatus(hdmi, hdmi.CBytesA.Value), null, hdmi.AudioInfoFrame.Value);
             else
-                OmManager.Instance.SetDigitalOutput(aes ? OutputSampleRate.Value : 0, SpdifOutput.CBytesA.Value, SpdifOutput.CBytesB.Value,
+                OmManager.Instance.SetDigitalOutput(aes ? OutputSampleRate.Value : 0, SentStatus(SpdifOutput, SpdifOutput.CBytesA.Value), SentStatus(SpdifOutput, SpdifOutput.CBytesB.Value),
                     SpdifOutput.UBytes.Value.Concat(new byte[SpdifOutputKind.ChannelStatusLength]).ToArray(), null);
             SignalPathInputConnectorSettingsKind input = InputSettings[0];
             return OmManager.Instance.ReadDigitalMetadata(input.EffectiveInputConnector.Value == InputConnectorType.None ? InputType.NoSignal
@@ -60,6 +61,32 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             if (InputFrequencyScalingType.Value == API.InputFrequencyScalingType.FixedRate)
                 return FixedInputSampleRate.Value;
             return System.Convert.ToDouble(ReadDigitalMetadata(0)[MetadataField.MeasuredSampleRate] ?? double.NaN);
+        }
+
+        /// <summary>
+        /// The channel status block an output sends: its own, or with Auto status bits a new block
+        /// of the professional or consumer format the output's status names, indicating the
+        /// output's sample rate where its format has a code for it (else none).
+        /// </summary>
+        private byte[] SentStatus(IDigitalOutputMetadataVars output, byte[] own)
+        {
+            if (!output.AutoStatusBits.Value)
+                return own;
+            bool professional = ComputedProfessionalMode.Value;
+            var block = new byte[SpdifOutputKind.ChannelStatusLength];
+            block[0] = (byte)(professional ? 1 : 0);
+            Type rates = professional ? typeof(StatusBitsSamplingFrequencyProfessional) : typeof(StatusBitsSamplingFrequencyConsumer);
+            int rate = Array.IndexOf(Enum.GetNames(rates), "Frequency" + (int)(OutputSampleRate.Value / 1000) + "k");
+            if (professional)
+            {
+                var values = new ProfessionalStatusBitsValues(block);
+                if (rate >= 0)
+                    values.SetValue(CommonStatusBits.SamplingFrequency, rate);
+                return values.GetBytes();
+            }
+            var consumer = new ConsumerStatusBitsValues(block);
+            consumer.SetValue(CommonStatusBits.SamplingFrequency, rate >= 0 ? rate : Array.IndexOf(Enum.GetValues(rates), StatusBitsSamplingFrequencyConsumer.NotIndicated));
+            return consumer.GetBytes();
         }
 
         private void UpdateProfessionalMode()
