@@ -13,7 +13,8 @@
 // Its Bluetooth radio finds the devices that the setting FENMEVIO_BLUETOOTH names (ADDRESS=NAME;...) and
 // opens a link to one of them; a link ends when the device leaves the setting.
 // Its digital input hears its digital output: the stream's sample rate, channel status, user bits and
-// audio info frame that the program has the output send.
+// audio info frame that the program has the output send, at the interface level the output drives (the
+// level the program sets, else its transmitter's fixed level).
 // DeviceBus.OpenDemo gives the same device for a model without a bus, for the program's demo mode.
 using System;
 using System.Collections.Generic;
@@ -96,12 +97,18 @@ namespace Instrument
 
     /// <summary>
     /// What a digital audio stream carries beside its samples: its sample rate, the channel status
-    /// blocks of subframes A and B, the user bits (A's, then B's) and, on HDMI, the audio info frame.
+    /// blocks of subframes A and B, the user bits (A's, then B's) and, on HDMI, the audio info frame;
+    /// and the level (volts peak to peak) of the interface signal it is sent at.
     /// </summary>
     public sealed class DigitalStream
     {
-        public DigitalStream(double sampleRate, byte[] channelStatusA, byte[] channelStatusB, byte[] userBits, byte[] audioInfoFrame)
+        /// <summary>The level (volts peak to peak) the instrument's digital output drives unless told another.</summary>
+        public const double FixedLevel = 5;
+
+        /// <summary>A stream sent at <paramref name="level"/> (volts peak to peak; NaN for the output's <see cref="FixedLevel"/>).</summary>
+        public DigitalStream(double sampleRate, byte[] channelStatusA, byte[] channelStatusB, byte[] userBits, byte[] audioInfoFrame, double level = double.NaN)
         {
+            Level = double.IsNaN(level) ? FixedLevel : level;
             SampleRate = sampleRate;
             ChannelStatusA = (byte[])channelStatusA?.Clone();
             ChannelStatusB = (byte[])channelStatusB?.Clone();
@@ -114,6 +121,7 @@ namespace Instrument
         public byte[] ChannelStatusB { get; }
         public byte[] UserBits { get; }
         public byte[] AudioInfoFrame { get; }
+        public double Level { get; }
     }
 
     /// <summary>An open instrument.</summary>

@@ -36,18 +36,7 @@ namespace DalleVex.FenmeVio.Tests
                 using (var form = new Form())
                 {
                     form.Show();
-                    bench.MeterCollection.Added += items =>
-                    {
-                        foreach (ResultKindBase meter in items)
-                        {
-                            var control = new MonitorContainerControl(meter, bench.SetupContext, new MeterMonitorModel(meter));
-                            controls.Add(control);
-                            form.Controls.Add(control);
-                        }
-                    };
-                    bench.MeterCollection.SetResultLookup(
-                        key => controls.Select(c => c.AsMeter().MeterResult).Single(r => r.InputIndex == key.InputIndex && r.ResultType.ToMonitor() == key.MeterType),
-                        index => controls[index].AsMeter().MeterResult);
+                    Show(bench, form, controls);
 
                     // The user adds a level and a frequency meter on the first input (as the panel's add menu does).
                     bench.Meters.Add(BenchModeMeterType.RmsLevelMeter, TelviRixInputSelection.Input1);
@@ -92,6 +81,92 @@ namespace DalleVex.FenmeVio.Tests
                 OmManager.Instance.Statebase.SetOperatingMode(mode);
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void DigitalBenchMetersReadTheLoopedBackStreamItsBitsAndInterfaceLevelAndTheInputsReferenceChannel()
+        {
+            ProjectFile project = ReportProject.NewProject();
+            TelviRixOperatingMode mode = OmManager.Instance.Statebase.OperatingMode.Value;
+            OmManager.Instance.Statebase.SetOperatingMode(TelviRixOperatingMode.BenchMode);
+            UserModel.BenchMode.BenchMode bench = project.BenchMode;
+            SignalPathSetupContext setup = bench.SetupContext;
+            OutputConnectorType output = setup.OutputConnector.Value;
+            InputConnectorType input = setup.InputSettings[0].InputConnector.Value;
+            try
+            {
+                setup.OutputConnector.Value = OutputConnectorType.DigitalUnbalanced;
+                setup.InputSettings[0].InputConnector.Value = InputConnectorType.DigitalUnbalanced;
+                setup.AdioTx.OutputLevelMode.Value = OutputLevelType.Custom;
+                setup.AdioTx.OutputLevel.Value = 2.5;
+                var controls = new List<MonitorContainerControl>();
+                using (var form = new Form())
+                {
+                    form.Show();
+                    Show(bench, form, controls);
+                    BenchModeMeterType[] meters = { BenchModeMeterType.BitsMeter, BenchModeMeterType.BitErrorMeter, BenchModeMeterType.LevelRatioMeter,
+                        BenchModeMeterType.PhaseMeter, BenchModeMeterType.DigitalInterfaceLevelMeter };
+                    foreach (BenchModeMeterType meter in meters)
+                        bench.Meters.Add(meter, TelviRixInputSelection.Input1);
+
+                    // The 24-bit words of the two channels' sines, the second at half the first's level, read against the first.
+                    setup.Generator.On.Value = true;
+                    setup.Generator.Ampl.TrackFirst.Value = false;
+                    setup.Generator.Ampl.Amplitude[1].Value = 0.2;
+                    bench.Analyzer.SetReferenceChannelForInput(TelviRixInputSelection.Input1, InputChannelIndex.Ch1);
+                    OmManager.Instance.FinishStartup();
+                    OmManager.Instance.StartMonitors();
+                    OmManager.Instance.EnableStreaming(true);
+                    bench.Meters.Enabled = true;
+                    Read(setup, 0.4, 1000);
+                    Assert.Equal(new[] { 0xFFFFFF, 0xFFFFFF }, bench.Meters.GetReadings(BenchModeMeterType.BitsMeter, TelviRixInputSelection.Input1, "LSB").Select(v => (int)v));
+                    Assert.Equal(0, bench.Meters.GetReadings(BenchModeMeterType.BitErrorMeter, TelviRixInputSelection.Input1, "counts")[0]);
+                    double[] ratios = bench.Meters.GetReadings(BenchModeMeterType.LevelRatioMeter, TelviRixInputSelection.Input1, "dB");
+                    Assert.Equal(0, ratios[0], 3);
+                    Assert.Equal(-6.021, ratios[1], 3);
+                    Assert.Equal(0, bench.Meters.GetReadings(BenchModeMeterType.PhaseMeter, TelviRixInputSelection.Input1, "deg")[1], 3);
+                    Assert.Equal(2.5, bench.Meters.GetReadings(BenchModeMeterType.DigitalInterfaceLevelMeter, TelviRixInputSelection.Input1, "V")[0], 6);
+
+                    // Against the second channel, played at 0.1 on a DC offset of three quarters of full scale: there bit 23 stays
+                    // clear and bit 22 set, so the active bits are the 22 below, the data bits those and bit 22.
+                    bench.Analyzer.SetReferenceChannelForInput(TelviRixInputSelection.Input1, InputChannelIndex.Ch2);
+                    setup.Generator.Ampl.Amplitude[1].Value = 0.1;
+                    setup.Generator.Ampl.Offset[1].Value = 0.75;
+                    OmManager.Instance.DoIdleWork();
+                    Assert.Equal(12.041, bench.Meters.GetReadings(BenchModeMeterType.LevelRatioMeter, TelviRixInputSelection.Input1, "dB")[0], 3);
+                    Assert.Equal(0x3FFFFF, (int)bench.Meters.GetReadings(BenchModeMeterType.BitsMeter, TelviRixInputSelection.Input1, "LSB")[1]);
+                    bench.Meters.BitsMeterType = ActiveDataBitsType.DataBits;
+                    OmManager.Instance.DoIdleWork();
+                    Assert.Equal(0x7FFFFF, (int)bench.Meters.GetReadings(BenchModeMeterType.BitsMeter, TelviRixInputSelection.Input1, "LSB")[1]);
+                }
+            }
+            finally
+            {
+                // The bench mode's settings outlast the project.
+                setup.OutputConnector.Value = output;
+                setup.InputSettings[0].InputConnector.Value = input;
+                setup.Generator.Ampl.Offset[1].Value = 0;
+                setup.Generator.Ampl.TrackFirst.Value = true;
+                bench.Meters.Enabled = false;
+                OmManager.Instance.Statebase.SetOperatingMode(mode);
+            }
+        }
+
+        /// <summary>Shows each meter the bench's list gains in a monitor control on the form, whose meter result it hands back as the meters' results.</summary>
+        private static void Show(UserModel.BenchMode.BenchMode bench, Form form, List<MonitorContainerControl> controls)
+        {
+            bench.MeterCollection.Added += items =>
+            {
+                foreach (ResultKindBase meter in items)
+                {
+                    var control = new MonitorContainerControl(meter, bench.SetupContext, new MeterMonitorModel(meter));
+                    controls.Add(control);
+                    form.Controls.Add(control);
+                }
+            };
+            bench.MeterCollection.SetResultLookup(
+                key => controls.Select(c => c.AsMeter().MeterResult).Single(r => r.InputIndex == key.InputIndex && r.ResultType.ToMonitor() == key.MeterType),
+                index => controls[index].AsMeter().MeterResult);
         }
 
         /// <summary>The generator plays a level and frequency, and the meters read once in the idle work.</summary>

@@ -559,15 +559,26 @@ namespace DalleVex.Om.PpcLib
         /// <summary>
         /// Sets what the digital output sends beside its samples: its sample rate, the channel
         /// status blocks of subframes A and B, the user bits (A's, then B's) and the HDMI audio
-        /// info frame; a rate of 0 sends no digital stream.
+        /// info frame, at the interface <paramref name="level"/> (volts peak to peak; NaN for the
+        /// output's fixed level); a rate of 0 sends no digital stream.
         /// </summary>
-        public void SetDigitalOutput(double sampleRate, byte[] cBytesA, byte[] cBytesB, byte[] uBytes, byte[] audioInfoFrame)
+        public void SetDigitalOutput(double sampleRate, byte[] cBytesA, byte[] cBytesB, byte[] uBytes, byte[] audioInfoFrame, double level = double.NaN)
         {
             if (_pipe == null)
             {
                 throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
             }
-            _pipe.SetDigitalOutput(sampleRate > 0 ? new Instrument.DigitalStream(sampleRate, cBytesA, cBytesB, uBytes, audioInfoFrame) : null);
+            _pipe.SetDigitalOutput(sampleRate > 0 ? new Instrument.DigitalStream(sampleRate, cBytesA, cBytesB, uBytes, audioInfoFrame, level) : null);
+        }
+
+        /// <summary>The level (volts peak to peak) of the interface signal the digital input receives; NaN while it receives none.</summary>
+        public double ReadDigitalInterfaceLevel()
+        {
+            if (_pipe == null)
+            {
+                throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
+            }
+            return _pipe.DigitalInput?.Level ?? double.NaN;
         }
 
         /// <summary>

@@ -225,8 +225,11 @@ namespace DalleVex.FenmeVio.State.Facade
         }
 
         /// <summary>Sets what the instrument's digital output sends beside its samples (see InstrumentConnection.SetDigitalOutput).</summary>
-        public void SetDigitalOutput(double sampleRate, byte[] cBytesA, byte[] cBytesB, byte[] uBytes, byte[] audioInfoFrame) =>
-            _instrument.SetDigitalOutput(sampleRate, cBytesA, cBytesB, uBytes, audioInfoFrame);
+        public void SetDigitalOutput(double sampleRate, byte[] cBytesA, byte[] cBytesB, byte[] uBytes, byte[] audioInfoFrame, double level = double.NaN) =>
+            _instrument.SetDigitalOutput(sampleRate, cBytesA, cBytesB, uBytes, audioInfoFrame, level);
+
+        /// <summary>The level (volts peak to peak) of the interface signal the instrument's digital input receives; NaN while it receives none.</summary>
+        public double ReadDigitalInterfaceLevel() => _instrument.ReadDigitalInterfaceLevel();
 
         /// <summary>A metadata reading of an input of the instrument (see InstrumentConnection.ReadDigitalMetadata).</summary>
         public Om.DigitalMetaData.DigitalMetaDataReading ReadDigitalMetadata(Om.DigitalMetaData.InputType input, double time) => _instrument.ReadDigitalMetadata(input, time);

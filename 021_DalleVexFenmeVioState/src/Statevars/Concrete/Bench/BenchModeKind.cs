@@ -108,8 +108,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>
         /// One reading of every bench meter (the monitors' readings): the bench signal path's
         /// inputs are acquired once and each meter takes its reading of its input's channels, in
-        /// the reading's base unit, in one change. Nothing is read while a bench measurement runs;
-        /// a meter this reading cannot make (the bits meter) keeps its data.
+        /// the reading's base unit, in one change. Nothing is read while a bench measurement runs.
         /// </summary>
         public void ReadMeters()
         {
@@ -122,24 +121,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// The change that gives a monitor's meter its reading of each acquired channel of its input
-        /// on the setup, in the reading's base unit; null for a meter the readings cannot make (the
-        /// bits meter), which keeps its data.
+        /// on the setup (<see cref="SignalPathSetupContext.MonitorReadings"/>), in the reading's base unit;
+        /// null for a meter of no monitor type, which keeps its data.
         /// </summary>
         internal static StatebaseChange MeterReadingChange(SignalPathSetupContext setup, OmDataChannelCollection acquired, ResultKindBase meter)
         {
             BenchModeMeterType type = meter.ResultType.ToMonitor();
-            int settled = Array.IndexOf(BenchModeMeterType.Elements, type);
-            if (settled < 0 || settled >= Enum.GetValues(typeof(SettlingMeterType)).Length)
+            if (type == null)
                 return null;
             SignalPathInputConnectorSettingsKind input = setup.InputSettings[meter.InputIndex];
             int numChs = input.NumTraces.Value;
-            var values = new double[numChs];
-            for (int ch = 0; ch < numChs; ch++)
-            {
-                double[] samples = ch < acquired.ChannelCount ? acquired[ch].YValues.ToArray() : new double[0];
-                IReadOnlyList<double> time = ch < acquired.ChannelCount ? acquired[ch].XValues.ToArray() : new double[0];
-                values[ch] = MeasurementContextKind.MeterReading((SettlingMeterType)settled, samples, time);
-            }
+            double[] values = setup.MonitorReadings(type.DataAxis, acquired, meter.InputIndex, numChs);
             Unit unit = setup.GetAxisDataBaseUnit(type.DataAxis, numChs, input.InputDomain.Value, setup.OutputDomain.Value);
             return new ScalarChange(meter.Data, new OmMeterDataChannelCollection(input.ChannelNames.Take(numChs).ToArray(), unit, values, acquired.EndTime));
         }
@@ -292,7 +284,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 while (true)
                 {
                     progress?.Invoke();
-                    history.Add(ReadMeters(setup, meters, numChs));
+                    history.Add(ReadMeters(setup, input, meters, numChs));
                     Judge(history, meters, numChs, settling, judge, out readings, out states);
                     if (!states.Contains(SettlerState.NotSettled))
                         break;
@@ -307,17 +299,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return settled;
         }
 
-        /// <summary>One reading of every meter on every channel, interleaved: channel, then meter.</summary>
-        private static double[] ReadMeters(SignalPathSetupContext setup, SettlingMeterType[] meters, int numChs)
+        /// <summary>One reading of every meter on every channel of an input, interleaved: channel, then meter.</summary>
+        private static double[] ReadMeters(SignalPathSetupContext setup, int input, SettlingMeterType[] meters, int numChs)
         {
             OmDataChannelCollection acquired = setup.AcquireReading();
+            double[][] readings = meters.Select(m => setup.MonitorReadings(m.LookupDataAxis(), acquired, input, numChs)).ToArray();
             var values = new double[numChs * meters.Length];
             for (int ch = 0; ch < numChs; ch++)
             {
-                double[] samples = ch < acquired.ChannelCount ? acquired[ch].YValues.ToArray() : new double[0];
-                IReadOnlyList<double> time = ch < acquired.ChannelCount ? acquired[ch].XValues.ToArray() : new double[0];
                 for (int m = 0; m < meters.Length; m++)
-                    values[meters.Length * ch + m] = MeasurementContextKind.MeterReading(meters[m], samples, time);
+                    values[meters.Length * ch + m] = readings[m][ch];
             }
             return values;
         }

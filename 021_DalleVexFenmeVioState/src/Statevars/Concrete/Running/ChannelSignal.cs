@@ -122,6 +122,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 case AxisDataType.SampleRate:
                 case AxisDataType.InputSampleRate:
                     return double.IsNaN(InputSampleRate) ? SampleRate : InputSampleRate;
+                case AxisDataType.Bits:
+                    return Bits;
                 case AxisDataType.GeneratorLevel:
                     return GeneratorLevel;
                 case AxisDataType.Gain:
@@ -190,6 +192,29 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     return ImdRatio;
                 default:
                     return double.NaN;
+            }
+        }
+
+        /// <summary>Whether the bits reading shows the bits set in the data words, rather than those that change.</summary>
+        public bool DataBits { get; set; }
+
+        /// <summary>
+        /// The bits of the 24-bit words the samples are carried in (<see cref="MeasurementContextKind.Word"/>),
+        /// as a mask (bit 0 the least significant): those that change from word to word, or with
+        /// <see cref="DataBits"/> those set in any word.
+        /// </summary>
+        private double Bits
+        {
+            get
+            {
+                long first = MeasurementContextKind.Word(Samples[0]), changed = 0, set = 0;
+                foreach (double sample in Samples)
+                {
+                    long word = MeasurementContextKind.Word(sample);
+                    changed |= word ^ first;
+                    set |= word;
+                }
+                return (DataBits ? set : changed) & 0xFFFFFF;
             }
         }
 

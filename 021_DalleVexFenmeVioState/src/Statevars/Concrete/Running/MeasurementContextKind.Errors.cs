@@ -49,7 +49,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The errors of each channel of a block against what the generator plays.</summary>
-        private int[] CountErrors(OmDataChannelCollection block)
+        protected int[] CountErrors(OmDataChannelCollection block)
         {
             double[][] sent = GeneratorOutputs(block.MaxDataLength);
             return Enumerable.Range(0, block.ChannelCount).Select(ch =>
@@ -59,8 +59,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }).ToArray();
         }
 
-        /// <summary>A sample as the 24-bit word it is carried in.</summary>
-        private static long Word(double sample)
+        /// <summary>A sample as the 24-bit word it is carried in (full scale 2^23).</summary>
+        internal static long Word(double sample)
         {
             return (long)Math.Round(sample * 8388608);
         }

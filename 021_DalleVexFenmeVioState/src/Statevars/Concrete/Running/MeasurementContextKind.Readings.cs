@@ -97,6 +97,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                         ? (object)inputSettings?.SignalPathWeighting.Value : WeightingFilter.Value)?.ToString()),
                     Harmonics = harmonics,
                     RatioToFundamental = calculation == null ? (bool?)null : calculation != DistortionRatioCalculation.IEC,
+                    DataBits = SetupContext?.ActiveDataBits.Value == ActiveDataBitsType.DataBits,
                 };
                 if (SupplyRipple != null)
                 {

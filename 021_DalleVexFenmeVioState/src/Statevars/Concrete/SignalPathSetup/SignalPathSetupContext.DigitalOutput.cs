@@ -26,21 +26,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// A metadata reading of the first input at <paramref name="time"/> (seconds), as the instrument reports it: its digital output
-        /// first sends what this setup's does beside the samples (on an AES3, S/PDIF or HDMI
-        /// connector: the output sample rate, the channel status of subframes A and B, the user
-        /// bits of A (B's left clear) and, on HDMI, the audio info frame; no stream on the others), and the input
+        /// first sends what this setup's does (<see cref="SendDigitalOutput"/>), and the input
         /// reads the stream it receives where it is digital.
         /// </summary>
         internal DigitalMetaDataReading ReadDigitalMetadata(double time)
         {
-            OutputConnectorType connector = OutputConnector.Value;
-            IHdmiOutputAdapter hdmi = connector == OutputConnectorType.DigitalHdmi ? HdmiOutput : connector == OutputConnectorType.DigitalHdmi2 ? (IHdmiOutputAdapter)Hdmi2Output : null;
-            bool aes = connector == OutputConnectorType.DigitalUnbalanced || connector == OutputConnectorType.DigitalBalanced || connector == OutputConnectorType.DigitalOptical;
-            if (hdmi != null)
-                OmManager.Instance.SetDigitalOutput(OutputSampleRate.Value, SentStatus(hdmi, hdmi.CBytesA.Value), SentStatus(hdmi, hdmi.CBytesA.Value), null, hdmi.AudioInfoFrame.Value);
-            else
-                OmManager.Instance.SetDigitalOutput(aes ? OutputSampleRate.Value : 0, SentStatus(SpdifOutput, SpdifOutput.CBytesA.Value), SentStatus(SpdifOutput, SpdifOutput.CBytesB.Value),
-                    SpdifOutput.UBytes.Value.Concat(new byte[SpdifOutputKind.ChannelStatusLength]).ToArray(), null);
+            SendDigitalOutput();
             SignalPathInputConnectorSettingsKind input = InputSettings[0];
             return OmManager.Instance.ReadDigitalMetadata(input.EffectiveInputConnector.Value == InputConnectorType.None ? InputType.NoSignal
                 : input.IsInputDigital.Value ? InputType.Digital : InputType.Analog, time);
@@ -87,6 +78,26 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             var consumer = new ConsumerStatusBitsValues(block);
             consumer.SetValue(CommonStatusBits.SamplingFrequency, rate >= 0 ? rate : Array.IndexOf(Enum.GetValues(rates), StatusBitsSamplingFrequencyConsumer.NotIndicated));
             return consumer.GetBytes();
+        }
+
+        /// <summary>
+        /// Has the instrument's digital output send what this setup's does beside the samples (on
+        /// an AES3, S/PDIF or HDMI connector: the output sample rate, the channel status of
+        /// subframes A and B, the user bits of A (B's left clear) and, on HDMI, the audio info
+        /// frame; no stream on the others), at the advanced output's custom level where it sets
+        /// one (AdioTx), else the output's fixed level.
+        /// </summary>
+        internal void SendDigitalOutput()
+        {
+            OutputConnectorType connector = OutputConnector.Value;
+            IHdmiOutputAdapter hdmi = connector == OutputConnectorType.DigitalHdmi ? HdmiOutput : connector == OutputConnectorType.DigitalHdmi2 ? (IHdmiOutputAdapter)Hdmi2Output : null;
+            bool aes = connector == OutputConnectorType.DigitalUnbalanced || connector == OutputConnectorType.DigitalBalanced || connector == OutputConnectorType.DigitalOptical;
+            double level = AdioTx.OutputLevelMode.Value == OutputLevelType.Custom ? AdioTx.OutputLevel.Value : double.NaN;
+            if (hdmi != null)
+                OmManager.Instance.SetDigitalOutput(OutputSampleRate.Value, SentStatus(hdmi, hdmi.CBytesA.Value), SentStatus(hdmi, hdmi.CBytesA.Value), null, hdmi.AudioInfoFrame.Value, level);
+            else
+                OmManager.Instance.SetDigitalOutput(aes ? OutputSampleRate.Value : 0, SentStatus(SpdifOutput, SpdifOutput.CBytesA.Value), SentStatus(SpdifOutput, SpdifOutput.CBytesB.Value),
+                    SpdifOutput.UBytes.Value.Concat(new byte[SpdifOutputKind.ChannelStatusLength]).ToArray(), null, level);
         }
 
         private void UpdateProfessionalMode()
