@@ -12,7 +12,8 @@
 // setting FENMEVIO_TEDS names (MODULE:CHANNEL=HEX, the transducer's TEDS memory; several separated by ';').
 // Its Bluetooth radio finds the devices that the setting FENMEVIO_BLUETOOTH names (ADDRESS=NAME;...) and
 // opens a link to one of them; a link ends when the device leaves the setting.
-// Its digital input hears its digital output: the stream's sample rate, channel status, user bits and
+// An input that measures jitter reads the time error of the digital stream it hears: that of the output's
+// clock, as the program has it carry jitter. Its digital input hears its digital output: the stream's sample rate, channel status, user bits and
 // audio info frame that the program has the output send, at the interface level the output drives (the
 // level the program sets, else its transmitter's fixed level).
 // DeviceBus.OpenDemo gives the same device for a model without a bus, for the program's demo mode.
@@ -261,8 +262,12 @@ namespace Instrument
             }
         }
 
-        /// <summary>Sets what each generator output plays, over and over; an empty set silences them.</summary>
-        public void SetGenerator(double[][] outputs)
+        /// <summary>
+        /// Sets what each generator output plays, over and over, and the time error (seconds) the
+        /// digital output's clock carries at each of its samples, over and over (none without it);
+        /// an empty set silences the outputs.
+        /// </summary>
+        public void SetGenerator(double[][] outputs, double[] clockJitter = null)
         {
             CheckOpen();
             if (outputs == null)
@@ -272,8 +277,35 @@ namespace Instrument
             lock (_lock)
             {
                 _generator = outputs.Select(o => (double[])o.Clone()).ToArray();
+                _clockJitter = (double[])clockJitter?.Clone() ?? new double[0];
                 _position = 0;
             }
+        }
+
+        private double[] _clockJitter = new double[0];
+
+        /// <summary>
+        /// Acquires the next <paramref name="sampleCount"/> readings of the jitter of the digital
+        /// stream the first <paramref name="inputChannels"/> inputs hear, the output's: the time
+        /// error of its clock at each sample, in seconds, or with <paramref name="unitIntervals"/>
+        /// in unit intervals of the stream (128 a sample period).
+        /// </summary>
+        public double[][] AcquireJitter(int inputChannels, int sampleCount, bool unitIntervals)
+        {
+            CheckOpen();
+            var inputs = new double[inputChannels][];
+            lock (_lock)
+            {
+                double scale = unitIntervals ? 128 * SampleRate : 1;
+                double[] jitter = Enumerable.Range(0, sampleCount)
+                    .Select(i => _clockJitter.Length == 0 ? 0 : scale * _clockJitter[(int)((_position + i) % _clockJitter.Length)]).ToArray();
+                for (int ch = 0; ch < inputChannels; ch++)
+                {
+                    inputs[ch] = (double[])jitter.Clone();
+                }
+                _position += sampleCount;
+            }
+            return inputs;
         }
 
         /// <summary>

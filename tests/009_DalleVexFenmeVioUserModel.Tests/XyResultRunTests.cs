@@ -251,6 +251,28 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void WhereTheDigitalInputMeasuresJitterAJitterFrequencySweepReadsTheJitterTheDigitalOutputCarriesAtEachStep()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.JitterFrequencySweep);
+            var context = (JitterFrequencySweepContext)item.ContextRecord;
+            SignalPathSetupContext setup = context.SetupContext;
+            setup.OutputConnector.Value = OutputConnectorType.DigitalUnbalanced;
+            setup.InputSettings[0].InputConnector.Value = InputConnectorType.DigitalUnbalanced;
+            setup.InputSettings[0].MeasureJitter.Value = MeasureJitterInputSignal.JitterUI;
+            context.Settings.SweepParams.Points.Value = 3;
+            context.Settings.SweepParams.To.Value = 10000;
+            context.Settings.JitterSettings.JitterLevelSec.Value = 2e-9;
+            context.Generator.On.Value = true;
+
+            item.Run();
+
+            // The jitter's sine of 2 ns peak at each step's frequency reads its rms in unit intervals of the 48 kHz stream (128 a sample).
+            AppendedGraphResultBase level = Graph(item, MeasurementResultType.LevelVsFrequency);
+            Assert.Equal(new[] { 100.0, 1000, 10000 }, level.GetXValues(0, -1, "Hz").Select(f => Math.Round(f)));
+            Assert.All(level.GetYValues(0, -1, "UI"), v => Assert.Equal(2e-9 / Math.Sqrt(2) * 128 * 48000, v, 6));
+        }
+
+        [Fact]
         public void ADimLevelSweepReadsTheLoopedBackSquareAndSineCleanAtEachLevel()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.DimLevelSweep);

@@ -538,17 +538,24 @@ namespace DalleVex.Om.PpcLib
         /// Plays the generator's samples (one array per output, repeated) at
         /// <paramref name="sampleRate"/> and acquires <paramref name="sampleCount"/> samples of as
         /// many analyzer inputs: one channel per input (<paramref name="inputChannels"/>, or one per
-        /// output when 0), in volts over seconds.
+        /// output when 0), in volts over seconds. The digital output's clock carries the time error
+        /// <paramref name="clockJitter"/> (seconds at each sample, repeated; none without it); inputs
+        /// of a jitter <paramref name="domain"/> read the jitter of the stream they hear, in unit
+        /// intervals or seconds, in place of its audio.
         /// </summary>
-        public OmDataChannelCollection Acquire(double[][] generatorOutputs, double sampleRate, int sampleCount, int inputChannels = 0)
+        public OmDataChannelCollection Acquire(double[][] generatorOutputs, double sampleRate, int sampleCount, int inputChannels = 0,
+            double[] clockJitter = null, InputDomain domain = InputDomain.Analog)
         {
             if (_pipe == null)
             {
                 throw ApiExtensions.MakeException(APError.DeviceNotConnectedID);
             }
             _pipe.SampleRate = sampleRate;
-            _pipe.SetGenerator(generatorOutputs);
-            double[][] inputs = _pipe.Acquire(inputChannels > 0 ? inputChannels : generatorOutputs.Length, sampleCount);
+            _pipe.SetGenerator(generatorOutputs, clockJitter);
+            int channels = inputChannels > 0 ? inputChannels : generatorOutputs.Length;
+            double[][] inputs = domain == InputDomain.JitterUI || domain == InputDomain.JitterSec
+                ? _pipe.AcquireJitter(channels, sampleCount, domain == InputDomain.JitterUI)
+                : _pipe.Acquire(channels, sampleCount);
             double[] time = Enumerable.Range(0, sampleCount).Select(i => i / sampleRate).ToArray();
             OmDataArray[] data = inputs.Select(samples => new OmDataArray(time, samples)).ToArray();
             string[] names = Enumerable.Range(1, inputs.Length).Select(ch => "Ch" + ch).ToArray();

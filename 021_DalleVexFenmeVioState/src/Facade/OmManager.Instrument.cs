@@ -237,9 +237,11 @@ namespace DalleVex.FenmeVio.State.Facade
         /// <summary>
         /// Plays the generator's samples (one array per output) on the instrument and acquires as
         /// many samples of its inputs, <paramref name="inputChannels"/> channels (one per output
-        /// when 0), in volts over seconds.
+        /// when 0), in volts over seconds; the digital output's clock carries <paramref name="clockJitter"/>,
+        /// and inputs of a jitter domain read the jitter they hear (see InstrumentConnection.Acquire).
         /// </summary>
-        public OmDataChannelCollection Acquire(double[][] generatorOutputs, double sampleRate, int sampleCount, int inputChannels = 0) =>
-            _instrument.Acquire(generatorOutputs, sampleRate, sampleCount, inputChannels);
+        public OmDataChannelCollection Acquire(double[][] generatorOutputs, double sampleRate, int sampleCount, int inputChannels = 0,
+            double[] clockJitter = null, InputDomain domain = InputDomain.Analog) =>
+            _instrument.Acquire(generatorOutputs, sampleRate, sampleCount, inputChannels, clockJitter, domain);
     }
 }

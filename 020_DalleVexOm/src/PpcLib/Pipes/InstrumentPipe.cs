@@ -110,8 +110,11 @@ namespace DalleVex.Om.PpcLib.Pipes
             set => Call(d => d.SampleRate = value);
         }
 
-        /// <summary>Sets what each generator output plays, over and over.</summary>
-        public void SetGenerator(double[][] outputs) => Call(d => d.SetGenerator(outputs));
+        /// <summary>Sets what each generator output plays, over and over, and the time error of the digital output's clock at each sample.</summary>
+        public void SetGenerator(double[][] outputs, double[] clockJitter = null) => Call(d => d.SetGenerator(outputs, clockJitter));
+
+        /// <summary>Acquires the next <paramref name="sampleCount"/> readings of the jitter the first <paramref name="channels"/> inputs hear, in seconds or unit intervals.</summary>
+        public double[][] AcquireJitter(int channels, int sampleCount, bool unitIntervals) => Call(d => d.AcquireJitter(channels, sampleCount, unitIntervals));
 
         /// <summary>Acquires the next <paramref name="sampleCount"/> samples of the first <paramref name="channels"/> inputs.</summary>
         public double[][] Acquire(int channels, int sampleCount) => Call(d => d.Acquire(channels, sampleCount));

@@ -68,20 +68,23 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// samples of the run's input (<paramref name="channels"/> channels, else <see cref="InputChannelCount"/>),
         /// each channel as it reads through its curve of the signal path's input EQ
         /// (<see cref="InputEqArrayKind"/>; the first channel's for every channel with TrackFirst),
-        /// as the output EQ passes an output on.
+        /// as the output EQ passes an output on; an input that measures jitter reads the jitter of
+        /// the digital output's clock (<see cref="ClockJitter"/>) in place of the audio.
         /// </summary>
         private OmDataChannelCollection Acquire(double[][] outputs, double rate, int length, int channels = 0) =>
-            Acquire(SetupContext, outputs, rate, length, channels > 0 ? channels : InputChannelCount);
+            Acquire(SetupContext, outputs, rate, length, channels > 0 ? channels : InputChannelCount, ClockJitter(outputs.Select(o => o.Length).DefaultIfEmpty(0).Max(), rate));
 
         /// <summary>
         /// Plays <paramref name="outputs"/> and acquires <paramref name="length"/> samples of
         /// <paramref name="channels"/> inputs (one per output when 0), each read through its curve
         /// of <paramref name="setup"/>'s input EQ, as a run acquires (a step's or a stepped probe's),
-        /// in the level unit of the input's domain (FS from a digital input).
+        /// in the level unit of the input's domain (FS from a digital input); the digital output's
+        /// clock carries <paramref name="clockJitter"/>, which an input of <paramref name="setup"/>
+        /// that measures jitter reads.
         /// </summary>
-        internal static OmDataChannelCollection Acquire(SignalPathSetupContext setup, double[][] outputs, double rate, int length, int channels = 0)
+        internal static OmDataChannelCollection Acquire(SignalPathSetupContext setup, double[][] outputs, double rate, int length, int channels = 0, double[] clockJitter = null)
         {
-            OmDataChannelCollection heard = OmManager.Instance.Acquire(outputs, rate, length, channels);
+            OmDataChannelCollection heard = OmManager.Instance.Acquire(outputs, rate, length, channels, clockJitter, setup?.InputSettings[0].InputDomain.Value ?? InputDomain.Analog);
             InputEqArrayKind eqs = setup?.InputSettings[0].InputEq;
             if (eqs == null)
                 return heard;

@@ -144,7 +144,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[] supply = SupplySamples(length, stepFrequency);
             int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
             double frequency = tones?.First ?? (generator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? 1000;
-            Func<double, double> jitter = JitterAt(jitterFrequency, jitterPeak);
+            Func<double, double> jitter = _playedJitter = JitterAt(jitterFrequency, jitterPeak);
             var outputs = new double[channels][];
             for (int ch = 0; ch < channels; ch++)
             {
