@@ -388,22 +388,10 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         [Fact]
         public void TheSecondHarmonicAndThdNOfAChirpThroughASquaredTermReadOverTheBandAndTheLoopedBackChirpReadsClean()
         {
-            // y = x + 0.2·x² of the chirp x at peak 0.5: its second harmonic is 0.2·0.5²/2 = 0.025 peak, 5 % of the fundamental.
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ContinuousSweep);
             ChirpBaseSettingsKind settings = ((ContinuousSweepContext)item.ContextRecord).Settings;
-            settings.AutoSweepTime.Value = false;
-            settings.Duration.Value = 1;
-            settings.MeasureThdn.Value = true;
-            double[] distorted = settings.Generator.MakeChirp(1, 0.5).Select(x => x + 0.2 * x * x).ToArray();
-            string file = Path.Combine(Path.GetTempPath(), "chirp-" + Guid.NewGuid() + ".wav");
-            try
+            AnalyzeSquaredChirp(item, () =>
             {
-                WriteWaveFile.QuantizeAndWriteWaveFile(48000, distorted.Length, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { distorted }, null);
-                var measurement = (ContinuousSweepMeasurement)item.GetMeasurement(true);
-                measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
-
-                measurement.AnalyzeFiles();
-
                 AppendedGraphResultBase h2 = Graph(item, MeasurementResultType.DistortionProductRatioVsFrequency), thd = Graph(item, MeasurementResultType.ThdRatioVsFrequency);
                 double[] frequencies = h2.GetXValues(0, -1, "Hz");
                 Assert.InRange(frequencies.Min(), 40, 41);
@@ -418,17 +406,59 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 double[] ratios = thdn.GetYValues(0, -1, "%"), levels = thdnLevel.GetYValues(0, -1, "V");
                 Assert.All(Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] <= 10000), i => Assert.InRange(ratios[i], 4.9, 5.1));
                 Assert.All(Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] <= 10000), i => Assert.Equal(0.025 / Math.Sqrt(2), levels[i], 4));
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            });
 
             settings.Generator.Ampl.Amplitude[0].Value = 0.4;
             item.Run();
 
             Assert.All(Graph(item, MeasurementResultType.ThdRatioVsFrequency).GetYValues(0, -1, "%"), v => Assert.InRange(v, 0, 0.05));
             Assert.All(Graph(item, MeasurementResultType.ThdNRatioVsFrequency).GetYValues(0, -1, "%"), v => Assert.InRange(v, 0, 0.1));
+        }
+
+        /// <summary>
+        /// Sets the continuous sweep <paramref name="item"/> to a 1 s chirp with THD+N, and has it analyze
+        /// y = x + 0.2·x² of its chirp x at peak 0.5 (the second harmonic 0.2·0.5²/2 = 0.025 peak, 5 % of the fundamental) from a WAV file, then <paramref name="check"/> it.
+        /// </summary>
+        private static void AnalyzeSquaredChirp(MeasurementContextItemProxy item, Action check)
+        {
+            ChirpBaseSettingsKind settings = ((ContinuousSweepContext)item.ContextRecord).Settings;
+            settings.AutoSweepTime.Value = false;
+            settings.Duration.Value = 1;
+            settings.MeasureThdn.Value = true;
+            double[] distorted = settings.Generator.MakeChirp(1, 0.5).Select(x => x + 0.2 * x * x).ToArray();
+            string file = Path.Combine(Path.GetTempPath(), "chirp-" + Guid.NewGuid() + ".wav");
+            try
+            {
+                WriteWaveFile.QuantizeAndWriteWaveFile(48000, distorted.Length, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { distorted }, null);
+                var measurement = (ContinuousSweepMeasurement)item.GetMeasurement(true);
+                measurement.AnalyzeFileSettings.CommitChanges(new[] { file }, FileAnalysisSampleRateMode.UseRatesFromFiles, 48000);
+                measurement.AnalyzeFiles();
+                check();
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AChirpsLowpassTakesTheSecondHarmonicAboveItOutOfTheThdN()
+        {
+            // A 3 kHz lowpass: the second harmonic (5 %) counts while it lies below 3 kHz, and not where it lies above and the fundamental below.
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ContinuousSweep);
+            var measurement = (ContinuousSweepMeasurement)item.GetMeasurement(true);
+            measurement.LowpassFilterType = MeasurementLowpassFilterType.Butterworth;
+            measurement.LowpassFilterFrequency.Value = 3000;
+
+            AnalyzeSquaredChirp(item, () =>
+            {
+                AppendedGraphResultBase thdn = Graph(item, MeasurementResultType.ThdNRatioVsFrequency);
+                double[] frequencies = thdn.GetXValues(0, -1, "Hz"), ratios = thdn.GetYValues(0, -1, "%");
+                Assert.All(Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] <= 1200), i => Assert.InRange(ratios[i], 4.9, 5.1));
+                int[] above = Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] >= 1800 && frequencies[i] <= 2600).ToArray();
+                Assert.NotEmpty(above);
+                Assert.All(above, i => Assert.InRange(ratios[i], 0, 1));
+            });
         }
 
         [Fact]

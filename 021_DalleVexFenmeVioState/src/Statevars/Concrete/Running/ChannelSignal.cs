@@ -343,11 +343,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
         }
 
-        /// <summary>
-        /// The quasi-peak level: the rectified signal in the band charges a detector in 1 ms and
-        /// lets it fall in 650 ms; its highest value, as the rms of a sine of that peak.
-        /// </summary>
-        private double QuasiPeak
+        /// <summary>The samples in the band (DC left out), through the weighting.</summary>
+        public double[] BandSamples
         {
             get
             {
@@ -357,7 +354,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     double f = Math.Min(k, n - k) * SampleRate / n;
                     return k == 0 || f < HighpassFrequency || f > UpperBandEdge ? Complex.Zero : c * (Weighting?.Invoke(f) ?? 1);
                 }).ToArray();
-                double[] band = Fft.Transform(spectrum.Select(Complex.Conjugate).ToArray()).Select(c => c.Real / n).ToArray();
+                return Fft.Transform(spectrum.Select(Complex.Conjugate).ToArray()).Select(c => c.Real / n).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// The quasi-peak level: the rectified signal in the band charges a detector in 1 ms and
+        /// lets it fall in 650 ms; its highest value, as the rms of a sine of that peak.
+        /// </summary>
+        private double QuasiPeak
+        {
+            get
+            {
+                double[] band = BandSamples;
                 double charge = 1 - Math.Exp(-1 / (0.001 * SampleRate)), release = Math.Exp(-1 / (0.65 * SampleRate));
                 double detector = 0, highest = 0;
                 foreach (double v in band)

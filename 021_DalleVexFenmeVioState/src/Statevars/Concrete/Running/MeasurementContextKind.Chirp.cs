@@ -323,7 +323,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// response less its linear part (<see cref="Residuals"/>), read around the time the chirp
         /// plays each frequency, in a Hann window of <see cref="ResidualWindows"/>, its mean (DC)
         /// left out: its rms as a level, or against the linear part's (IEEE) or the whole
-        /// response's (IEC) in the same window.
+        /// response's (IEC) in the same window. The residual and the whole response are read in the
+        /// band and through the weighting of the measurement (or of its signal path), as a meter reads them.
         /// </summary>
         private OmDataChannelCollection ChirpThdN(ResultKindBase result, ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int index)
         {
@@ -331,20 +332,26 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             int n = response.Stimulus.Length;
             DistortionRatioCalculation calculation = (result as ThdXyResultKind)?.Calculation.Value ?? DistortionRatioCalculation.IEC;
             double[] kept = ResidualWindows(chirp, response, out Func<double, double> at, out Func<double, double> half);
-            OmDataArray[] arrays = Residuals(chirp, input).Select(part => new OmDataArray(kept, kept.Select(v =>
+            SignalPathInputConnectorSettingsKind inputSettings = SetupContext?.InputSettings[result.InputIndex];
+            OmDataArray[] arrays = Residuals(chirp, input).Select(part =>
             {
-                double centre = at(v), width = half(v);
-                var window = Enumerable.Range((int)Math.Ceiling(centre - width), (int)(2 * width) + 1).Where(s => Math.Abs(s - centre) <= width)
-                    .Select(s => Tuple.Create(0.5 + 0.5 * Math.Cos(Math.PI * (s - centre) / width), ((s + part.Lag) % n + n) % n)).ToArray();
-                Func<Func<int, double>, double> power = sample =>
+                double[] residual = InBand(part.Residual, response.SampleRate, inputSettings).BandSamples;
+                double[] whole = InBand(part.Residual.Select((r, i) => r + part.Linear[i]).ToArray(), response.SampleRate, inputSettings).BandSamples;
+                return new OmDataArray(kept, kept.Select(v =>
                 {
-                    double mean = window.Sum(w => w.Item1 * sample(w.Item2)) / window.Sum(w => w.Item1);
-                    return window.Sum(w => w.Item1 * Math.Pow(sample(w.Item2) - mean, 2)) / window.Sum(w => w.Item1);
-                };
-                double noise = power(i => part.Residual[i]);
-                return Math.Sqrt(noise / (result.ResultType.DataAxis == AxisDataType.ThdNLevel ? 1
-                    : calculation == DistortionRatioCalculation.IEC ? power(i => part.Residual[i] + part.Linear[i]) : power(i => part.Linear[i])));
-            }).ToArray())).ToArray();
+                    double centre = at(v), width = half(v);
+                    var window = Enumerable.Range((int)Math.Ceiling(centre - width), (int)(2 * width) + 1).Where(s => Math.Abs(s - centre) <= width)
+                        .Select(s => Tuple.Create(0.5 + 0.5 * Math.Cos(Math.PI * (s - centre) / width), ((s + part.Lag) % n + n) % n)).ToArray();
+                    Func<Func<int, double>, double> power = sample =>
+                    {
+                        double mean = window.Sum(w => w.Item1 * sample(w.Item2)) / window.Sum(w => w.Item1);
+                        return window.Sum(w => w.Item1 * Math.Pow(sample(w.Item2) - mean, 2)) / window.Sum(w => w.Item1);
+                    };
+                    double noise = power(i => residual[i]);
+                    return Math.Sqrt(noise / (result.ResultType.DataAxis == AxisDataType.ThdNLevel ? 1
+                        : calculation == DistortionRatioCalculation.IEC ? power(i => whole[i]) : power(i => part.Linear[i])));
+                }).ToArray());
+            }).ToArray();
             return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
         }
 

@@ -87,18 +87,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             {
                 double[] time = input[ch].XValues.ToArray();
                 double rate = time.Length > 1 ? 1 / (time[1] - time[0]) : RunSampleRate;
-                var signal = new ChannelSignal(input[ch].YValues.ToArray(), rate)
-                {
-                    InputSampleRate = inputRate,
-                    GainReference = SetupContext?.References.AnalogOutput.dBrG.Value ?? double.NaN,
-                    HighpassFrequency = HighpassFrequency(inputSettings),
-                    LowpassFrequency = LowpassFrequency(inputSettings),
-                    Weighting = WeightingOf((WeightingFilter == null || WeightingFilter.Value == WeightingFilterType.SignalPath
-                        ? (object)inputSettings?.SignalPathWeighting.Value : WeightingFilter.Value)?.ToString()),
-                    Harmonics = harmonics,
-                    RatioToFundamental = calculation == null ? (bool?)null : calculation != DistortionRatioCalculation.IEC,
-                    DataBits = SetupContext?.ActiveDataBits.Value == ActiveDataBitsType.DataBits,
-                };
+                ChannelSignal signal = InBand(input[ch].YValues.ToArray(), rate, inputSettings);
+                signal.InputSampleRate = inputRate;
+                signal.GainReference = SetupContext?.References.AnalogOutput.dBrG.Value ?? double.NaN;
+                signal.Harmonics = harmonics;
+                signal.RatioToFundamental = calculation == null ? (bool?)null : calculation != DistortionRatioCalculation.IEC;
+                signal.DataBits = SetupContext?.ActiveDataBits.Value == ActiveDataBitsType.DataBits;
                 if (SupplyRipple != null)
                 {
                     signal.SupplyLevel = SupplyRipple.Value.Level;
@@ -135,6 +129,21 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     };
             }
             return signals;
+        }
+
+        /// <summary>
+        /// <paramref name="samples"/> at <paramref name="rate"/> read in the band and through the
+        /// weighting of the measurement (or of the signal path input <paramref name="inputSettings"/>).
+        /// </summary>
+        private ChannelSignal InBand(double[] samples, double rate, SignalPathInputConnectorSettingsKind inputSettings)
+        {
+            return new ChannelSignal(samples, rate)
+            {
+                HighpassFrequency = HighpassFrequency(inputSettings),
+                LowpassFrequency = LowpassFrequency(inputSettings),
+                Weighting = WeightingOf((WeightingFilter == null || WeightingFilter.Value == WeightingFilterType.SignalPath
+                    ? (object)inputSettings?.SignalPathWeighting.Value : WeightingFilter.Value)?.ToString()),
+            };
         }
 
         /// <summary>
