@@ -442,7 +442,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
-        public void AChirpsLowpassTakesTheSecondHarmonicAboveItOutOfTheThdN()
+        public void AChirpsLowpassTakesTheSecondHarmonicAboveItOutOfTheThdNThdAndDistortionProduct()
         {
             // A 3 kHz lowpass: the second harmonic (5 %) counts while it lies below 3 kHz, and not where it lies above and the fundamental below.
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.ContinuousSweep);
@@ -452,12 +452,15 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
             AnalyzeSquaredChirp(item, () =>
             {
-                AppendedGraphResultBase thdn = Graph(item, MeasurementResultType.ThdNRatioVsFrequency);
-                double[] frequencies = thdn.GetXValues(0, -1, "Hz"), ratios = thdn.GetYValues(0, -1, "%");
-                Assert.All(Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] <= 1200), i => Assert.InRange(ratios[i], 4.9, 5.1));
-                int[] above = Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] >= 1800 && frequencies[i] <= 2600).ToArray();
-                Assert.NotEmpty(above);
-                Assert.All(above, i => Assert.InRange(ratios[i], 0, 1));
+                foreach (MeasurementResultType type in new[] { MeasurementResultType.ThdNRatioVsFrequency, MeasurementResultType.ThdRatioVsFrequency, MeasurementResultType.DistortionProductRatioVsFrequency })
+                {
+                    AppendedGraphResultBase graph = Graph(item, type);
+                    double[] frequencies = graph.GetXValues(0, -1, "Hz"), ratios = graph.GetYValues(0, -1, "%");
+                    Assert.All(Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] <= 1200), i => Assert.InRange(ratios[i], 4.9, 5.1));
+                    int[] above = Enumerable.Range(0, frequencies.Length).Where(i => frequencies[i] >= 1800 && frequencies[i] <= 2600).ToArray();
+                    Assert.NotEmpty(above);
+                    Assert.All(above, i => Assert.InRange(ratios[i], 0, 1));
+                }
             });
         }
 

@@ -247,18 +247,19 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// The level and distortion of a chirp on each input, a trace for each <see cref="DistortionHarmonicIndex"/>
         /// in its order: the fundamental's level (<see cref="ChirpLevel"/>), H2's and H3's level (the
         /// distortion product of that harmonic) and the total harmonic distortion's level (THD of the
-        /// default harmonics), as <see cref="ChirpDistortion(ChirpBaseSettingsKind, OmDataChannelCollection, int, bool[], bool, DistortionRatioCalculation?)"/> works them out.
+        /// default harmonics), as <see cref="ChirpDistortion(ChirpBaseSettingsKind, OmDataChannelCollection, int, bool[], bool, DistortionRatioCalculation?, double)"/> works them out.
         /// </summary>
         private OmDataChannelCollection ChirpLevelAndDistortion(ResultKindBase result, ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int index)
         {
             ChirpResponse response = Respond(chirp, input);
+            double lowpass = LowpassFrequency(SetupContext?.InputSettings[result.InputIndex]);
             Func<int, bool[]> only = harmonic => Enumerable.Range(2, ChannelSignal.MaxHarmonic - 1).Select(h => h == harmonic).ToArray();
             OmDataArray[][] traces = Enumerable.Range(0, input.ChannelCount).Select(ch => new[]
             {
                 ChirpLevel(response, ch),
-                ChirpDistortion(chirp, input, ch, only(2), true, null),
-                ChirpDistortion(chirp, input, ch, only(3), true, null),
-                ChirpDistortion(chirp, input, ch, null, false, null),
+                ChirpDistortion(chirp, input, ch, only(2), true, null, lowpass),
+                ChirpDistortion(chirp, input, ch, only(3), true, null, lowpass),
+                ChirpDistortion(chirp, input, ch, null, false, null, lowpass),
             }).ToArray();
             return new OmDataChannelCollection(input.ChannelNames, traces[0].Length, traces.SelectMany(t => t).ToArray(), AxisUnit(result, true), AxisUnit(result, false),
                 DataType.Measured, input.EndTime) { DataIndex = index };
@@ -277,7 +278,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// harmonics the result chooses (HOHD: its range; the distortion product: the first chosen)
         /// from <see cref="HarmonicResponses"/>, their rms sum (or the one product) as a level, or
         /// against the fundamental (IEEE) or the fundamental and all harmonics (IEC); at the
-        /// frequencies whose chosen harmonics lie in the chirp's range. The harmonics' windows are
+        /// frequencies whose chosen harmonics lie in the chirp's range; as a meter reads them, only
+        /// harmonics up to the measurement's (or its signal path's) lowpass count. The harmonics' windows are
         /// too short to resolve where the chirp starts and stops abruptly: harmonics within a sixth
         /// of an octave of the top, and fundamentals in the chirp's lowest octave, are left out.
         /// </summary>
@@ -289,20 +291,23 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             DistortionRatioCalculation calculation = (result as ThdXyResultKind)?.Calculation.Value ?? (result as DistortionProductResultKind)?.Calculation.Value ?? DistortionRatioCalculation.IEEE;
             bool product = axis == AxisDataType.DistortionProductLevel || axis == AxisDataType.DistortionProductRatio;
             bool level = axis == AxisDataType.ThdLevel || axis == AxisDataType.DistortionProductLevel;
-            OmDataArray[] arrays = Enumerable.Range(0, input.ChannelCount).Select(ch => ChirpDistortion(chirp, input, ch, chosen, product, level ? (DistortionRatioCalculation?)null : calculation)).ToArray();
+            double lowpass = LowpassFrequency(SetupContext?.InputSettings[result.InputIndex]);
+            OmDataArray[] arrays = Enumerable.Range(0, input.ChannelCount).Select(ch => ChirpDistortion(chirp, input, ch, chosen, product, level ? (DistortionRatioCalculation?)null : calculation, lowpass)).ToArray();
             return new OmDataChannelCollection(input.ChannelNames, arrays, AxisUnit(result, true), AxisUnit(result, false), input.EndTime, double.NaN, DataType.Measured) { DataIndex = index };
         }
 
         /// <summary>
         /// The distortion of input <paramref name="channel"/> over the fundamental's frequency (see
         /// above): the <paramref name="chosen"/> harmonics (null: the default ones), the first of
-        /// them alone for a <paramref name="product"/>, as a level, or as a ratio after <paramref name="ratio"/>.
+        /// them alone for a <paramref name="product"/>, as a level, or as a ratio after <paramref name="ratio"/>;
+        /// harmonics above <paramref name="lowpass"/> (NaN: none) read nothing.
         /// </summary>
-        private OmDataArray ChirpDistortion(ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int channel, bool[] chosen, bool product, DistortionRatioCalculation? ratio)
+        private OmDataArray ChirpDistortion(ChirpBaseSettingsKind chirp, OmDataChannelCollection input, int channel, bool[] chosen, bool product, DistortionRatioCalculation? ratio, double lowpass)
         {
             ChirpResponse response = Respond(chirp, input);
             double top = Math.Min(Math.Max(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value), response.SampleRate / 2) * Math.Pow(2, -1.0 / 6);
             double bottom = 2 * Math.Min(chirp.Generator.StartFreqClipped.Value, chirp.Generator.StopFreqClipped.Value);
+            double band = double.IsNaN(lowpass) ? top : Math.Min(top, lowpass);
             double[] f = response.Frequencies;
             int[] kept = Enumerable.Range(0, f.Length).Where(i => f[i] >= bottom && ChannelSignal.HarmonicsIn(chosen, f[i], top).Any()).ToArray();
             if (_harmonics?.Item1 != input)
@@ -310,10 +315,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[][] harmonics = _harmonics.Item2[channel];
             return new OmDataArray(kept.Select(i => f[i]).ToArray(), kept.Select(i =>
             {
-                int[] taken = ChannelSignal.HarmonicsIn(chosen, f[i], top).Take(product ? 1 : int.MaxValue).ToArray();
+                int[] taken = ChannelSignal.HarmonicsIn(chosen, f[i], band).Take(product ? 1 : int.MaxValue).ToArray();
                 double sum = Math.Sqrt(taken.Sum(h => harmonics[h][i] * harmonics[h][i]));
                 double fundamental = harmonics[1][i];
-                double all = Math.Sqrt(Enumerable.Range(1, ChannelSignal.MaxHarmonic).Where(h => h * f[i] <= top).Sum(h => harmonics[h][i] * harmonics[h][i]));
+                double all = Math.Sqrt(Enumerable.Range(1, ChannelSignal.MaxHarmonic).Where(h => h == 1 || h * f[i] <= band).Sum(h => harmonics[h][i] * harmonics[h][i]));
                 return ratio == null ? sum : sum / (ratio == DistortionRatioCalculation.IEC ? all : fundamental);
             }).ToArray());
         }
