@@ -308,6 +308,32 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void AtTheAnalogInputsBandwidthOf45kHzARunAcquiresAt96kHz()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.SignalAnalyzer);
+            var context = (SignalAnalyzerContext)item.ContextRecord;
+            context.SetupContext.InputSettings[0].LpFilterBandwidth.Value = AdcBandwidth.bw45k;
+            context.Settings.FftLength.Value = 96000;
+            context.Generator.On.Value = true;
+            context.Generator.Frequency.Variable.Value = 30000;
+            context.Generator.Ampl.Amplitude[0].Value = 0.4;
+
+            item.Run();
+
+            // The spectrum reaches half of 96 kHz and holds the 30 kHz tone at its level.
+            AppendedGraphResultBase spectrum = Graph(item, MeasurementResultType.FFTSpectrum);
+            double[] levels = spectrum.GetYValues(0, -1, "V"), frequencies = spectrum.GetXValues(0, -1, "Hz");
+            Assert.Equal(48000, frequencies.Last(), 6);
+            Assert.Equal(30000, frequencies[Array.IndexOf(levels, levels.Max())], 6);
+            Assert.Equal(0.4, levels.Max(), 4);
+
+            MeasurementContextItemProxy sampleRate = MeterReadingTests.Add(MeasurementType.SampleRate);
+            sampleRate.ContextRecord.SetupContext.InputSettings[0].LpFilterBandwidth.Value = AdcBandwidth.bw45k;
+            sampleRate.Run();
+            Assert.Equal(96000, MeterReadingTests.Reading(sampleRate.GetMeasurement(true), MeasurementResultType.SampleRateMeter, "Hz"));
+        }
+
+        [Fact]
         public void TheLoopedBackTransferFunctionReadsUnityGainAndFullCoherenceAtTheGeneratorsFrequency()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.TransferFunction);

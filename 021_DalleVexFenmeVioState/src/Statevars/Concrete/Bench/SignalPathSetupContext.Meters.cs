@@ -26,7 +26,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             switch (axis)
             {
                 case AxisDataType.ErrorRate:
-                    whole = CountErrors(acquired).Take(numChs).Sum() / (acquired.MaxDataLength / RunSampleRate);
+                    whole = CountErrors(acquired).Take(numChs).Sum() / (acquired.MaxDataLength / RunRate);
                     return Enumerable.Repeat(whole, numChs).ToArray();
                 case AxisDataType.DigitalInterfaceLevel:
                     SendDigitalOutput();

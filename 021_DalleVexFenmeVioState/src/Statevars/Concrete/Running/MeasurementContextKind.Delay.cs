@@ -80,9 +80,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The samples <paramref name="generator"/> plays of a stimulus of peak 1: at each enabled output's level through its EQ (<see cref="EqualizedStimulus"/>), silence on the others.</summary>
-        internal static double[][] StimulusOutputs(GeneratorKind generator, double[] unit)
+        internal static double[][] StimulusOutputs(GeneratorKind generator, double[] unit, double runRate)
         {
-            double rate = (generator as ChirpGeneratorKind)?.SampleRate.Value ?? RunSampleRate;
+            double rate = (generator as ChirpGeneratorKind)?.SampleRate.Value ?? runRate;
             return Enumerable.Range(0, generator.EffectiveOutputChannelCount.Value)
                 .Select(ch => generator.IsChannelOutput(ch) ? EqualizedStimulus(generator, unit, generator.Ampl.LevelOf(ch), rate) : new double[unit.Length]).ToArray();
         }

@@ -18,14 +18,14 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// the first-order lowpass its name gives (30 kHz for DIM 30, 100 kHz for DIM 100); of the
         /// others a sine.
         /// </summary>
-        private static double DimSignal(DimGeneratorKind generator, double t)
+        private static double DimSignal(DimGeneratorKind generator, double t, double rate)
         {
             DimWaveform waveform = generator.SelectedDimWaveform.Value;
             double low = generator.SquareFrequency.Value, high = generator.SineFrequency.Value;
             double lowpass = waveform == DimWaveform.DIM_30 ? 30000 : waveform == DimWaveform.DIM_100 ? 100000 : double.PositiveInfinity;
             double highPeak = waveform == DimWaveform.Smpte_Itot_11k_60Hz_ref250Hz_1to1 ? 1 : 0.25;
             double value = highPeak * Math.Sin(2 * Math.PI * high * t), power = highPeak * highPeak / 2;
-            int highest = IsDim(waveform) ? (int)Math.Ceiling(RunSampleRate / 2 / low) - 1 : 1;
+            int highest = IsDim(waveform) ? (int)Math.Ceiling(rate / 2 / low) - 1 : 1;
             for (int k = 1; k <= highest; k += 2)
             {
                 double cut = k * low / lowpass, peak = (IsDim(waveform) ? 4 / (Math.PI * k) : 1) / Math.Sqrt(1 + cut * cut);

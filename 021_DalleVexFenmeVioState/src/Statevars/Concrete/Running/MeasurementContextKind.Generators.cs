@@ -23,16 +23,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// IMD or DIM tones, with the <paramref name="secondTone"/> a step sets), each taken at its
         /// time moved by <paramref name="jitter"/>.
         /// </summary>
-        private static double[] PlayedSignal(GeneratorKind generator, int ch, double frequency, int length, Func<double, double> jitter, double? secondTone)
+        private static double[] PlayedSignal(GeneratorKind generator, int ch, double frequency, int length, Func<double, double> jitter, double? secondTone, double rate)
         {
             var square = generator as SquareGeneratorKind;
-            double[] samples = GeneratorNoise(square, length) ?? FileSamples(generator, ch, length) ?? MultitoneWave(generator, ch);
+            double[] samples = GeneratorNoise(square, length, rate) ?? FileSamples(generator, ch, length, rate) ?? MultitoneWave(generator, ch, rate);
             if (samples != null)
                 return samples;
-            Func<double, double> wave = ChannelWave(generator, ch, frequency, out double period) ?? (t => Waveform(generator, frequency, t, secondTone));
+            Func<double, double> wave = ChannelWave(generator, ch, frequency, out double period) ?? (t => Waveform(generator, frequency, t, secondTone, rate));
             // A burst plays whole intervals, which the instrument repeats.
-            int interval = (int)Math.Round(period * RunSampleRate), count = interval > 0 ? interval * ((length + interval - 1) / interval) : length;
-            return Enumerable.Range(0, count).Select(n => wave(n / RunSampleRate + jitter(n / RunSampleRate))).ToArray();
+            int interval = (int)Math.Round(period * rate), count = interval > 0 ? interval * ((length + interval - 1) / interval) : length;
+            return Enumerable.Range(0, count).Select(n => wave(n / rate + jitter(n / rate))).ToArray();
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// repeats it), else as many times as its repeat count and silence to
         /// <paramref name="length"/>. Null for a generator that plays no file, or whose file is not in the project.
         /// </summary>
-        private static double[] FileSamples(GeneratorKind generator, int ch, int length)
+        private static double[] FileSamples(GeneratorKind generator, int ch, int length, double runRate)
         {
             ArbWfmSettings settings = PlayedFile(generator);
             if (settings == null || settings.WfmHandle.Value == null || BlobStore.Instance == null
@@ -110,7 +110,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[,] samples = WfmUtil.ReadSamples(settings.WfmHandle.Value, out double rate);
             int channel = Math.Min((int)settings.WaveChannelMappings[ch].Value, samples.GetLength(0) - 1);
             int start = Math.Min(settings.StartOffsetInSamples.Value, samples.GetLength(1));
-            double[] played = Resampled(Enumerable.Range(start, samples.GetLength(1) - start).Select(i => samples[channel, i]).ToArray(), rate);
+            double[] played = Resampled(Enumerable.Range(start, samples.GetLength(1) - start).Select(i => samples[channel, i]).ToArray(), rate, runRate);
             int count = played.Length * (settings.LoopWfm.Value ? 1 : settings.RepeatWfmCount.Value);
             return Enumerable.Range(0, settings.LoopWfm.Value ? count : Math.Max(count, length)).Select(n => n < count ? played[n % played.Length] : 0).ToArray();
         }
@@ -122,18 +122,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
-        /// Samples taken at <paramref name="rate"/> over the same time at the run's rate, by the
+        /// Samples taken at <paramref name="rate"/> over the same time at the run's rate <paramref name="runRate"/>, by the
         /// natural cubic spline through them, running on into their first sample, as they play
         /// again; the samples themselves at the run's rate.
         /// </summary>
-        private static double[] Resampled(double[] samples, double rate)
+        private static double[] Resampled(double[] samples, double rate, double runRate)
         {
-            if (rate == RunSampleRate || samples.Length == 0)
+            if (rate == runRate || samples.Length == 0)
                 return samples;
             double[] times = Enumerable.Range(0, samples.Length + 1).Select(i => i / rate).ToArray();
-            int count = (int)Math.Round(samples.Length * RunSampleRate / rate);
+            int count = (int)Math.Round(samples.Length * runRate / rate);
             return Interpolation.InterpolateAt(InterpolationType.CubicSpline, times, samples.Concat(new[] { samples[0] }).ToArray(),
-                Enumerable.Range(0, count).Select(n => Math.Min(n / RunSampleRate, times[samples.Length])).ToArray(), false);
+                Enumerable.Range(0, count).Select(n => Math.Min(n / runRate, times[samples.Length])).ToArray(), false);
         }
     }
 }

@@ -45,7 +45,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>One period of the tones output <paramref name="ch"/> plays (their phases in degrees, as cosines), of the rms of a sine of peak 1; null for a generator that plays no multitone.</summary>
-        private static double[] MultitoneWave(GeneratorKind generator, int ch)
+        private static double[] MultitoneWave(GeneratorKind generator, int ch, double rate)
         {
             MultitoneSignal signal = PlayedMultitone(generator);
             if (signal == null)
@@ -53,7 +53,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             ToneDefinition[] tones = ChannelTones(signal, ch, ((MultitoneGeneratorKind)generator).OutputChannelMappings);
             double[] levels = ToneLevels(tones, Math.Sqrt(0.5));
             return Enumerable.Range(0, signal.Length).Select(n => tones.Select((t, i) =>
-                levels[i] * Math.Sqrt(2) * Math.Cos(2 * Math.PI * t.Frequency * n / RunSampleRate + t.Phase * Math.PI / 180)).Sum()).ToArray();
+                levels[i] * Math.Sqrt(2) * Math.Cos(2 * Math.PI * t.Frequency * n / rate + t.Phase * Math.PI / 180)).Sum()).ToArray();
         }
 
         /// <summary>

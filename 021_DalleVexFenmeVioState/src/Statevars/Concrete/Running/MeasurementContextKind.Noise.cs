@@ -20,7 +20,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// against, at equal power (white), power falling as 1/f (pink), or white up to 16 or
         /// 20 kHz (the brick-wall shapes); the shapes whose filter nothing here gives play white.
         /// </summary>
-        private static double[] GeneratorNoise(SquareGeneratorKind generator, int length)
+        private static double[] GeneratorNoise(SquareGeneratorKind generator, int length, double rate)
         {
             if (generator == null || generator.GeneratorType.Value != SquarewaveGeneratorType.Noise)
                 return null;
@@ -29,7 +29,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             int n = RunSampleCount;
             var random = new Random(0);
             var spectrum = new Complex[n];
-            for (int k = 1; 2 * k < n && k * RunSampleRate / n <= top; k++)
+            for (int k = 1; 2 * k < n && k * rate / n <= top; k++)
             {
                 spectrum[k] = Complex.FromPolarCoordinates(shape == NoiseShape.Pink ? 1 / Math.Sqrt(k) : 1, 2 * Math.PI * random.NextDouble());
                 spectrum[n - k] = Complex.Conjugate(spectrum[k]);

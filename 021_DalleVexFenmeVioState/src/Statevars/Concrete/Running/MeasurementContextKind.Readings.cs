@@ -113,7 +113,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
             double ratio = SecondReadingLevelRatio;
             OmDataChannelCollection second = double.IsNaN(ratio) || AnalyzingFiles ? null
-                : Acquire(GeneratorOutputs(RunSampleCount).Select(c => c.Select(v => v * ratio).ToArray()).ToArray(), RunSampleRate, RunSampleCount);
+                : Acquire(GeneratorOutputs(ReadingLength).Select(c => c.Select(v => v * ratio).ToArray()).ToArray(), RunRate, ReadingLength);
             for (int ch = 0; ch < signals.Length; ch++)
             {
                 int reference = ReferenceChannel(ch, result.ResultType.DataAxis);

@@ -66,7 +66,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             regulation.Regulate(level =>
             {
                 found = level;
-                OmDataChannelCollection input = Acquire(GeneratorOutputs(length, frequency, level), RunSampleRate, length);
+                OmDataChannelCollection input = Acquire(GeneratorOutputs(length, frequency, level), RunRate, length);
                 return TargetReading(regulation, input, frequency, level);
             }, null);
             return found;

@@ -22,10 +22,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
     /// </summary>
     public abstract partial class MeasurementContextKind
     {
-        /// <summary>The rate the instrument plays and acquires at while a measurement runs.</summary>
+        /// <summary>The rate the instrument plays and acquires at while a measurement runs where its signal path sets none (<see cref="SampleRateOf"/>).</summary>
         public const double RunSampleRate = 48000;
 
-        /// <summary>The samples a run acquires on each input (0.1 s).</summary>
+        /// <summary>The samples a run acquires on each input at <see cref="RunSampleRate"/> (0.1 s; <see cref="ReadingLength"/> at the run's rate).</summary>
         public const int RunSampleCount = 4800;
 
         /// <summary>Whether the measurement can analyze waveform files in place of its inputs.</summary>
@@ -104,7 +104,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         public void StartGenerator(MeasurementProgressEventHandler progress, bool blocking)
         {
-            OmManager.Instance.PlayGenerator(GeneratorOutputs(RunSampleCount), RunSampleRate);
+            OmManager.Instance.PlayGenerator(GeneratorOutputs(ReadingLength), RunRate);
             if (!blocking || progress == null)
                 return;
             try
@@ -140,6 +140,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             (double First, double? Second)? tones = stepFrequency == null ? null : StepTones(stepFrequency.Value);
             double? secondTone = tones?.Second;
             GeneratorKind generator = RunGenerator;
+            double rate = RunRate;
             length = PlayedMultitone(generator)?.Length ?? length;
             double[] supply = SupplySamples(length, stepFrequency);
             int channels = generator?.EffectiveOutputChannelCount.Value ?? 2;
@@ -152,9 +153,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 if (supply != null || generator == null || !generator.On.Value || !DrivesChannel(ch))
                     continue;
                 double peak = PlaysBitExact(generator) ? 1 : PlayedLevels(generator, stepLevel ?? generator.Ampl.LevelOf(ch))(frequency) * Math.Sqrt(2), dc = offset ?? generator.Ampl.OffsetOf(ch);
-                outputs[ch] = PlayedSignal(generator, ch, frequency, length, jitter, secondTone).Select(v => dc + peak * v).ToArray();
+                outputs[ch] = PlayedSignal(generator, ch, frequency, length, jitter, secondTone, rate).Select(v => dc + peak * v).ToArray();
             }
-            return supply != null ? outputs : ThroughOutputEq(SetupContext, outputs, RunSampleRate);
+            return supply != null ? outputs : ThroughOutputEq(SetupContext, outputs, rate);
         }
 
         /// <summary>The stimulus (peak 1) a run plays in place of the generator's signal: a chirp measurement's chirp, a delay measurement's stimulus; null for none.</summary>
@@ -171,9 +172,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private double[][] RunOutputs(int length, out double rate)
         {
             ChirpBaseSettingsKind chirp = RunChirp;
-            rate = chirp?.Generator.SampleRate.Value ?? RunSampleRate;
+            rate = chirp?.Generator.SampleRate.Value ?? RunRate;
             double[] stimulus = RunStimulus;
-            return stimulus != null ? ThroughOutputEq(SetupContext, StimulusOutputs((GeneratorKind)chirp?.Generator ?? RunGenerator, stimulus), rate) : GeneratorOutputs(length);
+            return stimulus != null ? ThroughOutputEq(SetupContext, StimulusOutputs((GeneratorKind)chirp?.Generator ?? RunGenerator, stimulus, rate), rate) : GeneratorOutputs(length);
         }
 
         /// <summary>What the run played on each output over the run's length, as a measured data set (the reference waveform), in the level unit of the output's domain.</summary>
@@ -225,7 +226,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 || (jitter.OutputPort.Value != JitterApplication.Analog && jitter.OutputPort.Value != JitterApplication.DigitalOutput))
                 return t => 0;
             double peak = stepPeak ?? (jitter.JitterLevelUnit.Value == JitterGeneratorOutputSignal.UI
-                ? jitter.JitterLevelUI.Value / (128 * RunSampleRate) : jitter.JitterLevelSec.Value);
+                ? jitter.JitterLevelUI.Value / (128 * RunRate) : jitter.JitterLevelSec.Value);
             double frequency = stepFrequency ?? jitter.JitterFrequency.Value;
             Func<double, double> wave = Wave(jitter.JitterSource.Value.ToString(), frequency, out _, out _);
             return t => peak * wave(t);
@@ -239,10 +240,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// with <paramref name="secondTone"/> in place of its second where a step sets one, or a
         /// sine's generator two equal tones at <paramref name="frequency"/> and <paramref name="secondTone"/>.
         /// </summary>
-        private static double Waveform(GeneratorKind generator, double frequency, double t, double? secondTone = null)
+        private static double Waveform(GeneratorKind generator, double frequency, double t, double? secondTone, double rate)
         {
             if (generator is DimGeneratorKind dim)
-                return DimSignal(dim, t);
+                return DimSignal(dim, t, rate);
             var square = generator as SquareGeneratorKind;
             bool imd = square != null && square.GeneratorType.Value == SquarewaveGeneratorType.IMD;
             if (!imd && secondTone == null)
@@ -367,7 +368,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// instrument while its inputs are acquired (or the measurement's files are read in their
         /// place).
         /// </summary>
-        internal OmDataChannelCollection AcquireReading(int sampleCount = RunSampleCount, int channels = 0)
+        internal OmDataChannelCollection AcquireReading(int sampleCount = 0, int channels = 0)
         {
             if (AnalyzingFiles || (SetupContext != null && SetupContext.IsInputFile.Value))
             {
@@ -376,7 +377,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     throw ApiExtensions.MakeException(APError.NoFileInputPathConfigured);
                 return ReadFiles(files);
             }
-            return Acquire(GeneratorOutputs(RunSampleCount), RunSampleRate, sampleCount, channels);
+            int length = ReadingLength;
+            return Acquire(GeneratorOutputs(length), RunRate, sampleCount > 0 ? sampleCount : length, channels);
         }
 
         /// <summary>

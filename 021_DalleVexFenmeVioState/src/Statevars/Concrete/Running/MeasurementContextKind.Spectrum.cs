@@ -66,7 +66,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The samples a measurement with an FFT acquires on each input: a frame of the FFT length for each average.</summary>
         private int FftSampleCount(FftSettings fft)
         {
-            return Math.Max(RunSampleCount, fft.Length * Math.Max(1, fft.Averages));
+            return Math.Max(ReadingLength, fft.Length * Math.Max(1, fft.Averages));
         }
 
         /// <summary>The rate the samples of an acquisition were taken at.</summary>
@@ -187,7 +187,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             int Clamp(int ch) => Math.Max(0, Math.Min(input.ChannelCount - 1, ch));
             if (transfer == null || transfer.ReferenceType.Value == TransferFunctionReferenceType.InputChannel)
                 return input[Clamp(transfer?.ReferenceInputChannel.Value ?? 0)].YValues.ToArray();
-            double[][] outputs = GeneratorOutputs(RunSampleCount);
+            double[][] outputs = GeneratorOutputs(ReadingLength);
             double[] played = outputs[Math.Max(0, Math.Min(outputs.Length - 1, transfer.GeneratorReferenceChannel.Value))];
             if (!aligned)
                 return played;

@@ -22,7 +22,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             var supply = SupplyPlays ? SupplyRipple : null;
             if (supply == null)
                 return null;
-            return SupplyAc(SupplyWaveform, supply.Value.Level, frequency ?? supply.Value.Frequency, length, RunSampleRate).Select(v => supply.Value.Dc + v).ToArray();
+            return SupplyAc(SupplyWaveform, supply.Value.Level, frequency ?? supply.Value.Frequency, length, RunRate).Select(v => supply.Value.Dc + v).ToArray();
         }
 
         /// <summary>The waveform of the supply's AC signal, named as the PSR generator types name it (Sine where the settings offer no choice).</summary>

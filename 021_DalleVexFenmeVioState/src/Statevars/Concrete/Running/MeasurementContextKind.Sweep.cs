@@ -59,7 +59,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             SweepParamsBase sweep = SteppedSweep;
             if (sweep != null)
                 return AcquireSweep(sweep, progress);
-            double[][] outputs = RunOutputs(RunSampleCount, out double rate);
+            double[][] outputs = RunOutputs(ReadingLength, out double rate);
             _crosstalkAcquisitions = AcquireChirpCrosstalk(outputs, rate);
             return SettledAcquire(outputs, rate, RunLength);
         }
@@ -71,7 +71,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             {
                 ChirpBaseSettingsKind chirp = RunChirp;
                 FftSettings fft = RunFft;
-                return chirp != null ? ChirpLength(chirp) : fft != null ? FftSampleCount(fft) : DelayStimulus?.Length ?? AcquisitionLength ?? RunSampleCount;
+                return chirp != null ? ChirpLength(chirp) : fft != null ? FftSampleCount(fft) : DelayStimulus?.Length ?? AcquisitionLength ?? ReadingLength;
             }
         }
 
@@ -81,7 +81,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get
             {
                 double seconds = AcquisitionTime;
-                return seconds > 0 ? (int)Math.Round(seconds * RunSampleRate) : (int?)null;
+                return seconds > 0 ? (int)Math.Round(seconds * RunRate) : (int?)null;
             }
         }
 
@@ -155,6 +155,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 throw ApiExtensions.MakeException(APError.SweepPointsNotDefined);
             Unit unit = sweep.From.Unit;
             bool jitter = RunJitter != null;
+            double rate = RunRate;
             var steps = new List<SweepStep>();
             for (int i = 0; i < points.Length; i++)
             {
@@ -163,15 +164,15 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 double? level = unit == Unit.Volts ? value : unit == Unit.VoltDc ? 0 : (double?)null;
                 double? offset = unit == Unit.VoltDc ? value : (double?)null;
                 double? jitterFrequency = unit == Unit.Hertz && jitter ? value : (double?)null;
-                double? jitterPeak = unit == Unit.JitterSeconds ? value : unit == Unit.Ui ? value / (128 * RunSampleRate) : (double?)null;
+                double? jitterPeak = unit == Unit.JitterSeconds ? value : unit == Unit.Ui ? value / (128 * rate) : (double?)null;
                 double played = frequency ?? (RunGenerator as SquareGeneratorKind)?.Frequency.Clipped.Value ?? SupplyRipple?.Frequency ?? 1000;
                 (double First, double? Second)? tones = frequency == null ? null : StepTones(frequency.Value);
                 double lowest = tones?.Second == null ? double.PositiveInfinity : Math.Min(tones.Value.First, tones.Value.Second.Value);
                 int cycles = Math.Max(1, (int)Math.Round(played * Math.Max(RunSampleCount / RunSampleRate, 3 / lowest)));
-                int length = Math.Max(1, (int)Math.Round(cycles * RunSampleRate / played));
+                int length = Math.Max(1, (int)Math.Round(cycles * rate / played));
                 level = RegulatedStepLevel(length, frequency) ?? level;
                 double[][] outputs = GeneratorOutputs(length, frequency, level, offset, jitterFrequency, jitterPeak);
-                steps.Add(new SweepStep(value, frequency, level, SettledAcquire(outputs, RunSampleRate, length, played, frequency, level)));
+                steps.Add(new SweepStep(value, frequency, level, SettledAcquire(outputs, rate, length, played, frequency, level)));
                 progress?.Invoke(50 * (i + 1) / points.Length, Name.Value);
             }
             _sweepSteps = steps;

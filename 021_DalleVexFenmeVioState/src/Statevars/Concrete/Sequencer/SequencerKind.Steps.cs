@@ -36,10 +36,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     export.Export(progress);
                     break;
                 case SetDeviceDelayStepKind deviceDelay:
-                    double[] stimulus = deviceDelay.Settings.Stimulus(MeasurementContextKind.RunSampleRate);
+                    double rate = MeasurementContextKind.SampleRateOf(deviceDelay.SetupContext);
+                    double[] stimulus = deviceDelay.Settings.Stimulus(rate);
                     OmDataChannelCollection heard = MeasurementContextKind.Acquire(deviceDelay.SetupContext, MeasurementContextKind.ThroughOutputEq(deviceDelay.SetupContext,
-                        MeasurementContextKind.StimulusOutputs(deviceDelay.Settings.Generator, stimulus), MeasurementContextKind.RunSampleRate),
-                        MeasurementContextKind.RunSampleRate, stimulus.Length, deviceDelay.MeasuredChannel.Value + 1);
+                        MeasurementContextKind.StimulusOutputs(deviceDelay.Settings.Generator, stimulus, rate), rate),
+                        rate, stimulus.Length, deviceDelay.MeasuredChannel.Value + 1);
                     ChangeBatch.Commit(new ScalarChange(deviceDelay.SetupContext.DeviceDelay,
                         MeasurementContextKind.Delays(stimulus, heard)[Math.Min(deviceDelay.MeasuredChannel.Value, heard.ChannelCount - 1)]));
                     break;

@@ -41,7 +41,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             LpFilterFreqAnalog = Add(new DoubleKind("LpFilterFreqAnalog", Unit.Hertz, 20000, null, 0));
             LpFilterModeDigital = Add(new EnumKind<LowpassFilterModeDigital>("LpFilterModeDigital"));
             LpFilterFreqDigital = Add(new DoubleKind("LpFilterFreqDigital", Unit.Hertz, 20000, null, 0));
-            LpFilterBandwidth = Add(new EnumKind<AdcBandwidth>("LpFilterBandwidth"));
+            LpFilterBandwidth = Add(new EnumKind<AdcBandwidth>("LpFilterBandwidth", AdcBandwidth.bw20k));
             EffectiveInputConnector = AddTransient(new EnumKind<InputConnectorType>("EffectiveInputConnector", InputConnector.Value));
             InputDomain = AddTransient(new EnumKind<InputDomain>("InputDomain", DomainOf(InputConnector.Value, Measure.Value, MeasureJitter.Value)));
             IsInputDigital = AddTransient(new BoolKind("IsInputDigital", InputDomain.Value.IsDigital()));
@@ -119,7 +119,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         public DoubleKind LpFilterFreqDigital { get; }
 
-        /// <summary>The bandwidth of the analog input; inactive for other domains.</summary>
+        /// <summary>The bandwidth of the analog input, which sets the rate it samples at (48 kHz for 20 kHz, as a run has played and acquired at); inactive for other domains.</summary>
         public EnumKind<AdcBandwidth> LpFilterBandwidth { get; }
 
         /// <summary>The name of each channel: the user's, or "Ch1", "Ch2", ...</summary>

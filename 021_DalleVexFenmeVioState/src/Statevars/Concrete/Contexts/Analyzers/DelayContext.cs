@@ -22,7 +22,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The settings' sequence, played and measured against.</summary>
         protected override double[] DelayStimulus
         {
-            get { return Settings.Stimulus(RunSampleRate); }
+            get { return Settings.Stimulus(RunRate); }
         }
 
         protected override GeneratorKind RunGenerator

@@ -33,8 +33,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         protected override double[] SupplySamples(int length, double? frequency)
         {
             double start = Settings.StartLevel.Value, stop = Settings.StopLevel.Value, ramp = Settings.RampTime.Value;
-            return Enumerable.Range(0, (int)Math.Round(AcquisitionTime * RunSampleRate))
-                .Select(n => n / RunSampleRate < ramp ? start + (stop - start) * n / RunSampleRate / ramp : stop).ToArray();
+            double rate = RunRate;
+            return Enumerable.Range(0, (int)Math.Round(AcquisitionTime * rate))
+                .Select(n => n / rate < ramp ? start + (stop - start) * n / rate / ramp : stop).ToArray();
         }
     }
 }

@@ -26,7 +26,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The analyzer acquires as many periods of the signal it expects as its averages.</summary>
         protected override double AcquisitionTime
         {
-            get { return (Settings.SelectedSignal.Value?.Length ?? 0) * Settings.Averages.Value / RunSampleRate; }
+            get { return (Settings.SelectedSignal.Value?.Length ?? 0) * Settings.Averages.Value / RunRate; }
         }
 
         /// <summary>The tones of the signal the analyzer expects, read from the inputs (<see cref="MeasurementContextKind.MultitoneReadings"/>); a tone meter picks among the tones both channels carry, as its tone list (009) offers them.</summary>
