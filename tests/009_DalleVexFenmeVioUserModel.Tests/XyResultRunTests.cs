@@ -273,6 +273,31 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void ASteppedSweepOnADigitalLoopbackReadsNoErrorsAndTheInterfaceLevelAtEachStepAsTheBenchMetersDo()
+        {
+            MeasurementContextItemProxy item = MeterReadingTests.AddOnDigitalPath(MeasurementType.SteppedFrequencySweep);
+            var context = (SteppedFrequencySweepContext)item.ContextRecord;
+            context.SetupContext.AdioTx.OutputLevelMode.Value = OutputLevelType.Custom;
+            context.SetupContext.AdioTx.OutputLevel.Value = 2.5;
+            context.SweepParams.Points.Value = 3;
+            context.SweepParams.From.Value = 100;
+            context.SweepParams.To.Value = 10000;
+            context.Generator.On.Value = true;
+            // The error rate and interface level graphs, added as an API client adds them.
+            ResultCollection results = item.GetMeasurement(true).ResultCollection;
+            results.Add(MeasurementResultType.ErrorRateVsFrequency);
+            results.Add(MeasurementResultType.DigitalInterfaceLevelVsFrequency);
+
+            item.Run();
+
+            // Each step's words come back as that step played them (not as the generator's 1 kHz), sent at the output's 2.5 V.
+            AppendedGraphResultBase errors = Graph(item, MeasurementResultType.ErrorRateVsFrequency);
+            Assert.Equal(new[] { 100.0, 1000, 10000 }, errors.GetXValues(0, -1, "Hz").Select(f => Math.Round(f)));
+            Assert.Equal(new[] { 0.0, 0, 0 }, errors.GetYValues(0, -1));
+            Assert.Equal(new[] { 2.5, 2.5, 2.5 }, Graph(item, MeasurementResultType.DigitalInterfaceLevelVsFrequency).GetYValues(0, -1, "V"));
+        }
+
+        [Fact]
         public void ADimLevelSweepReadsTheLoopedBackSquareAndSineCleanAtEachLevel()
         {
             MeasurementContextItemProxy item = MeterReadingTests.Add(MeasurementType.DimLevelSweep);

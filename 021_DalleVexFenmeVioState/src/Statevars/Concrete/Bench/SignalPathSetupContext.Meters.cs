@@ -1,6 +1,5 @@
 using System.Linq;
 using DalleVex.API;
-using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
@@ -13,27 +12,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// A monitor meter's readings of the first <paramref name="numChs"/> acquired channels of
         /// input <paramref name="inputIndex"/>, in the base unit of <paramref name="axis"/>: of the
         /// whole input (the same on each channel), the errors a second of the words received
-        /// against those the generator plays (<see cref="MeasurementContextKind.CountErrors"/>)
-        /// and the level of the interface signal its digital input receives, as the instrument
-        /// reports it (NaN on another input; <see cref="AdioLevelReading"/> takes it); else each
+        /// against those the generator plays and the level of the interface signal its digital
+        /// input receives (<see cref="MeasurementContextKind.InputReading"/>); else each
         /// channel's reading (<see cref="ChannelSignal.Reading"/>): its bits as
         /// <see cref="ActiveDataBits"/> counts them, a level ratio or phase against the channel
         /// the bench mode reads the input against (its PhaseRefChannels; none outside the bench).
         /// </summary>
         internal double[] MonitorReadings(AxisDataType axis, OmDataChannelCollection acquired, int inputIndex, int numChs)
         {
-            double whole;
-            switch (axis)
-            {
-                case AxisDataType.ErrorRate:
-                    whole = CountErrors(acquired).Take(numChs).Sum() / (acquired.MaxDataLength / RunRate);
-                    return Enumerable.Repeat(whole, numChs).ToArray();
-                case AxisDataType.DigitalInterfaceLevel:
-                    SendDigitalOutput();
-                    whole = InputSettings[inputIndex].IsInputDigital.Value ? OmManager.Instance.ReadDigitalInterfaceLevel() : double.NaN;
-                    SetAdioLevelReading(whole);
-                    return Enumerable.Repeat(whole, numChs).ToArray();
-            }
+            double? whole = InputReading(axis, acquired, inputIndex, numChs);
+            if (whole != null)
+                return Enumerable.Repeat(whole.Value, numChs).ToArray();
             double inputRate = axis == AxisDataType.SampleRate || axis == AxisDataType.InputSampleRate ? DigitalInputSampleRate() : double.NaN;
             ChannelSignal[] signals = Enumerable.Range(0, numChs).Select(ch =>
             {

@@ -31,7 +31,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             const double interval = RunSampleCount / RunSampleRate;
             if (!ReferenceEquals(_countedInput, input))
             {
-                _blockErrors = Record(input, interval, Math.Max(1, (int)Math.Floor(duration / interval + 1e-9))).Select(CountErrors).ToArray();
+                _blockErrors = Record(input, interval, Math.Max(1, (int)Math.Floor(duration / interval + 1e-9))).Select(b => CountErrors(b)).ToArray();
                 _countedInput = input;
             }
             int[] channels = Enumerable.Range(0, input.ChannelCount).ToArray();
@@ -48,14 +48,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return Waveform(new OmDataChannelCollection(input.ChannelNames, arrays, input.XUnit, Unit.Count, input.EndTime, double.NaN, DataType.Measured), held, index);
         }
 
-        /// <summary>The errors of each channel of a block against what the generator plays.</summary>
-        protected int[] CountErrors(OmDataChannelCollection block)
+        /// <summary>
+        /// The errors of each channel of a block against what the generator plays, or against the
+        /// outputs <paramref name="sent"/> where given (played over and over, as the instrument plays them).
+        /// </summary>
+        protected int[] CountErrors(OmDataChannelCollection block, double[][] sent = null)
         {
-            double[][] sent = GeneratorOutputs(block.MaxDataLength);
+            sent = sent ?? GeneratorOutputs(block.MaxDataLength);
             return Enumerable.Range(0, block.ChannelCount).Select(ch =>
             {
                 double[] received = block[ch].YValues.ToArray();
-                return received.Where((v, n) => Word(v) != Word(ch < sent.Length && n < sent[ch].Length ? sent[ch][n] : 0)).Count();
+                return received.Where((v, n) => Word(v) != Word(ch < sent.Length && sent[ch].Length > 0 ? sent[ch][n % sent[ch].Length] : 0)).Count();
             }).ToArray();
         }
 

@@ -65,6 +65,35 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>
+        /// A meter's reading of a whole input, the same on each of its channels, on an axis read
+        /// so (null on another): the errors a second of the words of its first <paramref name="numChs"/>
+        /// channels together against those the generator plays, or the outputs <paramref name="sent"/>
+        /// (<see cref="CountErrors"/>), or the level of the interface signal the signal path's
+        /// digital input <paramref name="inputIndex"/> receives once the digital output sends what
+        /// the setup's does, as the instrument reports it (NaN on another input; the setup's
+        /// <see cref="SignalPathSetupContext.AdioLevelReading"/> takes it). The bench meters read
+        /// their input so, and a sweep each step.
+        /// </summary>
+        internal double? InputReading(AxisDataType axis, OmDataChannelCollection acquired, int inputIndex, int numChs, double[][] sent = null)
+        {
+            SignalPathSetupContext setup = SetupContext;
+            switch (axis)
+            {
+                case AxisDataType.ErrorRate:
+                    return CountErrors(acquired, sent).Take(numChs).Sum() / (acquired.MaxDataLength / RunRate);
+                case AxisDataType.DigitalInterfaceLevel:
+                    if (setup == null)
+                        return double.NaN;
+                    setup.SendDigitalOutput();
+                    double level = setup.InputSettings[inputIndex].IsInputDigital.Value ? OmManager.Instance.ReadDigitalInterfaceLevel() : double.NaN;
+                    setup.SetAdioLevelReading(level);
+                    return level;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
         /// The signals <paramref name="result"/>'s readings are worked out from, one a channel of
         /// <paramref name="input"/>: with the generator's level and frequency on the channel (none
         /// while files are analyzed), the output's gain reference, the band and weighting of the

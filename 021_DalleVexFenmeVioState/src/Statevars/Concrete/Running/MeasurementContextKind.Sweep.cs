@@ -40,6 +40,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
             public OmDataChannelCollection Input { get; }
 
+            /// <summary>The outputs the generator played at the step; null for a step read from files.</summary>
+            public double[][] Played { get; set; }
+
             /// <summary>The step's signals, one a channel, kept for every result's readings so that each is analyzed once.</summary>
             public ChannelSignal[] Signals { get; set; }
         }
@@ -172,7 +175,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 int length = Math.Max(1, (int)Math.Round(cycles * rate / played));
                 level = RegulatedStepLevel(length, frequency) ?? level;
                 double[][] outputs = GeneratorOutputs(length, frequency, level, offset, jitterFrequency, jitterPeak);
-                steps.Add(new SweepStep(value, frequency, level, SettledAcquire(outputs, rate, length, played, frequency, level)));
+                steps.Add(new SweepStep(value, frequency, level, SettledAcquire(outputs, rate, length, played, frequency, level)) { Played = outputs });
                 progress?.Invoke(50 * (i + 1) / points.Length, Name.Value);
             }
             _sweepSteps = steps;
@@ -216,7 +219,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// data axis (<see cref="ReadingSignals"/>, with the step's frequency and level where the
         /// generator plays, the level through the generator's EQ at the step's frequency) against the step's value, or against the level read at the step for
         /// a result over the measured level; a result of several traces a channel has each trace's
-        /// reading (<see cref="TraceReading"/>); a relative level over frequency is the level against
+        /// reading (<see cref="TraceReading"/>), a reading of the whole input that of the bench meter
+        /// (<see cref="InputReading"/>, the errors against what the step played); a relative level over frequency is the level against
         /// the step nearest the reference frequency, a linearity the gain against the gain at the
         /// step nearest its relative level. Null while no sweep runs or for a result not read at
         /// each step.
@@ -244,7 +248,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     steps[i].Signals[ch].Reference = signals[ch].Reference == null ? null : steps[i].Signals[Array.IndexOf(signals, signals[ch].Reference)];
                 }
                 signals = steps[i].Signals;
-                y[i] = signals.SelectMany(s => Enumerable.Range(0, traces).Select(trace => TraceReading(s, type.DataAxis, trace, traces))).ToArray();
+                double? whole = steps[i].Played == null ? null : InputReading(type.DataAxis, steps[i].Input, result.InputIndex, signals.Length, steps[i].Played);
+                y[i] = whole != null ? Enumerable.Repeat(whole.Value, signals.Length * traces).ToArray()
+                    : signals.SelectMany(s => Enumerable.Range(0, traces).Select(trace => TraceReading(s, type.DataAxis, trace, traces))).ToArray();
                 x[i] = signals.SelectMany(s => Enumerable.Repeat(type.XAxis == AxisDataType.MeasuredLevel ? s.Reading(AxisDataType.Level) : steps[i].Value, traces)).ToArray();
             }
             AxisDataType? relative = type.DataAxis == AxisDataType.RelativeLevel && type.XAxis == AxisDataType.Frequency ? AxisDataType.Level
