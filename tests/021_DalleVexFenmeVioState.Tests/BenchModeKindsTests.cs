@@ -265,6 +265,36 @@ namespace DalleVex.FenmeVio.State.Tests
         }
 
         [Fact]
+        public void TheBenchFftOfA1kHzSinePeaksAt1kHzAtItsLevel()
+        {
+            BenchSignalAnalyzerSettingsKind fft = Setup.SignalAnalyzerSettings;
+            fft.WindowType.Value = WindowType.FlatTop;
+            ResultKindBase spectrum = fft.ResultList.AddResultOnInput(0, MeasurementResultType.FFTSpectrum);
+
+            RunBench(() => Bench.StartFFT(false, null, false), 0.4, 1000);
+
+            OmDataArray channel = ((OmDataChannelCollectionList)spectrum.Data.Value).AllData.Single()[0];
+            int peak = Array.IndexOf(channel.YValues.ToArray(), channel.YValues.Max());
+            Assert.Equal(8192 / 2 + 1, channel.Length);
+            Assert.InRange(channel.XValues[peak], 1000 - 48000 / 8192.0, 1000 + 48000 / 8192.0);
+            Assert.Equal(0.4, channel.YValues[peak], 2);
+        }
+
+        /// <summary>Runs a bench measurement as the bench mode's display does, the bench generator playing <paramref name="volts"/> at <paramref name="hertz"/> on both channels; an error it stopped with fails the test.</summary>
+        private static void RunBench(Action start, double volts, double hertz)
+        {
+            Setup.Generator.On.Value = true;
+            Setup.Generator.Ampl.TrackFirst.Value = true;
+            Setup.Generator.Ampl.Amplitude[0].Value = volts;
+            Setup.Generator.Frequency.Variable.Value = hertz;
+            APException error = null;
+            Bench.MeasurementStopped += (ex, fromApi) => error = ex;
+            start();
+            if (error != null)
+                throw error;
+        }
+
+        [Fact]
         public void TheBatteryCurrentZeroAdjustNeedsTheBatteryCurrentInput()
         {
             Assert.Throws<APException>(() => OmManager.Instance.Statebase.RunBatteryCurrentCal());

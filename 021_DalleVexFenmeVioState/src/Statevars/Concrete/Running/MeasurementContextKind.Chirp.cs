@@ -41,7 +41,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The settings of a chirp measurement; null for a measurement that plays no chirp.</summary>
         private ChirpBaseSettingsKind RunChirp
         {
-            get { return GetChild("Settings") as ChirpBaseSettingsKind; }
+            get { return RunSettings as ChirpBaseSettingsKind; }
         }
 
         /// <summary>The samples of one chirp at the generator's rate.</summary>
@@ -522,7 +522,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private IEnumerable<StatebaseChange> ThieleSmallChanges(OmDataChannelCollection input)
         {
             ChirpBaseSettingsKind chirp = RunChirp;
-            ThieleSmallResultKind[] tables = ResultList.Items.OfType<ThieleSmallResultKind>().ToArray();
+            ThieleSmallResultKind[] tables = RunResults.Items.OfType<ThieleSmallResultKind>().ToArray();
             ImpedanceAnalysisSettingsKind analysis = chirp?.ImpedanceAnalysisSettings;
             if (tables.Length == 0 || analysis == null || !analysis.CanMeasureImpedance || !analysis.CalcTsPars.Value || input.ChannelCount == 0)
                 return Enumerable.Empty<StatebaseChange>();

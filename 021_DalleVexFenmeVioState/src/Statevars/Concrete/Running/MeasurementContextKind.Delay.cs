@@ -100,7 +100,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             double[] stimulus = DelayStimulus;
             ChirpBaseSettingsKind chirp = RunChirp;
             double[] delays = stimulus != null ? Delays(stimulus, input) : chirp != null ? Respond(chirp, input).Delays
-                : GetChild("Settings") is TransferFunctionSettingsKind ? Delays(ReferenceSignal(input, false), input) : null;
+                : RunSettings is TransferFunctionSettingsKind ? Delays(ReferenceSignal(input, false), input) : null;
             return delays == null ? null : new OmMeterDataChannelCollection(input.ChannelNames, Unit.s, delays, input.EndTime);
         }
     }

@@ -40,6 +40,18 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return Children.OfType<GeneratorKind>().FirstOrDefault(); }
         }
 
+        /// <summary>The results a run works out: the measurement's result list (a bench function's while it runs on its signal path setup).</summary>
+        protected virtual ResultsListKind RunResults
+        {
+            get { return ResultList; }
+        }
+
+        /// <summary>The settings a run reads its FFT, sweep, chirp, recorder and transfer function settings from: the measurement's (a bench function's while it runs on its signal path setup).</summary>
+        protected virtual Kind RunSettings
+        {
+            get { return GetChild("Settings"); }
+        }
+
         /// <summary>
         /// Runs the measurement: with <paramref name="generatorOnly"/>, only its generator starts;
         /// with a file as the signal path's input, its files are analyzed; else it measures.
@@ -207,7 +219,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             get
             {
-                var owners = new[] { this, GetChild("Settings") as CollectionKind };
+                var owners = new[] { this, RunSettings as CollectionKind };
                 return owners.Where(o => o != null).SelectMany(o => o.Children).OfType<JitterSettingsKind>().FirstOrDefault();
             }
         }
@@ -277,8 +289,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private void Run(MeasurementProgressEventHandler progress, Func<OmDataChannelCollection> acquire)
         {
             CheckRequiredOption();
-            ResultList.LastException = null;
-            ResultList.DataSetInfos.Running.Value = true;
+            RunResults.LastException = null;
+            RunResults.DataSetInfos.Running.Value = true;
             try
             {
                 progress?.Invoke(0, Name.Value);
@@ -289,12 +301,12 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             }
             catch (APException ex)
             {
-                ResultList.LastException = ex;
+                RunResults.LastException = ex;
                 throw;
             }
             finally
             {
-                ResultList.DataSetInfos.Running.Value = false;
+                RunResults.DataSetInfos.Running.Value = false;
                 EndRun();
             }
         }
@@ -302,9 +314,9 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Works out the measured results from the acquired samples, in one change.</summary>
         private void StoreResults(OmDataChannelCollection input)
         {
-            List<ResultKindBase> results = ResultList.Items.Where(r => !r.IsDerived).ToList();
+            List<ResultKindBase> results = RunResults.Items.Where(r => !r.IsDerived).ToList();
             int index = 0;
-            if (ResultList.Append.Value)
+            if (RunResults.Append.Value)
             {
                 index = results.Select(r => r.Data.Value as OmDataChannelCollectionList).Where(l => l != null)
                     .SelectMany(l => l.DataSets).Where(d => d.DataType == DataType.Measured)
@@ -320,7 +332,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             changes.AddRange(ThieleSmallChanges(input));
             ChangeBatch.Commit(changes);
             var measured = new DataSet(DataType.Measured, index);
-            foreach (DataSetInfoKind info in ResultList.DataSetInfos.Items)
+            foreach (DataSetInfoKind info in RunResults.DataSetInfos.Items)
                 info.Active.Value = info.DataSet.Equals(measured);
         }
 
@@ -359,7 +371,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             if (measured == null)
                 return null;
-            IEnumerable<OmDataChannelCollection> kept = ResultList.Append.Value && held != null ? held.AllData : Enumerable.Empty<OmDataChannelCollection>();
+            IEnumerable<OmDataChannelCollection> kept = RunResults.Append.Value && held != null ? held.AllData : Enumerable.Empty<OmDataChannelCollection>();
             return new OmDataChannelCollectionList(kept.Concat(new[] { measured }).ToArray());
         }
 

@@ -34,7 +34,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             get
             {
-                switch (GetChild("Settings"))
+                switch (RunSettings)
                 {
                     case SignalAnalyzerSettingsKind analyzer:
                         return new FftSettings { Length = analyzer.FftLength.Value, Window = analyzer.WindowType.Value, Averages = analyzer.Averages.Value, Synchronous = analyzer.AveragingType.Value == AveragingType.Synchronous };
@@ -130,7 +130,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 case AxisDataType.Coherence:
                 case AxisDataType.FrfImpulseResponse:
                 case AxisDataType.CrossCorrelation:
-                    var transfer = GetChild("Settings") as TransferFunctionSettingsKind;
+                    var transfer = RunSettings as TransferFunctionSettingsKind;
                     if (transfer == null)
                         return null;
                     double[] reference = ReferenceSignal(input);
@@ -183,7 +183,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         private double[] ReferenceSignal(OmDataChannelCollection input, bool aligned = true)
         {
-            var transfer = GetChild("Settings") as TransferFunctionSettingsKind;
+            var transfer = RunSettings as TransferFunctionSettingsKind;
             int Clamp(int ch) => Math.Max(0, Math.Min(input.ChannelCount - 1, ch));
             if (transfer == null || transfer.ReferenceType.Value == TransferFunctionReferenceType.InputChannel)
                 return input[Clamp(transfer?.ReferenceInputChannel.Value ?? 0)].YValues.ToArray();

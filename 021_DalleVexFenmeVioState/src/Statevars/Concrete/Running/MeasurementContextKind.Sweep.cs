@@ -91,7 +91,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>The time (s) a measurement that acquires for a set time (a DC level or noise reading) acquires: its settings' acquisition time; 0 for others.</summary>
         protected virtual double AcquisitionTime
         {
-            get { return (GetChild("Settings") as AcquisitionTimingSettingsKind)?.AcquisitionTime.Value ?? 0; }
+            get { return (RunSettings as AcquisitionTimingSettingsKind)?.AcquisitionTime.Value ?? 0; }
         }
 
         /// <summary>Lets go of what a run acquired and worked out once its results are stored.</summary>
@@ -114,7 +114,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             get
             {
-                var owners = new[] { this, GetChild("Settings") as CollectionKind, GetChild("Generator") as CollectionKind };
+                var owners = new[] { this, RunSettings as CollectionKind, GetChild("Generator") as CollectionKind };
                 return owners.Where(o => o != null).SelectMany(o => o.Children).OfType<SweepParamsBase>().FirstOrDefault();
             }
         }
@@ -192,7 +192,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         private OmDataChannelCollection ReadSweepFiles(string[] files)
         {
-            ExternalSweepDefinition.SweepDefinition table = (GetChild("Settings") as SteppedFrequencySweepSettingsKind)?.AnalyzerSignalSettings.Definition;
+            ExternalSweepDefinition.SweepDefinition table = (RunSettings as SteppedFrequencySweepSettingsKind)?.AnalyzerSignalSettings.Definition;
             if (table == null)
                 return null;
             OmDataChannelCollection all = ReadFiles(files, int.MaxValue);
