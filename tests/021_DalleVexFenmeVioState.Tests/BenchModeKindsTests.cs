@@ -280,6 +280,23 @@ namespace DalleVex.FenmeVio.State.Tests
             Assert.Equal(0.4, channel.YValues[peak], 2);
         }
 
+        [Fact]
+        public void TheBenchSteppedSweepOfTenPointsReadsTheGeneratorLevelAtEach()
+        {
+            SteppedSweepSettingsKind sweep = Setup.SteppedSweepSettings;
+            sweep.SourceSweepParams.Points.Value = 10;
+            ResultKindBase level = sweep.ResultList.AddResultOnInput(0, MeasurementResultType.LevelVsFrequency);
+
+            RunBench(() => Bench.StartSweep(false, null, false), 0.4, 1000);
+
+            OmDataChannelCollection data = ((OmDataChannelCollectionList)level.Data.Value).AllData.Single();
+            for (int ch = 0; ch < 2; ch++)
+            {
+                Assert.Equal(new[] { 20.0, 20000.0 }, new[] { data[ch].XValues.First(), data[ch].XValues.Last() }.Select(v => Math.Round(v, 6)));
+                Assert.Equal(Enumerable.Repeat(0.4, 10), data[ch].YValues.Select(v => Math.Round(v, 3)));
+            }
+        }
+
         /// <summary>Runs a bench measurement as the bench mode's display does, the bench generator playing <paramref name="volts"/> at <paramref name="hertz"/> on both channels; an error it stopped with fails the test.</summary>
         private static void RunBench(Action start, double volts, double hertz)
         {
