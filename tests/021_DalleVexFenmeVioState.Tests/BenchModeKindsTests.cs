@@ -297,6 +297,21 @@ namespace DalleVex.FenmeVio.State.Tests
             }
         }
 
+        [Fact]
+        public void TheBenchRecorderReadsTheLevelAtItsReadingRateOverItsSweepTime()
+        {
+            TimeSweepSettingsKind recorder = Setup.TimeSweepSettings;
+            recorder.TimeRecorderSettings.SweepTime.Value = 0.5;
+            recorder.ReadingRate.Value = RecorderReadingRate.ReadingRate_8;
+            ResultKindBase level = recorder.ResultList.AddResultOnInput(0, MeasurementResultType.LevelVsTime);
+
+            RunBench(() => Bench.StartTimeSweep(false, null, false), 0.4, 1000);
+
+            OmDataChannelCollection data = ((OmDataChannelCollectionList)level.Data.Value).AllData.Single();
+            Assert.Equal(new[] { 0, 0.125, 0.25, 0.375 }, data[1].XValues);
+            Assert.Equal(Enumerable.Repeat(0.4, 4), data[1].YValues.Select(v => Math.Round(v, 3)));
+        }
+
         /// <summary>Runs a bench measurement as the bench mode's display does, the bench generator playing <paramref name="volts"/> at <paramref name="hertz"/> on both channels; an error it stopped with fails the test.</summary>
         private static void RunBench(Action start, double volts, double hertz)
         {

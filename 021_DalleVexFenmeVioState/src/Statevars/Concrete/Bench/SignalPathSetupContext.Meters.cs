@@ -36,10 +36,16 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             return signals.Select(s => s.Reading(axis)).ToArray();
         }
 
-        /// <summary>The setup's error rate meter reads the errors of its one acquisition (<see cref="MeasurementContextKind.ErrorReadings"/>).</summary>
+        /// <summary>
+        /// The setup's error rate meter reads the errors of its one acquisition (<see cref="MeasurementContextKind.ErrorReadings"/>);
+        /// while the bench recorder runs, a result over time holds its readings at its reading rate over its sweep time (<see cref="MeasurementContextKind.RecordedReadings"/>).
+        /// </summary>
         protected override Data ComputeOwnResult(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
-            return ErrorReadings(result, input, held, index, RunSampleCount / RunSampleRate) ?? base.ComputeOwnResult(result, input, held, index);
+            TimeSweepSettingsKind recorder = RunSettings as TimeSweepSettingsKind;
+            Data recorded = recorder == null ? null : RecordedReadings(result, input, held, index,
+                1.0 / int.Parse(recorder.ReadingRate.Value.ToString().Substring("ReadingRate_".Length)), recorder.TimeRecorderSettings.SweepTime.Value, recorder.RecordFileSettings);
+            return recorded ?? ErrorReadings(result, input, held, index, RunSampleCount / RunSampleRate) ?? base.ComputeOwnResult(result, input, held, index);
         }
     }
 }

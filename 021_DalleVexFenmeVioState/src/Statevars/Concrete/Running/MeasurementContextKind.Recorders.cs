@@ -46,12 +46,17 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         protected Data RecordedReadings(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index, RecorderSettingsKind recorder)
         {
+            return RecordedReadings(result, input, held, index, ReadingInterval(recorder.ReadingRate.Value), recorder.SweepTime.Value);
+        }
+
+        /// <summary>As a recorder's readings, a reading every <paramref name="interval"/> seconds over <paramref name="duration"/> seconds, recorded to <paramref name="file"/> (else the measurement's record file settings) where it records to file.</summary>
+        protected Data RecordedReadings(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index, double interval, double duration, SaveFileSettingsKind file = null)
+        {
             if (result.ResultType.XAxis != AxisDataType.Time || result.ResultType.DisplayType != ResultDisplayType.Xy)
                 return null;
-            double interval = ReadingInterval(recorder.ReadingRate.Value);
             if (!ReferenceEquals(_recordedInput, input))
             {
-                _recording = Record(input, interval, Math.Max(1, (int)Math.Floor(recorder.SweepTime.Value / interval + 1e-9)));
+                _recording = Record(input, interval, Math.Max(1, (int)Math.Floor(duration / interval + 1e-9)), file);
                 _recordedInput = input;
             }
             OmMeterDataChannelCollection[] readings = _recording.Select(block => (OmMeterDataChannelCollection)MeterData(result, block)).ToArray();
@@ -61,7 +66,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         }
 
         /// <summary>The acquisitions of a recording, one a tick, taken as the ticks come; saved to the record file where that is set.</summary>
-        private OmDataChannelCollection[] Record(OmDataChannelCollection first, double interval, int count)
+        private OmDataChannelCollection[] Record(OmDataChannelCollection first, double interval, int count, SaveFileSettingsKind file = null)
         {
             var blocks = new OmDataChannelCollection[count];
             blocks[0] = first;
@@ -73,7 +78,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                     Thread.Sleep(wait);
                 blocks[i] = AcquireReading();
             }
-            SaveFileSettingsKind file = RecordFileSettings;
+            file = file ?? RecordFileSettings;
             if (file != null && file.RecordToFile.Value)
                 SaveRecording(blocks, file);
             return blocks;
