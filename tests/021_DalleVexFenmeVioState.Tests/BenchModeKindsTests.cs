@@ -298,6 +298,22 @@ namespace DalleVex.FenmeVio.State.Tests
         }
 
         [Fact]
+        public void TheBenchSteppedSweepRegulatedAtEachStepReadsItsTarget()
+        {
+            SteppedSweepSettingsKind sweep = Setup.SteppedSweepSettings;
+            sweep.SourceSweepParams.Points.Value = 3;
+            sweep.RegulateEachStep.Value = true;
+            sweep.RegulationSettings.Target.Value = RegulationTarget.RmsLevel;
+            sweep.RegulationSettings.TargetValue.Value = 0.3;
+            sweep.RegulationSettings.Tolerance.Value = 1;
+            ResultKindBase level = sweep.ResultList.AddResultOnInput(0, MeasurementResultType.LevelVsFrequency);
+
+            RunBench(() => Bench.StartSweep(false, null, false), 0.4, 1000);
+
+            Assert.Equal(Enumerable.Repeat(0.3, 3), ((OmDataChannelCollectionList)level.Data.Value).AllData.Single()[0].YValues.Select(v => Math.Round(v, 2)));
+        }
+
+        [Fact]
         public void TheBenchRecorderReadsTheLevelAtItsReadingRateOverItsSweepTime()
         {
             TimeSweepSettingsKind recorder = Setup.TimeSweepSettings;

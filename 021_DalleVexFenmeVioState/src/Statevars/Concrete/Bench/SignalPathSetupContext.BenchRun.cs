@@ -46,5 +46,11 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
             get { return BenchRunSettings ?? base.RunSettings; }
         }
+
+        /// <summary>While the bench stepped sweep runs, it regulates the generator level at each step where its settings say so.</summary>
+        protected override RegulationSettingsKind StepRegulation
+        {
+            get { return RunSettings is SteppedSweepSettingsKind sweep && sweep.RegulateEachStep.Value ? sweep.RegulationSettings : base.StepRegulation; }
+        }
     }
 }

@@ -80,7 +80,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         private double TargetReading(RegulationSettingsKind regulation, OmDataChannelCollection input, double? frequency, double? level)
         {
             AxisDataType axis = MeterAxis(regulation.TargetMeter);
-            ResultKindBase result = ResultList.Items.Where(r => !r.IsDerived)
+            ResultKindBase result = RunResults.Items.Where(r => !r.IsDerived)
                 .OrderBy(r => r.InputIndex == regulation.InputIndex ? 0 : 1).ThenBy(r => r.ResultType.DataAxis == axis ? 0 : 1).First();
             return regulation.TargetReading(AtStep(ReadingSignals(input, result), frequency, level).Select(s => s.Reading(axis)).ToArray());
         }
