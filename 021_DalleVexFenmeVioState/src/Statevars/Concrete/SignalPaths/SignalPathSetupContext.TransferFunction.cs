@@ -11,10 +11,10 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// <summary>Whether and where the bench mode's transfer function records what it acquires.</summary>
         public SaveFileSettingsKind TransferFunctionRecordSettings { get; } = new SaveFileSettingsKind("TransferFnRecordFileSettings");
 
-        /// <summary>A run of the setup plays the path's generator, not the bench transfer function's stimulus.</summary>
+        /// <summary>A run of the setup plays the path's generator; the bench transfer function's run plays its stimulus.</summary>
         protected override GeneratorKind RunGenerator
         {
-            get { return Generator; }
+            get { return BenchRunSettings == TransferFunctionSettings ? TransferFunctionGenerator : Generator; }
         }
     }
 }
