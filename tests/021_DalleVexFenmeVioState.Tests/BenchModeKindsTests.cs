@@ -298,6 +298,31 @@ namespace DalleVex.FenmeVio.State.Tests
         }
 
         [Fact]
+        public void TheBenchSteppedSweepOfAFileReadsEachStepOfItsFrequencySweepSignal()
+        {
+            ExternalSweepDefinition.SweepDefinition table = Setup.SteppedSweepSettings.FrequencySweepSignalSettings.Definition;
+            double[] wave = ExternalSweepDefinition.SweepDefinition.CreateWaveform(48000, table.RealToneFrequency, table.RealToneFrequencyDuration,
+                table.PilotFrequency, table.UsingPilotTone ? table.PilotFrequencyDuration : 0).Select(v => 0.3 * Math.Sqrt(2) * v).ToArray();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bench-sweep-" + Guid.NewGuid() + ".wav");
+            DalleVex.Processing.Vector.WriteWaveFile.QuantizeAndWriteWaveFile(48000, wave.Length, file, false, WavExportBitDepth.BitDepth24, RecordedAudioType.LinearPcm, 1, 1, false, new[] { wave }, null);
+            try
+            {
+                Setup.FileAnalysisSettings.WaveFilePaths[0].Value = file;
+                ResultKindBase level = Setup.SteppedSweepSettings.ResultList.AddResultOnInput(0, MeasurementResultType.LevelVsFrequency);
+
+                RunBench(() => Bench.StartSweep(true, null, false), 0.4, 1000);
+
+                OmDataArray channel = ((OmDataChannelCollectionList)level.Data.Value).AllData.Single()[0];
+                Assert.Equal(table.RealToneFrequency, channel.XValues);
+                Assert.Equal(Enumerable.Repeat(0.3, table.RealToneFrequency.Length), channel.YValues.Select(v => Math.Round(v, 3)));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void TheBenchSteppedSweepRegulatedAtEachStepReadsItsTarget()
         {
             SteppedSweepSettingsKind sweep = Setup.SteppedSweepSettings;

@@ -276,9 +276,20 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
                 WaveReader.WaveFileInfo info = WaveReader.WaveReader.GetFileInfo(file);
                 if (FileAnalysisSettings.AnalyzeFilesSampleRateMode.Value != FileAnalysisSampleRateMode.Fixed)
                     rate = info.SampleRate;
-                double[,] samples = info.CreateReader().ReadSamples(Math.Min(length ?? RunLength, info.DurationInSamples), 1).Samples;
-                for (int ch = 0; ch < samples.GetLength(0); ch++)
-                    channels.Add(Enumerable.Range(0, samples.GetLength(1)).Select(i => samples[ch, i]).ToArray());
+                // The reader gives a part of the samples a call: read on until the length is read or the file ends.
+                var reader = info.CreateReader();
+                int wanted = Math.Min(length ?? RunLength, info.DurationInSamples);
+                var parts = new List<double[,]>();
+                for (int read = 0; read < wanted;)
+                {
+                    WaveReader.SampleData part = reader.ReadSamples(wanted - read, 1);
+                    if (!part.HasSamples)
+                        break;
+                    parts.Add(part.Samples);
+                    read += part.Samples.GetLength(1);
+                }
+                for (int ch = 0; ch < parts.Select(p => p.GetLength(0)).DefaultIfEmpty(0).Max(); ch++)
+                    channels.Add(parts.SelectMany(p => Enumerable.Range(0, p.GetLength(1)).Select(i => p[ch, i])).ToArray());
             }
             int count = channels.Max(c => c.Length);
             double[] time = Enumerable.Range(0, count).Select(i => i / rate).ToArray();

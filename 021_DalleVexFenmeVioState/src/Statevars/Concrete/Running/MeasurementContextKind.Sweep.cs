@@ -184,7 +184,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         /// <summary>
         /// Analyzing files for a stepped frequency sweep: the files hold the sweep of the analyzer's
-        /// sweep table (<see cref="SteppedFrequencySweepSettingsKind.AnalyzerSignalSettings"/>) as
+        /// sweep table (<see cref="SteppedFrequencySweepSettingsKind.AnalyzerSignalSettings"/>, the bench
+        /// stepped sweep's <see cref="SteppedSweepSettingsKind.FrequencySweepSignalSettings"/>) as
         /// its waveform plays it: the pilot tone where the table has one, then each step's frequency
         /// for the step's duration. Each step is cut out of the middle of its duration, a whole number
         /// of cycles of its frequency about as long as one reading (at most half the step). Returns
@@ -192,7 +193,8 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         /// </summary>
         private OmDataChannelCollection ReadSweepFiles(string[] files)
         {
-            ExternalSweepDefinition.SweepDefinition table = (RunSettings as SteppedFrequencySweepSettingsKind)?.AnalyzerSignalSettings.Definition;
+            ExternalSweepDefinition.SweepDefinition table = ((RunSettings as SteppedFrequencySweepSettingsKind)?.AnalyzerSignalSettings
+                ?? (RunSettings as SteppedSweepSettingsKind)?.FrequencySweepSignalSettings)?.Definition;
             if (table == null)
                 return null;
             OmDataChannelCollection all = ReadFiles(files, int.MaxValue);
