@@ -51,6 +51,22 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheBenchContinuousSweepsAddedPhaseReadsThroughItsPhaseGraph()
+        {
+            BenchMode.BenchMode bench = NewBench();
+            ContinuousSweepAnalyzer measurement = bench.MeasurementCollection.ContinuousSweepSettings;
+            bench.SetupContext.ContinuousSweepSettings.Generator.Ampl.Amplitude[0].Value = 0.4;
+            measurement.Results.Add(MeasurementResultType.PhaseVsFrequency);
+
+            measurement.Start();
+
+            var phase = (AppendedGraphResultBase)measurement.Phase;
+            double[] degrees = phase.GetYValues(0, -1, "deg");
+            Assert.InRange(degrees.Length, 100, 1000);
+            Assert.All(degrees, v => Assert.Equal(0, v, 3));
+        }
+
+        [Fact]
         public void TheBenchTransferFunctionReadsUnityGainAtItsStimulussFrequency()
         {
             BenchMode.BenchMode bench = NewBench();

@@ -94,16 +94,26 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
 
         public ResultKindBase AddResultOnInput(int inputIndex, MeasurementResultType resultType)
         {
-            ResultKindBase result = CreateResult(resultType, inputIndex);
+            ResultKindBase result = CreateOwnersResult(resultType, inputIndex);
             Add(result);
             return result;
         }
 
         public List<ResultKindBase> AddResultsOnInput(List<Tuple<int, MeasurementResultType>> results)
         {
-            List<ResultKindBase> made = results.Select(r => CreateResult(r.Item2, r.Item1)).ToList();
+            List<ResultKindBase> made = results.Select(r => CreateOwnersResult(r.Item2, r.Item1)).ToList();
             AddRange(made);
             return made;
+        }
+
+        /// <summary>A new result of the type in the kind the list's measurement keeps it in: a bench chirp's list's as the continuous sweep or acoustic response it stands for.</summary>
+        private ResultKindBase CreateOwnersResult(MeasurementResultType resultType, int inputIndex)
+        {
+            BenchChirpSettingsKind chirp = this.FindAncestorOf<BenchChirpSettingsKind>();
+            MeasurementType? owner = chirp != null
+                ? (chirp.IsAcousticResponse ? MeasurementType.AcousticResponse : MeasurementType.ContinuousSweep)
+                : this.FindAncestorOf<MeasurementContextKind>()?.ContextType;
+            return owner == null ? CreateResult(resultType, inputIndex) : MeasurementProducedResults.CreateResult(owner.Value, resultType, inputIndex);
         }
 
         /// <summary>A new result of the type: a deviation meter with its band, a linearity with its relative level, a meter for a meter reading, the distortion products for a bar graph, else XY data by data set.</summary>
