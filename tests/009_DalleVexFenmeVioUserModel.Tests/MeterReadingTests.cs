@@ -360,6 +360,15 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal(Math.Sqrt(0.005 * 0.005 + 0.0005 * 0.0005), Reading(thdN, MeasurementResultType.ThdNLevelMeter, "V"), 4);
             Assert.Equal(1.0, Reading(thdN, MeasurementResultType.ThdNRatioMeter, "%"), 1);
         }
+
+        [Fact]
+        public void AReadingAskedInAnUnknownUnitIsRefusedNamingTheUnit()
+        {
+            var thdN = (IThdNMeasurement)Analyze(Add(MeasurementType.ThdN), Sine(0.5, 1000));
+            var error = Assert.Throws<APException>(() => thdN.ThdNRatio.GetValues("furlongs"));
+            Assert.Equal(APError.UnitError, error.ErrorCode);
+            Assert.Equal("'furlongs' is not a valid unit.", error.Message);
+        }
     
         [Fact]
         public void ALevelReadingSettlesOnTheLevelTheSignalSettlesTo()

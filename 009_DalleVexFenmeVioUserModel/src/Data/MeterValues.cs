@@ -242,7 +242,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
                     return Core.UnitServices.GetNewDoubleArray(unitReferences, values, dataUnit, unit);
                 }
             }
-            throw Core.CoreExceptionExtensions.MakeException(Core.CoreError.InvalidUnit).ToAPException();
+            throw Core.CoreExceptionExtensions.MakeException(Core.CoreError.InvalidUnit, requestedUnitStr).ToAPException();
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
                     return val;
                 }
             }
-            throw Core.CoreExceptionExtensions.MakeException(Core.CoreError.InvalidUnit).ToAPException();
+            throw Core.CoreExceptionExtensions.MakeException(Core.CoreError.InvalidUnit, requestedUnitStr).ToAPException();
         }
 
         private string[] GetText(string requestedUnitStr, bool includeUnit)

@@ -495,7 +495,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
                 }
             }
 
-            throw CoreError.InvalidUnit.MakeException().ToAPException();
+            throw CoreError.InvalidUnit.MakeException(requestedUnit).ToAPException();
         });
 
         public void SetAmplitude(int ch, double[] ampl) => InvokeServices.DoInvoke(() =>
