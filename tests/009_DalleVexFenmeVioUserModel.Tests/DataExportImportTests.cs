@@ -92,7 +92,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         {
             // The data import dialog passes skipLogarithmicUpdate and importAsDataAndMeterResult.
             string file = Path.Combine(Path.GetTempPath(), "um-meter-import-" + Guid.NewGuid() + ".csv");
-            File.WriteAllText(file, "Level\r\nCh1,Ch1\r\nX(Logarithmic label),Y\r\nHz,V\r\n1000,0.5\r\n");
+            File.WriteAllText(file, "Level\r\nCh1,Ch1\r\nX(Logarithmic),Y\r\nHz,V\r\n1000,0.5\r\n");
             try
             {
                 ImportDataResult asData = DataImport.ImportData(file, _ => { }).Single();
