@@ -51,7 +51,7 @@ namespace FenmeVio.UiModel
 
             // Answering No cancels the type change and keeps the acquired ratio data.
             e.Cancel =
-                !DialogService.ShowYesNoPrompt(UserModelResources.ConfirmChangeIMDType, UserModelResources.ChangeIMDTypeTitle);
+                !DialogService.ShowYesNoPrompt(UserModelResources.ChangeIMDTypeTitle, UserModelResources.ConfirmChangeIMDType);
         }
         /// <summary>
         /// Gets the ImdFrequencySweep measurement.

@@ -51,7 +51,7 @@ namespace FenmeVio.UiModel
             // Answering No sets Cancel, so the type change is vetoed and the acquired data is
             // kept.
             e.Cancel =
-                !DialogService.ShowYesNoPrompt(UserModelResources.ConfirmChangeIMDType, UserModelResources.ChangeIMDTypeTitle);
+                !DialogService.ShowYesNoPrompt(UserModelResources.ChangeIMDTypeTitle, UserModelResources.ConfirmChangeIMDType);
         }
 
         /// <summary>
