@@ -152,6 +152,42 @@ namespace DalleVex.FenmeVio.Tests
             }
         }
 
+        [Fact]
+        public void TheMonitorPanelPutsAMeterTheUserAddsInACellOfItsGrid()
+        {
+            ProjectFile project = ReportProject.NewProject();
+            TelviRixOperatingMode mode = OmManager.Instance.Statebase.OperatingMode.Value;
+            OmManager.Instance.Statebase.SetOperatingMode(TelviRixOperatingMode.BenchMode);
+            UserModel.BenchMode.BenchMode bench = project.BenchMode;
+            try
+            {
+                using (var form = new Form { ClientSize = new System.Drawing.Size(640, 560) })
+                {
+                    var panel = new Forms.MonitorPanel { Dock = DockStyle.Fill };
+                    form.Controls.Add(panel);
+                    // Connect follows the bench's meter list first; then it makes the signal monitors, whose PSIO monitor
+                    // hosts a WPF control that does not load under Mono (see PLAN.md).
+                    Exception wpf = Record.Exception(() => panel.Connect(project));
+                    Assert.True(wpf == null || wpf is TypeLoadException, wpf?.ToString());
+                    form.Show();
+
+                    bench.Meters.Add(BenchModeMeterType.RmsLevelMeter, TelviRixInputSelection.Input1);
+
+                    var grid = (TableLayoutPanel)panel.Controls.Find("tableLayoutPanel1", true).Single();
+                    var meter = (MonitorContainerControl)grid.GetControlFromPosition(0, 0);
+                    Assert.NotNull(meter.AsMeter());
+                    Assert.Equal(2, grid.ColumnCount);
+                    Assert.Equal(bench.Meters.Count / 2 + 1, grid.RowCount);
+                    Assert.Equal(grid.GetColumnWidths()[0], meter.Width + meter.Margin.Horizontal);
+                    Assert.Equal(grid.GetRowHeights()[0], meter.Height + meter.Margin.Vertical);
+                }
+            }
+            finally
+            {
+                OmManager.Instance.Statebase.SetOperatingMode(mode);
+            }
+        }
+
         /// <summary>Shows each meter the bench's list gains in a monitor control on the form, whose meter result it hands back as the meters' results.</summary>
         private static void Show(UserModel.BenchMode.BenchMode bench, Form form, List<MonitorContainerControl> controls)
         {
