@@ -134,7 +134,7 @@ namespace DalleVex.FenmeVio.Dialogs
 				{
 					// does the file already exist?
 					if (File.Exists(path.ToString()) &&
-						MessageBox.Show(Owner, Properties.Resources.ReplaceProjectTemplate, Properties.Resources.ConfirmReplaceProjectTemplate,
+						MessageBox.Show(Owner, Properties.Resources.ConfirmReplaceProjectTemplate, Properties.Resources.ReplaceProjectTemplate,
 							MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{
 						// Setting None cancels the OK button's DialogResult, so the dialog stays
