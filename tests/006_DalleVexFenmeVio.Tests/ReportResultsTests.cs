@@ -41,7 +41,7 @@ namespace DalleVex.FenmeVio.Tests
                 Assert.Equal("-12.041 dBV", levels[0].SelectSingleNode("Readings/MeterReading[@Name='Ch1']/Reading/@Value").Value);
                 Assert.Null(levels[0].Attributes["ResultLabel"]);
                 Assert.Equal("250.000 mV", levels[1].SelectSingleNode("Readings/MeterReading[@Name='Ch1']/Reading/@Value").Value);
-                Assert.Equal("Result fail", levels[1].Attributes["ResultLabel"].Value);
+                Assert.Equal("Fail", levels[1].Attributes["ResultLabel"].Value);
             }
             finally
             {
