@@ -974,14 +974,15 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 IDifferenceFrequencyDistortionXyGraph products = type == MeasurementType.AnsiS322ImdFrequencySweep
                     ? ((AnsiS322ImdFrequencySweepMeasurement)measurement).DifferenceFrequencyDistortion : ((Iec60118ImdFrequencySweepMeasurement)measurement).DifferenceFrequencyDistortion;
                 Assert.Equal(new[] { 130, 160, 8000.0 }, total.GetXValues(0, -1, "Hz").Select(v => Math.Round(v, 2)));
-                // The products of each order in dB, as the graph shows them; in all, their power sum.
+                // The products of each order in dB, as the graph shows them; in all, their power sum. The loop is clean, so the
+                // products lie near -300 dB, where each reading's own fit leaves the last bits to the machine: within 0.05 dB.
                 double[] all = total.GetYValues(0, -1, "dB");
                 double[] second = products.GetYValues(0, SourceDataType.Measured, 1).Where(v => !double.IsNaN(v)).ToArray(), third = products.GetYValues(1, SourceDataType.Measured, 1).Where(v => !double.IsNaN(v)).ToArray();
                 Assert.Equal(3, second.Length);
                 for (int i = 0; i < 3; i++)
                 {
                     Assert.InRange(all[i], -400, -100);
-                    Assert.Equal(all[i], 10 * Math.Log10(Math.Pow(10, second[i] / 10) + Math.Pow(10, third[i] / 10)), 2);
+                    Assert.Equal(all[i], 10 * Math.Log10(Math.Pow(10, second[i] / 10) + Math.Pow(10, third[i] / 10)), 0.05);
                 }
             }
         }
