@@ -106,7 +106,7 @@ namespace DalleVex.FenmeVio.Forms
             this.tableLayoutPanelPdm.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tableLayoutPanelPdm.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tableLayoutPanelPdm.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanelPdm.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tableLayoutPanelPdm.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tableLayoutPanelPdm.Size = new System.Drawing.Size(296, 228);
             this.tableLayoutPanelPdm.TabIndex = 1;
             // 
