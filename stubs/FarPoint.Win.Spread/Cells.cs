@@ -194,7 +194,7 @@ namespace FarPoint.Win.Spread
         internal bool? resizable;
         internal Action Changed;
 
-        public string Label { get; set; }
+        public virtual string Label { get; set; }
         public object Tag { get; set; }
         public bool Visible { get { return this.visible ?? true; } set { this.visible = value; this.Changed?.Invoke(); } }
         public bool Resizable { get { return this.resizable ?? true; } set { this.resizable = value; } }
@@ -231,6 +231,20 @@ namespace FarPoint.Win.Spread
         {
             get { return this.width ?? this.owner?.Default.width ?? 60f; }
             set { this.width = value; this.Changed?.Invoke(); }
+        }
+
+        /// <summary>A sheet column's label is the text of its cell in the last column header row: setting it writes that cell.</summary>
+        public override string Label
+        {
+            get { return base.Label; }
+            set
+            {
+                base.Label = value;
+                SheetView sheet = this.owner?.Area.Sheet;
+                int labelRow = sheet == null ? -1 : sheet.columnHeaderArea.rows.Count - 1;
+                if (labelRow >= 0 && this.owner.Area == sheet.data)
+                    sheet.columnHeaderArea.Get(labelRow, this.Index).Value = value;
+            }
         }
 
         /// <summary>The width that shows every cell of the column whole.</summary>
