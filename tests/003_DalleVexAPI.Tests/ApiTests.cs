@@ -26,7 +26,7 @@ namespace DalleVex.API.Tests
 
             APException ex = ApiExtensions.MakeException(APError.OutOfLegalRange, inner, 1, 5);
 
-            Assert.Equal("Out of legal range (1, 5).", ex.Message);
+            Assert.Equal("The value must lie between 1 and 5.", ex.Message);
             Assert.Same(inner, ex.InnerException);
         }
 
