@@ -228,6 +228,10 @@ namespace FarPoint.Win.Spread.CellType
                 HorizontalAlignment = this.TextAlign == ButtonTextAlign.Left ? CellHorizontalAlignment.Left : this.TextAlign == ButtonTextAlign.Right ? CellHorizontalAlignment.Right : CellHorizontalAlignment.Center };
             DrawText(g, r, a, this.Text ?? this.Format(value), false);
         }
+
+        /// <summary>The size of the text the button paints: its Text, else the value.</summary>
+        public override Size GetPreferredSize(Graphics g, Size size, Appearance appearance, object value, float zoomFactor) =>
+            base.GetPreferredSize(g, size, appearance, this.Text ?? value, zoomFactor);
     }
 
     public class CheckBoxCellType : BaseCellType
