@@ -43,46 +43,62 @@ namespace DalleVex.FenmeVio.Tests
             var source = (byte[])HdmiInputKind.DefaultTelviRixEDID.Clone();
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             Exception failure = null;
-            using (var editor = new EdidEditorWindow(source, false))
-            {
-                editor.Show();
-                // In the save dialog the user chooses the hex text type, names the file and saves.
-                var timer = new Timer { Interval = 200 };
-                timer.Tick += (sender, e) =>
-                {
-                    Form dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != editor);
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    try
-                    {
-                        var boxes = dialog.Controls.OfType<ComboBox>().ToList();
-                        ComboBox type = boxes.Single(b => b.Items.Cast<object>().Any(i => i.ToString().Contains("Hex Text")));
-                        type.SelectedIndex = type.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("Hex Text"));
-                        boxes.Single(b => b != type && b.Text.Length == 0).Text = file;
-                        dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = ex;
-                        dialog.Close();
-                    }
-                };
-                timer.Start();
-                var toolbar = (ToolStrip)editor.Controls.Find("apToolStrip1", true).Single();
-                toolbar.Items["toolStripButtonSave"].PerformClick();
-                timer.Dispose();
-            }
-            if (failure != null)
-                throw failure;
+            bool saved = false;
+            // Mono's file dialog opens on the desktop when the folder it last showed is gone, and does not save
+            // while the desktop folder is missing: while the editor and its dialog are made, the desktop is the
+            // temporary folder.
+            string desktop = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.GetTempPath());
             try
             {
-                string[] lines = File.ReadAllLines(file);
-                Assert.Equal(source.Length / 16, lines.Length);
-                Assert.Equal(string.Join(" ", source.Take(16).Select(b => b.ToString("X2"))), lines[0]);
+                using (var editor = new EdidEditorWindow(source, false))
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    editor.Show();
+                    // In the save dialog the user chooses the hex text type, names the file and saves. A message box
+                    // on the way is closed and the timer goes on; on a failure every window the test opened is closed,
+                    // the newest first, one a tick, so that the save returns.
+                    timer.Tick += (sender, e) =>
+                    {
+                        Form form = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f != editor);
+                        if (form == null)
+                            return;
+                        try
+                        {
+                            var boxes = form.Controls.OfType<ComboBox>().ToList();
+                            ComboBox type = boxes.SingleOrDefault(b => b.Items.Cast<object>().Any(i => i.ToString().Contains("Hex Text")));
+                            if (failure == null && type != null)
+                            {
+                                if (saved)
+                                    throw new InvalidOperationException("The save dialog stayed open after Save.");
+                                type.SelectedIndex = type.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("Hex Text"));
+                                boxes.Single(b => b != type && b.Text.Length == 0).Text = file;
+                                Button save = form.Controls.OfType<Button>().Single(b => b.Text == "Save");
+                                // Clicked from the dialog's loop rather than this tick, so that ticks go on over a message box that Save opens.
+                                form.BeginInvoke((Action)save.PerformClick);
+                                saved = true;
+                                return;
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = ex;
+                        }
+                        form.Close();
+                    };
+                    timer.Start();
+                    var toolbar = (ToolStrip)editor.Controls.Find("apToolStrip1", true).Single();
+                    toolbar.Items["toolStripButtonSave"].PerformClick();
+                }
+                if (failure != null)
+                    throw failure;
+                Assert.True(saved, "No save dialog offering hex text opened.");
+                var lines = Enumerable.Range(0, source.Length / 16).Select(l => string.Join(" ", source.Skip(l * 16).Take(16).Select(b => b.ToString("X2"))));
+                Assert.Equal(lines, File.ReadAllLines(file));
             }
             finally
             {
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
                 File.Delete(file);
             }
         }
