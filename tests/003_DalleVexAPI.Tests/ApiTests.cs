@@ -15,7 +15,7 @@ namespace DalleVex.API.Tests
             APException ex = APError.CantOpenSecondProcess.MakeException();
 
             Assert.Equal(APError.CantOpenSecondProcess, ex.ErrorCode);
-            Assert.Equal("Cant open second process.", ex.Message);
+            Assert.Equal("Another instance of the program cannot be opened.", ex.Message);
             Assert.Same(ex, APException.LastException);
         }
 
