@@ -16,6 +16,7 @@ namespace FenmeVio.UiModel
             _outputSettings = settings;
             IsBroadcasting.ValueChanged += OnActiveProfileChanged;
             ConnectedSetting.ValueChanged += OnActiveProfileChanged;
+            PairedAddressSetting.ValueChanged += OnActiveProfileChanged;
         }
 
         /// <summary>
@@ -47,7 +48,7 @@ namespace FenmeVio.UiModel
         }
 
         /// <summary>
-        /// Unsubscribes from both settings before the base releases shared ones.
+        /// Unsubscribes from the settings ActiveProfile reads before the base releases shared ones.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -55,6 +56,7 @@ namespace FenmeVio.UiModel
             {
                 IsBroadcasting.ValueChanged -= OnActiveProfileChanged;
                 ConnectedSetting.ValueChanged -= OnActiveProfileChanged;
+                PairedAddressSetting.ValueChanged -= OnActiveProfileChanged;
                 _outputSettings = null;
             }
             base.Dispose(disposing);
