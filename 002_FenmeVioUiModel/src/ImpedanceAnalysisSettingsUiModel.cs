@@ -61,6 +61,7 @@ namespace FenmeVio.UiModel
 
 			_settings.AmplifierGainActive.ValueChanged += OnAmplifierGainActiveChanged;
 			_settings.TestConfigurationSetting.ValueChanged += OnTestConfigurationChanged;
+			_isVdrvrOnly = _settings.TestConfigurationSetting.Value == ImpedanceMeasurementType.Vdrvr_Only;
 			DriverCollectionSetting = new DriverChannelUiModel(_settings.Drivers);
 		}
 
