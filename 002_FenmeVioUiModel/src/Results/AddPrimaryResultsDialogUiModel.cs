@@ -48,8 +48,8 @@ namespace FenmeVio.UiModel.Results
             _unselectAllCommand = new BasicCommand(UnselectAllCommandExecute);
             _toggleSelectedResultCommand = new BasicCommand(ToggleSelectedResultCommandExecute);
             _sortAlphaBeticalCommand = new BasicCommand(() => { SortAvailableResults(ResultSortType.Alphabetical); });
-            // SortAvailableResults has no case for InputThenAlphab, so this command ends in
-            // ArgumentOutOfRangeException.
+            // Primary result types listed here are not yet tied to an input, so this command
+            // sorts them alphabetically.
             _sortInputThenAlphaBeticalCommand = new BasicCommand(() =>
             {
                 SortAvailableResults(ResultSortType.InputThenAlphab);
@@ -124,6 +124,7 @@ namespace FenmeVio.UiModel.Results
                     SortDefault();
                     break;
                 case ResultSortType.Alphabetical:
+                case ResultSortType.InputThenAlphab:
                     SortAlphabetical();
                     break;
                 default:
