@@ -24,9 +24,13 @@ namespace FenmeVio.UiModel.Tests
 
             public bool Answer { get; set; }
 
+            /// <summary>The arguments of the last call made to this host.</summary>
+            public object[] LastArgs { get; private set; }
+
             public override IMessage Invoke(IMessage msg)
             {
                 var call = (IMethodCallMessage)msg;
+                LastArgs = call.Args;
                 var type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
                 object value = call.MethodName == nameof(IAPxHostApplication.TryCloseProject) ? true
                     : type.IsInterface && type != typeof(IBlockingActionFactory) ? new WindowlessHost(type).GetTransparentProxy()
@@ -136,6 +140,23 @@ namespace FenmeVio.UiModel.Tests
                 Assert.DoesNotContain(primaries[1], measurement.ResultCollection);
                 Assert.DoesNotContain(primaries[2], measurement.ResultCollection);
                 Assert.Equal(primaries[0], results.CurrentResults[0].PrimaryResult);
+            }
+        }
+
+        [Fact]
+        public void TheDeletePromptNamesTheOneCheckedResultThoughNoRowIsHighlighted()
+        {
+            BaseMeasurement measurement = AddMeasurement(MeasurementGroup.Meters, MeasurementType.ThdN);
+            var dialogs = new WindowlessHost(typeof(IDialogService));
+            DialogUtilities.DialogService = (IDialogService)dialogs.GetTransparentProxy();
+            using (var results = new ResultCollectionUiModel(measurement.ResultCollection, true))
+            {
+                ResultBase checkedResult = results.CurrentResults[1].PrimaryResult;
+                results.CurrentResults[1].IsSelected = true;
+
+                results.DeleteSelectedResultsCommand.Execute(null);
+
+                Assert.Contains("\"" + checkedResult.ResultKind.Name.Value + "\"", (string)dialogs.LastArgs[1]);
             }
         }
 

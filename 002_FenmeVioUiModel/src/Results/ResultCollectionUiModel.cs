@@ -558,11 +558,10 @@ namespace FenmeVio.UiModel.Results
         private string GetDeleteResultMessage()
         {
             var selectedResultCount = SelectedResultCount;
-            // Only a single selection names dependents; it assumes the checked item is also
-            // SelectedPrimaryResult, which the shown code does not enforce.
+            // Only a single selection names dependents; the name is taken from the checked item.
             if (selectedResultCount == 1)
             {
-                var resultKind = SelectedPrimaryResult.PrimaryResult.ResultKind;
+                var resultKind = CurrentResults.First(r => r.IsSelected).PrimaryResult.ResultKind;
 
                 var resultsBasedOnMe = Results?.GetDependentResults(resultKind, false);
                 if (resultsBasedOnMe != null && resultsBasedOnMe.Count > 0)
