@@ -202,6 +202,7 @@ namespace FenmeVio.UiModel
         private void WfmSettingsWarningsChanged(object sender, EventArgs e)
         {
             RaisePropertyChanged(nameof(HasWarning));
+            RaisePropertyChanged(nameof(Warning));
         }
 
         private void WfmSettingsOnWfmHandleActiveChanged(object sender, EventArgs e)
@@ -224,9 +225,9 @@ namespace FenmeVio.UiModel
                     _wfmSettings.DtsTransmitRateSetting.ActiveChanged -= DtsTransmitRateSettingOnActiveChanged;
                     _wfmSettings.DtsXTransmitModeSetting.ActiveChanged -= DtsXTransmitModeSettingOnActiveChanged;
                     _wfmSettings.ComputedBitExactChanged -= WfmSettingsOnComputedBitExactChanged;
-                    BlobStore.Changed -= BlobStoreOnChanged;
                 }
 
+                BlobStore.Changed -= BlobStoreOnChanged;
                 _wfmSettings = null;
                 if (_generator != null)
                 {
