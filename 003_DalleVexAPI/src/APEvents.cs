@@ -144,13 +144,15 @@ namespace DalleVex.API
                 if (LocalEvent != null)
                 {
                     var wasCalled = false;
+                    var openForms = new List<Form>();
+                    foreach (var form in Application.OpenForms)
+                        openForms.Add((Form)form);
+
                     foreach (MeterValuesChangedEventHandler evt in LocalEvent.GetInvocationList())
                     {
                         wasCalled = false;
-                        // Enumerates Application.OpenForms live, unlike LocalEventWrapper. A form
-                        // opened or closed by a handler during dispatch can therefore break the
-                        // enumeration.
-                        foreach (var form in Application.OpenForms)
+                        // Iterates a copy of the open forms, the same as LocalEventWrapper.
+                        foreach (var form in openForms)
                         {
                             if (evt.Target == form)
                             {
@@ -202,11 +204,15 @@ namespace DalleVex.API
                 if (LocalEvent != null)
                 {
                     var wasCalled = false;
+                    var openForms = new List<Form>();
+                    foreach (var form in Application.OpenForms)
+                        openForms.Add((Form)form);
+
                     foreach (ApplicationClosingEventHandler evt in LocalEvent.GetInvocationList())
                     {
                         wasCalled = false;
-                        // Iterates OpenForms live, the same as the meter values wrapper.
-                        foreach (var form in Application.OpenForms)
+                        // Iterates a copy of the open forms, the same as LocalEventWrapper.
+                        foreach (var form in openForms)
                         {
                             if (evt.Target == form)
                             {
