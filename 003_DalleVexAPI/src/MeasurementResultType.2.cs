@@ -194,6 +194,10 @@ namespace DalleVex.API
     public bool Equals(MeasurementResultType other)
     {
       // Name is compared case-sensitively here, while Matches ignores case.
+      if ((object)other == null)
+      {
+        return false;
+      }
       return XAxis == other.XAxis &&
              DataAxis == other.DataAxis &&
              String.Equals(Name, other.Name) &&
