@@ -10,8 +10,8 @@ namespace DalleVex.API.Tests
 
         public void Dispose() => File.Delete(_file);
 
-        // A plain PCM WAV: 44-byte header, interleaved little-endian samples.
-        private void WriteWav(int channels, int bits, int sampleRate, int[] interleaved)
+        // A plain PCM WAV: 44-byte header (and any chunk given, before the data), interleaved little-endian samples.
+        private void WriteWav(int channels, int bits, int sampleRate, int[] interleaved, byte[] chunkBeforeData = null)
         {
             int bytes = bits / 8;
             using (var w = new BinaryWriter(File.Create(_file)))
@@ -19,6 +19,7 @@ namespace DalleVex.API.Tests
                 w.Write("RIFF".ToCharArray()); w.Write(36 + interleaved.Length * bytes); w.Write("WAVE".ToCharArray());
                 w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)channels); w.Write(sampleRate);
                 w.Write(sampleRate * channels * bytes); w.Write((short)(channels * bytes)); w.Write((short)bits);
+                if (chunkBeforeData != null) w.Write(chunkBeforeData);
                 w.Write("data".ToCharArray()); w.Write(interleaved.Length * bytes);
                 foreach (int s in interleaved)
                     for (int b = 0; b < bytes; b++) w.Write((byte)(s >> (8 * b)));
@@ -61,6 +62,20 @@ namespace DalleVex.API.Tests
             var data = global::WaveReader.WaveReader.GetFileInfo(_file).CreateReader().ReadSamples(4, 1000);
 
             Assert.Equal(new[] { 0.0, 0.5, -0.5, -1.0 }, new[] { data.Samples[0, 0], data.Samples[0, 1], data.Samples[0, 2], data.Samples[0, 3] });
+        }
+
+        [Fact]
+        public void Odd_length_chunks_are_read_past_their_pad_byte_and_a_last_one_without_it()
+        {
+            // A 3-byte LIST chunk with its pad byte before the data, and 24-bit mono data of an odd
+            // length that ends the file unpadded.
+            var list = new byte[] { (byte)'L', (byte)'I', (byte)'S', (byte)'T', 3, 0, 0, 0, 1, 2, 3, 0 };
+            WriteWav(1, 24, 48000, new[] { 0x400000, -0x200000, 0x100000 }, list);
+
+            var info = global::WaveReader.WaveReader.GetFileInfo(_file);
+            Assert.Equal(3, info.DurationInSamples);
+            var data = info.CreateReader().ReadSamples(3, 1000);
+            Assert.Equal(new[] { 0.5, -0.25, 0.125 }, new[] { data.Samples[0, 0], data.Samples[0, 1], data.Samples[0, 2] });
         }
 
         [Fact]

@@ -189,9 +189,11 @@ namespace WaveReader
                 // Read as unsigned so lengths at or above 2^31 reach SkipBytes and throw instead
                 // of turning negative.
                 var chunkLength = (uint)reader.ReadInt32(); // Next 4 bytes: subchunk length
-                // RIFF pads odd-length chunks to even size, but this skip does not add the pad
-                // byte.
+                // RIFF pads odd-length chunks to even size, so the pad byte is skipped as well,
+                // unless the chunk ends the file unpadded.
                 reader.SkipBytes(chunkLength);
+                if (!reader.IsAtEnd)
+                    reader.SkipBytes(chunkLength & 1u);
             }
             return false;
         }
