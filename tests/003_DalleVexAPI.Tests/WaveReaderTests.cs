@@ -65,6 +65,22 @@ namespace DalleVex.API.Tests
         }
 
         [Fact]
+        public void A_finished_mono_file_is_read_whole_in_one_call()
+        {
+            // Read as the program reads a waveform: all its samples at once (200 bytes of data,
+            // fewer than three bytes a sample).
+            var samples = new int[100];
+            for (int i = 0; i < 100; i++) samples[i] = 0x4000 - i;
+            WriteWav(1, 16, 48000, samples);
+
+            var info = global::WaveReader.WaveReader.GetFileInfo(_file);
+            var data = info.CreateReader().ReadSamples(info.DurationInSamples, 1);
+
+            Assert.Equal(100, data.Samples.GetLength(1));
+            Assert.Equal((0x4000 - 99) / 32768.0, data.Samples[0, 99]);
+        }
+
+        [Fact]
         public void Odd_length_chunks_are_read_past_their_pad_byte_and_a_last_one_without_it()
         {
             // A 3-byte LIST chunk with its pad byte before the data, and 24-bit mono data of an odd

@@ -150,9 +150,9 @@ namespace WaveReader
                         for (int i = 0; i < 200 && (filelLengthGood == false); i++)
                         {
                             var file = new FileInfo(file2Read);
-                            // Waits up to 200 x 100 ms (about 20 s) for the file to exist and
-                            // exceed numSamples * 3 bytes.
-                            filelLengthGood |= file.Exists && file.Length > (numSamples * 3);
+                            // Waits up to 200 x 100 ms (about 20 s) for the file to exist and, while the
+                            // instrument records it, exceed numSamples * 3 bytes.
+                            filelLengthGood |= file.Exists && (TelviRix == null || file.Length > (numSamples * 3));
                             if (!filelLengthGood)
                                 Thread.Sleep(100);
                         }
@@ -225,6 +225,11 @@ namespace WaveReader
                             // chIndex equals index because numChsPerWav is one whenever several
                             // files are read, and index is zero for a single file.
                             var chIndex = index + k;
+                            if (chIndex >= numChs)
+                            {
+                                i += bytesPerSample;
+                                continue;
+                            }
                             if (tempData[chIndex] == null)
                                 tempData[chIndex] = new double[wfm.Length / (bytesPerSample * numChsPerWav)];
                             tempData[chIndex][sample] = (ConvertPcmBytesToDouble(wfm, bytesPerSample, i) *
