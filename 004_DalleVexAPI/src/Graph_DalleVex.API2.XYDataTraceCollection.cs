@@ -50,7 +50,8 @@ namespace DalleVex.API
 
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)this.Instance).GetEnumerator();
+            for (int i = 0; i < this.Count; i++)
+                yield return this[i];
         }
     }
 }
