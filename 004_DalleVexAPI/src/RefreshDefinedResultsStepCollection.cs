@@ -33,7 +33,8 @@ namespace DalleVex.API
         /// An enumerator that iterates through the collection.</summary>
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (Int32 i = 0; i < Instance.Count; i++)
+                yield return new RefreshDefinedResultsStep(Instance[i]);
         }
     }
 }
