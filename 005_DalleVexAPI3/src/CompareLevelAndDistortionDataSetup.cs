@@ -183,9 +183,12 @@ namespace DalleVex.API3
         // System.Collections.IEnumerable
         public System.Collections.IEnumerator GetEnumerator()
         {
-            // Enumerates the inner collection directly, so the items yielded are inner trace
-            // objects rather than CompareLevelAndDistortionDataTrace wrappers, unlike the indexer.
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            // Enumerates the inner collection and wraps each item, so the items yielded are
+            // CompareLevelAndDistortionDataTrace wrappers, like the indexer's.
+            foreach (object item in (System.Collections.IEnumerable)Instance)
+            {
+                yield return new CompareLevelAndDistortionDataTrace((DalleVex.API.ICompareLevelAndDistortionDataTrace)item);
+            }
         }
     }
 }
