@@ -113,8 +113,8 @@ namespace DalleVex.API3
         /// Internal, so instances come only from CompareXYResult.Traces, which builds a new
         /// collection wrapper on every read. The indexer and Add also wrap a fresh
         /// CompareXYDataTrace on each call. Index checking and the index base are left to the
-        /// underlying collection. Enumeration yields the items exactly as the underlying enumerator
-        /// produces them; they are not passed through the CompareXYDataTrace wrapper.
+        /// underlying collection. Enumeration wraps each item of the underlying enumerator in a
+        /// fresh CompareXYDataTrace, as the indexer does.
         /// </summary>
         internal CompareXYDataTraceCollection(ICompareXYDataTraceCollection instance) => Instance = instance;
 
@@ -141,7 +141,7 @@ namespace DalleVex.API3
         /// <summary>
         /// GetEnumerator
         /// </summary>
-        public System.Collections.IEnumerator GetEnumerator() => ((System.Collections.IEnumerable)Instance).GetEnumerator();
+        public System.Collections.IEnumerator GetEnumerator() => ((System.Collections.IEnumerable)Instance).Cast<ICompareXYDataTrace>().Select(t => new CompareXYDataTrace(t)).GetEnumerator();
 
     }
 
