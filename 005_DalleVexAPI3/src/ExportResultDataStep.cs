@@ -126,9 +126,11 @@ namespace DalleVex.API3 {
     /// </summary>
     public ExportResultDataStep Add() { return new ExportResultDataStep(Instance.Add()); }
     /// <summary>
-    /// Returns the underlying enumerator, so foreach yields the wrapped API objects rather than
-    /// ExportResultDataStep wrappers.
+    /// Enumerates the underlying collection, so foreach yields a new ExportResultDataStep wrapper
+    /// for each wrapped API object.
     /// </summary>
-    public System.Collections.IEnumerator GetEnumerator() { return Instance.GetEnumerator(); }
+    public System.Collections.IEnumerator GetEnumerator() {
+      foreach (DalleVex.API.IExportResultDataStep step in Instance) yield return new ExportResultDataStep(step);
+    }
   }
 }
