@@ -35,8 +35,9 @@ namespace DalleVex.API3
 		}
 		public IEnumerator GetEnumerator()
 		{
-			// Enumeration returns API objects rather than HfpHandsFreeStep wrappers.
-			return ((IEnumerable)Instance).GetEnumerator();
+			// Enumeration returns HfpHandsFreeStep wrappers, as the indexer does.
+			for (int i = 0; i < Instance.Count; i++)
+				yield return new HfpHandsFreeStep(Instance[i]);
 		}
 	}
 }
