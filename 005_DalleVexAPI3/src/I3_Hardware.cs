@@ -98,9 +98,8 @@ namespace DalleVex.API3
     public sealed class TelviRixKeyBoxInfo : IEnumerable
     {
         /// <summary>
-        /// The indexer wraps each item in TelviRixKeyBoxItem. GetEnumerator instead hands back the
-        /// wrapped collection's own enumerator, so foreach yields the underlying items rather than
-        /// TelviRixKeyBoxItem wrappers.
+        /// The indexer wraps each item in TelviRixKeyBoxItem. GetEnumerator walks the indexer, so
+        /// foreach also yields TelviRixKeyBoxItem wrappers.
         /// </summary>
         internal DalleVex.API.IAPxKeyBoxInfo Instance { get; }
         /// <summary>
@@ -119,6 +118,6 @@ namespace DalleVex.API3
         public DateTime SystemClock { get { return Instance.SystemClock; } }
 
         /// <summary>Get an enumerator.</summary>
-        public IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
