@@ -293,9 +293,7 @@ namespace DalleVex.API3
         {
             get
             {
-                // A wrapper is built even when the wrapped value is null, so callers get a
-                // SequenceMeasurement around null rather than null itself.
-                return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
             }
         }
         // Executes the analyze files operations on all audio files for the measurement and 

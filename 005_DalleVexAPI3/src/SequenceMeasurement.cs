@@ -19,6 +19,12 @@ namespace DalleVex.API3
             this.Instance = instance;
         }
 
+        /// <summary>
+        /// Wraps a measurement's sequence measurement, or gives null when there is none (the
+        /// measurement was never added to a sequence).
+        /// </summary>
+        internal static SequenceMeasurement Wrap(ISequenceMeasurement instance) => instance == null ? null : new SequenceMeasurement(instance);
+
         public bool IsValid => Instance.IsValid;
         public MeasurementType MeasurementType => (MeasurementType)Instance.MeasurementType;
         public string Name

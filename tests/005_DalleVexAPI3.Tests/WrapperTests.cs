@@ -66,5 +66,13 @@ namespace DalleVex.API3.Tests
                 Assert.Equal(inner.Color.ToArgb(), font.Color.ToArgb());
             }
         }
+
+        // A measurement never added to a sequence has no sequence measurement: the script reads null.
+        [Fact]
+        public void AMeasurementOutsideASequenceHasNoSequenceMeasurement()
+        {
+            var measurement = new Mock<Api.IPolqaMeasurement>();
+            Assert.Null(Wrap<PolqaMeasurement>(measurement.Object).SequenceMeasurement);
+        }
     }
 }
