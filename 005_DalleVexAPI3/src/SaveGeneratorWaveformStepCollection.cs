@@ -32,9 +32,11 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            // Enumerates the underlying collection directly, so it yields the underlying items
-            // rather than SaveGeneratorWaveformStep wrappers.
-            return ((IEnumerable)Instance).GetEnumerator();
+            // Enumerates by index, so it yields SaveGeneratorWaveformStep wrappers like the indexer.
+            for (int i = 0; i < Instance.Count; i++)
+            {
+                yield return this[i];
+            }
         }
     }
 }
