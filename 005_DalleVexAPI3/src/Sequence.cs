@@ -412,9 +412,11 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            // Returns the wrapped sequence's enumerator directly, so items come back as the inner
-            // objects, not as SignalPath wrappers like the indexers give.
-            return Instance.GetEnumerator();
+            // Yields SignalPath wrappers, matching what the indexers give.
+            for (int i = 0; i < Instance.Count; i++)
+            {
+                yield return new SignalPath(Instance[i]);
+            }
         }
 
     }

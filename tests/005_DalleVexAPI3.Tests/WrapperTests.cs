@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using Moq;
@@ -73,6 +74,23 @@ namespace DalleVex.API3.Tests
         {
             var measurement = new Mock<Api.IPolqaMeasurement>();
             Assert.Null(Wrap<PolqaMeasurement>(measurement.Object).SequenceMeasurement);
+        }
+
+        // A script's For Each over a sequence gives the signal paths as the indexer gives them.
+        [Fact]
+        public void ForEachGivesTheWrappersTheIndexerGives()
+        {
+            var path = new Mock<Api.ISignalPath>();
+            path.Setup(p => p.Name).Returns("Signal Path1");
+            var sequence = new Mock<Api.ISequence>();
+            sequence.Setup(s => s.Count).Returns(1);
+            sequence.Setup(s => s[0]).Returns(path.Object);
+            sequence.Setup(s => s.GetEnumerator()).Returns(() => new[] { path.Object }.GetEnumerator());
+
+            var names = new List<string>();
+            foreach (SignalPath item in Wrap<Sequence>(sequence.Object))
+                names.Add(item.Name);
+            Assert.Equal(new[] { "Signal Path1" }, names);
         }
     }
 }
