@@ -59,9 +59,9 @@ namespace DalleVex.API3
         /// <returns>item enumerator</returns>
         public IEnumerator GetEnumerator()
 		{
-			// Enumeration yields the backend's items as they are, not SetTransducerInputStep
-			// wrappers.
-			return ((IEnumerable)Instance).GetEnumerator();
+			// Enumeration yields SetTransducerInputStep wrappers around the backend's items.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
