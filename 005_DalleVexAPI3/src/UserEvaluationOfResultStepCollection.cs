@@ -37,9 +37,12 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            // Enumerates the underlying collection directly, so a foreach over this object yields
-            // API objects, not UserEvaluationOfResultStep wrappers.
-            return ((IEnumerable)Instance).GetEnumerator();
+            // Enumerates the underlying collection by index, so a foreach over this object yields
+            // UserEvaluationOfResultStep wrappers, as the indexer does.
+            for (int i = 0; i < this.Instance.Count; i++)
+            {
+                yield return new UserEvaluationOfResultStep(this.Instance[i]);
+            }
         }
     }
 }
