@@ -110,11 +110,11 @@ namespace DalleVex.API3 {
 		}
 		
 		/// <summary>
-		/// Enumeration hands back the library's own trace objects, not XYDataTrace wrappers. The
-		/// indexer and the enumerator therefore yield items of different types.
+		/// Enumeration hands back XYDataTrace wrappers, built the same way as by the indexer.
 		/// </summary>
 		public IEnumerator GetEnumerator() {
-			return ((IEnumerable)Instance).GetEnumerator();
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
