@@ -71,6 +71,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
             // Shows the point count and the Edit/View caption once at connect time; after this
             // they change only when the selector raises SignalDefinitionChanged.
             UpdatePoints();
+            UpdateSignalMismatchWarning();
         }
 
         /// <summary>
