@@ -106,7 +106,8 @@ namespace DalleVex.FenmeVio.AnalysisControls
         {
             if (col < ColumnCount)
             {
-				return Math.Max(tableLayoutPanel1.GetColumnWidths()[col], fileRecordSettingsControl.GetColumnWidth(col));
+				var tableWidth = col < tableLayoutPanel1.ColumnCount ? tableLayoutPanel1.GetColumnWidths()[col] : -1;
+				return Math.Max(tableWidth, fileRecordSettingsControl.GetColumnWidth(col));
 			}
 
             // -1 marks a column this control does not have.
@@ -115,7 +116,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
 
         public void SetColumnWidth(int col, int width)
         {
-            if (col < ColumnCount)
+            if (col < tableLayoutPanel1.ColumnCount)
             {
                 // Switches the column to Absolute so the given width holds and is not auto-sized.
                 tableLayoutPanel1.LayoutSettings.ColumnStyles[col].SizeType = SizeType.Absolute;
