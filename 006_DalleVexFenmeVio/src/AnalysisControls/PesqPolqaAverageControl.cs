@@ -129,12 +129,12 @@ namespace DalleVex.FenmeVio.AnalysisControls {
                         remaining.Add(apSpread1_Sheet1.Cells[i, 0].Text);
                     }
 
-                    // Blocks are removed last to first. RemoveRange only shifts rows after the
-                    // removed range, so when blocks are listed top to bottom, the row numbers of
+                    // Blocks are removed bottom to top. RemoveRange only shifts rows after the
+                    // removed range, so once blocks are sorted by row, highest first, the row numbers of
                     // the blocks still to remove stay valid. For example, with [A,B,C,D] and
                     // blocks {0..0} and {2..3}, removing {2..3} first leaves [A,B], and then
                     // removing {0..0} leaves [B].
-                    Array.Reverse(selections);
+                    Array.Sort(selections, (a, b) => b.Row.CompareTo(a.Row));
                     foreach (CellRange selectionBlock in selections) {
                         remaining.RemoveRange(selectionBlock.Row, selectionBlock.RowCount);
                     }
