@@ -96,6 +96,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
 
             EventBindings.Clear(labelSweepTime);
             EventBindings.Clear(horizontalDivider1);
+            EventBindings.Clear(fileRecordSettingsControl);
         }
 
         /// <summary>
