@@ -92,7 +92,7 @@ namespace DalleVex.FenmeVio.Controls
             Result.DisplayChannelChanged += ResultOnDisplayChannelChanged;
             // The left axis name is part of the sheet name, so an axis rename reuses the name
             // handler.
-            Result.LeftAxisModel.AxisNameChanged += ResultOnNameChanged;
+            if (Result.LeftAxisModel != null) {Result.LeftAxisModel.AxisNameChanged += ResultOnNameChanged;}
 
             // Row and column -1 apply the centred text style to the whole sheet.
             SetStyleInfo(-1, -1, spreadStyle);
@@ -216,7 +216,7 @@ namespace DalleVex.FenmeVio.Controls
                     Result.GraphChannelsChanged -= OnGraphChannelsListChanged;
                     Result.DataColumnsChanged -= ResultOnDataColumnsChanged;
                     Result.DisplayChannelChanged -= ResultOnDisplayChannelChanged;
-                    Result.LeftAxisModel.AxisNameChanged -= ResultOnNameChanged;
+                    if (Result.LeftAxisModel != null) {Result.LeftAxisModel.AxisNameChanged -= ResultOnNameChanged;}
                 }
                 Result = null;
                 disposed = true;
