@@ -193,7 +193,7 @@ namespace DalleVex.FenmeVio.Controls
                         }
                         else
                         {
-                            nmlv->clrText = AppUtils.MakeRGB(lvi.SubItems[1].ForeColor);
+                            nmlv->clrText = AppUtils.MakeRGB(lvi.SubItems.Count > 1 ? lvi.SubItems[1].ForeColor : lvi.ForeColor);
                         }
                         if (back != Color.Empty)
                         {
