@@ -195,9 +195,9 @@ namespace DalleVex.FenmeVio.Controls
 
         private BlobHandle GetBlobHandle(string name)
         {
-            // The blob type is chosen by whether the name contains "csv" anywhere,
-            // case-sensitively, so a name with "CSV" or no "csv" at all is looked up as an EqFile.
-            var type = name.Contains("csv") ? BlobType.Csv_File : BlobType.EqFile;
+            // The blob type is chosen by the name's extension, case-insensitively; any extension
+            // other than ".csv" is looked up as an EqFile.
+            var type = string.Equals(Path.GetExtension(name), ".csv", StringComparison.OrdinalIgnoreCase) ? BlobType.Csv_File : BlobType.EqFile;
             return BlobStore.Instance.GetBlob(name, type, false);
         }
 
@@ -234,7 +234,12 @@ namespace DalleVex.FenmeVio.Controls
         private void buttonEditUpperCurve_Click(object sender, EventArgs e)
         {
             var handle = _importSettings.UpperSelector.Handle;
-            var resultXAxisUnit = _importSettings.GetResult().Graph.XAxis.DisplayUnit.Value;
+            var result = _importSettings.GetResult();
+            if (result == null)
+            {
+                return;
+            }
+            var resultXAxisUnit = result.Graph.XAxis.DisplayUnit.Value;
             var curveData = LimitCurve.GetBlobData(handle, resultXAxisUnit, _unitReferences.Value);
             _upperCurveSelector.EditEqTable(curveData, handle, HelpContextId.EditLimitCurve);
         }
@@ -242,7 +247,12 @@ namespace DalleVex.FenmeVio.Controls
         private void buttonEditLowerCurve_Click(object sender, EventArgs e)
         {
             var handle = _importSettings.LowerSelector.Handle;
-            var resultXAxisUnit = _importSettings.GetResult().Graph.XAxis.DisplayUnit.Value;
+            var result = _importSettings.GetResult();
+            if (result == null)
+            {
+                return;
+            }
+            var resultXAxisUnit = result.Graph.XAxis.DisplayUnit.Value;
             var curveData = LimitCurve.GetBlobData(handle, resultXAxisUnit, _unitReferences.Value);
             _lowerCurveSelector.EditEqTable(curveData, handle, HelpContextId.EditLimitCurve);
         }
