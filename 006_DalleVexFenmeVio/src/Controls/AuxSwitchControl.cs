@@ -33,6 +33,13 @@ namespace DalleVex.FenmeVio.Controls
 
         public void Connect(IInternalAuxControl settings)
         {
+            if (auxSettings != null)
+            {
+                for (int i = 0; i < this.tableLayoutPanel1.ColumnCount; i++)
+                {
+                    ((IBaseSetting)auxSettings[7 - i]).ValueChanged -= AuxSwitchControl_ValueChanged;
+                }
+            }
             auxSettings = settings;
             for (int i = 0; i < this.tableLayoutPanel1.ColumnCount; i++)
             {
@@ -82,7 +89,10 @@ namespace DalleVex.FenmeVio.Controls
                 // Setting Checked here raises the CheckedChanged handlers. Those handlers write
                 // only when the value differs, so loading the current state causes no extra
                 // setting writes.
-                ctl1.Checked = (auxState.Value == AuxControlState.High);
+                if (auxState.Value != AuxControlState.Disabled)
+                {
+                    ctl1.Checked = (auxState.Value == AuxControlState.High);
+                }
                 UpdateStateCheckbox(ctl1);
             }
         }
