@@ -113,6 +113,7 @@ namespace DalleVex.FenmeVio.Controls
             }
 
             auxControlOutVar = null;
+            auxControlInputVar = null;
             // The text box is detached before the wrapper it was showing is disposed.
             settingTextBoxHex.Setting = null;
             if (auxControlSetting != null)
@@ -299,6 +300,11 @@ namespace DalleVex.FenmeVio.Controls
                 if (value == AuxControlType.Input)
                 {
                     // use readingtextbox for hex
+                    if (hexReadingTextBox != null)
+                    {
+                        hexReadingTextBox.Parent.Controls.Remove(hexReadingTextBox);
+                        hexReadingTextBox.Dispose();
+                    }
                     hexReadingTextBox = new ReadingTextBox();
                     // The reading box takes the hex setting box's place and tab order. The setting
                     // box is hidden, not removed, so Output can show it again.
