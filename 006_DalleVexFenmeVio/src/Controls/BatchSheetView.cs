@@ -132,14 +132,14 @@ namespace DalleVex.FenmeVio.Controls
             InitializeColumns();
             if (RowCount == 0) return top;
             // If the view runs past the last row, top is moved up so the view ends at the grid's
-            // end, never above row 0; for 100 rows and a 20-row view, top becomes 79.
+            // end, never above row 0; for 100 rows and a 20-row view, top becomes 80.
             var visibleRows = bottom - top + 1;
             // if the end of our view is beyond the end of the grid
             if (bottom >= RowCount)
             {
                 var bottomRow = RowCount - 1;
                 // shift top up as long as that doesn't cause it to go off the top
-                top = Math.Max(0, bottomRow - visibleRows);
+                top = Math.Max(0, bottomRow - visibleRows + 1);
             }
             return top;
         }
