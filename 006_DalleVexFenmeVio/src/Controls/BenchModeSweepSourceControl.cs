@@ -252,8 +252,8 @@ namespace DalleVex.FenmeVio.Controls
 
             // The edit button and table selector follow IsActive. OnIsActiveChanged re-runs this
             // method so they track later changes.
-            buttonEditPoints.Enabled = _sweepParameters.IsActive;
-            signalSelectorComboBox1.Enabled = _sweepParameters.IsActive;
+            buttonEditPoints.Enabled = _sweepParameters != null && _sweepParameters.IsActive;
+            signalSelectorComboBox1.Enabled = _sweepParameters != null && _sweepParameters.IsActive;
         }
 
         /// <summary>
