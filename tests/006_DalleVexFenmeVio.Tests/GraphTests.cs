@@ -67,5 +67,37 @@ namespace DalleVex.FenmeVio.Tests
                 control.Disconnect();
             }
         }
+
+        [Fact]
+        public void TheAxisMenusLinearAndLogarithmicItemsSetTheScaleTheyName()
+        {
+            BaseMeasurement measurement = ReportProject.RunNewMeasurement(MeasurementType.SignalAnalyzer);
+            var spectrum = (AppendedGraphResult)measurement.ResultCollection[MeasurementResultType.FFTSpectrum];
+            using (var results = new ResultCollectionUiModel(measurement.ResultCollection, true))
+            using (var form = new Form { ClientSize = new Size(900, 600) })
+            {
+                DisplayControl control = ResultControlsUiModel.CreateDisplayControl(spectrum);
+                control.Dock = DockStyle.Fill;
+                form.Controls.Add(control);
+                control.Connect(results.FindModel(spectrum.ResultKind), false);
+                form.Show();
+                var menu = Common.Controls.Utility.AxisMenu;
+                void Click(string item)
+                {
+                    menu.ShowMenu(spectrum, Find<Graphs.Graph>(control), spectrum.XAxisModel, Point.Empty);
+                    menu.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+                    menu.Close();
+                }
+
+                // The frequency axis is logarithmic; choosing its checked item again keeps it so.
+                Assert.True(spectrum.XAxisModel.IsLog);
+                Click(UserModel.Properties.UserModelResources.LogarithmicLabel);
+                Assert.True(spectrum.XAxisModel.IsLog);
+                Click(UserModel.Properties.UserModelResources.LinearLabel);
+                Click(UserModel.Properties.UserModelResources.LinearLabel);
+                Assert.False(spectrum.XAxisModel.IsLog);
+                control.Disconnect();
+            }
+        }
     }
 }

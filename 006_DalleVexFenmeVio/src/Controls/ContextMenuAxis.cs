@@ -177,7 +177,7 @@ namespace DalleVex.FenmeVio.Controls
         
 		private void LogScaleMenuActivate(object sender, EventArgs e)
 		{
-			_axisModel.IsLog = !_axisModel.IsLog;
+			_axisModel.IsLog = sender == _logMenu;
 		}
 
         private void RangeTypeMenuActivate(object sender, EventArgs e)
