@@ -85,12 +85,11 @@ namespace DalleVex.FenmeVio.Controls.DataGrid
 
             // first header cell contains symbols and names
             int col = 0;
-            // The loop below starts at column 0 as well, so the first driver's settings overwrite
-            // this header's cell type and text.
+            // The loop below moves to the next column before setting each driver header.
             ColumnHeader.Cells[0, col].CellType = _cellSymbol;
             foreach (var data in Result.DriverData)
             {
-                var cell = ColumnHeader.Cells[0, col++];
+                var cell = ColumnHeader.Cells[0, ++col];
                 cell.Text = data.Name;
                 cell.CellType = _cellValue;
             }
