@@ -235,9 +235,10 @@ namespace DalleVex.FenmeVio.Controls
             {
                 _panelGraphParamsLeft.SetLabel(string.Empty);
             }
-            // The right panel's field is not cleared here, so RemoveParamsControls may later
-            // remove and dispose the same, already disposed control again.
+            // The right panel's field is cleared here, so RemoveParamsControls does not
+            // remove and dispose the same control again.
             RemoveAxisParamsControls(_panelGraphParamsRight);
+            _panelGraphParamsRight = null;
             Result.SecondaryResult.DataValueChanged -= _result_DataValueChanged;
             SecondaryResultControlsUiModel?.Dispose();
             SecondaryResultControlsUiModel = null;
