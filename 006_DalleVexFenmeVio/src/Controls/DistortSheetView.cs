@@ -64,11 +64,13 @@ namespace DalleVex.FenmeVio.Controls
         /// <summary> Fills top left cell of the column header with CellTypeChannelLabel populated with GraphChannel</summary>
         protected override void InitializeFirstColumnHeaderRow()
         {
+            int position = 0;
             foreach (GraphChannel graphChannel in ActiveGraphChannels)
             {
                 // The label sits over the X column of the channel and spans its Y column too, e.g.
-                // channel 2 starts at column 4 and covers 4 and 5.
-                Cell cell = ColumnHeader.Cells.Get(0, graphChannel.Channel * 2);
+                // the third active channel starts at column 4 and covers 4 and 5.
+                Cell cell = ColumnHeader.Cells.Get(0, position * 2);
+                position++;
                 cell.ColumnSpan = 2;
                 cell.CellType = GetChannelCellType();
                 cell.Value = graphChannel;
