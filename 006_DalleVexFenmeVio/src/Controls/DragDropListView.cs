@@ -140,9 +140,9 @@ namespace DalleVex.FenmeVio.Controls
                 ListViewItem lviTarget = GetItemAt(ptClient.X, ptClient.Y);
                 if (lviTarget == null)
                 {
-                    // A drop on empty space inside the list targets the last item. Items must be
-                    // non-empty here, or this throws.
-                    if (this.ClientRectangle.Contains(ptClient))
+                    // A drop on empty space inside the list targets the last item, if there is
+                    // one.
+                    if (this.ClientRectangle.Contains(ptClient) && Items.Count > 0)
                     {
                         lviTarget = Items[Items.Count - 1];
                     }
@@ -154,7 +154,7 @@ namespace DalleVex.FenmeVio.Controls
 
                 if (lviTarget == null)
                 {
-                    if (e.Effect == DragDropEffects.Copy)
+                    if (e.Effect == DragDropEffects.Copy && Items.Count > 0)
                         lviTarget = Items[Items.Count - 1];
                     else
                         return;
@@ -189,7 +189,7 @@ namespace DalleVex.FenmeVio.Controls
             ListViewItem lviTarget = GetItemAt(ptClient.X, ptClient.Y);
             if (lviTarget == null)
             {
-                if (this.ClientRectangle.Contains(ptClient))
+                if (this.ClientRectangle.Contains(ptClient) && Items.Count > 0)
                 {
                     lviTarget = Items[Items.Count - 1];
                 }
