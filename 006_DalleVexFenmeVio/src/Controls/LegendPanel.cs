@@ -1036,6 +1036,7 @@ namespace DalleVex.FenmeVio.Controls
         private void ContextLegendMenuOpening(object sender, CancelEventArgs e)
         {
             Utility.ClearDataSetMenu(toolStripMenuUncheck, toolStripMenuCheck, DatasetDropDownItemClicked);
+            toolStripSeparatorCheck.Visible = true;
 
             // With more than one acquisition the check and uncheck items get per-data-set
             // submenus; a single acquisition on an XY graph offers "all"; otherwise the items are
