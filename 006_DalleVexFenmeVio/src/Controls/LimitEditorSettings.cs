@@ -183,6 +183,10 @@ namespace DalleVex.FenmeVio.Controls {
             settingCheckBoxRightUpperEnable.Setting = null;
             settingCheckBoxRightLowerEnable.Setting = null;
             SelectedLimit = null;
+            if (_result != null) {
+                _result.SecondaryResultCreated -= ResultOnSecondaryResultCreated;
+                _result.SecondaryResultDisposing -= ResultOnSecondaryResultDisposing;
+            }
             _result = null;
             base.Dispose(disposing);
         }
