@@ -973,7 +973,6 @@ namespace DalleVex.FenmeVio.Controls
             foreach (ToolStripItem item in _contextMenuItems)
             {
                 contextMenuStrip1.Items.Remove(item);
-                item.Dispose();
             }
 
             IMeterValues meterValues = MeterResult.Values;
