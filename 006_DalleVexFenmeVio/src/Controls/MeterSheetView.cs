@@ -143,8 +143,9 @@ namespace DalleVex.FenmeVio.Controls
                 InitializeRows();
             }
 
-            foreach (var graphChannel in currChList)
+            for (int row = 0; row < currChList.Count; row++)
             {
+                var graphChannel = currChList[row];
                 int channel = graphChannel.Channel;
                 for (int j = 1; j < ColumnCount; j++)
                 {
@@ -154,17 +155,17 @@ namespace DalleVex.FenmeVio.Controls
                     bool hiFail = channel < passedUpperLimit.Length && !passedUpperLimit[channel];
                     if (loFail || hiFail)
                     {
-                        // The row index is the channel number, which assumes rows follow channel
-                        // order from InitializeRows.
-                        Cells[channel, j].BackColor = Color.DarkRed;
-                        Cells[channel, j].ForeColor = Color.White;
+                        // The row index is the position in the active channel list, matching the
+                        // row order from InitializeRows.
+                        Cells[row, j].BackColor = Color.DarkRed;
+                        Cells[row, j].ForeColor = Color.White;
                     }
                     else
                     {
                         // Failed colors are reset explicitly because cell colors stay set between
                         // updates.
-                        Cells[channel, j].BackColor = Color.Empty;
-                        Cells[channel, j].ForeColor = SystemColors.WindowText;
+                        Cells[row, j].BackColor = Color.Empty;
+                        Cells[row, j].ForeColor = SystemColors.WindowText;
                     }
                 }
             }
