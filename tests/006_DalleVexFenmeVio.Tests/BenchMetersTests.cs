@@ -188,6 +188,26 @@ namespace DalleVex.FenmeVio.Tests
             }
         }
 
+        [Fact]
+        public void TheScopeMonitorShowsItsUnitSelectorsOnlyWhileOneInputIsActive()
+        {
+            ProjectFile project = ReportProject.NewProject();
+            SignalPathSetupContext setup = project.BenchMode.SetupContext;
+            setup.InputSettings[1].InputConnector.Value = InputConnectorType.DigitalOptical;
+            using (var form = new Form())
+            {
+                var monitor = new MonitorContainerControl(null, setup, project.ScopeMonitor);
+                form.Controls.Add(monitor);
+                form.Show();
+                var units = monitor.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Where(i => i.Name.Contains("Unit")).ToList();
+                Assert.Equal(4, units.Count);
+                Assert.DoesNotContain(units, i => i.Available);
+
+                setup.InputSettings[1].InputConnector.Value = InputConnectorType.None;
+                Assert.All(units, i => Assert.True(i.Available));
+            }
+        }
+
         /// <summary>Shows each meter the bench's list gains in a monitor control on the form, whose meter result it hands back as the meters' results.</summary>
         private static void Show(UserModel.BenchMode.BenchMode bench, Form form, List<MonitorContainerControl> controls)
         {

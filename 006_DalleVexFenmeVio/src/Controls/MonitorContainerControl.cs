@@ -109,6 +109,7 @@ namespace DalleVex.FenmeVio.Controls
             // GetUnitFromStringExact parses in the SelectedIndexChanged handlers.
             toolStripComboBoxUnit.DropDownStyle = ComboBoxStyle.DropDownList;
             toolStripComboBoxYUnit.DropDownStyle = ComboBoxStyle.DropDownList;
+            if (null == monitorResultKind) UpdateUnitsVisbility();
 
             // Runs after the toolbar items' visibility is settled, because the sizes worked out
             // here depend on the toolbar's preferred width.
@@ -146,21 +147,22 @@ namespace DalleVex.FenmeVio.Controls
         {
             var unitString = UnitServices.GetUnitString(_monitorResultKind.Graph.XAxis.DisplayUnit.Value);
             var isMeter = _monitorResultKind is MeterKind;
-            // The list is reloaded only when the new unit belongs to a family that is not
-            // currently listed.
-            if (!toolStripComboBoxUnit.Items.Contains(unitString))
+            // A meter keeps its X unit list hidden and empty; for other results the list is
+            // reloaded only when the new unit belongs to a family that is not currently listed.
+            if (!isMeter && !toolStripComboBoxUnit.Items.Contains(unitString))
             {
-                LoadUnitComboBox(toolStripComboBoxUnit, toolStripLabelXUnit, isMeter, _monitorResultKind.Graph.XAxis.DisplayUnit.Value, Name);
+                LoadUnitComboBox(toolStripComboBoxUnit, toolStripLabelXUnit, true, _monitorResultKind.Graph.XAxis.DisplayUnit.Value, Name);
             }
             toolStripComboBoxUnit.SelectedItem = UnitServices.GetUnitString(_monitorResultKind.Graph.XAxis.DisplayUnit.Value);
         }
 
         private void DataAxisDisplayUnitOnValueChanged(object sender, EventArgs eventArgs)
         {
+            if (_monitorResultKind.ResultType.Equals(MeasurementResultType.BitsMeter)) return;
             var unitString = UnitServices.GetUnitString(_monitorResultKind.Graph.DataAxis.DisplayUnit.Value);
             if (!toolStripComboBoxYUnit.Items.Contains(unitString))
             {
-                LoadUnitComboBox(toolStripComboBoxYUnit, toolStripLabelYUnit, true, _monitorResultKind.Graph.DataAxis.DisplayUnit.Value, Name);
+                LoadUnitComboBox(toolStripComboBoxYUnit, toolStripLabelYUnit, !(_monitorResultKind is MeterKind), _monitorResultKind.Graph.DataAxis.DisplayUnit.Value, Name);
             }
             toolStripComboBoxYUnit.SelectedItem = UnitServices.GetUnitString(_monitorResultKind.Graph.DataAxis.DisplayUnit.Value);
         }
