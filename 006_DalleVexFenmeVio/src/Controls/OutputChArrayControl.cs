@@ -267,14 +267,13 @@ namespace DalleVex.FenmeVio.Controls
                 string allocationTooltips = ResourceService.GetString(speakerAllocation.Value);
                 string[] tooltips = allocationTooltips.Split('|');
 
-                // The loop starts at 1, so segment k of the allocation string goes to button k+1
-                // and the first button's tooltip is left unchanged in this branch. Segments
+                // Segment k of the allocation string goes to button k. Segments
                 // containing "-" and buttons past the last segment get an empty tooltip.
-                for (int i = 1; i < buttons.Length; i++)
+                for (int i = 0; i < buttons.Length; i++)
                 {
-                    if ((i - 1) < tooltips.Length && !tooltips[i-1].Contains("-"))
+                    if (i < tooltips.Length && !tooltips[i].Contains("-"))
                     {
-                        buttons[i].ToolTipText = tooltips[i - 1];
+                        buttons[i].ToolTipText = tooltips[i];
                     }
                     else
                     {
@@ -305,7 +304,7 @@ namespace DalleVex.FenmeVio.Controls
             {
                 foreach (var chs in chSettings)
                 {
-                     chs.Dispose();
+                     chs?.Dispose();
                 }
                 chSettings = null;
             }
