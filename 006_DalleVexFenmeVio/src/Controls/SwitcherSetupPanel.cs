@@ -28,7 +28,7 @@ namespace DalleVex.FenmeVio.Controls
             _nameSetting = new StringSetting(settings.Name, null); 
             settingTextBoxOutputSwitcherName.Setting = _nameSetting;
             
-            switcherSettingsControlOutput.Connect(settings, settings.Enabled, isOutput, true);
+            switcherSettingsControlOutput.Connect(settings, enabled, isOutput, true);
         }
         
         public void Disconnect()
