@@ -317,7 +317,7 @@ namespace DalleVex.FenmeVio.Controls
 
         public override void CopySelection()
         {
-            // Each selection is copied in turn. Cell texts in a row are joined directly, and each
+            // Each selection is copied in turn. Cell texts in a row are separated by tabs, and each
             // row ends with a newline.
             var selections = _sheetView.GetSelections();
             StringBuilder builder = new StringBuilder();
@@ -327,6 +327,10 @@ namespace DalleVex.FenmeVio.Controls
                 {
                     for (int column = selection.Column; column < selection.Column + selection.ColumnCount; column++)
                     {
+                        if (column > selection.Column)
+                        {
+                            builder.Append('\t');
+                        }
                         builder.Append(_sheetView.Cells[row, column].Text);
                     }
                     builder.AppendLine();
