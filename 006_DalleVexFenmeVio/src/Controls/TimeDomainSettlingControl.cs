@@ -168,12 +168,24 @@ namespace DalleVex.FenmeVio.Controls
 			for (int i = 0; i < Math.Max(channelNames.Length, tableLayoutPanel1.RowCount); i++)
 			{
 				bool visible = i < channels;
-				// Only a missing row is created. An existing row keeps whatever settings it is
-				// already bound to.
+				// Only a missing row is created. An existing visible row is rebound to the
+				// channel's settings.
 				if (visible && row >= tableLayoutPanel1.RowCount)
 				{
 					var s = _settling.GetSettling(i);
 					AddTableRow(channelNames, i, row, s, ref tabIndex);
+				}
+				else if (visible)
+				{
+					var s = _settling.GetSettling(i);
+					((SettingComboBox)tableLayoutPanel1.GetControlFromPosition(COLUMN_ALGORITHM, row)).Setting = s.AlgorithmSetting;
+					((SettingTextBox)tableLayoutPanel1.GetControlFromPosition(COLUMN_DELAY_TIME, row)).Setting = s.DelayTimeSetting;
+					((SettingTextBox)tableLayoutPanel1.GetControlFromPosition(COLUMN_DELAY_CYCLES, row)).Setting = s.DelayCyclesSetting;
+					((SettingTextBox)tableLayoutPanel1.GetControlFromPosition(COLUMN_SETTLING_TIME, row)).Setting = s.SettlingTimeSetting;
+					((SettingTextBox)tableLayoutPanel1.GetControlFromPosition(COLUMN_CYCLES, row)).Setting = s.CyclesSetting;
+					((SettingNumericUpDown)tableLayoutPanel1.GetControlFromPosition(COLUMN_POINTS, row)).Setting = s.PointsSetting;
+					((SettingComboBox)tableLayoutPanel1.GetControlFromPosition(COLUMN_TOLERANCE, row)).Setting = s.ToleranceSetting;
+					((SettingComboBox)tableLayoutPanel1.GetControlFromPosition(COLUMN_FLOOR, row)).Setting = s.FloorSetting;
 				}
 
 				SetControlVisible(row, COLUMN_CHANNEL, visible);
@@ -321,6 +333,7 @@ namespace DalleVex.FenmeVio.Controls
 				_settling.SettingChanged -= OnSettlingValueChanged;
 				_settling = null;
 			}
+			buttonResetToDefault.Enabled = false;
 
 			for (int i = 3; i < tableLayoutPanel1.RowCount; i++)
 			{
