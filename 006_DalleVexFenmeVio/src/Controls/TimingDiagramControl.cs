@@ -337,9 +337,8 @@ namespace DalleVex.FenmeVio.Controls
 							int dataTop = lineCoordinates[DATA1_TOP + j * 2];
 							int dataBottom = lineCoordinates[DATA1_BOTTOM + j * 2];
 
-							// Channel numbering starts at j*2 for each data line, which assumes
-							// two channels per line.
-							DrawDataLine(g, j * 2, serial.ChannelsPerDataLine, dataTop, dataBottom, dataStartFrameX);
+							// Channel numbering starts at j times the channels per line for each data line.
+							DrawDataLine(g, j * serial.ChannelsPerDataLine, serial.ChannelsPerDataLine, dataTop, dataBottom, dataStartFrameX);
 						}
 					}
 					// GetFrameEnd returns an absolute X position, not a width, so the next frame
