@@ -517,7 +517,7 @@ namespace DalleVex.FenmeVio.Controls
             {
                 int chan = -1;
                 //Find first limit channel with data.
-                for (int i = 0; i < limit.Data.ChannelCount; i++)
+                for (int i = 0; limit.Data != null && i < limit.Data.ChannelCount; i++)
                 {
                     if (limit.HasLimitOnChannel(i))
                     {
@@ -525,6 +525,8 @@ namespace DalleVex.FenmeVio.Controls
                         break;
                     }
                 }
+                if (chan == -1)
+                    return;
                 // When tracking, points are removed only from the first channel that has a limit.
                 values = new List<double>(limit.GetXValues(chan));
                 valuesY = new List<double>(limit.GetYValues(chan));
