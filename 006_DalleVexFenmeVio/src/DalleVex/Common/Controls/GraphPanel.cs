@@ -719,11 +719,15 @@ namespace DalleVex.Common.Controls
 
 				var time = _resultCollection.GetTimestamp(dataSet);
 
-				// DateTime.MinValue marks a data set without a timestamp; its Time cell is not
-				// written and keeps whatever text that row held before.
+				// DateTime.MinValue marks a data set without a timestamp; its Time cell is
+				// left empty.
 				if (!time.Equals(DateTime.MinValue))
 				{
 					apSpread1_Sheet1.Cells[currentRow, COLUMN_TIME].Text = time.ToString("G");
+				}
+				else
+				{
+					apSpread1_Sheet1.Cells[currentRow, COLUMN_TIME].Text = string.Empty;
 				}
 
 				apSpread1_Sheet1.Cells[currentRow, COLUMN_NOTES].Text = _resultCollection.GetDataSetNotes(dataSet);
