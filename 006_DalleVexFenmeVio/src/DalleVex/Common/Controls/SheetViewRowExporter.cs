@@ -24,7 +24,7 @@ namespace DalleVex.Common.Controls
 
         #region IEnumerator
 
-        private int currentRow;
+        private int currentRow = -1;
 
         IList IEnumerator<IList>.Current
         {
@@ -60,7 +60,7 @@ namespace DalleVex.Common.Controls
             // The index advances before the check, so after Reset sets -1 the first call lands on
             // row 0. With a NonEmptyRowCount of 3, rows 0 to 2 return true and the fourth call
             // returns false.
-            if (++this.currentRow == this.dataToExport.NonEmptyRowCount)
+            if (++this.currentRow >= this.dataToExport.NonEmptyRowCount)
             {
                 return false;
             }
