@@ -176,14 +176,14 @@ namespace DalleVex.UiServices
 		public int iIndent;
 	}
 	/// <summary>
-	/// Coordinates are 64-bit longs here, so this layout differs from a native hit test struct made
+	/// Coordinates are 32-bit ints here, so this layout matches a native hit test struct made
 	/// of 32-bit ints.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
 	public struct HDHITTESTINFO
 	{
-		public long x;
-		public long y;
+		public int x;
+		public int y;
 		public UInt32 flags;
 		public int iItem;
 	}
