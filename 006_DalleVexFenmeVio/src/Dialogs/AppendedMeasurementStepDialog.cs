@@ -159,7 +159,7 @@ namespace DalleVex.FenmeVio.Dialogs
                 {
                     statebaseChanges.Add(new DalleVex.Om.StatebaseServices.ScalarChange(_name, textBoxItemName.Text));
                 }
-                if (_wfmHandle != null)
+                if (_wfmHandle != null && comboBoxWaveform.Enabled)
                 {
                     // Both sides may be null, so these branches avoid calling Equals on null.
                     var selected = comboBoxWaveform.SelectedItem as BlobHandle;
