@@ -692,6 +692,7 @@ namespace DalleVex.FenmeVio.Dialogs
                 // Restores row tags and text from the committed mapping, which discards the
                 // preview that OnDragOver wrote into the rows.
                 sheet.Rows[i].Tag = mapped[i].ChannelInfo;
+                sheet.Cells[i, 0].Text = string.Empty;
                 if (mapped[i].ChannelInfo != null)
                 {
                     Cell cell = sheet.Cells[i, 0];
