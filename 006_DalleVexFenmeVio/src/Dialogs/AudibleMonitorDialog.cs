@@ -90,12 +90,15 @@ namespace DalleVex.FenmeVio.Dialogs
 			// writing a setting back.
 			using (new Blocker(BlockString))
 			{
-				Utility.LoadComboBox<TelviRixInputSelection>(this.comboBoxInput, null, ResourceService.ToResourceString(this._audibleMonitorSettings.Value.InputIndex.ToInputSelection()));
+				Utility.LoadComboBox<TelviRixInputSelection>(this.comboBoxInput, null, this._audibleMonitorSettings == null ? null : ResourceService.ToResourceString(this._audibleMonitorSettings.Value.InputIndex.ToInputSelection()));
 
 				Utility.LoadComboBox<AudibleMonitorGain>(this.comboBoxGain, null, null);
 			}
 
-			UpdateControls();
+			if (_audibleMonitorSettings != null)
+			{
+				UpdateControls();
+			}
 		}
 
 		/// <summary>
