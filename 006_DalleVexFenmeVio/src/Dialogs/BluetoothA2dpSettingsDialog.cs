@@ -132,8 +132,8 @@ namespace DalleVex.FenmeVio.Dialogs {
       if (index == -1) {
         index = 0;  // the app uses -1 if nothing is selected. Instead we use the top one.
       }
-      // The index is applied to _settings.Codecs in its enumeration order.
-      var editing = _settings.Codecs.ToArray()[index];
+      // The index is applied to the listed codecs in their displayed order.
+      var editing = _codecList[index];
       SelectedCodec             = editing;
       using (var editor = new BluetoothCodecSettingsEditorDialog(editing)) {
         editor.ShowDialog(Owner);
