@@ -90,9 +90,7 @@ namespace DalleVex.FenmeVio.Dialogs
                     checkedListBoxMsbcPackets.ColumnWidth = columnWidth;
                 }
 
-                labelScoLatency.Enabled = settings.SupportsWidebandSpeech;
-                labelScoRetx.Enabled = settings.SupportsWidebandSpeech;
-                checkedListBoxScoPackets.Enabled = settings.SupportsWidebandSpeech;
+                labelMsbcPackets.Enabled = settings.SupportsWidebandSpeech;
                 checkedListBoxMsbcPackets.Enabled = settings.SupportsWidebandSpeech;
                 labelMsbcLatency.Enabled = settings.SupportsWidebandSpeech;
                 labelMsbcRetx.Enabled = settings.SupportsWidebandSpeech;
