@@ -523,7 +523,7 @@ namespace DalleVex.FenmeVio.Dialogs
         {
             // With no profile set, the menu is cancelled entirely instead of being shown with
             // everything disabled.
-            if (_settings.ProfileSet == BluetoothProfileSet.NoneProfileSet)
+            if (_settings == null || _settings.ProfileSet == BluetoothProfileSet.NoneProfileSet)
             {
                 e.Cancel = true; //No profiles are defined, show no menu
                 return;
