@@ -134,6 +134,9 @@ namespace DalleVex.FenmeVio.Dialogs
         {
             // We need to have a column in the list in order to size properly the first time
             listViewResults.BeginUpdate();
+            // Until the method ends, the block lets the widths set here through the
+            // ColumnWidthChanging handler.
+            using var block = new Blocker(BLOCK_STRING);
             //
             // Let the Type column size to its contents
             //
