@@ -110,6 +110,8 @@ namespace DalleVex.FenmeVio.Dialogs
                 // With five tones whose first computable one is index 4, min becomes 3 and max 4.
                 if (minFreqIndex == maxFreqIndex) { minFreqIndex--; }
                 comboBoxMinFreq.SelectedIndex = minFreqIndex;
+                // A min/max range needs at least two tones.
+                radioButtonAllFreq.Enabled = freq.Count > 1;
             }
             else
             {
