@@ -119,8 +119,9 @@ namespace DalleVex.FenmeVio.Dialogs
         }
 
         /// <summary>
-        /// Parses the edited text back into the byte at the same flat index. A failed parse reports
-        /// the error and restores the previous value, so _list and the grid stay in step.
+        /// Parses the edited text back into the byte at the same flat index. A failed parse, or a
+        /// value outside 0 to 255, reports the error and restores the previous value, so _list and
+        /// the grid stay in step.
         /// </summary>
         private void apSpread1_Sheet1_CellChanged(object sender, SheetViewEventArgs e)
         {
@@ -131,7 +132,7 @@ namespace DalleVex.FenmeVio.Dialogs
                 Unit validUnits = Unit.None;
                 try
                 {
-                    byte newValue = (byte)UnitServices.GetDouble(null, cell.Text, Unit.None, oldValue, ref validUnits);
+                    byte newValue = checked((byte)UnitServices.GetDouble(null, cell.Text, Unit.None, oldValue, ref validUnits));
                     if (newValue != oldValue)
                     {
                         _list[e.Row * _cols + e.Column] = newValue;
@@ -143,6 +144,11 @@ namespace DalleVex.FenmeVio.Dialogs
                 catch (APException ex)
                 {
                     ErrorService.ReportError(ex, false);
+                    cell.Text = oldValue.ToString("X2");
+                }
+                catch (OverflowException)
+                {
+                    ErrorService.ReportError(APError.ValueOutOfRange.MakeException(null, cell.Text, 0, 255), false);
                     cell.Text = oldValue.ToString("X2");
                 }
             }
@@ -479,7 +485,7 @@ namespace DalleVex.FenmeVio.Dialogs
             // 
             buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             helpContextProvider1.SetContextId(buttonCancel, HelpContextId.None);
-            buttonCancel.DialogResult = DialogResult.OK;
+            buttonCancel.DialogResult = DialogResult.Cancel;
             buttonCancel.FlatStyle = FlatStyle.System;
             buttonCancel.ImeMode = ImeMode.NoControl;
             buttonCancel.Location = new System.Drawing.Point(320, 408);
