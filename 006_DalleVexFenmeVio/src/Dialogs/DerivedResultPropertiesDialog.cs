@@ -226,13 +226,14 @@ namespace DalleVex.FenmeVio.Dialogs
         {
             if (dataConfig != null)
             {
+                var placeholder = traces[traces.Count-1];
                 traces.RemoveAt(traces.Count-1);
                 traces.Add(dataConfig);
                 var changed = CommitNewList(traces);
-                // If the commit is rejected, the edited config is taken out of the local list so a
-                // later retry does not carry it.
+                // If the commit is rejected, the edited config is swapped back for the placeholder
+                // in the local list so a later retry does not carry it.
                 if(!changed)
-                    traces.Remove(dataConfig);
+                    traces[traces.Count-1] = placeholder;
                 return changed;
             }
             return CommitNewList(oldTraces);
