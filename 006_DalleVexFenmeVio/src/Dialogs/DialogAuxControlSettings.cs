@@ -318,9 +318,9 @@ namespace DalleVex.FenmeVio.Dialogs
                 }
                 set
                 {
-                    // Setting Text changes the value without raising ValueChanged, so the bits are
-                    // not updated from typed text here.
-                    this.intVal = IntSetting.ParseString(value, true, null);
+                    // Setting Text goes through Value, so ValueChanged fires and the bits follow
+                    // the typed text.
+                    this.Value = IntSetting.ParseString(value, true, null);
                 }
             }
 
