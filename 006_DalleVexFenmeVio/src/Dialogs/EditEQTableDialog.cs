@@ -430,8 +430,8 @@ namespace DalleVex.FenmeVio.Dialogs
                 if (importResult != null)
                 {
                     OmDataArray importArray = importResult.Data.ToArray()[importResult.Channel];
-                    // Without a default level, the table works in dB. An imported curve is
-                    // converted from its file units into xunit and dB. If the file Y unit cannot
+                    // Without a default level, the table starts in dB. An imported curve is
+                    // converted from its file units into xunit and yunit. If the file Y unit cannot
                     // be matched exactly, Percent is assumed.
                     if (_defaultLevel == null)
                     {
@@ -440,12 +440,12 @@ namespace DalleVex.FenmeVio.Dialogs
                         {
                             xUnit = UnitServices.GetUnitFromStringExact(importResult.XUnit, xunit, true);
                         }
-                        Unit yUnit = Unit.dB;
+                        Unit yUnit = yunit;
                         if (importResult.YUnit != eqGraph.leftAxisModel.Unit)
                         {
                             yUnit = UnitServices.GetUnitFromStringExact(importResult.YUnit, Unit.Percent, true);
                         }
-                        var array = importArray.ConvertArray(_unitRefs.Value, xUnit, xunit, yUnit, Unit.dB);
+                        var array = importArray.ConvertArray(_unitRefs.Value, xUnit, xunit, yUnit, yunit);
                         LoadGrid(array.XValues, array.YValues);
                     }
                     else
