@@ -112,7 +112,10 @@ namespace DalleVex.FenmeVio.Dialogs
                 specName = InputForm.InputBox(Resources.ExportSpecNameLabel, Resources.ExportSpecNameTitle, false, defaultName, null, null, this);
 
                 if (String.IsNullOrEmpty(specName))
+                {
+                    DialogResult = DialogResult.None;
                     return;
+                }
             }
             else
             {
