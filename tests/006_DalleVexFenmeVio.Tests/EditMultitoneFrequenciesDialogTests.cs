@@ -33,5 +33,29 @@ namespace DalleVex.FenmeVio.Tests
                 Assert.Equal(ResourceService.GetString(SweepStepType.Decade), stepType.SelectedItem);
             }
         }
+
+        [Fact]
+        public void ATonesPhaseStaysWithItWhenItsNewFrequencyMovesItToAnotherRow()
+        {
+            if (OmManager.Instance == null)
+                OmManager.Initialize(null);
+            var definition = new MultitoneDefinitionKnownSignal("Tones", MultitoneSignal.CreateSignal(48000, 16384, 100, 10000, false, 5, false),
+                OmManager.Instance.ActiveSignalPath.SignalPathSetup.UnitReferences);
+            definition.SetSaveFunction(() => { });
+            using (var dialog = new EditMultitoneFrequenciesDialog(definition, true))
+            {
+                dialog.Show();
+                var sheet = ((FarPoint.Win.Spread.FpSpread)dialog.Controls.Find("fpSpread1", true).Single()).Sheets[0];
+                double second = definition.GetFrequency(0)[1];
+
+                // The user types a phase for the lowest tone, then moves that tone above the highest one.
+                sheet.Cells[0, 3].Text = "90";
+                sheet.Cells[0, 0].Text = "20000";
+
+                Assert.Equal(second, definition.GetFrequency(0)[0]);
+                Assert.Equal(0, definition.GetPhase(0)[0]);
+                Assert.Equal(90, definition.GetPhase(0).Last());
+            }
+        }
     }
 }

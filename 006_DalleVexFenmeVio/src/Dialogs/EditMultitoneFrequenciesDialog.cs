@@ -669,6 +669,11 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
                                     Array.Copy(tones[i], array[i], tones[i].Length);
                                 }
                             }
+                            // Amplitudes and phases are written first, while the old frequencies
+                            // still hold every tone, so that a frequency landing on a taken bin
+                            // drops its tone from all three lists together.
+                            multitone!.SetAmplitude(ch, array[ch].Select((ToneDefinition t) => t.Amplitude).ToArray());
+                            multitone!.SetPhase(ch, array[ch].Select((ToneDefinition t) => t.Phase).ToArray());
                             multitone!.SetFrequency(ch, array.GetFrequencies()[ch]);
                         }
                         if (index != row)
