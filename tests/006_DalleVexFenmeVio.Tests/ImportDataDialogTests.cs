@@ -55,5 +55,35 @@ namespace DalleVex.FenmeVio.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void AFileWhoseUnitsFitNoResultLeavesTheFileLoadedBeforeToBeImported()
+        {
+            BaseMeasurement measurement = ReportProject.RunNewMeasurement(MeasurementType.SignalAcquisition);
+            var waveform = (AppendedGraphResult)measurement.ResultCollection[MeasurementResultType.AcquiredWaveform];
+            string file = Path.Combine(Path.GetTempPath(), "import-dialog-" + Guid.NewGuid().ToString("N") + ".csv");
+            string other = Path.Combine(Path.GetTempPath(), "import-dialog-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Acquired Waveform,\r\nCh1,\r\nX,Y\r\ns,V\r\n0,0.1\r\n0.001,0.3\r\n");
+            File.WriteAllText(other, "Spectrum,\r\nCh1,\r\nX,Y\r\nHz,V\r\n100,0.1\r\n200,0.3\r\n");
+            try
+            {
+                using (var dialog = new ImportDataDialog(measurement.ResultCollection.ImportExportResultsList, measurement.ResultCollection.ImportData))
+                {
+                    Call(dialog, "DoImport", file, (MeasurementProgressEventHandler)((progress, message) => { }));
+                    // The user then picks a file of frequency data, which no result of the measurement takes.
+                    Assert.Throws<APException>(() => Call(dialog, "DoImport", other, (MeasurementProgressEventHandler)((progress, message) => { })));
+                    Call(dialog, "buttonOK_Click", null, EventArgs.Empty);
+                }
+
+                OmDataChannelCollection imported = waveform.ResultKind.Data.Value.AsAppendedXY().AllData
+                    .Single(d => d.DataType.ToSourceDataType() == SourceDataType.Imported);
+                Assert.Equal(new[] { 0.1, 0.3 }, imported[0].YValues.ToArray());
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(other);
+            }
+        }
     }
 }

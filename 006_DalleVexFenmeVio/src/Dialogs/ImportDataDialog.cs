@@ -210,11 +210,12 @@ namespace DalleVex.FenmeVio.Dialogs
 		private void DoImport(string fileName, MeasurementProgressEventHandler progress)
 		{
 			var hasBeenSorted = false;
-			importResult = DataImport.ImportData(fileName, _ => { }, progress, skipLogarithmicUpdate: false, importAsDataAndMeterResult: false);
+			var importResult = DataImport.ImportData(fileName, _ => { }, progress, skipLogarithmicUpdate: false, importAsDataAndMeterResult: false);
 			var importable = new List<ImportDataResult>();
+			var updates = new List<Action>();
 
-			// This suppresses the CellChanged and ComboCloseUp handlers while the combo cells are
-			// rewritten. EnableButtons runs once at the end instead.
+			// The combo cells are only rewritten once the whole file has been checked below, so a
+			// file that fails leaves the table and the imported data as they were.
 			using (new Blocker(BLOCK_STRING))
 			{
 				for (var i = 0; i < apSpreadImport_Sheet1.RowCount; i++)
@@ -279,28 +280,29 @@ namespace DalleVex.FenmeVio.Dialogs
 						}
 
 						// Update the combo box
-						cb.Items = itemStrings.ToArray();
-						if (itemStrings.Contains(result.Name))
+						updates.Add(() =>
 						{
-							importCell.Value = result.Name;
-						}
-						else
-						{
-							// A duplicated matching name selects its "(1)" entry. Otherwise the
-							// first dataset is selected, or ImportNone when the list holds nothing
-							// else.
-							importCell.Value = items.ContainsKey(result.Name) ? $"{result.Name} (1)" : (itemStrings.Count > 1 ? itemStrings[1] : itemStrings[0]);
-						}
+							cb.Items = itemStrings.ToArray();
+							if (itemStrings.Contains(result.Name))
+							{
+								importCell.Value = result.Name;
+							}
+							else
+							{
+								// A duplicated matching name selects its "(1)" entry. Otherwise the
+								// first dataset is selected, or ImportNone when the list holds nothing
+								// else.
+								importCell.Value = items.ContainsKey(result.Name) ? $"{result.Name} (1)" : (itemStrings.Count > 1 ? itemStrings[1] : itemStrings[0]);
+							}
 
-						// Lock the cell and gray out the text if there is nothing to import
-						importCell.Locked = itemStrings.Count == 1;
-						importCell.ForeColor = importCell.Locked ? SystemColors.GrayText : Color.Empty;
+							// Lock the cell and gray out the text if there is nothing to import
+							importCell.Locked = itemStrings.Count == 1;
+							importCell.ForeColor = importCell.Locked ? SystemColors.GrayText : Color.Empty;
+						});
 					}
 				}
 			}
 
-			// Now determine what imported data wasn't imported and display it in the warning box
-			listViewWarnings.Items.Clear();
 			// With no usable dataset the import fails. An empty file gives a serialize error.
 			// Otherwise the error lists every dataset as "name (x unit, y unit)".
 			if (importable.Count == 0)
@@ -317,6 +319,20 @@ namespace DalleVex.FenmeVio.Dialogs
 				}
 				throw ApiExtensions.MakeException(APError.ComponentDataUnitConflict, new Exception(sb.ToString()));
 			}
+
+			// This suppresses the CellChanged and ComboCloseUp handlers while the combo cells are
+			// rewritten. EnableButtons runs once at the end instead.
+			using (new Blocker(BLOCK_STRING))
+			{
+				foreach (var update in updates)
+				{
+					update();
+				}
+			}
+			this.importResult = importResult;
+
+			// Now determine what imported data wasn't imported and display it in the warning box
+			listViewWarnings.Items.Clear();
 
 			// A dataset can match several rows, so importable may hold repeats. It is only used
 			// for membership here.
