@@ -440,49 +440,49 @@ namespace DalleVex.FenmeVio.Dialogs
             }
             break;
           case ShowItemsType.MultitoneSignalDefinitions:
-            if (unused.Type == BlobType.MultitoneSignalDefinition || unused.Type == BlobType.FrequencySweepDefinition)
+            if (unused.Type == BlobType.MultitoneSignalDefinition)
             {
               hasUnusedItems = true;
             }
             break;
           case ShowItemsType.FrequencySweepDefinitions:
-            if (unused.Type == BlobType.OutputEqualizationDefinition || unused.Type == BlobType.AmplifierCorrectionCurveDefinition)
+            if (unused.Type == BlobType.FrequencySweepDefinition)
             {
               hasUnusedItems = true;
             }
             break;
           case ShowItemsType.AmplifierCorrectionCurves:
-            if (unused.Type == BlobType.CapabilityDataStruct || unused.Type == BlobType.Edid)
+            if (unused.Type == BlobType.AmplifierCorrectionCurveDefinition)
             {
               hasUnusedItems = true;
             }
             break;
           case ShowItemsType.OutputEqDefinitions:
-            if (unused.Type == BlobType.MremDataSpecification || unused.Type == BlobType.LimitOffsetCurveDefinition)
+            if (unused.Type == BlobType.OutputEqualizationDefinition)
             {
               hasUnusedItems = true;
             }
             break;
           case ShowItemsType.ExportDataSpecification:
-            if (unused.Type == BlobType.ReverbGeneratorOptions)
+            if (unused.Type == BlobType.MremDataSpecification)
             {
               hasUnusedItems = true;
             }
             break;
           case ShowItemsType.LimitOffsetCurve:
-            if (unused.Type == BlobType.LookupDefinition || unused.Type == BlobType.LookupDefinition2)
+            if (unused.Type == BlobType.LimitOffsetCurveDefinition)
             {
               hasUnusedItems = true;
             }
             break;
           case ShowItemsType.CapabilityDataStruct:
-            if (unused.Type == BlobType.ReverbPreset)
+            if (unused.Type == BlobType.CapabilityDataStruct)
             {
               hasUnusedItems = true;
             }
             break;
           case ShowItemsType.Edid:
-            if (unused.Type == BlobType.MultitoneLevelProgression)
+            if (unused.Type == BlobType.Edid)
             {
               hasUnusedItems = true;
             }
