@@ -331,12 +331,12 @@ namespace DalleVex.FenmeVio.Dialogs
             if (bh == null)
             {
                 // A new correction gets a suggested unique name that the user can edit. An empty
-                // or cancelled entry returns without saving, and OK still closes the dialog.
+                // or cancelled entry is raised as cancelled without saving, which keeps the dialog open.
                 fileName = BlobStore.GetUniqueBlobDefinitionName(Properties.Resources.AmplifierCorrection, BlobType.InteractiveCorrection);
                 fileName = InputForm.InputBox(DalleVex.FenmeVio.Properties.Resources.NewAmplifierCorrectionNamePrompt,
                                               DalleVex.FenmeVio.Properties.Resources.NewAmplifierCorrectionNameTitle, true, fileName, null, null, parentWindow);
                 if (String.IsNullOrEmpty(fileName))
-                    return;
+                    throw ApiExtensions.MakeException(APError.LoadAmplifierCurveOpCanceled);
                 // Any extension other than .csv is replaced by .csv. The typed name is kept whole,
                 // so "gain.txt" is stored as "gain.txt.csv".
                 ext = Path.GetExtension(fileName).ToLower();
