@@ -12,6 +12,7 @@ using DigitalMetaData = DalleVex.Om.DigitalMetaData;
 using Statevars = DalleVex.FenmeVio.State.Statebase.Statevars;
 using Concrete = DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using System.Linq;
+using System.Runtime.InteropServices;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel;
 using Cursor = System.Windows.Forms.Cursor;
@@ -53,6 +54,7 @@ namespace DalleVex.FenmeVio.Dialogs
 		private bool isDirty;
 		private Statevars.Concrete.MetadataFieldsArray fieldCollection;
 		private MetadataField? dragMetadataField;
+		private Cursor dragCursor;
 
 		#endregion
 
@@ -522,6 +524,7 @@ namespace DalleVex.FenmeVio.Dialogs
 					}
 					treeViewFields.SelectedNode = treeNode;
 					this.DoDragDrop(treeNode.Tag, DragDropEffects.Copy);
+					ReleaseDragCursor();
 				}
 			}
 		}
@@ -596,7 +599,9 @@ namespace DalleVex.FenmeVio.Dialogs
 			if (!SheetContainsField(dragMetadataField.Value))
 			{
 				//set the cursor during the drag action to display the component that is about to be used
-				Cursor.Current = GetCursor(dragMetadataField.Value);
+				ReleaseDragCursor();
+				this.dragCursor = GetCursor(dragMetadataField.Value);
+				Cursor.Current = this.dragCursor;
 			}
 			else
 			{
@@ -635,6 +640,24 @@ namespace DalleVex.FenmeVio.Dialogs
 				}
 			}
 		}
+
+		/// <summary>
+		/// The cursor does not own the icon handle that GetHicon made, so the handle is destroyed
+		/// here as well.
+		/// </summary>
+		private void ReleaseDragCursor()
+		{
+			if (this.dragCursor == null)
+				return;
+			Cursor.Current = Cursors.Default;
+			DestroyIcon(this.dragCursor.Handle);
+			this.dragCursor.Dispose();
+			this.dragCursor = null;
+		}
+
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
+
 		private void spreadFieldNames_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Delete)
