@@ -190,14 +190,9 @@ namespace DalleVex.FenmeVio.Dialogs
 		{
 			apSpread1.EditMode = false;
 
-			int position = -1;
-
-			var sel = apSpread1_Sheet1.GetSelections();
-			if (sel != null && sel.Length > 0)
-				position = sel[0].Row;
-
+			// The code is appended, so the new last row is selected.
 			_settings.Add(DefaultCode, DefaultRepetitions);
-			int newSelection = position == -1 ? apSpread1_Sheet1.RowCount - 1 : position + 1;
+			int newSelection = apSpread1_Sheet1.RowCount - 1;
 
 			apSpread1.Focus();
 			apSpread1_Sheet1.SetActiveCell(newSelection, 0);
