@@ -665,9 +665,12 @@ namespace DalleVex.FenmeVio.Dialogs
                     case DialogResult.No:
                         // "No" discards the edits. OK is set so closing does not ask a second
                         // time.
+                        traceStylesView.Disconnect();
+                        _project.ProjectSettingsInternal.ResetTraceStyleList(_traceStyles);
                         DialogResult = DialogResult.OK;
                         break;
                     case DialogResult.Cancel:
+                        DialogResult = DialogResult.None;
                         return;
                 }
             }
