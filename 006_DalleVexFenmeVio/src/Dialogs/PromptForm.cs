@@ -596,9 +596,9 @@ namespace DalleVex.FenmeVio.Dialogs
                     }
                     else
                     {
-                        // This branch multiplies by width/height rather than height/width, so a
-                        // portrait image gets a height shorter than its box width.
-                        pictureBox1.Height = (int)(pictureBox1.Width * (pictureBox1.Image.Width / (1.0 * pictureBox1.Image.Height)));
+                        // Portrait images keep their aspect ratio too, so their height is at least
+                        // their box width.
+                        pictureBox1.Height = (int)(pictureBox1.Width * (pictureBox1.Image.Height / (1.0 * pictureBox1.Image.Width)));
                     }
                     pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
                 }
