@@ -309,6 +309,7 @@ namespace DalleVex.FenmeVio.Dialogs
 				    }
 			    }
 
+			    OmManager.Instance.GpiValueChanged -= new EventHandler(this.GpiData_ValueChanged);
 			    this.auxControl = null;
 		    }
 
