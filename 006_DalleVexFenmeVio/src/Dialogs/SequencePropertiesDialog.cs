@@ -473,7 +473,16 @@ namespace DalleVex.FenmeVio.Dialogs
 
         private void buttonProjectProperties_Click(object sender, EventArgs e)
         {
-            List<StatebaseChange> changes = GetChanges();
+            List<StatebaseChange> changes;
+            try
+            {
+                changes = GetChanges();
+            }
+            catch (APException ex)
+            {
+                ErrorService.ReportError(ex, false);
+                return;
+            }
 
             if (this.HasChanges(changes))
             {
@@ -487,7 +496,16 @@ namespace DalleVex.FenmeVio.Dialogs
                         // Marking the result OK before Close keeps OnFormClosing from treating
                         // this as a cancel and asking again about discarding changes.
                         this.DialogResult = DialogResult.OK;
-                        OmManager.Instance.CommitMultipleChanges(changes, false);
+                        try
+                        {
+                            OmManager.Instance.CommitMultipleChanges(changes, false);
+                        }
+                        catch (APException ex)
+                        {
+                            ErrorService.ReportError(ex, false);
+                            this.DialogResult = DialogResult.None;
+                            return;
+                        }
                         break;
 
                     case DialogResult.No:
