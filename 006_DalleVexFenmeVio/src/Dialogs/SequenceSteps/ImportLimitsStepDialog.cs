@@ -177,9 +177,12 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
                 }
             }
 
-            // Runs on every close attempt, even one cancelled above.
-            applyLimitCurves.Disconnect();
             base.OnFormClosing(e);
+            // Runs only when the close goes ahead.
+            if (!e.Cancel)
+            {
+                applyLimitCurves.Disconnect();
+            }
         }
 
         private void comboBoxResults_SelectedIndexChanged(object sender, EventArgs e)
