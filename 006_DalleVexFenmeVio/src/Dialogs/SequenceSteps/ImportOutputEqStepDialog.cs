@@ -103,6 +103,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
             // The EQ type setting exists only for this step kind; EnableControls uses a null value
             // here to tell that the result name rule does not apply.
             _eqTypeSetting  = new EnumSetting<EQType>(step.EqType, IncludeEq);
+            _eqTypeSetting.ValueChanged += SettingOnValueChanged;
             settingComboBoxEqType.Setting = _eqTypeSetting;
 
             _resultNameSetting = new StringSetting(step.ResultNameForAbsoluteEq);
@@ -119,6 +120,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
             _invertSetting = new BoolSetting(step.Invert);
             settingCheckBoxInvert.Setting = _invertSetting;
             EventBindings.Set(settingCheckBoxInvert, _invertSetting, EventBindings.Type.Visible);
+            EnableControls();
         }
 
         /// <summary>
@@ -180,8 +182,9 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
                 Properties.Resources.ImportDataStepBrowseTitle,
                 FilePathSelectorTextBox.FileDialogType.OpenFile,
                 true);
-            // Called once here so OK starts in the right state; after this only path and result
-            // name changes re-evaluate it.
+            // Called here so OK starts in the right state (the output EQ constructor calls it again
+            // once its settings exist); after this path, result name and EQ type changes
+            // re-evaluate it.
             EnableControls();
             ShellStepDialog.AlignColumns(tableLayoutPanel1);
         }        
@@ -299,6 +302,8 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
                 }
                 
                 settingComboBoxEqType.Setting = null;
+                if (_eqTypeSetting != null)
+                    _eqTypeSetting.ValueChanged -= SettingOnValueChanged;
                 _eqTypeSetting?.Dispose();
                 _eqTypeSetting = null;
 
