@@ -65,7 +65,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 
             // Hide the apply to label and control for single input instruments since only one selection is available.
             EventBindings.Set(labelApplyTo, _step.ChActive, EventBindings.Type.Visible);
-            EventBindings.Set(settingComboBoxApplyTo, _step.Channel, EventBindings.Type.Visible);
+            EventBindings.Set(settingComboBoxApplyTo, _step.ChActive, EventBindings.Type.Visible);
 
             EventBindings.Set(settingCheckBoxdBspl1, _step.DbsplActive, EventBindings.Type.Visible);
             EventBindings.Set(settingCheckBoxdBspl2, _step.DbsplActive, EventBindings.Type.Visible);
