@@ -191,7 +191,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 
         private void toolStripButtonMoveDown_Click(object sender, EventArgs e)
         {
-            if (apSpread1_Sheet1.ActiveRowIndex >= apSpread1_Sheet1.RowCount)
+            if (apSpread1_Sheet1.ActiveRowIndex >= apSpread1_Sheet1.RowCount - 1)
             {
                 return;
             }
