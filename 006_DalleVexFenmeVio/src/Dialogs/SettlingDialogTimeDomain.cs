@@ -226,11 +226,11 @@ namespace DalleVex.FenmeVio.Dialogs
                 {
                     if (valid)
                     {
-                        // Insert at the channel's index in _settling keeps the combo in collection
-                        // order, because entries before index i have already been made to match
-                        // their validity. If an earlier entry is absent, i can exceed the item
-                        // count and Insert throws.
-                        comboBoxReadingType.Items.Insert(i, settlingCh);
+                        // Inserting after the earlier channels already in the combo keeps it in
+                        // collection order, because entries before index i have already been made
+                        // to match their validity.
+                        var insertIndex = Enumerable.Range(0, i).Count(j => comboBoxReadingType.Items.Contains(_settling[j]));
+                        comboBoxReadingType.Items.Insert(insertIndex, settlingCh);
                     }
                 }
             }
