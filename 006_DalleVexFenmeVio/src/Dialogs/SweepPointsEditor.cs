@@ -87,9 +87,9 @@ namespace DalleVex.FenmeVio.Dialogs
             else {
                 if (index < 0) {
                     _sweepPointsForEditing.Add(double.NaN);
-                    // Returns Count after the Add, which is one past the new last index; for three
-                    // points the new row is at index 3 and 4 is returned.
-                    stringIndex = _sweepPointsForEditing.Count;
+                    // Returns the index of the new last row; for three points the new row is at
+                    // index 3 and 3 is returned.
+                    stringIndex = _sweepPointsForEditing.Count - 1;
                 }
                 else {
                     _sweepPointsForEditing.Insert(index + 1, double.NaN);
@@ -280,9 +280,9 @@ namespace DalleVex.FenmeVio.Dialogs
             if(!ArePointsInOrder) {
                 Sort();
             }
-            // Runs after Sort when needed, so the stored list has no NaN placeholders and is
-            // ordered; when already in order, placeholders are copied as they are.
-            _sweep.SweepPoints = _sweepPointsForEditing.ToArray();
+            // Runs after Sort when needed, so the stored list is ordered; NaN placeholders are
+            // always left out.
+            _sweep.SweepPoints = GetFinalSweepPoints();
         }
 
     }
