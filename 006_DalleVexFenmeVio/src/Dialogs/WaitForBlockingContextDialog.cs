@@ -637,7 +637,7 @@ namespace DalleVex.FenmeVio.Dialogs
                 : base(action, graphs)
             {
                 // AutoClose stays true here, as the constructor sets it.
-                _progressDialog = new WaitForBlockingContextDialog(action);
+                _progressDialog = new WaitForBlockingContextDialog(graphs, action);
                 _progressDialog.WpfMessages = wpfMessages;
             }
 
