@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DalleVex.API;
 using DalleVex.EDID;
 using DalleVex.EDID.Forms;
 using DalleVex.FenmeVio.EDID;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
+using DalleVex.FenmeVio.UserModel.Services;
 using Xunit;
 
 namespace DalleVex.FenmeVio.Tests
@@ -35,6 +38,20 @@ namespace DalleVex.FenmeVio.Tests
                 Assert.Equal(source.Take(128), bytes.Take(128));
                 Assert.NotEqual(source.Skip(128), bytes.Skip(128));
             }
+        }
+
+        [Fact]
+        public void AnEdidThatDoesNotParseOpensTheEditorOnTheDefaultEdidAndReportsWhy()
+        {
+            var reported = new List<APException>();
+            ErrorService.SetExceptionReportDelegate((ex, isWarning, details, forceThrow) => reported.Add(ex));
+            // The base block of an EDID whose extension block is missing.
+            byte[] cut = HdmiInputKind.DefaultTelviRixEDID.Take(128).ToArray();
+            using (var editor = new EdidEditorWindow(cut, false))
+            {
+                Assert.Equal(HdmiInputKind.DefaultTelviRixEDID, editor.EdidBytes);
+            }
+            Assert.Contains(reported, ex => ex.ErrorCode == APError.EdidSizeError);
         }
 
         [Fact]

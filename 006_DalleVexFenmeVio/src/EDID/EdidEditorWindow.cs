@@ -141,7 +141,12 @@ namespace DalleVex.FenmeVio.EDID
             {
                 this.propertyValidator.ClearWarnings();
                 // The new bytes failed to parse, so the editor rebuilds from the last bytes that
-                // did parse. The error is then reported, and the editor stays usable.
+                // did parse, or from the default EDID when nothing has parsed yet. The error is
+                // then reported, and the editor stays usable.
+                if (this.originalEdidBytes == null)
+                {
+                    this.originalEdidBytes = (byte[])HdmiInputKind.DefaultTelviRixEDID.Clone();
+                }
                 edid = new Edid(this.originalEdidBytes, false, this.propertyValidator);
                 DalleVex.FenmeVio.UserModel.Services.ErrorService.ReportError(e);
             }
