@@ -71,7 +71,7 @@ namespace DalleVex.FenmeVio
             }
             else
             {
-                _result = (DownloadResult)e.Result;
+                _result = e.Error != null ? new DownloadResult(false) : (DownloadResult)e.Result;
                 if (_result.Success)
                     Splasher.SetFirmwareUpdateProgress(100, ResourceService.GetString(ResourceString.RETFATSComplete));
                 else
