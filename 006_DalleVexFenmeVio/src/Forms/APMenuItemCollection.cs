@@ -253,33 +253,35 @@ namespace DalleVex.FenmeVio.Forms
             {
                 add
                 {
-                    lock (this)
+                    if (_menuItem is APMenuBarItem || _menuItem is APMenuSeparatorItem)
                     {
-                        if (_menuItem is APMenuBarItem || _menuItem is APMenuSeparatorItem)
+                        // The lock is taken on the UI thread, where the click handler takes it
+                        // too, so a caller waiting for the UI thread never holds it.
+                        _menuItem.UiInvoke(() =>
                         {
-                            _menuItem.UiInvoke(() =>
+                            lock (this)
                             {
                                 if (!this.clickEventHandlerList.Contains(value))
                                 {
                                     this.clickEventHandlerList.Add(value);
+                                    if (this.clickEventHandlerList.Count == 1)
+                                    {
+                                        _menuItem.Click += this.menuItem_Activate;
+                                    }
                                 }
-                                if (this.clickEventHandlerList.Count == 1)
-                                {
-                                    _menuItem.Click += this.menuItem_Activate;
-                                }
-                            });
-                        }
-                        else
-                        {
-                            throw new APException(ResourceService.GetString(APError.SetNotAllowed), APError.SetNotAllowed);
-                        }
+                            }
+                        });
+                    }
+                    else
+                    {
+                        throw new APException(ResourceService.GetString(APError.SetNotAllowed), APError.SetNotAllowed);
                     }
                 }
                 remove
                 {
-                    lock (this)
+                    _menuItem.UiInvoke(() =>
                     {
-                        _menuItem.UiInvoke(() =>
+                        lock (this)
                         {
                             if (this.clickEventHandlerList.Contains(value))
                             {
@@ -289,8 +291,8 @@ namespace DalleVex.FenmeVio.Forms
                             {
                                 _menuItem.Click -= this.menuItem_Activate;
                             }
-                        });
-                    }
+                        }
+                    });
                 }
             }
 
@@ -298,37 +300,37 @@ namespace DalleVex.FenmeVio.Forms
             {
                 add
                 {
-                    lock (this)
+                    var tsMenuItem = MenuItem as ToolStripMenuItem;
+                    if (tsMenuItem != null)
                     {
-                        var tsMenuItem = MenuItem as ToolStripMenuItem;
-                        if (tsMenuItem != null)
+                        tsMenuItem.UiInvoke(() =>
                         {
-                            tsMenuItem.UiInvoke(() =>
+                            lock (this)
                             {
                                 if (!this.openingEventHandlerList.Contains(value))
                                 {
                                     this.openingEventHandlerList.Add(value);
+                                    if (this.openingEventHandlerList.Count == 1)
+                                    {
+                                        tsMenuItem.DropDownOpening += this.menuItem_DropDownOpening;
+                                    }
                                 }
-                                if (this.openingEventHandlerList.Count == 1)
-                                {
-                                    tsMenuItem.DropDownOpening += this.menuItem_DropDownOpening;
-                                }
-                            });
-                        }
-                        else
-                        {
-                            throw new APException(ResourceService.GetString(APError.SetNotAllowed), APError.SetNotAllowed);
-                        }
+                            }
+                        });
+                    }
+                    else
+                    {
+                        throw new APException(ResourceService.GetString(APError.SetNotAllowed), APError.SetNotAllowed);
                     }
                 }
                 remove
                 {
-                    lock (this)
+                    var tsMenuItem = _menuItem as ToolStripMenuItem;
+                    if (tsMenuItem != null)
                     {
-                        var tsMenuItem = _menuItem as ToolStripMenuItem;
-                        if (tsMenuItem != null)
+                        tsMenuItem.UiInvoke(() =>
                         {
-                            tsMenuItem.UiInvoke(() =>
+                            lock (this)
                             {
                                 if (this.openingEventHandlerList.Contains(value))
                                 {
@@ -338,8 +340,8 @@ namespace DalleVex.FenmeVio.Forms
                                 {
                                     tsMenuItem.DropDownOpening -= this.menuItem_DropDownOpening;
                                 }
-                            });
-                        }
+                            }
+                        });
                     }
                 }
             }
@@ -372,7 +374,7 @@ namespace DalleVex.FenmeVio.Forms
                                {
                                    if (_menuItem is ToolStripMenuItem tsMenuItem)
                                    {
-                                       tsMenuItem.Checked = value;
+                                       tsMenuItem.UiInvoke(() => { tsMenuItem.Checked = value; });
                                    }
                                }
                                else
@@ -440,7 +442,7 @@ namespace DalleVex.FenmeVio.Forms
                     {
                         uiMenu = this._parentMenuItems[0];
                     }
-                    foreach (Delegate del in this.clickEventHandlerList)
+                    foreach (Delegate del in this.clickEventHandlerList.ToArray())
                     {
                         uiMenu.UiBeginInvoke(() => del.DynamicInvoke(new object[] { this, e }));
                     }
