@@ -235,8 +235,8 @@ namespace DalleVex.FenmeVio.Forms
                     analogInputRanges.SingleInputChannelIndexChanged += OnSingleChannelIndexChanged;
                 }
 
-                // These output-configuration handlers are attached in both modes, but Disconnect
-                // detaches them only in output mode.
+                // These output-configuration handlers are attached in both modes, and Disconnect
+                // detaches them in both modes.
                 _setupContext.AdvancedAnalogOutputConfiguration.AnalogOutputConfiguration1.ValueChanged += OnOutputConfigurationChanged;
                 _setupContext.AdvancedAnalogOutputConfiguration.AnalogOutputConfiguration2.ValueChanged += OnOutputConfigurationChanged;
 
@@ -313,6 +313,10 @@ namespace DalleVex.FenmeVio.Forms
             {
                 UnsubscribeChannels();
                 _analogRanges.PropertyChanged -= OnRangesPropertyChanged;
+                if (_analogRanges is AnalogInputRanges inputRanges)
+                {
+                    inputRanges.SingleInputChannelIndexChanged -= OnSingleChannelIndexChanged;
+                }
                 _analogRanges = null;
             }
 
@@ -329,16 +333,9 @@ namespace DalleVex.FenmeVio.Forms
                     _setupContext.AcousticOutputs.ValueChanged -= AcousticOutputs_ValueChanged;
                     _setupContext.References.AnalogOutput.VoltageRatio.ValueChanged -= AcousticOutputs_ValueChanged;
                     _setupContext.References.AnalogOutput.VoltageRatioCalibrated.ValueChanged -= AcousticOutputs_ValueChanged;
-                    _setupContext.AdvancedAnalogOutputConfiguration.AnalogOutputConfiguration1.ValueChanged -= OnOutputConfigurationChanged;
-                    _setupContext.AdvancedAnalogOutputConfiguration.AnalogOutputConfiguration2.ValueChanged -= OnOutputConfigurationChanged;
                 }
-
-                // _analogRanges was already cleared earlier in Disconnect, so this check only runs
-                // when _analogRanges was null from the start.
-                if (_analogRanges is AnalogInputRanges analogInputRanges)
-                {
-                    analogInputRanges.SingleInputChannelIndexChanged -= OnSingleChannelIndexChanged;
-                }
+                _setupContext.AdvancedAnalogOutputConfiguration.AnalogOutputConfiguration1.ValueChanged -= OnOutputConfigurationChanged;
+                _setupContext.AdvancedAnalogOutputConfiguration.AnalogOutputConfiguration2.ValueChanged -= OnOutputConfigurationChanged;
 
                 _setupContext = null;
             }
@@ -490,13 +487,17 @@ namespace DalleVex.FenmeVio.Forms
         {
             using (new Blocker(BlockString))
             {
-                // Rows that were never filled have no Tag, so this cast yields null and reading
-                // Active throws. That happens in input mode when every input is digital.
+                // Rows that were never filled have no Tag, so they are skipped. That happens in
+                // input mode when every input is digital.
                 for (int i = 0; i < fpSpreadInputChannels_Sheet1.Rows.Count; i++)
                 {
                     // The Tag holds the range setting that AddRangeRow put there, so each cell's
                     // lock state follows that setting's Active flag.
                     DoubleSetting range = (DoubleSetting)fpSpreadInputChannels_Sheet1.Cells[i, ColumnRange].Tag;
+                    if (range == null)
+                    {
+                        continue;
+                    }
                     fpSpreadInputChannels_Sheet1.Cells[i, ColumnRange].Locked = !range.Active;
                     fpSpreadInputChannels_Sheet1.Cells[i, ColumnRange].CanFocus = range.Active;
                     fpSpreadInputChannels_Sheet1.Cells[i, ColumnRange].ForeColor = !range.Active ? SystemColors.GrayText : SystemColors.WindowText;
