@@ -282,8 +282,9 @@ namespace DalleVex.FenmeVio.Forms
         /// </summary>
         private void OnMeasurementDisposing(object sender, EventArgs e)
         {
+            BaseMeasurement meas = Measurement;
             DisconnectMeasurement();
-            OnMeasurementDisposed(Measurement);
+            OnMeasurementDisposed(meas);
         }
 
         private void MeasurementOnOnRunBatch(object sender, BaseMeasurement.RunBatchEventArgs args)
