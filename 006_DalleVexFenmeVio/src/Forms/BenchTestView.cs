@@ -483,6 +483,14 @@ namespace DalleVex.FenmeVio.Forms
                 measurementsMenuItem.DropDownItems.Remove(item);
             }
 
+            if (_monitorsMenuItem != null)
+            {
+                measurementsMenuItem.DropDownItems.Remove(_monitorsMenuItem);
+                _monitorsMenuItem.Click -= showToolStripMenuItem_Click;
+                _monitorsMenuItem.Dispose();
+                _monitorsMenuItem = null;
+            }
+
             base.RemoveMeasurementMenuItems(measurementsMenuItem);
         }
 
