@@ -16,7 +16,7 @@ namespace DalleVex.FenmeVio.Forms {
 
 			using (var b = new SolidBrush(appearance.BackColor)) g.FillRectangle(b, r);
 
-			var displayString = value.ToString();
+			var displayString = value == null ? string.Empty : value.ToString();
 			// Marker is a circle 75% of the cell height, e.g. 15 px in a 20 px cell.
 			var ledHeight =(int)( r.Height * 0.75);
 			var ledRect = new Rectangle(r.Left + 4, (r.Top + (r.Height/2)) - (ledHeight/2), ledHeight, ledHeight);
