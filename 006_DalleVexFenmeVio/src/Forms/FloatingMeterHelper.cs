@@ -14,8 +14,8 @@ namespace DalleVex.FenmeVio.Forms {
 			spread.SuspendLayout();				
 			spread.Font = newFont ?? defaultFont;
 			using (var graphics = Graphics.FromHwnd(spread.Handle)) {
-				// Measures with newFont, not the fallback, so newFont must not be null here.
-				var textSize = graphics.MeasureString(sheet.Columns[0].Label, newFont);
+				// Measures with the font actually applied, falling back to defaultFont.
+				var textSize = graphics.MeasureString(sheet.Columns[0].Label, newFont ?? defaultFont);
 				// 6 px padding; e.g. a 14 px text height gives 20 px rows.
 				sheet.Rows.Default.Height = textSize.Height + 6;
 				sheet.ColumnHeader.Rows.Default.Height = textSize.Height + 6;
