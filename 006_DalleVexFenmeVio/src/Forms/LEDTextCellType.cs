@@ -22,7 +22,7 @@ namespace DalleVex.FenmeVio.Forms {
 
 			using (var b = new SolidBrush(appearance.BackColor)) g.FillRectangle(b, r);
 
-			var displayString = value.ToString();
+			var displayString = value?.ToString() ?? string.Empty;
 			// Requires an enum with at least two values; the value at index 1 is treated as the
 			// "on" state.
 			var ledColor = displayString == ResourceService.GetString((Enum)Enum.GetValues(enumType).GetValue(1)) ? Brushes.DodgerBlue : Brushes.DarkGray;
