@@ -642,7 +642,7 @@ namespace DalleVex.FenmeVio.Forms
             var form = c?.FindForm();
             // A dialog shown without an owner is centred on the desktop. Falling back to the main
             // form keeps it over the application.
-            return form?.Owner ?? InstanceMgr.MainForm; // just in case
+            return form ?? InstanceMgr.MainForm; // just in case
         }
     }
     /// <summary>
