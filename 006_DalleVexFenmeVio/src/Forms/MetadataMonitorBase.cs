@@ -94,7 +94,10 @@ namespace DalleVex.FenmeVio.Forms
 
         private void DigitalMetadata_ValueChanged(object sender, EventArgs e)
         {
-            OnDigitalMetadataChanged(OmManager.Instance.Statebase.DigitalMetadata.Value);
+            OnDigitalMetadataChanged(
+                OmManager.Instance.Statebase.SignalMonitorsEnabled.Value
+                ? OmManager.Instance.Statebase.DigitalMetadata.Value
+                : null);
         }
 
         /// <summary>
@@ -130,8 +133,11 @@ namespace DalleVex.FenmeVio.Forms
             LoadStatusFields(ref index, extraStatusInfoFields, extraStatusInfo, errorImage);
 
             // Derived monitors are told about the metadata again after each status bar update, so
-            // their display stays in step with the fields.
-            OnDigitalMetadataChanged(OmManager.Instance.Statebase.DigitalMetadata.Value);
+            // their display stays in step with the fields (null while the monitors are disabled).
+            OnDigitalMetadataChanged(
+                OmManager.Instance.Statebase.SignalMonitorsEnabled.Value
+                ? OmManager.Instance.Statebase.DigitalMetadata.Value
+                : null);
         }
 
         /// <summary>
