@@ -208,6 +208,54 @@ namespace DalleVex.FenmeVio.Tests
             }
         }
 
+        [Fact]
+        public void TheMonitorPanelsAddMeterMenuOffersEachOfTwoInputsTheMetersItsDomainReads()
+        {
+            ProjectFile project = ReportProject.NewProject();
+            TelviRixOperatingMode mode = OmManager.Instance.Statebase.OperatingMode.Value;
+            OmManager.Instance.Statebase.SetOperatingMode(TelviRixOperatingMode.BenchMode);
+            SignalPathSetupContext setup = project.BenchMode.SetupContext;
+            InputConnectorType second = setup.InputSettings[1].InputConnector.Value;
+            try
+            {
+                using (var form = new Form())
+                {
+                    var panel = new Forms.MonitorPanel { Dock = DockStyle.Fill };
+                    form.Controls.Add(panel);
+                    Exception wpf = Record.Exception(() => panel.Connect(project));
+                    Assert.True(wpf == null || wpf is TypeLoadException, wpf?.ToString());
+                    form.Show();
+
+                    // With a second input the add meter menu holds a submenu per input, made again at each connector change.
+                    setup.InputSettings[1].InputConnector.Value = InputConnectorType.AnalogBalanced;
+                    setup.InputSettings[1].InputConnector.Value = InputConnectorType.DigitalUnbalanced;
+                    var button = (ToolStripDropDownButton)((ToolStrip)panel.Controls.Find("apToolStripMeters", true).Single()).Items["toolStripDropDownButtonMeterMonitors"];
+                    ToolStripMenuItem[] inputs = button.DropDownItems.OfType<ToolStripMenuItem>().ToArray();
+                    Assert.Equal(2, inputs.Length);
+                    // The user opens the menu and each input's submenu.
+                    button.ShowDropDown();
+                    foreach (ToolStripMenuItem input in inputs)
+                    {
+                        Assert.Equal(inputs[0].DropDownItems.Count, input.DropDownItems.Count);
+                        input.ShowDropDown();
+                        input.HideDropDown();
+                    }
+                    button.HideDropDown();
+
+                    // The bits meter reads a digital input only.
+                    Func<ToolStripMenuItem, ToolStripItem> bits = input => input.DropDownItems.Cast<ToolStripItem>()
+                        .Single(i => i.Tag is BenchModeMeterKey key && key.MeterType == BenchModeMeterType.BitsMeter);
+                    Assert.False(bits(inputs[0]).Available);
+                    Assert.True(bits(inputs[1]).Available);
+                }
+            }
+            finally
+            {
+                setup.InputSettings[1].InputConnector.Value = second;
+                OmManager.Instance.Statebase.SetOperatingMode(mode);
+            }
+        }
+
         /// <summary>Shows each meter the bench's list gains in a monitor control on the form, whose meter result it hands back as the meters' results.</summary>
         private static void Show(UserModel.BenchMode.BenchMode bench, Form form, List<MonitorContainerControl> controls)
         {

@@ -205,8 +205,9 @@ namespace DalleVex.FenmeVio.Forms
 						tsmi.DropDownItemClicked -= toolStripDropDownButtonMeterMonitor_DropDownItemClicked;
 						while (tsmi.DropDownItems.Count > 0)
 						{
-							tsmi.DropDownItems[0].Dispose();
+							var subItem = tsmi.DropDownItems[0];
 							tsmi.DropDownItems.RemoveAt(0);
+							subItem.Dispose();
 						}
 					}
 					item.Dispose();
@@ -995,7 +996,7 @@ namespace DalleVex.FenmeVio.Forms
 
 		private void toolStripDropDownButtonMeterMonitors_DropDownOpening(object sender, EventArgs e)
 		{
-			UpdateAddMonitorMenuItems(toolStripDropDownButtonMeterMonitors.DropDownItems);
+			UpdateAddMonitorMenuItems(((ToolStripDropDownItem)sender).DropDownItems);
 		}
 
 		private void apContextMenuStrip1_Opening(object sender, CancelEventArgs e)
