@@ -350,10 +350,10 @@ namespace DalleVex.FenmeVio.Forms
                     return;
                 }
 
-                // When the monitor floats, its parent form is the floating window, which is
+                // When the monitor floats, the floating window that holds its panel is
                 // brought to the front.
-                this.ParentForm.BringToFront();
-                this.ParentForm.Activate();
+                _floatingWindow?.BringToFront();
+                _floatingWindow?.Activate();
             });
         }
 
