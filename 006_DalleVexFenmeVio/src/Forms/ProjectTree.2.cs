@@ -176,7 +176,7 @@ namespace DalleVex.FenmeVio.Forms
           else
           {
             BaseMeasurement measurement = resultProxy.GetMeasurement(false);
-            if (measurement != null)
+            if (measurement != null && measurement.SequenceResults != null)
             {
               ISequenceResultCollection sequenceResults2 = measurement.SequenceResults;
               num = sequenceResults2.HasErrors ? 55 : 0;
@@ -469,7 +469,7 @@ namespace DalleVex.FenmeVio.Forms
         bool clipboardVisible = false;
         clipboardVisible |= this.copyToolStripMenuItem.Visible = tag is MeasurementContextItemProxy || tag is SignalPathProxy;
         clipboardVisible |= this.pasteToolStripMenuItem.Visible = (tag is MeasurementContextItemProxy || tag is SignalPathProxy) && !this._projectLocked;
-        this.pasteToolStripMenuItem.Enabled = Clipboard.ContainsData(ClipboardData.GetClipboardTypeName(ClipboardDataType.MeasurementContext)) || Clipboard.ContainsData(ClipboardData.GetClipboardTypeName(ClipboardDataType.SignalPath)) && !this._projectLocked && !Blocker.IsBlocked(Pasting);
+        this.pasteToolStripMenuItem.Enabled = (Clipboard.ContainsData(ClipboardData.GetClipboardTypeName(ClipboardDataType.MeasurementContext)) || Clipboard.ContainsData(ClipboardData.GetClipboardTypeName(ClipboardDataType.SignalPath))) && !this._projectLocked && !Blocker.IsBlocked(Pasting);
         this.toolStripSeparatorClipboard.Visible = clipboardVisible;
         anyVisible |= clipboardVisible;
         MeasurementContextItemProxy itemProxy1 = (MeasurementContextItemProxy) null;
