@@ -69,7 +69,7 @@ namespace DalleVex.FenmeVio.Forms
                         }
                     }
                 }
-                else
+                else if (measContexts.Count == 1)
                 {
                     string msg = string.Format(Resources.AreYouSureDeleteQuote, measContexts[0].Name.Value);
                     if (MessageBox.Show(msg, Resources.DeleteTitle, MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
@@ -412,7 +412,7 @@ namespace DalleVex.FenmeVio.Forms
                 // Selection and visibility are refreshed even when nothing was pasted or the paste
                 // failed.
                 UpdateSelectedNode();
-                if (!treeViewTests.SelectedNode.IsVisible)
+                if (treeViewTests.SelectedNode != null && !treeViewTests.SelectedNode.IsVisible)
                 {
                     treeViewTests.SelectedNode.EnsureVisible();
                 }
