@@ -499,8 +499,8 @@ namespace DalleVex.FenmeVio.Forms
             this.UnsubscribeFromProjectEvents(this._currentProject);
 
             // Handlers are removed for the current project whatever the sender is, but the field
-            // and nodes are reset only when the sender is the current project.
-            if (sender == this._currentProject)
+            // and nodes are reset only when the sender is the current project's inner project.
+            if (this._currentProject != null && sender == this._currentProject.Project)
             {
                 this._currentProject = null;
 
