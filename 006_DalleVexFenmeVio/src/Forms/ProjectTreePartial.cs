@@ -424,6 +424,10 @@ namespace DalleVex.FenmeVio.Forms
             ToolStripMenuItem item = sender as ToolStripMenuItem;
 
             SequenceStepCollectionProxy collection = item.Tag as SequenceStepCollectionProxy;
+            if (collection == null && item.Tag is SequenceStepItemProxy)
+            {
+                collection = (_contextMenuNode?.Parent as SequenceStepCollectionNode)?.Proxy;
+            }
             // The step is added only when the collection has a context and allows CEC command
             // steps.
             if (collection != null && collection.CanAddStep(SequenceStepType.StepSendCECCommand))
