@@ -481,8 +481,8 @@ namespace DalleVex.FenmeVio.Forms
 			IDoubleSetting setting1, setting2;
 			Unit dSetting1Unit, dSetting1DisplayUnit, dSetting2Unit, dSetting2DisplayUnit;
 
-			var outputLevel = references.ActiveInputReferences(levelMeter.InputIndex);
-			var input = refsKind.RefKindForInput(levelMeter.InputIndex);
+			var outputLevel = levelMeter == null ? null : references.ActiveInputReferences(levelMeter.InputIndex);
+			var input = levelMeter == null ? null : refsKind.RefKindForInput(levelMeter.InputIndex);
 			switch (refsType)
 			{
 				case SetDbrType.dBr:
