@@ -212,7 +212,7 @@ namespace DalleVex.FenmeVio.Forms
                     {
                         if (field == AudioInfoFrameBits.SpeakerAllocation)
                         {
-                            this.AddRow(field, ResourceService.GetString(this.infoFrameSettings.SpeakerAllocation), false);
+                            this.AddRow(field, ResourceService.GetString(this.infoFrameSettings.SpeakerAllocation), true);
                         }
                         else if (field == AudioInfoFrameBits.ChannelCount)
                         {
