@@ -840,10 +840,9 @@ namespace DalleVex.FenmeVio.Forms
                     var meta = new Om.DigitalMetaData.ConsumerStatusBitsValues(statusBits.StatusBytes);
                     if (cell.Text != meta.GetDecodedValue(tag))
                     {
-                        // Consumer fields are looked up in the static map by Tag rather than
-                        // through the cell's own type, so they always resolve to a drop-down item
-                        // index.
-                        int index = FarpointCells.GetSelectedIndex(cellTypesConsumer[tag] as FarPoint.Win.Spread.CellType.ComboBoxCellType, cell.Text);
+                        // Consumer fields are looked up through the cell's own type, so the list
+                        // shown for the row resolves the drop-down item index.
+                        int index = FarpointCells.GetSelectedIndex(cell.CellType as FarPoint.Win.Spread.CellType.ComboBoxCellType, cell.Text);
                         if (index != -1)
                         {
                             meta.SetValue(tag, index);
