@@ -56,6 +56,7 @@ namespace DalleVex.FenmeVio.Forms
 
 			_projectLocked = OmManager.Instance.Statebase.ProjectLocked;
 			_projectLocked.ValueChanged += OnProjectLockedChanged;
+			OnProjectLockedChanged(this, EventArgs.Empty);
 		}
 
 		private void OnIsDockedChanged(object sender, EventArgs e)
