@@ -520,7 +520,8 @@ namespace DalleVex.FenmeVio.Graphs
             {
                 if (disposing)
                 {
-                    Disconnect();
+                    if (_axisModel != null)
+                        Disconnect();
                     if (axis != null)
                     {
                         axis.GetAxisDrawLabel -= axis_GetAxisDrawLabel;
