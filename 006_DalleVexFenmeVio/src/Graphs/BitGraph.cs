@@ -85,8 +85,8 @@ namespace DalleVex.FenmeVio.Graphs
                 {
                     var value = (int)trace.Value;
                     // A BitArray built from one int always has 32 entries, entry i being bit i
-                    // counted from the least significant. So 32 cells are drawn whatever the axis
-                    // maximum is, and for a negative value the sign bit sits at index 31.
+                    // counted from the least significant. Cells are drawn only up to the axis
+                    // maximum, and for a negative value the sign bit sits at index 31.
                     var ba = new System.Collections.BitArray(new[] { value });
 
                     // Y equals the height of the panel divided by 2 minus the bit height divided by 2, plus margins and
@@ -95,7 +95,7 @@ namespace DalleVex.FenmeVio.Graphs
 
                     using (var path = new GraphicsPath())
                     {
-                        for (var i = 0; i < ba.Count; i++)
+                        for (var i = 0; i < ba.Count && i < InternalXAxis.Maximum; i++)
                         {
                             // The cell is centred at i + 0.5, halfway between the ticks for i and
                             // i + 1.
@@ -235,7 +235,7 @@ namespace DalleVex.FenmeVio.Graphs
 
             //so, we've got a damn total width, which may not divide nicely.
             //  remove the remainder, but hold off, we'll be needing it.
-            var rem = totalWidth % 24;
+            var rem = totalWidth % System.Math.Max(1, (int)Axes.Bottom.Maximum);
 
             //  and make sure we don't overrun - seems like a sane thing to do anyway.
             if (rem > Axes.Bottom.Maximum / 2)
