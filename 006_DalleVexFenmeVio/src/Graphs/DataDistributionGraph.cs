@@ -50,7 +50,7 @@ namespace DalleVex.FenmeVio.Graphs
                         var meanX = UnitServices.ConvertTo(unitReferences.Value, mean, reading.Unit, displayUnit);
                         // Uses the same unit pair as the mean so both values share the display
                         // unit.
-                        var stdevX = UnitServices.ConvertTo(unitReferences.Value, stdev, reading.Unit, displayUnit);
+                        var stdevX = UnitServices.ConvertTo(unitReferences.Value, mean + stdev, reading.Unit, displayUnit) - meanX;
                         var meanString = UnitServices.GetString(meanX, stdevX, displayUnit);
                         t.UpdateValue(meanX, stdevX, meanString);
                     }
