@@ -20,7 +20,7 @@ namespace DalleVex.FenmeVio.Graphs
         }
 
 
-        internal virtual void UpdateValue(double yvalue, double xvalue, bool fund = false)
+        internal virtual void UpdateValue(double yvalue, double xvalue, bool fund)
         {
             series.yvalue = yvalue;
             series.xvalue = xvalue;

@@ -268,7 +268,7 @@ namespace DalleVex.FenmeVio.Graphs
                     // still gets an axis label but nothing is drawn for it.
                     if (visibleTraces.FirstOrDefault(t => t.Index == idx) is DistortionBarTrace bar)
                     {
-                        bar.UpdateValue(point, idx);
+                        bar.UpdateValue(point, idx, false);
                     }
 
                     // Labels are one-based while positions are zero-based, so the bar at position
