@@ -377,6 +377,10 @@ namespace DalleVex.FenmeVio.Graphs
                 // data sees the same edits.
                 _targetX = target.XValues;
                 _targetY = target.YValues;
+                if (pointIndex >= _targetX.Length)
+                {
+                    SelectedPoint = _targetX.Length - 1;
+                }
                 var converted = target.ConvertToBase(unitReferences.Value, xunit, yunit);
                 // Ranges are stored in base units and committed only when they differ beyond fuzzy
                 // tolerance, avoiding needless state commits.
