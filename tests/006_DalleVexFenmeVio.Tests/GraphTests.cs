@@ -4,7 +4,9 @@ using System.Windows.Forms;
 using DalleVex.API;
 using DalleVex.FenmeVio.Controls;
 using DalleVex.FenmeVio.Graphs;
+using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UiModel;
+using DalleVex.FenmeVio.UserModel.GraphModel;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.FenmeVio.UserModel.Results;
 using FenmeVio.UiModel.Results;
@@ -17,6 +19,31 @@ namespace DalleVex.FenmeVio.Tests
         private static T Find<T>(Control parent) where T : Control
         {
             return parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
+        }
+
+        [Fact]
+        public void ANoteOfTheGraphNeverEditedTakesTheWidthAndHeightSetInItsModel()
+        {
+            BaseMeasurement measurement = ReportProject.RunNewMeasurement(MeasurementType.SignalAcquisition);
+            var waveform = (AppendedGraphResult)measurement.ResultCollection[MeasurementResultType.AcquiredWaveform];
+            // The note is there before the graph is shown, as in a project opened with it.
+            waveform.AnnotationsModel.Add(new AnnotationKind(0, 0, 100, 30));
+            var note = waveform.AnnotationsModel.Items.Cast<AnnotationModel>().Last();
+            using (var results = new ResultCollectionUiModel(measurement.ResultCollection, true))
+            using (var form = new Form { ClientSize = new Size(900, 600) })
+            {
+                DisplayControl control = ResultControlsUiModel.CreateDisplayControl(waveform);
+                control.Dock = DockStyle.Fill;
+                form.Controls.Add(control);
+                control.Connect(results.FindModel(waveform.ResultKind), false);
+                form.Show();
+                var shown = Find<Graphs.Graph>(control).Chart.Tools.OfType<GraphAnnotation>().Single();
+
+                note.Width.Value = 180;
+                note.Height.Value = 60;
+                Assert.Equal(new Size(180, 60), new Size(shown.Width, shown.Height));
+                control.Disconnect();
+            }
         }
 
         [Fact]

@@ -616,15 +616,25 @@ namespace DalleVex.FenmeVio.Graphs
 
         void Height_ValueChanged(object sender, EventArgs e)
         {
-            textBox.Height = _model.Height.Value;
-            Height = textBox.Height;
+            if (textBox != null)
+            {
+                textBox.Height = _model.Height.Value;
+                Height = textBox.Height;
+            }
+            else
+                Height = _model.Height.Value;
             Invalidate();
         }
 
         void Width_ValueChanged(object sender, EventArgs e)
         {
-            textBox.Width = _model.Width.Value;
-            Width = textBox.Width;
+            if (textBox != null)
+            {
+                textBox.Width = _model.Width.Value;
+                Width = textBox.Width;
+            }
+            else
+                Width = _model.Width.Value;
             Invalidate();
         }
 
