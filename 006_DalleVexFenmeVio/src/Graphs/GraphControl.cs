@@ -203,7 +203,7 @@ namespace DalleVex.FenmeVio.Graphs
             int panelSizes = splitContainer.Panel2MinSize + splitContainer.SplitterWidth;
 
             // Desired window is too small to accommodate.
-            if (splitContainer.Width <= panelSizes)
+            if (splitContainer.Width < panelSizes + splitContainer.Panel1MinSize)
             {
                 return;
             }
