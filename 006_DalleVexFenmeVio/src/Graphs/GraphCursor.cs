@@ -120,15 +120,14 @@ namespace DalleVex.FenmeVio.Graphs
 
         /// <summary>
         /// Pen and brush are rebuilt rather than updated, so a cursor that becomes connected gets
-        /// drawing objects. While the model stays disconnected, the disposed pen remains in the
-        /// field, and StyleChanged or Draw would use it.
+        /// drawing objects. While the model stays disconnected, the previous pen and brush are kept.
         /// </summary>
         private void CursorActiveChanged(object sender, EventArgs e)
         {
-            _pen?.Dispose();
-            _brush?.Dispose();
             if (_cursorModel.IsConnected)
             {
+                _pen?.Dispose();
+                _brush?.Dispose();
                 _pen = new Pen(_cursorModel.Color, (float)_cursorModel.LineWidth) { DashStyle = _cursorModel.LineStyle };
                 _brush = new SolidBrush(_pen.Color);
                 NextXY(_cursorModel.XValue, _cursorModel.YValue, 0);
@@ -166,10 +165,13 @@ namespace DalleVex.FenmeVio.Graphs
 
         private void StyleChanged(object sender, EventArgs e)
         {
-            _pen.Color = _cursorModel.Color;
-            _pen.Width = (float)_cursorModel.LineWidth;
-            _pen.DashStyle = _cursorModel.LineStyle;
-            _brush.Color = _cursorModel.Color;
+            if (_pen != null && _brush != null)
+            {
+                _pen.Color = _cursorModel.Color;
+                _pen.Width = (float)_cursorModel.LineWidth;
+                _pen.DashStyle = _cursorModel.LineStyle;
+                _brush.Color = _cursorModel.Color;
+            }
             OnCursorValueChanged();
         }
 
