@@ -111,6 +111,7 @@ namespace DalleVex.FenmeVio.Graphs
             {
                 this.viewerDialog.ShowDialog(parent);
             }
+            this.viewerDialog = null;
             report.Dispose();
             report = null;
         }
