@@ -262,10 +262,12 @@ namespace DalleVex.FenmeVio.Graphs
                     // applied after, so they take precedence if the start lies outside them.
                     if (x <= startValue)
                         x = startValue;
-                    if (x >= TIMEWINDOW_MAXSEC)
-                        x = TIMEWINDOW_MAXSEC;
-                    if (x <= TIMEWINDOW_MINSEC)
-                        x = TIMEWINDOW_MINSEC;
+                    double maxSamples = UnitServices.GetDouble(this.UnitReferences.Value, TIMEWINDOW_MAXSEC, Unit.Second, Unit.Sample);
+                    double minSamples = UnitServices.GetDouble(this.UnitReferences.Value, TIMEWINDOW_MINSEC, Unit.Second, Unit.Sample);
+                    if (x >= maxSamples)
+                        x = maxSamples;
+                    if (x <= minSamples)
+                        x = minSamples;
 
                     endLoc = InternalXAxis.CalcPosValue(x);
                 }
