@@ -439,9 +439,12 @@ namespace DalleVex.FenmeVio.Graphs
             switch (CurrentMode)
             {
                 case Mode.DrawLine:
-                    // Rubber-band drawing is allowed only inside the plot and while no button is
-                    // held.
-                    drawLine.EnableDraw = innerRect && e.Button == MouseButtons.None;
+                    // Rubber-band drawing is allowed only inside the plot. The setting is updated
+                    // only while no button is held, so a drag keeps it.
+                    if (e.Button == MouseButtons.None)
+                    {
+                        drawLine.EnableDraw = innerRect;
+                    }
                     toolXVal.Tag = innerRect ? x : double.NaN;
                     toolYVal.Tag = innerRect ? y : double.NaN;
                     break;
