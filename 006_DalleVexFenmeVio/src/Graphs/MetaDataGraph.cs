@@ -165,7 +165,8 @@ namespace DalleVex.FenmeVio.Graphs
                             ? transitions[i].Timestamp.ToString(this.labelFormatString)
                             : string.Empty;
 
-                        InternalXAxis.AddLabel(i, formatted, true, null);
+                        object tag = (i >= 0 && i < transitions.Count) ? transitions[i] : null;
+                        InternalXAxis.AddLabel(i, formatted, true, tag);
                     }
                 }
             }
