@@ -277,7 +277,10 @@ namespace DalleVex.FenmeVio.Graphs
                 }
             }
             if (candidate != nearest)
+            {
                 nearest = candidate;
+                _graph.Invalidate();
+            }
         }
 
         /// <summary>
