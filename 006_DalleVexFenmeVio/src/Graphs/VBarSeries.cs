@@ -51,6 +51,7 @@ namespace DalleVex.FenmeVio.Graphs
             if (yvalue < ymax)
             {
                 bottom = yaxis.IEndPos - Interpolation.Value2GraphIdx(yvalue, ymin, ymax, yaxis.IAxisSize + 1, yaxis.Logarithmic);
+                height = top - bottom;
             }
 
             int xloc = Interpolation.Value2GraphIdx(xvalue, xmin, xmax, xaxis.IAxisSize + 1, xaxis.Logarithmic) + xaxis.IStartPos;
