@@ -274,7 +274,7 @@ namespace DalleVex.FenmeVio
                         }
                     }
 
-                } while (registrationSucceeded == false);
+                } while (registrationSucceeded == false && registrationException == null);
             }
             catch (SocketException e)
             {
