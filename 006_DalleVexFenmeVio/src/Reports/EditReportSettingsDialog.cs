@@ -507,6 +507,7 @@ namespace DalleVex.FenmeVio.Reports
                     ErrorService.ReportError(ex);
                     // A failed rollback keeps the dialog open.
                     e.Cancel = true;
+                    return;
                 }
             }
             else
@@ -525,6 +526,7 @@ namespace DalleVex.FenmeVio.Reports
                 {
                     ErrorService.ReportError(ex);
                     e.Cancel = true;
+                    return;
                 }
             }
 
@@ -1102,8 +1104,8 @@ namespace DalleVex.FenmeVio.Reports
                     path = Path.Combine(Report.TempReportsPath, this.CustomLayoutHandle.Name);
                     if (!this.editedReportFilePaths.ContainsKey(blobHandle))
                     {
-                        this.editedReportFilePaths[blobHandle] = path;
                         BlobStore.Instance.SaveBlobToFile(blobHandle, path);
+                        this.editedReportFilePaths[blobHandle] = path;
                     }
                     return path;
                 }
@@ -1397,11 +1399,8 @@ namespace DalleVex.FenmeVio.Reports
         private void UpdateReportOptions()
         {
             var isCustomReport = this.IsCustomReport;
-            // Switching to a custom style hides the report option checkboxes.
-            if (isCustomReport)
-            {
-                this.ShowReportOptions(false);
-            }
+            // A custom style hides the report option checkboxes; other styles show them in advanced mode.
+            this.ShowReportOptions(!isCustomReport && this.report.ShowAdvancedReportSettings);
 
             this.labelMargins.Visible = !isCustomReport;
             this.horizontalDividerMargins.Visible = !isCustomReport;
