@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
 using DalleVex.Common.Controls;
@@ -13,6 +14,11 @@ namespace DalleVex.FenmeVio.Reports
 		readonly List<XmlNode> _addedNodes;
 		TreeNode selectedNode;
 		List<string> _xpaths;
+		Cursor _dragCursor;
+		TreeNode _dragCursorNode;
+
+		[DllImport("user32.dll")]
+		static extern bool DestroyIcon(IntPtr hIcon);
 
 		public IncludeMeasurementsDialog()
 		{
@@ -37,6 +43,7 @@ namespace DalleVex.FenmeVio.Reports
 			// trees must be filled before highlighting, since the colouring looks up nodes in
 			// them.
 			LoadTreeNode(treeViewMeasurements, _allNodes);
+			LoadTreeNode(treeViewNewTags, _addedNodes);
 			LoadTreeNode(treeViewReferenced,_xpaths);
 			HighlightUsedNodes();
 			EnableButtons();
@@ -375,7 +382,24 @@ namespace DalleVex.FenmeVio.Reports
 
 		void IncludeMeasurementsDialog_QueryContinueDrag(object sender, QueryContinueDragEventArgs e)
 		{
-			Cursor.Current = selectedNode != null ? GetCursor(selectedNode) : Cursors.Default;
+			if (selectedNode != null && selectedNode != _dragCursorNode)
+			{
+				ReleaseDragCursor();
+				_dragCursor = GetCursor(selectedNode);
+				_dragCursorNode = selectedNode;
+			}
+			Cursor.Current = selectedNode != null ? _dragCursor : Cursors.Default;
+		}
+
+		void ReleaseDragCursor()
+		{
+			if (_dragCursor == null)
+				return;
+			Cursor.Current = Cursors.Default;
+			DestroyIcon(_dragCursor.Handle);
+			_dragCursor.Dispose();
+			_dragCursor = null;
+			_dragCursorNode = null;
 		}
 
 		Cursor GetCursor(TreeNode node)
@@ -417,6 +441,7 @@ namespace DalleVex.FenmeVio.Reports
 			// The node is selected so AddNode's message and selectedNode match the dragged item.
 			treeViewMeasurements.SelectedNode = node;
 			DoDragDrop(e.Item, DragDropEffects.Copy);
+			ReleaseDragCursor();
 		}
 
 		void treeViewNewTags_ItemDrag(object sender, ItemDragEventArgs e)
@@ -427,6 +452,7 @@ namespace DalleVex.FenmeVio.Reports
 			TreeNode node = (TreeNode)e.Item;
 			treeViewNewTags.SelectedNode = node;
 			DoDragDrop(e.Item, DragDropEffects.Move);
+			ReleaseDragCursor();
 		}
 
 		void treeViewMeasurements_DragDrop(object sender, DragEventArgs e)
