@@ -114,7 +114,7 @@ namespace DalleVex.FenmeVio.Reports
                 // The process returns its window handle as a decimal string. It is parsed as long
                 // so a 64-bit handle fits, and a non-numeric reply throws.
                 IntPtr reportWindowHandle = new IntPtr(long.Parse(_reportProcess.PrepareForHostingInTelviRixAndReturnWindowHandle()));
-                Win32ImportMethods.SetParentAndUpdateWindow(reportWindowHandle, Handle);
+                Win32ImportMethods.SetParentAndUpdateWindow(reportWindowHandle, panelReportViewer.Handle);
                 _reportProcess.MoveWindow(0, 0, panelReportViewer.Width, panelReportViewer.Height);
                 Activate();
             }
