@@ -366,7 +366,7 @@ namespace DalleVex.FenmeVio.Reports
 					throw new APException(ResourceService.GetString(APError.WordMSWord2007OrGreaterNotInstalled), APError.WordMSWord2007OrGreaterNotInstalled);
 				}
 				string arguments = string.Empty;
-				processStartInfo.FileName = fileName;
+				processStartInfo.FileName = wordPath;
 				processStartInfo.WorkingDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 				if (wait)
 				{
