@@ -424,7 +424,7 @@ namespace DalleVex.FenmeVio.Reports
             var paragraph = customElement.Parent;
             OpenXmlElement prevElement = customElement;
             List<OpenXmlElement> validElements = new List<OpenXmlElement>();
-            foreach (var element in customElement.ChildElements)
+            foreach (var element in customElement.ChildElements.ToList())
             {
                 if (element is CustomXmlAttribute || element is CustomXmlRun || element is CustomXmlProperties)
                 {
@@ -456,7 +456,7 @@ namespace DalleVex.FenmeVio.Reports
                         // Once the first AP image child is found, every later sibling is moved out
                         // after it, so the tag holds at most one image.
                         bool containsGraphic = false;//If the element has more than one run with drawings only take the first ap SDT that should only be one per run.
-                        foreach (var e in element.ChildElements)
+                        foreach (var e in element.ChildElements.ToList())
                         {
                             if (containsGraphic)
                             {
@@ -495,7 +495,7 @@ namespace DalleVex.FenmeVio.Reports
                             // Keeps only the first run of a paragraph inside a block tag; every
                             // later run is removed, not moved.
                             bool first = false;
-                            foreach (Run run in element.Descendants<Run>())
+                            foreach (Run run in element.Descendants<Run>().ToList())
                             {
                                 if (first)
                                 {
@@ -568,7 +568,7 @@ namespace DalleVex.FenmeVio.Reports
                 {
                     // VML shapes mark AP images through their Alternate text; DrawingML drawings
                     // mark them through the DocProperties name.
-                    var graphType = shape.Alternate.Value;
+                    var graphType = shape.Alternate?.Value;
                     if (graphType == "Graph" ||
                         graphType == "Measurement" ||
                         graphType == "Summary")
