@@ -33,9 +33,9 @@ namespace DalleVex.FenmeVio.Reports
 			{
 				if (element is Paragraph)
 				{
-					// Enumerating ChildElements while removing from it; each child is detached
+					// Enumerating a snapshot of ChildElements while removing from it; each child is detached
 					// before being inserted into the new parent.
-					foreach (var child in element.ChildElements)
+					foreach (var child in element.ChildElements.ToList())
 						if (!(child is ParagraphProperties))
 						{
 							child.Remove();
@@ -91,8 +91,10 @@ namespace DalleVex.FenmeVio.Reports
 		            idx++;
 	        }
 
+	        // Without the attribute, a position is written only after a same-named sibling, so a
+	        // unique element keeps the plain step (e.g. "/Sequence") that stored layouts bind to.
 	        return attribProp != null ? string.Format("/{0}[@{1}='{2}'][{3}]",
-                                        node.Name, attribute, attribProp.Value, idx) : string.Format("/{0}", node.Name);
+                                        node.Name, attribute, attribProp.Value, idx) : idx > 1 ? string.Format("/{0}[{1}]", node.Name, idx) : string.Format("/{0}", node.Name);
         }
 		/// <summary>
 		/// Produces a colon-separated label path from the outermost named ancestor down to the
@@ -116,11 +118,11 @@ namespace DalleVex.FenmeVio.Reports
 					if (parent.Name == Interface.XMLNAME_RESULT || parent.Name == Interface.XMLNAME_METER)
 						nodeAttribute = parent.Attributes[Interface.XMLATTRIBUTE_NAME];
 					if(nodeAttribute != null)
-						path = !string.IsNullOrEmpty(path) ? string.Format("{0}:{1}", nodeAttribute.Value, path) : nodeAttribute.Value;
+						path = !string.IsNullOrEmpty(path) ? string.Format("{0}:{1}", path, nodeAttribute.Value) : nodeAttribute.Value;
 				}
 				parent = parent.ParentNode;
 			}
-			// The path is built innermost-first by prefixing, so after splitting it is reversed
+			// The path is built innermost-first by appending, so after splitting it is reversed
 			// before rejoining. That way the later rejoin is independent of how the string was
 			// assembled.
 			var pathSplit = path.Split(':');
@@ -574,7 +576,7 @@ namespace DalleVex.FenmeVio.Reports
                 // control itself.
                 var parent = db.Parent.Parent;
                 List<OpenXmlElement> elementsToReAdd = new List<OpenXmlElement>();
-                foreach (var xb in parent.Descendants<DataBinding>())
+                foreach (var xb in parent.Descendants<DataBinding>().ToList())
                 {
                     if (xb == db) continue;
                     var p = xb.Parent.Parent;
