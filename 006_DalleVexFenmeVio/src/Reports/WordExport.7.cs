@@ -60,6 +60,10 @@ namespace DalleVex.FenmeVio.Reports
                     // From here on the path is taken to select an attribute, and its owner element
                     // is the starting point for the ancestor searches below.
                     att = node as XmlAttribute;
+                    if (att == null)
+                    {
+                        continue;
+                    }
                     node = att.OwnerElement;
 
                     var measurementNode = node.SelectSingleNode("ancestor-or-self::Measurement");
