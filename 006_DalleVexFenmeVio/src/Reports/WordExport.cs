@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using DocumentFormat.OpenXml;
@@ -261,8 +262,8 @@ namespace DalleVex.FenmeVio.Reports
 		private static string GetShapeStyle(float width, float height, string unit)
 		{
 			// Gives e.g. "width:6.5in;height:4in;..." for 6.5 by 4 inches; number formatting
-			// follows the current culture.
-			return string.Format("width:{0}{2};height:{1}{2};visibility:visible;mso-wrap-style:square", width, height, unit);
+			// uses the invariant culture.
+			return string.Format(CultureInfo.InvariantCulture, "width:{0}{2};height:{1}{2};visibility:visible;mso-wrap-style:square", width, height, unit);
 		}
 
 		private static Drawing DefaultDrawing(DocumentFormat.OpenXml.OpenXmlElement graphPic, long cx, long cy)
