@@ -58,6 +58,7 @@ namespace DalleVex.FenmeVio.Win32
 	    public ThumbButtonMask dwMask;
 	    public uint iID;
 	    public uint iBitmap;
+	    public IntPtr hIcon;
 	    /// <summary>
 	    /// The tip is marshaled inline as a fixed 260-character buffer; longer text is cut off.
 	    /// </summary>
