@@ -58,6 +58,7 @@ namespace DalleVex.FenmeVio.Reports
 
         public void ShowPrintDialog()
         {
+            if (viewer1.Document != null)
             using (PrintDialog dialog = new PrintDialog())
             {
                 // Page range choices are offered only when there is more than one page.

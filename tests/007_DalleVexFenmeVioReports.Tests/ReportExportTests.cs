@@ -106,5 +106,22 @@ namespace DalleVex.FenmeVio.Reports.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        /// <summary>
+        /// A viewer left without a report (as the viewer process resets it) and asked to print: no
+        /// dialog opens, and the host hears that the print dialog closed.
+        /// </summary>
+        [Fact]
+        public void PrintingAViewerWithoutAReportClosesThePrintDialogAtOnce()
+        {
+            using (var viewer = new ReportViewer())
+            {
+                viewer.InitializeReport(null, false);
+                bool closed = false;
+                viewer.PrintDialogClosed += (sender, e) => closed = true;
+                viewer.ShowPrintDialog();
+                Assert.True(closed);
+            }
+        }
     }
 }
