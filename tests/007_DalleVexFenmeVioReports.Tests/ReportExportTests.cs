@@ -1,7 +1,9 @@
 using System.IO;
 using System.Linq;
 using System.IO.Compression;
+using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using DalleVex.FenmeVio.Tests;
 using DalleVex.FenmeVio.UserModel.Reports;
@@ -121,6 +123,44 @@ namespace DalleVex.FenmeVio.Reports.Tests
                 viewer.PrintDialogClosed += (sender, e) => closed = true;
                 viewer.ShowPrintDialog();
                 Assert.True(closed);
+            }
+        }
+
+        /// <summary>
+        /// Meter readings without limits, under column headers: each row's value takes its own column
+        /// and both limit columns (an inch each), the second row as much as the first.
+        /// </summary>
+        [Fact]
+        public void ReadingsWithoutLimitsTakeTheSameWidthOnEveryRow()
+        {
+            try
+            {
+                ReportPackage.Initialize(false);
+                ReportPackage.Instance.SaveReportXml(
+                    "<Sequence><SignalPath Name='Signal Path1' FieldName='Signal Path1'>" +
+                    "<Measurement Name='Signal Path1 : Level and Gain' FieldName='Level and Gain'><Results>" +
+                    "<Result Name='RMS Level' TimeStamp='' FieldName='RmsLevel'>" +
+                    "<Readings ColumnHeader1='Channel' ColumnHeader2='Lower Limit' ColumnHeader3='Value' ColumnHeader4='Upper Limit'>" +
+                    "<MeterReading FieldName='AcLevel' Name='Ch1'><Reading Value='1.234 Vrms'/></MeterReading>" +
+                    "<MeterReading FieldName='AcLevel' Name='Ch2'><Reading Value='2.345 Vrms'/></MeterReading>" +
+                    "</Readings></Result></Results></Measurement></SignalPath></Sequence>");
+                ReportPackage.Instance.SaveReportOptions(new ReportRenderOptions { title = "Amplifier Check", marginLeft = 1, marginRight = 1, marginTop = 1, marginBottom = 1, GraphWidth = 6.5, GraphHeight = 4.875 });
+                using (var laidOut = new ActiveReportWrapper(ReportPackage.Instance.GetReportOptions()))
+                {
+                    laidOut.Run();
+                    string html = Path.Combine(dir, "report" + HtmlExport.FileExtension);
+                    HtmlExport.Export(laidOut.ActiveReportObject, laidOut.Title, html);
+                    string text = File.ReadAllText(html);
+                    float Width(string value) => float.Parse(Regex.Match(text,
+                        "width:([0-9.]+)in;[^\"]*\"><span>" + Regex.Escape(value) + "</span>").Groups[1].Value, CultureInfo.InvariantCulture);
+                    Assert.Equal(3f, Width("1.234 Vrms"), 3);
+                    Assert.Equal(3f, Width("2.345 Vrms"), 3);
+                }
+            }
+            finally
+            {
+                ReportPackage.Shutdown();
+                Directory.Delete(dir, true);
             }
         }
     }

@@ -59,9 +59,9 @@ namespace DalleVex.FenmeVio.Reports.Templates
                 else if (String.IsNullOrEmpty(LowerLimit.Text) && String.IsNullOrEmpty(UpperLimit.Text))
                 {
                     // A row with no limits lets the value take over the space of both limit
-                    // columns.
+                    // columns, up to the pass/fail icon.
                     textBoxFieldValue.Left = LowerLimit.Left;
-                    textBoxFieldValue.Width += LowerLimit.Width + UpperLimit.Width;
+                    textBoxFieldValue.Width = picturePassFailMeters.Left - LowerLimit.Left;
                 }
                 else
                 {
