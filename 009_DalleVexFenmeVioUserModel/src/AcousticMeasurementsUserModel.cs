@@ -391,10 +391,10 @@ namespace DalleVex.FenmeVio.UserModel
         IIntKind_ReadWrite _stateVariable;
         IIntKind_ReadOnly _maxVar;
         /// <summary>
-        /// Static, so every instance shares one list, and each constructor or maximum change
-        /// repopulates it for all instances.
+        /// Per instance, so each setting's list follows its own maximum and is repopulated when
+        /// that maximum changes.
         /// </summary>
-        static List<int> _goodLengths;
+        List<int> _goodLengths;
     }
 
     /// <summary>
