@@ -130,6 +130,28 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheProductionTestBannerIsClearedByAnEmptyName()
+        {
+            string image = Path.Combine(Path.GetTempPath(), "um-banner-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var bitmap = new System.Drawing.Bitmap(8, 8))
+                bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Png);
+            try
+            {
+                IProductionTestSettings settings = _project.ProductionTestSettings;
+                settings.LoadBannerImageFile(image, true);
+                Assert.NotEqual(string.Empty, settings.SelectedBannerImage);
+
+                settings.SelectedBannerImage = string.Empty;
+
+                Assert.Equal(string.Empty, settings.SelectedBannerImage);
+            }
+            finally
+            {
+                File.Delete(image);
+            }
+        }
+
+        [Fact]
         public void AFailThatCancelsTheSequenceEndsItWithoutAnErrorAndTheProductionRunShowsFailUntilARetryOfAnAllowedRetryPasses()
         {
             _delay.Delay.Value = 0;

@@ -56,7 +56,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
                     // the original exception attached.
                     try
                     {
-                        _sequencer.ProductionTestMessage.Value = UserModelServices.GetTextAsRtf(value);
+                        _sequencer.ProductionTestMessage.Value = UserModelServices.GetTextAsRtf(value, true);
                     }
                     catch (Exception ex)
                     {
@@ -137,6 +137,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
                     if (String.IsNullOrEmpty(value))
                     {
                         _sequencer.ProductionTestBannerImageHandle.Value = null;
+                        return;
                     }
                     else
                     {
