@@ -130,6 +130,27 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheStatsLogGoesToTheFileItsNameGivesOnceItsVariablesAreExpanded()
+        {
+            ExportResultDataStepKind.ExportResult = (file, result, values, progress) => { };
+            SequenceGroupKind group = _project.Statebase.SequenceGroups[_project.Statebase.ActiveSequenceGroupIndex];
+            string folder = Path.Combine(Path.GetTempPath(), "um-stats-" + Guid.NewGuid().ToString("N"));
+            group.WriteStatsFile.Value = true;
+            group.StatsFileName.Value = Path.Combine(folder, "stats-$(DeviceId).csv");
+            try
+            {
+                _project.RunWithErrorReporting(null, null, false, "SN42");
+
+                Assert.Empty(_errors);
+                Assert.Equal(new[] { "stats-SN42.csv" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void TheProductionTestBannerIsClearedByAnEmptyName()
         {
             string image = Path.Combine(Path.GetTempPath(), "um-banner-" + Guid.NewGuid().ToString("N") + ".png");

@@ -1998,7 +1998,8 @@ namespace DalleVex.FenmeVio.UserModel.Application
       {
          // A bare file name has no directory part. "stats.csv" yields "" and throws, while a path
          // under C:\logs yields C:\logs, which is created if missing.
-         string statsLogPath = Path.GetDirectoryName(OmManager.Instance.ExpandVariableString(statsFileName, true));
+         statsFileName = OmManager.Instance.ExpandVariableString(statsFileName, true);
+         string statsLogPath = Path.GetDirectoryName(statsFileName);
          if (string.IsNullOrEmpty(statsLogPath))
             throw ApiExtensions.MakeException(APError.InvalidFileAccess);
          if (!Directory.Exists(statsLogPath))
