@@ -86,7 +86,8 @@ namespace DalleVex.FenmeVio.UserModel.Application
                     newProxy = new SequenceStepItemProxy(step.Item2);
                     newProxy.VisibleChanged += OnSequenceStepVisibleChanged;
                 }
-                newSteps.Add(newProxy);
+                newSteps.Remove(newProxy);
+                newSteps.Insert(step.Item1, newProxy);
             }
             _steps.Clear();
             _steps.AddRange(newSteps);
