@@ -59,14 +59,14 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth {
 		public bool NewSettingsVisible { get { return BluetoothSettings.ComputeNewSettingsVisibility(this._autoConnect.ModuleVersion); } }
 
 		/// <summary>
-		/// A warning is raised only when the current profile fails the same test the filter
-		/// applies.
+		/// A warning is raised when the current profile is not valid for the enabled Bluetooth
+		/// profiles.
 		/// </summary>
-		public bool HasWarning { get { return !this.IncludeProfile(this.Profile); } }
+		public bool HasWarning { get { return !this.Profile.IsValid(OmManager.Instance.Statebase.Bluetooth.Profiles.Value); } }
 
 		public string Warning {
 			get {
-				if (!this.IncludeProfile(this.Profile)) {
+				if (!this.Profile.IsValid(OmManager.Instance.Statebase.Bluetooth.Profiles.Value)) {
 					return ResourceService.GetString(APError.BluetoothInquiryProfileDoesNotSupportCodec);
 				}
 				else {
