@@ -1,6 +1,7 @@
 using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.UserModel.Bluetooth;
+using DalleVex.Om.Bluetooth2;
 using DalleVex.Om.StatebaseServices.ConcreteKinds;
 using Xunit;
 
@@ -29,6 +30,19 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             settings.SetPacketTypeEnabled(BluetoothPacketType.EV5_3, true);
 
             Assert.Equal(101 - 4 + 512, packets.Value);
+        }
+
+        [Fact]
+        public void AClassOfDeviceInLimitedDiscoverableModeKeepsItsMajorAndMinorClass()
+        {
+            // 0x242404: limited discoverable mode, rendering and audio services, an audio/video device, a headset.
+            using (var deviceClass = new BluetoothDeviceClass("242404", true))
+            {
+                Assert.Equal(MajorClassOfDevice.Audio_Video, deviceClass.MajorDevice);
+                Assert.Equal(0x04, deviceClass.MinorDeviceClass.IntValue);
+                Assert.True(deviceClass.ValidateDeviceClass());
+                Assert.Equal("242404", deviceClass.Text);
+            }
         }
     }
 }

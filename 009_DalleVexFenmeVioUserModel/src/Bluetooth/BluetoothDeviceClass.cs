@@ -19,9 +19,9 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth {
 
         public BluetoothDeviceClass(string deviceClassText, bool requiresValidation = false) {
             // The minor section covers bits 0-7, and the major section, chained after it, covers
-            // bits 8-15.
+            // bits 8-12.
             _minorDeviceSection = BitVector32.CreateSection(byte.MaxValue);
-            _majorDeviceSection = BitVector32.CreateSection(byte.MaxValue, _minorDeviceSection);
+            _majorDeviceSection = BitVector32.CreateSection(0x1F, _minorDeviceSection);
 
             _majorServiceClasses = new MaskedIntEnumSetting(typeof (MajorServiceClass), OnCheckedChanged);
             MinorDeviceClass = new GenericEnumCollection(OnCheckedChanged);
@@ -88,7 +88,7 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth {
                 // Text that is not hex leaves every part unchanged, and no warning is raised.
                 if (int.TryParse(value, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out var i)) {
                     var bitvector = new BitVector32(i);
-                    // The enum values sit at their final bit positions, so the 8-bit section is
+                    // The enum values sit at their final bit positions, so the 5-bit section is
                     // shifted back up. For example, text "000500" gives a section value of 0x05
                     // and a major device of 0x0500.
                     var majorDevice = (MajorClassOfDevice)(bitvector[_majorDeviceSection] << 8);
