@@ -899,8 +899,8 @@ namespace DalleVex.FenmeVio.UserModel.Bluetooth {
                 // to allow extra time for the Name request, but we are capping this at some arbitrary amount of time
                 if (DateTime.Now.Subtract(_lastReportedInquiryResultTime).TotalSeconds > 60) {
                     // Only pending name requests remain at this point, so the inquiry is cancelled
-                    // without cancelling the name calls, and the call waits for the cancel.
-                    BtKind.CancelInquiry(cancelNameCalls: false, waitForCancel: true);
+                    // together with the name calls, and the call waits for the cancel.
+                    BtKind.CancelInquiry(cancelNameCalls: true, waitForCancel: true);
                 }
             } else {
                 progress = InquiryProgressPercent;
