@@ -290,7 +290,10 @@ namespace DalleVex.FenmeVio.UserModel.Data
 				// Raises an error only when there is data but no channel is selected. An empty
 				// xyVals with no selection goes on and produces a sheet with zero columns.
 				if ( nSelectedItems == 0 && xyVals.Count > 0 )
+				{
+					Thread.CurrentThread.CurrentCulture = originalCulture;
 					throw ApiExtensions.MakeException ( APError.TooFewChannelSelected );
+				}
 
 				// after handling all the selection magic,
 				// we should still have some data to write out currently formatted as rows
@@ -536,7 +539,10 @@ namespace DalleVex.FenmeVio.UserModel.Data
 
 				int nSelectedItems = selectedChannels.Count ( t => t );
 				if ( nSelectedItems == 0 )
+				{
+					Thread.CurrentThread.CurrentCulture = originalCulture;
 					throw ApiExtensions.MakeException ( APError.TooFewChannelSelected );
+				}
 
 				sheetView.AddRows ( rowHeaders, nSelectedItems );
 
@@ -594,10 +600,9 @@ namespace DalleVex.FenmeVio.UserModel.Data
 			public static FakeSpreadsheet.SheetView PopulateSheet ( string resultName, List<ThieleSmallDriverData> resultData )
 			{
 				var xlsView = new FakeSpreadsheet.SheetView () {Tag = ExportSheetType.ThieleSmall};
-				// The row count is the largest parameter count of any driver. Parameter rows start
-				// at row 2, so the last two parameters of the longest driver fall outside it
-				// unless the sheet grows on write.
-				xlsView.RowCount = resultData.Max ( d => d.Count );
+				// The row count is the largest parameter count of any driver plus the two header
+				// rows, since parameter rows start at row 2.
+				xlsView.RowCount = resultData.Max ( d => d.Count ) + 2;
 				xlsView.ColumnCount = resultData.Count + 3; //"title"+ 2 extra columns for limits
 				xlsView.Columns [0].CellType = DataExportHelper2.TextCellType;
 				xlsView.Cells [0, 0].Text = resultName;
