@@ -76,6 +76,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
             {
                 case ExportSheetType.XyData:
                     var removeYColumns = new List<int>();
+                    var sheetNameExisted = existingSheetNames.Contains(sheet.SheetName);
                     var numDataSets = 1;
                     // The tag on cell (0,0) gives the number of data sets per channel; each set
                     // takes an X and a Y column. With 2 sets, a group is 4 columns wide, so groups
@@ -158,7 +159,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
                                     sheet.Cells[0, 1].Text = newHeader;// Channel/Variable Cell Header
                                 }
 
-                                if (existingSheetNames.Contains(sheet.SheetName))
+                                if (sheetNameExisted)
                                 {
                                     sheet.Cells[0, 0].Text = string.Empty;
                                 }
