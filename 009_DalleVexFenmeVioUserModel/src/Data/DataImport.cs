@@ -400,6 +400,11 @@ namespace DalleVex.FenmeVio.UserModel.Data
                             break;
                         }
                     }
+
+                    if (result != null)
+                    {
+                        break;
+                    }
                 }
                 catch(APException ex)
                 {
@@ -655,6 +660,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
                                             measurement.Name = measurement.Name + " | " + notes;
                                         }
                                         dataColCount = 0;
+                                        data3X = false;
                                         state = ParseState.SkipHeader1;
                                     }
                                 }
@@ -1162,9 +1168,8 @@ namespace DalleVex.FenmeVio.UserModel.Data
         }
 
         /// <summary>
-        /// Reads sweep points and converts them from the unit in the file to baseUnit. This loop
-        /// catches only APException and ParseError, so any other exception leaves the method. Every
-        /// culture runs, and the last one that returns a result wins.
+        /// Reads sweep points and converts them from the unit in the file to baseUnit. Cultures are
+        /// tried in turn, and the first one that returns a result wins.
         /// </summary>
         public static IEnumerable<double> ImportSweepPoints(Unit baseUnit, Unit displayUnit, IReferencedValues unitRefs, string fileName, MeasurementProgressEventHandler progress)
         {
@@ -1177,6 +1182,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
                 {
                     sweepPoints = ImportSweepPointsCsv(GetRows(fileName, SheetType.None, culture), culture, baseUnit, displayUnit,
                     unitRefs, progress);
+                    break;
                 }
                 catch (APException ex)
                 {
@@ -1186,7 +1192,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
                     }
                     exceptions.Add(ex);
                 }
-                catch (ParseError ex)
+                catch (Exception ex)
                 {
                     exceptions.Add(ex);
                 }
