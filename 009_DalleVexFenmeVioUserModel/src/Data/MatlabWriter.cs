@@ -81,10 +81,10 @@ namespace DalleVex.FenmeVio.UserModel.Data
                         }
                     case ExportSheetType.Text:
                         {
-                            // The row count uses RowCount but the loop uses NonEmptyRowCount. The
+                            // The row count and the loop both use NonEmptyRowCount. The
                             // row count is clamped at zero so a sheet with fewer than two rows
                             // does not give a negative dimension.
-                            rowCount = Math.Max(0, sheet.RowCount - 2);
+                            rowCount = Math.Max(0, sheet.NonEmptyRowCount - 2);
                             colCount = sheet.ColumnCount;
                             for (var i = 0; i < colCount; i++)
                             {
