@@ -445,9 +445,8 @@ namespace DalleVex.FenmeVio.UserModel.Data
             get
             {
                 var val = new string[upperLimit.Length];
-                // The loop runs over text.Length, so it throws when there are fewer limit values
-                // than text entries.
-                for (var i = 0; i < text.Length; i++)
+                // The loop runs over the limit values, which follow the measurement's channel count.
+                for (var i = 0; i < upperLimit.Length; i++)
                 {
                     // Limits are stored in the display unit, so no conversion happens here.
                     val[i] = Core.UnitServices.GetString(unitReferences, upperLimit[i], displayUnit, displayUnit);
@@ -499,7 +498,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
             {
                 var val = new string[lowerLimit.Length];
                 // Same length rule as UpperLimitText.
-                for (var i = 0; i < text.Length; i++)
+                for (var i = 0; i < lowerLimit.Length; i++)
                 {
                     val[i] = Core.UnitServices.GetString(unitReferences, lowerLimit[i], displayUnit, displayUnit);
                 }
