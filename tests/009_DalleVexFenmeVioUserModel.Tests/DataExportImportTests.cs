@@ -3,12 +3,15 @@ using System.IO;
 using System.Linq;
 using DalleVex.API;
 using DalleVex.Core;
+using DalleVex.Core.Services;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
 using DalleVex.FenmeVio.UserModel.Data;
 using DalleVex.FenmeVio.UserModel.Results;
 using DalleVex.Om;
 using DalleVex.Om.Common;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 using Xunit;
 
 namespace DalleVex.FenmeVio.UserModel.Tests
@@ -44,6 +47,37 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 Assert.Equal(frequencies, channels[0].XValues.ToArray());
                 Assert.Equal(new[] { 0.5, 0.25, 0.125 }, channels[0].YValues.ToArray());
                 Assert.Equal(new[] { 1.5, 2.0, 2.5 }, channels[1].YValues.ToArray());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void XyDataAppendedToAWorkbookGoesBesideEachRowOnce()
+        {
+            // The results export appends the Y columns of a second run beside the first run's sheet.
+            var frequencies = new[] { 100.0, 1000.0, 10000.0 };
+            string file = Path.Combine(Path.GetTempPath(), "um-results-append-" + Guid.NewGuid() + ".xlsx");
+            try
+            {
+                foreach (var levels in new[] { new[] { 0.5, 0.25, 0.125 }, new[] { 1.5, 2.0, 2.5 } })
+                {
+                    var data = new OmDataChannelCollection(null, 1, new[] { new OmDataArray(frequencies, levels) }, Unit.Hertz, Unit.Volts, DataType.Measured, DateTime.Now);
+                    using (var spread = new FakeSpreadsheet())
+                    {
+                        spread.Sheets.Add(DataExportHelper.PopulateSheet("Level", string.Empty, data, Unit.Hertz, Unit.Volts, ReferencedValues.Empty, new[] { "Left" }));
+                        DataExportHelper.ExportSpreadsheet(spread, file, true, true, null, true);
+                    }
+                }
+
+                using (var document = SpreadsheetDocument.Open(file, false))
+                {
+                    var rows = document.WorkbookPart.WorksheetParts.Single().Worksheet.Descendants<Row>().ToList();
+                    Assert.Equal(rows.Select(r => r.RowIndex.Value).Distinct().Count(), rows.Count);
+                    Assert.Equal(new[] { "10000", "0.125", "2.5" }, rows.Last().Elements<Cell>().Select(c => c.CellValue.Text));
+                }
             }
             finally
             {

@@ -374,11 +374,10 @@ namespace DalleVex.FenmeVio.UserModel.Data
                     var dataType = CellValues.String;
                     if (cell.Value != null)
                     {
-                        value = cell.Value.ToInvariantString();
-                        // The culture-specific parse uses the current culture on an invariant
-                        // string. Whether a value is stored as a number therefore depends on the
-                        // machine culture.
-                        if (double.TryParse(value, out var _))
+                        value = cell.Value.ToInvariantString(out var cellIsNumeric);
+                        // The numeric check comes from the same parse that produced the invariant
+                        // string, so it does not depend on parsing that string again.
+                        if (cellIsNumeric)
                         {
                             dataType = CellValues.Number;
                         }
@@ -445,9 +444,9 @@ namespace DalleVex.FenmeVio.UserModel.Data
                     return;
                 }
 
-                // Ordering is by string, so "AA2" sorts before "B2". The appended columns start
+                // Ordering is by column number, so "AA2" sorts after "B2". The appended columns start
                 // after the cell that sorts last in the row below the name row.
-                var lastCell = nextRow.Elements<Cell>().OrderBy(c => c.CellReference.Value).Last().CellReference.Value;
+                var lastCell = nextRow.Elements<Cell>().OrderBy(c => GetColumnIndex(c.CellReference.Value)).Last().CellReference.Value;
                 var numRow = (int)origRow.RowIndex.Value;
                 for (var rowIdx = 0; rowIdx < sheetView.NonEmptyRowCount; rowIdx++)
                 {
@@ -512,7 +511,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
             var reader = OpenXmlReader.Create(worksheetPart);
             var writer = OpenXmlWriter.Create(newWorksheetPart);
 
-            var rowNum = 1;
+            var rowNum = 0;
             var rowDataType = CellValues.String;
 
             var newColumnCount = sheetView.NonEmptyColumnCount;
@@ -531,9 +530,9 @@ namespace DalleVex.FenmeVio.UserModel.Data
                         // append data
                         var baseCell = CellReference((uint)maxCellIndex, (uint)rowNum).Value;
                         // rowNum still holds the last existing row number, so this continues from
-                        // that row only if it was not already handled. View rows map to sheet rows
-                        // one-to-one, with sheet row n being view row n-1.
-                        for (; rowNum <= sheetView.NonEmptyRowCount; rowNum++)
+                        // the row after it. View rows map to sheet rows one-to-one, with sheet row n
+                        // being view row n-1.
+                        for (rowNum++; rowNum <= sheetView.NonEmptyRowCount; rowNum++)
                         {
                             var data = sheetView.GetArray(rowNum - 1, 0, 1, newColumnCount);
 
