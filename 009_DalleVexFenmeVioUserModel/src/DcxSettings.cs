@@ -328,8 +328,8 @@ namespace DalleVex.FenmeVio.UserModel
 			_ohms = new EnumSetting<DcxOhmRange>(statevars.DmmOhms, null);
 			AddSettingToReport(ReportLabel.DmmOhms, _ohms);
 			_volts = new EnumSetting<DcxVoltRange>(statevars.DmmVolts, null);
-			// The volt range uses the DmmOhms label here, the same label as the ohm range above.
-			AddSettingToReport(ReportLabel.DmmOhms, _volts);
+			// The volt range uses the DmmVolts label, separate from the ohm range above.
+			AddSettingToReport(ReportLabel.DmmVolts, _volts);
 			_dmmRate = new EnumSetting<DcxDmmRate>(statevars.Rate, null);
 			AddSettingToReport(ReportLabel.DmmRate, _dmmRate);
 		}

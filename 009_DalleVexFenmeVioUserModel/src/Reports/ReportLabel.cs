@@ -988,5 +988,6 @@ namespace DalleVex.FenmeVio.Reports
         PhysicalLayer_Label,
         TransmitterNegotiation_Label,
         RmsLevelAnalysis,
+        DmmVolts,
     }
 }
