@@ -118,7 +118,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
         {
             // Takes the wider of the table and the file panel, so neighbouring panels align to
             // both. For example, widths of 120 and 140 give 140. Returns -1 past the last column.
-            return col >= ColumnCount ? -1 : Math.Max(tableLayoutPanel1.GetColumnWidths()[col], fileRecordSettingsControl.GetColumnWidth(col));
+            return col >= ColumnCount ? -1 : Math.Max(col < tableLayoutPanel1.ColumnCount ? tableLayoutPanel1.GetColumnWidths()[col] : -1, fileRecordSettingsControl.GetColumnWidth(col));
         }
         /// <summary>
         /// Sets the column width by columns
@@ -127,7 +127,7 @@ namespace DalleVex.FenmeVio.AnalysisControls
         /// <param name="width"></param>
         public void SetColumnWidth(int col, int width)
         {
-            if (col < ColumnCount)
+            if (col < tableLayoutPanel1.ColumnCount)
             {
                 // Absolute is needed because AutoSize or Percent styles would ignore the width.
                 tableLayoutPanel1.LayoutSettings.ColumnStyles[col].SizeType = SizeType.Absolute;
