@@ -170,7 +170,11 @@ namespace DalleVex.FenmeVio.Dialogs
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            ResizeColumns();
+            // As in LoadGrid, the block lets the auto-size through the column width guard.
+            using (new Blocker(BLOCK_STRING))
+            {
+                ResizeColumns();
+            }
         }
 
         private void ResizeColumns()
@@ -543,8 +547,8 @@ namespace DalleVex.FenmeVio.Dialogs
         }
 
         /// <summary>
-        /// Column widths are pinned to their current value unless LoadGrid is running. This keeps
-        /// the user from dragging column borders.
+        /// Column widths are pinned to their current value unless LoadGrid or OnResize is sizing
+        /// them. This keeps the user from dragging column borders.
         /// </summary>
         private void listViewTraces_ColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e)
         {
