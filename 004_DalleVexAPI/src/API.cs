@@ -265,7 +265,7 @@ public sealed class UserEvaluationOfResultStepCollection : IEnumerable
 	public int Count => Instance.Count;
 	public UserEvaluationOfResultStep this[int index] => new UserEvaluationOfResultStep(Instance[index]);
 	public UserEvaluationOfResultStep Add() => new UserEvaluationOfResultStep(Instance.Add());
-	public IEnumerator GetEnumerator() => ((IEnumerable)Instance).GetEnumerator();
+	public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 }
 
 [GeneratedCode("API2CodeGen", "1.0.0.0")]
