@@ -387,13 +387,12 @@ namespace DalleVex.API
         }
         
         /// <summary>
-        /// Enumeration returns the underlying enumerator. Items seen in a foreach are the wrapped
-        /// interface objects, not SaveGeneratorWaveformStep wrappers, so they differ from what the
-        /// indexer returns.
+        /// Enumeration yields SaveGeneratorWaveformStep wrappers, the same as the indexer.
         /// </summary>
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
     
@@ -867,7 +866,8 @@ namespace DalleVex.API
         
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
     
@@ -1048,7 +1048,8 @@ namespace DalleVex.API
         
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
     
@@ -1201,7 +1202,8 @@ namespace DalleVex.API
         
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
     
@@ -1392,7 +1394,8 @@ namespace DalleVex.API
         
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
     
@@ -1496,7 +1499,8 @@ namespace DalleVex.API
         
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
     
