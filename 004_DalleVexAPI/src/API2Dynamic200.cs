@@ -327,7 +327,8 @@ namespace DalleVex.API
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)(Instance)).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
     
@@ -558,7 +559,8 @@ namespace DalleVex.API
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)(Instance)).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
     
@@ -764,7 +766,8 @@ namespace DalleVex.API
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)(Instance)).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
