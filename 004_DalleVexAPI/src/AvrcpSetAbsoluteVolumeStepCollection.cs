@@ -53,7 +53,8 @@ namespace DalleVex.API
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)this.Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
 
     }
