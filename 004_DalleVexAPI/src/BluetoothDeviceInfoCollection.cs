@@ -60,7 +60,8 @@ namespace DalleVex.API
 		#region IEnumerable Members
 		public IEnumerator GetEnumerator()
 		{
-			return ((IEnumerable)Instance).GetEnumerator();
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 		#endregion
 	}
