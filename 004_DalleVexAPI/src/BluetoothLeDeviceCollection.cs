@@ -36,7 +36,8 @@ namespace DalleVex.API
 		#region IEnumerable Members
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 		#endregion
 	}
