@@ -29,6 +29,6 @@ namespace DalleVex.API
             return new ConnectBluetoothDeviceStep(this.Instance.Add());
         }
 
-        public IEnumerator GetEnumerator() { return ((IEnumerable)this.Instance).GetEnumerator(); }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
