@@ -123,7 +123,8 @@ namespace DalleVex.API
    		}
 		public IEnumerator GetEnumerator()
 		{
-			return ((IEnumerable)Instance).GetEnumerator();
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 	[GeneratedCode("API2CodeGen", "1.0.0.0")]
@@ -193,7 +194,8 @@ namespace DalleVex.API
    		}
 		public IEnumerator GetEnumerator()
 		{
-			return ((IEnumerable)Instance).GetEnumerator();
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 	[GeneratedCode("API2CodeGen", "1.0.0.0")]
