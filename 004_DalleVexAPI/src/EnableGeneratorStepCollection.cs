@@ -15,6 +15,6 @@ namespace DalleVex.API
 
         public EnableGeneratorStep this[int index] { get { return new EnableGeneratorStep(Instance[index]); } }
 
-        public IEnumerator GetEnumerator() { return ((System.Collections.IEnumerable)Instance).GetEnumerator(); }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
