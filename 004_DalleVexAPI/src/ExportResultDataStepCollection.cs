@@ -44,7 +44,8 @@ namespace DalleVex.API
         /// </Summary>
         public IEnumerator GetEnumerator( )
         {
-            return Instance.GetEnumerator( );
+            for( int i = 0; i < Count; i++ )
+                yield return this[ i ];
         }
     }
 }
