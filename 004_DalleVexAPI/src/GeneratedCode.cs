@@ -270,7 +270,7 @@ namespace DalleVex.API
 		public int Count { get { return Instance.Count; } }
 		public HfpAudioGatewayATCommandStep this[int index] { get { return new HfpAudioGatewayATCommandStep(Instance[index]); } }
 		public HfpAudioGatewayATCommandStep Add() { return new HfpAudioGatewayATCommandStep(Instance.Add()); }
-		public IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+		public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 	}
 
 
@@ -305,7 +305,7 @@ namespace DalleVex.API
 		public int Count { get { return Instance.Count; } }
 		public HfpAudioGatewayStep this[int index] { get { return new HfpAudioGatewayStep(Instance[index]); } }
 		public HfpAudioGatewayStep Add() { return new HfpAudioGatewayStep(Instance.Add()); }
-		public IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+		public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 	}
 
 
@@ -340,7 +340,7 @@ namespace DalleVex.API
 		public int Count { get { return Instance.Count; } }
 		public HfpHandsFreeCommandStep this[int index] { get { return new HfpHandsFreeCommandStep(Instance[index]); } }
 		public HfpHandsFreeCommandStep Add() { return new HfpHandsFreeCommandStep(Instance.Add()); }
-		public IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+		public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 	}
 
 
@@ -377,7 +377,7 @@ namespace DalleVex.API
 		public int Count { get { return Instance.Count; } }
 		public HfpHandsFreeStep this[int index] { get { return new HfpHandsFreeStep(Instance[index]); } }
 		public HfpHandsFreeStep Add() { return new HfpHandsFreeStep(Instance.Add()); }
-		public IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+		public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 	}
 
 }
