@@ -1142,7 +1142,8 @@ namespace DalleVex.API
         }
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
     [System.CodeDom.Compiler.GeneratedCode("API2CodeGen", "1.0.0.0")]
