@@ -101,6 +101,6 @@ namespace DalleVex.API
 		{ Instance.Sort(sortType); }
 		
 		public System.Collections.IEnumerator GetEnumerator()
-		{ return ((System.Collections.IEnumerable)Instance).GetEnumerator(); }
+		{ for (int i = 0; i < Count; i++) yield return this[i]; }
 	}
 }
