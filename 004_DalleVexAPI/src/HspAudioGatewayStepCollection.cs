@@ -39,7 +39,8 @@ namespace DalleVex.API
         /// </summary>
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
