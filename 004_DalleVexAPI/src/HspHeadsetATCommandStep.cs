@@ -129,7 +129,8 @@ namespace DalleVex.API
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         } 
     }
     [System.CodeDom.Compiler.GeneratedCodeAttribute("API2CodeGen", "1.0.0.0")]
@@ -237,7 +238,8 @@ namespace DalleVex.API
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         } 
     }
 }
