@@ -28,7 +28,8 @@ namespace DalleVex.API {
         }
         
         public System.Collections.IEnumerator GetEnumerator() {
-            return ((System.Collections.IEnumerable)(this.Instance)).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
