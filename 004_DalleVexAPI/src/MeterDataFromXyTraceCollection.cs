@@ -44,7 +44,8 @@ namespace DalleVex.API
 		///</summary>
 		public IEnumerator GetEnumerator()
 		{
-			return ((IEnumerable)Instance).GetEnumerator();
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
