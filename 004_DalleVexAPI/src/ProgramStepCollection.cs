@@ -16,6 +16,6 @@ namespace DalleVex.API
         public int Count { get { return Instance.Count; } }
         public ProgramStep this[int index] { get { return new ProgramStep(Instance[index]); } }
         public ProgramStep Add() { return new ProgramStep(Instance.Add()); }
-        public IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
