@@ -17,6 +17,6 @@ namespace DalleVex.API
         public ProjectItem this[int index] { get { return new ProjectItem(Instance[index]); } }
         public ProjectItem this[string index] { get { return new ProjectItem(Instance[index]); } }
         public void DeleteAllUnusedItems() { Instance.DeleteAllUnusedItems(); }
-        public IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
