@@ -48,6 +48,6 @@ namespace DalleVex.API
 		}
 		
 		public IEnumerator GetEnumerator()
-			{return ((IEnumerable)Instance).GetEnumerator();}
+			{for (int i = 0; i < Count; i++) yield return this[i];}
 	}
 }
