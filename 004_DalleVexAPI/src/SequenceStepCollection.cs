@@ -732,7 +732,8 @@ namespace DalleVex.API
         /// <returns/>
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 
@@ -896,7 +897,8 @@ namespace DalleVex.API
         /// <returns/>
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
