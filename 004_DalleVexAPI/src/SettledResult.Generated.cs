@@ -60,7 +60,8 @@ namespace DalleVex.API
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
