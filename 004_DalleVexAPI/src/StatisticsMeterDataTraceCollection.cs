@@ -68,7 +68,8 @@ namespace DalleVex.API
       /// </summary>
       public System.Collections.IEnumerator GetEnumerator()
       {
-         return ((System.Collections.IEnumerable)this.Instance).GetEnumerator();
+         for (int i = 0; i < Count; i++)
+             yield return this[i];
       }
    }
 }
