@@ -68,7 +68,8 @@ namespace DalleVex.API
 
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
