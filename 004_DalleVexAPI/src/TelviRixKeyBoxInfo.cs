@@ -17,7 +17,8 @@ namespace DalleVex.API
     public System.DateTime SystemClock { get { return Instance.SystemClock; } }
     public System.Collections.IEnumerator GetEnumerator()
     {
-      return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+      for (int i = 0; i < Count; i++)
+          yield return this[i];
     }
   }
 }
