@@ -729,7 +729,8 @@ namespace DalleVex.API
 
     public System.Collections.IEnumerator GetEnumerator()
     {
-      return Instance.GetEnumerator();
+      for (int i = 0; i < Count; i++)
+          yield return this[i];
     }
   }
 
@@ -1551,7 +1552,8 @@ namespace DalleVex.API
 
     public System.Collections.IEnumerator GetEnumerator()
     {
-      return Instance.GetEnumerator();
+      for (int i = 0; i < Count; i++)
+          yield return this[i];
     }
     #endregion
   }
