@@ -130,7 +130,8 @@ public sealed class XYLevelAndDistortionDataTraceCollection : System.Collections
 
     public System.Collections.IEnumerator GetEnumerator()
     {
-        return ((System.Collections.IEnumerable)this.Instance).GetEnumerator();
+        for (int i = 0; i < Count; i++)
+            yield return this[i];
     }
 }   // XYLevelAndDistortionDataTraceCollection
 }
