@@ -25,8 +25,7 @@ namespace DalleVex.API3
             }
         }
         /// <summary>
-        /// The indexer wraps each item in a MeasurementStep, but enumeration below returns the
-        /// underlying items unwrapped, so the two ways of access yield different types.
+        /// The indexer wraps each item in a MeasurementStep, as the enumeration below does.
         /// </summary>
         public MeasurementStep this[int index]
         {
@@ -37,12 +36,12 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// Returns the underlying collection's enumerator unchanged, so it yields IMeasurementStep
-        /// objects and not MeasurementStep wrappers.
+        /// Yields MeasurementStep wrappers, the same as the indexer.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
