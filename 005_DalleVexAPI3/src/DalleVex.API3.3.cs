@@ -193,8 +193,7 @@ namespace DalleVex.API3
     }
 
     /// <summary>
-    /// Indexed access wraps each item, but enumeration is handed to the underlying collection, so a
-    /// foreach yields raw underlying step objects rather than RefreshDefinedResultsStep wrappers.
+    /// Indexed access and enumeration both yield RefreshDefinedResultsStep wrappers.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [ComVisible(true)]
@@ -218,7 +217,7 @@ namespace DalleVex.API3
         public RefreshDefinedResultsStep this[int index] { get { return new RefreshDefinedResultsStep(this.Instance[index]); } }
 
         // Methods
-        public System.Collections.IEnumerator GetEnumerator() { return ((System.Collections.IEnumerable)this.Instance).GetEnumerator(); }
+        public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 
     /// <summary>
