@@ -285,7 +285,7 @@ namespace DalleVex.FenmeVio.Dialogs
 
 		void toolStripButtonMoveDown_Click(object sender, EventArgs e)
 		{
-			if (apSpread1_Sheet1.ActiveRowIndex >= apSpread1_Sheet1.RowCount)
+			if (apSpread1_Sheet1.ActiveRowIndex >= apSpread1_Sheet1.RowCount - 1)
 				return;
 
 			apSpread1.EditMode = false;
