@@ -85,16 +85,10 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 
         private void toolStripButtonAdd_Click(object sender, EventArgs e)
         {
-            int row = -1;
-            var ranges = apSpread1_Sheet1.GetSelections();
-            if (ranges != null && ranges.Length > 0)
-            {
-                row = ranges[0].Row;
-            }
-
-            // New codes are always appended at the end with value 0 and 64 repetitions.
+            // New codes are always appended at the end with value 0 and 64 repetitions, and the
+            // new row is selected.
             _codes.Add(new PdmControlCode { Value = 0, Count = 64 });
-            int rowToSelect = row == -1 ? apSpread1_Sheet1.RowCount - 1 : row + 1;
+            int rowToSelect = _codes.Count - 1;
             LoadGrid();
 
             apSpread1.Focus();
