@@ -26,7 +26,8 @@ namespace DalleVex.API3 {
 			return new A2dpSourceStep(Instance.Add());
 		}
 		public System.Collections.IEnumerator GetEnumerator() {
-			return ((System.Collections.IEnumerable)(Instance)).GetEnumerator();
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
