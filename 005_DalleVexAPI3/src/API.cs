@@ -38,10 +38,9 @@ namespace DalleVex.API3
 		}
 		public IEnumerator GetEnumerator()
 		{
-			// The enumerator comes straight from the underlying collection, so a foreach yields
-			// the underlying step objects, not CalibrateFromTedsStep wrappers. Only the indexer
-			// and Add wrap their results.
-			return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+			// Enumeration yields CalibrateFromTedsStep wrappers, as the indexer does.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 
@@ -112,9 +111,9 @@ namespace DalleVex.API3
 		}
 		public IEnumerator GetEnumerator()
 		{
-			// Items yielded here are the underlying step objects, not ClearBluetoothDeviceListStep
-			// wrappers, unlike the indexer and Add.
-			return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+			// Enumeration yields ClearBluetoothDeviceListStep wrappers, as the indexer does.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 
@@ -168,9 +167,9 @@ namespace DalleVex.API3
 		}
 		public IEnumerator GetEnumerator()
 		{
-			// Items yielded here are the underlying step objects, not ClearVariableValueStep
-			// wrappers, unlike the indexer and Add.
-			return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+			// Enumeration yields ClearVariableValueStep wrappers, as the indexer does.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 
@@ -567,8 +566,8 @@ namespace DalleVex.API3
 		internal DalleVex.API.ICompareEncodedBitstreamErrorCollection Instance { get; }
 		internal CompareEncodedBitstreamErrorCollection(DalleVex.API.ICompareEncodedBitstreamErrorCollection instance) { Instance = instance; }
 		/// <summary>
-		/// Each read wraps the error at that index in a new object. Only the indexer wraps. The
-		/// enumerator does not.
+		/// Each read wraps the error at that index in a new object, as the enumerator does for each
+		/// error.
 		/// </summary>
 		public CompareEncodedBitstreamError this[Int32 index]
 		{
@@ -577,9 +576,9 @@ namespace DalleVex.API3
 		public Int32 Count { get { return Instance.Count; } }
 		public IEnumerator GetEnumerator()
 		{
-			// Items yielded here are the underlying error objects, not
-			// CompareEncodedBitstreamError wrappers, unlike the indexer.
-			return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+			// Enumeration yields CompareEncodedBitstreamError wrappers, as the indexer does.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
