@@ -925,12 +925,13 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// Enumeration is handed to the underlying collection, so the items it yields are whatever
-        /// that collection holds, not objects created by this class.
+        /// Enumeration goes through the indexer, so the items it yields are the wrappers the
+        /// indexer creates.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
 
 
@@ -1034,7 +1035,8 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
 
 
@@ -1154,7 +1156,8 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
 
 
@@ -1238,8 +1241,7 @@ namespace DalleVex.API3
 
 
     /// <summary>
-    /// A live collection of headset command steps. Enumeration is handed to the underlying
-    /// collection.
+    /// A live collection of headset command steps. Enumeration goes through the indexer.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [ComVisible(true)]
@@ -1262,7 +1264,8 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
 
 
