@@ -309,10 +309,9 @@ namespace DalleVex.API3
 		/// <returns>An Enumerator that iterates through all the measurements</returns>
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			// Unlike the indexers, enumeration hands out the wrapped collection's own items and
-			// does not wrap them in SequenceMeasurement. Code that mixes foreach with indexer
-			// results gets objects of different types.
-			return (Instance as System.Collections.IEnumerable).GetEnumerator();
+			// Enumeration yields SequenceMeasurement wrappers, as the indexers do.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 
