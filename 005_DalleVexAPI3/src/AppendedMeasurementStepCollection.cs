@@ -35,12 +35,12 @@ public sealed class AppendedMeasurementStepCollection : IEnumerable
 	}
 
 	/// <summary>
-	/// Enumerates the wrapped collection directly, so items come back as the underlying API
-	/// objects, not as AppendedMeasurementStep wrappers.
+	/// Enumerates through the indexer, so items come back as AppendedMeasurementStep wrappers.
 	/// </summary>
 	public IEnumerator GetEnumerator()
 	{
-		return ((IEnumerable)Instance).GetEnumerator();
+		for (int i = 0; i < Count; i++)
+			yield return this[i];
 	}
 }
 }
