@@ -26,7 +26,8 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
