@@ -19,8 +19,7 @@ public sealed class BluetoothAtCommandInfoLog : System.Collections.IEnumerable
 	/// </summary>
 	internal BluetoothAtCommandInfoLog(IBluetoothAtCommandInfoLog instance)
 	{
-		// Enumeration returns the core enumerator, so it yields core entries rather than
-		// BluetoothAtCommandInfo wrappers.
+		// Enumeration goes through the indexer, so it yields BluetoothAtCommandInfo wrappers.
 		Instance = instance;
 	}
 
@@ -40,6 +39,5 @@ public sealed class BluetoothAtCommandInfoLog : System.Collections.IEnumerable
 		=> Instance.Save(fileName, appendIfExists);
 
 	/// <inheritdoc cref="IBluetoothAtCommandInfoLog.GetEnumerator"/>
-	public System.Collections.IEnumerator GetEnumerator()
-		=> Instance.GetEnumerator();
+	public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 }
