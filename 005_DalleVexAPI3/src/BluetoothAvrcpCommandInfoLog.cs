@@ -16,8 +16,7 @@ public sealed class BluetoothAvrcpCommandInfoLog : System.Collections.IEnumerabl
 
 	internal BluetoothAvrcpCommandInfoLog(IBluetoothAvrcpCommandInfoLog instance)
 	{
-		// Enumeration returns the core enumerator, so items are core entries, not
-		// BluetoothAvrcpCommandInfo wrappers.
+		// Enumeration goes through the indexer, so items are BluetoothAvrcpCommandInfo wrappers.
 		Instance = instance;
 	}
 
@@ -45,6 +44,5 @@ public sealed class BluetoothAvrcpCommandInfoLog : System.Collections.IEnumerabl
 		=> Instance.Save(fileName, appendIfExists);
 
 	/// <inheritdoc cref="IBluetoothAvrcpCommandInfoLog.GetEnumerator"/>
-	public System.Collections.IEnumerator GetEnumerator()
-		=> Instance.GetEnumerator();
+	public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 }
