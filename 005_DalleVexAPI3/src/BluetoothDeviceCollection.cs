@@ -16,8 +16,7 @@ public sealed class BluetoothDeviceCollection : System.Collections.IEnumerable
 
 	internal BluetoothDeviceCollection(IBluetoothDeviceCollection instance)
 	{
-		// Enumeration returns the core enumerator, so items are core devices, not BluetoothDevice
-		// wrappers.
+		// Enumeration goes through the indexer, so items are BluetoothDevice wrappers.
 		Instance = instance;
 	}
 
@@ -29,6 +28,5 @@ public sealed class BluetoothDeviceCollection : System.Collections.IEnumerable
 		=> new BluetoothDevice(Instance[index]);
 
 	/// <inheritdoc cref="IBluetoothDeviceCollection.GetEnumerator"/>
-	public System.Collections.IEnumerator GetEnumerator()
-		=> Instance.GetEnumerator();
+	public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 }
