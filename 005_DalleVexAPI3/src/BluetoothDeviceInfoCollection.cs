@@ -16,8 +16,7 @@ public sealed class BluetoothDeviceInfoCollection : System.Collections.IEnumerab
 
 	internal BluetoothDeviceInfoCollection(IBluetoothDeviceInfoCollection instance)
 	{
-		// Enumeration returns the core enumerator, so items are core entries, not
-		// BluetoothDeviceInfo wrappers.
+		// Enumeration goes through the indexer, so items are BluetoothDeviceInfo wrappers.
 		Instance = instance;
 	}
 
@@ -41,6 +40,5 @@ public sealed class BluetoothDeviceInfoCollection : System.Collections.IEnumerab
 		=> Instance.Remove(address);
 
 	/// <inheritdoc cref="IBluetoothDeviceInfoCollection.GetEnumerator"/>
-	public System.Collections.IEnumerator GetEnumerator()
-		=> Instance.GetEnumerator();
+	public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 }
