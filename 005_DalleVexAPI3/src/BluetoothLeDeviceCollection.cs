@@ -16,8 +16,7 @@ public sealed class BluetoothLeDeviceCollection : System.Collections.IEnumerable
 
 	internal BluetoothLeDeviceCollection(IBluetoothLeDeviceCollection instance)
 	{
-		// Enumeration returns the core enumerator, so items are core devices, not
-		// BluetoothLeDevice wrappers.
+		// Enumeration goes through the indexer, so items are BluetoothLeDevice wrappers.
 		Instance = instance;
 	}
 
@@ -29,6 +28,5 @@ public sealed class BluetoothLeDeviceCollection : System.Collections.IEnumerable
 		=> new BluetoothLeDevice(Instance[index]);
 
 	/// <inheritdoc cref="IBluetoothLeDeviceCollection.GetEnumerator"/>
-	public System.Collections.IEnumerator GetEnumerator()
-		=> Instance.GetEnumerator();
+	public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 }
