@@ -51,7 +51,8 @@ namespace DalleVex.API3
 		/// <returns>A <see cref="IEnumerator"/> that can be used to iterate through the collection.</returns>
 		public IEnumerator GetEnumerator()
 		{
-			return ((IEnumerable)Instance).GetEnumerator();
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
