@@ -19,9 +19,8 @@ namespace DalleVex.API3
         public ConnectBluetoothDeviceStep this[int index] => new ConnectBluetoothDeviceStep(this.Instance[index]);
         public ConnectBluetoothDeviceStep Add() { return new ConnectBluetoothDeviceStep(this.Instance.Add()); }
         /// <summary>
-        /// Enumeration yields the inner collection's items as they are, not the wrappers returned
-        /// by the indexer.
+        /// Enumeration yields the wrappers returned by the indexer.
         /// </summary>
-        public IEnumerator GetEnumerator() => ((IEnumerable)this.Instance).GetEnumerator();
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
