@@ -39,7 +39,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets an enumerator for this collection.
         /// </summary>
-        public IEnumerator GetEnumerator() => Instance.GetEnumerator();
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 
     }
 }
