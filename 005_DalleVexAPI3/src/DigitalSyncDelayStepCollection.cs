@@ -39,12 +39,12 @@ namespace DalleVex.API3
             return new DigitalSyncDelayStep(Instance.Add());
         }
         /// <summary>
-        /// The enumerator comes from the underlying collection, so it yields the unwrapped step
-        /// objects, not DigitalSyncDelayStep wrappers.
+        /// The enumerator goes through the indexer, so it yields DigitalSyncDelayStep wrappers.
         /// </summary>
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
