@@ -39,11 +39,12 @@ namespace DalleVex.API3
             return new DisconnectBluetoothDeviceStep(Instance.Add());
         }
         /// <summary>
-        /// The enumerator yields the underlying objects, not the wrappers returned by the indexer.
+        /// The enumerator yields the wrappers returned by the indexer.
         /// </summary>
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
