@@ -298,11 +298,9 @@ namespace DalleVex.API3
         public EnableGeneratorStep this[System.Int32 index] => new EnableGeneratorStep(Instance[index]);
 
         /// <summary>
-        /// The enumerator comes from the wrapped collection, so foreach yields its items as they
-        /// are, not as EnableGeneratorStep wrappers. Use the indexer with Count to get wrapped
-        /// items.
+        /// The enumerator goes through the indexer, so foreach yields EnableGeneratorStep wrappers.
         /// </summary>
-        public System.Collections.IEnumerator GetEnumerator() => Instance.GetEnumerator();
+        public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     
     }
     /// <summary>
@@ -374,10 +372,9 @@ namespace DalleVex.API3
         public EnableVBiasStep Add() => new EnableVBiasStep(Instance.Add());
     
         /// <summary>
-        /// As with the generator steps, enumeration yields the wrapped collection's own items, not
-        /// EnableVBiasStep wrappers.
+        /// As with the generator steps, enumeration yields EnableVBiasStep wrappers.
         /// </summary>
-        public System.Collections.IEnumerator GetEnumerator() => Instance.GetEnumerator();
+        public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
     /// <summary>
     /// This follows the same dual-interface ordering rule as the other COM-visible classes here.
@@ -455,9 +452,8 @@ namespace DalleVex.API3
         public EnableWidebandSpeechStep Add() => new EnableWidebandSpeechStep(Instance.Add());
     
         /// <summary>
-        /// Enumeration yields the wrapped collection's items directly, not EnableWidebandSpeechStep
-        /// wrappers.
+        /// Enumeration yields EnableWidebandSpeechStep wrappers, as the indexer does.
         /// </summary>
-        public System.Collections.IEnumerator GetEnumerator() => Instance.GetEnumerator();
+        public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
