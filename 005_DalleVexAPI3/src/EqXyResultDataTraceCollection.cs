@@ -76,6 +76,6 @@ namespace DalleVex.API3
 		/// <returns>
 		/// An enumerator object.
 		/// </returns>
-		public System.Collections.IEnumerator GetEnumerator() { return ((System.Collections.IEnumerable)Instance).GetEnumerator(); }
+		public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 	}
 }
