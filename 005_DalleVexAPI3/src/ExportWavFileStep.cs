@@ -92,9 +92,9 @@ namespace DalleVex.API3 {
     public ExportWavFileStep this[int index] { get { return new ExportWavFileStep(Instance[index]);} }
     public ExportWavFileStep Add() { return new ExportWavFileStep(Instance.Add()); }
     /// <summary>
-    /// foreach yields the underlying API objects, not ExportWavFileStep wrappers.
+    /// foreach yields ExportWavFileStep wrappers, as the indexer does.
     /// </summary>
-    public System.Collections.IEnumerator GetEnumerator() { return Instance.GetEnumerator(); }
+    public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
   }
 
 }
