@@ -241,10 +241,9 @@ namespace DalleVex.API3 {
     public SequenceResultCollection GetResults(string signalPathName, string measurementName) { return new SequenceResultCollection( Instance.GetResults(signalPathName, measurementName)); }
 
     /// <summary>
-    /// Returns the underlying enumerator, so foreach yields the wrapped API objects rather than the
-    /// wrapper types returned by the indexer.
+    /// Enumerates through the indexer, so foreach yields the wrapper types returned by the indexer.
     /// </summary>
-    public System.Collections.IEnumerator GetEnumerator() { return Instance.GetEnumerator(); }
+    public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
   }
 
 }
