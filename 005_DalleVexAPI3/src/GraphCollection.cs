@@ -37,8 +37,8 @@ namespace DalleVex.API3 {
 		public void Delete([In] ref string[] resultNames) => Instance.Delete(resultNames);
 		public void Sort(ResultSortType sortType) => Instance.Sort((DalleVex.API.ResultSortType)sortType);
 		/// <summary>
-		/// Enumeration yields the underlying items, not Graph wrappers, unlike the indexers.
+		/// Enumeration yields Graph wrappers, as the indexers do.
 		/// </summary>
-		public IEnumerator GetEnumerator() => ((IEnumerable)Instance).GetEnumerator();
+		public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 	}
 }
