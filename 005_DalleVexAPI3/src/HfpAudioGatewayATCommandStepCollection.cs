@@ -35,8 +35,9 @@ namespace DalleVex.API3
 		}
 		public IEnumerator GetEnumerator()
 		{
-			// Enumeration yields the inner API objects, not HfpAudioGatewayATCommandStep wrappers.
-			return ((IEnumerable)Instance).GetEnumerator();
+			// Enumeration yields HfpAudioGatewayATCommandStep wrappers, as the indexer does.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
