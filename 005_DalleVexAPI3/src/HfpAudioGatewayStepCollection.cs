@@ -35,9 +35,9 @@ namespace DalleVex.API3
 		}
 		public IEnumerator GetEnumerator()
 		{
-			// Enumeration hands back the inner API objects rather than HfpAudioGatewayStep
-			// wrappers.
-			return ((IEnumerable)Instance).GetEnumerator();
+			// Enumeration yields HfpAudioGatewayStep wrappers, as the indexer does.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
