@@ -35,8 +35,9 @@ namespace DalleVex.API3
 		}
 		public IEnumerator GetEnumerator()
 		{
-			// The enumerator yields API objects, not HfpHandsFreeCommandStep wrappers.
-			return ((IEnumerable)Instance).GetEnumerator();
+			// Enumeration yields HfpHandsFreeCommandStep wrappers, as the indexer does.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
