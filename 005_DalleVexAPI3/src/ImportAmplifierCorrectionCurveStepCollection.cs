@@ -65,12 +65,12 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// Enumeration yields the wrapped collection's own items, not the wrapper type the indexer
-        /// returns.
+        /// Enumeration yields the wrapper type the indexer returns.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
