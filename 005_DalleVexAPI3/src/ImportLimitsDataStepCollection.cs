@@ -55,12 +55,12 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// Enumeration returns the wrapped collection's own items, not ImportLimitsDataStep
-        /// wrappers.
+        /// Enumeration returns ImportLimitsDataStep wrappers, as the indexer does.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
