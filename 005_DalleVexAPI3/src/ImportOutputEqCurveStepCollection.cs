@@ -61,12 +61,12 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// Enumeration yields the wrapped collection's own items, not ImportOutputEqCurveStep
-        /// wrappers.
+        /// Enumeration yields ImportOutputEqCurveStep wrappers, as the indexer does.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
