@@ -62,12 +62,12 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// Enumeration yields the wrapped collection's own items, not ImportResultDataStep
-        /// wrappers.
+        /// Enumeration yields ImportResultDataStep wrappers, as the indexer does.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
