@@ -6,8 +6,7 @@ using DalleVex.API;
 namespace DalleVex.API3
 {
 	/// <summary>
-	/// Indexer and Add wrap results in new InputStep objects, but enumeration yields the inner
-	/// collection's own items, not InputStep wrappers.
+	/// Indexer, Add and enumeration wrap results in new InputStep objects.
 	/// </summary>
 	[ComVisible(true), ClassInterface(ClassInterfaceType.AutoDual)]
 	public sealed class InputStepCollection
@@ -32,10 +31,10 @@ namespace DalleVex.API3
 		#endregion
 		#region Interface Implementations
 		/// <summary>
-		/// Items come straight from the wrapped collection unwrapped, so a COM client sees
-		/// different types from this and from the indexer.
+		/// Items come through the indexer, so a COM client sees the same types from this and from
+		/// the indexer.
 		/// </summary>
-		public IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+		public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 		#endregion
 	}
 }
