@@ -5,8 +5,8 @@ using System.Runtime.InteropServices;
 namespace DalleVex.API3
 {
 	/// <summary>
-	/// The indexer wraps each module in a new InstrumentModule, while enumeration returns the inner
-	/// collection's raw items.
+	/// The indexer wraps each module in a new InstrumentModule, and enumeration goes through the
+	/// indexer.
 	/// </summary>
 	[ComVisible(true), ClassInterface(ClassInterfaceType.AutoDual)]
 	public sealed class InstrumentModuleCollection
@@ -23,10 +23,9 @@ namespace DalleVex.API3
 		public InstrumentModule this[int index] { get { return new InstrumentModule(Instance[index]); } }
 		#region IEnumerable implementation
 		/// <summary>
-		/// Enumerates the wrapped collection directly, so its items are not InstrumentModule
-		/// wrappers.
+		/// Enumerates through the indexer, so its items are InstrumentModule wrappers.
 		/// </summary>
-		public IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+		public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 		#endregion
 	}
 }
