@@ -81,12 +81,13 @@ namespace DalleVex.API3
             return new MakeResultVisibleStep(Instance.Add());
         }
         /// <summary>
-        /// Enumerates the underlying collection directly, so items come back as the underlying step
-        /// objects, not MakeResultVisibleStep wrappers, unlike the indexer and Add.
+        /// Enumerates through the indexer, so items come back as MakeResultVisibleStep wrappers,
+        /// like the indexer and Add.
         /// </summary>
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 
