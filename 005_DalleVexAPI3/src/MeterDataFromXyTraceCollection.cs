@@ -5,8 +5,7 @@ using System.Runtime.InteropServices;
 namespace DalleVex.API3
 {
     /// <summary>
-    /// Collection wrapper. Items come back wrapped, but enumeration hands out the inner objects
-    /// unwrapped.
+    /// Collection wrapper. Items come back wrapped, from the indexer and from enumeration alike.
     /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.AutoDual)]
@@ -35,10 +34,9 @@ namespace DalleVex.API3
         public void Remove(int index) { ((IDerivedDataTraceCollection)Instance).Remove(index); }
 
         /// <summary>
-        /// Enumerating yields the inner API objects, not MeterDataFromXyTrace wrappers, so members
-        /// seen through enumeration can differ from members seen through the indexer.
+        /// Enumerating goes through the indexer, so it yields MeterDataFromXyTrace wrappers.
         /// </summary>
-        public System.Collections.IEnumerator GetEnumerator() { return ((IEnumerable)Instance).GetEnumerator(); }
+        public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 
 }
