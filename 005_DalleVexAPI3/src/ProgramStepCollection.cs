@@ -11,9 +11,8 @@ namespace DalleVex.API3
     public sealed class ProgramStepCollection : IEnumerable
     {
         /// <summary>
-        /// Indexing and Add build a new ProgramStep wrapper on each call. The enumerator, however,
-        /// comes straight from the wrapped collection, so it yields the underlying items, not
-        /// ProgramStep wrappers.
+        /// Indexing and Add build a new ProgramStep wrapper on each call, and the enumerator goes
+        /// through the indexer, so it yields ProgramStep wrappers too.
         /// </summary>
         internal IProgramStepCollection Instance { get; }
 
@@ -47,9 +46,9 @@ namespace DalleVex.API3
         //Required for IEnumerable
         public IEnumerator GetEnumerator()
         {
-            // The cast throws InvalidCastException if the wrapped collection does not implement
-            // IEnumerable.
-            return ((IEnumerable)this.Instance).GetEnumerator();
+            // Enumeration yields ProgramStep wrappers, as the indexer does.
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
         #endregion
     }
