@@ -31,12 +31,13 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// Enumerates the underlying collection directly, so callers get the raw interface items,
-        /// not ProjectItem wrappers as the indexers return.
+        /// Enumerates through the int indexer, so callers get ProjectItem wrappers as the indexers
+        /// return.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
