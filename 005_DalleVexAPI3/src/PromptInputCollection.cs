@@ -53,11 +53,12 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// Yields raw interface items, not PromptInput wrappers as the indexer returns.
+        /// Yields PromptInput wrappers, as the indexer returns.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
