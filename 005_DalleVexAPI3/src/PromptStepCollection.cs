@@ -5,7 +5,7 @@ using DalleVex.API;
 namespace DalleVex.API3
 {
     /// <summary>
-    /// Steps are wrapped on each access; enumeration yields raw interface items instead.
+    /// Steps are wrapped on each access, enumeration included.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [ComVisible(true)]
@@ -32,7 +32,8 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)Instance).GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
