@@ -38,8 +38,9 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            // Enumeration yields the underlying items, not SelectInputEqCurveStep wrappers.
-            return ((IEnumerable)Instance).GetEnumerator();
+            // Enumeration yields SelectInputEqCurveStep wrappers, as the indexer does.
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
