@@ -36,8 +36,9 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            // Yields the underlying items, not SendHdmiCecMessageStep wrappers.
-            return ((IEnumerable)Instance).GetEnumerator();
+            // Enumeration yields SendHdmiCecMessageStep wrappers, as the indexer does.
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
