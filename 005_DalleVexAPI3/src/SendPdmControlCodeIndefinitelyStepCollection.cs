@@ -38,8 +38,9 @@ namespace DalleVex.API3
 
         public IEnumerator GetEnumerator()
         {
-            // Enumerates the underlying items directly, without wrapping them.
-            return ((IEnumerable)Instance).GetEnumerator();
+            // Enumeration yields SendPdmControlCodeIndefinitelyStep wrappers, as the indexer does.
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
