@@ -89,10 +89,9 @@ namespace DalleVex.API3
 
         #region IEnumerable
         /// <summary>
-        /// The enumerator comes from the wrapped collection, so it yields the underlying items, not
-        /// SendPdmControlCodesStep wrappers.
+        /// The enumerator goes through the indexer, so it yields SendPdmControlCodesStep wrappers.
         /// </summary>
-        public IEnumerator GetEnumerator() => Instance.GetEnumerator();
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
         #endregion
     }
 }
