@@ -67,10 +67,9 @@ namespace DalleVex.API3
 
         #region IEnumerable
         /// <summary>
-        /// Enumeration hands back the wrapped interface objects rather than
-        /// SensitivityMeterDataTrace wrappers, unlike the indexer.
+        /// Enumeration hands back SensitivityMeterDataTrace wrappers, as the indexer does.
         /// </summary>
-        public IEnumerator GetEnumerator() => Instance.GetEnumerator();
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
         #endregion
     }
 }
