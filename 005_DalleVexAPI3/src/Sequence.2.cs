@@ -31,10 +31,10 @@ namespace DalleVex.API3
         public SequenceResultCollection GetResults(String  signalPathName, Int32 measurementIndex) => new SequenceResultCollection ( Instance.GetResults( signalPathName , measurementIndex ));
         public SequenceResultCollection GetResults(String  signalPathName, String measurementName ) => new SequenceResultCollection ( Instance.GetResults( signalPathName , measurementName ));
         /// <summary>
-        /// The enumerator comes straight from the underlying collection, so a foreach yields the
-        /// raw interface objects, not SequenceResult wrappers as the indexer returns.
+        /// The enumerator goes through the indexer, so a foreach yields SequenceResult wrappers as
+        /// the indexer returns.
         /// </summary>
-        public System.Collections.IEnumerator GetEnumerator() => ((System.Collections.IEnumerable) Instance).GetEnumerator();
+        public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 
 
@@ -112,10 +112,10 @@ namespace DalleVex.API3
         public SequenceStatistic this[SequenceStatisticType index] => new SequenceStatistic(Instance[(DalleVex.API.SequenceStatisticType)index]);
 
         /// <summary>
-        /// As with the other collections, enumeration hands out the underlying items unwrapped,
-        /// unlike the two indexers.
+        /// As with the other collections, enumeration hands out the items wrapped, as the two
+        /// indexers do.
         /// </summary>
-        public System.Collections.IEnumerator GetEnumerator() => ((System.Collections.IEnumerable) Instance).GetEnumerator();
+        public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }    
 
 
@@ -280,10 +280,9 @@ namespace DalleVex.API3
         public Boolean    CanAddStep                 (SequenceStepType stepType) => ((DalleVex.API.ISequenceStepCollectionBase) Instance).CanAddStep ((DalleVex.API.SequenceStepType)stepType);
 
         /// <summary>
-        /// Enumeration yields the raw underlying steps, not SequenceStep wrappers as the indexer
-        /// returns.
+        /// Enumeration yields SequenceStep wrappers, as the indexer returns.
         /// </summary>
-        public System.Collections.IEnumerator GetEnumerator() => ((System.Collections.IEnumerable) Instance).GetEnumerator();
+        public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }    
     /// <summary>
     /// This type forwards directly to ISequenceStepCollectionBase without casts and mirrors the
@@ -317,7 +316,7 @@ namespace DalleVex.API3
         public void       CopyCheckedStepsToClipboard() => Instance.CopyCheckedStepsToClipboard ();
         public Boolean    CanAddStep                 (SequenceStepType stepType) => Instance.CanAddStep ((DalleVex.API.SequenceStepType)stepType);
 
-        public System.Collections.IEnumerator GetEnumerator() => ((System.Collections.IEnumerable) Instance).GetEnumerator();
+        public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }    
 
 
@@ -357,9 +356,9 @@ namespace DalleVex.API3
         public SequenceVariable this[String index] => new SequenceVariable (Instance [index]);
 
         /// <summary>
-        /// Enumeration yields the underlying variable objects, not SequenceVariable wrappers.
+        /// Enumeration yields SequenceVariable wrappers, as the indexers do.
         /// </summary>
-        public System.Collections.IEnumerator GetEnumerator() => ((System.Collections.IEnumerable) Instance).GetEnumerator();
+        public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }  
 
 
