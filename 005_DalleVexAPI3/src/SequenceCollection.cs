@@ -42,9 +42,8 @@ namespace DalleVex.API3
         public void Delete(int index) => Instance.Delete(index);
 
         /// <summary>
-        /// Enumerates the wrapped collection directly, so its items are the underlying objects
-        /// rather than SequenceSettings wrappers.
+        /// Enumerates through the indexer, so its items are SequenceSettings wrappers.
         /// </summary>
-        public IEnumerator GetEnumerator() => ((IEnumerable)Instance).GetEnumerator();
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
