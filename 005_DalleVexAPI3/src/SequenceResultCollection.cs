@@ -49,8 +49,8 @@ namespace DalleVex.API3
         public bool ContainsResult(string resultName) => Instance.ContainsResult(resultName);
 
         /// <summary>
-        /// Yields the underlying results, not SequenceResult wrappers.
+        /// Yields SequenceResult wrappers, as the indexer does.
         /// </summary>
-        public IEnumerator GetEnumerator() => ((IEnumerable)Instance).GetEnumerator();
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
