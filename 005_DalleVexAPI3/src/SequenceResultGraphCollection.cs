@@ -27,6 +27,6 @@ namespace DalleVex.API3
         /// </summary>
         public SequenceResultGraph this[int index] => new SequenceResultGraph(Instance[index]);
 
-        public IEnumerator GetEnumerator() => ((IEnumerable)Instance).GetEnumerator();
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
