@@ -233,9 +233,9 @@ namespace DalleVex.API3
         /// <remarks>IEnumerable required for C# foreach loop.</remarks>
         public IEnumerator GetEnumerator()
         {
-            // The enumerator yields the wrapped collection's own items, not the API3 step wrappers
-            // that the indexer returns.
-            return ((IEnumerable)Instance).GetEnumerator();
+            // Enumeration yields SetAuxControlOutputStep wrappers, as the indexer does.
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
