@@ -187,8 +187,9 @@ namespace DalleVex.API3
         /// <remarks>IEnumerable required for C# foreach loop.</remarks>
         public IEnumerator GetEnumerator()
         {
-            // The enumerator yields the wrapped API objects, not API3 wrappers.
-            return ((IEnumerable)Instance).GetEnumerator();
+            // Enumeration yields SetSwitcherConfigurationStep wrappers, as the indexer does.
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
