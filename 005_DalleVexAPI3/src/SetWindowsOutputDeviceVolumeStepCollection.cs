@@ -58,8 +58,9 @@ namespace DalleVex.API3
 		/// <returns>item enumerator</returns>
 		public IEnumerator GetEnumerator()
 		{
-			// Enumeration yields the backend's items as they are, not wrappers.
-			return ((IEnumerable)Instance).GetEnumerator();
+			// Enumeration yields SetWindowsOutputDeviceVolumeStep wrappers, as the indexer does.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
