@@ -61,9 +61,9 @@ namespace DalleVex.API3
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            // Enumeration yields the backend's items as they are, not SettledResult wrappers,
-            // unlike both indexers.
-            return ((IEnumerable)Instance).GetEnumerator();
+            // Enumeration yields SettledResult wrappers, as the indexers do.
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
