@@ -53,13 +53,14 @@ namespace DalleVex.API3
         }
         
         /// <summary>
-        /// Yields the raw interface items, not StartAnalogSineWaveGeneratorStep wrappers, so
-        /// foreach with the wrapper type will fail the cast.
+        /// Yields StartAnalogSineWaveGeneratorStep wrappers, so foreach with the wrapper type works
+        /// as with the indexer.
         /// </summary>
         public System.Collections.IEnumerator GetEnumerator()
         {
-            // The cast throws if the underlying collection is not IEnumerable.
-            return ((System.Collections.IEnumerable)this.Instance).GetEnumerator();
+            // Enumeration yields StartAnalogSineWaveGeneratorStep wrappers, as the indexer does.
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
