@@ -20,8 +20,8 @@ namespace DalleVex.API3
 
         public void CommitChanges() => Instance.CommitChanges();
         /// <summary>
-        /// Enumeration yields the wrapped collection's own items, not StateChange wrappers.
+        /// Enumeration yields StateChange wrappers around the wrapped collection's items.
         /// </summary>
-        public IEnumerator GetEnumerator() => ((IEnumerable) Instance).GetEnumerator();
+        public IEnumerator GetEnumerator() { foreach (API.IStateChange change in Instance) yield return new StateChange(change); }
     }
 }
