@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace DalleVex.API3
 {
     /// <summary>
-    /// Indexing and Add wrap their results, but enumeration returns the wrapped items unwrapped.
+    /// Indexing, Add and enumeration all wrap their results.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [ComVisible(true)]
@@ -27,6 +27,6 @@ namespace DalleVex.API3
         /// <summary>
         /// Items come from the wrapped collection directly, not as StatisticsMeterDataTrace.
         /// </summary>
-        public IEnumerator GetEnumerator() => ((IEnumerable) Instance).GetEnumerator();
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 }
