@@ -60,12 +60,12 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// Enumeration yields the inner collection's items as they are, not wrapped
-        /// StopAnalogSineWaveGeneratorStep objects, unlike the indexer.
+        /// Enumeration yields wrapped StopAnalogSineWaveGeneratorStep objects, as the indexer does.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
