@@ -58,12 +58,12 @@ namespace DalleVex.API3
         }
 
         /// <summary>
-        /// The enumerator yields the inner collection's raw items, not
-        /// StopSendingPdmControlCodeStep wrappers as the indexer does.
+        /// The enumerator yields StopSendingPdmControlCodeStep wrappers as the indexer does.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return Instance.GetEnumerator();
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
         }
     }
 }
