@@ -56,9 +56,9 @@ namespace DalleVex.API3
 		}
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			// Enumeration yields the wrapped collection's own items, not
-			// XYLevelAndDistortionDataTrace wrappers, unlike the indexer.
-			return ((IEnumerable)Instance).GetEnumerator();
+			// Enumeration yields XYLevelAndDistortionDataTrace wrappers, as the indexer does.
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
 		}
 	}
 }
