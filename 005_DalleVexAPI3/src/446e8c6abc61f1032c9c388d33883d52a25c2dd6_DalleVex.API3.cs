@@ -244,7 +244,7 @@ namespace DalleVex.API3
 
         public bool DataSetsGridVisible { get { return ((DalleVex.API.IMeasurement)this.Instance).DataSetsGridVisible; } set { ((DalleVex.API.IMeasurement)this.Instance).DataSetsGridVisible = value; } }
 
-        public DalleVex.API3.SequenceMeasurement SequenceMeasurement { get { return new DalleVex.API3.SequenceMeasurement(((DalleVex.API.IMeasurement)this.Instance).SequenceMeasurement); } }
+        public DalleVex.API3.SequenceMeasurement SequenceMeasurement { get { return DalleVex.API3.SequenceMeasurement.Wrap(((DalleVex.API.IMeasurement)this.Instance).SequenceMeasurement); } }
 
         public bool AnalyzeFiles()
         {
