@@ -325,7 +325,7 @@ namespace DalleVex.API3
 		public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); } }
 		public Boolean SelectorVisible { get { return Instance.SelectorVisible; } set { Instance.SelectorVisible = value; } }
 		public Boolean DataSetsGridVisible { get { return Instance.DataSetsGridVisible; } set { Instance.DataSetsGridVisible = value; } }
-		public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(Instance.SequenceMeasurement); } }
+		public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); } }
 		public Boolean AnalyzeFiles()
 		{
 			return Instance.AnalyzeFiles();
@@ -425,7 +425,7 @@ namespace DalleVex.API3
 		public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); } }
 		public Boolean SelectorVisible { get { return Instance.SelectorVisible; } set { Instance.SelectorVisible = value; } }
 		public Boolean DataSetsGridVisible { get { return Instance.DataSetsGridVisible; } set { Instance.DataSetsGridVisible = value; } }
-		public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(Instance.SequenceMeasurement); } }
+		public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); } }
 		public Boolean AnalyzeFiles()
 		{
 			return Instance.AnalyzeFiles();
