@@ -228,7 +228,7 @@ namespace DalleVex.API3
 
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
         }
 
         public bool AnalyzeFiles()
@@ -603,7 +603,7 @@ namespace DalleVex.API3
 
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
         }
 
         public bool AnalyzeFiles()
