@@ -217,7 +217,7 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return new SequenceMeasurement(Instance.SequenceMeasurement);
+				return SequenceMeasurement.Wrap(Instance.SequenceMeasurement);
 			}
 		}
 
@@ -562,7 +562,7 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return new SequenceMeasurement(Instance.SequenceMeasurement);
+				return SequenceMeasurement.Wrap(Instance.SequenceMeasurement);
 			}
 		}
 
