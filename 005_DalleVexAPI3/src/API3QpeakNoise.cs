@@ -254,7 +254,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return new SequenceMeasurement(Instance.SequenceMeasurement);
+                return SequenceMeasurement.Wrap(Instance.SequenceMeasurement);
             }
         }
 
