@@ -495,7 +495,7 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return new DalleVex.API3.SequenceMeasurement(((DalleVex.API.IMeasurement) (this.Instance)).SequenceMeasurement);
+				return DalleVex.API3.SequenceMeasurement.Wrap(((DalleVex.API.IMeasurement) (this.Instance)).SequenceMeasurement);
 			}
 		}
 		
