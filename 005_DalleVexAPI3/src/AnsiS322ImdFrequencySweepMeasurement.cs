@@ -103,7 +103,7 @@ public sealed class AnsiS322ImdFrequencySweepMeasurement
 
 	public SequenceMeasurement SequenceMeasurement
 	{
-		get { return new SequenceMeasurement(((API.IMeasurement)Instance).SequenceMeasurement); }
+		get { return SequenceMeasurement.Wrap(((API.IMeasurement)Instance).SequenceMeasurement); }
 	}
 
 	public bool AnalyzeFiles()
