@@ -138,7 +138,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Gets the parent SequenceMeasurement, if this measurement is a child of a sweep (SweepMeasurement or bandpass sweep measurement).
         /// </summary>
-        public SequenceMeasurement SequenceMeasurement => new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+        public SequenceMeasurement SequenceMeasurement => SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
 
         public bool AnalyzeFiles()
         {
