@@ -744,7 +744,7 @@ namespace DalleVex.API3
         {
             // A new SequenceMeasurement wrapper is built per access, so hold on to the returned
             // object when making several calls.
-            get { return new SequenceMeasurement(this.Instance.SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(this.Instance.SequenceMeasurement); }
         }
         public bool AnalyzeFiles()
         {
@@ -910,7 +910,7 @@ namespace DalleVex.API3
 
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(this.Instance.SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(this.Instance.SequenceMeasurement); }
         }
         public bool AnalyzeFiles()
         {
