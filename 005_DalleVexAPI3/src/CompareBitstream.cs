@@ -351,7 +351,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return new SequenceMeasurement(((DalleVex.API.IMeasurement)Instance).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((DalleVex.API.IMeasurement)Instance).SequenceMeasurement);
             }
         }
 
