@@ -140,7 +140,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return new SequenceMeasurement(((IMeasurement)this.Instance).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((IMeasurement)this.Instance).SequenceMeasurement);
             }
         }
         //IMeasurement
