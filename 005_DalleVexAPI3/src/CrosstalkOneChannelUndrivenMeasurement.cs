@@ -61,7 +61,7 @@ namespace DalleVex.API3
         public bool DataSetsGridVisible { get { return this.Instance.DataSetsGridVisible; } set { this.Instance.DataSetsGridVisible = value; } }
         /// <summary>Gets the SequenceMeasurement</summary>
         /// <value>An instance of type SequenceMeasurement</value>
-        public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(this.Instance.SequenceMeasurement); } }
+        public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(this.Instance.SequenceMeasurement); } }
         /// <summary>Begin file analysis based on current settings. Returns when entire file is analyzed. By default calculates limit checks and updates graphs and datasets</summary>
         /// <returns>TRUE if file analysis was successful</returns>
         public bool AnalyzeFiles() { return this.Instance.AnalyzeFiles(); }
