@@ -61,7 +61,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Provides a reference to data sets of the measurement.
         /// </summary>
-        public SequenceMeasurement SequenceMeasurement => new SequenceMeasurement(Instance.SequenceMeasurement);
+        public SequenceMeasurement SequenceMeasurement => SequenceMeasurement.Wrap(Instance.SequenceMeasurement);
 
         /// <summary>
         /// Update measurement with analysis of captured files.
