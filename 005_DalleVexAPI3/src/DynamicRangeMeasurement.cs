@@ -50,7 +50,7 @@ namespace DalleVex.API3
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(this.Instance.FileAnalysisSettings); } }
         public bool SelectorVisible { get { return this.Instance.SelectorVisible; } set { this.Instance.SelectorVisible = value; } }
         public bool DataSetsGridVisible { get { return this.Instance.DataSetsGridVisible; } set { this.Instance.DataSetsGridVisible = value; } }
-        public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(this.Instance.SequenceMeasurement); } }
+        public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(this.Instance.SequenceMeasurement); } }
         public bool AnalyzeFiles() { return this.Instance.AnalyzeFiles(); }
         public GraphCollection Graphs { get { return new GraphCollection(this.Instance.Graphs); } }
         /// <summary>
