@@ -39,7 +39,7 @@ namespace DalleVex.API3
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); } }
         public bool SelectorVisible { get { return Instance.SelectorVisible; } set { Instance.SelectorVisible = value; } }
         public bool DataSetsGridVisible { get { return Instance.DataSetsGridVisible; } set { Instance.DataSetsGridVisible = value; } }
-        public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(Instance.SequenceMeasurement); } }
+        public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); } }
         public bool AnalyzeFiles() { return Instance.AnalyzeFiles(); }
         public GraphCollection Graphs { get { return new GraphCollection(Instance.Graphs); } }
         /// <summary>
@@ -99,7 +99,7 @@ namespace DalleVex.API3
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(Instance.FileAnalysisSettings); } }
         public bool SelectorVisible { get { return Instance.SelectorVisible; } set { Instance.SelectorVisible = value; } }
         public bool DataSetsGridVisible { get { return Instance.DataSetsGridVisible; } set { Instance.DataSetsGridVisible = value; } }
-        public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(Instance.SequenceMeasurement); } }
+        public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); } }
         public bool AnalyzeFiles() { return Instance.AnalyzeFiles(); }
         public GraphCollection Graphs { get { return new GraphCollection(Instance.Graphs); } }
         public void ShowGraph(int index) { Instance.ShowGraph(index); }
