@@ -154,7 +154,7 @@ namespace DalleVex.API3
         public SequenceMeasurement SequenceMeasurement
         {
             // A new SequenceMeasurement wrapper is built on every read.
-            get { return new SequenceMeasurement(Instance.SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); }
         }
         
         /// <summary>
