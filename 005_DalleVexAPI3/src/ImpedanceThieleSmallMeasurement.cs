@@ -400,7 +400,7 @@ namespace DalleVex.API3
         /// </summary>
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(Instance.SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); }
         }
         
         /// <summary>
