@@ -43,7 +43,7 @@ namespace DalleVex.API3
 		public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(((API.IMeasurement)Instance).FileAnalysisSettings); } }
 		public bool SelectorVisible { get { return ((API.IMeasurement)Instance).SelectorVisible; } set { ((API.IMeasurement)Instance).SelectorVisible = value; } }
 		public bool DataSetsGridVisible { get { return ((API.IMeasurement)Instance).DataSetsGridVisible; } set { ((API.IMeasurement)Instance).DataSetsGridVisible = value; } }
-		public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(((API.IMeasurement)Instance).SequenceMeasurement); } }
+		public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(((API.IMeasurement)Instance).SequenceMeasurement); } }
 		#endregion
 		#region Methods
 		/// <summary>
