@@ -106,7 +106,7 @@ public sealed class JitterFrequencySweepMeasurement
 
 	public bool DataSetsGridVisible { get => ((API.IMeasurement)Instance).DataSetsGridVisible; set => ((API.IMeasurement)Instance).DataSetsGridVisible = value; }
 
-	public SequenceMeasurement SequenceMeasurement => new SequenceMeasurement(((API.IMeasurement)Instance).SequenceMeasurement);
+	public SequenceMeasurement SequenceMeasurement => SequenceMeasurement.Wrap(((API.IMeasurement)Instance).SequenceMeasurement);
 
 	/// <summary>
 	/// Returns the control object's result as is.
