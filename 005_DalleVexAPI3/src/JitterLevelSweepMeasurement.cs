@@ -98,7 +98,7 @@ public sealed class JitterLevelSweepMeasurement
 
 	public bool DataSetsGridVisible { get => ((API.IMeasurement)Instance).DataSetsGridVisible; set => ((API.IMeasurement)Instance).DataSetsGridVisible = value; }
 
-	public SequenceMeasurement SequenceMeasurement => new SequenceMeasurement(((API.IMeasurement)Instance).SequenceMeasurement);
+	public SequenceMeasurement SequenceMeasurement => SequenceMeasurement.Wrap(((API.IMeasurement)Instance).SequenceMeasurement);
 
 	public bool AnalyzeFiles()
 	{
