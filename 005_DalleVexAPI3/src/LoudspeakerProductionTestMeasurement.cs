@@ -282,7 +282,7 @@ namespace DalleVex.API3
         }
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
         }
         public bool AnalyzeFiles()
         {
