@@ -93,7 +93,7 @@ namespace DalleVex.API3
         }
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
         }
         public bool AnalyzeFiles()
         {
