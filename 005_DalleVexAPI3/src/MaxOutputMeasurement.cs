@@ -55,7 +55,7 @@ namespace DalleVex.API3
         public FileAnalysisSettings FileAnalysisSettings { get => new FileAnalysisSettings(((IMeasurement)Instance).FileAnalysisSettings); }
         public bool SelectorVisible { get => ((IMeasurement)Instance).SelectorVisible; set => ((IMeasurement)Instance).SelectorVisible = value; }
         public bool DataSetsGridVisible { get => ((IMeasurement)Instance).DataSetsGridVisible; set => ((IMeasurement)Instance).DataSetsGridVisible = value; }
-        public SequenceMeasurement SequenceMeasurement { get => new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+        public SequenceMeasurement SequenceMeasurement { get => SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
         public bool AnalyzeFiles() { return ((IMeasurement)Instance).AnalyzeFiles(); }
         public GraphCollection Graphs { get => new GraphCollection(((IMeasurementBase)Instance).Graphs); }
         public void ShowGraph(int index) { ((IMeasurementBase)Instance).ShowGraph(index); }
