@@ -29,7 +29,7 @@ namespace DalleVex.API3
         public FileAnalysisSettings FileAnalysisSettings { get => new FileAnalysisSettings(Instance.FileAnalysisSettings); }
         public bool SelectorVisible { get => Instance.SelectorVisible; set => Instance.SelectorVisible = value; }
         public bool DataSetsGridVisible { get => Instance.DataSetsGridVisible; set => Instance.DataSetsGridVisible = value; }
-        public SequenceMeasurement SequenceMeasurement { get => new SequenceMeasurement(Instance.SequenceMeasurement); }
+        public SequenceMeasurement SequenceMeasurement { get => SequenceMeasurement.Wrap(Instance.SequenceMeasurement); }
         public bool AnalyzeFiles() { return Instance.AnalyzeFiles(); }
         /// <summary>
         /// From here on, Instance is cast to IMeasurementBase, so a measurement lacking that
