@@ -213,7 +213,7 @@ namespace DalleVex.API3
 		public SequenceMeasurement SequenceMeasurement
 		{
 			// The parent is wrapped afresh each time; this wrapper does not keep it.
-			get { return new SequenceMeasurement(this.Instance.SequenceMeasurement); }
+			get { return SequenceMeasurement.Wrap(this.Instance.SequenceMeasurement); }
 		}
 
 		/// <summary>
@@ -628,7 +628,7 @@ namespace DalleVex.API3
 		/// </summary>
 		public SequenceMeasurement SequenceMeasurement
 		{
-			get { return new SequenceMeasurement(this.Instance.SequenceMeasurement); }
+			get { return SequenceMeasurement.Wrap(this.Instance.SequenceMeasurement); }
 		}
 
 		/// <summary>
