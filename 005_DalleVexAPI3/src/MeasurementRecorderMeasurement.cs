@@ -420,7 +420,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return new SequenceMeasurement(Instance.SequenceMeasurement);
+                return SequenceMeasurement.Wrap(Instance.SequenceMeasurement);
             }
         }
         public bool AnalyzeFiles()
