@@ -105,7 +105,7 @@ namespace DalleVex.API3
 
     public Boolean SelectorVisible { get => ((IMeasurement)Instance).SelectorVisible;   set => ((IMeasurement)Instance).SelectorVisible = value; }
     public Boolean DataSetsGridVisible { get => ((IMeasurement)Instance).DataSetsGridVisible;   set => ((IMeasurement)Instance).DataSetsGridVisible = value; }
-    public SequenceMeasurement SequenceMeasurement => new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+    public SequenceMeasurement SequenceMeasurement => SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
 
     public Boolean AnalyzeFiles()
     {
