@@ -148,7 +148,7 @@ namespace DalleVex.API3
 
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((DalleVex.API.IMeasurement)Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((DalleVex.API.IMeasurement)Instance).SequenceMeasurement); }
         }
 
         public bool AnalyzeFiles()
