@@ -294,7 +294,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return new SequenceMeasurement(((DalleVex.API.IMeasurement)this.Instance).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((DalleVex.API.IMeasurement)this.Instance).SequenceMeasurement);
             }
         }
         public bool AnalyzeFiles()
