@@ -172,7 +172,7 @@ namespace DalleVex.API3
 
 		public SequenceMeasurement SequenceMeasurement
 		{
-			get { return new SequenceMeasurement(((API.IMeasurement)Instance).SequenceMeasurement); }
+			get { return SequenceMeasurement.Wrap(((API.IMeasurement)Instance).SequenceMeasurement); }
 		}
 
 		/// <summary>
