@@ -142,7 +142,7 @@ namespace DalleVex.API3
 		{
 			get
 			{
-				return new SequenceMeasurement(((Definitions.IMeasurement)Instance).SequenceMeasurement);
+				return SequenceMeasurement.Wrap(((Definitions.IMeasurement)Instance).SequenceMeasurement);
 			}
 		}
 		public bool AnalyzeFiles()
