@@ -77,7 +77,7 @@ namespace DalleVex.API3
 
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(Instance.SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); }
         }
 
         public bool AnalyzeFiles()
