@@ -55,7 +55,7 @@ namespace DalleVex.API3
         public DalleVex.API3.FileAnalysisSettings FileAnalysisSettings { get { return new DalleVex.API3.FileAnalysisSettings(((DalleVex.API.IMeasurement)Instance).FileAnalysisSettings); } }
         public bool SelectorVisible { get { return ((DalleVex.API.IMeasurement)Instance).SelectorVisible; } set { ((DalleVex.API.IMeasurement)Instance).SelectorVisible = value; } }
         public bool DataSetsGridVisible { get { return ((DalleVex.API.IMeasurement)Instance).DataSetsGridVisible; } set { ((DalleVex.API.IMeasurement)Instance).DataSetsGridVisible = value; } }
-        public DalleVex.API3.SequenceMeasurement SequenceMeasurement { get { return new DalleVex.API3.SequenceMeasurement(((DalleVex.API.IMeasurement)Instance).SequenceMeasurement); } }
+        public DalleVex.API3.SequenceMeasurement SequenceMeasurement { get { return DalleVex.API3.SequenceMeasurement.Wrap(((DalleVex.API.IMeasurement)Instance).SequenceMeasurement); } }
         public bool AnalyzeFiles()
         {
             return ((DalleVex.API.IMeasurement)Instance).AnalyzeFiles();
