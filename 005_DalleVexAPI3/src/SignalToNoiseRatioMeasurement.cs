@@ -41,7 +41,7 @@ namespace DalleVex.API3
 		
 		public bool DataSetsGridVisible { get { return Instance.DataSetsGridVisible; } set { Instance.DataSetsGridVisible = value; } }
 		
-		public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(Instance.SequenceMeasurement); } }
+		public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); } }
 
 		public bool AnalyzeFiles() { return Instance.AnalyzeFiles(); }
 		
