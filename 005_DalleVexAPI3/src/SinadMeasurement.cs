@@ -45,7 +45,7 @@ namespace DalleVex.API3
 		
 		public bool DataSetsGridVisible { get { return Instance.DataSetsGridVisible; } set { Instance.DataSetsGridVisible = value; } }
 		
-		public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(Instance.SequenceMeasurement); } }
+		public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); } }
 
 		/// <summary>
 		/// Returns the wrapped result unchanged; any failure detail stays with the wrapped
