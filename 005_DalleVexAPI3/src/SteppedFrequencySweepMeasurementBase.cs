@@ -191,7 +191,7 @@ namespace DalleVex.API3 {
         ///TelviRix.Sequence.Start();
         ///</code>
         ///</example>
-        public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); } }
+        public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); } }
 
         /// <summary>Computes data using the file analysis settings.</summary>
         /// <returns>True if the analysis completes successfully, otherwise false.</returns>
