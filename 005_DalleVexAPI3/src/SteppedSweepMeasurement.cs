@@ -39,7 +39,7 @@ namespace DalleVex.API3
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(((API.IMeasurement)this.Instance).FileAnalysisSettings); } }
         public Boolean SelectorVisible {get { return ((API.IMeasurement)this.Instance).SelectorVisible; } set { ((API.IMeasurement)this.Instance).SelectorVisible = value; }}
         public Boolean DataSetsGridVisible {get { return ((API.IMeasurement)this.Instance).DataSetsGridVisible; } set { ((API.IMeasurement)this.Instance).DataSetsGridVisible = value; }}
-        public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(((API.IMeasurement)this.Instance).SequenceMeasurement); } }
+        public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(((API.IMeasurement)this.Instance).SequenceMeasurement); } }
         public bool AnalyzeFiles() { return ((API.IMeasurement)this.Instance).AnalyzeFiles(); }
         /// <summary>
         /// Builds a new graph collection wrapper on each read.
