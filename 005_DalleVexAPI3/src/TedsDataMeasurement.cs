@@ -174,7 +174,7 @@ namespace DalleVex.API3
         public SequenceMeasurement SequenceMeasurement
         {
             // A new SequenceMeasurement wrapper is made on every read.
-            get { return new SequenceMeasurement(Instance.SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); }
         }
 
         /// <summary>
