@@ -103,7 +103,7 @@ namespace DalleVex.API3
             set { ((DalleVex.API.IMeasurement)this.Instance).DataSetsGridVisible = value; }
         }
 
-        public SequenceMeasurement SequenceMeasurement => new SequenceMeasurement(((DalleVex.API.IMeasurement)this.Instance).SequenceMeasurement);
+        public SequenceMeasurement SequenceMeasurement => SequenceMeasurement.Wrap(((DalleVex.API.IMeasurement)this.Instance).SequenceMeasurement);
 
         public Boolean AnalyzeFiles()
         {
