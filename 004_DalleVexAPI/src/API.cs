@@ -28,7 +28,7 @@ public sealed class TransferFunctionMeasurement
 	public FileAnalysisSettings FileAnalysisSettings => new FileAnalysisSettings(((IMeasurement)Instance).FileAnalysisSettings);
 	public bool SelectorVisible { get => ((IMeasurement)Instance).SelectorVisible; set => ((IMeasurement)Instance).SelectorVisible = value; }
 	public bool DataSetsGridVisible { get => ((IMeasurement)Instance).DataSetsGridVisible; set => ((IMeasurement)Instance).DataSetsGridVisible = value; }
-	public SequenceMeasurement SequenceMeasurement => new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+	public SequenceMeasurement SequenceMeasurement => SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
 	public bool AnalyzeFiles() => ((IMeasurement)Instance).AnalyzeFiles();
 	public GraphCollection Graphs => new GraphCollection(((IMeasurementBase)Instance).Graphs);
 	public void ShowGraph(int index) => ((IMeasurementBase)Instance).ShowGraph(index);

@@ -9,6 +9,11 @@ namespace DalleVex.API
 	{
 		internal readonly ISequenceMeasurement Instance;
 		internal SequenceMeasurement(ISequenceMeasurement instance) { Instance = instance; }
+		/// <summary>
+		/// Wraps a measurement's sequence measurement, or gives null when there is none (the
+		/// measurement was never added to a sequence).
+		/// </summary>
+		internal static SequenceMeasurement Wrap(ISequenceMeasurement instance) { return instance == null ? null : new SequenceMeasurement(instance); }
 		public Boolean IsValid
 		{
 			get { return Instance.IsValid; }
