@@ -867,7 +867,7 @@ namespace DalleVex.API {
     }
     public SequenceMeasurement SequenceMeasurement {
       get {
-        return new SequenceMeasurement(((IMeasurement)this.Instance).SequenceMeasurement);
+        return SequenceMeasurement.Wrap(((IMeasurement)this.Instance).SequenceMeasurement);
       }
     }
     public bool AnalyzeFiles(  ) {
