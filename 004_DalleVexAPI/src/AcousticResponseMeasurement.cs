@@ -660,7 +660,7 @@ namespace DalleVex.API
 		{
 			get
 			{
-				return new DalleVex.API.SequenceMeasurement(((DalleVex.API.IMeasurement) (this.Instance)).SequenceMeasurement);
+				return DalleVex.API.SequenceMeasurement.Wrap(((DalleVex.API.IMeasurement) (this.Instance)).SequenceMeasurement);
 			}
 		}
 		
