@@ -336,7 +336,7 @@ namespace DalleVex.API
         {
             get
             {
-                return new DalleVex.API.SequenceMeasurement(((IMeasurement)this.Instance).SequenceMeasurement);
+                return DalleVex.API.SequenceMeasurement.Wrap(((IMeasurement)this.Instance).SequenceMeasurement);
             }
         }
 
