@@ -57,7 +57,7 @@ namespace DalleVex.API
 		}
 		public SequenceMeasurement SequenceMeasurement
 		{
-			get { return new SequenceMeasurement(((IMeasurement)this.Instance).SequenceMeasurement); }
+			get { return SequenceMeasurement.Wrap(((IMeasurement)this.Instance).SequenceMeasurement); }
 		}
 		public bool AnalyzeFiles()
 		{
