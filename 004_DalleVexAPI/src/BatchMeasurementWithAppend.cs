@@ -60,7 +60,7 @@ namespace DalleVex.API
 		}
 		public SequenceMeasurement SequenceMeasurement
 		{
-			get { return new SequenceMeasurement(((IMeasurement)this.Instance).SequenceMeasurement); }
+			get { return SequenceMeasurement.Wrap(((IMeasurement)this.Instance).SequenceMeasurement); }
 		}
 		public bool AnalyzeFiles()
 		{
