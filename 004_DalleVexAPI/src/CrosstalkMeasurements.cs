@@ -49,7 +49,7 @@ namespace DalleVex.API {
          set { ((IMeasurement)Instance).DataSetsGridVisible = value;  }
       }
       public SequenceMeasurement SequenceMeasurement {
-         get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+         get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
       }
       public bool AnalyzeFiles() {
          return ((IMeasurement)Instance).AnalyzeFiles();
@@ -182,7 +182,7 @@ namespace DalleVex.API {
          set { ((IMeasurement)Instance).DataSetsGridVisible = value;  }
       }
       public SequenceMeasurement SequenceMeasurement {
-         get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+         get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
       }
       public bool AnalyzeFiles() {
          return ((IMeasurement)Instance).AnalyzeFiles();
@@ -278,7 +278,7 @@ namespace DalleVex.API {
          set { ((IMeasurement)Instance).DataSetsGridVisible = value;  }
       }
       public SequenceMeasurement SequenceMeasurement {
-         get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+         get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
       }
       public bool AnalyzeFiles() {
          return ((IMeasurement)Instance).AnalyzeFiles();
@@ -433,7 +433,7 @@ namespace DalleVex.API {
          set { ((IMeasurement)Instance).DataSetsGridVisible = value;  }
       }
       public SequenceMeasurement SequenceMeasurement {
-         get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+         get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
       }
       public bool AnalyzeFiles() {
          return ((IMeasurement)Instance).AnalyzeFiles();
@@ -564,7 +564,7 @@ namespace DalleVex.API {
          set { ((IMeasurement)Instance).DataSetsGridVisible = value;  }
       }
       public SequenceMeasurement SequenceMeasurement {
-         get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+         get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
       }
       public bool AnalyzeFiles() {
          return ((IMeasurement)Instance).AnalyzeFiles();
