@@ -239,7 +239,7 @@ namespace DalleVex.API
 			get { return ((IMeasurement)Instance).DataSetsGridVisible; }
 			set { ((IMeasurement)Instance).DataSetsGridVisible = value; }
 		}
-		public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); } }
+		public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); } }
 		public bool AnalyzeFiles()
 		{
 			return ((IMeasurement)Instance).AnalyzeFiles();
@@ -485,7 +485,7 @@ namespace DalleVex.API
 			get { return ((IMeasurement)Instance).DataSetsGridVisible; }
 			set { ((IMeasurement)Instance).DataSetsGridVisible = value; }
 		}
-		public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); } }
+		public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); } }
 		public bool AnalyzeFiles()
 		{
 			return ((IMeasurement)Instance).AnalyzeFiles();
