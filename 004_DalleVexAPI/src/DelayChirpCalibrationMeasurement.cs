@@ -52,7 +52,7 @@ namespace DalleVex.API
   		/// </summary>
   		public SequenceMeasurement SequenceMeasurement 
   		{
-    			get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+    			get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
   		}
   		/// <summary>
   		/// Reanalyzes this measurement's files.
