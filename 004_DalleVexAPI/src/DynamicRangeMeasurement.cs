@@ -46,7 +46,7 @@ namespace DalleVex.API
             set { ((IMeasurement)Instance).DataSetsGridVisible = value; }
         }
 
-        public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); } }
+        public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); } }
 
         public bool AnalyzeFiles() { return ((IMeasurement)Instance).AnalyzeFiles(); }
 
