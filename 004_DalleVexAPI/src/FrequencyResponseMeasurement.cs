@@ -156,7 +156,7 @@ namespace DalleVex.API
         /// </summary>
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((DalleVex.API.IMeasurement)Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((DalleVex.API.IMeasurement)Instance).SequenceMeasurement); }
         }
 
         /// <summary>
