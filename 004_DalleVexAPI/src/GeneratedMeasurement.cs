@@ -85,7 +85,7 @@ namespace DalleVex.API
         }
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
         }
         public bool AnalyzeFiles()
         {
@@ -233,7 +233,7 @@ namespace DalleVex.API
         }
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(Instance.SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); }
         }
         public bool AnalyzeFiles()
         {
@@ -705,7 +705,7 @@ namespace DalleVex.API
         }
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
         }
         public bool AnalyzeFiles()
         {
