@@ -642,7 +642,7 @@ namespace DalleVex.API
         {
             get
             {
-                return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
             }
         }
         /// <overloads>Summary for AnalyzeFiles</overloads>
@@ -1340,7 +1340,7 @@ namespace DalleVex.API
         {
             get
             {
-                return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
             }
         }
         /// <overloads>Summary for AnalyzeFiles</overloads>
@@ -1715,7 +1715,7 @@ namespace DalleVex.API
         {
             get
             {
-                return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
             }
         }
         /// <overloads>Summary for AnalyzeFiles</overloads>
