@@ -163,7 +163,7 @@ namespace DalleVex.API
         {
             get
             {
-                return new SequenceMeasurement(Instance.SequenceMeasurement);
+                return SequenceMeasurement.Wrap(Instance.SequenceMeasurement);
             }
         }
         
