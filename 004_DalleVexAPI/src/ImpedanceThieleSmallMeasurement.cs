@@ -423,7 +423,7 @@ namespace DalleVex.API
 		{
 			get
 			{
-				return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+				return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
 			}
 		}
 		/// <summary> Analyzes files according to the measurement data file settings. Returns true if completed. </summary>
