@@ -127,7 +127,7 @@ namespace DalleVex.API {
         /// </summary>
         public SequenceMeasurement SequenceMeasurement {
             get {
-                return new SequenceMeasurement(((IMeasurement)(this.Instance)).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((IMeasurement)(this.Instance)).SequenceMeasurement);
             }
         }
         
