@@ -117,7 +117,7 @@ namespace DalleVex.API
         /// </summary>
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((IMeasurement) Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((IMeasurement) Instance).SequenceMeasurement); }
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace DalleVex.API
         /// </summary>
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((IMeasurement) Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((IMeasurement) Instance).SequenceMeasurement); }
         }
 
         /// <summary>
@@ -1196,7 +1196,7 @@ namespace DalleVex.API
         /// </summary>
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((IMeasurement) Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((IMeasurement) Instance).SequenceMeasurement); }
         }
 
         /// <summary>
