@@ -452,7 +452,7 @@ namespace DalleVex.API
         {
             get
             {
-                return new SequenceMeasurement(Instance.SequenceMeasurement);
+                return SequenceMeasurement.Wrap(Instance.SequenceMeasurement);
             }
         }
 
