@@ -76,7 +76,7 @@ namespace DalleVex.API
 		/// <summary>
 		/// <para>An instance of a SequenceMeasurement to allow properties to be set on the Measurement if Sequence Measurement=</para>
 		/// </summary>
-		public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); } }
+		public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); } }
 
 		/// <summary>
 		/// <para>Synchronously analyzes all the data loaded into the measurement</para>
