@@ -125,7 +125,7 @@ namespace DalleVex.API
                 ((IMeasurement)Instance).DataSetsGridVisible = value;
             }
         }
-        public SequenceMeasurement SequenceMeasurement => new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+        public SequenceMeasurement SequenceMeasurement => SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
 		
         public Boolean AnalyzeFiles()
         {
