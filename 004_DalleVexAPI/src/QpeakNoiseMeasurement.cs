@@ -94,7 +94,7 @@ namespace DalleVex.API {
         
         public SequenceMeasurement SequenceMeasurement {
             get {
-                return new SequenceMeasurement(this.Instance.SequenceMeasurement);
+                return SequenceMeasurement.Wrap(this.Instance.SequenceMeasurement);
             }
         }
         public bool AnalyzeFiles() {
