@@ -191,7 +191,7 @@ namespace DalleVex.API
         {
             get
             {
-                return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
             }
         }
         /// <summary>Analyzes all the files of the measurement based on its this.FileAnalysisSettings.
