@@ -116,7 +116,7 @@ namespace DalleVex.API
         /// </summary>
         public SequenceMeasurement SequenceMeasurement
         {
-            get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+            get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
         }
 
         /// <summary>Causes the measurement to do new analysis of existing data files </summary>
