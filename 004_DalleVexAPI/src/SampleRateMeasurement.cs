@@ -83,7 +83,7 @@ namespace DalleVex.API
 		/// <summary>Shows or hides the all data grid view. When hidden, it shows a single grid view.</summary>
 		public bool DataSetsGridVisible { get { return Instance.DataSetsGridVisible; } set { Instance.DataSetsGridVisible = value; } }
 		/// <summary>Specific settings for when this measurement is part of a sequence (data logger).</summary>
-		public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(Instance.SequenceMeasurement); } }
+		public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(Instance.SequenceMeasurement); } }
 		/// <summary>Reanalyze Files</summary>
 		public bool AnalyzeFiles()
 		{
