@@ -952,7 +952,7 @@ namespace DalleVex.API
 		{
 			get
 			{
-				return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+				return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
 			}
 		}
 
