@@ -144,7 +144,7 @@ namespace DalleVex.API
         {
             get
             {
-                return new SequenceMeasurement(((IMeasurement)(this.Instance)).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((IMeasurement)(this.Instance)).SequenceMeasurement);
             }
         }
         
