@@ -170,7 +170,7 @@ namespace DalleVex.API
         {
             get
             {
-                return new SequenceMeasurement(((IMeasurement)(this.Instance)).SequenceMeasurement);
+                return SequenceMeasurement.Wrap(((IMeasurement)(this.Instance)).SequenceMeasurement);
             }
         }
         
