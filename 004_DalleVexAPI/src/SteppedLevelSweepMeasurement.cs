@@ -161,7 +161,7 @@ namespace DalleVex.API
 		}
 		public SequenceMeasurement SequenceMeasurement
 		{
-			get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); }
+			get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); }
 		}
 		public bool AnalyzeFiles()
 		{
