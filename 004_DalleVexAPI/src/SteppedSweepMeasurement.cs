@@ -51,7 +51,7 @@ namespace DalleVex.API
             set => ((IMeasurement)Instance).DataSetsGridVisible = value;
         }
 
-        public SequenceMeasurement SequenceMeasurement => new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement);
+        public SequenceMeasurement SequenceMeasurement => SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement);
 
         public bool AnalyzeFiles()
         {
