@@ -143,7 +143,7 @@ namespace DalleVex.API
     {
       get
       {
-        return new SequenceMeasurement(Instance.SequenceMeasurement);
+        return SequenceMeasurement.Wrap(Instance.SequenceMeasurement);
       }
     }
 
@@ -353,7 +353,7 @@ namespace DalleVex.API
     {
       get
       {
-        return new SequenceMeasurement(Instance.SequenceMeasurement);
+        return SequenceMeasurement.Wrap(Instance.SequenceMeasurement);
       }
     }
 
@@ -1048,7 +1048,7 @@ namespace DalleVex.API
     {
       get
       {
-        return new SequenceMeasurement(Instance.SequenceMeasurement);
+        return SequenceMeasurement.Wrap(Instance.SequenceMeasurement);
       }
     }
 
