@@ -94,7 +94,7 @@ namespace DalleVex.API {
         /// <summary>
         /// Sequence Measurement 
         /// </summary>
-        public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); } }
+        public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); } }
         /// <summary>
         /// AnalyzeFiles 
         /// </summary>
