@@ -24,7 +24,7 @@ namespace DalleVex.API
         public FileAnalysisSettings FileAnalysisSettings { get { return new FileAnalysisSettings(((IMeasurement)Instance).FileAnalysisSettings); } }
         public bool SelectorVisible { get { return ((IMeasurement)Instance).SelectorVisible; } set { ((IMeasurement)Instance).SelectorVisible = value; } }
         public bool DataSetsGridVisible { get { return ((IMeasurement)Instance).DataSetsGridVisible; } set { ((IMeasurement)Instance).DataSetsGridVisible = value; } }
-        public SequenceMeasurement SequenceMeasurement { get { return new SequenceMeasurement(((IMeasurement)Instance).SequenceMeasurement); } }
+        public SequenceMeasurement SequenceMeasurement { get { return SequenceMeasurement.Wrap(((IMeasurement)Instance).SequenceMeasurement); } }
         public bool AnalyzeFiles() { return ((IMeasurement)Instance).AnalyzeFiles(); }
         public GraphCollection Graphs { get { return new GraphCollection(((IMeasurementBase)Instance).Graphs); } }
         public void ShowGraph(int index) { ((IMeasurementBase)Instance).ShowGraph(index); }
