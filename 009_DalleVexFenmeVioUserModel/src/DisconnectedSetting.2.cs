@@ -108,9 +108,15 @@ namespace DalleVex.FenmeVio.UserModel
             // Value is used directly as an index into the sixteen names, so a value outside 0..15
             // throws here.
             get => ChannelNames[Value];
-            // Text that matches no channel name gives -1 from IndexOf, and that -1 is written to
-            // Value.
-            set => Value = ChannelNames.IndexOf(value);
+            // Text that matches no channel name is reported as an invalid format and Value stays.
+            set
+            {
+                var index = ChannelNames.IndexOf(value);
+                if (index < 0)
+                    ErrorService.ReportError(APError.InvalidFormat, false);
+                else
+                    Value = index;
+            }
         }
     }
 
