@@ -35,14 +35,14 @@ namespace DalleVex.FenmeVio.UserModel
                 // The unit text must match a unit exactly and is resolved within the family of the
                 // variable's unit.
                 var destUnit = UnitServices.GetUnitFromStringExact(unit, _var.Unit, true);
-                return UnitServices.GetDouble(_unitRefs, _var.Value, _var.DisplayUnit.Value, destUnit);
+                return UnitServices.GetDouble(_unitRefs, _var.Value, _var.Unit, destUnit);
             });
 
         public string GetText(string unit) =>
             InvokeServices.DoInvoke(() =>
             {
                 var destUnit = UnitServices.GetUnitFromStringExact(unit, _var.Unit, true);
-                return UnitServices.GetString(_unitRefs, _var.Value, _var.DisplayUnit.Value, destUnit);
+                return UnitServices.GetString(_unitRefs, _var.Value, _var.Unit, destUnit);
             });
 
         public string[] ValuesWithReferenceValue => InvokeServices.DoInvoke(() =>
