@@ -439,7 +439,9 @@ namespace DalleVex.FenmeVio.UserModel.Generators
                 // channel's current frequencies, amplitudes and phases are passed along unchanged.
                 // Channel 0 pairs with 1; any other value pairs with 0.
                 int otherCh = (ch == 0) ? 1 : 0;
-                tones = MultitoneSignal.CreateTones(freq, GetFrequency(otherCh), ampl, GetAmplitude(otherCh), phase, GetPhase(otherCh));
+                tones = (ch == 0)
+                    ? MultitoneSignal.CreateTones(freq, GetFrequency(otherCh), ampl, GetAmplitude(otherCh), phase, GetPhase(otherCh))
+                    : MultitoneSignal.CreateTones(GetFrequency(otherCh), freq, GetAmplitude(otherCh), ampl, GetPhase(otherCh), phase);
             }
 
             // If the built tone set is shorter than the frequencies supplied, an exception is
