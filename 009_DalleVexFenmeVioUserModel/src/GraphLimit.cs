@@ -1107,7 +1107,7 @@ namespace DalleVex.FenmeVio.UserModel
       return InvokeServices.DoInvoke(() =>
       {
         // A channel at or past the stored channel count gives null.
-        return (int)ch < Data.ChannelCount ? Data.GetPointArray((int)ch, xUnit, yUnit, _unitRefs.Value) : null;
+        return Data != null && (int)ch < Data.ChannelCount ? Data.GetPointArray((int)ch, xUnit, yUnit, _unitRefs.Value) : null;
       } );
     }
 
@@ -1120,7 +1120,7 @@ namespace DalleVex.FenmeVio.UserModel
     {
       return InvokeServices.DoInvoke(() => 
       {
-        return (int)ch < Data.ChannelCount ? Data.GetPointArray((int)ch, null, null, _unitRefs.Value) : null;
+        return Data != null && (int)ch < Data.ChannelCount ? Data.GetPointArray((int)ch, null, null, _unitRefs.Value) : null;
       });
     }
 
@@ -1157,7 +1157,7 @@ namespace DalleVex.FenmeVio.UserModel
     {
       return InvokeServices.DoInvoke(() =>
       {
-        return (int)ch < Data.ChannelCount ? Data.GetStringPointArray((int)ch, xUnit, yUnit, _unitRefs.Value) : null;
+        return Data != null && (int)ch < Data.ChannelCount ? Data.GetStringPointArray((int)ch, xUnit, yUnit, _unitRefs.Value) : null;
       });
     }
 
@@ -1275,7 +1275,7 @@ namespace DalleVex.FenmeVio.UserModel
           if (i == traceIndex || ResultKind.TrackFirstLimitChannel.Value)
             vals[i] = new OmDataArray(xValues, yValues);
           else
-            vals[i] = i < origData.ChannelCount ? origData[i] : new OmDataArray();
+            vals[i] = i < origData.Length ? origData[i] : new OmDataArray();
         }
 
         // If every slot ends up empty, the limit is cleared to null instead of holding empty
@@ -1799,9 +1799,9 @@ namespace DalleVex.FenmeVio.UserModel
     /// <returns></returns>
     public bool IsChannelFaded(int ch)
     {
-      // This is true only when every graph channel has this number and is faded. With no graph
+      // This is true only when every graph channel with this number is faded. With no such graph
       // channels it is also true.
-      return Result.GraphChannels.All(gc => gc.Channel == ch && Result.GetSelectedState(gc) == SelectedState.Faded);
+      return Result.GraphChannels.Where(gc => gc.Channel == ch).All(gc => Result.GetSelectedState(gc) == SelectedState.Faded);
     }
 
     /// <summary>
