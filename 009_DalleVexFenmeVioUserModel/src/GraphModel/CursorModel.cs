@@ -881,9 +881,9 @@ namespace DalleVex.FenmeVio.UserModel.GraphModel
                         g => g.DataInfo.Equals(DataInfo));
                 
                 var expectedColor = attachedChannel == null ? _result.GetDefaultTraceStyle(DataInfo) : attachedChannel.TraceStyle;
-                return expectedColor.Equals(ActiveCursor.Style.Value);
+                return !expectedColor.Equals(ActiveCursor.Style.Value);
             } 
-            return ActiveCursor.Style.Value.Equals(GraphCursorKind.DefaultCursorStyle);
+            return !ActiveCursor.Style.Value.Equals(GraphCursorKind.DefaultCursorStyle);
         }
 
         public void ResetToDefaults()
