@@ -53,10 +53,10 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
             {
                 // Dispose of subobjects here.
                 // Null out fields pointing to them after use.
-                generator.Dispose(); generator = null;
+                generator?.Dispose(); generator = null;
                 // Each field is nulled after disposal, so any later access through Generator or
                 // Settling returns null.
-                settling.Dispose(); settling = null;
+                settling?.Dispose(); settling = null;
             }
             // The base is disposed after the subobjects, so they are released while the context
             // record is still bound.
