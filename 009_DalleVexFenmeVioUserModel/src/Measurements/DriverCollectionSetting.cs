@@ -199,10 +199,11 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         {
             return InvokeServices.DoInvoke(() =>
             {
-                // Checks against the effective analog input channel count only; the cap of 8 in
-                // ValidateDriverCount does not apply here.
-                if (Count == _setup.NumEffectiveAnalogInputChannels.Value)
-                    throw ApiExtensions.MakeException(APError.MaxNumDrivers, null, _setup.NumEffectiveAnalogInputChannels.Value);
+                // Checks against the effective analog input channel count, with the same cap of 8
+                // as ValidateDriverCount.
+                var maxDrivers = Math.Min(_setup.NumEffectiveAnalogInputChannels.Value, 8);
+                if (Count >= maxDrivers)
+                    throw ApiExtensions.MakeException(APError.MaxNumDrivers, null, maxDrivers);
 
                 _collection.AddDriver(name);
                 // The new setting must already be in the list when this runs, which holds only if
