@@ -101,9 +101,9 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
 		private bool IncludeLowpassValue(LowpassFilterModeDigital filterMode)
 		{
-			// Here the flag is true when MeasureJitter is Off, so UserSetting is offered only when
-			// jitter is not measured. This is the opposite sense from IncludeHighpassValue.
-			bool isJitterMode = (_settings.MeasureJitter.Value == MeasureJitterInputSignal.Off);
+			// Here the flag is true when MeasureJitter is not Audio, so UserSetting is offered only when
+			// jitter is measured. This is the same sense as IncludeHighpassValue.
+			bool isJitterMode = (_settings.MeasureJitter.Value != MeasureJitterInputSignal.Audio);
 
 			switch (filterMode)
 			{
