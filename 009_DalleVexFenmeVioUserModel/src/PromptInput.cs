@@ -94,7 +94,7 @@ namespace DalleVex.FenmeVio.UserModel
             return Label == other.Label &
                    Persist == other.Persist &
                    Required == other.Required &
-                   VariableName.Equals(other.VariableName) &
+                   string.Equals(VariableName, other.VariableName) &
                    DefaultResponse.Equals(other.DefaultResponse);
         }
 
@@ -104,11 +104,11 @@ namespace DalleVex.FenmeVio.UserModel
         /// </summary>
         public override int GetHashCode()
         {
-            // Throws if Label or VariableName is null.
+            // Throws if Label is null.
             var result = Label.GetHashCode();
             result = (result * 397) ^ Persist.GetHashCode();
             result = (result * 397) ^ Required.GetHashCode();
-            result = (result * 397) ^ VariableName.GetHashCode();
+            result = (result * 397) ^ (VariableName?.GetHashCode() ?? 0);
             return result;
         }
 
