@@ -110,11 +110,13 @@ namespace DalleVex.FenmeVio.UserModel
         {
             InvokeServices.DoInvoke(() =>
             {
-                // Only _inputCollection is reordered; _inputs keeps its old order, so indexing and
-                // enumeration here reflect the order from when this wrapper was built.
+                // _inputCollection and _inputs are reordered together, so both keep the same order.
                 UserModelUtils.CheckRange(toIndex, _inputCollection.Length);
                 UserModelUtils.CheckRange(fromIndex, _inputCollection.Length);
                 _inputCollection.Move(fromIndex, toIndex);
+                var moved = _inputs[fromIndex];
+                _inputs.RemoveAt(fromIndex);
+                _inputs.Insert(toIndex, moved);
             });
         }
 
