@@ -114,20 +114,23 @@ namespace DalleVex.FenmeVio.UserModel.Reports
 		/// Sections follow their tag's position in the given list; tags not in the list get index
 		/// -1 and sort first. Every tag must be a MeasurementContextKind or the cast throws.
 		/// </summary>
-		public void SortMeasurements(System.Collections.Generic.IList<MeasurementContextKind> orderedListOfMeasurements) =>
+		public void SortMeasurements(System.Collections.Generic.IList<MeasurementContextKind> orderedListOfMeasurements)
+		{
+			var originalOrder = new System.Collections.Generic.List<MeasurementReportSection>(measurementSections);
 			measurementSections.Sort((section1, section2) =>
 				{
 					var index1 = orderedListOfMeasurements.IndexOf((MeasurementContextKind)section1.Tag);
 					var index2 = orderedListOfMeasurements.IndexOf((MeasurementContextKind)section2.Tag);
-					// On equal positions the current list order decides, which keeps ties in
-					// place, but it uses IndexOf on the list while it is being sorted.
+					// On equal positions the list order from before the sort decides, which
+					// keeps ties in place.
 					if (index1 == index2)
 					{
-						return measurementSections.IndexOf(section1) >= measurementSections.IndexOf(section2) ? 1 : -1;
+						return originalOrder.IndexOf(section1).CompareTo(originalOrder.IndexOf(section2));
 					}
 
-					return index1 >= index2 ? 1 : -1;
+					return index1.CompareTo(index2);
 				});
+		}
 
 		protected override void SerializeResults(XmlProtectedDocument doc, XmlElement parentNode, bool withImages, ReportContents contents)
 		{
