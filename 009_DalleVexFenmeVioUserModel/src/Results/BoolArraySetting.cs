@@ -99,7 +99,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
                                                        // Selected entries are joined into ranges with ":"
                                                        // as separator, over Count entries, which can differ
                                                        // from the stored array length.
-                                                       return CoreUtils.FormatRangeString(i => boolArray.Values[i],
+                                                       return CoreUtils.FormatRangeString(i => i < boolArray.Values.Length && boolArray.Values[i],
                                                                                                  Count,
                                                                                                  i => GetLabel(boolArray, i),
                                                                                                  ":");
