@@ -390,9 +390,9 @@ namespace DalleVex.FenmeVio.UserModel.Results
             }
             else
             {
-                // The scan bound here is the number of skipped frames, not a frame number, so
-                // skipped frame numbers at or beyond that count fall outside the scan.
-                rangeStr = CoreUtils.FormatRangeString(IsSkippedFrame, SkippedFrames.Count, i => i.ToString(), RangeString);
+                // The scan bound here is one past the highest skipped frame number, so every
+                // skipped frame falls inside the scan.
+                rangeStr = CoreUtils.FormatRangeString(IsSkippedFrame, SkippedFrames.Cast<ICompareEncodedBitstreamError>().Max(info => info.ErrorFrame) + 1, i => i.ToString(), RangeString);
                 labelStr = rangeStr.Contains(",") ? UserModelResources.SkippedFrameRanges : UserModelResources.SkippedFrameRange;
                 yield return string.Format("{0},{1}", FormatLabel(labelStr, removeColon), rangeStr);
             }
@@ -524,7 +524,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
                 }
                 else
                 {
-                    rangeStr = CoreUtils.FormatRangeString(IsSkippedFrame, SkippedFrames.Count, i => i.ToString(), RangeString);
+                    rangeStr = CoreUtils.FormatRangeString(IsSkippedFrame, SkippedFrames.Cast<ICompareEncodedBitstreamError>().Max(info => info.ErrorFrame) + 1, i => i.ToString(), RangeString);
                     labelStr = rangeStr.Contains(",") ? UserModelResources.SkippedFrameRanges : UserModelResources.SkippedFrameRange;
                     meterResult.Add(ReportLabel.SkippedFrames, labelStr, rangeStr, UserModelImageDescriptor.None);
                 }
