@@ -94,7 +94,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 		{
 			// Data is dereferenced for every candidate channel. This runs only for channels that
 			// match the display channel, because && short-circuits.
-			get { return base.ActiveGraphChannels.Where(gc => gc.Channel == _displayChannelSetting.Value && Data.IsActive(gc.Channel, gc.ChannelIndex)); }
+			get { return base.ActiveGraphChannels.Where(gc => gc.Channel == _displayChannelSetting.Value && Data != null && Data.IsActive(gc.Channel, gc.ChannelIndex)); }
 		}
 
 		public override IEnumerable<GraphChannel> ActiveGraphChannelsForGrid(bool secondary)
@@ -206,6 +206,10 @@ namespace DalleVex.FenmeVio.UserModel.Results
 		{
 			get
 			{
+				if (Data == null)
+				{
+					return 0;
+				}
 				var xyValues = GetValues();
 				if (xyValues != null)
 				{
@@ -227,6 +231,10 @@ namespace DalleVex.FenmeVio.UserModel.Results
 		/// </summary>
 		public override object[,] GetGridData(int row = 0, int rowcount = -1, VerticalAxis vertAxis = VerticalAxis.Primary)
 		{
+			if (Data == null)
+			{
+				return new object[0, 0];
+			}
 			return Data.GetOmDataChannelCollection().GetValuesXY(Unit.Harmonic, YAxisModel.DisplayUnit, false, SetupContext.UnitReferences.Value);
 		}
 
@@ -239,7 +247,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 			Unit yAxisUnit = UnitServices.GetUnitFromStringExact(yUnitStr, YAxisModel.DisplayUnit, true);
 			var dataAsObjects = xyValues.GetSheetData(selectedChannels, xAxisUnit, yAxisUnit);
 
-			return DataExportHelper.PopulateSheet(Name, string.Empty, xyValues.GetChannelNames(selectedChannels), dataAsObjects, XAxisModel.Unit, YAxisModel.Unit, progress);
+			return DataExportHelper.PopulateSheet(Name, string.Empty, xyValues.GetChannelNames(selectedChannels), dataAsObjects, xUnitStr, yUnitStr, progress);
 		}
 
 		public IGraphAxis Axis
