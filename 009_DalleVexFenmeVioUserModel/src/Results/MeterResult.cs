@@ -561,6 +561,8 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
 		private MeterValues values;
 
+		private readonly object remoteNotifyLock = new object();
+
 		/// <summary>
 		/// Bundles the remote handlers and their event args into the single argument passed to the
 		/// background worker.
@@ -623,8 +625,8 @@ namespace DalleVex.FenmeVio.UserModel.Results
 				ValuesChangedInternal(this, args);
 			}
 			// Local handlers run synchronously while holding the lock on this object. bw_DoWork
-			// takes the same lock around each remote call, so local and remote notifications never
-			// run at the same time.
+			// takes a separate lock around each remote call, so remote calls never block local
+			// notifications.
 			lock (this)
 			{
 				if (ValuesChanged != null)
@@ -677,7 +679,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 			var data = (InvokeData)e.Argument;
 			foreach (MeterValuesChangedEventHandler valuesChangedEventHandler in data.invokeList)
 			{
-				lock (this)
+				lock (remoteNotifyLock)
 				{
 					try
 					{
