@@ -125,11 +125,10 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             // 9. Their DataResultConfig was renamed in minor 10.
             foreach (XmlElement resultsListNode in xmlDoc.SelectNodes(ResultsCollectionListPath))
             {
-               // The lookup is by child element name, not by InternalName, so a ResultType entry
-               // with InternalName ThdNLevelVsFrequency stays in place.
-               var thdNLevelVsFrequencyNode = resultsListNode.SelectSingleNode("ThdNLevelVsFrequency");
+               // The lookup is by the InternalName of each ResultType entry.
+               var thdNLevelVsFrequencyNode = resultsListNode.SelectSingleNode("ResultType[InternalName='ThdNLevelVsFrequency']");
                if(thdNLevelVsFrequencyNode != null) resultsListNode.RemoveChild(thdNLevelVsFrequencyNode);
-               var thdNRatioVsFrequencyNode = resultsListNode.SelectSingleNode("ThdNRatioVsFrequency");
+               var thdNRatioVsFrequencyNode = resultsListNode.SelectSingleNode("ResultType[InternalName='ThdNRatioVsFrequency']");
                if (thdNRatioVsFrequencyNode != null) resultsListNode.RemoveChild(thdNRatioVsFrequencyNode);
             }
          }
