@@ -34,10 +34,10 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 			// ScopeMonitorResultsCollection_0 wrapper.
 			foreach (XmlElement tdm in xmlDoc.SelectNodes("//TimeDomainMonitor"))
 			{
-				// A monitor that already has the wrapper ends the whole pass with return, not
-				// continue, so any later monitors in document order are left unwrapped.
+				// A monitor that already has the wrapper is skipped, and the pass goes on
+				// to any later monitors in document order.
 				if (tdm.SelectSingleNode("ScopeMonitorResultsCollection[@Name='ScopeMonitorResultsCollection_0']") != null)
-					return;
+					continue;
 
 				XmlElement collection = SchemaTransformerHelper.MakeNamedElement(xmlDoc, "ScopeMonitorResultsCollection", "ScopeMonitorResultsCollection_0");
 				// AppendChild moves a node that already has a parent, so FirstChild changes on
