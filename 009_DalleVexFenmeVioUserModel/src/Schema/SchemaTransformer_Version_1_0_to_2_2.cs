@@ -1043,7 +1043,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 
 			for (int i = 0; i < 16; i++)
 			{
-				XmlElement settingsNode = SchemaTransformerHelper.MakeNamedElement(doc, "SwitcherSettings", string.Format("_{0}", i));
+				XmlElement settingsNode = SchemaTransformerHelper.MakeNamedElement(doc, "SwitcherSettings", string.Format("_{0}_", i));
 
 				XmlElement chaNode = doc.CreateElement("ChA");
 				chaNode.InnerText = "None";
