@@ -1260,7 +1260,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 
                 var streamTypeToRecord = measurementRecorderNode.SelectSingleNode("./StreamTypeToRecord");
                 var recordEncodedAudioElt = SchemaTransformerHelper.MakeSimpleElement(doc, "RecordEncodedAudio",
-                    (streamTypeToRecord.InnerText == "LinearPCM") ? "true" : "false");
+                    (streamTypeToRecord.InnerText == "LinearPCM") ? "false" : "true");
                 measurementRecorderNode.AppendChild(recordEncodedAudioElt);
             }
 
