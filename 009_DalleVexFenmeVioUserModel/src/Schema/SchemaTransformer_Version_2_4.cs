@@ -474,7 +474,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         // The reference node is the sibling just before TargetDistortionDisplayUnit. Inserting
         // after it moves TargetDistortion to sit directly before the display unit.
         XmlNode insertAfter = node.SelectSingleNode("TargetDistortionDisplayUnit").PreviousSibling;
-        node.InsertAfter(insertAfter, currentNode);
+        node.InsertAfter(currentNode, insertAfter);
         }
       }
     
@@ -1050,7 +1050,11 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         {
         // Only an ActiveMeasurement whose text is ImpulseResponse is changed to the windowed
         // result type.
-        node.SelectSingleNode("ActiveMeasurement[text()='ImpulseResponse']").InnerText = MeasurementResultType.ImpulseResponseWithWindow.ToString();
+        XmlNode activeMeasurement = node.SelectSingleNode("ActiveMeasurement[text()='ImpulseResponse']");
+        if (activeMeasurement != null)
+          {
+          activeMeasurement.InnerText = MeasurementResultType.ImpulseResponseWithWindow.ToString();
+          }
         XmlNode harmonicResult = node.SelectSingleNode("HarmonicResult");
         // The element just before HarmonicResult is taken as the active result. It is copied under
         // the new name with window defaults and put in the same place.
@@ -1238,7 +1242,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         {
         // The fixed range is derived from the stored limits only for the X axis of metadata
         // results. Every other axis gets 0.
-        if (axisConfig.ParentNode.ParentNode.Name == "MetaDataResults" && axisConfig.Name == "XAxis")
+        if (axisConfig.ParentNode.ParentNode.Name == "MetaDataResults" && axisConfig.GetAttribute("Name") == "XAxis")
           {
           InsertFixedRangeNode(doc, axisConfig, "UserMax", "UserMin", "FixedRange");
           InsertFixedRangeNode(doc, axisConfig, "ZoomMax", "ZoomMin", "ZoomFixedRange");
@@ -1256,8 +1260,8 @@ namespace DalleVex.FenmeVio.UserModel.Schema
     private static void InsertFixedRangeNode(XmlDocument doc, XmlElement node, string maxNodeName, string minNodeName, string fixedrangeNodeName)
       {
       XmlNode maxNode = node.SelectSingleNode(maxNodeName);
-      double max = Double.Parse(maxNode.InnerText);
-      double min = Double.Parse(node.SelectSingleNode(minNodeName).InnerText);
+      double max = Double.Parse(maxNode.InnerText, System.Globalization.CultureInfo.InvariantCulture);
+      double min = Double.Parse(node.SelectSingleNode(minNodeName).InnerText, System.Globalization.CultureInfo.InvariantCulture);
 
       // The range is max minus min, rounded to an integer with Math.Round's round-half-to-even
       // rule. For example, UserMax 20000 and UserMin 20 give 19980, and a difference of 2.5 gives
@@ -1323,12 +1327,12 @@ namespace DalleVex.FenmeVio.UserModel.Schema
       double hdmiSyncDelay = 0.0;
       foreach (XmlElement node in doc.SelectNodes("//HdmiSyncDelay"))
         {
-        hdmiSyncDelay = Math.Max(hdmiSyncDelay, double.Parse(node.InnerText));
+        hdmiSyncDelay = Math.Max(hdmiSyncDelay, double.Parse(node.InnerText, System.Globalization.CultureInfo.InvariantCulture));
         }
       double outputSampleRateChangeDelay = 0.0;
       foreach (XmlElement node in doc.SelectNodes("//OutputSampleRateChangeDelay"))
         {
-        outputSampleRateChangeDelay = Math.Max(outputSampleRateChangeDelay, double.Parse(node.InnerText));
+        outputSampleRateChangeDelay = Math.Max(outputSampleRateChangeDelay, double.Parse(node.InnerText, System.Globalization.CultureInfo.InvariantCulture));
         }
       SchemaTransformerHelper.DeleteNodes(doc, "//HdmiSyncDelay");
       SchemaTransformerHelper.DeleteNodes(doc, "//OutputSampleRateChangeDelay");
