@@ -184,11 +184,11 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         // Settling is rewritten only when every value still matches the old defaults exactly. Any
         // value the user changed, or any value that fails to parse, leaves the node as it is. Each
         // SelectSingleNode above must find its child, or the InnerText access throws.
-        if (double.TryParse(delayTime, out var delayTimeValue) && delayTimeValue == 0.02 &&
+        if (double.TryParse(delayTime, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var delayTimeValue) && delayTimeValue == 0.02 &&
             int.TryParse(delayCycles, out var delayCyclesValue) && delayCyclesValue == 3 &&
             string.Compare(algorithm, "Average") == 0 &&
             string.Compare(enabled, "true") == 0 &&
-            double.TryParse(averagingTime, out var averagingTimeValue) && averagingTimeValue == 0.3)
+            double.TryParse(averagingTime, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var averagingTimeValue) && averagingTimeValue == 0.3)
         {
           updateSettings = true;
         }
@@ -211,13 +211,13 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         string settlingCycles = node.SelectSingleNode("./SettlingCycles").InnerText;
         string percentTolerance = node.SelectSingleNode("./PercentTolerance").InnerText;
 
-        if (double.TryParse(delayTime, out var delayTimeValue) && delayTimeValue == 0.02 &&
+        if (double.TryParse(delayTime, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var delayTimeValue) && delayTimeValue == 0.02 &&
             int.TryParse(delayCycles, out var delayCyclesValue) && delayCyclesValue == 3 &&
             string.Compare(algorithm, "Flat") == 0 &&
             string.Compare(enabled, "true") == 0 &&
-            double.TryParse(settlingTime, out var settlingTimeValue) && settlingTimeValue == 0.08 &&
+            double.TryParse(settlingTime, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var settlingTimeValue) && settlingTimeValue == 0.08 &&
             string.Compare(settlingCycles, "3") == 0 &&
-            double.TryParse(percentTolerance, out var percentToleranceValue) && percentToleranceValue == 1.0)
+            double.TryParse(percentTolerance, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var percentToleranceValue) && percentToleranceValue == 1.0)
         {
           updateSettings = true;
         }
@@ -240,13 +240,13 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         string settlingCycles = node.SelectSingleNode("./SettlingCycles").InnerText;
         string percentTolerance = node.SelectSingleNode("./PercentTolerance").InnerText;
 
-        if (double.TryParse(delayTime, out var delayTimeValue) && delayTimeValue == 0.02 &&
+        if (double.TryParse(delayTime, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var delayTimeValue) && delayTimeValue == 0.02 &&
             int.TryParse(delayCycles, out var delayCyclesValue) && delayCyclesValue == 3 &&
             string.Compare(algorithm, "Flat") == 0 &&
             string.Compare(enabled, "true") == 0 &&
-            double.TryParse(settlingTime, out var settlingTimeValue) && settlingTimeValue == 0.08 &&
+            double.TryParse(settlingTime, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var settlingTimeValue) && settlingTimeValue == 0.08 &&
             string.Compare(settlingCycles, "3") == 0 &&
-            double.TryParse(percentTolerance, out var percentToleranceValue) && percentToleranceValue == 1.0)
+            double.TryParse(percentTolerance, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var percentToleranceValue) && percentToleranceValue == 1.0)
         {
           updateSettings = true;
         }
