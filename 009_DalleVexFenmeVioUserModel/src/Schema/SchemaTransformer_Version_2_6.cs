@@ -645,9 +645,9 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 		/// </summary>
 		private static void ConvertFrom341To342(XmlDocument doc)
 		{
-			var defaultConfig = "<MeterDataConfig><MeterDataConfig><AllChannels>true</AllChannels><SelectedChs>" +
+			var defaultConfig = "<MeterDataConfig><AllChannels>true</AllChannels><SelectedChs>" +
 				StringConcat(Enumerable.Repeat("<Bool>true</Bool>", 16)) +
-				"</SelectedChs><AcqSelType>MostRecent</AcqSelType><SpecificAcq>-1</SpecificAcq></MeterDataConfig></MeterDataConfig>";
+				"</SelectedChs><AcqSelType>MostRecent</AcqSelType><SpecificAcq>-1</SpecificAcq></MeterDataConfig>";
 
 			foreach (XmlElement el in doc.SelectNodes("//MeterStatisticalResult"))
 			{
