@@ -706,12 +706,12 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                     XmlNode lowpassEnabled = anchorNode.SelectSingleNode(@"LowpassCornerFreqEnabled");
                     XmlNode lowpassFreq = anchorNode.SelectSingleNode(@"LowpassCornerFreq");
                     // A-weighting limits the lowpass corner to 20 kHz. A disabled lowpass, or one
-                    // above 20000, becomes enabled at 20000. The frequency must parse as an
-                    // unsigned integer when the lowpass is enabled.
+                    // above 20000, becomes enabled at 20000. The frequency must parse as a
+                    // number, infinity included, when the lowpass is enabled.
                     if (weightingEl.InnerText == @"wt_A")
                     {
                         // Change the lowpass filter if anything over 20kHz is set
-                        if (lowpassEnabled.InnerText == @"false" || (lowpassEnabled.InnerText == @"true" && System.Convert.ToUInt32(lowpassFreq.InnerText) > 20000))
+                        if (lowpassEnabled.InnerText == @"false" || (lowpassEnabled.InnerText == @"true" && double.Parse(lowpassFreq.InnerText, CultureInfo.InvariantCulture) > 20000))
                         {
                             lowpassEnabled.InnerText = true.ToXmlString();
                             lowpassFreq.InnerText = @"20000";
