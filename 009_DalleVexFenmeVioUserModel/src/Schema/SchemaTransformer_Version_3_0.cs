@@ -154,10 +154,10 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 
                 var acquiredOldChannel = measurementList.SelectSingleNode("CrossTalkOne[@Name='AcquiredCrosstalkWaveform']");
                 var acquiredOldChannelDriven = measurementList.SelectSingleNode("CrossTalkOne[@Name='CrosstalkOneChannelDriven']");
-                // Returning here exits the whole method, so no Chirp after this one is converted.
+                // A Chirp without this result is skipped, and later Chirps are still converted.
                 if (acquiredOldChannel == null)
                 {
-                    return;
+                    continue;
                 }
 
                 //Copy the old undriven channel before moving on
