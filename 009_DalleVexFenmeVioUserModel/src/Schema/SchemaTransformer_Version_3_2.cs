@@ -650,14 +650,13 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                     XmlNode outMode = ctxt.SelectSingleNode("OutputConnector");
                     XmlNode inMode = ctxt.SelectSingleNode("InputConnector");
 
-                    // Value of an element node is always null in System.Xml, so this test and the
-                    // PDM input test never match and the fallback to the first SignalPathSetup
-                    // always runs.
-                    if (outMode.Value == "PDM")
+                    // The connector element's text decides whether this setup is PDM; when no
+                    // setup matches, the fallback to the first SignalPathSetup runs.
+                    if (!bFoundPdmOutput && outMode.InnerText == "PDM")
                     {
                         bFoundPdmOutput = CopyPdmOutputSettingsToMonitor(doc, outputNodeNames, ctxt, pdmMonitor);
                     }
-                    if (inMode.Value == "PDM")
+                    if (inMode.InnerText == "PDM")
                     {
                         if (!bFoundPdmInput)
                         {
