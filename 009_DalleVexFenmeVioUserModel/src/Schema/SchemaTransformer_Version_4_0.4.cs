@@ -39,8 +39,8 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             {
                 var fromNode = e.SelectSingleNode("From");
                 var toNode = e.SelectSingleNode("To");
-                var from = double.Parse(fromNode.InnerText);
-                var to = double.Parse(toNode.InnerText);
+                var from = double.Parse(fromNode.InnerText, CultureInfo.InvariantCulture);
+                var to = double.Parse(toNode.InnerText, CultureInfo.InvariantCulture);
 
                 var regSettingsNode = e.ParentNode;
                 // Each InsertAfter here anchors on e, so each new element lands directly after e,
@@ -567,7 +567,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             foreach (XmlElement meas in doc.SelectNodes(
                 SchemaTransformerHelper.BuildOrQuery(
                     "//DcxVoltsMeasurement",
-                    "//DcxVoltsMeasurement")))
+                    "//DcxOhmsMeasurement")))
             {
                 var node = meas.SelectSingleNode("AcquisitionTime");
 
