@@ -231,7 +231,8 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 string[] parts = graphChannel.GetAttribute("Name").Split('_');
                 // The modulo wraps numbers onto the project styles. For example, channel 9 with 8
                 // styles per cycle uses style 1, and cycle 5 with 2 cycles uses cycle 1.
-                int chIndex = XmlProtectedDocument.ParseInt(parts[2]) % projectTraceStyles[0].Length;
+                int channel = XmlProtectedDocument.ParseInt(parts[2]);
+                int chIndex = channel % projectTraceStyles[0].Length;
                 int cycIndex = XmlProtectedDocument.ParseInt(parts[4]) % projectTraceStyles.Count;
                 TraceStyle projTraceStyle = projectTraceStyles[cycIndex][chIndex];
                 if (!graphTraceStyle.Equals(projTraceStyle))
@@ -251,10 +252,10 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 XmlElement labelText = doc.CreateElement("ChannelLabel");
                 // Channel numbers are zero-based in the name but one-based in the default label,
                 // so channel 0 compares against the "Channel 1" label.
-                string defaultName = ResourceService.GetString(ResourceString.Channel1Label, chIndex + 1);
-                string pathName = String.IsNullOrEmpty(chnames[chIndex])
+                string defaultName = ResourceService.GetString(ResourceString.Channel1Label, channel + 1);
+                string pathName = channel >= chnames.Length || String.IsNullOrEmpty(chnames[channel])
                     ? defaultName
-                    : chnames[chIndex];
+                    : chnames[channel];
                 // A label that matches the path name or the default is dropped, because it would
                 // be regenerated anyway.
                 if (label.InnerText != pathName)
@@ -799,11 +800,15 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 };
             XmlNodeList nodeList = doc.SelectNodes(
                 "//TimeDomainSettlingParamsCollection/TimeDomainSettlingParamsChannelCollection");
-            // Names are given by position across all matching collections in document order, so
-            // the first nine get the names in this list in order.
+            // Names are given by position within each parent collection, so the first nine
+            // channel collections of each parent get the names in this list in order.
             for (int i = 0; i < nodeList.Count; ++i)
             {
-                nodeList[i].Attributes["Name"].InnerText = names[i];
+                int index = nodeList[i].SelectNodes("preceding-sibling::TimeDomainSettlingParamsChannelCollection").Count;
+                if (index < names.Length)
+                {
+                    nodeList[i].Attributes["Name"].InnerText = names[index];
+                }
             }
         }
 
