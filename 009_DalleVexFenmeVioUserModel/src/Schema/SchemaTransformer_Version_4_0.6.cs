@@ -170,10 +170,9 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 {
 					
 					// Results are matched by element name plus Name attribute. The Name value is
-					// placed in quotes inside the XPath, so a name that contains an apostrophe
-					// makes the expression invalid.
-					string nameInMeasurement = string.Format("{0}[@Name='{1}']", resultNodeToAdd.Name, resultNodeToAdd.Attributes["Name"].InnerText);
-					XmlNode measurementMatchingResultNode = mResultsListRoot.SelectSingleNode(nameInMeasurement);
+					// compared directly against each child, so any characters in it are allowed.
+					string nameInMeasurement = resultNodeToAdd.Attributes["Name"].InnerText;
+					XmlNode measurementMatchingResultNode = mResultsListRoot.ChildNodes.Cast<XmlNode>().FirstOrDefault(n => n.Name == resultNodeToAdd.Name && n.Attributes != null && n.Attributes["Name"] != null && n.Attributes["Name"].InnerText == nameInMeasurement);
                     
 					if(measurementMatchingResultNode != null)
                     {
