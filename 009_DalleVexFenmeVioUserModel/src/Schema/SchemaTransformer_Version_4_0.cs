@@ -526,15 +526,15 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 				ConvertFrom4130To4131(doc);
 			}
 			break;
-			case 4132: {
+			case 4131: {
 				ConvertFrom4131To4132(doc);
 			}
 			break;
-			case 4133: {
+			case 4132: {
 				ConvertFrom4132To4133(doc);
 			}
 			break;
-			case 4134: {
+			case 4133: {
 				ConvertFrom4133To4134(doc);
 			}
 			break;
