@@ -58,6 +58,11 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         }
       }
 
+      // After that block the steps of the versions below 4911 are applied already, so they are
+      // not applied a second time here; the 4911 step still runs.
+      if (projectFileState.Version.Major < 4911 && alreadyConverted.Contains(4911))
+        return;
+
       // Each call applies at most one step, chosen by the version stored in the file. Versions
       // with no case pass through unchanged.
       switch (projectFileState.Version.Major)
@@ -358,7 +363,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
       MoveSettingsFromContext(xmlDoc, "DigitalErrorRate", "MeasurementSettings", "DigitalErrorRateSettings", true, "Duration", "DurationDisplayUnit");
 
       MoveSettingsFromContext(xmlDoc, "MeasurementRecorder", "MeasurementRecorderSettings", "MeasurementRecorderSettings", false,
-                              "TimeRecorderSettings", "AnalogInputBandwidth", "Selectivity", "RectBandUnit", "RectBandMinFreq", "RectBandMaxFreq", "FilterTuning", "FilterTuning");
+                              "TimeRecorderSettings", "AnalogInputBandwidth", "Selectivity", "RectBandUnit", "RectBandMinFreq", "RectBandMaxFreq", "FilterTuning");
 
       MoveSettingsFromContext(xmlDoc, "MetadataLog", "MeasurementSettings", "MetadataSettings", true, "SweepTime", "SweepTimeDisplayUnit");
 
