@@ -330,7 +330,7 @@ namespace DalleVex.FenmeVio.UserModel
         
         public bool HasXYYValues => (_xyyValues?.Any(xyy => xyy.HasRightAxisData)).GetValueOrDefault(false);
         
-        public bool HasData(SourceDataType dataType, int dataIndex) => _xyyValues != null && _xyyValues.Any(xyy => xyy.DataSet.Matches(dataType.ToDataType(), dataIndex));
+        public bool HasData(SourceDataType dataType, int dataIndex) => _xyyValues != null && _xyyValues.Any(xyy => xyy.DataSet.Matches(dataType.ToDataType(), dataIndex - 1));
         
         [CanBeNull]
         private MeasurementXyyValues GetXyyValues(SourceDataType dataType, int dataIndex)
@@ -340,8 +340,7 @@ namespace DalleVex.FenmeVio.UserModel
                 foreach (var xyy in _xyyValues)
                 {
                     // The public dataIndex is one-based while the data set match is zero-based,
-                    // hence the minus one. HasData passes its index unchanged, so the two do not
-                    // use the same base.
+                    // hence the minus one. HasData applies the same conversion.
                     if (xyy.DataSet.Matches(dataType.ToDataType(), dataIndex - 1))
                         return xyy;
                 }
@@ -511,6 +510,8 @@ namespace DalleVex.FenmeVio.UserModel
                     return UserPassed;
                 if (meterValues != null)
                     return meterValues.PassedUpperLimitCheck && meterValues.PassedLowerLimitCheck;
+                if (xyValues != null)
+                    return passedUpperLimit.All(p => p) && passedLowerLimit.All(p => p);
                 if (_xyyValues != null)
                     return _xyyValues.All(xyy => xyy.PassedResult);
                 if (ThieleSmallResult != null)
@@ -525,6 +526,8 @@ namespace DalleVex.FenmeVio.UserModel
             {
                 if (meterValues != null)
                     return meterValues.PassedUpperLimitCheck;
+                if (xyValues != null)
+                    return passedUpperLimit.All(p => p);
                 if (_xyyValues != null)
                     return _xyyValues.All(xyy => xyy.PassedUpperLimitCheck);
                 if (ThieleSmallResult != null)
@@ -539,6 +542,8 @@ namespace DalleVex.FenmeVio.UserModel
             {
                 if (meterValues != null)
                     return meterValues.PassedLowerLimitCheck;
+                if (xyValues != null)
+                    return passedLowerLimit.All(p => p);
                 if (_xyyValues != null)
                     return _xyyValues.All(xyy => xyy.PassedLowerLimitCheck);
                 if (ThieleSmallResult != null)
@@ -948,17 +953,20 @@ namespace DalleVex.FenmeVio.UserModel
             {
                 var upperLimits = GetMeterUpperLimitValues();
                 var lowerLimits = GetMeterLowerLimitValues();
-                // Columns go channel-major, then one column per reading, but only one upper and
-                // one lower limit entry per channel. AddDataOutputRow must use the same
-                // channel-then-reading order.
+                // Columns go channel-major, then one column per reading; the channel's upper and
+                // lower limit entries go with its first reading, the other readings get empty
+                // entries. AddDataOutputRow must use the same channel-then-reading order.
+                var readingNames = GetMeterReadingNames();
                 for (int i = 0; i < ChannelCount; ++i)
                 {
-                    foreach (var reading in GetMeterReadingNames())
-                        addColumn(string.Format(UserModelResources.AppendDataMeasurementColumn, SignalPathName, MeasurementName, reading, this.ChannelNames[i]));
-                    addUpperLimit(double.IsNaN(upperLimits[i]) ? string.Empty : upperLimits[i].ToString());
-                    addLowerLimit(double.IsNaN(lowerLimits[i]) ? string.Empty : lowerLimits[i].ToString());
+                    for (int r = 0; r < readingNames.Length; ++r)
+                    {
+                        addColumn(string.Format(UserModelResources.AppendDataMeasurementColumn, SignalPathName, MeasurementName, readingNames[r], this.ChannelNames[i]));
+                        addUpperLimit(r > 0 || double.IsNaN(upperLimits[i]) ? string.Empty : upperLimits[i].ToString());
+                        addLowerLimit(r > 0 || double.IsNaN(lowerLimits[i]) ? string.Empty : lowerLimits[i].ToString());
+                    }
                 }
-                return ChannelCount;
+                return ChannelCount * readingNames.Length;
             }
             if (ResultType == MeasurementResultType.CompareBitstream)
             {
