@@ -123,6 +123,10 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
         {
             int numChannels = GetNumberOfChannels(dsioNodes);
             int numDataLines = GetNumDataLines(dsioNodes, numChannels);
+            if (numDataLines == 0)
+            {
+                return;
+            }
 
             // Set our two required parameters for multichannel support in PSIO
             var psioChannels = psioVars.SelectSingleNode("NumDataLines");
@@ -135,8 +139,8 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
             if (psioDataLines != null)
             {
                 // With 6 channels on 3 lines, this gives 2 channels per line. With 16 channels and
-                // multiple lines, numDataLines stays 0, and this division throws
-                // DivideByZeroException. The same happens when SingleDataLine is missing.
+                // multiple lines, or when SingleDataLine is missing, numDataLines stays 0 and
+                // neither PSIO element is written.
                 psioDataLines.InnerXml = (numChannels / numDataLines).ToString();
             }
         }
