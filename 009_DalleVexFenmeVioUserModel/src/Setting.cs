@@ -88,8 +88,8 @@ namespace DalleVex.FenmeVio.UserModel
                     {
                         _stateVariable.ValueChanged -= OnValueChanged;
 
-                        // Only one of the counted ActiveChanged subscriptions is removed here.
-                        if (_propertyChangedHandlerCount > 0)
+                        // All of the counted ActiveChanged subscriptions are removed here.
+                        while (_propertyChangedHandlerCount > 0)
                         {
                             _stateVariable.ActiveChanged -= OnActiveChanged;
                             _propertyChangedHandlerCount--;
