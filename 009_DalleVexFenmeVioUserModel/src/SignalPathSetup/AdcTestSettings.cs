@@ -155,10 +155,10 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
 			base.SerializeReportSettings(section);
 			section.AddSetting(ReportLabel.ChannelOneVBias, Ch1Setting);
 			section.AddSetting(ReportLabel.PinSchmittProtactionEnabled,
-				(Enable1Setting.Value ? ResourceString.Enabled.ToResourceString() : ResourceString.Disabled.ToResourceString()) ?? "");
-			// The range line is added only while Enable1Setting is on; otherwise the report shows
+				(ProtectionSetting.Value ? ResourceString.Enabled.ToResourceString() : ResourceString.Disabled.ToResourceString()) ?? "");
+			// The range line is added only while ProtectionSetting is on; otherwise the report shows
 			// just the enabled or disabled text.
-			if (Enable1Setting.Value)
+			if (ProtectionSetting.Value)
 			{
 				var minText = NegativePMax1Setting.Text;
 				var maxText = PositivePMax1Setting.Text;
