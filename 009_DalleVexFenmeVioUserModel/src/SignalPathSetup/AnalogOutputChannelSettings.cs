@@ -72,8 +72,8 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
 
         internal event EventHandler ChannelCountChanged
         {
-            add => _setup.NumOutputChannels.ValueChanged += value;
-            remove => _setup.NumOutputChannels.ValueChanged -= value;
+            add => _setup.NumAnalogOutputChannels.ValueChanged += value;
+            remove => _setup.NumAnalogOutputChannels.ValueChanged -= value;
         }
 
         public void SerializeReportSettings(ReportSection section)
