@@ -69,9 +69,8 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         public bool EqualsChannelInfo(ChannelInfo info)
         {
 
-            // A null argument matches every slot. Callers that pass null to RemoveChannelInfo
-            // therefore clear the first slot in the set.
-            return info == null || InvokeServices.DoInvoke(() => info.Equals(_channelKind.DeviceChannelInfo.Value));
+            // A null argument matches no slot.
+            return info != null && InvokeServices.DoInvoke(() => info.Equals(_channelKind.DeviceChannelInfo.Value));
         }
 
         /// <inheritdoc />

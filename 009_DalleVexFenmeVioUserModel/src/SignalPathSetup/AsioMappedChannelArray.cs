@@ -65,8 +65,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         }
 
         /// <summary>
-        /// A null info counts as present, which matches EqualsChannelInfo treating null as equal to
-        /// any slot.
+        /// A null info counts as present, although EqualsChannelInfo matches it to no slot.
         /// </summary>
         public bool HasChannelInfo(ChannelInfo info)
         {
