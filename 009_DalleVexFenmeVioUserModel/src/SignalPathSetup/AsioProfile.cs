@@ -539,11 +539,11 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         }
 
         /// <summary>
-        /// Returns Profile.HasValidChannels as it stands.
+        /// Returns the negation of Profile.HasValidChannels.
         /// </summary>
         public bool HasInvalidChannels
         {
-            get { return Profile.HasValidChannels; }
+            get { return !Profile.HasValidChannels; }
         }
 
         public event EventHandler DeviceChanged
