@@ -26,7 +26,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         private DoubleSetting dBSplACalibratorLevelSetting;
         private DoubleSetting dBSplBCalibratorLevelSetting;
         private readonly Func<double[]> _getSettledLevel;
-        private readonly ReferencedValues _references;
+        private readonly ICustomKind_ReadOnly<ReferencedValues> _unitRefs;
 
         #endregion
 
@@ -39,9 +39,9 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         public DigitalInputRefSettings(DigitalInputKind inputRef, ICustomKind_ReadOnly<ReferencedValues> unitRefs, Func<double[]> getSettledLevel)
         {
             _getSettledLevel = getSettledLevel;
-            // The unit references are read once here; conversions in SetReferenceFromInput use
-            // this captured value.
-            _references = unitRefs.Value;
+            // Conversions in SetReferenceFromInput read the unit references' current value on
+            // each call.
+            _unitRefs = unitRefs;
             
             dBrASetting = new DoubleSetting(inputRef.dBr.A, unitRefs) { IsReference = true };
             AddSettingToReport(ReportLabel.DigitalInputRefSettings_dBrA, dBrASetting);
@@ -131,7 +131,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
                 var baseUnit = UnitServices.GetBaseUnit(setting.Unit);
                 var thisUnit = UnitServices.GetUnitFromStringExact(setting.Unit.GetUnitString(), baseUnit, true);
 
-                var rmsUnit = UnitServices.GetDouble(_references, rms[channel], baseUnit, thisUnit);
+                var rmsUnit = UnitServices.GetDouble(_unitRefs.Value, rms[channel], baseUnit, thisUnit);
 
                 // Assigning the value writes the setting, and through it the state variable it was
                 // built on.
