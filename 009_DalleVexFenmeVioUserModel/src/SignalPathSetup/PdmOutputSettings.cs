@@ -145,7 +145,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
 
             //put out the measured rate as the decimated rate if the setting is inactive
             if (DecimatedRate.Active == false)
-                section.AddSetting(ReportLabel.DecimatedRate, null, UnitServices.GetString(ReferencedValues.Empty, actualClk, Unit.KiloHertz, Unit.KiloHertz), LabelPrefix + ReportLabel.DecimatedRate.ToString());
+                section.AddSetting(ReportLabel.DecimatedRate, null, UnitServices.GetString(ReferencedValues.Empty, actualClk, Unit.Hertz, Unit.KiloHertz), LabelPrefix + ReportLabel.DecimatedRate.ToString());
 
             //then the bit rate as the result
             Double bitRate = (BitClkDir == ClockDirection.Measured ? actualClk : DecimatedRate.Value) * Interpolation.ToRatio();
