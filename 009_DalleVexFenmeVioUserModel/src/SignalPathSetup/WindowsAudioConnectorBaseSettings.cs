@@ -74,7 +74,10 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
                 {
                     _statevars.SelectNoneDev(bubbleExceptions: false);
                 }
-                _statevars.SetSelectedDevice(value, bubbleExceptions: false);
+                else
+                {
+                    _statevars.SetSelectedDevice(value, bubbleExceptions: false);
+                }
             }
         }
        
