@@ -328,6 +328,8 @@ namespace DalleVex.FenmeVio.UserModel
             // Assigning the current project again does nothing, so the Closed handler is not
             // attached twice and no ProjectChanged event is raised.
             if (_project == value) return;
+            if (_project != null)
+               _project.Closed -= ProjectOnClosed;
             _project = value;
             _project.Closed += ProjectOnClosed;
             if (_firstProject)
