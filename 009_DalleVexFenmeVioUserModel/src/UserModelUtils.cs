@@ -71,13 +71,7 @@ namespace DalleVex.FenmeVio.UserModel
          if (!match.Success)
             return false;
 
-         cleanMacAddress =
-            match.Groups[1].Value +
-            match.Groups[2].Value +
-            match.Groups[3].Value +
-            match.Groups[4].Value +
-            match.Groups[5].Value +
-            match.Groups[6].Value;
+         cleanMacAddress = Regex.Replace(match.Value, "[-:]", "");
 
          return true;
       }
