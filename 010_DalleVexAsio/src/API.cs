@@ -112,13 +112,21 @@ namespace DalleVex.Asio
         #endregion
         #region Automatically generated
 
+        private bool _nativeResourcesReleased;
+
         unsafe void ReleaseNativeResources()
         {
+            if (_nativeResourcesReleased)
+            {
+                return;
+            }
+            _nativeResourcesReleased = true;
             // Callbacks are freed only when they were allocated, while CoUninitialize runs in
             // every case.
             if (_callbacks != null)
             {
                 Module1.FreeCallbacks((void*)(_callbacks));
+                _callbacks = null;
             }
             Module1.CoUninitialize();
         }
