@@ -185,10 +185,9 @@ namespace DalleVex.Components
                                         }
                                         else
                                         {
-                                            // The recursion targets parentObj rather than the new
-                                            // node n, so the children for later indexes are added
-                                            // under the first index's node.
-                                            BuildAPITree(parentObj, s2, prop.PropertyType, supportsEnums, supportsBools, supportsStrings, supportsInts);
+                                            // The recursion targets the new node n, so the children
+                                            // for later indexes are added under their own index node.
+                                            BuildAPITree(n, s2, prop.PropertyType, supportsEnums, supportsBools, supportsStrings, supportsInts);
                                         }
                                     }
                                     i++;
@@ -457,7 +456,7 @@ namespace DalleVex.Components
                         // The index, cast to its underlying int value, is compared with the
                         // collection size. Reaching this check means the rest of the path resolves
                         // to null instead of the item.
-                        if ((int)index > count)
+                        if ((int)index >= count)
                         {
                             wasIndexOutOfBounds = true;
                         }
@@ -487,6 +486,10 @@ namespace DalleVex.Components
 
                             break;
                         }
+                    }
+                    if (pi == null)
+                    {
+                        parent = null;
                     }
                 }
             }
