@@ -206,7 +206,7 @@ namespace DalleVex.Components
             set
             {
                 var renderer = Renderer as ToolStripProfessionalRenderer;
-                if( renderer == null || renderer.ColorTable.ToolStripGradientBegin != value && value.IsEmpty )
+                if( renderer == null || renderer.ColorTable.ToolStripGradientBegin != value && !value.IsEmpty )
                 {
                     _colorMode = APColorMode.Custom;
                 }
@@ -231,7 +231,7 @@ namespace DalleVex.Components
             set
             {
                 var renderer = Renderer as ToolStripProfessionalRenderer;
-                if( renderer == null || renderer.ColorTable.ToolStripGradientEnd != value && value.IsEmpty )
+                if( renderer == null || renderer.ColorTable.ToolStripGradientEnd != value && !value.IsEmpty )
                 {
                     _colorMode = APColorMode.Custom;
                 }
@@ -256,7 +256,7 @@ namespace DalleVex.Components
             set
             {
                 var renderer = Renderer as ToolStripProfessionalRenderer;
-                if( renderer == null || renderer.ColorTable.ButtonCheckedGradientBegin != value && value.IsEmpty )
+                if( renderer == null || renderer.ColorTable.ButtonCheckedGradientBegin != value && !value.IsEmpty )
                 {
                     _colorMode = APColorMode.Custom;
                 }
@@ -281,7 +281,7 @@ namespace DalleVex.Components
             set
             {
                 var renderer = Renderer as ToolStripProfessionalRenderer;
-                if( renderer == null || renderer.ColorTable.ButtonCheckedGradientEnd != value && value.IsEmpty )
+                if( renderer == null || renderer.ColorTable.ButtonCheckedGradientEnd != value && !value.IsEmpty )
                 {
                     _colorMode = APColorMode.Custom;
                 }
@@ -306,7 +306,7 @@ namespace DalleVex.Components
             set
             {
                 var renderer = Renderer as ToolStripProfessionalRenderer;
-                if( renderer == null || renderer.ColorTable.ButtonSelectedGradientBegin != value && value.IsEmpty )
+                if( renderer == null || renderer.ColorTable.ButtonSelectedGradientBegin != value && !value.IsEmpty )
                 {
                     _colorMode = APColorMode.Custom;
                 }
@@ -331,7 +331,7 @@ namespace DalleVex.Components
             set
             {
                 var renderer = Renderer as ToolStripProfessionalRenderer;
-                if( renderer == null || renderer.ColorTable.ButtonSelectedGradientEnd != value && value.IsEmpty )
+                if( renderer == null || renderer.ColorTable.ButtonSelectedGradientEnd != value && !value.IsEmpty )
                 {
                     _colorMode = APColorMode.Custom;
                 }
@@ -537,7 +537,8 @@ namespace DalleVex.Components
                         wfeService.DropDownControl( myLview );
                         // Row 0 is "(none)", so the selected row minus one is the image index. Row
                         // 0 gives -1, and row 3 gives 2.
-                        value = myLview.SelectedIndices[0] - 1;
+                        if( myLview.SelectedIndices.Count > 0 )
+                            value = myLview.SelectedIndices[0] - 1;
                     }
                 }
                 return value;
