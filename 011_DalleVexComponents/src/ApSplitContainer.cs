@@ -142,7 +142,7 @@ namespace DalleVex.Components
             {
                 Panel1MinSize = halfWidth;
 
-                if (SplitterDistance > halfWidth)
+                if (SplitterDistance < halfWidth)
                 {
                     SplitterDistance = halfWidth;
                 }
@@ -176,7 +176,7 @@ namespace DalleVex.Components
                     break;
 
                 case FixedPanel.Panel2:
-                    SplitterDistance = Math.Max(Panel2MinSize, totalSize - storedsize);    // calculate the distance from the right size
+                    SplitterDistance = Math.Max(Panel1MinSize, Math.Min(totalSize - storedsize, totalSize - Panel2MinSize - SplitterWidth));    // calculate the distance from the right size
                     break;
             }
         }
