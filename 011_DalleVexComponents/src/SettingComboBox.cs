@@ -604,7 +604,7 @@ namespace DalleVex.Components
                 if (e.Shift)
                 {
                     UpdateDropdownItems();
-                    SelectedIndex = Math.Max(0, SelectedIndex - 1);
+                    SelectedIndex = Math.Min(Math.Max(0, SelectedIndex - 1), Items.Count - 1);
                 }
                 else if (buttonInc != null)
                 {
@@ -759,7 +759,7 @@ namespace DalleVex.Components
                 object selected = SelectedItem;
                 Items.Clear();
                 Items.AddRange(setting.Values);
-                MaxDropDownItems = Math.Min(20, Items.Count);
+                MaxDropDownItems = Math.Min(20, Math.Max(1, Items.Count));
                 SelectedItem = selected;
             }
             toolTip.SetToolTip(this, "");
