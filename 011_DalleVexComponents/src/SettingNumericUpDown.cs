@@ -55,8 +55,8 @@ namespace DalleVex.Components
                         Minimum = mmSetting.Minimum;
                     }
                 }
-                numericValue = value;
                 EndInit();
+                numericValue = value;
                 // Subscribes only after the range is in place and the field is set.
                 SettingEvents.ManageSubscriptions(
                         numericValue,
@@ -223,6 +223,10 @@ namespace DalleVex.Components
                         null,
                         null
                     );
+                if (numericValue is FenmeVio.UserModelServices.IMinMaxIntSetting mmSetting)
+                {
+                    mmSetting.RangeChanged -= new EventHandler(MinMaxSetting_RangeChanged);
+                }
                 numericValue = null;
             }
             if (disposing && components != null)
