@@ -136,7 +136,7 @@ namespace DalleVex.Components
                         {
                             // Shift+Tab moves backwards, and the search wraps around past the last
                             // control.
-                            SelectNextControl(this, e.Shift, true, true, true);
+                            SelectNextControl(this, !e.Shift, true, true, true);
                             base.OnKeyDown(e);
                             return;
                         }
