@@ -46,7 +46,7 @@ namespace DalleVex.Components.WPF.AttachedProperties {
         }
         static void OnMouseLeftButtonUp(Object sender, RoutedEventArgs e) {
             FrameworkElement fe = sender as FrameworkElement;
-            if (fe != null) {
+            if (fe != null && fe.ContextMenu != null) {
                 // Binds the menu to the element's DataContext as it is at this click. A
                 // DataContext already set on the menu is kept.
                 if (fe.ContextMenu.DataContext == null) { // only added in case you did not set it already
