@@ -21,6 +21,7 @@ namespace DalleVex.Components.WPF.Behaviors {
         private static void LeftClickCommandChanged(object sender, DependencyPropertyChangedEventArgs e) {
             var host = (UIElement)sender;
             if (e.NewValue is ICommand) {
+                host.MouseLeftButtonUp -= UiElement_MouseLeftButtonUp;
                 host.MouseLeftButtonUp += UiElement_MouseLeftButtonUp;
             }
             else {
