@@ -18,7 +18,9 @@ namespace DalleVex.Components.WPF
 		{
 			// Double-clicking the grid does what pressing OK does, running its command with no
 			// parameter.
-			ButtonOk.Command.Execute(null);
+			var command = ButtonOk.Command;
+			if (command != null && command.CanExecute(null))
+				command.Execute(null);
 		}
 	}
 }
