@@ -42,7 +42,7 @@ namespace DalleVex.Components.WPF.Common
 			if (null == _enumType)
 				throw new InvalidOperationException( "The EnumType must be specified." );
 
-			return Enum.GetValues( _enumType );
+			return Enum.GetValues( Nullable.GetUnderlyingType( _enumType ) ?? _enumType );
 		}
 	}
 }
