@@ -20,7 +20,10 @@ namespace DalleVex.Components.WPF.Common
 		{
 			ComboBox comboBox = (ComboBox)depObj;
 			if (comboBox != null)
+			{
+				comboBox.SelectionChanged -= new SelectionChangedEventHandler( SelectionChanged );
 				comboBox.SelectionChanged += new SelectionChangedEventHandler( SelectionChanged );
+			}
 		}
 
 		public static ICommand GetCommand( UIElement element )
