@@ -80,6 +80,9 @@ namespace DalleVex.Components.WPF.Common {
                 model.TimingDiagramChange += OnStateChanged;
                 _model = model;
             }
+
+            if (IsLoaded)
+                OnStateChanged(this, EventArgs.Empty);
         }
 
         /** Updates the data diagram.
