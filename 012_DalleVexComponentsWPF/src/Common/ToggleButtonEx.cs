@@ -19,10 +19,9 @@ namespace DalleVex.Components.WPF.Common {
         }
 
         private void OnIsEnableOverrideValuePropertyChanged(bool? oldValue, bool? newValue) {
-            // Re-coerces IsEnabled when the override changes. SetCurrentValue leaves any binding
+            // Re-coerces IsEnabled when the override changes. CoerceValue leaves any binding
             // or local value on IsEnabled in place.
-            var newValueEffective = this.CalculateIsEnabled(this.IsEnabled);
-            this.SetCurrentValue(IsEnabledProperty, newValueEffective);
+            this.CoerceValue(IsEnabledProperty);
         }
 
         public bool? IsEnableOverrideValue {
@@ -36,6 +35,7 @@ namespace DalleVex.Components.WPF.Common {
 
         private static object CoerceIsEnabled(DependencyObject source, object value) {
             var button = (ToggleButtonEx) source;
+            value = IsEnabledProperty.GetMetadata(typeof(ToggleButton)).CoerceValueCallback(source, value);
             return button.CalculateIsEnabled((bool) value, button.IsEnableOverrideValue);
         }
     }
