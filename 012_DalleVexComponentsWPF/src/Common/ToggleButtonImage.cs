@@ -69,15 +69,11 @@ namespace DalleVex.Components.WPF.Common {
 
         public ToggleButtonImage() {
             //Listen for changes on IsEnabled and IsChecked and update accordingly
-            var dependencyPropertyDescriptorChecked = DependencyPropertyDescriptor.FromProperty(IsCheckedProperty,
-                typeof(ToggleButton));
-            dependencyPropertyDescriptorChecked.AddValueChanged(this,
-                delegate { UpdateDisplayProperties(); });
+            Checked += delegate { UpdateDisplayProperties(); };
+            Unchecked += delegate { UpdateDisplayProperties(); };
+            Indeterminate += delegate { UpdateDisplayProperties(); };
 
-            var dependencyPropertyDescriptorIsEnabled = DependencyPropertyDescriptor.FromProperty(IsEnabledProperty,
-                typeof(UIElement));
-            dependencyPropertyDescriptorIsEnabled.AddValueChanged(this,
-                delegate { UpdateDisplayProperties(); });
+            IsEnabledChanged += delegate { UpdateDisplayProperties(); };
         }
 
         private void UpdateDisplayProperties() {
