@@ -14,6 +14,8 @@ namespace DalleVex.Components.WPF
         /// </summary>
         private readonly FontFamily _defaultFont;
 
+        private bool _updatingFontFamily;
+
         /// <summary>
         /// Everything after InitializeComponent relies on the named toolbar controls it creates.
         /// </summary>
@@ -143,7 +145,15 @@ namespace DalleVex.Components.WPF
                 var currentFont = MessageTextBox.Selection.GetPropertyValue(TextElement.FontFamilyProperty);
                 // A mixed-font selection returns UnsetValue, and the default font is shown then.
                 var fontFamily = (currentFont == DependencyProperty.UnsetValue) ? null : (FontFamily)currentFont;
-                SelectionFontFamily.SelectedItem = fontFamily ?? _defaultFont;
+                _updatingFontFamily = true;
+                try
+                {
+                    SelectionFontFamily.SelectedItem = fontFamily ?? _defaultFont;
+                }
+                finally
+                {
+                    _updatingFontFamily = false;
+                }
             }
             else
                 SelectionFontFamily.SelectedItem = _defaultFont;
@@ -171,7 +181,7 @@ namespace DalleVex.Components.WPF
         private void FontFamily_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // AddedItems is empty when the selection is only cleared.
-            if (e.AddedItems.Count > 0)
+            if (e.AddedItems.Count > 0 && !_updatingFontFamily)
             {
                 var fontFamily = (FontFamily)e.AddedItems[0];
                 ApplyPropertyValueToSelectedText(Inline.FontFamilyProperty, fontFamily);
