@@ -254,8 +254,9 @@ namespace DalleVex.Components.WPF
                     // When the message fits, its full height is kept and the space it leaves over
                     // is shared among the rest. The count never falls below 1, so the division
                     // stays defined.
-                    count = Math.Max(count - 1, 1);
-                    height = (varheight - MessagePanel.DesiredSize.Height) / count;
+                    if (MessagePanel.DesiredSize.Height > 0) count = Math.Max(count - 1, 1);
+                    varheight -= MessagePanel.DesiredSize.Height;
+                    height = varheight / count;
                 }
                 var marginT = HeaderImage.Margin.Top + HeaderImage.Margin.Bottom;
                 if (HeaderImage.DesiredSize.Height + marginT > height)
@@ -281,7 +282,7 @@ namespace DalleVex.Components.WPF
                 }
                 else
                 {
-                    count = Math.Max(count - 1, 1);
+                    if (HeaderImage.DesiredSize.Height > 0) count = Math.Max(count - 1, 1);
                     height = (varheight - HeaderImage.DesiredSize.Height) / count;
                 }
                 
