@@ -209,6 +209,10 @@ namespace DalleVex.Components.WPF.SignalPathSetup
             if (row < 0)
                 return;
 
+            var draggedItems = e.Data.GetData(typeof(List<WindowsAudioBaseUiModel.ChannelInfo>)) as List<WindowsAudioBaseUiModel.ChannelInfo>;
+            if (draggedItems == null)
+                return;
+
             // Copies the bound list and assigns ItemsSource directly, which detaches the binding.
             // Setting -1 forces the first build.
             if (_previewList == null)
@@ -232,7 +236,7 @@ namespace DalleVex.Components.WPF.SignalPathSetup
             // assigned and the pointer on row 6, insertion starts at 4.
             row = Math.Min(row, WindowsAudioBaseUiModel.NumAssignedChannels(_previewList));
 
-            foreach (WindowsAudioBaseUiModel.ChannelInfo item in (List<WindowsAudioBaseUiModel.ChannelInfo>)e.Data.GetData(typeof(List<WindowsAudioBaseUiModel.ChannelInfo>)))
+            foreach (WindowsAudioBaseUiModel.ChannelInfo item in draggedItems)
                 _previewList.Insert(row++, item);
 
             // Trims from the end to MaxNumChannels. For example, 6 channels plus 3 dragged with a
