@@ -60,9 +60,10 @@ namespace DalleVex.CustomProcessing
 
         public override int GetHashCode()
         {
-            // Hashes the array reference, not its contents, so two waveforms that compare equal
-            // can still hash differently.
-            return (((((Samples.GetHashCode() * 397 ^ NumChannels) * 397 ^ SampleRate) * 397 ^ BitExact.GetHashCode()) * 397 ^ IsEncoded.GetHashCode()) * 397 ^ Loop.GetHashCode());
+            // Hashes the array contents, treating 0.0, -0.0 and every NaN alike so that
+            // waveforms that compare equal hash the same.
+            int samplesHash = Samples == null ? 0 : Samples.Aggregate(Samples.Length, (h, s) => unchecked(h * 31 ^ ((s == 0 || double.IsNaN(s)) ? 0 : s.GetHashCode())));
+            return (((((samplesHash * 397 ^ NumChannels) * 397 ^ SampleRate) * 397 ^ BitExact.GetHashCode()) * 397 ^ IsEncoded.GetHashCode()) * 397 ^ Loop.GetHashCode());
         }
     }
 }
