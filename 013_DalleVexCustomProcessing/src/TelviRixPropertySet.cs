@@ -545,12 +545,12 @@ namespace DalleVex.CustomProcessing
             BoolArrayProperty prop = GetProperty<bool[]>(name, false) as BoolArrayProperty;
             if (prop != null)
             {
-                // Copies into the existing arrays in place, so the length cannot grow and
-                // IsChanging is not updated.
-                Array.Copy(values, prop.Value, values.Length);
+                // Stores a copy of the new values, so the length may change and IsChanging is
+                // updated.
+                prop.SetValue((bool[])values.Clone());
                 // Labels are only copied when both the old and new labels exist.
                 if (labels != null && prop.Labels != null)
-                    Array.Copy(labels, prop.Labels, labels.Length);
+                    Array.Copy(labels, prop.Labels, Math.Min(labels.Length, prop.Labels.Length));
             }
             else
             {
@@ -565,7 +565,11 @@ namespace DalleVex.CustomProcessing
                 throw new Exception("Property is not a Boolean Array.");
 
             if ((index >= 0) && (index < prop.Value.Length))
-                prop.Value[index] = boolVal;
+            {
+                bool[] newValues = (bool[])prop.Value.Clone();
+                newValues[index] = boolVal;
+                prop.SetValue(newValues);
+            }
             else
                 throw new IndexOutOfRangeException();
         }
