@@ -322,7 +322,7 @@ namespace DalleVex.EDID
     {
         private readonly IEdidValidator validator;
         private const int VendorDataStartIndex = 5;
-        private const int MaxVendorBytes = 28;
+        private const int MaxVendorBytes = 26;
         private string ieee;
         private string sourcePhysicalAddress;
         private readonly ByteArrayWrapper vendorSpecificData;
