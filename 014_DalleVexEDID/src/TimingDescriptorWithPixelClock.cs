@@ -98,9 +98,9 @@ namespace DalleVex.EDID
 			HorizontalPolarity = bits[1] ? TimingDescriptorHorizontalPolarity.Positive : TimingDescriptorHorizontalPolarity.Negative;
 			CompositeSyncSerrate = bits[2];
 			AnalogSyncColor = bits[1] ? TimingDescriptorAnalogSyncColor.SyncOnRGB : TimingDescriptorAnalogSyncColor.SyncOnGreen;
-			// Bit 1 set reads as Negative here, the reverse of the horizontal polarity mapping
+			// Bit 1 set reads as Positive here, the same as the horizontal polarity mapping
 			// above.
-			DigitalCompositeCompositeSyncPolarity = bits[1] ? TimingDescriptorDigitalCompositeSyncPolarity.Negative : TimingDescriptorDigitalCompositeSyncPolarity.Positive;
+			DigitalCompositeCompositeSyncPolarity = bits[1] ? TimingDescriptorDigitalCompositeSyncPolarity.Positive : TimingDescriptorDigitalCompositeSyncPolarity.Negative;
 
 		}
 
@@ -110,9 +110,9 @@ namespace DalleVex.EDID
 		/// </summary>
 		internal override void FillBytes(EdidBytes data, int blockStartIndex)
 		{
-			// The text is parsed back to 10 kHz units, and the cast drops any fraction. "148.50"
+			// The text is parsed back to 10 kHz units, rounded to the nearest count. "148.50"
 			// becomes 14850, written as 0x02 then 0x3A.
-			int pixelClock = (int)(double.Parse(PixelClockFrequency) * 100.0);
+			int pixelClock = (int)Math.Round(double.Parse(PixelClockFrequency) * 100.0);
 			data[blockStartIndex] = (byte)(pixelClock & 0xFF); // pixel clock low byte
 			data[blockStartIndex + 1] = (byte)(pixelClock >> 8); // pixel clock high byte
 			data[blockStartIndex + 2] = (byte)(horizontalActive & 0xFF);
