@@ -25,7 +25,7 @@ namespace DalleVex.WindowsCoreAudio
         private uint _numChs = 0;
 
         // Native handles
-        static void* _lockState;
+        void* _lockState;
 
         // Buffers
 
