@@ -503,8 +503,7 @@ namespace TedsParser
                             {
                                 throw new Exception(MultipleKeywords(keyword));
                             }
-                            // A non-numeric id parses as 0, so it fails here unless the device id
-                            // is 0.
+                            // A non-numeric id fails to parse and is rejected with an error.
                             if (ParseInt(bits[1].Replace("\"", string.Empty)) != deviceId)
                             {
                                 //error in device id
@@ -787,8 +786,8 @@ namespace TedsParser
         /// <returns></returns>
         public byte[] NexCommand()
         {
-            // With no further memory command, this single zero byte is returned.
-            var cmd = new byte[1];
+            // With no further memory command, this zero length array is returned.
+            var cmd = new byte[0];
             try
             {
                 while (_cmdIndex < _objects.Count) //next command
@@ -858,21 +857,24 @@ namespace TedsParser
         public bool IsComplete => _completed;
 
         /// <summary>
-        /// Accepts decimal or 0x hex. Text that fails to parse returns 0 with no error.
+        /// Accepts decimal or 0x hex. Text that fails to parse throws an exception.
         /// </summary>
         private static int ParseInt(string value)
         {
             var intVal = 0;
+            bool result;
             if (value.StartsWith("0x", StringComparison.InvariantCultureIgnoreCase))
             {
-                // ReSharper disable once UnusedVariable
-                var result = int.TryParse(value.Substring(2), NumberStyles.HexNumber,CultureInfo.InvariantCulture, out intVal);
+                result = int.TryParse(value.Substring(2), NumberStyles.HexNumber,CultureInfo.InvariantCulture, out intVal);
             }
             else
             {
-                // ReSharper disable once UnusedVariable
-                var result = int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out intVal);
+                result = int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out intVal);
                 
+            }
+            if (!result)
+            {
+                throw new Exception(string.Format(Resources.FdlArgumentNumberError, value));
             }
             return intVal;
         }
