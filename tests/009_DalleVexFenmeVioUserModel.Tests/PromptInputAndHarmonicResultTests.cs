@@ -28,12 +28,13 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
-        public void ADistortionProductGraphOfANewThdNMeasurementHasNoAcquisitionAndNothingToExport()
+        public void ADistortionProductGraphOfANewThdNMeasurementHasNoAcquisitionNothingToExportAndAnEmptyGrid()
         {
             var graph = (HarmonicResult)MeterReadingTests.Add(MeasurementType.ThdN).GetMeasurement(true).ResultCollection[MeasurementResultType.DistortionProductLevelMeter];
 
             Assert.Equal(0, graph.AcquisitionCount);
             Assert.False(graph.HasDataToExport(UserModelResources.AllDataSets));
+            Assert.Equal(0, graph.GetGridData(0).Length);
         }
     }
 }
