@@ -897,9 +897,9 @@ namespace DalleVex.FenmeVio.UserModel.Schema {
                 var valuesMaxMin = data.InnerText.Split(' ');
                 // An empty list splits into one empty string. It fails to parse, so both ends fall
                 // back to the defaults.
-                if (!double.TryParse(valuesMaxMin[0], out valuesMin))
+                if (!XmlProtectedDocument.TryParseDouble(valuesMaxMin[0], out valuesMin))
                     valuesMin = defaultMin;
-                if (!double.TryParse(valuesMaxMin[valuesMaxMin.Length - 1], out valuesMax))
+                if (!XmlProtectedDocument.TryParseDouble(valuesMaxMin[valuesMaxMin.Length - 1], out valuesMax))
                     valuesMax = defaultMax;
             }
 
