@@ -492,7 +492,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             {
                 var riseTimeElem = adioTxPortElem.SelectSingleNode("RiseTime");
                 // A value that fails to parse leaves rise at 0, so the text stays unchanged.
-                double.TryParse(riseTimeElem.InnerText, out double rise);
+                XmlProtectedDocument.TryParseDouble(riseTimeElem.InnerText, out double rise);
                 // Values above 1 are read as nanoseconds and converted to seconds. For example, 5
                 // becomes 5E-9, written as "5.000000E-009".
                 if (rise > 1)
