@@ -31,8 +31,8 @@ namespace DalleVex.Components.WPF.Common {
             ContextMenu = new ContextMenu();
             ContextMenu.Items.Add(new MenuItem { Header = "Undock", Command = FloatContentCommand });
             ContextMenu.Items.Add(new MenuItem { Header = "Dock", Command = DockContentCommand });
-            DependencyPropertyDescriptor.FromProperty(IsMouseOverProperty, typeof(ExpanderEx))
-                .AddValueChanged(this, (s, e) => UpdateHeaderBrush());
+            MouseEnter += (s, e) => UpdateHeaderBrush();
+            MouseLeave += (s, e) => UpdateHeaderBrush();
         }
 
         public Brush HeaderBrush {
