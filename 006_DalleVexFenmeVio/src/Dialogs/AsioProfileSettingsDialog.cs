@@ -723,7 +723,9 @@ namespace DalleVex.FenmeVio.Dialogs
             // through UpdateMappedChannels.
             var mapped = new List<ChannelInfo>(array.Where(m => m.ChannelPresent).Select((c) => c.ChannelInfo));
 
-            var dragItems = (List<ListViewItem>)e.Data.GetData(typeof(List<ListViewItem>));
+            var dragItems = e.Data.GetData(typeof(List<ListViewItem>)) as List<ListViewItem>;
+            if (dragItems == null)
+                return;
 
             // If past the last row, draw it as if it were dropped at the end.
             if (range.Row >= mapped.Count)
