@@ -982,9 +982,9 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 				// The data text is split on spaces. The first token gives the minimum and the last
 				// token gives the maximum, and an unparseable token falls back to its default.
 				string[] vals = data.InnerText.Split(' ');
-				if (!double.TryParse(vals[0], out minVal))
+				if (!XmlProtectedDocument.TryParseDouble(vals[0], out minVal))
 					minVal = defaultMin;
-				if (!double.TryParse(vals[vals.Length - 1], out maxVal))
+				if (!XmlProtectedDocument.TryParseDouble(vals[vals.Length - 1], out maxVal))
 					maxVal = defaultMax;
 			}
 
