@@ -1,4 +1,0 @@
-using System.Runtime.CompilerServices;
-
-// The tests build the output settings view model as the signal path setup view model does (its constructor is internal).
-[assembly: InternalsVisibleTo("002_FenmeVioUiModel.Tests")]
