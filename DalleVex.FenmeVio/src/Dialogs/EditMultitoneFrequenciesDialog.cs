@@ -187,26 +187,26 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
     {
         // Only one warning shows at a time. The strings left empty clear the error icons on the
         // other two controls, and an unknown warning type throws.
-        string text = "";
-        string text2 = "";
-        string text3 = "";
+        string sampleRateWarning = "";
+        string generatorLengthWarning = "";
+        string toneConfigurationWarning = "";
         switch (multitone!.WarningType)
         {
             case MultitoneDefinitionWarningType.SampleRate:
-                text = multitone!.Warning;
+                sampleRateWarning = multitone!.Warning;
                 break;
             case MultitoneDefinitionWarningType.GeneratorLength:
-                text2 = multitone!.Warning;
+                generatorLengthWarning = multitone!.Warning;
                 break;
             case MultitoneDefinitionWarningType.ToneConfiguration:
-                text3 = multitone!.Warning;
+                toneConfigurationWarning = multitone!.Warning;
                 break;
             default:
                 throw new ArgumentOutOfRangeException();
         }
-        errorProvider1.SetError(settingComboBoxSampleRate, text);
-        errorProvider1.SetError(settingNumericUpDownGeneratorLength, text2);
-        errorProvider1.SetError(settingNumericUpDownPoints, text3);
+        errorProvider1.SetError(settingComboBoxSampleRate, sampleRateWarning);
+        errorProvider1.SetError(settingNumericUpDownGeneratorLength, generatorLengthWarning);
+        errorProvider1.SetError(settingNumericUpDownPoints, toneConfigurationWarning);
     }
 
     private void multitone_ValuesChanged(object? sender, EventArgs e)
@@ -243,16 +243,16 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
             UpdateEditButtons();
             // EQ needs every tone of every channel to have a real frequency to interpolate at. It
             // is enabled only when the definition is editable and no frequency is NaN.
-            bool num = multitone!.CanEdit;
-            for (int i = 0; i < multitone!.ChannelCount && num; i++)
+            bool eqEnabled = multitone!.CanEdit;
+            for (int i = 0; i < multitone!.ChannelCount && eqEnabled; i++)
             {
                 double[] frequency = multitone!.GetFrequency(i);
-                for (int j = 0; j < frequency.Length && num; j++)
+                for (int j = 0; j < frequency.Length && eqEnabled; j++)
                 {
-                    num &= !double.IsNaN(frequency[j]);
+                    eqEnabled &= !double.IsNaN(frequency[j]);
                 }
             }
-            buttonEQ.Enabled = num;
+            buttonEQ.Enabled = eqEnabled;
             buttonCrestFactor.Enabled = multitone!.Signal.CanOptimize && multitone!.CanEdit;
             buttonSave.Enabled = multitone!.Signal.CanExport;
             buttonCreateWav.Enabled = multitone!.Signal.CanExport;
@@ -416,7 +416,7 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
     /// </summary>
     private void OnApply_Eq(ImportDataChannelResult? importData, bool applyEq = false)
     {
-        int num = ((!multitone!.HasCrosstalkTones) ? 1 : multitone!.ChannelCount);
+        int channelCount = ((!multitone!.HasCrosstalkTones) ? 1 : multitone!.ChannelCount);
         if (importData == null || !applyEq)
         {
             // The undo restores the amplitudes saved by the previous apply. If no EQ was ever
@@ -424,7 +424,7 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
             // writes the same values again.
             if (_prevAmpl != null)
             {
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < channelCount; i++)
                 {
                     multitone!.SetAmplitude(i, _prevAmpl[i]!.Data);
                 }
@@ -433,11 +433,11 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
         }
         // Only the chosen channel of the imported data is used. The same curve, interpolated at
         // each channel's own tone frequencies, is applied to every channel.
-        OmDataArray obj = importData.Data.ToArray()[importData.Channel];
-        _prevAmpl = new MathArray[num];
-        for (int j = 0; j < num; j++)
+        OmDataArray eqCurve = importData.Data.ToArray()[importData.Channel];
+        _prevAmpl = new MathArray[channelCount];
+        for (int j = 0; j < channelCount; j++)
         {
-            double[] newYValues = InterpolationUtilities.InterpolateEqTable((double[])obj.XValues, (double[])obj.YValues, multitone!.GetFrequency(j));
+            double[] newYValues = InterpolationUtilities.InterpolateEqTable((double[])eqCurve.XValues, (double[])eqCurve.YValues, multitone!.GetFrequency(j));
             double[] amplitude = multitone!.GetAmplitude(j);
             for (int k = 0; k < amplitude.Length; k++)
             {
@@ -499,9 +499,9 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
         {
             ErrorService.ReportError(ex);
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            ErrorService.ReportError(ApiExtensions.MakeException(APError.ImportFileInvalid, ex2));
+            ErrorService.ReportError(ApiExtensions.MakeException(APError.ImportFileInvalid, ex));
         }
     }
 
@@ -526,9 +526,9 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
         {
             ErrorService.ReportError(ex);
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            ErrorService.ReportError(ApiExtensions.MakeException(APError.ExportFileInvalid, ex2));
+            ErrorService.ReportError(ApiExtensions.MakeException(APError.ExportFileInvalid, ex));
         }
     }
 
@@ -589,7 +589,7 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
         try
         {
             string text = cell.Text;
-            double num;
+            double newValue;
             switch (col)
             {
                 case 2:
@@ -597,8 +597,8 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
                     // The level is parsed as a ratio with PercentRatio as the fallback display
                     // unit. It is then converted from Dbu to Volts, so the stored amplitude is in
                     // the same units the rest of the model uses.
-                    num = UnitServices.GetDouble(multitone!.UnitReferences.Value, text, Unit.PercentRatio, d, ref displayUnitForColumn);
-                    num = UnitServices.GetDouble(multitone!.UnitReferences.Value, num, Unit.Dbu, Unit.Volts);
+                    newValue = UnitServices.GetDouble(multitone!.UnitReferences.Value, text, Unit.PercentRatio, d, ref displayUnitForColumn);
+                    newValue = UnitServices.GetDouble(multitone!.UnitReferences.Value, newValue, Unit.Dbu, Unit.Volts);
                     break;
                 case 1:
                     {
@@ -610,14 +610,14 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
                         // BaseFrequency(sampleRate, length). The bin column therefore edits the
                         // same frequency list as column 0, and a non-integer entry is rejected
                         // with InvalidValue.
-                        num = (double)result * MultitoneGenerationLibrary.BaseFrequency(multitone!.SampleRate, multitone!.Length);
+                        newValue = result * MultitoneGenerationLibrary.BaseFrequency(multitone!.SampleRate, multitone!.Length);
                         break;
                     }
                 default:
-                    num = UnitServices.GetDouble(multitone!.UnitReferences.Value, text, GetBaseUnitForColumn(col), d, ref displayUnitForColumn);
+                    newValue = UnitServices.GetDouble(multitone!.UnitReferences.Value, text, GetBaseUnitForColumn(col), d, ref displayUnitForColumn);
                     break;
             }
-            list[row] = num;
+            list[row] = newValue;
             switch (col)
             {
                 case 0:
@@ -629,8 +629,8 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
                         list.Sort(FreqSorter);
                         // IndexOf returns the first match, so when the edited value equals another
                         // tone's frequency, index is the earlier duplicate's position. NaN values
-                        // from newly added tones never compare equal, so num is never NaN here.
-                        int index = list.IndexOf(num);
+                        // from newly added tones never compare equal, so newValue is never NaN here.
+                        int index = list.IndexOf(newValue);
                         int activeColumnIndex = fpSpread1.ActiveSheet.ActiveColumnIndex;
                         // If sorting left the edited value at its own row, the frequency array can
                         // be written back as is, because amplitudes and phases still line up with
@@ -642,39 +642,39 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
                         else
                         {
                             ToneDefinition[][] tones = multitone!.Tones;
-                            ToneDefinition[][] array = new ToneDefinition[tones.Length][];
+                            ToneDefinition[][] reorderedTones = new ToneDefinition[tones.Length][];
                             for (int i = 0; i < tones.Length; i++)
                             {
                                 if (i == ch)
                                 {
-                                    List<ToneDefinition> list2 = new List<ToneDefinition>();
+                                    List<ToneDefinition> channelTones = new List<ToneDefinition>();
                                     for (int j = 0; j < tones[i].Length; j++)
                                     {
                                         if (j != row)
                                         {
-                                            list2.Add(tones[i][j]);
+                                            channelTones.Add(tones[i][j]);
                                         }
                                     }
-                                    list2.Insert(index, new ToneDefinition
+                                    channelTones.Insert(index, new ToneDefinition
                                     {
-                                        Frequency = num,
+                                        Frequency = newValue,
                                         Amplitude = tones[i][row].Amplitude,
                                         Phase = tones[i][row].Phase
                                     });
-                                    array[i] = list2.ToArray();
+                                    reorderedTones[i] = channelTones.ToArray();
                                 }
                                 else
                                 {
-                                    array[i] = new ToneDefinition[tones[i].Length];
-                                    Array.Copy(tones[i], array[i], tones[i].Length);
+                                    reorderedTones[i] = new ToneDefinition[tones[i].Length];
+                                    Array.Copy(tones[i], reorderedTones[i], tones[i].Length);
                                 }
                             }
                             // Amplitudes and phases are written first, while the old frequencies
                             // still hold every tone, so that a frequency landing on a taken bin
                             // drops its tone from all three lists together.
-                            multitone!.SetAmplitude(ch, array[ch].Select((ToneDefinition t) => t.Amplitude).ToArray());
-                            multitone!.SetPhase(ch, array[ch].Select((ToneDefinition t) => t.Phase).ToArray());
-                            multitone!.SetFrequency(ch, array.GetFrequencies()[ch]);
+                            multitone!.SetAmplitude(ch, reorderedTones[ch].Select((ToneDefinition t) => t.Amplitude).ToArray());
+                            multitone!.SetPhase(ch, reorderedTones[ch].Select((ToneDefinition t) => t.Phase).ToArray());
+                            multitone!.SetFrequency(ch, reorderedTones.GetFrequencies()[ch]);
                         }
                         if (index != row)
                         {
