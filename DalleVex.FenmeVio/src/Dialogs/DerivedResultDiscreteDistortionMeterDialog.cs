@@ -130,23 +130,23 @@ namespace DalleVex.FenmeVio.Dialogs
         /// </summary>
         private void UpdateOkayButton(ItemCheckEventArgs e)
         {
-            bool flag = radioButtonAllHarmonics.Checked;
-            if (!flag)
+            bool okEnabled = radioButtonAllHarmonics.Checked;
+            if (!okEnabled)
             {
                 for (int i = 0; i < checkedListBoxHarmonics.Items.Count; i++)
                 {
                     if (e != null && e.Index == i)
                     {
-                        flag |= e.NewValue == CheckState.Checked;
+                        okEnabled |= e.NewValue == CheckState.Checked;
                     }
                     else
                     {
-                        flag |= checkedListBoxHarmonics.GetItemChecked(i);
+                        okEnabled |= checkedListBoxHarmonics.GetItemChecked(i);
                     }
                 }
             }
-            buttonOK.Enabled = flag;
-            errorProvider1.SetError(buttonOK, flag ? string.Empty : ResourceService.GetString(APError.SelectAtLeastOneHarmonic));
+            buttonOK.Enabled = okEnabled;
+            errorProvider1.SetError(buttonOK, okEnabled ? string.Empty : ResourceService.GetString(APError.SelectAtLeastOneHarmonic));
         }
 
         private void buttonCheckAll_Click(object sender, EventArgs e)
@@ -166,12 +166,12 @@ namespace DalleVex.FenmeVio.Dialogs
 
         private bool[] GetSelectedHarmonics()
         {
-            bool[] array = new bool[checkedListBoxHarmonics.Items.Count];
+            bool[] selected = new bool[checkedListBoxHarmonics.Items.Count];
             for (int i = 0; i < checkedListBoxHarmonics.Items.Count; i++)
             {
-                array[i] = checkedListBoxHarmonics.GetItemChecked(i);
+                selected[i] = checkedListBoxHarmonics.GetItemChecked(i);
             }
-            return array;
+            return selected;
         }
 
         /// <summary>
@@ -234,8 +234,7 @@ namespace DalleVex.FenmeVio.Dialogs
             // keeps the dialog open.
             if (e.CloseReason == CloseReason.None || e.CloseReason == CloseReason.UserClosing)
             {
-                bool flag = base.DialogResult == DialogResult.Cancel;
-                if (flag && HasChanged && MessageBox.Show(base.Owner, Resources.AreYouSureCancelChanges, Resources.CancelChangesTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                if (base.DialogResult == DialogResult.Cancel && HasChanged && MessageBox.Show(base.Owner, Resources.AreYouSureCancelChanges, Resources.CancelChangesTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     e.Cancel = true;
                 }
@@ -253,26 +252,25 @@ namespace DalleVex.FenmeVio.Dialogs
         /// </summary>
         private void checkedListBoxHarmonics_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            bool flag;
+            bool okEnabled;
             if (e.NewValue == CheckState.Unchecked)
             {
-                bool flag2 = false;
+                okEnabled = false;
                 for (int i = 0; i < checkedListBoxHarmonics.Items.Count; i++)
                 {
                     if (i != e.Index && checkedListBoxHarmonics.GetItemChecked(i))
                     {
-                        flag2 = true;
+                        okEnabled = true;
                         break;
                     }
                 }
-                flag = flag2;
             }
             else
             {
-                flag = true;
+                okEnabled = true;
             }
-            buttonOK.Enabled = flag;
-            errorProvider1.SetError(buttonOK, flag ? string.Empty : ResourceService.GetString(APError.SelectAtLeastOneHarmonic));
+            buttonOK.Enabled = okEnabled;
+            errorProvider1.SetError(buttonOK, okEnabled ? string.Empty : ResourceService.GetString(APError.SelectAtLeastOneHarmonic));
         }
 
         private void buttonCheckEven_Click(object sender, EventArgs e)
