@@ -103,7 +103,7 @@ namespace DalleVex.FenmeVio.Dialogs
 			{
 				if (fields[i].Field.Value != null)
 				{
-				this.spreadFieldNames_Sheet1.Cells[rowCount, COLUMN_NAME].Text = GetGridDisplayString((MetadataField)(object)fields[i].Field.Value);
+				this.spreadFieldNames_Sheet1.Cells[rowCount, COLUMN_NAME].Text = GetGridDisplayString((MetadataField)fields[i].Field.Value);
 				}
 				rowCount++;
 				this.spreadFieldNames_Sheet1.Rows[i].Tag = fields[i].Field.Value;
@@ -212,21 +212,21 @@ namespace DalleVex.FenmeVio.Dialogs
 				int activeRowIndex = this.spreadFieldNames_Sheet1.ActiveRowIndex;
 				// Move and delete act only on a filled row. Up is blocked on row 0 and down on the
 				// last row.
-				bool flag1 = this.spreadFieldNames_Sheet1.ActiveRow.Tag != null;
-				this.toolStripButtonMoveUp.Enabled = flag1 && activeRowIndex > 0;
-				this.toolStripButtonMoveDown.Enabled = flag1 && activeRowIndex < this.spreadFieldNames_Sheet1.RowCount - 1;
-				this.toolStripButtonDelete.Enabled = flag1;
+				bool rowFilled = this.spreadFieldNames_Sheet1.ActiveRow.Tag != null;
+				this.toolStripButtonMoveUp.Enabled = rowFilled && activeRowIndex > 0;
+				this.toolStripButtonMoveDown.Enabled = rowFilled && activeRowIndex < this.spreadFieldNames_Sheet1.RowCount - 1;
+				this.toolStripButtonDelete.Enabled = rowFilled;
 			}
 
-			MetadataField? nullable = new MetadataField?();
+			MetadataField? selectedField = new MetadataField?();
 			if (this.treeViewFields.SelectedNode != null && this.treeViewFields.SelectedNode.Tag != null)
 			{
-				nullable = new MetadataField?((MetadataField)this.treeViewFields.SelectedNode.Tag);
+				selectedField = new MetadataField?((MetadataField)this.treeViewFields.SelectedNode.Tag);
 			}
 
 			// The B button is shown only for fields that have subframe variants. For other fields
 			// the A button acts as a plain Select.
-			if (nullable != null && (DigitalMetaData.MetaDataGroups.IsSubframeA(nullable.Value) || DigitalMetaData.MetaDataGroups.IsSubframeB(nullable.Value)))
+			if (selectedField != null && (DigitalMetaData.MetaDataGroups.IsSubframeA(selectedField.Value) || DigitalMetaData.MetaDataGroups.IsSubframeB(selectedField.Value)))
 			{
 				this.buttonSelectA.Text = Resources.MetaDataFields_SelectA;
 				this.buttonSelectB.Visible = true;
@@ -236,21 +236,21 @@ namespace DalleVex.FenmeVio.Dialogs
 				this.buttonSelectA.Text = Resources.MetaDataFields_Select;
 				this.buttonSelectB.Visible = false;
 			}
-			this.buttonSelectA.Enabled = nullable != null;
-			this.buttonSelectB.Enabled = nullable != null;
+			this.buttonSelectA.Enabled = selectedField != null;
+			this.buttonSelectB.Enabled = selectedField != null;
 
-			bool flag2 = false;
+			bool anyFieldSelected = false;
 			for (int i = 0; i < this.spreadFieldNames_Sheet1.RowCount; i++)
 			{
 				if (this.spreadFieldNames_Sheet1.Rows[i].Tag != null)
 				{
-					flag2 = true;
+					anyFieldSelected = true;
 					break;
 				}
 			}
 			// OK requires at least one field. Apply also requires unsaved changes.
-			this.buttonOk.Enabled = flag2;
-			this.buttonApply.Enabled = this.isDirty && flag2;
+			this.buttonOk.Enabled = anyFieldSelected;
+			this.buttonApply.Enabled = this.isDirty && anyFieldSelected;
 
 			EnableDisableNodes(this.treeViewFields.Nodes);
 

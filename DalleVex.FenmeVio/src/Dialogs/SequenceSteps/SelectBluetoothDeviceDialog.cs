@@ -253,21 +253,21 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
                 comboBoxDevices.Enabled = radioButtonConnectNow.Checked;
                 labelDevice.Enabled = radioButtonConnectNow.Checked;
                 // This is true when an item past None is selected.
-                bool flag = comboBoxDevices.SelectedIndex > 0;
-                checkBoxForcePairing.Enabled = (flag && radioButtonConnectNow.Checked);
+                bool deviceSelected = comboBoxDevices.SelectedIndex > 0;
+                checkBoxForcePairing.Enabled = (deviceSelected && radioButtonConnectNow.Checked);
                 // The PIN row is enabled only when forced pairing is checked. The PIN text box
                 // also needs PIN required to be checked.
-                flowLayoutPanelPin.Enabled = (flag && radioButtonConnectNow.Checked && checkBoxForcePairing.Checked);
-                comboBoxProfile.Enabled = (flag && radioButtonConnectNow.Checked);
-                ((Control)settingTextBoxPin).Enabled = (flag && radioButtonConnectNow.Checked && checkBoxPinRequired.Checked);
-                labelProfile.Enabled = (flag && radioButtonConnectNow.Checked);
+                flowLayoutPanelPin.Enabled = (deviceSelected && radioButtonConnectNow.Checked && checkBoxForcePairing.Checked);
+                comboBoxProfile.Enabled = (deviceSelected && radioButtonConnectNow.Checked);
+                settingTextBoxPin.Enabled = (deviceSelected && radioButtonConnectNow.Checked && checkBoxPinRequired.Checked);
+                labelProfile.Enabled = (deviceSelected && radioButtonConnectNow.Checked);
                 // OK needs a chosen device unless the choice is deferred.
                 buttonOK.Enabled = (comboBoxDevices.SelectedIndex > 0 || radioButtonConnectLater.Checked);
-                bool value = OmManager.Instance.Statebase.ProjectLocked.Value;
+                bool projectLocked = OmManager.Instance.Statebase.ProjectLocked.Value;
                 // Visibility depends only on the profile. Enabling also needs an unlocked project
                 // and an active device selection.
                 buttonA2dpCodecSettings.Visible = (CurrentProfile == BluetoothConnectProfile.A2dp || CurrentProfile == BluetoothConnectProfile.Auto);
-                buttonA2dpCodecSettings.Enabled = (!value && flag && radioButtonConnectNow.Checked);
+                buttonA2dpCodecSettings.Enabled = (!projectLocked && deviceSelected && radioButtonConnectNow.Checked);
             }
         }
 
@@ -279,8 +279,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
         {
             get
             {
-                BluetoothConnectProfile[] array = (BluetoothConnectProfile[])Enum.GetValues(typeof(BluetoothConnectProfile));
-                foreach (BluetoothConnectProfile bluetoothConnectProfile in array)
+                foreach (BluetoothConnectProfile bluetoothConnectProfile in Enum.GetValues(typeof(BluetoothConnectProfile)))
                 {
                     if (ResourceService.GetString(bluetoothConnectProfile) == comboBoxProfile.SelectedItem.ToString())
                     {
