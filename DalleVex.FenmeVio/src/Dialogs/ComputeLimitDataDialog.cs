@@ -73,23 +73,23 @@ namespace DalleVex.FenmeVio.Dialogs
 
 				this.fpSpreadOffsets_Sheet1.RowCount = nChannels;
 
-				string[,] array = new string[nChannels, 3];
+				string[,] cells = new string[nChannels, 3];
 
 				for (int i = 0; i < nChannels; i++)
 				{
-					array[i, COLUMN_CHANNEL] = Core.ResourceService.GetString(Core.ResourceString.StringChannel_D, i + 1);
+					cells[i, COLUMN_CHANNEL] = Core.ResourceService.GetString(Core.ResourceString.StringChannel_D, i + 1);
 
 					if (unloaded)
 					{
-						array[i, COLUMN_OFFSET] = defaultLimitOffset;
+						cells[i, COLUMN_OFFSET] = defaultLimitOffset;
 					}
 					else
 					{
-						array[i, COLUMN_OFFSET] = limit.Data[i] == null ? defaultLimitOffset : defaultOffset;
+						cells[i, COLUMN_OFFSET] = limit.Data[i] == null ? defaultLimitOffset : defaultOffset;
 					}
 				}
 
-				this.fpSpreadOffsets_Sheet1.SetArray(0, 0, array);
+				this.fpSpreadOffsets_Sheet1.SetArray(0, 0, cells);
 				this.fpSpreadOffsets_Sheet1.GetArray(0, 0, nChannels, this.fpSpreadOffsets_Sheet1.ColumnCount);
 
 				for (int i = 0; i < nChannels; i++)

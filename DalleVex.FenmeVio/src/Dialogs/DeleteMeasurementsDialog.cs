@@ -42,21 +42,21 @@ namespace DalleVex.FenmeVio.Dialogs
             InitializeComponent();
             _title = deleteTitle;
             labelExtraMsg.Text = extraDeleteMsg;
-            int num = 0;
+            int widestName = 0;
             // Reading Handle creates the list's window, so the names can be measured in its font.
             using (Graphics graphics = Graphics.FromHwnd(listBoxMeasurements.Handle))
             {
                 foreach (string measurement in measurements)
                 {
-                    num = Math.Max(num, (int)graphics.MeasureString(measurement, listBoxMeasurements.Font).Width);
+                    widestName = Math.Max(widestName, (int)graphics.MeasureString(measurement, listBoxMeasurements.Font).Width);
                     listBoxMeasurements.Items.Add(measurement);
                 }
             }
-            listBoxMeasurements.ColumnWidth = (int)((double)num * 1.1);
+            listBoxMeasurements.ColumnWidth = (int)(widestName * 1.1);
             // Height is capped at 80% of the screen's working area, so 1000 px gives 800. A longer
             // list flows into more columns.
-            int val = (int)((double)Screen.FromControl(this).WorkingArea.Height * 0.8);
-            listBoxMeasurements.Height = Math.Min(listBoxMeasurements.GetPreferredSize(Size.Empty).Height, val);
+            int maxHeight = (int)(Screen.FromControl(this).WorkingArea.Height * 0.8);
+            listBoxMeasurements.Height = Math.Min(listBoxMeasurements.GetPreferredSize(Size.Empty).Height, maxHeight);
         }
 
         /// <summary>

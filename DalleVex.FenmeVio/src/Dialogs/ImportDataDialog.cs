@@ -447,16 +447,16 @@ namespace DalleVex.FenmeVio.Dialogs
 							// A single numbered suffix marks one of several entries sharing a name
 							if (matches.Count == 1)
 							{
-								int num;
+								int suffixNumber;
 								string suff = matches[0].Value;
 								// The suffix maps back to a zero-based index among datasets of the
 								// same name. "Sweep (2)" gives base "Sweep" and number 1. The base
 								// text stops one character before the parenthesis, which drops the
 								// separating space. With no suffix, or with more than one
 								// parenthesised group, the full text is used with index 0.
-								if (int.TryParse(suff.Substring(1, suff.Length - 2), out num))
+								if (int.TryParse(suff.Substring(1, suff.Length - 2), out suffixNumber))
 								{
-									number = num - 1;
+									number = suffixNumber - 1;
 									indexedResultName = baseResultName;
 									// strip the (1)
 									baseResultName = baseResultName.Substring(0, matches[0].Index - 1);
