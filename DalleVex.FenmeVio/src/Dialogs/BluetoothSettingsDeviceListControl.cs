@@ -205,8 +205,8 @@ namespace DalleVex.FenmeVio.Dialogs
             // Only the active sort column shows an arrow. The other column gets image 0, the blank
             // image in imageList1. For example, sorting by name descending puts ImgSortUp on
             // column 0 and 0 on column 1.
-            listView1.Columns[0].ImageIndex = sortByName ? sortAsc ? ImgSortDown : ImgSortUp : 0;
-            listView1.Columns[1].ImageIndex = !sortByName ? sortAsc ? ImgSortDown : ImgSortUp : 0;
+            listView1.Columns[ColumnName].ImageIndex = sortByName ? sortAsc ? ImgSortDown : ImgSortUp : 0;
+            listView1.Columns[ColumnAddress].ImageIndex = !sortByName ? sortAsc ? ImgSortDown : ImgSortUp : 0;
             // Setting a new sorter makes the ListView sort its current items again.
             listView1.ListViewItemSorter = new ListViewSorter(sortByName, sortAsc);
         }
@@ -316,8 +316,8 @@ namespace DalleVex.FenmeVio.Dialogs
             else
             {
                 // Name and address fit their text. The remaining columns share what is left.
-                Utility.AutoSizeListViewColumn(listView1, 0);
-                Utility.AutoSizeListViewColumn(listView1, 1);
+                Utility.AutoSizeListViewColumn(listView1, ColumnName);
+                Utility.AutoSizeListViewColumn(listView1, ColumnAddress);
 
                 // For example, a client width of 600, 16-pixel images, a name width of 150 and an
                 // address width of 130 give 600 - 20 - 130 - 150 = 300. Divided over the four
@@ -325,7 +325,7 @@ namespace DalleVex.FenmeVio.Dialogs
                 // negative.
                 int fillerWidth = listView1.ClientSize.Width -
                                   (imageList1.ImageSize.Width + 4) - //the image size and some spacing for padding
-                                  listView1.Columns[1].Width - listView1.Columns[0].Width;
+                                  listView1.Columns[ColumnAddress].Width - listView1.Columns[ColumnName].Width;
                 int others = fillerWidth / (listView1.Columns.Count - 2);
                 for (int index = 2; index < listView1.Columns.Count; index++)
                 {
@@ -1146,7 +1146,7 @@ namespace DalleVex.FenmeVio.Dialogs
                         return +1;
                 }
 
-                int dResult = _sortByName ? String.Compare(item1.SubItems[0].Text, item2.SubItems[0].Text, StringComparison.CurrentCulture) : String.Compare(item1.SubItems[1].Text, item2.SubItems[1].Text, StringComparison.CurrentCulture);
+                int dResult = _sortByName ? String.Compare(item1.SubItems[ColumnName].Text, item2.SubItems[ColumnName].Text, StringComparison.CurrentCulture) : String.Compare(item1.SubItems[ColumnAddress].Text, item2.SubItems[ColumnAddress].Text, StringComparison.CurrentCulture);
                 // Descending order only flips the sign of the column comparison. The
                 // connected-first rule above is not flipped.
                 if (!_sortAscending)
@@ -1188,8 +1188,8 @@ namespace DalleVex.FenmeVio.Dialogs
             listView1.ListViewItemSorter = new ListViewSorter(sortByName, sortAsc);
             SystemPreferences.Instance.StoreNamedItemPreferenceBool("Bluetooth", "SortByName", sortByName);
             SystemPreferences.Instance.StoreNamedItemPreferenceBool("Bluetooth", "SortAscending", sortAsc);
-            listView1.Columns[0].ImageIndex = sortByName ? sortAsc ? ImgSortDown : ImgSortUp : 0;
-            listView1.Columns[1].ImageIndex = !sortByName ? sortAsc ? ImgSortDown : ImgSortUp : 0;
+            listView1.Columns[ColumnName].ImageIndex = sortByName ? sortAsc ? ImgSortDown : ImgSortUp : 0;
+            listView1.Columns[ColumnAddress].ImageIndex = !sortByName ? sortAsc ? ImgSortDown : ImgSortUp : 0;
             // The rebuild selects the connected device, so any earlier selection is replaced after
             // a sort change.
             UpdateDeviceList(true);
