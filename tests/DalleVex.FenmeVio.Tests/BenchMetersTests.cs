@@ -31,7 +31,7 @@ namespace DalleVex.FenmeVio.Tests
                 SignalPathSetupContext setup = bench.SetupContext;
                 // The monitor panel shows each meter the list gains in a monitor control, whose meter result it
                 // hands back as the meters' results. Its Connect does not run under Mono: it makes the signal
-                // monitors too, whose PSIO monitor hosts a WPF control (see PLAN.md); this form does its meters' part.
+                // monitors too, whose PSIO monitor hosts a WPF control; this form does its meters' part.
                 var controls = new List<MonitorContainerControl>();
                 using (var form = new Form())
                 {
@@ -166,7 +166,7 @@ namespace DalleVex.FenmeVio.Tests
                     var panel = new Forms.MonitorPanel { Dock = DockStyle.Fill };
                     form.Controls.Add(panel);
                     // Connect follows the bench's meter list first; then it makes the signal monitors, whose PSIO monitor
-                    // hosts a WPF control that does not load under Mono (see PLAN.md).
+                    // hosts a WPF control that does not load under Mono.
                     Exception wpf = Record.Exception(() => panel.Connect(project));
                     Assert.True(wpf == null || wpf is TypeLoadException, wpf?.ToString());
                     form.Show();

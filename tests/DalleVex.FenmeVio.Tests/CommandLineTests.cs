@@ -10,7 +10,7 @@ namespace DalleVex.FenmeVio.Tests
         [Fact]
         public void TheApiClientsStartLineReadsWithoutErrors()
         {
-            // What 004's client passes when it starts the program, with a project of the caller's command line.
+            // What the API2 client passes when it starts the program, with a project of the caller's command line.
             CommandLine.Parse("-NOSTART -NO_FIRMWARE_UPDATE C:\\Projects\\a.approj".Split(' '));
 
             Assert.Null(CommandLine.ErrorMessages);

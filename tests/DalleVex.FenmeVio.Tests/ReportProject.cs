@@ -17,7 +17,7 @@ namespace DalleVex.FenmeVio.Tests
     /// <summary>
     /// A project of the user model (started as the program starts it, on the stand-in instrument
     /// in demo mode) holding a Level and Gain measurement run with its generator at 0.25 V, saved
-    /// under the name Amplifier Check. Shared by the report tests of 006 and 007.
+    /// under the name Amplifier Check. Shared by the report tests of DalleVex.FenmeVio and DalleVex.FenmeVio.Reports.
     /// </summary>
     internal static class ReportProject
     {

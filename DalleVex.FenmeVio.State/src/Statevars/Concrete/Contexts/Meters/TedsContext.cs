@@ -19,7 +19,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
         {
         }
 
-        /// <summary>The TEDS table: read from the transducer on the interface and channel set, as 017 parses it.</summary>
+        /// <summary>The TEDS table: read from the transducer on the interface and channel set, as TedsParser parses it.</summary>
         protected override Data ComputeOwnResult(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
             if (!result.ResultType.Equals(MeasurementResultType.TedsDataTable))

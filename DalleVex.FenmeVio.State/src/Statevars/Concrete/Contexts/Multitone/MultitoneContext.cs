@@ -29,7 +29,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars.Concrete
             get { return (Settings.SelectedSignal.Value?.Length ?? 0) * Settings.Averages.Value / RunRate; }
         }
 
-        /// <summary>The tones of the signal the analyzer expects, read from the inputs (<see cref="MeasurementContextKind.MultitoneReadings"/>); a tone meter picks among the tones both channels carry, as its tone list (009) offers them.</summary>
+        /// <summary>The tones of the signal the analyzer expects, read from the inputs (<see cref="MeasurementContextKind.MultitoneReadings"/>); a tone meter picks among the tones both channels carry, as its tone list offers them.</summary>
         protected override Data ComputeOwnResult(ResultKindBase result, OmDataChannelCollection input, OmDataChannelCollectionList held, int index)
         {
             return MultitoneReadings(result, input, held, index, Settings.SelectedSignal.Value, Settings.Averages.Value, Settings.PhaseRefChannel.Value, Settings.SkirtWidth.Value,
