@@ -125,7 +125,7 @@ namespace DalleVex.Asio
             // every case.
             if (_callbacks != null)
             {
-                Module1.FreeCallbacks((void*)(_callbacks));
+                Module1.FreeCallbacks(_callbacks);
                 _callbacks = null;
             }
             Module1.CoUninitialize();
@@ -192,15 +192,15 @@ namespace DalleVex.Asio
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected static void raise_OnInputSamples(double[][] value0, double value1, int[] value2, int value3, int value4)
+        protected static void raise_OnInputSamples(double[][] samples, double sampleRate, int[] channels, int numBuffers, int bufferSize)
         {
             // Copying the handler into a local first means a subscriber removed on another thread
             // between the null check and the call cannot turn the call into a null dereference. A
             // handler removed at that moment may still be called once.
-            DalleVex.Common.Asio.Delegates.HandleInputSamplesDelegate inputsamples_unique_local_name = _inputSamplesHandler;
-            if (inputsamples_unique_local_name != null)
+            DalleVex.Common.Asio.Delegates.HandleInputSamplesDelegate handler = _inputSamplesHandler;
+            if (handler != null)
             {
-                inputsamples_unique_local_name(value0, value1, value2, value3, value4);
+                handler(samples, sampleRate, channels, numBuffers, bufferSize);
             }
         }
 
@@ -219,12 +219,12 @@ namespace DalleVex.Asio
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected static void raise_OnGenTrig(double value0)
+        protected static void raise_OnGenTrig(double trigPos)
         {
-            DalleVex.Common.Asio.Delegates.HandleGenTrigDelegate genTrig_unique_local_name = _genTrigHandler;
-            if (genTrig_unique_local_name != null)
+            DalleVex.Common.Asio.Delegates.HandleGenTrigDelegate handler = _genTrigHandler;
+            if (handler != null)
             {
-                genTrig_unique_local_name(value0);
+                handler(trigPos);
             }
         }
 
@@ -245,10 +245,10 @@ namespace DalleVex.Asio
         [System.Runtime.CompilerServices.SpecialName]
         protected static void raise_OnResetRequest()
         {
-            DalleVex.Common.Asio.Delegates.HandleResetRequestDelegate resetrequest_unique_local_name = _resetRequestHandler;
-            if (resetrequest_unique_local_name != null)
+            DalleVex.Common.Asio.Delegates.HandleResetRequestDelegate handler = _resetRequestHandler;
+            if (handler != null)
             {
-                resetrequest_unique_local_name();
+                handler();
             }
         }
 
@@ -267,12 +267,12 @@ namespace DalleVex.Asio
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected static void raise_OnSampleRateChanged(double value0)
+        protected static void raise_OnSampleRateChanged(double sampleRate)
         {
-            DalleVex.Common.Asio.Delegates.HandleSampleRateChangedDelegate samplerate_unique_local_name = _sampleRateChangedHandler;
-            if (samplerate_unique_local_name != null)
+            DalleVex.Common.Asio.Delegates.HandleSampleRateChangedDelegate handler = _sampleRateChangedHandler;
+            if (handler != null)
             {
-                samplerate_unique_local_name(value0);
+                handler(sampleRate);
             }
         }
 
@@ -291,12 +291,12 @@ namespace DalleVex.Asio
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected static void raise_OnStartChanged([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool value0, int value1)
+        protected static void raise_OnStartChanged([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool started, int bufferSize)
         {
-            DalleVex.Common.Asio.Delegates.HandleOnStartChangedDelegate start_unique_local_name = _startChangedHandler;
-            if (start_unique_local_name != null)
+            DalleVex.Common.Asio.Delegates.HandleOnStartChangedDelegate handler = _startChangedHandler;
+            if (handler != null)
             {
-                start_unique_local_name(value0, value1);
+                handler(started, bufferSize);
             }
         }
 
@@ -315,12 +315,12 @@ namespace DalleVex.Asio
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected static void raise_OnStateChanged(DalleVex.Common.AsioState value0)
+        protected static void raise_OnStateChanged(DalleVex.Common.AsioState state)
         {
-            DalleVex.Common.Asio.Delegates.HandleOnStateChangedDelegate state_unique_local_name = _stateChangedHandler;
-            if (state_unique_local_name != null)
+            DalleVex.Common.Asio.Delegates.HandleOnStateChangedDelegate handler = _stateChangedHandler;
+            if (handler != null)
             {
-                state_unique_local_name(value0);
+                handler(state);
             }
         }
 
@@ -590,12 +590,10 @@ namespace DalleVex.Asio
             double trigPosSeconds;
 
             // convert to seconds and take into account any latency / sample count offsets
-            double tmp1 = _state.InputLatency + trigPos;
-            double tmp2 = _state.OutputLatency + tmp1;
             // The trigger position plus both latencies is a count of samples, and dividing by the
             // rate gives seconds. For example, InputLatency 256, OutputLatency 128 and trigPos
             // 1000 at 48000 Hz give 1384 / 48000, about 0.0288 s.
-            trigPosSeconds = tmp2 / _sampleRate;
+            trigPosSeconds = (_state.OutputLatency + (_state.InputLatency + trigPos)) / _sampleRate;
 
             if (_genTrigHandler != null)
             {
