@@ -298,9 +298,9 @@ namespace DalleVex.Asio
     {
       // Number of samples in each half cycle.
       uint nSamplesUntilSwitch = QuantizeFreq(squareFreq, sampleRate);
-      int numSamples, tempValue, intCount, value;
+      int numSamples, level, intCount;
       bool intPending = false;
-      byte temp;
+      byte rising;
 
       intCount = 0;
 
@@ -310,14 +310,14 @@ namespace DalleVex.Asio
         if (m_counter == 0)
         {
           m_counter = (int)nSamplesUntilSwitch;
-          // The polarity flips at the end of each half cycle. temp is 1 exactly when the new half
+          // The polarity flips at the end of each half cycle. rising is 1 exactly when the new half
           // cycle is positive, which is the rising edge used for the trigger.
-          temp = m_positive ? (byte)0 : (byte)1;
-          m_positive = Convert.ToBoolean(temp);
+          rising = m_positive ? (byte)0 : (byte)1;
+          m_positive = Convert.ToBoolean(rising);
 
           // Only the first rising edge in a call is reported, at its frame offset within the
           // buffer.
-          if ((temp != 0) && (intPending == false))
+          if ((rising != 0) && (intPending == false))
           {
             OnGenTrig(intCount);
             intPending = true; // Don't do it twice in one buffer.
@@ -325,20 +325,19 @@ namespace DalleVex.Asio
         }
 
         // Calculate the number of samples to process in this half cycle.
-        value = m_counter;
-        numSamples = numFrames > value ? value : numFrames;
+        numSamples = numFrames > m_counter ? m_counter : numFrames;
 
         // Full-scale value with the sign of this half cycle.
         uint mask = 0x7fffffff;
         // The negative level is -0x7fffffff, not int.MinValue, so both half cycles have the same
         // magnitude.
-        tempValue = m_positive ? (int)mask : (int)-mask;
+        level = m_positive ? (int)mask : (int)-mask;
 
         if (numSamples > 0)
         {
           for (int x = numSamples; x > 0; x--)
           {
-            *pBuffer++ = tempValue;
+            *pBuffer++ = level;
           }
         }
 

@@ -9,7 +9,7 @@ namespace DalleVex.Asio
         /// Holds _numStagesMax native stage pointers. Only the first _numStagesActive of them are
         /// run by Filter or written by SetCoefficients.
         /// </summary>
-        unsafe SosDigital* *_s;
+        unsafe SosDigital* *_stages;
         int _numStagesMax;
         int _numStagesActive;
         int _stageIterator;
@@ -19,12 +19,12 @@ namespace DalleVex.Asio
         // SetCoefficients is called for them.
         public unsafe IirFilter(int numStages)
         {
-            _s = Functions.AllocStages(numStages);
+            _stages = Functions.AllocStages(numStages);
             _numStagesMax = numStages;
             _numStagesActive = numStages;
             for (int stageIndex = 0; stageIndex < numStages; stageIndex++)
             {
-                _s[stageIndex]->SetCoefficients(1, 0, 0, 0, 0, true);
+                _stages[stageIndex]->SetCoefficients(1, 0, 0, 0, 0, true);
             }
         }
 
@@ -34,10 +34,10 @@ namespace DalleVex.Asio
             // array.
             for (int stageIndex = 0; stageIndex < _numStagesMax; stageIndex++)
             {
-                Functions.DeleteStage(_s[stageIndex]);
+                Functions.DeleteStage(_stages[stageIndex]);
             }
 
-            Functions.FreeStages(_s);
+            Functions.FreeStages(_stages);
 
             // Keeps this object reachable until the native calls above have returned.
             GC.KeepAlive(this);
@@ -52,7 +52,7 @@ namespace DalleVex.Asio
         {
             // Stages are filled round-robin, and the index wraps after _numStagesActive. Call
             // order therefore decides stage order, and _numStagesActive must be nonzero.
-            _s[_stageIterator]->SetCoefficients(b0, b1, b2, a1, a2, is64Bit);
+            _stages[_stageIterator]->SetCoefficients(b0, b1, b2, a1, a2, is64Bit);
             _stageIterator = (_stageIterator + 1) % _numStagesActive;
 
             GC.KeepAlive(this);
@@ -68,7 +68,7 @@ namespace DalleVex.Asio
             // Stages run in index order, each in place on the same buffer.
             for (int stageIndex = 0; stageIndex < _numStagesActive; stageIndex++)
             {
-                _s[stageIndex]->Filter(pStream, numFrames, stride);
+                _stages[stageIndex]->Filter(pStream, numFrames, stride);
             }
 
             var gainShift = _gainShift;
