@@ -253,7 +253,7 @@ namespace DalleVex.EDID
         {
             WriteHeaderData(BlockType, data, blockStartIndex);               //[0-4]
 
-            data[blockStartIndex + 4] = (byte)0;
+            data[blockStartIndex + 4] = 0;
 
             data[blockStartIndex + 5] = (byte)whiteIndex0;
             // This is the inverse of the constructor's packing: the X low bits go into bits 3-2
@@ -270,9 +270,9 @@ namespace DalleVex.EDID
             data[blockStartIndex + 14] = (byte)(this.white1Gamma);
 
             // After the two entries, byte 15 becomes a line feed and bytes 16-17 become spaces.
-            data[blockStartIndex + 15] = (byte)10;
-            data[blockStartIndex + 16] = (byte)32;
-            data[blockStartIndex + 17] = (byte)32;
+            data[blockStartIndex + 15] = 10;
+            data[blockStartIndex + 16] = 32;
+            data[blockStartIndex + 17] = 32;
 
         }
 

@@ -86,8 +86,8 @@ namespace DalleVex.EDID
 
             // Bits 1-0 of byte 4 hold the vertical offset and bits 3-2 hold the horizontal one.
             // The setters reject any value that is not defined in the enum.
-            VRateOffset = (TimingDescriptorVRateOffset)(data[4] & (byte)3);
-            HRateOffset = (TimingDescriptorHRateOffset)((data[4] >> 2) & (byte)3);
+            VRateOffset = (TimingDescriptorVRateOffset)(data[4] & 3);
+            HRateOffset = (TimingDescriptorHRateOffset)((data[4] >> 2) & 3);
             // Values go through the string setters, so the range checks and change notifications
             // apply to loaded data exactly as they do to edits.
             MinVerticalRate = data[5].ToString();
@@ -499,7 +499,7 @@ namespace DalleVex.EDID
                 if (validator.ValidateHexString(value, 2, 2))
                 {
                     byte val = (byte)(Int32.Parse(value, NumberStyles.HexNumber));
-                    if (validator.ValidateMinMaxInt((int)val, 16, 255))
+                    if (validator.ValidateMinMaxInt(val, 16, 255))
                     {
                         this.cvtStandardVersion = val;
                     }
@@ -808,9 +808,9 @@ namespace DalleVex.EDID
                     // These layouts carry no extra data. Byte 11 becomes a line feed (10) and
                     // bytes 12-17 become spaces (32).
                     data[blockStartIndex + 11] = 10;
-                    for (int writeIndex = 12; writeIndex < 18; writeIndex++)
+                    for (int writeIndex = 12; writeIndex < Length; writeIndex++)
                     {
-                        data[blockStartIndex + writeIndex] = (byte)32;
+                        data[blockStartIndex + writeIndex] = 32;
                     }
                     break;
 

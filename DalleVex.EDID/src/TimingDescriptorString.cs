@@ -33,7 +33,7 @@ namespace DalleVex.EDID
 			int stringLength = 0;
 			// The text ends at the first 0x0A or after 13 bytes. Any spaces after the terminator
 			// are never read.
-			for (int i = 5; i < 18; i++)
+			for (int i = 5; i < Length; i++)
 			{
 				if (data[i] == 0x0a)
 					break;

@@ -41,7 +41,7 @@ namespace DalleVex.EDID.Util
                     throw APError.InvalidEdidFile.MakeException();
                 }
             }
-            if (bytes.Length == 0 || bytes.Length % 128 != 0)
+            if (bytes.Length == 0 || bytes.Length % EdidBytes.BlockLength != 0)
             {
                 throw APError.InvalidFileSizeForEdid.MakeException();
             }
