@@ -80,7 +80,7 @@ namespace FenmeVio.UiModel
 				 _settings.PairedAddressSetting.StateVariable,
 				 _settings.ActiveBleProfile)
 				.Subscribe(SignalCanExecute);
-			(_settings.IsConnecting as SettingBase).ValueChanged += OnIsConnectingChanged;
+			_settings.IsConnecting.ValueChanged += OnIsConnectingChanged;
 		}
 
 		/// <summary>
@@ -534,7 +534,7 @@ namespace FenmeVio.UiModel
 			UnicastMusicModel?.Dispose();
 			UnicastVoiceModel?.Dispose();
 			DeviceList?.Dispose();
-			(_settings.IsConnecting as SettingBase).ValueChanged -= OnIsConnectingChanged;
+			_settings.IsConnecting.ValueChanged -= OnIsConnectingChanged;
 			_canExecuteSubscriber.Dispose();
 			_settings = null;
 		}

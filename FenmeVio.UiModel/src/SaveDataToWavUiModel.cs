@@ -56,12 +56,12 @@ namespace FenmeVio.UiModel
             var setting = sender as IStringSetting;
             if (setting != null)
             {
-                var result = DialogUtilities.DialogService.ShowEditPathWithVariablesDialog(OmManager.Instance.Statebase.UserVariables, ((ISetting)setting).Text, false);
+                var result = DialogUtilities.DialogService.ShowEditPathWithVariablesDialog(OmManager.Instance.Statebase.UserVariables, setting.Text, false);
                 // An empty or null result means the dialog was dismissed, so the current text is
                 // kept.
                 if (!string.IsNullOrEmpty(result))
                 {
-                    ((ISetting)setting).Text = result;
+                    setting.Text = result;
                 }
             }
         }
@@ -77,10 +77,10 @@ namespace FenmeVio.UiModel
                 var setting = sender as IStringSetting;
                 if (setting != null)
                 {
-                    var result = DialogUtilities.DialogService.ShowFolderBrowserDialog(((ISetting)setting).Text);
+                    var result = DialogUtilities.DialogService.ShowFolderBrowserDialog(setting.Text);
                     if (!string.IsNullOrEmpty(result))
                     {
-                        ((ISetting)setting).Text = result;
+                        setting.Text = result;
                     }
                 }
             }

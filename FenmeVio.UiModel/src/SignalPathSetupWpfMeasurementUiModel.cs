@@ -37,8 +37,8 @@ namespace FenmeVio.UiModel
         /// subscription made here.
         /// </summary>
         public SignalPathSetupWpfMeasurementUiModel(SignalPathSetupMeasurement setup, ResultCollectionUiModel results, BenchMode benchMode)
-            : base(((BaseMeasurement)setup).StartMeasurement, ((BaseMeasurement)setup).StartGenerator, results,
-                   ((BaseMeasurement)setup).AnalyzeFileSettings, null, null, setup.IsBenchMode, null)
+            : base(setup.StartMeasurement, setup.StartGenerator, results,
+                   setup.AnalyzeFileSettings, null, null, setup.IsBenchMode, null)
         {
             _setup = setup;
             _benchMode = benchMode;

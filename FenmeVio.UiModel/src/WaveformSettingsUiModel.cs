@@ -62,7 +62,7 @@ namespace FenmeVio.UiModel
 
             // The browse entry is always appended after the generator's waveform names, so it
             // stays last in the list.
-            AvailableWaveforms.AddRange(((IWaveformGenerator)generator).WaveformNames);
+            AvailableWaveforms.AddRange(generator.WaveformNames);
             AvailableWaveforms.Add(BrowseForFileItem);
         }
 
@@ -137,7 +137,7 @@ namespace FenmeVio.UiModel
 
         public bool IsWfmEnabled => _wfmSettings.WfmHandleActiveExternal();
 
-        public string Waveform => (_generator as IWaveformGenerator).Waveform;
+        public string Waveform => _generator.Waveform;
 
         public string OverrideWarning
         {
@@ -180,7 +180,7 @@ namespace FenmeVio.UiModel
             using (var _ = AvailableWaveforms.DelayNotification())
             {
                 AvailableWaveforms.Clear();
-                AvailableWaveforms.AddRange(((IWaveformGenerator)_generator).WaveformNames);
+                AvailableWaveforms.AddRange(_generator.WaveformNames);
                 AvailableWaveforms.Add(BrowseForFileItem);
             }
 
