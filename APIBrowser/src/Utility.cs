@@ -235,9 +235,9 @@ namespace APIBrowser
     {
       // Packs red into the low byte, then green and blue, so red 0x11, green 0x22 and blue 0x33
       // give 0x332211.
-      return (int)color.R |
-        (int)(color.G << 8) |
-        (int)(color.B << 16);
+      return color.R |
+        (color.G << 8) |
+        (color.B << 16);
     }
 
     /// <summary>

@@ -116,8 +116,8 @@ namespace DalleVex.Components.WPF
         {
             if (MessageTextBox != null)
             {
-                Paragraph firstPara = (Paragraph)MessageTextBox.Selection.Start.Paragraph;
-                Paragraph lastPara = (Paragraph)MessageTextBox.Selection.End.Paragraph;
+                Paragraph firstPara = MessageTextBox.Selection.Start.Paragraph;
+                Paragraph lastPara = MessageTextBox.Selection.End.Paragraph;
                 if (firstPara != null && lastPara != null && firstPara.Parent is ListItem && lastPara.Parent is ListItem && ReferenceEquals(((ListItem)firstPara.Parent).List, ((ListItem)lastPara.Parent).List))
                 {
                     List list = ((ListItem)firstPara.Parent).List;

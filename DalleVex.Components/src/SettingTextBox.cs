@@ -218,7 +218,7 @@ namespace DalleVex.Components
                 SettingTextBox.doubleClickControl = this;
                 if (this.setting is ISettingUnit)
                 {
-                    string withoutUnit = ((IUnitSettings)(ISettingUnit)this.setting).TextWithoutUnit;
+                    string withoutUnit = ((IUnitSettings)this.setting).TextWithoutUnit;
                     using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(Handle))
                     {
                         // A click left of the value text's measured width selects the value, and

@@ -293,7 +293,7 @@ namespace TedsParser
                 {
                     case SkipKw:
                         //skip command
-                        _cmd.Add((byte)0x53);
+                        _cmd.Add(0x53);
                         break;
                     case ReadKw:
                         //read command
@@ -301,7 +301,7 @@ namespace TedsParser
                         {
                             throw new Exception(string.Format(Resources.FdlArgumentCountError, args.Length - 1,ReadKw));
                         }
-                        _cmd.Add((byte)0x52);
+                        _cmd.Add(0x52);
                         //second argument is the detination in bytes, or the page size
                         if (args[1].Equals(PageSizeKw, StringComparison.InvariantCultureIgnoreCase))
                         {
@@ -315,7 +315,7 @@ namespace TedsParser
                         break;
 
                     case WriteKw:
-                        _cmd.Add((byte)0x57);
+                        _cmd.Add(0x57);
                         // The first WRITE argument must equal the count of bytes after it. For
                         // "WRITE 2 0xAA 0xBB", size is 2.
                         var size = args.Length - 2;

@@ -10,7 +10,7 @@ namespace DalleVex.Components.WPF.Common
 			"Command",
 			typeof( ICommand ),
 			typeof( SelectionChangedBehavior ),
-			new PropertyMetadata((PropertyChangedCallback)PropertyChangedCallback ) );
+			new PropertyMetadata(PropertyChangedCallback ) );
 
 		/// <summary>
 		/// The handler reads Command when the event fires, so later rebinding of Command takes
