@@ -1695,7 +1695,7 @@ namespace DalleVex.API
 
 	/// <summary>
 	/// Specifies the trigger mode for pre-trigger data capturing. Named PreTriggerType because
-	/// TriggerType is the trigger source of an acquisition (DalleVex.API.5.cs).
+	/// TriggerType is the trigger source of an acquisition (EnumsSToX.cs).
 	/// </summary>
 	public enum PreTriggerType
 	{
