@@ -7,7 +7,7 @@ using IWin32Window = System.Windows.Forms.IWin32Window;
 
 namespace DalleVex.FenmeVio
 {
-    // ReSharper disable once InconsistentNaming : The inconsistent naming warning here is known R#98751 ,
+    // ReSharper disable once InconsistentNaming : The inconsistent naming warning here is known,
     //                                             As Such I have disabled this warning
     internal class ApplicationObjectInternal : System.MarshalByRefObject, IInternalApplication
     {

@@ -595,7 +595,7 @@ namespace DalleVex.FenmeVio
 
             #endregion
 
-            // FenmeVio-4477 onIdle won't fire if main form isn't in the foreground
+            // onIdle won't fire if main form isn't in the foreground
             if (!CommandLine.ParameterExists(CommandLineOption.NOSTART) && mainForm != null)
             {
                 mainForm.BringToFront();

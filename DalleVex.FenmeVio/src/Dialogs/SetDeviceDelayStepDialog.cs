@@ -53,7 +53,7 @@ namespace DalleVex.FenmeVio.Dialogs
             _commandCancel = new BasicCommand(this.OnCommandCancel);
             _commandHelp = new BasicCommand(this.OnCommandHelp);
 
-            // GH #1806 - Cache measurement settings to be used in custom OnFormClosing function
+            // Cache measurement settings to be used in custom OnFormClosing function
             _cachedSettings = new List<StatebaseChange>();
             // The snapshot must be taken here, before the editor is hosted in OnLoad, so it holds
             // the values that were in place when the dialog opened.

@@ -316,7 +316,7 @@ namespace DalleVex.FenmeVio.GeneratorControls
 
                                 if (!confirmUserSelection(wfmInfo, null))
                                 {
-                                    //Per VAL-3783 we should not change the selection to history item user select a history item when confirmation does not happen
+                                    //We should not change the selection to history item user select a history item when confirmation does not happen
                                     return;
                                 }
                             }
