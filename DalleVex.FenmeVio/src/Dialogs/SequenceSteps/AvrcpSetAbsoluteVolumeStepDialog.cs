@@ -41,28 +41,28 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 			// Snapshot of the step's values taken before any edit; cancelling restores from this
 			// list.
 			_defaultValues = new List<StatebaseChange>();
-			((CollectionKind)_step).CacheValues(_defaultValues, (Func<ScalarKind, bool>)null);
-			_nameSetting = new StringSetting(((SequenceStepKind)step).Name, (Func<string, string>)null);
-			settingTextBoxName.Setting = (ISetting)_nameSetting;
+			_step.CacheValues(_defaultValues, null);
+			_nameSetting = new StringSetting(step.Name, null);
+			settingTextBoxName.Setting = _nameSetting;
 			// The range comes from the step's own Min and Max, read once here, so the control
 			// cannot go outside them.
-			_absoluteVolumeSetting = new MinMaxIntSetting(step.AbsoluteVolume, (int?)step.AbsoluteVolume.Min.Value, (int?)step.AbsoluteVolume.Max.Value);
-			settingNumericUpDownAbsVol.Setting = (IIntSetting)_absoluteVolumeSetting;
+			_absoluteVolumeSetting = new MinMaxIntSetting(step.AbsoluteVolume, step.AbsoluteVolume.Min.Value, step.AbsoluteVolume.Max.Value);
+			settingNumericUpDownAbsVol.Setting = _absoluteVolumeSetting;
 		}
 		private void buttonHelp_Click(object sender, EventArgs e)
 		{
-			helpContextProvider1.ShowHelp(this, (HelpContextId?)null);
+			helpContextProvider1.ShowHelp(this, null);
 		}
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
 			// Keyed by the form name, which must match the key used when preferences are saved on
 			// close.
-			WindowUtilities.RestoreWindowPreferences((WindowWrapper)(Form)this, ((Control)this).Name);
+			WindowUtilities.RestoreWindowPreferences(this, Name);
 		}
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
-			WindowUtilities.SaveWindowPreferences((WindowWrapper)(Form)this, ((Control)this).Name, PreferencesType.Dialog);
+			WindowUtilities.SaveWindowPreferences(this, Name, PreferencesType.Dialog);
 			base.OnFormClosed(e);
 		}
 		protected override void OnFormClosing(FormClosingEventArgs e)
@@ -71,13 +71,13 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 			// prompt.
 			if (e.CloseReason == CloseReason.None || e.CloseReason == CloseReason.UserClosing)
 			{
-				if (((Form)this).DialogResult == DialogResult.Cancel)
+				if (base.DialogResult == DialogResult.Cancel)
 				{
 					try
 					{
 						// Cancel with no edits closes without a prompt; AnyChanges compares the
 						// step against the values cached in the constructor.
-						if (((CollectionKind)_step).AnyChanges((IEnumerable<StatebaseChange>)_defaultValues))
+						if (_step.AnyChanges(_defaultValues))
 						{
 							if (System.Windows.Forms.MessageBox.Show(Resources.ConfirmCancelChanges, Resources.CancelChangesTitle, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.No)
 							{
@@ -88,7 +88,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 							{
 								// Writes the cached values back in one batch, undoing every edit
 								// made while the dialog was open.
-								OmManager.Instance.CommitMultipleChanges((IEnumerable<StatebaseChange>)_defaultValues, false);
+								OmManager.Instance.CommitMultipleChanges(_defaultValues, false);
 							}
 						}
 					}
@@ -113,12 +113,12 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 				settingNumericUpDownAbsVol.Setting = null;
 				if (_nameSetting != null)
 				{
-					((SettingBase)_nameSetting).Dispose();
+					_nameSetting.Dispose();
 					_nameSetting = null;
 				}
 				if (_absoluteVolumeSetting != null)
 				{
-					((SettingBase)_absoluteVolumeSetting).Dispose();
+					_absoluteVolumeSetting.Dispose();
 					_absoluteVolumeSetting = null;
 				}
 				if (components != null)
@@ -143,32 +143,32 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 			helpContextProvider1 = new DalleVex.Components.HelpContextProvider(components);
 			settingTextBoxName = new SettingTextBox();
 			((Control)apTableLayoutPanel1).SuspendLayout();
-			((Control)panel1).SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(object)settingNumericUpDownAbsVol).BeginInit();
-			((Control)this).SuspendLayout();
+			panel1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)settingNumericUpDownAbsVol).BeginInit();
+			base.SuspendLayout();
 			apTableLayoutPanel1.AutoSize = true;
 			apTableLayoutPanel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			apTableLayoutPanel1.ColumnCount = 2;
 			apTableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
 			apTableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-			helpContextProvider1.SetContextId((Control)(object)apTableLayoutPanel1, HelpContextId.None);
-			apTableLayoutPanel1.Controls.Add((Control)(object)settingTextBoxName, 1, 0);
-			apTableLayoutPanel1.Controls.Add((Control)(object)labelItemName, 0, 0);
-			apTableLayoutPanel1.Controls.Add((Control)(object)horizontalDivider1, 0, 2);
-			apTableLayoutPanel1.Controls.Add((Control)(object)labelAbsVol, 0, 1);
-			apTableLayoutPanel1.Controls.Add((Control)(object)panel1, 0, 3);
-			apTableLayoutPanel1.Controls.Add((Control)(object)settingNumericUpDownAbsVol, 1, 1);
-			((Control)apTableLayoutPanel1).Location = new System.Drawing.Point(12, 12);
-			((Control)apTableLayoutPanel1).Name = "apTableLayoutPanel1";
+			helpContextProvider1.SetContextId(apTableLayoutPanel1, HelpContextId.None);
+			apTableLayoutPanel1.Controls.Add(settingTextBoxName, 1, 0);
+			apTableLayoutPanel1.Controls.Add(labelItemName, 0, 0);
+			apTableLayoutPanel1.Controls.Add(horizontalDivider1, 0, 2);
+			apTableLayoutPanel1.Controls.Add(labelAbsVol, 0, 1);
+			apTableLayoutPanel1.Controls.Add(panel1, 0, 3);
+			apTableLayoutPanel1.Controls.Add(settingNumericUpDownAbsVol, 1, 1);
+			apTableLayoutPanel1.Location = new System.Drawing.Point(12, 12);
+			apTableLayoutPanel1.Name = "apTableLayoutPanel1";
 			apTableLayoutPanel1.RowCount = 4;
 			apTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			apTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			apTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			apTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-			((Control)apTableLayoutPanel1).Size = new System.Drawing.Size(536, 106);
-			((Control)apTableLayoutPanel1).TabIndex = 0;
+			apTableLayoutPanel1.Size = new System.Drawing.Size(536, 106);
+			apTableLayoutPanel1.TabIndex = 0;
 			labelItemName.AutoSize = true;
-			helpContextProvider1.SetContextId((Control)(object)labelItemName, HelpContextId.None);
+			helpContextProvider1.SetContextId(labelItemName, HelpContextId.None);
 			labelItemName.Dock = System.Windows.Forms.DockStyle.Fill;
 			labelItemName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			labelItemName.Location = new System.Drawing.Point(3, 0);
@@ -177,100 +177,100 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 			labelItemName.TabIndex = 0;
 			labelItemName.Text = "Step Name:";
 			labelItemName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			apTableLayoutPanel1.SetColumnSpan((Control)(object)horizontalDivider1, 2);
-			helpContextProvider1.SetContextId((Control)(object)horizontalDivider1, HelpContextId.None);
+			apTableLayoutPanel1.SetColumnSpan(horizontalDivider1, 2);
+			helpContextProvider1.SetContextId(horizontalDivider1, HelpContextId.None);
 			horizontalDivider1.Dock = System.Windows.Forms.DockStyle.Top;
 			horizontalDivider1.Label = null;
-			((Control)horizontalDivider1).Location = new System.Drawing.Point(3, 61);
-			((Control)horizontalDivider1).Name = "horizontalDivider1";
-			((Control)horizontalDivider1).Size = new System.Drawing.Size(530, 2);
-			((Control)horizontalDivider1).TabIndex = 4;
-			((Control)horizontalDivider1).TabStop = false;
+			horizontalDivider1.Location = new System.Drawing.Point(3, 61);
+			horizontalDivider1.Name = "horizontalDivider1";
+			horizontalDivider1.Size = new System.Drawing.Size(530, 2);
+			horizontalDivider1.TabIndex = 4;
+			horizontalDivider1.TabStop = false;
 			labelAbsVol.AutoSize = true;
-			helpContextProvider1.SetContextId((Control)(object)labelAbsVol, HelpContextId.None);
+			helpContextProvider1.SetContextId(labelAbsVol, HelpContextId.None);
 			labelAbsVol.Dock = System.Windows.Forms.DockStyle.Fill;
 			labelAbsVol.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			labelAbsVol.Location = new System.Drawing.Point(3, 29);
 			labelAbsVol.Name = "labelAbsVol";
 			labelAbsVol.Size = new System.Drawing.Size(74, 29);
-			((Control)labelAbsVol).TabIndex = 2;
+			labelAbsVol.TabIndex = 2;
 			labelAbsVol.Text = "Abs Volume:";
 			labelAbsVol.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			((Control)panel1).AutoSize = true;
+			panel1.AutoSize = true;
 			panel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			apTableLayoutPanel1.SetColumnSpan((Control)(object)panel1, 2);
-			helpContextProvider1.SetContextId((Control)(object)panel1, HelpContextId.None);
-			((Control)panel1).Controls.Add((Control)(object)buttonHelp);
-			((Control)panel1).Controls.Add((Control)(object)buttonOK);
-			((Control)panel1).Controls.Add((Control)(object)buttonCancel);
-			((Control)panel1).Dock = System.Windows.Forms.DockStyle.Right;
-			((Control)panel1).Location = new System.Drawing.Point(253, 69);
-			((Control)panel1).Name = "panel1";
-			((Control)panel1).Size = new System.Drawing.Size(280, 34);
-			((Control)panel1).TabIndex = 5;
-			helpContextProvider1.SetContextId((Control)(object)buttonHelp, HelpContextId.None);
+			apTableLayoutPanel1.SetColumnSpan(panel1, 2);
+			helpContextProvider1.SetContextId(panel1, HelpContextId.None);
+			panel1.Controls.Add(buttonHelp);
+			panel1.Controls.Add(buttonOK);
+			panel1.Controls.Add(buttonCancel);
+			panel1.Dock = System.Windows.Forms.DockStyle.Right;
+			panel1.Location = new System.Drawing.Point(253, 69);
+			panel1.Name = "panel1";
+			panel1.Size = new System.Drawing.Size(280, 34);
+			panel1.TabIndex = 5;
+			helpContextProvider1.SetContextId(buttonHelp, HelpContextId.None);
 			buttonHelp.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			buttonHelp.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			buttonHelp.Location = new System.Drawing.Point(190, 3);
-			((Control)buttonHelp).Name = "buttonHelp";
-			((Control)buttonHelp).Size = new System.Drawing.Size(87, 28);
-			((Control)buttonHelp).TabIndex = 2;
-			((Control)buttonHelp).Text = "Help";
-			((Control)buttonHelp).Click += new System.EventHandler(buttonHelp_Click);
-			helpContextProvider1.SetContextId((Control)(object)buttonOK, HelpContextId.None);
+			buttonHelp.Name = "buttonHelp";
+			buttonHelp.Size = new System.Drawing.Size(87, 28);
+			buttonHelp.TabIndex = 2;
+			buttonHelp.Text = "Help";
+			buttonHelp.Click += new System.EventHandler(buttonHelp_Click);
+			helpContextProvider1.SetContextId(buttonOK, HelpContextId.None);
 			buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			buttonOK.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			buttonOK.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			buttonOK.Location = new System.Drawing.Point(3, 3);
-			((Control)buttonOK).Name = "buttonOK";
-			((Control)buttonOK).Size = new System.Drawing.Size(87, 28);
-			((Control)buttonOK).TabIndex = 0;
-			((Control)buttonOK).Text = "OK";
-			helpContextProvider1.SetContextId((Control)(object)buttonCancel, HelpContextId.None);
+			buttonOK.Name = "buttonOK";
+			buttonOK.Size = new System.Drawing.Size(87, 28);
+			buttonOK.TabIndex = 0;
+			buttonOK.Text = "OK";
+			helpContextProvider1.SetContextId(buttonCancel, HelpContextId.None);
 			buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			buttonCancel.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			buttonCancel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			buttonCancel.Location = new System.Drawing.Point(97, 3);
-			((Control)buttonCancel).Name = "buttonCancel";
-			((Control)buttonCancel).Size = new System.Drawing.Size(87, 28);
-			((Control)buttonCancel).TabIndex = 1;
-			((Control)buttonCancel).Text = "Cancel";
-			helpContextProvider1.SetContextId((Control)(object)settingNumericUpDownAbsVol, HelpContextId.None);
+			buttonCancel.Name = "buttonCancel";
+			buttonCancel.Size = new System.Drawing.Size(87, 28);
+			buttonCancel.TabIndex = 1;
+			buttonCancel.Text = "Cancel";
+			helpContextProvider1.SetContextId(settingNumericUpDownAbsVol, HelpContextId.None);
 			settingNumericUpDownAbsVol.HideTextWhenDisabled = false;
-			((Control)settingNumericUpDownAbsVol).Location = new System.Drawing.Point(83, 32);
-			((Control)settingNumericUpDownAbsVol).Name = "settingNumericUpDownAbsVol";
-			((Control)settingNumericUpDownAbsVol).Size = new System.Drawing.Size(72, 23);
-			((Control)settingNumericUpDownAbsVol).TabIndex = 3;
+			settingNumericUpDownAbsVol.Location = new System.Drawing.Point(83, 32);
+			settingNumericUpDownAbsVol.Name = "settingNumericUpDownAbsVol";
+			settingNumericUpDownAbsVol.Size = new System.Drawing.Size(72, 23);
+			settingNumericUpDownAbsVol.TabIndex = 3;
 			helpContextProvider1.CustomHelpFile = null;
-			helpContextProvider1.SetContextId((Control)(object)settingTextBoxName, HelpContextId.None);
+			helpContextProvider1.SetContextId(settingTextBoxName, HelpContextId.None);
 			settingTextBoxName.HideTextWhenDisabled = false;
-			((Control)settingTextBoxName).Location = new System.Drawing.Point(83, 3);
-			((Control)settingTextBoxName).Name = "settingTextBoxName";
+			settingTextBoxName.Location = new System.Drawing.Point(83, 3);
+			settingTextBoxName.Name = "settingTextBoxName";
 			settingTextBoxName.Setting = null;
-			((Control)settingTextBoxName).Size = new System.Drawing.Size(450, 23);
-			((Control)settingTextBoxName).TabIndex = 1;
+			settingTextBoxName.Size = new System.Drawing.Size(450, 23);
+			settingTextBoxName.TabIndex = 1;
 			settingTextBoxName.UseDefaultWindowEditingRules = false;
-			((ContainerControl)this).AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
-			((ContainerControl)this).AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			((Control)this).AutoSize = true;
-			((Form)this).AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			((Control)this).ClientSize = new System.Drawing.Size(556, 135);
-			helpContextProvider1.SetContextId((Control)(object)this, HelpContextId.AvrcpSetAbsoluteVolumeStep);
-			((Control)this).Controls.Add((Control)(object)apTableLayoutPanel1);
-			((Control)this).Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-			((Form)this).KeyPreview = true;
-			((Form)this).MaximizeBox = false;
-			((Form)this).MinimizeBox = false;
-			((Control)this).Name = "AvrcpSetAbsoluteVolumeStepDialog";
-			((Form)this).ShowIcon = false;
-			((Form)this).ShowInTaskbar = false;
-			((Control)this).Text = "Set Absolute Volume Control Step";
+			base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
+			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			base.AutoSize = true;
+			base.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			base.ClientSize = new System.Drawing.Size(556, 135);
+			helpContextProvider1.SetContextId(this, HelpContextId.AvrcpSetAbsoluteVolumeStep);
+			base.Controls.Add(apTableLayoutPanel1);
+			base.Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+			base.KeyPreview = true;
+			base.MaximizeBox = false;
+			base.MinimizeBox = false;
+			base.Name = "AvrcpSetAbsoluteVolumeStepDialog";
+			base.ShowIcon = false;
+			base.ShowInTaskbar = false;
+			base.Text = "Set Absolute Volume Control Step";
 			((Control)apTableLayoutPanel1).ResumeLayout(false);
 			((Control)apTableLayoutPanel1).PerformLayout();
-			((Control)panel1).ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(object)settingNumericUpDownAbsVol).EndInit();
-			((Control)this).ResumeLayout(false);
-			((Control)this).PerformLayout();
+			panel1.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)settingNumericUpDownAbsVol).EndInit();
+			base.ResumeLayout(false);
+			base.PerformLayout();
 		}
 	}
 }
