@@ -1053,7 +1053,7 @@ namespace DalleVex.FenmeVio.Controls
             if (isFirstChannel || _rectLabelCh2.Contains(mousePosition))
             {
                 PopulateContextMenu(isFirstChannel);
-                contextMenuStrip1.Show((Control) this, mousePosition);
+                contextMenuStrip1.Show(this, mousePosition);
             }
         }
 

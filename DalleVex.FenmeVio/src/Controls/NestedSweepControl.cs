@@ -87,7 +87,7 @@ namespace DalleVex.FenmeVio.Controls
                 EventBindings.Clear(_control.UserControl);
                 // Keeps the existing editor for reuse only when it is exactly the requested type;
                 // a null type means nothing should remain, so the editor is always disposed.
-                if (controlType == null || ((object)_control).GetType() != controlType)
+                if (controlType == null || _control.GetType() != controlType)
                 {
                     Control control = _control.UserControl;
                     Controls.Remove(control);

@@ -64,7 +64,7 @@ namespace DalleVex.FenmeVio.Dialogs
             txSettings.ComputedMultiplierActiveChanged += txSettings_ComputedMultiplierActiveChanged;
             txSettings.ComputedMultiplierValueChanged += txSettings_ComputedMultiplierValueChanged;
             txSettings.ComputedMasterClockRateChanged += txSettings_ComputedMasterClockRateChanged;
-            ((SettingBase)txSettings.MasterClockSourceSetting).ValueChanged += MasterClockSourceSetting_ValueChanged;
+            txSettings.MasterClockSourceSetting.ValueChanged += MasterClockSourceSetting_ValueChanged;
 
             readingTextBoxMultiplier.Visible = txSettings.ComputedMultiplierActive;
             readingTextBoxMultiplier.Text = txSettings.ComputedMultiplier;
@@ -212,7 +212,7 @@ namespace DalleVex.FenmeVio.Dialogs
                 return;
             }
 
-            labelMckRate.Visible = ((SettingBase)txSettings.MasterClockMultiplierSetting).Active;
+            labelMckRate.Visible = txSettings.MasterClockMultiplierSetting.Active;
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace DalleVex.FenmeVio.Dialogs
         {
             checkBoxMckOn.Checked = !txSettings.MasterClockOff;
             checkBoxMckOn.Visible = txSettings.MasterClockSource == MasterClockSource.Internal;
-            checkBoxMckOn.Enabled = ((SettingBase)txSettings.MasterClockOffSetting).Active;
+            checkBoxMckOn.Enabled = txSettings.MasterClockOffSetting.Active;
             labelMasterClockOn.Visible = checkBoxMckOn.Visible;
             labelMasterClockOn.Enabled = checkBoxMckOn.Enabled;
         }
@@ -537,7 +537,7 @@ namespace DalleVex.FenmeVio.Dialogs
                     txSettings.ComputedMultiplierActiveChanged -= txSettings_ComputedMultiplierActiveChanged;
                     txSettings.ComputedMultiplierValueChanged -= txSettings_ComputedMultiplierValueChanged;
                     txSettings.ComputedMasterClockRateChanged -= txSettings_ComputedMasterClockRateChanged;
-                    ((SettingBase)txSettings.MasterClockSourceSetting).ValueChanged -= MasterClockSourceSetting_ValueChanged;
+                    txSettings.MasterClockSourceSetting.ValueChanged -= MasterClockSourceSetting_ValueChanged;
                     txSettings = null;
                 }
 
