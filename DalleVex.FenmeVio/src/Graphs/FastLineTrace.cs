@@ -144,26 +144,26 @@ namespace DalleVex.FenmeVio.Graphs
 
         internal static void AddValidPoint(double x1, double y1, double x2, double y2, GraphicsPath path, AxisParams xaxisParam, AxisParams yaxisParam)
         {
-            double num3 = yaxisParam.Maximum;
-            double min = yaxisParam.Minimum;
-            double num4 = xaxisParam.Maximum;
-            double num5 = xaxisParam.Minimum;
+            double ymax = yaxisParam.Maximum;
+            double ymin = yaxisParam.Minimum;
+            double xmax = xaxisParam.Maximum;
+            double xmin = xaxisParam.Minimum;
             // A segment with both ends on the same outer side cannot be seen, so it is dropped
             // before any interpolation.
-            if (((x1 > num4) && (x2 > num4)) || ((x1 < num5) && (x2 < num5)))
+            if (((x1 > xmax) && (x2 > xmax)) || ((x1 < xmin) && (x2 < xmin)))
             {
                 return;
             }
             // X is clipped first, then Y. The Y check that follows has to use the Y values already
             // moved by the X clip.
-            AdjustPoint(ref x1, ref y1, x2, y2, num5, num4, xaxisParam.Log, yaxisParam.Log);
-            AdjustPoint(ref x2, ref y2, x1, y1, num5, num4, xaxisParam.Log, yaxisParam.Log);
-            if (((y1 > num3) && (y2 > num3)) || ((y1 < min) && (y2 < min)))
+            AdjustPoint(ref x1, ref y1, x2, y2, xmin, xmax, xaxisParam.Log, yaxisParam.Log);
+            AdjustPoint(ref x2, ref y2, x1, y1, xmin, xmax, xaxisParam.Log, yaxisParam.Log);
+            if (((y1 > ymax) && (y2 > ymax)) || ((y1 < ymin) && (y2 < ymin)))
             {
                 return;
             }
-            AdjustPoint(ref y1, ref x1, y2, x2, min, num3, yaxisParam.Log, xaxisParam.Log);
-            AdjustPoint(ref y2, ref x2, y1, x1, min, num3, yaxisParam.Log, xaxisParam.Log);
+            AdjustPoint(ref y1, ref x1, y2, x2, ymin, ymax, yaxisParam.Log, xaxisParam.Log);
+            AdjustPoint(ref y2, ref x2, y1, x1, ymin, ymax, yaxisParam.Log, xaxisParam.Log);
             AddLine(path, x1, y1, x2, y2, xaxisParam, yaxisParam);
         }
 
@@ -171,16 +171,16 @@ namespace DalleVex.FenmeVio.Graphs
         {
             // On a log axis values are held to at least 1e-300, so taking the log never gets zero
             // or a negative number.
-            double num = Math.Pow(10.0, -300.0);
+            double smallestLogValue = Math.Pow(10.0, -300.0);
             if (isLog)
             {
-                if (y1 < num)
+                if (y1 < smallestLogValue)
                 {
-                    y1 = num;
+                    y1 = smallestLogValue;
                 }
-                if (y1 > 1.7976931348623157E+308)
+                if (y1 > double.MaxValue)
                 {
-                    y1 = 1.7976931348623157E+308;
+                    y1 = double.MaxValue;
                 }
             }
             else if (isdB)
@@ -198,13 +198,13 @@ namespace DalleVex.FenmeVio.Graphs
             }
             else
             {
-                if (y1 < -1.7976931348623157E+308)
+                if (y1 < double.MinValue)
                 {
-                    y1 = -1.7976931348623157E+308;
+                    y1 = double.MinValue;
                 }
-                if (y1 > 1.7976931348623157E+308)
+                if (y1 > double.MaxValue)
                 {
-                    y1 = 1.7976931348623157E+308;
+                    y1 = double.MaxValue;
                 }
             }
         }
@@ -225,15 +225,15 @@ namespace DalleVex.FenmeVio.Graphs
             }
             else
             {
-                float num2 = xaxisParam.IStartPos + ((float) Interpolation.Value2GraphIdx(x2, xaxisParam.Minimum, xaxisParam.ScalingFactor, xaxisParam.Log));
-                float num3 = yaxisParam.IEndPos - ((float) Interpolation.Value2GraphIdx(y2, yaxisParam.Minimum, yaxisParam.ScalingFactor, yaxisParam.Log));
-                if (!ValidPoint((int) num2, (int) num3))
+                float x2pos = xaxisParam.IStartPos + ((float) Interpolation.Value2GraphIdx(x2, xaxisParam.Minimum, xaxisParam.ScalingFactor, xaxisParam.Log));
+                float y2pos = yaxisParam.IEndPos - ((float) Interpolation.Value2GraphIdx(y2, yaxisParam.Minimum, yaxisParam.ScalingFactor, yaxisParam.Log));
+                if (!ValidPoint((int) x2pos, (int) y2pos))
                 {
                     path.StartFigure();
                 }
                 else
                 {
-                    path.AddLine(xpos, ypos, num2, num3);
+                    path.AddLine(xpos, ypos, x2pos, y2pos);
                 }
             }
         }

@@ -134,30 +134,30 @@ namespace DalleVex.FenmeVio.Graphs
                 {
                     return;
                 }
-                OmDataArray array = this.Limit.Crossings(this._graphChannel.DataInfo);
-                if (array.Length > 0)
+                OmDataArray crossings = this.Limit.Crossings(this._graphChannel.DataInfo);
+                if (crossings.Length > 0)
                 {
-                    double minimum = this._xaxis.Minimum;
-                    double maximum = this._xaxis.Maximum;
-                    double min = this._yaxis.Minimum;
-                    double max = this._yaxis.Maximum;
+                    double xmin = this._xaxis.Minimum;
+                    double xmax = this._xaxis.Maximum;
+                    double ymin = this._yaxis.Minimum;
+                    double ymax = this._yaxis.Maximum;
                     // The crossings are thinned to about one per axis pixel column (AxisSize + 1
                     // slots), so dense failures do not stack hundreds of triangles.
-                    double[][] numArray = Interpolation.ReduceLimitFailures(minimum, maximum, this._xaxis.AxisSize + 1, this._xaxis.IsLog, (double[]) array.XValues, (double[]) array.YValues);
+                    double[][] failures = Interpolation.ReduceLimitFailures(xmin, xmax, this._xaxis.AxisSize + 1, this._xaxis.IsLog, (double[]) crossings.XValues, (double[]) crossings.YValues);
                     // Holds the rectangle of the last label drawn; it starts empty, so the first
                     // label never gets moved.
-                    Rectangle empty = Rectangle.Empty;
-                    for (int i = 0; i < numArray[0].Length; i++)
+                    Rectangle lastLabel = Rectangle.Empty;
+                    for (int i = 0; i < failures[0].Length; i++)
                     {
                         // NaN entries and points outside either visible axis range are skipped;
                         // they get no marker and no label.
-                        if (!double.IsNaN(numArray[0][i]) && !double.IsNaN(numArray[1][i]) && !((numArray[0][i] < minimum) || (numArray[0][i] > maximum)) && !((numArray[1][i] < min) || (numArray[1][i] > max)))
+                        if (!double.IsNaN(failures[0][i]) && !double.IsNaN(failures[1][i]) && !((failures[0][i] < xmin) || (failures[0][i] > xmax)) && !((failures[1][i] < ymin) || (failures[1][i] > ymax)))
                         {
-                            double x = numArray[0][i];
-                            double y = numArray[1][i];
+                            double x = failures[0][i];
+                            double y = failures[1][i];
                             // Screen Y grows downward, so the y index is subtracted from the axis
                             // end position, while x is added to the start position.
-                            Point point = new Point(this._xaxis.StartPos + Interpolation.Value2GraphIdx(x, minimum, maximum, this._xaxis.AxisSize + 1, this._xaxis.IsLog), this._yaxis.EndPos - Interpolation.Value2GraphIdx(y, min, max, this._yaxis.AxisSize + 1, this._yaxis.IsLog));
+                            Point point = new Point(this._xaxis.StartPos + Interpolation.Value2GraphIdx(x, xmin, xmax, this._xaxis.AxisSize + 1, this._xaxis.IsLog), this._yaxis.EndPos - Interpolation.Value2GraphIdx(y, ymin, ymax, this._yaxis.AxisSize + 1, this._yaxis.IsLog));
                             this.DrawLimitFailure(gr, point.X, point.Y, this._upper, selected);
                             if (this.Limit.ShowLabels.Value)
                             {
@@ -168,9 +168,9 @@ namespace DalleVex.FenmeVio.Graphs
                                 // not against all earlier labels. On an overlap the label moves
                                 // one text height above or below the marker, away from the
                                 // previous label.
-                                if (rectangle.IntersectsWith(empty))
+                                if (rectangle.IntersectsWith(lastLabel))
                                 {
-                                    rectangle.Y = (empty.Y > point.Y) ? (point.Y - size.Height) : (point.Y + size.Height);
+                                    rectangle.Y = (lastLabel.Y > point.Y) ? (point.Y - size.Height) : (point.Y + size.Height);
                                 }
                                 if (!string.IsNullOrEmpty(s))
                                 {
@@ -178,22 +178,22 @@ namespace DalleVex.FenmeVio.Graphs
                                 }
                                 // The next label is tested against this one, including any shift
                                 // applied to it.
-                                empty = rectangle;
+                                lastLabel = rectangle;
                             }
                         }
                     }
                 }
-                bool flag = false;
+                bool drawnByEditor = false;
                 // While this limit is being edited, the callback draws it instead; if the callback
                 // returns true, the normal limit line is not drawn.
                 if ((editingLimit == this.Limit) && (drawLimit != null))
                 {
-                    flag = drawLimit(gr, this._graphChannel.Channel);
+                    drawnByEditor = drawLimit(gr, this._graphChannel.Channel);
                 }
-                if (!flag && drawlimitline)
+                if (!drawnByEditor && drawlimitline)
                 {
-                    OmDataArray array4 = this.Limit.DisplayData(this._graphChannel.Channel);
-                    this.DrawLimitLine(gr, selected == SelectedState.FadedSelected, array4);
+                    OmDataArray displayData = this.Limit.DisplayData(this._graphChannel.Channel);
+                    this.DrawLimitLine(gr, selected == SelectedState.FadedSelected, displayData);
                 }
             }
 
@@ -221,12 +221,12 @@ namespace DalleVex.FenmeVio.Graphs
                         pts[2] = new Point(xpos + 4,  ypos + 8);
                     }
                     // A partly finished limit check is shown in yellow instead of red.
-                    Color red = (this._graphChannel.LimitStatus == LimitStatus.PartiallyComplete) ? Color.Yellow : Color.Red;
+                    Color failColor = (this._graphChannel.LimitStatus == LimitStatus.PartiallyComplete) ? Color.Yellow : Color.Red;
                     // Alpha 60 out of 255 gives the faded look, used both for a faded selection
                     // and for a temporary fade.
-                    Color color3 = ((selected == SelectedState.FadedSelected) || this._tempFade) ? Color.FromArgb(60, red) : red;
+                    Color fillColor = ((selected == SelectedState.FadedSelected) || this._tempFade) ? Color.FromArgb(60, failColor) : failColor;
                     Color darkRed = ((selected == SelectedState.FadedSelected) || this._tempFade) ? Color.FromArgb(60, Color.DarkRed) : Color.DarkRed;
-                    using (SolidBrush brush = new SolidBrush(color3))
+                    using (SolidBrush brush = new SolidBrush(fillColor))
                     {
                         gr.FillPolygon(brush, pts);
                     }
@@ -244,8 +244,8 @@ namespace DalleVex.FenmeVio.Graphs
 
             private void DrawLimitLine(Graphics gr, bool faded, OmDataArray data)
             {
-                double[] numArray2;
-                double[] numArray;
+                double[] yValues;
+                double[] xValues;
                 // This sets anti-aliasing on the shared Graphics and does not restore the old mode
                 // after drawing.
                 gr.SmoothingMode = SmoothingMode.AntiAlias;
@@ -256,15 +256,15 @@ namespace DalleVex.FenmeVio.Graphs
                     // never changes the arrays that belong to the limit.
                     if (data.XValues.Length > (this._xaxis.AxisSize + 1))
                     {
-                        Interpolation.InterpolatePoints(InterpolationType.Linear, this._xaxis.AxisSize + 1, this._xaxis.Minimum, this._xaxis.Maximum, this._xaxis.IsLog, (double[]) data.XValues, (double[]) data.YValues, out numArray, out numArray2, true);
+                        Interpolation.InterpolatePoints(InterpolationType.Linear, this._xaxis.AxisSize + 1, this._xaxis.Minimum, this._xaxis.Maximum, this._xaxis.IsLog, (double[]) data.XValues, (double[]) data.YValues, out xValues, out yValues, true);
                     }
                     else
                     {
                         int length = data.XValues.Length;
-                        numArray = new double[length];
-                        Array.Copy((double[]) data.XValues, numArray, length);
-                        numArray2 = new double[length];
-                        Array.Copy((double[]) data.YValues, numArray2, length);
+                        xValues = new double[length];
+                        Array.Copy((double[]) data.XValues, xValues, length);
+                        yValues = new double[length];
+                        Array.Copy((double[]) data.YValues, yValues, length);
                     }
                 }
                 else
@@ -272,27 +272,27 @@ namespace DalleVex.FenmeVio.Graphs
                     return;
                 }
                 // A line needs at least two points; a single point draws nothing.
-                if ((numArray != null) && (numArray.Length >= 2))
+                if ((xValues != null) && (xValues.Length >= 2))
                 {
                     FastLineTrace.AxisParams xaxisParam = new FastLineTrace.AxisParams(this._xaxis);
                     FastLineTrace.AxisParams yaxisParam = new FastLineTrace.AxisParams(this._yaxis);
                     using (GraphicsPath path = new GraphicsPath())
                     {
-                        double x1 = numArray[0];
-                        double y1 = numArray2[0];
+                        double x1 = xValues[0];
+                        double y1 = yValues[0];
                         // Values are clamped before clipping so that later steps, such as log
                         // scaling, never see zero, negative or infinite numbers.
                         FastLineTrace.FixupMinMax(ref y1, this._yaxis.IsLog, UnitServices.IsDb(this._yaxis.DisplayUnit));
                         // Each pass adds the segment from the previous point to this one. Segments
                         // that are dropped or broken start a new figure, so the path shows gaps
                         // instead of false joins.
-                        for (int i = 1; i < numArray.Length; i++)
+                        for (int i = 1; i < xValues.Length; i++)
                         {
-                            double num7 = numArray[i];
-                            double y2 = numArray2[i];
+                            double x2 = xValues[i];
+                            double y2 = yValues[i];
                             FastLineTrace.FixupMinMax(ref y2, this._yaxis.IsLog, UnitServices.IsDb(this._yaxis.DisplayUnit));
-                            FastLineTrace.AddValidPoint(x1, y1, num7, y2, path, xaxisParam, yaxisParam);
-                            x1 = num7;
+                            FastLineTrace.AddValidPoint(x1, y1, x2, y2, path, xaxisParam, yaxisParam);
+                            x1 = x2;
                             y1 = y2;
                         }
                         gr.DrawPath(faded ? DalleVex.Common.Controls.Utility.AP_LIMIT_FADED_PEN : DalleVex.Common.Controls.Utility.AP_LIMIT_PEN, path);
