@@ -306,7 +306,7 @@ namespace DalleVex.FenmeVio.Reports
                         }
 
                         string alias = GetDisplayPathFromCustomXmlAttributes(extraInfoWithPath);
-                        var element2 = propName;
+                        var tagName = propName;
                         // An "element" attribute on the run overrides the tag and placeholder name
                         // taken from the path.
                         var lastAttributes = run.GetAttributes().ToList();
@@ -314,7 +314,7 @@ namespace DalleVex.FenmeVio.Reports
                         {
                             if (attr.LocalName == "element")
                             {
-                                element2 = attr.Value;
+                                tagName = attr.Value;
                             }
                         }
 
@@ -325,10 +325,10 @@ namespace DalleVex.FenmeVio.Reports
                                 RunStyle = new RunStyle { Val = "PlaceholderText" }
                             },
                             new SdtAlias { Val = alias },
-                            new Tag { Val = element2 },
+                            new Tag { Val = tagName },
                             new SdtId { Val = sdtPrId++ },
                             new Lock { Val = LockingValues.ContentLocked },
-                            new SdtPlaceholder(new DocPartReference { Val = element2 }),
+                            new SdtPlaceholder(new DocPartReference { Val = tagName }),
                             new ShowingPlaceholder { Val = true },
                             new DataBinding
                             {
@@ -343,16 +343,16 @@ namespace DalleVex.FenmeVio.Reports
                     {
                         XmlNode xpathParent = xpathNode.SelectSingleNode("..");
                         graphic = IsGraphicNode(xpathNode);
-                        OpenXmlElement element3;
+                        OpenXmlElement contentElement;
                         if (!graphic)
                         {
-                            element3 = new SdtContentText() { MultiLine = true };
+                            contentElement = new SdtContentText() { MultiLine = true };
                         }
                         else
                         {
-                            element3 = new SdtContentPicture();
+                            contentElement = new SdtContentPicture();
                         }
-                        properties = GetSdtProperties(xpathParent, xpathNode.Name, element3);
+                        properties = GetSdtProperties(xpathParent, xpathNode.Name, contentElement);
                     }
 
 
