@@ -6,6 +6,7 @@ using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Measurements;
 using DalleVex.API;
 using DalleVex.Common.Controls;
+using DalleVex.Components;
 using DalleVex.Core;
 using DalleVex.Om.Common;
 using System;
@@ -31,7 +32,7 @@ namespace DalleVex.FenmeVio.Forms
         resultProxy.IsValidChanged += new EventHandler(Node_IsValidChanged);
         resultProxy.IsVisibleChanged += new EventHandler(ProjectItem_IsVisibleChanged);
       }
-      return (TreeNode) treeNodeResult;
+      return treeNodeResult;
     }
 
     private void measurementProxy_NodeRemoved(object sender, EventArgs e)
@@ -64,21 +65,21 @@ namespace DalleVex.FenmeVio.Forms
     private static int GetMeasurementNodeImageIndex(
       ISequenceResultCollection sequenceResults)
     {
-      // Worked values: a null collection gives 7. An empty collection with errors gives 55, and an
-      // empty one without errors gives 7. A non-empty collection gives 72 only when limits passed
-      // and there are no errors, otherwise 73.
+      // Worked values: a null collection gives Folder. An empty collection with errors gives
+      // SequenceFail, and an empty one without errors gives Folder. A non-empty collection gives
+      // SequenceFolderPass only when limits passed and there are no errors, otherwise SequenceFolderFail.
       if (sequenceResults != null)
       {
         if (sequenceResults.Count > 0)
         {
           if (!sequenceResults.PassedLimitChecks || sequenceResults.HasErrors)
-            return 73;
-          return 72;
+            return (int)ImageDescriptor.SequenceFolderFail;
+          return (int)ImageDescriptor.SequenceFolderPass;
         }
         if (sequenceResults.HasErrors)
-          return 55;
+          return (int)ImageDescriptor.SequenceFail;
       }
-      return 7;
+      return (int)ImageDescriptor.Folder;
     }
 
     private static int GetResultNodeImageIndex(
@@ -87,19 +88,19 @@ namespace DalleVex.FenmeVio.Forms
     {
       if (sequenceResults != null)
       {
-        foreach (SequenceResult sequenceResult in (System.Collections.IEnumerable) sequenceResults)
+        foreach (SequenceResult sequenceResult in sequenceResults)
         {
           // The first entry with a matching ID decides the index. Passing needs both PassedResult
           // and an empty error message.
-          if ((long) sequenceResult.ResultID == resultId)
-            return sequenceResult.PassedResult && string.IsNullOrEmpty(sequenceResult.ErrorMessage) ? 54 : 55;
+          if (sequenceResult.ResultID == resultId)
+            return sequenceResult.PassedResult && string.IsNullOrEmpty(sequenceResult.ErrorMessage) ? (int)ImageDescriptor.SequencePass : (int)ImageDescriptor.SequenceFail;
         }
-        // When no entry matches, a collection-level error still gives 55. Otherwise the node gets
-        // 0.
+        // When no entry matches, a collection-level error still gives SequenceFail. Otherwise the
+        // node gets NoSequenceResults.
         if (sequenceResults.HasErrors)
-          return 55;
+          return (int)ImageDescriptor.SequenceFail;
       }
-      return 0;
+      return (int)ImageDescriptor.NoSequenceResults;
     }
 
     private static void SetNodeImageIndex(TreeNode node, ISequenceResultCollection sequenceResults)
@@ -109,54 +110,55 @@ namespace DalleVex.FenmeVio.Forms
       MeasurementContextItemProxy measurementProxy;
       if ((measurementProxy = node.Tag as MeasurementContextItemProxy) != null)
       {
-        int num = 0;
+        int imageIndex = (int)ImageDescriptor.NoSequenceResults;
         // An invalid item takes this index whatever its results say. Result lookups are skipped
         // entirely.
         if (!measurementProxy.IsValid)
         {
-          num = 103;
+          imageIndex = (int)ImageDescriptor.Invalid;
         }
         else
         {
           if (sequenceResults != null)
-            num = ProjectTree.GetMeasurementNodeImageIndex(sequenceResults);
+            imageIndex = ProjectTree.GetMeasurementNodeImageIndex(sequenceResults);
           else if (measurementProxy.Results.Length != 0)
-            num = 7;
+            imageIndex = (int)ImageDescriptor.Folder;
           BaseMeasurement measurement = measurementProxy.GetMeasurement(false);
           // The measurement's own results are read only when no collection was passed in. A
           // collection supplied by the caller always wins over the stored one.
           if (measurement != null && sequenceResults == null)
           {
-            ISequenceResultCollection sequenceResults1 = measurement.SequenceResults;
-            if (sequenceResults1 != null)
-              num = ProjectTree.GetMeasurementNodeImageIndex(sequenceResults1);
+            ISequenceResultCollection storedResults = measurement.SequenceResults;
+            if (storedResults != null)
+              imageIndex = ProjectTree.GetMeasurementNodeImageIndex(storedResults);
           }
           // When the measurement has no result children, the measurement-style index is swapped
-          // for its result-style counterpart: 7 becomes 0, 72 becomes 54, 73 becomes 55. Any other
-          // value, such as 55 from an empty collection with errors, is kept as is.
+          // for its result-style counterpart: Folder becomes NoSequenceResults, SequenceFolderPass
+          // becomes SequencePass, SequenceFolderFail becomes SequenceFail. Any other value, such as
+          // SequenceFail from an empty collection with errors, is kept as is.
           if (measurementProxy.Results.Length == 0)
           {
-            switch (num)
+            switch (imageIndex)
             {
-              case 7:
-                num = 0;
+              case (int)ImageDescriptor.Folder:
+                imageIndex = (int)ImageDescriptor.NoSequenceResults;
                 break;
-              case 72:
-                num = 54;
+              case (int)ImageDescriptor.SequenceFolderPass:
+                imageIndex = (int)ImageDescriptor.SequencePass;
                 break;
-              case 73:
-                num = 55;
+              case (int)ImageDescriptor.SequenceFolderFail:
+                imageIndex = (int)ImageDescriptor.SequenceFail;
                 break;
             }
           }
         }
-        node.ImageIndex = num;
-        node.SelectedImageIndex = num;
+        node.ImageIndex = imageIndex;
+        node.SelectedImageIndex = imageIndex;
         // Children get the same collection, so each result child looks itself up by result ID in
         // the parent's collection. When it is null, each child reads from its own measurement
         // instead.
-        foreach (TreeNode node1 in node.Nodes)
-          ProjectTree.SetNodeImageIndex(node1, sequenceResults);
+        foreach (TreeNode childNode in node.Nodes)
+          ProjectTree.SetNodeImageIndex(childNode, sequenceResults);
         // Measurement nodes return here. Only result nodes and untagged nodes reach the
         // sequence-step check below.
         return;
@@ -166,50 +168,50 @@ namespace DalleVex.FenmeVio.Forms
         ResultItemProxy resultProxy;
         if ((resultProxy = node.Tag as ResultItemProxy) != null)
         {
-          int num;
+          int imageIndex;
           if (!resultProxy.IsValid)
-            num = 103;
+            imageIndex = (int)ImageDescriptor.Invalid;
           else if (sequenceResults != null)
           {
-            num = ProjectTree.GetResultNodeImageIndex(sequenceResults, (long) resultProxy.ResultKind.ResultID);
+            imageIndex = ProjectTree.GetResultNodeImageIndex(sequenceResults, resultProxy.ResultKind.ResultID);
           }
           else
           {
             BaseMeasurement measurement = resultProxy.GetMeasurement(false);
             if (measurement != null && measurement.SequenceResults != null)
             {
-              ISequenceResultCollection sequenceResults2 = measurement.SequenceResults;
-              num = sequenceResults2.HasErrors ? 55 : 0;
-              long resultId = (long) resultProxy.ResultKind.ResultID;
+              ISequenceResultCollection storedResults = measurement.SequenceResults;
+              imageIndex = storedResults.HasErrors ? (int)ImageDescriptor.SequenceFail : (int)ImageDescriptor.NoSequenceResults;
+              long resultId = resultProxy.ResultKind.ResultID;
               // This mirrors GetResultNodeImageIndex, except that HasErrors sets the default
               // before the search. A match then overrides that default.
-              foreach (SequenceResult sequenceResult in (System.Collections.IEnumerable) sequenceResults2)
+              foreach (SequenceResult sequenceResult in storedResults)
               {
-                if ((long) sequenceResult.ResultID == resultId)
+                if (sequenceResult.ResultID == resultId)
                 {
-                  num = sequenceResult.PassedResult && string.IsNullOrEmpty(sequenceResult.ErrorMessage) ? 54 : 55;
+                  imageIndex = sequenceResult.PassedResult && string.IsNullOrEmpty(sequenceResult.ErrorMessage) ? (int)ImageDescriptor.SequencePass : (int)ImageDescriptor.SequenceFail;
                   break;
                 }
               }
             }
             else
-              num = 0;
+              imageIndex = (int)ImageDescriptor.NoSequenceResults;
           }
-          node.ImageIndex = num;
-          node.SelectedImageIndex = num;
+          node.ImageIndex = imageIndex;
+          node.SelectedImageIndex = imageIndex;
         }
       }
-      // A SequenceStepCollectionNode always gets index 7, for both normal and selected images.
+      // A SequenceStepCollectionNode always gets the Folder image, for both normal and selected images.
       if (!(node is SequenceStepCollectionNode))
         return;
-      node.ImageIndex = 7;
+      node.ImageIndex = (int)ImageDescriptor.Folder;
       node.SelectedImageIndex = node.ImageIndex;
     }
 
     private void Node_IsValidChanged(object sender, EventArgs e)
     {
       TreeNode nodeByTag = Utility.FindNodeByTag(this.treeViewTests.Nodes, sender);
-      ProjectTree.SetNodeImageIndex(nodeByTag, (ISequenceResultCollection) null);
+      ProjectTree.SetNodeImageIndex(nodeByTag, null);
     }
 
     private void measurementProxy_SequenceResultsChanged(object sender, EventArgs e)
@@ -222,7 +224,7 @@ namespace DalleVex.FenmeVio.Forms
       MeasurementContextItemProxy measurementContextProxy,
       ISequenceResultCollection sequenceResults)
     {
-      TreeNode nodeByTag = Utility.FindNodeByTag(this.treeViewTests.Nodes, (object) measurementContextProxy);
+      TreeNode nodeByTag = Utility.FindNodeByTag(this.treeViewTests.Nodes, measurementContextProxy);
       ProjectTree.SetNodeImageIndex(nodeByTag, sequenceResults);
     }
 
@@ -268,19 +270,19 @@ namespace DalleVex.FenmeVio.Forms
       ProjectItemTreeNode projectItemTreeNode = node as ProjectItemTreeNode;
       if (projectItemTreeNode != null)
       {
-        if (projectItemTreeNode.Tag is SignalPathProxy tag1)
-          tag1.MeasurementCollection.ContextMoved -= new DynamicMeasurementCollection.MeasurementContextInsertedHandler(this.MeasurementCollection_ContextMoved);
-        if (node.Tag is ProjectItemProxy tag2)
+        if (projectItemTreeNode.Tag is SignalPathProxy signalPathProxy)
+          signalPathProxy.MeasurementCollection.ContextMoved -= new DynamicMeasurementCollection.MeasurementContextInsertedHandler(this.MeasurementCollection_ContextMoved);
+        if (node.Tag is ProjectItemProxy projectItemProxy)
         {
-          tag2.IsVisibleChanged -= new EventHandler(this.ProjectItem_IsVisibleChanged);
-          tag2.NameChanged -= new EventHandler(this.ProjectItem_NameChanged);
-          tag2.IsValidChanged -= new EventHandler(this.Node_IsValidChanged);
-          tag2.NodeRemoved -= new EventHandler(this.measurementProxy_NodeRemoved);
+          projectItemProxy.IsVisibleChanged -= new EventHandler(this.ProjectItem_IsVisibleChanged);
+          projectItemProxy.NameChanged -= new EventHandler(this.ProjectItem_NameChanged);
+          projectItemProxy.IsValidChanged -= new EventHandler(this.Node_IsValidChanged);
+          projectItemProxy.NodeRemoved -= new EventHandler(this.measurementProxy_NodeRemoved);
         }
-        if (node.Tag is MeasurementContextItemProxy tag3)
+        if (node.Tag is MeasurementContextItemProxy measurementProxy)
         {
-          tag3.SequenceResultsChanged -= new EventHandler(this.measurementProxy_SequenceResultsChanged);
-          tag3.ResultCollectionChanged -= new MeasurementContextItemProxy.ResultMovedHandler(this.MeasurementProxyResultCollectionChanged);
+          measurementProxy.SequenceResultsChanged -= new EventHandler(this.measurementProxy_SequenceResultsChanged);
+          measurementProxy.ResultCollectionChanged -= new MeasurementContextItemProxy.ResultMovedHandler(this.MeasurementProxyResultCollectionChanged);
         }
       }
       // Children are unsubscribed before this node's Disconnect, so the subtree is released from
@@ -302,44 +304,43 @@ namespace DalleVex.FenmeVio.Forms
         // raising events into discarded nodes.
         this.ClearResultMenus();
         this.UnsubscribeFromEvents(this.treeViewTests.Nodes);
-        ProjectFile project1 = this._currentProject?.Project;
+        ProjectFile project = this._currentProject?.Project;
         // Paired with the re-subscription below, so each load leaves exactly one
         // Project_NameChanged handler.
-        if (project1 != null)
-          project1.NameChanged -= new EventHandler(this.Project_NameChanged);
+        if (project != null)
+          project.NameChanged -= new EventHandler(this.Project_NameChanged);
         this._treeState.Clear();
         // State is captured from the old root before Reset and Clear throw the nodes away.
         if (this.treeViewTests.Nodes.Count > 0)
           this.CaptureTreeState(this.treeViewTests.Nodes[0]);
         this.treeViewTests.Reset();
-        this.treeViewTests.ImageList = (ImageList) null;
+        this.treeViewTests.ImageList = null;
         this.treeViewTests.Nodes.Clear();
         // The root is tagged with the SignalPaths collection, not the project.
         // Project_NameChanged, the add-signal-path menu and SetDeleteUnusedResultsState all find
         // the root by comparing against this reference.
-        ProjectItemTreeNode projectItemTreeNode1 = new ProjectItemTreeNode(project1.Name, 7, 7, HelpContextId.Project) { Tag = (object) project1.SignalPaths };
-        this.treeViewTests.Nodes.Add((TreeNode) projectItemTreeNode1);
-        projectItemTreeNode1.Nodes.Add((TreeNode) new ProjectSettingsTreeNode(project1));
-        SequenceStepCollectionNode stepCollectionNode1 = new SequenceStepCollectionNode(project1.PreSequenceStepsProxy, this._sharedMenuItems, this.sequenceStepMenuProvider1, null) { ContextMenuStrip = (ContextMenuStrip) this.apContextMenuStripSteps };
-        projectItemTreeNode1.Nodes.Add((TreeNode) stepCollectionNode1);
-        foreach (SignalPathProxy signalPath in project1.SignalPaths)
-          this.BuildMeasurementSubTree((TreeNode) projectItemTreeNode1, signalPath);
-        TreeNode treeNode = (TreeNode) new AddSignalPathNode(project1.SignalPaths);
-        projectItemTreeNode1.Nodes.Add(treeNode);
+        ProjectItemTreeNode rootNode = new ProjectItemTreeNode(project.Name, (int)ImageDescriptor.Folder, (int)ImageDescriptor.Folder, HelpContextId.Project) { Tag = project.SignalPaths };
+        this.treeViewTests.Nodes.Add(rootNode);
+        rootNode.Nodes.Add(new ProjectSettingsTreeNode(project));
+        SequenceStepCollectionNode preSequenceNode = new SequenceStepCollectionNode(project.PreSequenceStepsProxy, this._sharedMenuItems, this.sequenceStepMenuProvider1, null) { ContextMenuStrip = this.apContextMenuStripSteps };
+        rootNode.Nodes.Add(preSequenceNode);
+        foreach (SignalPathProxy signalPath in project.SignalPaths)
+          this.BuildMeasurementSubTree(rootNode, signalPath);
+        rootNode.Nodes.Add(new AddSignalPathNode(project.SignalPaths));
         // The report and data nodes are kept in fields. The context menu recognises them by
         // reference, not by tag type.
-        this._reportNode = new ProjectItemTreeNode((string) Resources.Report, 3, 3, this._currentProject.ReportObject.CheckedStateVar, HelpContextId.ReportSettings) { Tag = (object) project1.Report };
-        this._dataNode = new ProjectItemTreeNode((string) Resources.DataNode, 163, 163, project1.Statebase.Sequencer.AppendDataToTable.CurrentState, HelpContextId.DataOutput) { Tag = (object) project1.DataOutputSettings, ForeColor = this._projectLocked ? SystemColors.GrayText : SystemColors.WindowText };
+        this._reportNode = new ProjectItemTreeNode(Resources.Report, (int)ImageDescriptor.Report, (int)ImageDescriptor.Report, this._currentProject.ReportObject.CheckedStateVar, HelpContextId.ReportSettings) { Tag = project.Report };
+        this._dataNode = new ProjectItemTreeNode(Resources.DataNode, (int)ImageDescriptor.DataOutput, (int)ImageDescriptor.DataOutput, project.Statebase.Sequencer.AppendDataToTable.CurrentState, HelpContextId.DataOutput) { Tag = project.DataOutputSettings, ForeColor = this._projectLocked ? SystemColors.GrayText : SystemColors.WindowText };
         // The report and data nodes are handed to the post-sequence collection node rather than
         // added to the root here.
-        SequenceStepCollectionNode stepCollectionNode2 = new SequenceStepCollectionNode(project1.PostSequenceStepsProxy, this._sharedMenuItems, this.sequenceStepMenuProvider1, new TreeNode[2]{ this._reportNode, this._dataNode }) { ContextMenuStrip = (ContextMenuStrip) this.apContextMenuStripSteps };
-        projectItemTreeNode1.Nodes.Add((TreeNode) stepCollectionNode2);
-        projectItemTreeNode1.Expand();
-        stepCollectionNode2.Expand();
+        SequenceStepCollectionNode postSequenceNode = new SequenceStepCollectionNode(project.PostSequenceStepsProxy, this._sharedMenuItems, this.sequenceStepMenuProvider1, new TreeNode[2]{ this._reportNode, this._dataNode }) { ContextMenuStrip = this.apContextMenuStripSteps };
+        rootNode.Nodes.Add(postSequenceNode);
+        rootNode.Expand();
+        postSequenceNode.Expand();
         // The captured state is cleared again once the rebuild is done, so it does not carry into
         // the next load.
         this._treeState.Clear();
-        project1.NameChanged += new EventHandler(this.Project_NameChanged);
+        project.NameChanged += new EventHandler(this.Project_NameChanged);
         // This runs after the new nodes exist, so the current context record can be matched to a
         // node.
         this.UpdateSelectedNode();
@@ -354,7 +355,7 @@ namespace DalleVex.FenmeVio.Forms
 
     private void Project_NameChanged(object sender, EventArgs e)
     {
-      TreeNode nodeByTag = Utility.FindNodeByTag(this.treeViewTests.Nodes, (object) this._currentProject.Project.SignalPaths);
+      TreeNode nodeByTag = Utility.FindNodeByTag(this.treeViewTests.Nodes, this._currentProject.Project.SignalPaths);
       if (nodeByTag != null)
         nodeByTag.Text = this._currentProject.Project.Name;
     }
@@ -396,9 +397,9 @@ namespace DalleVex.FenmeVio.Forms
       // search stops at the first one.
       if (node.Nodes.Count <= 0)
         return true;
-      foreach (ProjectItemTreeNode node1 in node.Nodes)
+      foreach (ProjectItemTreeNode childNode in node.Nodes)
       {
-        if (this.CanCheckAnyNodes(node1))
+        if (this.CanCheckAnyNodes(childNode))
           return true;
       }
       return false;
@@ -418,11 +419,11 @@ namespace DalleVex.FenmeVio.Forms
       if (nodeAt != null)
       {
         object tag = nodeAt.Tag;
-        this.treeViewTests.SelectedNode = (TreeNode) nodeAt;
-        ProjectItemProxy projectItemProxy1 = tag as ProjectItemProxy;
-        if (projectItemProxy1 != null)
+        this.treeViewTests.SelectedNode = nodeAt;
+        ProjectItemProxy projectItemProxy = tag as ProjectItemProxy;
+        if (projectItemProxy != null)
         {
-          projectItemProxy1.Show();
+          projectItemProxy.Show();
           // The node found at opening is restored after Show(), so the later checks use the node
           // that was right-clicked.
           this._contextMenuNode = contextMenuNode;
@@ -430,8 +431,8 @@ namespace DalleVex.FenmeVio.Forms
         // Both the old and the new selection are repainted when they differ.
         if (selectedNode != nodeAt)
         {
-          Utility.InvalidateTreeNodeRect(this.treeViewTests, (TreeNode) selectedNode);
-          Utility.InvalidateTreeNodeRect(this.treeViewTests, (TreeNode) nodeAt);
+          Utility.InvalidateTreeNodeRect(this.treeViewTests, selectedNode);
+          Utility.InvalidateTreeNodeRect(this.treeViewTests, nodeAt);
         }
         bool startVisible = false;
         startVisible |= this.startSequenceFromHereToolStripMenuItem.Visible = tag is MeasurementContextItemProxy || tag is SignalPathProxy;
@@ -443,7 +444,7 @@ namespace DalleVex.FenmeVio.Forms
         signalPathVisible |= this.addSignalPathToolStripMenuItem.Visible = tag == (object) this._currentProject.Project.SignalPaths && !this._projectLocked;
         this.toolStripSeparatorSignalPath.Visible = signalPathVisible;
         anyVisible |= signalPathVisible;
-        bool renameVisible = projectItemProxy1 != null && projectItemProxy1.CanSetName && !this._projectLocked;
+        bool renameVisible = projectItemProxy != null && projectItemProxy.CanSetName && !this._projectLocked;
         bool isReportNode = nodeAt == this._reportNode;
         bool isDataNode = nodeAt == this._dataNode;
         this.renameToolStripMenuItem.Visible = renameVisible;
@@ -462,7 +463,7 @@ namespace DalleVex.FenmeVio.Forms
         this.toolStripSeparatorCheck.Visible = checkVisible;
         anyVisible |= checkVisible;
         bool expandCollapseVisible = false;
-        expandCollapseVisible |= this.expandAllToolStripMenuItem.Visible = nodeAt != null && nodeAt.Nodes.Count > 0 && !Utility.AreAllChildrenExpanded((TreeNode) nodeAt);
+        expandCollapseVisible |= this.expandAllToolStripMenuItem.Visible = nodeAt != null && nodeAt.Nodes.Count > 0 && !Utility.AreAllChildrenExpanded(nodeAt);
         expandCollapseVisible |= this.collapseAllToolStripMenuItem.Visible = nodeAt != null && nodeAt.Nodes.Count > 0 && nodeAt.IsExpanded;
         this.toolStripSeparatorExpandCollapse.Visible = expandCollapseVisible;
         anyVisible |= expandCollapseVisible;
@@ -472,42 +473,42 @@ namespace DalleVex.FenmeVio.Forms
         this.pasteToolStripMenuItem.Enabled = (Clipboard.ContainsData(ClipboardData.GetClipboardTypeName(ClipboardDataType.MeasurementContext)) || Clipboard.ContainsData(ClipboardData.GetClipboardTypeName(ClipboardDataType.SignalPath))) && !this._projectLocked && !Blocker.IsBlocked(Pasting);
         this.toolStripSeparatorClipboard.Visible = clipboardVisible;
         anyVisible |= clipboardVisible;
-        MeasurementContextItemProxy itemProxy1 = (MeasurementContextItemProxy) null;
-        ResultItemProxy itemProxy2 = (ResultItemProxy) null;
+        MeasurementContextItemProxy measurementProxy = null;
+        ResultItemProxy resultProxy = null;
         if (tag is MeasurementContextItemProxy)
         {
-          itemProxy1 = (MeasurementContextItemProxy) tag;
+          measurementProxy = (MeasurementContextItemProxy) tag;
         }
         else if (tag is ResultItemProxy)
         {
-          itemProxy2 = (ResultItemProxy) tag;
-          itemProxy1 = itemProxy2.MeasurementContextProxy;
+          resultProxy = (ResultItemProxy) tag;
+          measurementProxy = resultProxy.MeasurementContextProxy;
         }
-        SignalPathKind signalPath = projectItemProxy1 != null ? projectItemProxy1.SignalPath : (SignalPathKind) null;
-        if (itemProxy1 != null)
+        SignalPathKind signalPath = projectItemProxy != null ? projectItemProxy.SignalPath : null;
+        if (measurementProxy != null)
         {
-          this.treeViewTests.SelectedNode = (TreeNode) this._contextMenuNode;
+          this.treeViewTests.SelectedNode = this._contextMenuNode;
           // Copy is enabled only when MeasurementType is non-zero. The item stays visible either
           // way.
-          bool canCopy = itemProxy1.MeasurementType != 0;
+          bool canCopy = measurementProxy.MeasurementType != 0;
           this.startSelectedMeasurementToolStripMenuItem.Enabled = true;
           this.copyToolStripMenuItem.Enabled = canCopy;
         }
-        this.SetCustomResultState(nodeAt, (ToolStripDropDownItem) this.addCustomResultToolStripMenuItem);
+        this.SetCustomResultState(nodeAt, this.addCustomResultToolStripMenuItem);
         bool canInsertBefore;
         bool canInsertAfter;
         Utility.CanEnableInsertMeasurementMenuItems(signalPath, out canInsertBefore, out canInsertAfter);
         bool measurementVisible = false;
-        measurementVisible |= this.addMeasurementToolStripMenuItem.Visible = signalPath != null && !this._projectLocked && itemProxy2 == null;
-        measurementVisible |= this.insertMeasurementBeforeSelectionToolStripMenuItem.Visible = canInsertBefore && !this._projectLocked && itemProxy2 == null;
-        measurementVisible |= this.insertMeasurementAfterSelectionToolStripMenuItem.Visible = canInsertAfter && !this._projectLocked && itemProxy2 == null;
+        measurementVisible |= this.addMeasurementToolStripMenuItem.Visible = signalPath != null && !this._projectLocked && resultProxy == null;
+        measurementVisible |= this.insertMeasurementBeforeSelectionToolStripMenuItem.Visible = canInsertBefore && !this._projectLocked && resultProxy == null;
+        measurementVisible |= this.insertMeasurementAfterSelectionToolStripMenuItem.Visible = canInsertAfter && !this._projectLocked && resultProxy == null;
         this.toolStripSeparatorMeasurement.Visible = measurementVisible;
         anyVisible |= measurementVisible;
         bool resultsVisible = false;
-        resultsVisible |= this.SetAddResultState(nodeAt, (ToolStripDropDownItem) this.addPrimaryResultToolStripMenuItem, (ToolStripDropDownItem) this.addCustomResultToolStripMenuItem);
-        resultsVisible |= this.SetAddDerivedResultState(nodeAt, (ToolStripDropDownItem) this.addDerivedResultToolStripMenuItem);
-        resultsVisible |= this.SetGoToSourceResultState(nodeAt, (ToolStripDropDownItem) this.goToSourceToolStripMenuItem);
-        resultsVisible |= this.SetGoToDerivedResultState(nodeAt, (ToolStripDropDownItem) this.goToDerivedToolStripMenuItem);
+        resultsVisible |= this.SetAddResultState(nodeAt, this.addPrimaryResultToolStripMenuItem, this.addCustomResultToolStripMenuItem);
+        resultsVisible |= this.SetAddDerivedResultState(nodeAt, this.addDerivedResultToolStripMenuItem);
+        resultsVisible |= this.SetGoToSourceResultState(nodeAt, this.goToSourceToolStripMenuItem);
+        resultsVisible |= this.SetGoToDerivedResultState(nodeAt, this.goToDerivedToolStripMenuItem);
         // These two items are shown only when the Set methods above left entries in their
         // drop-downs.
         resultsVisible |= this.goToDerivedToolStripMenuItem.Visible = this.goToDerivedToolStripMenuItem.DropDownItems.Count > 0;
@@ -521,15 +522,15 @@ namespace DalleVex.FenmeVio.Forms
         {
           deleteVisible |= this.deleteSignalPathToolStripMenuItem.Visible = tag is ISignalPath && !this._projectLocked;
           this.deleteSignalPathToolStripMenuItem.Enabled = this._currentProject.Project.SignalPaths.Count > 1 && !this._projectLocked;
-          deleteVisible |= this.SetDeleteUncheckedSignalPathsState((ToolStripDropDownItem) this.deleteUncheckedSignalPathsToolStripMenuItem);
-          deleteVisible |= this.SetDeleteUncheckedMeasurementsState(nodeAt, (ToolStripDropDownItem) this.deleteUncheckedMeasurementsToolStripMenuItem);
-          deleteVisible |= this.SetDeleteMeasurementState(nodeAt, (ToolStripDropDownItem) this.deleteMeasurementToolStripMenuItem);
-          deleteVisible |= this.SetDeleteUnusedResultsState(nodeAt, (ToolStripDropDownItem) this.deleteUncheckedResultsToolStripMenuItem);
-          bool deleteResultVisible = this.SetDeleteResultState(nodeAt, (ToolStripDropDownItem) this.deleteREsultToolStripMenuItem);
+          deleteVisible |= this.SetDeleteUncheckedSignalPathsState(this.deleteUncheckedSignalPathsToolStripMenuItem);
+          deleteVisible |= this.SetDeleteUncheckedMeasurementsState(nodeAt, this.deleteUncheckedMeasurementsToolStripMenuItem);
+          deleteVisible |= this.SetDeleteMeasurementState(nodeAt, this.deleteMeasurementToolStripMenuItem);
+          deleteVisible |= this.SetDeleteUnusedResultsState(nodeAt, this.deleteUncheckedResultsToolStripMenuItem);
+          bool deleteResultVisible = this.SetDeleteResultState(nodeAt, this.deleteREsultToolStripMenuItem);
           this.deleteREsultToolStripMenuItem.Visible = deleteResultVisible;
           deleteVisible |= deleteResultVisible;
-          deleteVisible |= this.SetDeleteUnusedSequenceStepsState(nodeAt, (ToolStripDropDownItem) this.deleteUncheckedSequenceStepsToolStripMenuItem);
-          deleteVisible |= this.SetDeleteSequenceStepState(nodeAt, (ToolStripDropDownItem) this.deleteSequenceStepToolStripMenuItem);
+          deleteVisible |= this.SetDeleteUnusedSequenceStepsState(nodeAt, this.deleteUncheckedSequenceStepsToolStripMenuItem);
+          deleteVisible |= this.SetDeleteSequenceStepState(nodeAt, this.deleteSequenceStepToolStripMenuItem);
         }
         this.deleteToolStripMenuItem.Visible = deleteVisible;
         this.toolStripSeparatorDelete.Visible = deleteVisible;
@@ -597,11 +598,11 @@ namespace DalleVex.FenmeVio.Forms
       ProjectFile project = this._currentProject.Project;
       if (project.SignalPaths.Count > 1)
       {
-        int num = project.SignalPaths.SignalPaths.Count<SignalPathProxy>((Func<SignalPathProxy, bool>) (signalPath => !signalPath.Checked));
+        int uncheckedCount = project.SignalPaths.SignalPaths.Count(signalPath => !signalPath.Checked);
         // Enabled only when some but not all paths are unchecked, and there is more than one path.
         // With 3 paths, 1 unchecked enables it; 3 unchecked disables it, so at least one path
         // always remains.
-        if (num < project.SignalPaths.Count && num > 0)
+        if (uncheckedCount < project.SignalPaths.Count && uncheckedCount > 0)
           item.Enabled = true;
       }
       // While the project is unlocked, this item is always visible, only its enabled state varies.
@@ -614,16 +615,16 @@ namespace DalleVex.FenmeVio.Forms
       item.Visible = false;
       if (OmManager.Instance.Statebase.ProjectLocked.Value)
         return false;
-      int num = 0;
-      bool flag = false;
+      int uncheckedCount = 0;
+      bool anySignalPath = false;
       item.Enabled = false;
       selNode = selNode ?? this.treeViewTests.SelectedNode;
       if (selNode != null)
       {
-        if (selNode.Tag is SignalPathProxy tag1)
+        if (selNode.Tag is SignalPathProxy signalPath)
         {
-          num += tag1.UncheckedMeasurementCount;
-          flag = true;
+          uncheckedCount += signalPath.UncheckedMeasurementCount;
+          anySignalPath = true;
         }
         else
         {
@@ -631,19 +632,19 @@ namespace DalleVex.FenmeVio.Forms
           // Deeper nodes are not searched.
           foreach (TreeNode node in selNode.Nodes)
           {
-            if (node.Tag is SignalPathProxy tag2)
+            if (node.Tag is SignalPathProxy childSignalPath)
             {
-              num += tag2.UncheckedMeasurementCount;
-              flag = true;
+              uncheckedCount += childSignalPath.UncheckedMeasurementCount;
+              anySignalPath = true;
             }
           }
         }
       }
       // The item is visible whenever any signal path was found, even with zero unchecked
       // measurements. In that case it is shown disabled.
-      item.Enabled = num > 0;
-      item.Visible = flag;
-      return flag;
+      item.Enabled = uncheckedCount > 0;
+      item.Visible = anySignalPath;
+      return anySignalPath;
     }
 
     public bool SetDeleteUnusedResultsState(TreeNode selNode, ToolStripDropDownItem item)
@@ -651,18 +652,18 @@ namespace DalleVex.FenmeVio.Forms
       item.Visible = false;
       if (OmManager.Instance.Statebase.ProjectLocked.Value)
         return false;
-      bool flag1 = false;
+      bool isProjectItem = false;
       item.Enabled = false;
       selNode = selNode ?? this.treeViewTests.SelectedNode;
       if (selNode != null)
       {
-        object tag1 = selNode.Tag;
+        object tag = selNode.Tag;
         ProjectFile projectFile = this._currentProject.Project;
         // This reference comparison identifies the project root node, whose tag is the SignalPaths
         // collection.
-        if (tag1 == (object) projectFile.SignalPaths)
+        if (tag == (object) projectFile.SignalPaths)
         {
-          flag1 = true;
+          isProjectItem = true;
           foreach (SignalPathProxy signalPath in projectFile.SignalPaths)
           {
             if (signalPath.HasUnusedResults)
@@ -672,28 +673,28 @@ namespace DalleVex.FenmeVio.Forms
             }
           }
         }
-        else if (tag1 is SignalPathProxy)
+        else if (tag is SignalPathProxy)
         {
-          flag1 = true;
-          if (((SignalPathProxy) tag1).HasUnusedResults)
+          isProjectItem = true;
+          if (((SignalPathProxy) tag).HasUnusedResults)
             item.Enabled = true;
         }
-        else if (tag1 is MeasurementContextItemProxy)
+        else if (tag is MeasurementContextItemProxy)
         {
-          flag1 = true;
-          if (((MeasurementContextItemProxy) tag1).HasUnusedResults)
+          isProjectItem = true;
+          if (((MeasurementContextItemProxy) tag).HasUnusedResults)
             item.Enabled = true;
         }
-        else if (tag1 is ResultItemProxy)
+        else if (tag is ResultItemProxy)
         {
-          flag1 = true;
+          isProjectItem = true;
           // A result node reports on its parent measurement's unused results, not on itself.
-          if (((ResultItemProxy) tag1).MeasurementContextProxy.HasUnusedResults)
+          if (((ResultItemProxy) tag).MeasurementContextProxy.HasUnusedResults)
             item.Enabled = true;
         }
       }
-      item.Visible = flag1;
-      return flag1;
+      item.Visible = isProjectItem;
+      return isProjectItem;
     }
 
     public bool SetDeleteResultState(TreeNode selNode, ToolStripDropDownItem item)
@@ -701,7 +702,7 @@ namespace DalleVex.FenmeVio.Forms
       item.Visible = false;
       if (OmManager.Instance.Statebase.ProjectLocked.Value)
         return false;
-      bool flag = false;
+      bool canDelete = false;
       item.Enabled = false;
       selNode = selNode ?? this.treeViewTests.SelectedNode;
       if (selNode != null && selNode.Tag is ResultItemProxy tag)
@@ -711,11 +712,11 @@ namespace DalleVex.FenmeVio.Forms
         if (tag.MeasurementContextProxy.SupportsDynamicResults)
         {
           item.Enabled = true;
-          flag = true;
+          canDelete = true;
         }
       }
-      item.Visible = flag;
-      return flag;
+      item.Visible = canDelete;
+      return canDelete;
     }
   }
 }
