@@ -110,34 +110,34 @@ namespace DalleVex.FenmeVio.Forms
       selNode = selNode ?? treeViewTests.SelectedNode;
       if (selNode != null)
       {
-        var obj = selNode.Tag;
+        var tag = selNode.Tag;
         ProjectFile project = _currentProject.Project;
 
-        if (obj == project.SignalPaths)
+        if (tag == project.SignalPaths)
         {
           newStateIsEnabled = true;
 
-          foreach (SignalPathProxy item1 in project.SignalPaths)
+          foreach (SignalPathProxy signalPath in project.SignalPaths)
           {
-            if (item1.HasUnusedSequenceSteps)
+            if (signalPath.HasUnusedSequenceSteps)
             {
               item.Enabled = true;
               break;
             }
           }
         }
-        else if (obj is SignalPathProxy)
+        else if (tag is SignalPathProxy)
         {
           newStateIsEnabled = true;
-          if (((SignalPathProxy) obj).HasUnusedSequenceSteps)
+          if (((SignalPathProxy) tag).HasUnusedSequenceSteps)
           {
             item.Enabled = true;
           }
         }
-        else if (obj is MeasurementContextItemProxy)
+        else if (tag is MeasurementContextItemProxy)
         {
           newStateIsEnabled = true;
-          if (((MeasurementContextItemProxy)obj).HasUnusedSequenceSteps)
+          if (((MeasurementContextItemProxy)tag).HasUnusedSequenceSteps)
           {
             item.Enabled = true;
           }
@@ -528,7 +528,7 @@ namespace DalleVex.FenmeVio.Forms
       var testNode = Utility.FindNodeByTag(treeViewTests.Nodes, testProxy);
       if (testNode != null)
       {
-        UpdateImageForNodeAndChildren(testNode, 56);
+        UpdateImageForNodeAndChildren(testNode, (int)ImageDescriptor.SequenceInProgress);
         var signalPath = testNode.Parent;
         for (var previousSignalPath = signalPath.PrevNode; previousSignalPath != null; previousSignalPath = previousSignalPath.PrevNode)
         {
@@ -570,13 +570,13 @@ namespace DalleVex.FenmeVio.Forms
         if (!IsSequenceStep())
         {
           var imageIndexToUse = imageIndex;
-          if (imageIndex == 56)
+          if (imageIndex == (int)ImageDescriptor.SequenceInProgress)
           {
             // Active node so check to see if it in an error state and preserve the error image
-            if (node.ImageIndex == 7 || node.ImageIndex == 71 ||
-                node.ImageIndex == 72 || node.ImageIndex == 73)
+            if (node.ImageIndex == (int)ImageDescriptor.Folder || node.ImageIndex == (int)ImageDescriptor.SequenceFolderInProgress ||
+                node.ImageIndex == (int)ImageDescriptor.SequenceFolderPass || node.ImageIndex == (int)ImageDescriptor.SequenceFolderFail)
             {
-              imageIndexToUse = 71;
+              imageIndexToUse = (int)ImageDescriptor.SequenceFolderInProgress;
             }
           }
           node.ImageIndex = imageIndexToUse;

@@ -618,15 +618,15 @@ namespace DalleVex.FenmeVio.Forms
 		}
 
 		/// <summary>
-		/// 103 is the image index for an invalid item, and 0 is the normal one.
+		/// Invalid is the image index for an invalid item, and NoSequenceResults is the normal one.
 		/// </summary>
 		private static int GetImageIndex(ResultItemProxy proxy)
 		{
 			if (!proxy.IsValid)
 			{
-				return 103;
+				return (int)ImageDescriptor.Invalid;
 			}
-			return 0;
+			return (int)ImageDescriptor.NoSequenceResults;
 		}
 
 		public override void Activate()
@@ -731,19 +731,19 @@ namespace DalleVex.FenmeVio.Forms
 		}
 		
 		/// <summary>
-		/// 103 marks an invalid measurement, and 7 marks one that has results.
+		/// Invalid marks an invalid measurement, and Folder marks one that has results.
 		/// </summary>
 		private static int GetImageIndex(MeasurementContextItemProxy proxy)
 		{
 			if (!proxy.IsValid)
 			{
-				return 103;
+				return (int)ImageDescriptor.Invalid;
 			}
 			if (proxy.Results.Length > 0)
 			{
-				return 7;
+				return (int)ImageDescriptor.Folder;
 			}
-			return 0;
+			return (int)ImageDescriptor.NoSequenceResults;
 		}
 
 		private void OnIsValidChanged(object? sender,EventArgs e)

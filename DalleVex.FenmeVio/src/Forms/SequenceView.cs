@@ -465,7 +465,7 @@ namespace DalleVex.FenmeVio.Forms
                     var resultMenuItem = (ToolStripMenuItem)measurementMenuItem.DropDownItems.Add(rProxy.Name, null, MeasurementMenuItem_Activate);
                     // Only results whose kind lists sources get an image; the others have none.
                     if (rProxy.ResultKind.Sources != null)
-                        resultMenuItem.ImageIndex = 48;
+                        resultMenuItem.ImageIndex = (int)ImageDescriptor.DerivedMeasurement;
                     resultMenuItem.Tag = rProxy;
                     resultMenuItem.Checked = rProxy.IsVisible;
                 }

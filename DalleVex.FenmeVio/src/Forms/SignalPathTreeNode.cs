@@ -6,6 +6,7 @@ using DalleVex.API;
 using DalleVex.FenmeVio.Services;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Services;
+using DalleVex.Components;
 
 namespace DalleVex.FenmeVio.Forms
 {
@@ -49,15 +50,15 @@ namespace DalleVex.FenmeVio.Forms
         }
 
         /// <summary>
-        /// Image 103 marks an invalid signal path and 6 a valid one. The constructor passes this
+        /// Image Invalid marks an invalid signal path and SignalPath a valid one. The constructor passes this
         /// value for both the normal and the selected image.
         /// </summary>
         private static int ChooseImage(Application.SignalPathProxy sigPathProxy)
         {
             if (!sigPathProxy.IsValid)
-                return 103;
+                return (int)ImageDescriptor.Invalid;
 
-            return 6;
+            return (int)ImageDescriptor.SignalPath;
         }
 
         public override void Disconnect()
