@@ -127,9 +127,9 @@ namespace DalleVex.FenmeVio.Forms
 			}
 		}
 
-		private void SetMessageByte(string str)
+		private void SetMessageByte(string messageBytes)
 		{
-			_messageBytesStr = str;
+			_messageBytesStr = messageBytes;
 		}
 
 		private string GetMessageByte()
@@ -191,9 +191,9 @@ namespace DalleVex.FenmeVio.Forms
 					EventBindings.Set(control, model.MessageTargetSetting, EventBindings.Type.Enabled);
 					continue;
 				}
-				foreach (Control control2 in flowLayoutPanelSendMessage.Controls)
+				foreach (Control childControl in flowLayoutPanelSendMessage.Controls)
 				{
-					EventBindings.Set(control2, model.MessageTargetSetting, EventBindings.Type.Enabled);
+					EventBindings.Set(childControl, model.MessageTargetSetting, EventBindings.Type.Enabled);
 				}
 			}
 			settingComboBoxSendFrom.Setting = model.SendFromSetting;
@@ -388,48 +388,48 @@ namespace DalleVex.FenmeVio.Forms
 
 		private static void LoadInactiveGridValues(IEnumerable<MetadataField> keys, SheetView sheet)
 		{
-			int num = 0;
+			int row = 0;
 			foreach (MetadataField key in keys)
 			{
-				if (sheet.RowCount <= num)
+				if (sheet.RowCount <= row)
 				{
 					sheet.RowCount++;
 				}
-				sheet.Cells[num, 0].Text = ResourceService.GetString((Enum)key);
-				sheet.Cells[num, 0].ForeColor = SystemColors.GrayText;
-				sheet.Cells[num, 1].Text = "----";
-				sheet.Cells[num, 1].ForeColor = SystemColors.GrayText;
-				num++;
+				sheet.Cells[row, 0].Text = ResourceService.GetString((Enum)key);
+				sheet.Cells[row, 0].ForeColor = SystemColors.GrayText;
+				sheet.Cells[row, 1].Text = "----";
+				sheet.Cells[row, 1].ForeColor = SystemColors.GrayText;
+				row++;
 			}
 			// Clears any unlocked-input note that an earlier call left on the first reading cell;
 			// this assumes the sheet has at least one row.
 			FarpointCells.ClearErrorCell(sheet.Cells[0, 1]);
 			// Keeps one spare row beyond the keys written; rows are only trimmed when two or more
 			// are surplus.
-			if (sheet.RowCount > num + 1)
+			if (sheet.RowCount > row + 1)
 			{
-				sheet.RowCount = num + 1;
+				sheet.RowCount = row + 1;
 			}
 		}
 
 		private void LoadHexValues(DigitalMetaDataReading reading)
 		{
-			byte[] array = null;
+			byte[] frameBytes = null;
 			// The hex row has 10 columns; unfilled columns stay null, so a shorter frame or a null
 			// reading blanks the rest. A frame longer than 10 bytes would index past the array.
-			string[,] array2 = new string[1, 10];
+			string[,] hexValues = new string[1, 10];
 			if (reading != null)
 			{
-				array = reading.AudioInfoFrame;
+				frameBytes = reading.AudioInfoFrame;
 			}
-			if (array != null)
+			if (frameBytes != null)
 			{
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < frameBytes.Length; i++)
 				{
-					array2[0, i] = array[i].ToString("X2");
+					hexValues[0, i] = frameBytes[i].ToString("X2");
 				}
 			}
-			object[,] arrayOfValues = array2;
+			object[,] arrayOfValues = hexValues;
 			apSpreadHex_Sheet1.SetArray(0, 0, arrayOfValues);
 		}
 
@@ -451,7 +451,7 @@ namespace DalleVex.FenmeVio.Forms
 				return;
 			}
 			int rowCount = apSpreadInfoFrame_Sheet1.RowCount;
-			int num = 0;
+			int rowsFilled = 0;
 			try
 			{
 				LoadHexValues(reading);
@@ -460,7 +460,7 @@ namespace DalleVex.FenmeVio.Forms
 					// When the input is digital but unlocked, the grid is reset to grey
 					// placeholders and row 0 is reused to show "not detected" with an error note.
 					LoadInactiveGridValues(MetaDataGroups.GetHdmiKeys(IsDocked), apSpreadInfoFrame_Sheet1);
-					num = apSpreadInfoFrame_Sheet1.RowCount;
+					rowsFilled = apSpreadInfoFrame_Sheet1.RowCount;
 					apSpreadInfoFrame_Sheet1.Cells[0, 0].Text = Resources.DigitalInput;
 					apSpreadInfoFrame_Sheet1.Cells[0, 1].Text = ResourceService.GetString(ResourceString.not_detected);
 					FarpointCells.SetErrorCell(apSpreadInfoFrame_Sheet1.Cells[0, 1], Resources.HdmiBits_UnlockedMessage);
@@ -481,16 +481,16 @@ namespace DalleVex.FenmeVio.Forms
 					}
 					// Rows are filled densely: fields whose decoded value is null are skipped
 					// without leaving a gap, so the row index trails the field index.
-					int num2 = num;
-					if (sheetView.RowCount <= num)
+					int row = rowsFilled;
+					if (sheetView.RowCount <= rowsFilled)
 					{
 						sheetView.RowCount++;
 					}
-					num++;
-					sheetView.Cells[num2, 0].ForeColor = Color.Empty;
-					sheetView.Cells[num2, 0].Text = ResourceService.GetString((Enum)metadataField);
-					sheetView.Cells[num2, 1].ForeColor = Color.Empty;
-					sheetView.Cells[num2, 1].Text = decodedValue;
+					rowsFilled++;
+					sheetView.Cells[row, 0].ForeColor = Color.Empty;
+					sheetView.Cells[row, 0].Text = ResourceService.GetString((Enum)metadataField);
+					sheetView.Cells[row, 1].ForeColor = Color.Empty;
+					sheetView.Cells[row, 1].Text = decodedValue;
 					if (metadataField != MetadataField.AudioCodingType)
 					{
 						if (metadataField != MetadataField.SamplingFrequency)
@@ -502,40 +502,40 @@ namespace DalleVex.FenmeVio.Forms
 						// such as "48" and "48.0" does not raise a mismatch.
 						if (statusBarInfo != null && !Utility.AreDoubleStringsWithinTolerance(decodedValue, statusBarInfo.Text, 0.05))
 						{
-							FarpointCells.SetErrorCell(sheetView.Cells[num2, 1], string.Format(Resources.StatusBitsSampleRateMismatch, statusBarInfo.Text));
+							FarpointCells.SetErrorCell(sheetView.Cells[row, 1], string.Format(Resources.StatusBitsSampleRateMismatch, statusBarInfo.Text));
 						}
 						continue;
 					}
-					StatusBarInfo statusBarInfo2 = OmManager.Instance.Statebase.StatusBarInfo.Value[StatusBarField.Audiomode];
-					if (statusBarInfo2 != null)
+					StatusBarInfo audioModeInfo = OmManager.Instance.Statebase.StatusBarInfo.Value[StatusBarField.Audiomode];
+					if (audioModeInfo != null)
 					{
-						string text = statusBarInfo2.Text;
+						string audioMode = audioModeInfo.Text;
 						// PCM in the info frame but a non-PCM audio mode is flagged; a coded type
 						// other than "not indicated" while the audio mode reads PCM is flagged the
 						// other way.
 						if (decodedValue == ResourceService.GetString(AudioInfoFrameCodingType.Pcm))
 						{
-							if (text != "PCM")
+							if (audioMode != "PCM")
 							{
-								string message = string.Format(Resources.StatusBitsAudioModeNotPCM, text);
-								FarpointCells.SetErrorCell(sheetView.Cells[num2, 1], message);
+								string message = string.Format(Resources.StatusBitsAudioModeNotPCM, audioMode);
+								FarpointCells.SetErrorCell(sheetView.Cells[row, 1], message);
 							}
 						}
-						else if (decodedValue != ResourceService.GetString(AudioInfoFrameCodingType.NotIndicated) && text == "PCM")
+						else if (decodedValue != ResourceService.GetString(AudioInfoFrameCodingType.NotIndicated) && audioMode == "PCM")
 						{
-							FarpointCells.SetErrorCell(sheetView.Cells[num2, 1], Resources.StatusBitsAudioModeNotEncoded);
+							FarpointCells.SetErrorCell(sheetView.Cells[row, 1], Resources.StatusBitsAudioModeNotEncoded);
 						}
 					}
 				}
 				// Trims rows left over from an earlier reading that produced more fields.
-				apSpreadInfoFrame_Sheet1.RowCount = num;
+				apSpreadInfoFrame_Sheet1.RowCount = rowsFilled;
 			}
 			finally
 			{
 				// The row count is compared in a finally so the host is told about a height change
 				// on every exit path, including the early unlocked return and an exception while
 				// filling rows.
-				if (num != rowCount)
+				if (rowsFilled != rowCount)
 				{
 					FireMinHeightChanged();
 				}
@@ -577,22 +577,22 @@ namespace DalleVex.FenmeVio.Forms
 			{
 				// The minimum height is the tab strip, grid header, rows (at least 100 px), hex
 				// row, four resize borders, and the status strip when it is visible.
-				float num = (float)tabControl1.GetTabRect(0).Height + (float)tabControl1.Margin.Vertical;
+				float height = (float)tabControl1.GetTabRect(0).Height + (float)tabControl1.Margin.Vertical;
 				SheetView sheetView = apSpreadInfoFrame_Sheet1;
-				num += sheetView.ColumnHeader.Rows.Default.Height;
-				float num2 = 0f;
+				height += sheetView.ColumnHeader.Rows.Default.Height;
+				float rowsHeight = 0f;
 				for (int i = 0; i < sheetView.RowCount; i++)
 				{
-					num2 += sheetView.GetRowHeight(i);
+					rowsHeight += sheetView.GetRowHeight(i);
 				}
-				num += Math.Max(100f, num2);
-				num += (float)apSpreadHex.Height;
-				num += (float)(SystemInformation.HorizontalResizeBorderThickness * 4);
+				height += Math.Max(100f, rowsHeight);
+				height += apSpreadHex.Height;
+				height += SystemInformation.HorizontalResizeBorderThickness * 4;
 				if (!IsDocked && _monitorActive.Value)
 				{
-					num += (float)statusStrip1.Height;
+					height += statusStrip1.Height;
 				}
-				return (int)Math.Ceiling(num);
+				return (int)Math.Ceiling(height);
 			}
 		}
 
@@ -645,26 +645,26 @@ namespace DalleVex.FenmeVio.Forms
 		{
 			if (InstanceMgr.IsRunning)
 			{
-				APSpread aPSpread = (APSpread)sender;
-				string text = null;
+				APSpread spread = (APSpread)sender;
+				string message = null;
 				if (!_enabled.Value)
 				{
-					text = Resources.SignalMonitorsAreOff;
+					message = Resources.SignalMonitorsAreOff;
 				}
-				else if (aPSpread.Sheets[0].RowCount > 0 && aPSpread.Sheets[0].Cells[0, 1].Text == "----")
+				else if (spread.Sheets[0].RowCount > 0 && spread.Sheets[0].Cells[0, 1].Text == "----")
 				{
-					text = Resources.AudioInfoFramesNotAvailable;
+					message = Resources.AudioInfoFramesNotAvailable;
 				}
-				if (text != null)
+				if (message != null)
 				{
 					// The overlay text is inset by one scrollbar width on each side and by one
 					// header row height at the top and bottom.
-					Rectangle clientRectangle = aPSpread.ClientRectangle;
+					Rectangle clientRectangle = spread.ClientRectangle;
 					clientRectangle.X += SystemInformation.VerticalScrollBarWidth;
-					clientRectangle.Y += (int)aPSpread.Sheets[0].ColumnHeader.Rows[0].Height;
+					clientRectangle.Y += (int)spread.Sheets[0].ColumnHeader.Rows[0].Height;
 					clientRectangle.Width -= SystemInformation.VerticalScrollBarWidth * 2;
-					clientRectangle.Height -= (int)aPSpread.Sheets[0].ColumnHeader.Rows[0].Height * 2;
-					Utility.DrawInvalidText(clientRectangle, Font.FontFamily, text, e.Graphics, ref messageFontSize);
+					clientRectangle.Height -= (int)spread.Sheets[0].ColumnHeader.Rows[0].Height * 2;
+					Utility.DrawInvalidText(clientRectangle, Font.FontFamily, message, e.Graphics, ref messageFontSize);
 				}
 			}
 		}
@@ -746,9 +746,9 @@ namespace DalleVex.FenmeVio.Forms
 						EventBindings.Clear(control);
 						continue;
 					}
-					foreach (Control control2 in flowLayoutPanelSendMessage.Controls)
+					foreach (Control childControl in flowLayoutPanelSendMessage.Controls)
 					{
-						EventBindings.Clear(control2);
+						EventBindings.Clear(childControl);
 					}
 				}
 				// The hex setting is created only while running, so it may be null here.
