@@ -579,7 +579,7 @@ namespace DalleVex.FenmeVio.Forms
         }
 
         /// <summary>
-        /// As per ticket #11778 Always do the progress bar stuffs
+        /// Always do the progress bar stuffs
         /// </summary>
         /// <param name="percent">.</param>
         /// <param name="message">.</param>
