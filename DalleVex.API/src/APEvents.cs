@@ -158,7 +158,7 @@ namespace DalleVex.API
                             {
                                 try
                                 {
-                                    ((Form)form).Invoke(evt, new object[] { obj, e });
+                                    form.Invoke(evt, new object[] { obj, e });
                                 }
                                 catch (ObjectDisposedException) { }
                                 // Counts as delivered even when the form is disposed, so no direct
@@ -218,7 +218,7 @@ namespace DalleVex.API
                             {
                                 try
                                 {
-                                    ((Form)form).Invoke(evt, new object[] { obj, e });
+                                    form.Invoke(evt, new object[] { obj, e });
                                 }
                                 catch (ObjectDisposedException) { }
                                 wasCalled = true;

@@ -138,7 +138,7 @@ namespace DalleVex.API
 			ResourceManager manager = GetResourceManagerForType(key);
 			if (manager != null)
 			{
-				string keyName = (key as Enum)?.CanonicalName() ?? key.ToString();
+				string keyName = key?.CanonicalName() ?? key.ToString();
 				string valueKey = key.GetType().Name + "." + keyName;
 				string value = manager.GetString(valueKey);
 				if (value != null)

@@ -60,11 +60,11 @@ namespace DalleVex.API
 
       // Matches compares names ignoring case, so this scan can return a registered type whose name
       // differs only in case from the key just missed.
-      foreach (MeasurementResultType t2 in Elements)
+      foreach (MeasurementResultType registered in Elements)
       {
-        if (Matches(t2, name, displayName, xAxis, dataAxis, displayType, isDerived))
+        if (Matches(registered, name, displayName, xAxis, dataAxis, displayType, isDerived))
         {
-          return t2;
+          return registered;
         }
       }
 

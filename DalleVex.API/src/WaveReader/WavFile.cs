@@ -11,7 +11,7 @@ namespace WaveReader
         internal const int minimumLengthInSamples = 256; // WAV must be at least 256 samples
 
         internal const ushort FORMAT_CODE_PCM = 1;
-        internal const ushort FORMAT_CODE_EXTENSIBLE = unchecked((ushort)0XFFFE);
+        internal const ushort FORMAT_CODE_EXTENSIBLE = 0XFFFE;
 
         public static WavFileInfo LoadWAVFile(ProgressTrackingBinaryReader reader)
         {
@@ -167,7 +167,7 @@ namespace WaveReader
 
                     // Read true samples per channel
                     var durationInSamples = numBytes / samplePackSize;
-                    return new WavHdrInfo(numChs, sampleRate, (short)bitsPerSample, durationInSamples, analogScalingFactors);
+                    return new WavHdrInfo(numChs, sampleRate, bitsPerSample, durationInSamples, analogScalingFactors);
                 default:
                     throw new Exception("Unsupported bitsPerSample value");
             }

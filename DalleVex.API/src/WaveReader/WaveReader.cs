@@ -291,13 +291,13 @@ namespace WaveReader
             for (int i = 0; i < numBytesPerSample; i++)
             {
                 int shiftBits = i * 8;
-                sampleValue += ((int)pcmAudioBytes[startByteIndex + i]) << shiftBits;
+                sampleValue += pcmAudioBytes[startByteIndex + i] << shiftBits;
             }
 
             sampleValue -= offset; // subtract midline to prepare for fraction computation
             sampleValue = sampleValue << leftShiftBits; // shift it on over
 
-            return (double)sampleValue / _fullScalePcmScalingFactor;
+            return sampleValue / _fullScalePcmScalingFactor;
         }
 
         static class Resources
