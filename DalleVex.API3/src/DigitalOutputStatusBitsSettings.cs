@@ -23,7 +23,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.Application = (DalleVex.API.StatusBitsApplication)((StatusBitsApplication)value);
+                Instance.Application = (DalleVex.API.StatusBitsApplication)value;
             }
         }
         /// <summary>
@@ -34,11 +34,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return (byte[])Instance.StatusBytes;
+                return Instance.StatusBytes;
             }
             set
             {
-                Instance.StatusBytes = (byte[])value;
+                Instance.StatusBytes = value;
             }
         }
         /// <summary>

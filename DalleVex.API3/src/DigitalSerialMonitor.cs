@@ -19,11 +19,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.RefClockOutputEnabled;
+                return Instance.RefClockOutputEnabled;
             }
             set
             {
-                Instance.RefClockOutputEnabled = (bool)value;
+                Instance.RefClockOutputEnabled = value;
             }
         }
         /// <summary>
@@ -45,14 +45,14 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.IsVisible;
+                return Instance.IsVisible;
             }
         }
         public string Name
         {
             get
             {
-                return (string)Instance.Name;
+                return Instance.Name;
             }
         }
         /// <summary>
@@ -71,44 +71,44 @@ namespace DalleVex.API3
         {
             get
             {
-                return (int)Instance.UndockedWidth;
+                return Instance.UndockedWidth;
             }
             set
             {
-                Instance.UndockedWidth = (int)value;
+                Instance.UndockedWidth = value;
             }
         }
         public int UndockedHeight
         {
             get
             {
-                return (int)Instance.UndockedHeight;
+                return Instance.UndockedHeight;
             }
             set
             {
-                Instance.UndockedHeight = (int)value;
+                Instance.UndockedHeight = value;
             }
         }
         public int UndockedLeft
         {
             get
             {
-                return (int)Instance.UndockedLeft;
+                return Instance.UndockedLeft;
             }
             set
             {
-                Instance.UndockedLeft = (int)value;
+                Instance.UndockedLeft = value;
             }
         }
         public int UndockedTop
         {
             get
             {
-                return (int)Instance.UndockedTop;
+                return Instance.UndockedTop;
             }
             set
             {
-                Instance.UndockedTop = (int)value;
+                Instance.UndockedTop = value;
             }
         }
         public void Minimize()
@@ -127,7 +127,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.IsDocked;
+                return Instance.IsDocked;
             }
         }
         public void Dock()

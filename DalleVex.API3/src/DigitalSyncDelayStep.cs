@@ -33,22 +33,22 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.Enabled;
+                return Instance.Enabled;
             }
             set
             {
-                Instance.Enabled = (bool)value;
+                Instance.Enabled = value;
             }
         }
         public string Name
         {
             get
             {
-                return (string)Instance.Name;
+                return Instance.Name;
             }
             set
             {
-                Instance.Name = (string)value;
+                Instance.Name = value;
             }
         }
         public SequenceStepType StepType
@@ -62,14 +62,14 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.CanDelete;
+                return Instance.CanDelete;
             }
         }
         public int StepIndex
         {
             get
             {
-                return (int)Instance.StepIndex;
+                return Instance.StepIndex;
             }
         }
         /// <summary>
@@ -84,7 +84,7 @@ namespace DalleVex.API3
         /// </summary>
         public bool CopyToClipboard()
         {
-            return (bool)Instance.CopyToClipboard();
+            return Instance.CopyToClipboard();
         }
         /// <summary>
         /// The index is passed through unchecked, and StepIndex reads it back from the instance.

@@ -20,7 +20,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (int)Instance.Count;
+                return Instance.Count;
             }
         }
         /// <summary>

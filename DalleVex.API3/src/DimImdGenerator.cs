@@ -35,11 +35,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.On;
+                return Instance.On;
             }
             set
             {
-                Instance.On = (bool)value;
+                Instance.On = value;
             }
         }
         public DimWaveform Waveform
@@ -50,7 +50,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.Waveform = (DalleVex.API.DimWaveform)((DimWaveform)value);
+                Instance.Waveform = (DalleVex.API.DimWaveform)value;
             }
         }
         public GeneratorLevels Levels
@@ -66,19 +66,19 @@ namespace DalleVex.API3
         /// </summary>
         public void SetChannelEnabled(OutputChannelIndex ch, bool enabled)
         {
-            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)((OutputChannelIndex)ch), (bool)enabled);
+            Instance.SetChannelEnabled((DalleVex.API.OutputChannelIndex)ch, enabled);
         }
         public void SetChannelEnabled(int ch, bool enabled)
         {
-            Instance.SetChannelEnabled((int)ch, (bool)enabled);
+            Instance.SetChannelEnabled(ch, enabled);
         }
         public bool GetChannelEnabled(OutputChannelIndex ch)
         {
-            return (bool)Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)((OutputChannelIndex)ch));
+            return Instance.GetChannelEnabled((DalleVex.API.OutputChannelIndex)ch);
         }
         public bool GetChannelEnabled(int ch)
         {
-            return (bool)Instance.GetChannelEnabled((int)ch);
+            return Instance.GetChannelEnabled(ch);
         }
     }
 }

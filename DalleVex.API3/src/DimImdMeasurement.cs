@@ -59,7 +59,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.MeasurementMode = (DalleVex.API.DimMode)((DimMode)value);
+                Instance.MeasurementMode = (DalleVex.API.DimMode)value;
             }
         }
         /// <summary>
@@ -70,14 +70,14 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.PassedLimitChecks;
+                return Instance.PassedLimitChecks;
             }
         }
         public bool IsValid
         {
             get
             {
-                return (bool)Instance.IsValid;
+                return Instance.IsValid;
             }
         }
         public MeasurementType MeasurementType
@@ -91,11 +91,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return (string)Instance.Name;
+                return Instance.Name;
             }
             set
             {
-                Instance.Name = (string)value;
+                Instance.Name = value;
             }
         }
         public FileAnalysisSettings FileAnalysisSettings
@@ -109,22 +109,22 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.SelectorVisible;
+                return Instance.SelectorVisible;
             }
             set
             {
-                Instance.SelectorVisible = (bool)value;
+                Instance.SelectorVisible = value;
             }
         }
         public bool DataSetsGridVisible
         {
             get
             {
-                return (bool)Instance.DataSetsGridVisible;
+                return Instance.DataSetsGridVisible;
             }
             set
             {
-                Instance.DataSetsGridVisible = (bool)value;
+                Instance.DataSetsGridVisible = value;
             }
         }
         public SequenceMeasurement SequenceMeasurement
@@ -136,7 +136,7 @@ namespace DalleVex.API3
         }
         public bool AnalyzeFiles()
         {
-            return (bool)Instance.AnalyzeFiles();
+            return Instance.AnalyzeFiles();
         }
         public GraphCollection Graphs
         {
@@ -147,11 +147,11 @@ namespace DalleVex.API3
         }
         public void ShowGraph(int index)
         {
-            Instance.ShowGraph((int)index);
+            Instance.ShowGraph(index);
         }
         public void ShowGraph(string name)
         {
-            Instance.ShowGraph((string)name);
+            Instance.ShowGraph(name);
         }
         /// <summary>
         /// Each data call names its target by the data type together with a dataIndex. Index
@@ -159,27 +159,27 @@ namespace DalleVex.API3
         /// </summary>
         public void SetDataVisible(SourceDataType dataType, int dataIndex, bool show)
         {
-            Instance.SetDataVisible((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex, (bool)show);
+            Instance.SetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex, show);
         }
         public bool GetDataVisible(SourceDataType dataType, int dataIndex)
         {
-            return (bool)Instance.GetDataVisible((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex);
+            return Instance.GetDataVisible((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void SetDataNotes(SourceDataType dataType, int dataIndex, string notes)
         {
-            Instance.SetDataNotes((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex, (string)notes);
+            Instance.SetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex, notes);
         }
         public string GetDataNotes(SourceDataType dataType, int dataIndex)
         {
-            return (string)Instance.GetDataNotes((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex);
+            return Instance.GetDataNotes((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex)
         {
-            return (DateTime)Instance.GetDataTimestamp((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex);
+            return Instance.GetDataTimestamp((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         public void ClearData(SourceDataType dataType, int dataIndex)
         {
-            Instance.ClearData((DalleVex.API.SourceDataType)((SourceDataType)dataType), (int)dataIndex);
+            Instance.ClearData((DalleVex.API.SourceDataType)dataType, dataIndex);
         }
         /// <summary>
         /// With no arguments, this forwards to the underlying overload that takes no data type or
@@ -191,14 +191,14 @@ namespace DalleVex.API3
         }
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, bool appendIfExists)
         {
-            Instance.ExportData((string)fileName, (DalleVex.API.NumberOfGraphPoints)((NumberOfGraphPoints)numberOfGraphPoints), (bool)appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, appendIfExists);
         }
         /// <summary>
         /// This overload also passes an explicit point count alongside the graph point option.
         /// </summary>
         public void ExportData(string fileName, NumberOfGraphPoints numberOfGraphPoints, int pointCount, bool appendIfExists)
         {
-            Instance.ExportData((string)fileName, (DalleVex.API.NumberOfGraphPoints)((NumberOfGraphPoints)numberOfGraphPoints), (int)pointCount, (bool)appendIfExists);
+            Instance.ExportData(fileName, (DalleVex.API.NumberOfGraphPoints)numberOfGraphPoints, pointCount, appendIfExists);
         }
         /// <summary>
         /// Dereferences settings directly, so a null argument throws NullReferenceException here
@@ -206,7 +206,7 @@ namespace DalleVex.API3
         /// </summary>
         public void ExportData(string fileName, MeasurementExportSettings settings)
         {
-            Instance.ExportData((string)fileName, settings.Instance);
+            Instance.ExportData(fileName, settings.Instance);
         }
         /// <summary>
         /// Creates a settings object meant to be filled in and then passed to the ExportData

@@ -19,22 +19,22 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.Enabled;
+                return Instance.Enabled;
             }
             set
             {
-                Instance.Enabled = (bool)value;
+                Instance.Enabled = value;
             }
         }
         public string Name
         {
             get
             {
-                return (string)Instance.Name;
+                return Instance.Name;
             }
             set
             {
-                Instance.Name = (string)value;
+                Instance.Name = value;
             }
         }
         public SequenceStepType StepType
@@ -48,14 +48,14 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.CanDelete;
+                return Instance.CanDelete;
             }
         }
         public int StepIndex
         {
             get
             {
-                return (int)Instance.StepIndex;
+                return Instance.StepIndex;
             }
         }
         /// <summary>
@@ -67,7 +67,7 @@ namespace DalleVex.API3
         }
         public bool CopyToClipboard()
         {
-            return (bool)Instance.CopyToClipboard();
+            return Instance.CopyToClipboard();
         }
         /// <summary>
         /// The target index is forwarded without a range check.

@@ -21,7 +21,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (int)Instance.Count;
+                return Instance.Count;
             }
         }
         /// <summary>

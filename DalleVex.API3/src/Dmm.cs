@@ -33,7 +33,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.Rate = (DalleVex.API.DcxDmmRate)((DcxDmmRate)value);
+                Instance.Rate = (DalleVex.API.DcxDmmRate)value;
             }
         }
         public DcxDmmMode Mode
@@ -44,7 +44,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.Mode = (DalleVex.API.DcxDmmMode)((DcxDmmMode)value);
+                Instance.Mode = (DalleVex.API.DcxDmmMode)value;
             }
         }
         /// <summary>
@@ -59,7 +59,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.OhmsRange = (DalleVex.API.DcxOhmRange)((DcxOhmRange)value);
+                Instance.OhmsRange = (DalleVex.API.DcxOhmRange)value;
             }
         }
         public DcxVoltRange VoltsRange
@@ -70,7 +70,7 @@ namespace DalleVex.API3
             }
             set
             {
-                Instance.VoltsRange = (DalleVex.API.DcxVoltRange)((DcxVoltRange)value);
+                Instance.VoltsRange = (DalleVex.API.DcxVoltRange)value;
             }
         }
     }

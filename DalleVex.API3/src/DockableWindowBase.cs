@@ -18,7 +18,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (bool)Instance.IsDocked;
+                return Instance.IsDocked;
             }
         }
         public void Dock()

@@ -29,7 +29,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (string[])Instance.ValuesWithReferenceValue;
+                return Instance.ValuesWithReferenceValue;
             }
         }
         /// <summary>
@@ -41,20 +41,20 @@ namespace DalleVex.API3
         }
         public string GetText(string Unit)
         {
-            return (string)Instance.GetText(Unit);
+            return Instance.GetText(Unit);
         }
         public string TextWithoutUnit
         {
             get
             {
-                return (string)Instance.TextWithoutUnit;
+                return Instance.TextWithoutUnit;
             }
         }
         public string TextWithReferenceValue
         {
             get
             {
-                return (string)Instance.TextWithReferenceValue;
+                return Instance.TextWithReferenceValue;
             }
         }
         /// <summary>
@@ -64,53 +64,53 @@ namespace DalleVex.API3
         {
             get
             {
-                return (string)Instance.Unit;
+                return Instance.Unit;
             }
             set
             {
-                Instance.Unit = (string)value;
+                Instance.Unit = value;
             }
         }
         public string[] UnitList
         {
             get
             {
-                return (string[])Instance.UnitList;
+                return Instance.UnitList;
             }
         }
         public bool IsLogUnit
         {
             get
             {
-                return (bool)Instance.IsLogUnit;
+                return Instance.IsLogUnit;
             }
         }
         public string Text
         {
             get
             {
-                return (string)Instance.Text;
+                return Instance.Text;
             }
         }
         public string[] Values
         {
             get
             {
-                return (string[])Instance.Values;
+                return Instance.Values;
             }
         }
         public bool Active
         {
             get
             {
-                return (bool)Instance.Active;
+                return Instance.Active;
             }
         }
         public bool IsEnabled
         {
             get
             {
-                return (bool)Instance.IsEnabled;
+                return Instance.IsEnabled;
             }
         }
     }

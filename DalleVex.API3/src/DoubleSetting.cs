@@ -30,7 +30,7 @@ namespace DalleVex.API3
         {
             get
             {
-                return (string[])Instance.ValuesWithReferenceValue;
+                return Instance.ValuesWithReferenceValue;
             }
         }
         /// <summary>
@@ -42,20 +42,20 @@ namespace DalleVex.API3
         }
         public string GetText(string Unit)
         {
-            return (string)Instance.GetText(Unit);
+            return Instance.GetText(Unit);
         }
         public string TextWithoutUnit
         {
             get
             {
-                return (string)Instance.TextWithoutUnit;
+                return Instance.TextWithoutUnit;
             }
         }
         public string TextWithReferenceValue
         {
             get
             {
-                return (string)Instance.TextWithReferenceValue;
+                return Instance.TextWithReferenceValue;
             }
         }
         /// <summary>
@@ -65,25 +65,25 @@ namespace DalleVex.API3
         {
             get
             {
-                return (string)Instance.Unit;
+                return Instance.Unit;
             }
             set
             {
-                Instance.Unit = (string)value;
+                Instance.Unit = value;
             }
         }
         public string[] UnitList
         {
             get
             {
-                return (string[])Instance.UnitList;
+                return Instance.UnitList;
             }
         }
         public bool IsLogUnit
         {
             get
             {
-                return (bool)Instance.IsLogUnit;
+                return Instance.IsLogUnit;
             }
         }
         /// <summary>
@@ -93,32 +93,32 @@ namespace DalleVex.API3
         {
             get
             {
-                return (string)Instance.Text;
+                return Instance.Text;
             }
             set
             {
-                Instance.Text = (string)value;
+                Instance.Text = value;
             }
         }
         public string[] Values
         {
             get
             {
-                return (string[])Instance.Values;
+                return Instance.Values;
             }
         }
         public bool Active
         {
             get
             {
-                return (bool)Instance.Active;
+                return Instance.Active;
             }
         }
         public bool IsEnabled
         {
             get
             {
-                return (bool)Instance.IsEnabled;
+                return Instance.IsEnabled;
             }
         }
     }

@@ -23,11 +23,11 @@ namespace DalleVex.API3
         {
             get
             {
-                return (int)Instance.Count;
+                return Instance.Count;
             }
             set
             {
-                Instance.Count = (int)value;
+                Instance.Count = value;
             }
         }
         public DriverSettings this[int index]

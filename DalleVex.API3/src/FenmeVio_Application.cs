@@ -822,7 +822,7 @@ namespace DalleVex.API3
         /// <summary>
         /// Returns a string array containing the measurement names.
         /// </summary>
-        public System.String[] GetAllMeasurementNames() { return (System.String[])Instance.GetAllMeasurementNames(); }
+        public System.String[] GetAllMeasurementNames() { return Instance.GetAllMeasurementNames(); }
 
         /// <summary>
         /// Deletes the specified measurement.

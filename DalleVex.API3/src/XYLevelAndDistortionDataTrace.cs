@@ -38,20 +38,20 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SelectHarmonic(DistortionHarmonicIndex harmIndex, bool selected)
 		{
-			Instance.SelectHarmonic((DalleVex.API.DistortionHarmonicIndex)((DistortionHarmonicIndex)harmIndex), (Boolean)selected);
+			Instance.SelectHarmonic((DalleVex.API.DistortionHarmonicIndex)harmIndex, selected);
 		}
 		public void SelectHarmonic(Int32 harmIndex, bool selected)
 		{
-			Instance.SelectHarmonic((Int32)harmIndex, (Boolean)selected);
+			Instance.SelectHarmonic(harmIndex, selected);
 		}
 		public bool IsHarmonicSelected(DistortionHarmonicIndex harmIndex)
 		{
-			Boolean retVal = Instance.IsHarmonicSelected((DalleVex.API.DistortionHarmonicIndex)((DistortionHarmonicIndex)harmIndex));
+			Boolean retVal = Instance.IsHarmonicSelected((DalleVex.API.DistortionHarmonicIndex)harmIndex);
 			return retVal;
 		}
 		public bool IsHarmonicSelected(Int32 harmIndex)
 		{
-			Boolean retVal = Instance.IsHarmonicSelected((Int32)harmIndex);
+			Boolean retVal = Instance.IsHarmonicSelected(harmIndex);
 			return retVal;
 		}
 		public XYDataSetType DataSetType
@@ -60,17 +60,17 @@ namespace DalleVex.API3
 			// or IDerivedDataTrace, so the wrapped object must implement those interfaces or the
 			// cast throws InvalidCastException.
 			get { return (XYDataSetType)((IXYDataTrace)Instance).DataSetType; }
-			set { ((IXYDataTrace)Instance).DataSetType = (DalleVex.API.XYDataSetType)((XYDataSetType)value); }
+			set { ((IXYDataTrace)Instance).DataSetType = (DalleVex.API.XYDataSetType)value; }
 		}
 		public Int32 SourceDataSet
 		{
-			get { return (Int32)((IXYDataTrace)Instance).SourceDataSet; }
-			set { ((IXYDataTrace)Instance).SourceDataSet = (Int32)value; }
+			get { return ((IXYDataTrace)Instance).SourceDataSet; }
+			set { ((IXYDataTrace)Instance).SourceDataSet = value; }
 		}
 		public SourceDataType SourceDataSetType
 		{
 			get { return (SourceDataType)((IXYDataTrace)Instance).SourceDataSetType; }
-			set { ((IXYDataTrace)Instance).SourceDataSetType = (DalleVex.API.SourceDataType)((SourceDataType)value); }
+			set { ((IXYDataTrace)Instance).SourceDataSetType = (DalleVex.API.SourceDataType)value; }
 		}
 		/// <summary>
 		/// AllChannels is read and written on the wrapped trace itself; this class keeps no copy,
@@ -78,8 +78,8 @@ namespace DalleVex.API3
 		/// </summary>
 		public Boolean AllChannels
 		{
-			get { return (Boolean)((IXYDataTrace)Instance).AllChannels; }
-			set { ((IXYDataTrace)Instance).AllChannels = (Boolean)value; }
+			get { return ((IXYDataTrace)Instance).AllChannels; }
+			set { ((IXYDataTrace)Instance).AllChannels = value; }
 		}
 		/// <summary>
 		/// Channel selection mirrors the harmonic pattern: an InputChannelIndex overload and an
@@ -87,26 +87,26 @@ namespace DalleVex.API3
 		/// </summary>
 		public void SelectChannel(InputChannelIndex ch, Boolean selected)
 		{
-			((IXYDataTrace)Instance).SelectChannel((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (Boolean)selected);
+			((IXYDataTrace)Instance).SelectChannel((DalleVex.API.InputChannelIndex)ch, selected);
 		}
 		public void SelectChannel(Int32 ch, Boolean selected)
 		{
-			((IXYDataTrace)Instance).SelectChannel((Int32)ch, (Boolean)selected);
+			((IXYDataTrace)Instance).SelectChannel(ch, selected);
 		}
 		public bool IsChannelSelected(InputChannelIndex ch)
 		{
-			Boolean retVal = ((IXYDataTrace)Instance).IsChannelSelected((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch));
+			Boolean retVal = ((IXYDataTrace)Instance).IsChannelSelected((DalleVex.API.InputChannelIndex)ch);
 			return retVal;
 		}
 		public bool IsChannelSelected(Int32 ch)
 		{
-			Boolean retVal = ((IXYDataTrace)Instance).IsChannelSelected((Int32)ch);
+			Boolean retVal = ((IXYDataTrace)Instance).IsChannelSelected(ch);
 			return retVal;
 		}
 		public String Name
 		{
-			get { return (String)((IDerivedDataTrace)Instance).Name; }
-			set { ((IDerivedDataTrace)Instance).Name = (String)value; }
+			get { return ((IDerivedDataTrace)Instance).Name; }
+			set { ((IDerivedDataTrace)Instance).Name = value; }
 		}
 		/// <summary>
 		/// Delete acts on the wrapped trace; this wrapper keeps its reference afterwards, so

@@ -48,11 +48,11 @@ namespace DalleVex.API3
 		{
 			// Count and Remove come through IDerivedDataTraceCollection, so the wrapped collection
 			// must implement it or the cast throws.
-			get { return (Int32)((IDerivedDataTraceCollection)Instance).Count; }
+			get { return ((IDerivedDataTraceCollection)Instance).Count; }
 		}
 		public void Remove(Int32 index)
 		{
-			((IDerivedDataTraceCollection)Instance).Remove((Int32)index);
+			((IDerivedDataTraceCollection)Instance).Remove(index);
 		}
 		public System.Collections.IEnumerator GetEnumerator()
 		{

@@ -34,63 +34,63 @@ namespace DalleVex.API3
 		#endregion Internal Members...
 		public int Count
 		{
-			get { return (Int32)Instance.Count; }
+			get { return Instance.Count; }
 		}
 		public APColor GetColor(Int32 traceIndex)
 		{
 			// System.Drawing colours and dash styles do not cross into COM here; they are
 			// converted to APColor and APDashStyle on the way out and back on the way in.
-			Color retVal = Instance.GetColor((Int32)traceIndex);
+			Color retVal = Instance.GetColor(traceIndex);
 			return retVal.ToAP();
 		}
 		public void SetColor(Int32 traceIndex, APColor color)
 		{
-			Instance.SetColor((Int32)traceIndex, color.ToColor());
+			Instance.SetColor(traceIndex, color.ToColor());
 		}
 		public String GetName(Int32 traceIndex)
 		{
-			String retVal = Instance.GetName((Int32)traceIndex);
+			String retVal = Instance.GetName(traceIndex);
 			return retVal;
 		}
 		public void SetName(Int32 traceIndex, String name)
 		{
-			Instance.SetName((Int32)traceIndex, (String)name);
+			Instance.SetName(traceIndex, name);
 		}
 		public APDashStyle GetLineStyle(Int32 traceIndex)
 		{
-			System.Drawing.Drawing2D.DashStyle retVal = Instance.GetLineStyle((Int32)traceIndex);
+			System.Drawing.Drawing2D.DashStyle retVal = Instance.GetLineStyle(traceIndex);
 			return retVal.ToAP();
 		}
 		public void SetLineStyle(Int32 traceIndex, APDashStyle lineStyle)
 		{
 			// The reverse conversion runs before the call, so a value the conversion cannot map
 			// fails before the wrapped style changes.
-			Instance.SetLineStyle((Int32)traceIndex, lineStyle.ToDashStyle());
+			Instance.SetLineStyle(traceIndex, lineStyle.ToDashStyle());
 		}
 		public Int32 GetLineWidth(Int32 traceIndex)
 		{
-			Int32 retVal = (Int32)Instance.GetLineWidth((Int32)traceIndex);
+			Int32 retVal = Instance.GetLineWidth(traceIndex);
 			return retVal;
 		}
 		public void SetLineWidth(Int32 traceIndex, Int32 lineWidth)
 		{
 			// Line width is forwarded as an Int32 with no range check in this class.
-			Instance.SetLineWidth((Int32)traceIndex, (Int32)lineWidth);
+			Instance.SetLineWidth(traceIndex, lineWidth);
 		}
 		public bool GetVisible(Int32 traceIndex)
 		{
-			Boolean retVal = Instance.GetVisible((Int32)traceIndex);
+			Boolean retVal = Instance.GetVisible(traceIndex);
 			return retVal;
 		}
 		public void SetVisible(Int32 traceIndex, bool visible)
 		{
-			Instance.SetVisible((Int32)traceIndex, (Boolean)visible);
+			Instance.SetVisible(traceIndex, visible);
 		}
 		public void ResetTraceStyle(Int32 traceIndex)
 		{
 			// ResetTraceStyle lets the wrapped collection restore its own default for one trace
 			// index.
-			Instance.ResetTraceStyle((Int32)traceIndex);
+			Instance.ResetTraceStyle(traceIndex);
 		}
 	}
 }

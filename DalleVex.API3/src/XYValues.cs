@@ -37,17 +37,17 @@ namespace DalleVex.API3
 		/// </summary>
 		public Int32 ChannelCountLeft
 		{
-			get { return (Int32)Instance.ChannelCountLeft; }
+			get { return Instance.ChannelCountLeft; }
 		}
 		public Int32 ChannelCountRight
 		{
-			get { return (Int32)Instance.ChannelCountRight; }
+			get { return Instance.ChannelCountRight; }
 		}
 		public Boolean HasRightAxisData
 		{
 			// Check HasRightAxisData before asking for VerticalAxis values from the right side,
 			// since that axis may hold no data.
-			get { return (Boolean)Instance.HasRightAxisData; }
+			get { return Instance.HasRightAxisData; }
 		}
 		/// <summary>
 		/// Every X and Y getter comes as four overloads: channel by Int32 or by InputChannelIndex,
@@ -55,15 +55,15 @@ namespace DalleVex.API3
 		/// </summary>
 		public Double[] GetXValues(Int32 ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((Int32)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
+			Double[] retVal = Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 			// The Double[] cast does nothing at runtime; the array is returned as the wrapped
 			// object supplied it, so a null or empty result passes through as is.
-			return (Double[])(retVal);
+			return retVal;
 		}
 		public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (Double[])(retVal);
+			Double[] retVal = Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		/// <summary>
 		/// The unit overloads hand the unit string straight to the wrapped object, which decides
@@ -71,13 +71,13 @@ namespace DalleVex.API3
 		/// </summary>
 		public Double[] GetXValues(Int32 ch, String xUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((Int32)ch, (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (Double[])(retVal);
+			Double[] retVal = Instance.GetXValues(ch, xUnit, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public Double[] GetXValues(InputChannelIndex ch, String xUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (Double[])(retVal);
+			Double[] retVal = Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, xUnit, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		/// <summary>
 		/// The Text getters return string forms of the same points that the matching Values getters
@@ -85,69 +85,69 @@ namespace DalleVex.API3
 		/// </summary>
 		public String[] GetXText(Int32 ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((Int32)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (String[])(retVal);
+			String[] retVal = Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public String[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (String[])(retVal);
+			String[] retVal = Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public String[] GetXText(Int32 ch, String xUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((Int32)ch, (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (String[])(retVal);
+			String[] retVal = Instance.GetXText(ch, xUnit, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public String[] GetXText(InputChannelIndex ch, String xUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (String)xUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (String[])(retVal);
+			String[] retVal = Instance.GetXText((DalleVex.API.InputChannelIndex)ch, xUnit, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public Double[] GetYValues(Int32 ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((Int32)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (Double[])(retVal);
+			Double[] retVal = Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (Double[])(retVal);
+			Double[] retVal = Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public Double[] GetYValues(Int32 ch, String yUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((Int32)ch, (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (Double[])(retVal);
+			Double[] retVal = Instance.GetYValues(ch, yUnit, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public Double[] GetYValues(InputChannelIndex ch, String yUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (Double[])(retVal);
+			Double[] retVal = Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, yUnit, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public String[] GetYText(Int32 ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((Int32)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (String[])(retVal);
+			String[] retVal = Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public String[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (String[])(retVal);
+			String[] retVal = Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public String[] GetYText(Int32 ch, String yUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((Int32)ch, (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (String[])(retVal);
+			String[] retVal = Instance.GetYText(ch, yUnit, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public String[] GetYText(InputChannelIndex ch, String yUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((DalleVex.API.InputChannelIndex)((InputChannelIndex)ch), (String)yUnit, (DalleVex.API.VerticalAxis)((VerticalAxis)axis));
-			return (String[])(retVal);
+			String[] retVal = Instance.GetYText((DalleVex.API.InputChannelIndex)ch, yUnit, (DalleVex.API.VerticalAxis)axis);
+			return retVal;
 		}
 		public TimeoutData GetTimeoutData(Int32 ch, VerticalAxis axis)
 		{
 			// Timeout data is offered only by Int32 channel, and each call wraps the result in a
 			// new TimeoutData.
-			return new TimeoutData(Instance.GetTimeoutData((Int32)ch, (DalleVex.API.VerticalAxis)((VerticalAxis)axis)));
+			return new TimeoutData(Instance.GetTimeoutData(ch, (DalleVex.API.VerticalAxis)axis));
 		}
 	}
 }
