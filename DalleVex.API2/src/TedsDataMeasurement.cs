@@ -30,7 +30,7 @@ namespace DalleVex.API {
         /// <summary>
         /// Starts the measurement. 
         /// </summary>
-        public bool Start() { var retVal = ((IBatchMeasurement)Instance).Start(); return retVal; }
+        public bool Start() { return ((IBatchMeasurement)Instance).Start(); }
         /// <summary>
         /// Checks the result of the last measurement operation against established limits. Returns a Boolean value indicating the success of the comparison, and, if needed, displays the Limits Dialog. 
         /// </summary>
@@ -66,7 +66,7 @@ namespace DalleVex.API {
         /// <summary>
         /// AnalyzeFiles 
         /// </summary>
-        public bool AnalyzeFiles() { var retVal = ((IMeasurement)Instance).AnalyzeFiles(); return retVal; }
+        public bool AnalyzeFiles() { return ((IMeasurement)Instance).AnalyzeFiles(); }
         /// <summary>
         /// Returns a list of the graphs that are supported for this measurement. Each item includes a name, a valuetype, and true/false for whether a graph is supported. 
         /// </summary>
@@ -104,8 +104,7 @@ namespace DalleVex.API {
         /// <param name="dataIndex">Index value: for Single Point data this should always be zero, and for Sequence Data it should be a value that is greater than or equal to zero, and less than the SequenceCount value.</param>
         /// <returns>Visibility state.</returns>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex) {
-            var retVal = ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
-            return retVal; }
+            return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex); }
 
         /// <summary>
         /// Sets the notes for measurement data. This information can be displayed as a table in the measurement works area, or graphed in a measurement. The notes are typically saved with the measurement data. 
@@ -124,8 +123,7 @@ namespace DalleVex.API {
         /// <param name="dataIndex">Index value: for Single Point data this should always be zero, and for Sequence Data it should be a value that is greater than or equal to zero, and less than the SequenceCount value.</param>
         /// <returns>Notes contents.</returns>
         public string GetDataNotes(SourceDataType dataType, int dataIndex) {
-            var retVal = ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
-            return retVal; }
+            return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex); }
 
         /// <summary>
         /// Returns measurement data timestamp. This is either the date/time when measurement data acquired, or the date/time when the measurement data file was saved. 
@@ -134,8 +132,7 @@ namespace DalleVex.API {
         /// <param name="dataIndex">Index value: for Single Point data this should always be zero, and for Sequence Data it should be a value that is greater than or equal to zero, and less than the SequenceCount value.</param>
         /// <returns>Timestamp as a DateTime object.</returns>
         public System.DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) {
-            var retVal = ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
-            return retVal; }
+            return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex); }
 
         /// <summary>
         /// Clears the measurement data of the given type and index. 
@@ -187,8 +184,7 @@ namespace DalleVex.API {
         /// CreateExportSettings 
         /// </summary>
         public MeasurementExportSettings CreateExportSettings() {
-            var retVal = ((IMeasurementBase)Instance).CreateExportSettings();
-            return new MeasurementExportSettings(retVal); }
+            return new MeasurementExportSettings(((IMeasurementBase)Instance).CreateExportSettings()); }
 
 
     }

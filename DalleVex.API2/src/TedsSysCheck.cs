@@ -28,15 +28,13 @@ namespace DalleVex.API {
         /// Get stored reference values. 
         /// </summary>
         public TedsSysCheckReferenceValues GetReferenceValues() {
-            var retVal = Instance.GetReferenceValues();
-            return new TedsSysCheckReferenceValues(retVal); }
+            return new TedsSysCheckReferenceValues(Instance.GetReferenceValues()); }
 
         /// <summary>
         /// Perform a system check between the current system and the settings that was used to store reference values by calling SetReferenceValues(). A typical use case would be to confirm that a fixture has the same signal chain calibration as when reference values were set.  
         /// </summary>
         public TedsSysCheckResults PerformSysCheck() {
-            var retVal = Instance.PerformSysCheck();
-            return new TedsSysCheckResults(retVal); }
+            return new TedsSysCheckResults(Instance.PerformSysCheck()); }
 
         /// <summary>
         /// Selects which of the TEDS Interfaces are being used. The default setting is the first bus. 

@@ -18,8 +18,7 @@ namespace DalleVex.API {
         /// </summary>
         /// <param name="fieldName">Field name is a member of the FieldNames array.</param>
         public double GetReferenceValue(string fieldName) {
-            var retVal = Instance.GetReferenceValue(fieldName);
-            return retVal; }
+            return Instance.GetReferenceValue(fieldName); }
 
     }
 }

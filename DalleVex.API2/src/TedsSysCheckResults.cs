@@ -22,16 +22,14 @@ namespace DalleVex.API {
         /// </summary>
         /// <param name="fieldName">Field name is a member of the FieldNames array.</param>
         public double GetReferenceValue(string fieldName) {
-            var retVal = Instance.GetReferenceValue(fieldName);
-            return retVal; }
+            return Instance.GetReferenceValue(fieldName); }
 
         /// <summary>
         /// Get comparison result measured value. 
         /// </summary>
         /// <param name="fieldName">Field name is a member of the FieldNames array.</param>
         public double GetMeasuredValue(string fieldName) {
-            var retVal = Instance.GetMeasuredValue(fieldName);
-            return retVal; }
+            return Instance.GetMeasuredValue(fieldName); }
 
     }
 }

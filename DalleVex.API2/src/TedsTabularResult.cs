@@ -20,16 +20,14 @@ namespace DalleVex.API {
         /// </summary>
         /// <param name="property">One of the string entries from TedsTabularResult.GetProperties.</param>
         public string GetValue(string property) {
-            var retVal = Instance.GetValue(property);
-            return retVal; }
+            return Instance.GetValue(property); }
 
         /// <summary>
         /// Returns the TEDS data value. This overload returns the property from TedsMicrophoneTedsBundle in a 1451.4 instance and from TEDS Bundle 1. 
         /// </summary>
         /// <param name="index">Property index. Index at zero returns the first value in the TedsTabularResult.GetProperties string array, the index 1 returns the second value and so on.</param>
         public string GetValue(int index) {
-            var retVal = Instance.GetValue(index);
-            return retVal; }
+            return Instance.GetValue(index); }
 
         /// <summary>
         /// Returns an integer value containing the number of available rows in the TedsTabularResult.GetValue(row,col) method. 
@@ -45,8 +43,7 @@ namespace DalleVex.API {
         /// <param name="row">Row index or -1 for headers.</param>
         /// <param name="col">Column index.</param>
         public string GetValue(int row, int col) {
-            var retVal = ((ITabularResult)Instance).GetValue(row, col);
-            return retVal; }
+            return ((ITabularResult)Instance).GetValue(row, col); }
 
         /// <summary>
         /// Exports the measurement data table to a .csv file.  The data values in the .csv file will match the rows and columns represented in TedsTabularResult.GetValue(row,col). 
@@ -136,16 +133,14 @@ namespace DalleVex.API {
         /// </summary>
         /// <param name="derivedResultType">Derived result type to add. Must be one from the DerivedResultType array.</param>
         public Graph AddDerivedResult(MeasurementResultType derivedResultType) {
-            var retVal = ((IGraph)Instance).AddDerivedResult(derivedResultType);
-            return new Graph(retVal); }
+            return new Graph(((IGraph)Instance).AddDerivedResult(derivedResultType)); }
 
         /// <summary>
         /// Adds a derived result to the parent result, and returns the derived graph view. 
         /// </summary>
         /// <param name="derivedResultTypeName">Derived result type to add. Must be one from the DerivedResultTypeNames array.</param>
         public Graph AddDerivedResult(string derivedResultTypeName) {
-            var retVal = ((IGraph)Instance).AddDerivedResult(derivedResultTypeName);
-            return new Graph(retVal); }
+            return new Graph(((IGraph)Instance).AddDerivedResult(derivedResultTypeName)); }
 
         /// <summary>
         /// Removes zoom and pan. 

@@ -58,16 +58,14 @@ namespace DalleVex.API {
         /// </summary>
         /// <param name="ch">Channel</param>
         public bool GetChannelEnabled(OutputChannelIndex ch) {
-            var retVal = ((IGenerator)Instance).GetChannelEnabled(ch);
-            return retVal; }
+            return ((IGenerator)Instance).GetChannelEnabled(ch); }
 
         /// <summary>
         /// Returns whether the specified channels enabled or disabled. 
         /// </summary>
         /// <param name="ch">Channel</param>
         public bool GetChannelEnabled(int ch) {
-            var retVal = ((IGenerator)Instance).GetChannelEnabled(ch);
-            return retVal; }
+            return ((IGenerator)Instance).GetChannelEnabled(ch); }
 
         /// <summary>
         /// Specifies waveform file selection for Arb and ThdN generators in Audio Measurement applications. 

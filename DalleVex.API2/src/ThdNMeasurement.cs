@@ -98,7 +98,7 @@ namespace DalleVex.API {
         /// <summary>
         /// AnalyzeFiles 
         /// </summary>
-        public bool AnalyzeFiles() { var retVal = ((IMeasurement)Instance).AnalyzeFiles(); return retVal; }
+        public bool AnalyzeFiles() { return ((IMeasurement)Instance).AnalyzeFiles(); }
         /// <summary>
         /// Returns a list of the graphs that are supported for this measurement. Each item includes a name, a valuetype, and true/false for whether a graph is supported. 
         /// </summary>
@@ -136,8 +136,7 @@ namespace DalleVex.API {
         /// <param name="dataIndex">Index value: for Single Point data this should always be zero, and for Sequence Data it should be a value that is greater than or equal to zero, and less than the SequenceCount value.</param>
         /// <returns>Visibility state.</returns>
         public bool GetDataVisible(SourceDataType dataType, int dataIndex) {
-            var retVal = ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex);
-            return retVal; }
+            return ((IMeasurementBase)Instance).GetDataVisible(dataType, dataIndex); }
 
         /// <summary>
         /// Sets the notes for measurement data. This information can be displayed as a table in the measurement works area, or graphed in a measurement. The notes are typically saved with the measurement data. 
@@ -156,8 +155,7 @@ namespace DalleVex.API {
         /// <param name="dataIndex">Index value: for Single Point data this should always be zero, and for Sequence Data it should be a value that is greater than or equal to zero, and less than the SequenceCount value.</param>
         /// <returns>Notes contents.</returns>
         public string GetDataNotes(SourceDataType dataType, int dataIndex) {
-            var retVal = ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex);
-            return retVal; }
+            return ((IMeasurementBase)Instance).GetDataNotes(dataType, dataIndex); }
 
         /// <summary>
         /// Returns measurement data timestamp. This is either the date/time when measurement data acquired, or the date/time when the measurement data file was saved. 
@@ -166,8 +164,7 @@ namespace DalleVex.API {
         /// <param name="dataIndex">Index value: for Single Point data this should always be zero, and for Sequence Data it should be a value that is greater than or equal to zero, and less than the SequenceCount value.</param>
         /// <returns>Timestamp as a DateTime object.</returns>
         public System.DateTime GetDataTimestamp(SourceDataType dataType, int dataIndex) {
-            var retVal = ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex);
-            return retVal; }
+            return ((IMeasurementBase)Instance).GetDataTimestamp(dataType, dataIndex); }
 
         /// <summary>
         /// Clears the measurement data of the given type and index. 
@@ -219,8 +216,7 @@ namespace DalleVex.API {
         /// CreateExportSettings 
         /// </summary>
         public MeasurementExportSettings CreateExportSettings() {
-            var retVal = ((IMeasurementBase)Instance).CreateExportSettings();
-            return new MeasurementExportSettings(retVal); }
+            return new MeasurementExportSettings(((IMeasurementBase)Instance).CreateExportSettings()); }
 
         /// <summary>
         /// Noise weighting can be set to one of the standard industry options. 

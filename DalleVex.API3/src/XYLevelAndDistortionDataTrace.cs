@@ -46,13 +46,11 @@ namespace DalleVex.API3
 		}
 		public bool IsHarmonicSelected(DistortionHarmonicIndex harmIndex)
 		{
-			Boolean retVal = Instance.IsHarmonicSelected((DalleVex.API.DistortionHarmonicIndex)harmIndex);
-			return retVal;
+			return Instance.IsHarmonicSelected((DalleVex.API.DistortionHarmonicIndex)harmIndex);
 		}
 		public bool IsHarmonicSelected(Int32 harmIndex)
 		{
-			Boolean retVal = Instance.IsHarmonicSelected(harmIndex);
-			return retVal;
+			return Instance.IsHarmonicSelected(harmIndex);
 		}
 		public XYDataSetType DataSetType
 		{
@@ -95,13 +93,11 @@ namespace DalleVex.API3
 		}
 		public bool IsChannelSelected(InputChannelIndex ch)
 		{
-			Boolean retVal = ((IXYDataTrace)Instance).IsChannelSelected((DalleVex.API.InputChannelIndex)ch);
-			return retVal;
+			return ((IXYDataTrace)Instance).IsChannelSelected((DalleVex.API.InputChannelIndex)ch);
 		}
 		public bool IsChannelSelected(Int32 ch)
 		{
-			Boolean retVal = ((IXYDataTrace)Instance).IsChannelSelected(ch);
-			return retVal;
+			return ((IXYDataTrace)Instance).IsChannelSelected(ch);
 		}
 		public String Name
 		{

@@ -41,8 +41,7 @@ namespace DalleVex.API3
 		public XYLevelAndDistortionDataTrace Add()
 		{
 			// Add returns a fresh wrapper around the trace created by the wrapped collection.
-			IXYLevelAndDistortionDataTrace retVal = Instance.Add();
-			return new XYLevelAndDistortionDataTrace((IXYLevelAndDistortionDataTrace)retVal);
+			return new XYLevelAndDistortionDataTrace(Instance.Add());
 		}
 		public Int32 Count
 		{

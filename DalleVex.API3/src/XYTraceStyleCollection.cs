@@ -40,8 +40,7 @@ namespace DalleVex.API3
 		{
 			// System.Drawing colours and dash styles do not cross into COM here; they are
 			// converted to APColor and APDashStyle on the way out and back on the way in.
-			Color retVal = Instance.GetColor(traceIndex);
-			return retVal.ToAP();
+			return Instance.GetColor(traceIndex).ToAP();
 		}
 		public void SetColor(Int32 traceIndex, APColor color)
 		{
@@ -49,8 +48,7 @@ namespace DalleVex.API3
 		}
 		public String GetName(Int32 traceIndex)
 		{
-			String retVal = Instance.GetName(traceIndex);
-			return retVal;
+			return Instance.GetName(traceIndex);
 		}
 		public void SetName(Int32 traceIndex, String name)
 		{
@@ -69,8 +67,7 @@ namespace DalleVex.API3
 		}
 		public Int32 GetLineWidth(Int32 traceIndex)
 		{
-			Int32 retVal = Instance.GetLineWidth(traceIndex);
-			return retVal;
+			return Instance.GetLineWidth(traceIndex);
 		}
 		public void SetLineWidth(Int32 traceIndex, Int32 lineWidth)
 		{
@@ -79,8 +76,7 @@ namespace DalleVex.API3
 		}
 		public bool GetVisible(Int32 traceIndex)
 		{
-			Boolean retVal = Instance.GetVisible(traceIndex);
-			return retVal;
+			return Instance.GetVisible(traceIndex);
 		}
 		public void SetVisible(Int32 traceIndex, bool visible)
 		{

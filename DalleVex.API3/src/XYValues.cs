@@ -55,15 +55,13 @@ namespace DalleVex.API3
 		/// </summary>
 		public Double[] GetXValues(Int32 ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
-			// The Double[] cast does nothing at runtime; the array is returned as the wrapped
+			// The array is returned as the wrapped
 			// object supplied it, so a null or empty result passes through as is.
-			return retVal;
+			return Instance.GetXValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public Double[] GetXValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// The unit overloads hand the unit string straight to the wrapped object, which decides
@@ -71,13 +69,11 @@ namespace DalleVex.API3
 		/// </summary>
 		public Double[] GetXValues(Int32 ch, String xUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues(ch, xUnit, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetXValues(ch, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public Double[] GetXValues(InputChannelIndex ch, String xUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, xUnit, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetXValues((DalleVex.API.InputChannelIndex)ch, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		/// <summary>
 		/// The Text getters return string forms of the same points that the matching Values getters
@@ -85,63 +81,51 @@ namespace DalleVex.API3
 		/// </summary>
 		public String[] GetXText(Int32 ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetXText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetXText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetXText(Int32 ch, String xUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText(ch, xUnit, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetXText(ch, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetXText(InputChannelIndex ch, String xUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetXText((DalleVex.API.InputChannelIndex)ch, xUnit, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetXText((DalleVex.API.InputChannelIndex)ch, xUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public Double[] GetYValues(Int32 ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetYValues(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public Double[] GetYValues(InputChannelIndex ch, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public Double[] GetYValues(Int32 ch, String yUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues(ch, yUnit, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetYValues(ch, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public Double[] GetYValues(InputChannelIndex ch, String yUnit, VerticalAxis axis)
 		{
-			Double[] retVal = Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, yUnit, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetYValues((DalleVex.API.InputChannelIndex)ch, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetYText(Int32 ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetYText(ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetYText(InputChannelIndex ch, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetYText(Int32 ch, String yUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText(ch, yUnit, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetYText(ch, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public String[] GetYText(InputChannelIndex ch, String yUnit, VerticalAxis axis)
 		{
-			String[] retVal = Instance.GetYText((DalleVex.API.InputChannelIndex)ch, yUnit, (DalleVex.API.VerticalAxis)axis);
-			return retVal;
+			return Instance.GetYText((DalleVex.API.InputChannelIndex)ch, yUnit, (DalleVex.API.VerticalAxis)axis);
 		}
 		public TimeoutData GetTimeoutData(Int32 ch, VerticalAxis axis)
 		{
