@@ -8,7 +8,7 @@ using DalleVex.Om.StatebaseServices.ConcreteKinds;
 namespace DalleVex.FenmeVio.State.Statebase.Statevars
 {
     /// <summary>
-    /// Finds and makes the concrete kinds of this part by their XML tag (the class name without
+    /// Finds and makes the concrete kinds of this assembly by their XML tag (the class name without
     /// "Kind"). A kind that a list reads back from the project XML, or that a factory makes by
     /// type, needs a public constructor whose parameters are all optional (or none); that is
     /// where it gets its defaults.
@@ -17,7 +17,7 @@ namespace DalleVex.FenmeVio.State.Statebase.Statevars
     {
         private static readonly ConcurrentDictionary<Type, Type[]> ConcreteTypes = new ConcurrentDictionary<Type, Type[]>();
 
-        /// <summary>Every concrete class of this part that is a <paramref name="baseType"/>.</summary>
+        /// <summary>Every concrete class of this assembly that is a <paramref name="baseType"/>.</summary>
         public static IReadOnlyList<Type> ConcreteTypesOf(Type baseType)
         {
             return ConcreteTypes.GetOrAdd(baseType, b => typeof(KindFactory).Assembly.GetTypes()
