@@ -79,7 +79,7 @@ namespace DalleVex.FenmeVio.Tests
             item.GetMeasurement(true);
             TcpChannel channel = RegisterProgramChannel(out int port);
             // Published as the program's start publishes it, with the port the client reads once the program has loaded.
-            var application = (MarshalByRefObject)(object)ReportProject.Model.TelviRix;
+            var application = (MarshalByRefObject)ReportProject.Model.TelviRix;
             using (var notification = DalleVex.Core.MemoryMappedFile.Create(@"Local\sharedMemoryAP_FenmeVio_PortNum", DalleVex.Core.MemoryMappedFile.FileAccess.ReadWrite, 4))
             {
                 try
