@@ -290,7 +290,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         }
         private static void ConvertFrom494To495(XmlDocument doc)
         {
-            #region 3.2.287.0. Issue 50027. Add fail and success messages to pass fail measurements.
+            #region 3.2.287.0. Add fail and success messages to pass fail measurements.
             foreach (XmlElement passfail in doc.SelectNodes("//PassFailMeasurement"))
             {
                 passfail.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "RunMode", "ShowPrompt"));
@@ -600,7 +600,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         private static void ConvertFrom601To602(XmlDocument doc)
         {
             XmlDocument tempDoc = new XmlDocument();
-            // Issue 47099. Parameter for noise measurement.
+            // Parameter for noise measurement.
             tempDoc.LoadXml(DalleVex.FenmeVio.UserModel.Properties.UserModelResources.Schema_SquareGen31);
             foreach (XmlElement noiseParent in doc.SelectNodes(SchemaTransformerHelper.BuildOrQuery(new[] { "//NoiseMeasurement", "//QpeakNoiseMeasurement" })))
             {
