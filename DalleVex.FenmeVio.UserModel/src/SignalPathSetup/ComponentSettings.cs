@@ -154,18 +154,18 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
                     index = i;
                 }
             }
-            double num = OmManager.Instance.Statebase.RealTimeStatus.Value.MeasuredInputSampleRates[index];
+            double measuredRate = OmManager.Instance.Statebase.RealTimeStatus.Value.MeasuredInputSampleRates[index];
             // Bit clock rate is the decimated sample rate times the decimation ratio, e.g. 48000
             // Hz at a ratio of 64 gives 3072000 Hz. When the bit clock is an input, the measured
             // rate is used; otherwise the DecimatedRate setting is used.
-            double num2 = ((this.BitClkDir == ClockDirection.Input) ? num : this.DecimatedRate.Value) * this.Decimation.ToRatio();
+            double bitClockRate = ((this.BitClkDir == ClockDirection.Input) ? measuredRate : this.DecimatedRate.Value) * this.Decimation.ToRatio();
             // The measured decimation input rate is only reported while DecimatedRate is inactive.
             // The bit clock rate line below is always reported.
             if (!DecimatedRate.Active)
             {
-                section.AddSetting(ReportLabel.DecimationInputSampleRate, null, UnitServices.GetString(ReferencedValues.Empty, num, Unit.Hertz_Hz, Unit.Hertz_Hz), LabelPrefix + ReportLabel.DecimationInputSampleRate.ToString());
+                section.AddSetting(ReportLabel.DecimationInputSampleRate, null, UnitServices.GetString(ReferencedValues.Empty, measuredRate, Unit.Hertz_Hz, Unit.Hertz_Hz), LabelPrefix + ReportLabel.DecimationInputSampleRate.ToString());
             }
-            section.AddSetting(ReportLabel.BitClockRate, null, UnitServices.GetString(ReferencedValues.Empty, num2, Unit.Hertz_Hz, Unit.Hertz_Hz), LabelPrefix + ReportLabel.BitClockRate.ToString());
+            section.AddSetting(ReportLabel.BitClockRate, null, UnitServices.GetString(ReferencedValues.Empty, bitClockRate, Unit.Hertz_Hz, Unit.Hertz_Hz), LabelPrefix + ReportLabel.BitClockRate.ToString());
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
             dBrGSetting = new DoubleSetting(analogOutput.dBrG, unitRefs) { IsReference = true };
             this.AddSettingToReport(ReportLabel.DBrGSource, dBrGSetting);
 
-            dbmSetting = new DoubleSetting((analogOutput).dBm, unitRefs);
+            dbmSetting = new DoubleSetting(analogOutput.dBm, unitRefs);
             this.AddSettingToReport(ReportLabel.DBmSource, dbmSetting);
 
             wattsSetting = new DoubleSetting(analogOutput.Watts, unitRefs);
@@ -286,10 +286,9 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
     {
         public DigitalOutputRefSettings(OutputKind outputKind, ICustomKind_ReadOnly<ReferencedValues> unitRefs)
         {
-            OutputKind outputKind2 = outputKind;
-            dBrGSetting = new DoubleSetting(outputKind2.dBrG, unitRefs) { IsReference = true };
+            dBrGSetting = new DoubleSetting(outputKind.dBrG, unitRefs) { IsReference = true };
 
-            this.AreRefsActiveSetting = outputKind2.AreRefsActive;
+            this.AreRefsActiveSetting = outputKind.AreRefsActive;
 
             this.AddSettingToReport(ReportLabel.DBrGSource, dBrGSetting);
         }
