@@ -222,7 +222,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
             for (var rowNum = 0; rowNum < sheetView.RowCount; rowNum++)
             {
                 var containsData = false;
-                var row = new Row() { RowIndex = (UInt32Value)(uint)(rowNum + 1) };
+                var row = new Row() { RowIndex = (uint)(rowNum + 1) };
                 for (var colNum = 0; colNum < sheetView.ColumnCount; colNum++)
                 {
                     var cell = sheetView.Cells[rowNum, colNum];
@@ -255,7 +255,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
             var numHeaderRows = DataExportHelper2.GetNumHeaderRows(ExportSheetType.MeterData);
             for (var rowNum = 0; rowNum < sheetView.RowCount; rowNum++)
             {
-                var row = new Row() { RowIndex = (UInt32Value)(uint)(rowNum + 1) };
+                var row = new Row() { RowIndex = (uint)(rowNum + 1) };
                 var cellIndex = (UInt32Value)0;
                 for (var colNum = 0; colNum < sheetView.ColumnCount; colNum++)
                 {
@@ -298,7 +298,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
 
             for (var rowNum = 0; rowNum < data.GetLength(0); rowNum++)
             {
-                var row = new Row() { RowIndex = (UInt32Value)(uint)(rowNum + 1) };
+                var row = new Row() { RowIndex = (uint)(rowNum + 1) };
                 var cellIndex = (UInt32Value)0;
                 for (var colNum = 0; colNum < data.GetLength(1); colNum++)
                 {
@@ -538,7 +538,7 @@ namespace DalleVex.FenmeVio.UserModel.Data
 
                             if (data != null)
                             {
-                                writer.WriteStartElement(new Row() { RowIndex = (UInt32Value)(uint)rowNum });
+                                writer.WriteStartElement(new Row() { RowIndex = (uint)rowNum });
                                 var cellRef = IncrementColumn(baseCell, rowNum);
                                 for (var idx = 0; idx < newColumnCount; idx++)
                                 {
@@ -584,10 +584,10 @@ namespace DalleVex.FenmeVio.UserModel.Data
                         // rowCellRef.Last throws on a row with no cells. The widest row so far
                         // sets the start column for the new data, so new columns stay aligned even
                         // when earlier rows are ragged.
-                        var num = GetColumnIndex(rowCellRef.Last());
-                        if (num > maxCellIndex)
+                        var columnIndex = GetColumnIndex(rowCellRef.Last());
+                        if (columnIndex > maxCellIndex)
                         {
-                            maxCellIndex = num;
+                            maxCellIndex = columnIndex;
                         }
 
                         if (data != null)
