@@ -157,9 +157,9 @@ public class HarmonicLevelRatioResult : AppendedGraphResult, INormalizedHarmonic
 			UserModelUtils.CheckRange(harmonicIndex, 2, 20);
 			// The array is cloned and then reassigned, so the statevar gets a new value rather
 			// than having its stored array changed in place.
-			bool[] array = (bool[])DistProdKind.SelectedHarmonics.Value.Clone();
-			array[harmonicIndex - 2] = selected;
-			DistProdKind.SelectedHarmonics.Value = array;
+			bool[] selectedHarmonics = (bool[])DistProdKind.SelectedHarmonics.Value.Clone();
+			selectedHarmonics[harmonicIndex - 2] = selected;
+			DistProdKind.SelectedHarmonics.Value = selectedHarmonics;
 		});
 	}
 

@@ -458,10 +458,10 @@ namespace DalleVex.FenmeVio.UserModel.Results
         {
             if (!(this.Result is DataResultConfigKind result))
                 return;
-            object obj = result.ExportSpecHandle.Value;
-            if (obj is null)
-                obj = ResourceService.GetStringWithModifier(result.DataSpecNumberOfPoints.Value, "_LongName");
-            this.SelectedSpec = obj;
+            object selectedSpec = result.ExportSpecHandle.Value;
+            if (selectedSpec is null)
+                selectedSpec = ResourceService.GetStringWithModifier(result.DataSpecNumberOfPoints.Value, "_LongName");
+            this.SelectedSpec = selectedSpec;
 
         }
 

@@ -1377,15 +1377,15 @@ namespace DalleVex.FenmeVio.UserModel.Schema
             foreach (XmlElement file in doc.SelectNodes("//AsioSettings"))
             {
                 var value = file.SelectSingleNode("IgnoreLatencies");
-                var flag = XmlProtectedDocument.BoolToXmlString(false);
+                var ignoreLatencies = XmlProtectedDocument.BoolToXmlString(false);
                 if (value != null )
                 {
-                    flag = value.InnerText;
+                    ignoreLatencies = value.InnerText;
                     file.RemoveChild(value);
                 }
 
-                file.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "IgnoreInputLatency", flag));
-                file.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "IgnoreOutputLatency", flag));
+                file.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "IgnoreInputLatency", ignoreLatencies));
+                file.AppendChild(SchemaTransformerHelper.MakeSimpleElement(doc, "IgnoreOutputLatency", ignoreLatencies));
             }
         }
 

@@ -1481,9 +1481,9 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 			// Increase default delay by 0.25
 			foreach (XmlNode node in doc.SelectNodes("//ScopeFft/DelayTime"))
 			{
-				var text = XmlProtectedDocument.ParseDouble(node.InnerText);
-				text += 0.25;
-				node.InnerText = XmlProtectedDocument.DoubleToXmlString(text);
+				var delay = XmlProtectedDocument.ParseDouble(node.InnerText);
+				delay += 0.25;
+				node.InnerText = XmlProtectedDocument.DoubleToXmlString(delay);
 			}
 		}
 
