@@ -129,19 +129,19 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
             }
 
             // Set our two required parameters for multichannel support in PSIO
-            var psioChannels = psioVars.SelectSingleNode("NumDataLines");
-            if (psioChannels != null)
+            var psioDataLines = psioVars.SelectSingleNode("NumDataLines");
+            if (psioDataLines != null)
             {
-                psioChannels.InnerXml = numDataLines.ToString();
+                psioDataLines.InnerXml = numDataLines.ToString();
             }
 
-            var psioDataLines = psioVars.SelectSingleNode("NumChannelsPerDataLine");
-            if (psioDataLines != null)
+            var psioChannelsPerDataLine = psioVars.SelectSingleNode("NumChannelsPerDataLine");
+            if (psioChannelsPerDataLine != null)
             {
                 // With 6 channels on 3 lines, this gives 2 channels per line. With 16 channels and
                 // multiple lines, or when SingleDataLine is missing, numDataLines stays 0 and
                 // neither PSIO element is written.
-                psioDataLines.InnerXml = (numChannels / numDataLines).ToString();
+                psioChannelsPerDataLine.InnerXml = (numChannels / numDataLines).ToString();
             }
         }
 
