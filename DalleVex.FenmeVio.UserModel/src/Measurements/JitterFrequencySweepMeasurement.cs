@@ -75,7 +75,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.LevelVsFrequency);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.LevelVsFrequency);
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdNRatioVsFrequency);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.ThdNRatioVsFrequency);
 			}
 		}
 
@@ -91,7 +91,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdNLevelVsFrequency);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.ThdNLevelVsFrequency);
 			}
 		}
 
@@ -99,7 +99,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IDeviationMeterGraph)(object)GetGraphObject(MeasurementResultType.DeviationMeter);
+				return (IDeviationMeterGraph)GetGraphObject(MeasurementResultType.DeviationMeter);
 			}
 		}
 
@@ -107,7 +107,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IRelativeLevelXYGraph)(object)GetGraphObject(MeasurementResultType.RelativeLevelVsFrequency);
+				return (IRelativeLevelXYGraph)GetGraphObject(MeasurementResultType.RelativeLevelVsFrequency);
 			}
 		}
 
@@ -115,7 +115,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.PhaseVsFrequency);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.PhaseVsFrequency);
 			}
 		}
 
@@ -123,7 +123,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.GainVsFrequency);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.GainVsFrequency);
 			}
 		}
 
@@ -131,7 +131,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdRatioVsFrequency);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.ThdRatioVsFrequency);
 			}
 		}
 
@@ -139,7 +139,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdLevelVsFrequency);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.ThdLevelVsFrequency);
 			}
 		}
 
@@ -149,7 +149,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 			{
 				// The distortion product graphs are read from ResultCollection directly rather
 				// than through GetGraphObject, unlike the other graphs in this class.
-				return (IHarmonicXYGraph)(object)((BaseMeasurement)this).ResultCollection[MeasurementResultType.DistortionProductLevelVsFrequency];
+				return (IHarmonicXYGraph)((BaseMeasurement)this).ResultCollection[MeasurementResultType.DistortionProductLevelVsFrequency];
 			}
 		}
 
@@ -157,7 +157,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IHarmonicXYGraph)(object)((BaseMeasurement)this).ResultCollection[MeasurementResultType.DistortionProductRatioVsFrequency];
+				return (IHarmonicXYGraph)((BaseMeasurement)this).ResultCollection[MeasurementResultType.DistortionProductRatioVsFrequency];
 			}
 		}
 
@@ -165,7 +165,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.SinadRatioVsFrequency);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.SinadRatioVsFrequency);
 			}
 		}
 
@@ -203,7 +203,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.PeakLevelVsFrequency);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.PeakLevelVsFrequency);
 			}
 		}
 
@@ -211,7 +211,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.AverageJitterLevelVsFrequency);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.AverageJitterLevelVsFrequency);
 			}
 		}
 
@@ -219,7 +219,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (JitterFrequencySweepContext)(object)((BaseMeasurement)this).ContextRecord;
+				return (JitterFrequencySweepContext)((BaseMeasurement)this).ContextRecord;
 			}
 		}
 
@@ -243,7 +243,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (SettlingParametersCollection)this._settling;
+				return this._settling;
 			}
 		}
 
@@ -251,7 +251,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IJitterFrequencySweepGenerator)this.InternalGenerator;
+				return this.InternalGenerator;
 			}
 		}
 

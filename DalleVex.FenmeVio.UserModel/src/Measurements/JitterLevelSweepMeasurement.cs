@@ -69,7 +69,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IJitterLevelSweepGenerator)this.InternalGenerator;
+				return this.InternalGenerator;
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (GenericBaseGenerator)this.InternalGenerator;
+				return this.InternalGenerator;
 			}
 		}
 
@@ -100,7 +100,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdRatioVsJitterLevel);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.ThdRatioVsJitterLevel);
 			}
 		}
 
@@ -108,7 +108,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdLevelVsJitterLevel);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.ThdLevelVsJitterLevel);
 			}
 		}
 
@@ -116,7 +116,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdNRatioVsJitterLevel);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.ThdNRatioVsJitterLevel);
 			}
 		}
 
@@ -124,7 +124,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.ThdNLevelVsJitterLevel);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.ThdNLevelVsJitterLevel);
 			}
 		}
 
@@ -132,7 +132,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.LevelVsJitterLevel);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.LevelVsJitterLevel);
 			}
 		}
 
@@ -140,7 +140,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.GainVsJitterLevel);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.GainVsJitterLevel);
 			}
 		}
 
@@ -148,7 +148,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (ILinearityXYGraph)(object)GetGraphObject(MeasurementResultType.LinearityVsJitterLevel);
+				return (ILinearityXYGraph)GetGraphObject(MeasurementResultType.LinearityVsJitterLevel);
 			}
 		}
 
@@ -196,7 +196,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.SinadRatioVsJitterLevel);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.SinadRatioVsJitterLevel);
 			}
 		}
 
@@ -204,7 +204,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IHarmonicXYGraph)(object)GetGraphObject(MeasurementResultType.DistortionProductRatioVsJitterLevel);
+				return (IHarmonicXYGraph)GetGraphObject(MeasurementResultType.DistortionProductRatioVsJitterLevel);
 			}
 		}
 
@@ -212,7 +212,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IHarmonicXYGraph)(object)GetGraphObject(MeasurementResultType.DistortionProductLevelVsJitterLevel);
+				return (IHarmonicXYGraph)GetGraphObject(MeasurementResultType.DistortionProductLevelVsJitterLevel);
 			}
 		}
 
@@ -220,7 +220,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.PeakLevelVsJitterLevel);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.PeakLevelVsJitterLevel);
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.AverageJitterLevelVsJitterLevel);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.AverageJitterLevelVsJitterLevel);
 			}
 		}
 
@@ -239,7 +239,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IXYGraph)(object)GetGraphObject(MeasurementResultType.SinadRatioVsJitterLevel);
+				return (IXYGraph)GetGraphObject(MeasurementResultType.SinadRatioVsJitterLevel);
 			}
 		}
 
@@ -284,7 +284,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (IDoubleSetting)this._notchFilterFrequency;
+				return this._notchFilterFrequency;
 			}
 		}
 
@@ -300,7 +300,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (JitterLevelSweepContext)(object)((BaseMeasurement)this).ContextRecord;
+				return (JitterLevelSweepContext)((BaseMeasurement)this).ContextRecord;
 			}
 		}
 
@@ -308,7 +308,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (SettlingParametersCollection)this._settling;
+				return this._settling;
 			}
 		}
 

@@ -46,7 +46,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (ILevelAndGainGenerator)this.generator;
+				return this.generator;
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 			{
 				// RmsLevelAcPlusDc goes through GetGraphObject, while the other meters here read
 				// ResultCollection directly.
-				return (IMeterGraph)(object)GetGraphObject(MeasurementResultType.RmsLevelAcPlusDcMeter);
+				return (IMeterGraph)GetGraphObject(MeasurementResultType.RmsLevelAcPlusDcMeter);
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (LevelAndGainContext)(object)((BaseMeasurement)this).ContextRecord;
+				return (LevelAndGainContext)((BaseMeasurement)this).ContextRecord;
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (GenericBaseGenerator)this.generator;
+				return this.generator;
 			}
 		}
 
@@ -133,7 +133,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (SettlingParametersCollection)this.settling;
+				return this.settling;
 			}
 		}
 

@@ -74,7 +74,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (ILevelRatioGenerator)this.generator;
+				return this.generator;
 			}
 		}
 
@@ -82,7 +82,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (GenericBaseGenerator)this.generator;
+				return this.generator;
 			}
 		}
 
@@ -116,7 +116,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			get
 			{
-				return (SettlingParametersCollection)this.settling;
+				return this.settling;
 			}
 		}
 
