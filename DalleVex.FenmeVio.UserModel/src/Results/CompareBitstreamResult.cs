@@ -107,8 +107,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         public override object[,] GetGridData(int row = 0, int rowcount = -1, VerticalAxis vertAxis = default(VerticalAxis))
         {
-            var data = GetGridData(true, true);
-            return data;
+            return GetGridData(true, true);
         }
 
         /// <summary>

@@ -760,8 +760,7 @@ namespace DalleVex.FenmeVio.UserModel.Serialization
 
       // The version text is passed on only for Beta-written files. Otherwise an empty string is
       // passed.
-      var doc = TransformToLatestVersion(incomingFileVersion, validDocument, isBetaVersion ? telvirixVersion : String.Empty, progressDel, transformWarningDel);
-      return doc;
+      return TransformToLatestVersion(incomingFileVersion, validDocument, isBetaVersion ? telvirixVersion : String.Empty, progressDel, transformWarningDel);
     }
   }
 }
