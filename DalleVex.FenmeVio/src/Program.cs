@@ -558,7 +558,7 @@ namespace DalleVex.FenmeVio
             #region Create the MainForm
             // Expose the API
             IApplication fenmevio = _userModelInstance.TelviRix;
-            RemotingServices.Marshal((MarshalByRefObject)(object)fenmevio, "DalleVex.FenmeVio");
+            RemotingServices.Marshal((MarshalByRefObject)fenmevio, "DalleVex.FenmeVio");
 
             // Create the application form
             HelpContextProvider.HwModel = _userModelInstance.Model;

@@ -95,7 +95,7 @@ namespace DalleVex.FenmeVio.Dialogs
                 // This recurses through the source chain: a derived result's description embeds
                 // its source's description until a non-derived result ends it.
                 return String.Format(Properties.Resources.ResultFormatDerived,
-                    GetResultDescription((ResultBase)(object)result.Source),
+                    GetResultDescription((ResultBase)result.Source),
                     result.ResultTypeDescription);
             }
             else

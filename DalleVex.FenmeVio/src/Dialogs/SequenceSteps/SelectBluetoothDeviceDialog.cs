@@ -108,7 +108,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
         public SelectBluetoothDeviceDialog(BTAddr btAddr)
         {
             InitializeComponent();
-            ((Control)settingTextBoxPin).Text = "0000";
+            settingTextBoxPin.Text = "0000";
             SequencePropertiesKind sequenceProperties = OmManager.Instance.Statebase.Sequencer.SequenceProperties;
             // Aux control buttons are registered only if at least one is enabled. Each button gets
             // its aux control only when that control is enabled.
@@ -158,7 +158,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
                 IBluetoothSettings automationApplicationObject = InstanceMgr.AutomationApplicationObject.BluetoothSettings;
                 BluetoothProfileSet profileSet = automationApplicationObject.ProfileSet;
                 // Only profiles valid for the current profile set are listed.
-                Utility.LoadComboBox<BluetoothConnectProfile>(comboBoxProfile, (Enum e) => ((BluetoothConnectProfile)(object)e).IsValid(profileSet), null);
+                Utility.LoadComboBox<BluetoothConnectProfile>(comboBoxProfile, (Enum e) => ((BluetoothConnectProfile)e).IsValid(profileSet), null);
             }
             // If the radio button was already checked, setting it raises no CheckedChanged event,
             // so EnableControls is also called directly once the blocker is released.
@@ -294,7 +294,7 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 
         private bool PinRequired => checkBoxPinRequired.Checked;
 
-        private string Pin => ((Control)settingTextBoxPin).Text;
+        private string Pin => settingTextBoxPin.Text;
 
         private void comboBoxProfile_SelectedIndexChanged(object sender, EventArgs e)
         {
