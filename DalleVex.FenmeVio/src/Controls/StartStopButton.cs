@@ -285,9 +285,9 @@ namespace DalleVex.FenmeVio.Controls
 			{ 
 				if (isGeneratorOn != null)
 				{
-					return new bool?(isGeneratorOn.Value);					
+					return isGeneratorOn.Value;					
 				}
-				return new bool?();
+				return null;
 			} 
 		}
 

@@ -218,10 +218,10 @@ namespace DalleVex.FenmeVio.Dialogs
 				this.toolStripButtonDelete.Enabled = rowFilled;
 			}
 
-			MetadataField? selectedField = new MetadataField?();
+			MetadataField? selectedField = null;
 			if (this.treeViewFields.SelectedNode != null && this.treeViewFields.SelectedNode.Tag != null)
 			{
-				selectedField = new MetadataField?((MetadataField)this.treeViewFields.SelectedNode.Tag);
+				selectedField = (MetadataField)this.treeViewFields.SelectedNode.Tag;
 			}
 
 			// The B button is shown only for fields that have subframe variants. For other fields
