@@ -582,9 +582,9 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
             default:
                 throw new ArgumentException("col");
         }
-        // d is the value before the edit. It serves as the parse reference for relative entries
+        // oldValue is the value before the edit. It serves as the parse reference for relative entries
         // and is what the cell reverts to on error.
-        double d = list[row];
+        double oldValue = list[row];
         Unit displayUnitForColumn = GetDisplayUnitForColumn(col);
         try
         {
@@ -597,7 +597,7 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
                     // The level is parsed as a ratio with PercentRatio as the fallback display
                     // unit. It is then converted from Dbu to Volts, so the stored amplitude is in
                     // the same units the rest of the model uses.
-                    newValue = UnitServices.GetDouble(multitone!.UnitReferences.Value, text, Unit.PercentRatio, d, ref displayUnitForColumn);
+                    newValue = UnitServices.GetDouble(multitone!.UnitReferences.Value, text, Unit.PercentRatio, oldValue, ref displayUnitForColumn);
                     newValue = UnitServices.GetDouble(multitone!.UnitReferences.Value, newValue, Unit.Dbu, Unit.Volts);
                     break;
                 case 1:
@@ -614,7 +614,7 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
                         break;
                     }
                 default:
-                    newValue = UnitServices.GetDouble(multitone!.UnitReferences.Value, text, GetBaseUnitForColumn(col), d, ref displayUnitForColumn);
+                    newValue = UnitServices.GetDouble(multitone!.UnitReferences.Value, text, GetBaseUnitForColumn(col), oldValue, ref displayUnitForColumn);
                     break;
             }
             list[row] = newValue;
@@ -715,7 +715,7 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
         catch (APException ex)
         {
             ErrorService.ReportError(ex);
-            cell.Text = UnitServices.GetStringWithoutUnit(multitone!.UnitReferences.Value, d, GetBaseUnitForColumn(col), GetDisplayUnitForColumn(col));
+            cell.Text = UnitServices.GetStringWithoutUnit(multitone!.UnitReferences.Value, oldValue, GetBaseUnitForColumn(col), GetDisplayUnitForColumn(col));
         }
     }
 
