@@ -167,7 +167,7 @@ namespace DalleVex.FenmeVio.Graphs
                     using (var path = new GraphicsPath())
                     {
                         plist.PointsToPath(path);
-                        using (Pen pen = new Pen(trace.Color, (float)trace.LineWidth))
+                        using (Pen pen = new Pen(trace.Color, trace.LineWidth))
                         {
                             pen.DashStyle = trace.LineStyle;
                             g.DrawPath(pen, path);

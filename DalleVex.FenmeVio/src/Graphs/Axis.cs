@@ -348,7 +348,7 @@ namespace DalleVex.FenmeVio.Graphs
                 // toward zero, so a minimum of -1.5 starts at -1.
                 for (int i = (int)Math.Truncate(minVal); i <= maxVal; i++)
                 {
-                    var minor = ((double)i) + 0.5;
+                    var minor = i + 0.5;
                     if (minor > minVal)
                         AddMinorGridLine(minor);
 

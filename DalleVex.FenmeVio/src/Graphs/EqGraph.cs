@@ -146,7 +146,7 @@ namespace DalleVex.FenmeVio.Graphs
                 using (var path = new GraphicsPath())
                 {
                     points.PointsToPath(path);
-                    using (Pen pen = new Pen(ts.Color, (float)ts.LineWidth))
+                    using (Pen pen = new Pen(ts.Color, ts.LineWidth))
                     {
                         pen.DashStyle = ts.LineStyle;
                         g.DrawPath(pen, path);

@@ -250,7 +250,7 @@ namespace DalleVex.FenmeVio.Graphs
                 pen.Color = Color.FromArgb(64, pen.Color);
                 brush.Color = Color.FromArgb(64, brush.Color);
             }
-            pen.Width = (float)style.LineWidth;
+            pen.Width = style.LineWidth;
             pen.DashStyle = style.LineStyle;
 
             // draw entire path in one go!

@@ -44,7 +44,7 @@ namespace DalleVex.FenmeVio.Graphs
             _cursorModel.SetUpdateProposedFunc(UpdateProposedValues);
             if (_cursorModel.IsConnected)
             {
-                _pen = new Pen(_cursorModel.Color, (float)_cursorModel.LineWidth) { DashStyle = _cursorModel.LineStyle };
+                _pen = new Pen(_cursorModel.Color, _cursorModel.LineWidth) { DashStyle = _cursorModel.LineStyle };
                 _brush = new SolidBrush(_pen.Color);
                 _proposedX = _cursorModel.XValue;
                 _proposedY = _cursorModel.YValue;
@@ -128,7 +128,7 @@ namespace DalleVex.FenmeVio.Graphs
             {
                 _pen?.Dispose();
                 _brush?.Dispose();
-                _pen = new Pen(_cursorModel.Color, (float)_cursorModel.LineWidth) { DashStyle = _cursorModel.LineStyle };
+                _pen = new Pen(_cursorModel.Color, _cursorModel.LineWidth) { DashStyle = _cursorModel.LineStyle };
                 _brush = new SolidBrush(_pen.Color);
                 NextXY(_cursorModel.XValue, _cursorModel.YValue, 0);
             }
@@ -168,7 +168,7 @@ namespace DalleVex.FenmeVio.Graphs
             if (_pen != null && _brush != null)
             {
                 _pen.Color = _cursorModel.Color;
-                _pen.Width = (float)_cursorModel.LineWidth;
+                _pen.Width = _cursorModel.LineWidth;
                 _pen.DashStyle = _cursorModel.LineStyle;
                 _brush.Color = _cursorModel.Color;
             }

@@ -130,7 +130,7 @@ namespace DalleVex.FenmeVio.Graphs
         public override void NotifyReportCompleted()
         {
             base.NotifyReportCompleted();
-            if ((object)this.report != null)
+            if (this.report != null)
             {
                 this.viewerDialog.InitializeReport(null);
                 report.Dispose();

@@ -91,7 +91,7 @@ namespace DalleVex.FenmeVio.Graphs {
 				restingYPos = this.InternalXAxis.CalcPosValue(0.0);
 				if ((restingYPos > this.InnerRect.Left) && (restingYPos < this.InnerRect.Right) && ValidPosition(restingYPos))
                 {
-                    gr.DrawLine(Pens.Black, restingYPos, (int)InnerRect.Top, restingYPos, (int)InnerRect.Bottom);
+                    gr.DrawLine(Pens.Black, restingYPos, InnerRect.Top, restingYPos, InnerRect.Bottom);
                 }
 			}
 		}

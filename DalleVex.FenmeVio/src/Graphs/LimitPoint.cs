@@ -221,7 +221,7 @@ namespace DalleVex.FenmeVio.Graphs
             // A left-side tip ends 2 pixels left of x; otherwise it starts 2 pixels to the right.
             int tipLeft = (leftSide) ? ((tipWidth + 2) * -1) : 2;
 
-            Rectangle rect = new Rectangle(x + tipLeft, y - (int)tipHeight / 2, tipWidth, tipHeight);
+            Rectangle rect = new Rectangle(x + tipLeft, y - tipHeight / 2, tipWidth, tipHeight);
             StringFormat format = Utility.CenterCenterFormat;
             if (rect.Width > maxWidth)
             {

@@ -76,9 +76,9 @@ namespace DalleVex.FenmeVio.Graphs {
         }
 
         internal XyPoint CreatePoint(double xval, double yval) {                    
-            float xpt = (float)xaxis.IStartPos + (float)Interpolation.Value2GraphIdx(xval, xaxis.Minimum, xaxis.ScalingFactor, xaxis.Log);
+            float xpt = xaxis.IStartPos + (float)Interpolation.Value2GraphIdx(xval, xaxis.Minimum, xaxis.ScalingFactor, xaxis.Log);
             // Screen y grows downward, so the offset is taken up from IEndPos.
-            float ypt = (float)yaxis.IEndPos - (float)Interpolation.Value2GraphIdx(yval, yaxis.Minimum, yaxis.ScalingFactor, yaxis.Log);
+            float ypt = yaxis.IEndPos - (float)Interpolation.Value2GraphIdx(yval, yaxis.Minimum, yaxis.ScalingFactor, yaxis.Log);
             bool isClipped = !InYRange(ypt);
             return new XyPoint(xval, yval, xpt, ypt, isClipped, null, false);
         }
@@ -244,8 +244,8 @@ namespace DalleVex.FenmeVio.Graphs {
                 double x = xvals[i];
                 double y = yvals[i];
 
-                float xpt = (float)xaxis.IStartPos + (float)Interpolation.Value2GraphIdx(x, xaxis.Minimum, xaxis.ScalingFactor, xaxis.Log);
-                float ypt = (float)yaxis.IEndPos - (float)Interpolation.Value2GraphIdx(y, yaxis.Minimum, yaxis.ScalingFactor, yaxis.Log);
+                float xpt = xaxis.IStartPos + (float)Interpolation.Value2GraphIdx(x, xaxis.Minimum, xaxis.ScalingFactor, xaxis.Log);
+                float ypt = yaxis.IEndPos - (float)Interpolation.Value2GraphIdx(y, yaxis.Minimum, yaxis.ScalingFactor, yaxis.Log);
                 bool isClipped = !InYRange(ypt) || xpt < xstart || xpt > xend;
 
                 // A missing message becomes an empty string.

@@ -69,7 +69,7 @@ namespace DalleVex.FenmeVio.Graphs
                 MiterLimit = 0.5f,
                 LineJoin = LineJoin.MiterClipped,
                 DashStyle = gc.LineStyle,
-                Width = (float)gc.LineWidth,
+                Width = gc.LineWidth,
             };
 
             // Half-transparent (128) fill until the first Draw sets the alpha.
