@@ -257,7 +257,7 @@ namespace DalleVex.FenmeVio.Reports
 									},
 									new DW.DocProperties()
 									{
-										Id = (UInt32Value)DocPrId++,
+										Id = DocPrId++,
 										Name = "LogoImage"
 									},
 									new DW.NonVisualGraphicFrameDrawingProperties(
@@ -308,10 +308,10 @@ namespace DalleVex.FenmeVio.Reports
 										// The side distances are in EMUs, and 114300 is one eighth
 										// of an inch. They only apply if the text wraps around the
 										// drawing.
-										DistanceFromTop = (UInt32Value)0U,
-										DistanceFromBottom = (UInt32Value)0U,
-										DistanceFromLeft = (UInt32Value)114300U,
-										DistanceFromRight = (UInt32Value)114300U
+										DistanceFromTop = 0U,
+										DistanceFromBottom = 0U,
+										DistanceFromLeft = 114300U,
+										DistanceFromRight = 114300U
 									}
 								)
 							);
