@@ -999,10 +999,10 @@ namespace DalleVex.FenmeVio.Graphs
                 s = graph.EllipseText(gr, Font, s, x - offset);
             }
 
-            var tmp = (int) (size.Width/2);
+            var halfWidth = (int) (size.Width/2);
             // Labels that would run past the left or right chart edge are not drawn and keep their
             // old DrawingRect.
-            if (x - tmp < 0 || x + tmp > graph.Chart.ChartBounds.Right)
+            if (x - halfWidth < 0 || x + halfWidth > graph.Chart.ChartBounds.Right)
                 return;
             gr.DrawString(s, Font, SystemBrushes.WindowText, x - offset, y, stringFormat);
             // The hit rectangle spans from the chart's left edge to the label anchor.

@@ -488,9 +488,9 @@ namespace DalleVex.FenmeVio.Graphs
             }
             // The first timeout point within tolerance wins, so when icons overlap the earliest
             // one in the list supplies the tooltip.
-            foreach (var point2 in points.TimeoutPoints)
+            foreach (var timeoutPoint in points.TimeoutPoints)
             {
-                if (point2.HitTest(point, MetaHitTestTolerance, yIndicatorPoint)) return point2.Message;
+                if (timeoutPoint.HitTest(point, MetaHitTestTolerance, yIndicatorPoint)) return timeoutPoint.Message;
             }
             return string.Empty;
         }

@@ -491,10 +491,10 @@ namespace DalleVex.FenmeVio.Reports
                     return fieldName + attribute;
                 case Interface.XMLNAME_LOWERLIMIT:
                 case Interface.XMLNAME_UPPERLIMIT:
-                    var filedName2 = node.ParentNode.Attributes[Interface.XMLATTRIBUTE_NAME].Value;
+                    var parentName = node.ParentNode.Attributes[Interface.XMLATTRIBUTE_NAME].Value;
                     if (attribute == Interface.XMLATTRIBUTE_SI_VALUE)
-                        return filedName2 + nodeName;
-                    return filedName2 + attribute;
+                        return parentName + nodeName;
+                    return parentName + attribute;
                 case Interface.XMLNAME_READINGS:
                     if (node.ChildNodes.Count > 0)
                     {
