@@ -127,16 +127,16 @@ namespace DalleVex.FenmeVio.Reports
 
 		private static void ReplaceStandard(OpenXmlElement openXml, XmlNode root, bool clear)
 		{
-			foreach (var t in openXml.Descendants<W.DataBinding>())
+			foreach (var binding in openXml.Descendants<W.DataBinding>())
 			{
-				var sdtProperties = (W.SdtProperties)t.Parent;
+				var sdtProperties = (W.SdtProperties)binding.Parent;
 				if (sdtProperties != null)
 				{
 					XmlNode node = null;
 					XmlAttribute attribute = null;
 					if (root != null)
 					{
-						attribute = root.SelectSingleNode(t.XPath) as XmlAttribute;
+						attribute = root.SelectSingleNode(binding.XPath) as XmlAttribute;
 						if (attribute != null)
 							node = attribute.OwnerElement;
 					}
@@ -164,7 +164,7 @@ namespace DalleVex.FenmeVio.Reports
 						var showingPlaceholder = sdtProperties.GetFirstChild<W.ShowingPlaceholder>();
 						if (sdtProperties.GetFirstChild<W.SdtContentPicture>() != null)
 						{
-							string imageId = GetImageId(t.XPath.Value, attribute, clear);
+							string imageId = GetImageId(binding.XPath.Value, attribute, clear);
 							ReplaceImage(sdtProperties.Parent, imageId);
 							showingPlaceholder?.Remove();
 						}
