@@ -408,7 +408,7 @@ namespace DalleVex.FenmeVio.Forms
 
             // Only DoubleSetting instances can supply Active. A range of another IDoubleSetting
             // type makes this cast throw.
-            var locked = !((DoubleSetting)(object)range).Active;
+            var locked = !((DoubleSetting)range).Active;
             fpSpreadInputChannels_Sheet1.Cells[row, ColumnRange].Locked = locked;
             fpSpreadInputChannels_Sheet1.Cells[row, ColumnRange].CanFocus = !locked;
             fpSpreadInputChannels_Sheet1.Cells[row, ColumnRange].ForeColor = locked

@@ -338,7 +338,7 @@ namespace DalleVex.FenmeVio.Forms
 			{
 				// When the field list was not rebuilt, each row's key is recovered from the
 				// MetadataField stored in column 0 on an earlier pass.
-				var fld = fields.Count > row ? fields[row] : (MetadataField) (object)sheet.Cells[row, 0].Value;
+				var fld = fields.Count > row ? fields[row] : (MetadataField)sheet.Cells[row, 0].Value;
 				var val = reading != null ? reading.GetDecodedValue(fld) : null;
 				vals[row, 0] = fld;
 				var error = GetErrorMessage(fld, val);
@@ -351,7 +351,7 @@ namespace DalleVex.FenmeVio.Forms
 			// values these steps read back.
 			for (var row = 0; row < sheet.RowCount; row++)
 			{
-				var fld = (MetadataField)(object)sheet.Cells[row, 0].Value;
+				var fld = (MetadataField)sheet.Cells[row, 0].Value;
 				var cell = sheet.Cells[row, 1];
 				cell.CellType = GetCellType(fld);
 				var val = cell.Value as TextWithError;
