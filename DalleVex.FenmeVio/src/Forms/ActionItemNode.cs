@@ -43,8 +43,8 @@ namespace DalleVex.FenmeVio.Forms
 
         public AddSequenceStepNode(Application.SequenceStepCollectionProxy steps, List<ToolStripItem> dropDownItems, SequenceStepMenuProvider stepMenuProvider) :
             base(Properties.Resources.AddSequenceStep, 
-                     122, 
-                     122)
+                     (int)ImageDescriptor.NewStep, 
+                     (int)ImageDescriptor.NewStep)
         {
             Proxy = steps;
             Tag = Properties.Resources.AddMeasurement;
@@ -180,8 +180,8 @@ namespace DalleVex.FenmeVio.Forms
 
         public AddMeasurementNode(Application.SignalPathProxy parent) :
             base(Properties.Resources.AddMeasurement,
-                     102,
-                     102)
+                     (int)ImageDescriptor.AddMeasurement,
+                     (int)ImageDescriptor.AddMeasurement)
         {
             _signalPath = parent;
             Tag = Properties.Resources.AddMeasurement;
@@ -264,8 +264,8 @@ namespace DalleVex.FenmeVio.Forms
 
         public AddSignalPathNode(Application.SignalPathManager mgr) :
             base(Properties.Resources.AddSignalPath,
-                     101,
-                     101)
+                     (int)ImageDescriptor.AddSignalPath,
+                     (int)ImageDescriptor.AddSignalPath)
         {
             _signalPathMgr = mgr;
             Tag = Properties.Resources.AddSignalPath;
@@ -345,8 +345,8 @@ namespace DalleVex.FenmeVio.Forms
 
         public ProjectSettingsTreeNode(Application.ProjectFile project) :
         base(Properties.Resources.SequencePropertiesNode,
-                 2,
-                 2)
+                 (int)ImageDescriptor.Properties,
+                 (int)ImageDescriptor.Properties)
         {
             _project = project;
             ToolTipText = Properties.Resources.SequencePropertiesNode;
@@ -392,8 +392,8 @@ namespace DalleVex.FenmeVio.Forms
 
         public MeasurementSettingsTreeNode(Application.MeasurementContextItemProxy proxy) :
             base(Properties.Resources.MeasurementSettingsNode,
-                 2,
-                 2)
+                 (int)ImageDescriptor.Properties,
+                 (int)ImageDescriptor.Properties)
         {
             _proxy = proxy;
         }

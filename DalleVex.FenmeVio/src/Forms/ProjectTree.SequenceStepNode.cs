@@ -159,7 +159,7 @@ namespace DalleVex.FenmeVio.Forms
 		private readonly SequenceStepMenuProvider _stepMenuProvider;
 
 		public SequenceStepCollectionNode(SequenceStepCollectionProxy proxy, List<ToolStripItem> sharedItems, SequenceStepMenuProvider stepMenuProvider, TreeNode[]? nonstepNodes)
-			: base(proxy.Name, 7, 7, null, proxy.HelpId)
+			: base(proxy.Name, (int)ImageDescriptor.Folder, (int)ImageDescriptor.Folder, null, proxy.HelpId)
 		{
 			Tag = proxy;
 			_proxy = proxy;
