@@ -52,7 +52,6 @@ namespace DalleVex.FenmeVio.Forms
       TreeNode insertAfterNode)
     {
       TreeNode resultNode = this.InitializeResultNode(resultProxy, true);
-      MeasurementContextItemProxy itemProxy = resultProxy.MeasurementContextProxy;
       // Inserting at the index after insertAfterNode keeps new results beside the given sibling. A
       // null sibling appends at the end.
       if (insertAfterNode != null)
