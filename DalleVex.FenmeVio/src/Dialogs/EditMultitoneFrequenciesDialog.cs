@@ -220,7 +220,7 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
         // The blocker suppresses fpSpread1_Sheet_CellChanged while cells are filled in from the
         // model. Without it, every populated cell would be validated and written back, causing
         // SignalChanged re-entry.
-        using (new Blocker("EditMultitone"))
+        using (new Blocker(BLOCK_STRING))
         {
             errorProvider1.SetError(buttonOK, "");
             buttonOK.Enabled = true;
@@ -281,11 +281,11 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
     {
         switch (col)
         {
-            case 0:
+            case COLUMN_FREQ:
                 return Unit.Hertz;
-            case 2:
+            case COLUMN_LEVEL:
                 return Unit.Dbu;
-            case 3:
+            case COLUMN_PHASE:
                 return Unit.Deg;
             default:
                 return Unit._Undefined;
@@ -296,13 +296,13 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
     {
         switch (col)
         {
-            case 0:
+            case COLUMN_FREQ:
                 return Unit.Hertz;
-            case 1:
+            case COLUMN_BIN:
                 return Unit._Undefined;
-            case 2:
+            case COLUMN_LEVEL:
                 return Unit.Dbv;
-            case 3:
+            case COLUMN_PHASE:
                 return Unit.Deg;
             default:
                 return Unit._Undefined;
@@ -326,18 +326,18 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
             {
                 warning = ResourceService.GetString(APError.InvalidFrequency);
             }
-            sheet.Cells[i, 0].Text = UnitServices.GetStringWithoutUnit(unitRefs!, freq[i], GetBaseUnitForColumn(0), GetDisplayUnitForColumn(0));
-            sheet.Cells[i, 1].Text = bin[i].ToString();
+            sheet.Cells[i, COLUMN_FREQ].Text = UnitServices.GetStringWithoutUnit(unitRefs!, freq[i], GetBaseUnitForColumn(COLUMN_FREQ), GetDisplayUnitForColumn(COLUMN_FREQ));
+            sheet.Cells[i, COLUMN_BIN].Text = bin[i].ToString();
             if (!locked && string.IsNullOrEmpty(warning) && double.IsNaN(ampl[i]))
             {
                 warning = ResourceService.GetString(APError.InvalidLevel);
             }
-            sheet.Cells[i, 2].Text = UnitServices.GetStringWithoutUnit(unitRefs!, ampl[i], GetBaseUnitForColumn(2), GetDisplayUnitForColumn(2));
+            sheet.Cells[i, COLUMN_LEVEL].Text = UnitServices.GetStringWithoutUnit(unitRefs!, ampl[i], GetBaseUnitForColumn(COLUMN_LEVEL), GetDisplayUnitForColumn(COLUMN_LEVEL));
             if (!locked && string.IsNullOrEmpty(warning) && double.IsNaN(phase[i]))
             {
                 warning = ResourceService.GetString(APError.InvalidLevel);
             }
-            sheet.Cells[i, 3].Text = UnitServices.GetStringWithoutUnit(unitRefs!, phase[i], GetBaseUnitForColumn(3), GetDisplayUnitForColumn(3));
+            sheet.Cells[i, COLUMN_PHASE].Text = UnitServices.GetStringWithoutUnit(unitRefs!, phase[i], GetBaseUnitForColumn(COLUMN_PHASE), GetDisplayUnitForColumn(COLUMN_PHASE));
             sheet.Rows[i].Locked = locked;
         }
         if (activeCell != null)
@@ -557,7 +557,7 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
     private void fpSpread1_Sheet_CellChanged(object sender, SheetViewEventArgs e)
     {
         SheetView sheetView = (SheetView)sender;
-        if (!Blocker.IsBlocked("EditMultitone"))
+        if (!Blocker.IsBlocked(BLOCK_STRING))
         {
             ValidateEditValue(sheetView, e.Row, e.Column, (sheetView == fpSpread1_Sheet1) ? 0 : 1);
         }
@@ -569,14 +569,14 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
         List<double> list;
         switch (col)
         {
-            case 0:
-            case 1:
+            case COLUMN_FREQ:
+            case COLUMN_BIN:
                 list = new List<double>(multitone!.GetFrequency(ch));
                 break;
-            case 2:
+            case COLUMN_LEVEL:
                 list = new List<double>(multitone!.GetAmplitude(ch));
                 break;
-            case 3:
+            case COLUMN_PHASE:
                 list = new List<double>(multitone!.GetPhase(ch));
                 break;
             default:
@@ -592,7 +592,7 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
             double newValue;
             switch (col)
             {
-                case 2:
+                case COLUMN_LEVEL:
                     displayUnitForColumn = Unit.PercentRatio;
                     // The level is parsed as a ratio with PercentRatio as the fallback display
                     // unit. It is then converted from Dbu to Volts, so the stored amplitude is in
@@ -600,7 +600,7 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
                     newValue = UnitServices.GetDouble(multitone!.UnitReferences.Value, text, Unit.PercentRatio, oldValue, ref displayUnitForColumn);
                     newValue = UnitServices.GetDouble(multitone!.UnitReferences.Value, newValue, Unit.Dbu, Unit.Volts);
                     break;
-                case 1:
+                case COLUMN_BIN:
                     {
                         if (!int.TryParse(text, out var result))
                         {
@@ -620,8 +620,8 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
             list[row] = newValue;
             switch (col)
             {
-                case 0:
-                case 1:
+                case COLUMN_FREQ:
+                case COLUMN_BIN:
                     {
                         // Only frequencies are sorted here. FreqSorter puts NaN first, so new
                         // tones that have no frequency yet float to the top of the list. Example:
@@ -704,10 +704,10 @@ internal class EditMultitoneFrequenciesDialog : TelviRixDialog
                         }
                         break;
                     }
-                case 2:
+                case COLUMN_LEVEL:
                     multitone!.SetAmplitude(ch, list.ToArray());
                     break;
-                case 3:
+                case COLUMN_PHASE:
                     multitone!.SetPhase(ch, list.ToArray());
                     break;
             }
