@@ -76,16 +76,16 @@ namespace DalleVex.FenmeVio.Controls
 				TextAlign = System.Drawing.ContentAlignment.MiddleLeft,
 			};
 			tableLayoutPanel1.Controls.Add(labelChannel);
-			tableLayoutPanel1.SetCellPosition(labelChannel, new TableLayoutPanelCellPosition(0, row));
+			tableLayoutPanel1.SetCellPosition(labelChannel, new TableLayoutPanelCellPosition(COLUMN_CHANNEL, row));
 			// Algorithm
-			var algorithmridSettingComboBox = AddComboBox(s.AlgorithmSetting, row, 1, ref tabIndex);
+			var algorithmridSettingComboBox = AddComboBox(s.AlgorithmSetting, row, COLUMN_ALGORITHM, ref tabIndex);
 			// Equal minimum and maximum sizes pin the combo box to the measured width.
 			algorithmridSettingComboBox.MaximumSize =  algorithmridSettingComboBox.MinimumSize = new Size(_algWidth, algorithmridSettingComboBox.Height);
 			
-			AddTextBox(s.DelayTimeSetting, row, 2, ref tabIndex);
-			AddTextBox(s.DelayCyclesSetting, row, 3, ref tabIndex);
-			AddTextBox(s.SettlingTimeSetting, row, 4, ref tabIndex);
-			AddTextBox(s.CyclesSetting, row, 5, ref tabIndex);
+			AddTextBox(s.DelayTimeSetting, row, COLUMN_DELAY_TIME, ref tabIndex);
+			AddTextBox(s.DelayCyclesSetting, row, COLUMN_DELAY_CYCLES, ref tabIndex);
+			AddTextBox(s.SettlingTimeSetting, row, COLUMN_SETTLING_TIME, ref tabIndex);
+			AddTextBox(s.CyclesSetting, row, COLUMN_CYCLES, ref tabIndex);
 			
 			// Points up & down
 			var upDownPoints = new SettingNumericUpDown()
@@ -97,8 +97,8 @@ namespace DalleVex.FenmeVio.Controls
 			tableLayoutPanel1.Controls.Add(upDownPoints);
 			tableLayoutPanel1.SetCellPosition(upDownPoints, new TableLayoutPanelCellPosition(COLUMN_POINTS, row));
 	
-			AddComboBox(s.ToleranceSetting, row, 7, ref tabIndex);
-			AddComboBox(s.FloorSetting, row, 8, ref tabIndex);
+			AddComboBox(s.ToleranceSetting, row, COLUMN_TOLERANCE, ref tabIndex);
+			AddComboBox(s.FloorSetting, row, COLUMN_FLOOR, ref tabIndex);
 		}
 
 		private void OnSettlingValueChanged(object sender, EventArgs eventArgs)

@@ -89,7 +89,7 @@ namespace DalleVex.FenmeVio.Dialogs
 			SetNextSelectedNode();
 			this.spreadFieldNames_Sheet1.ActiveRowIndex = 0;
 			// Widens the single column to the full grid width minus the row header.
-			this.spreadFieldNames_Sheet1.Columns[0].Width = this.spreadFieldNames.Width - this.spreadFieldNames_Sheet1.RowHeader.Columns[0].Width;
+			this.spreadFieldNames_Sheet1.Columns[COLUMN_NAME].Width = this.spreadFieldNames.Width - this.spreadFieldNames_Sheet1.RowHeader.Columns[0].Width;
 			// Puts the next insert into the first free slot.
 			SelectFirstEmptyRow();
 			EnableDisableButtons();

@@ -196,9 +196,9 @@ namespace DalleVex.FenmeVio.Dialogs
             base.OnLoad(e);
             //auto column sizing doesn't kick in on drag and drop if big enough for scrolling
             int width = (fpSpread1.Width - SystemInformation.VerticalScrollBarWidth) / 3;
-            fpSpread1_Sheet1.Columns[0].Width = width;
-            fpSpread1_Sheet1.Columns[1].Width = width;
-            fpSpread1_Sheet1.Columns[2].Width = width;
+            fpSpread1_Sheet1.Columns[COLUMN_NAME].Width = width;
+            fpSpread1_Sheet1.Columns[COLUMN_MIN].Width = width;
+            fpSpread1_Sheet1.Columns[COLUMN_MAX].Width = width;
             // The ValueChanged handler runs only on change, so the starting lock state is applied
             // here.
             UpdateRowStatus();

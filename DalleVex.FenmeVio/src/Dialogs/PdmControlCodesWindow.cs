@@ -69,7 +69,7 @@ namespace DalleVex.FenmeVio.Dialogs
 		{
 			InitializeComponent();
 
-			var repsCellType = (NumberCellType) apSpread1_Sheet1.Columns[1].CellType;
+			var repsCellType = (NumberCellType) apSpread1_Sheet1.Columns[RepsCol].CellType;
 			repsCellType.MinimumValue = 16;
 			repsCellType.MaximumValue = 10240;
 
@@ -110,10 +110,10 @@ namespace DalleVex.FenmeVio.Dialogs
 
 			settingComboBoxEdge.Setting = settings.SendEdgeSetting;
 
-			float width = FarpointCells.GetColumnWidthWithLabel(apSpread1_Sheet1, 0, null, true);
-			apSpread1_Sheet1.Columns[0].Width = width;
-			width = FarpointCells.GetColumnWidthWithLabel(apSpread1_Sheet1, 1, null, true);
-			apSpread1_Sheet1.Columns[1].Width = width;
+			float width = FarpointCells.GetColumnWidthWithLabel(apSpread1_Sheet1, CodeCol, null, true);
+			apSpread1_Sheet1.Columns[CodeCol].Width = width;
+			width = FarpointCells.GetColumnWidthWithLabel(apSpread1_Sheet1, RepsCol, null, true);
+			apSpread1_Sheet1.Columns[RepsCol].Width = width;
 
 			LoadGrid();
 			UpdateStartButton();
