@@ -1198,7 +1198,7 @@ namespace DalleVex.FenmeVio.Controls
         {
             // Clearing all limits needs explicit confirmation, and only Yes clears.
             if (System.Windows.Forms.MessageBox.Show(
-               (string)ResourceService.GetString(ResourceString.WarnClearAllLimits), (string)ResourceService.GetString(ResourceString.Warning), MessageBoxButtons.YesNo)
+               ResourceService.GetString(ResourceString.WarnClearAllLimits), ResourceService.GetString(ResourceString.Warning), MessageBoxButtons.YesNo)
                 == DialogResult.Yes)
             {
                 MeterResult.ClearLimits();
