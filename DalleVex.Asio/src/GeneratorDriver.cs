@@ -404,9 +404,9 @@ namespace DalleVex.Asio
 
     public WalkingBitsGen(HandleGenTrigDelegate onGenTrig) : base(onGenTrig)
     {
-      m_currentBit = new int[16];
-      m_currentSampleInStep = new int[16];
-      for (int channel = 0; channel < 16; channel++)
+      m_currentBit = new int[GeneratorSettings.MaxChannels];
+      m_currentSampleInStep = new int[GeneratorSettings.MaxChannels];
+      for (int channel = 0; channel < GeneratorSettings.MaxChannels; channel++)
       {
         m_currentBit[channel] = 0;
         m_currentSampleInStep[channel] = 0;
