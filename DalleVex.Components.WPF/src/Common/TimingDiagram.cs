@@ -302,7 +302,7 @@ namespace DalleVex.Components.WPF.Common {
 
                         // For receive models, a second box half a bit longer sits behind the main
                         // box and leaves a half-bit tail after it.
-                        Rect rect1 = new Rect(xPos, yOffset - OneBit / 2.0, rectWidth + BitWidth / 2, 16.0);
+                        Rect rect1 = new Rect(xPos, yOffset - OneBit / 2.0, rectWidth + BitWidth / 2, OneBit);
                         //Render in background so the data marker does not overlay the box
                         dc.DrawGeometry(Brushes.White, null, new RectangleGeometry(rect1, 2.0, 2.0));
 
@@ -310,7 +310,7 @@ namespace DalleVex.Components.WPF.Common {
                         dc.DrawGeometry(gradientBrush, rectPen, new RectangleGeometry(rect1, 2.0, 2.0));
                     }
 
-                    Rect rect = new Rect(xPos, yOffset - OneBit / 2.0, rectWidth, 16.0);
+                    Rect rect = new Rect(xPos, yOffset - OneBit / 2.0, rectWidth, OneBit);
                     //Render in background so the data marker does not overlay the box
                     dc.DrawGeometry(Brushes.White, null, new RectangleGeometry(rect, 2.0, 2.0));
 
