@@ -576,10 +576,10 @@ namespace DalleVex.Components
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            bool flag = false;
+            bool validate = false;
             if (Keys.Return == e.KeyCode)
             {
-                flag = true;
+                validate = true;
                 DroppedDown = false;
             }
             if (Keys.Down == e.KeyCode)
@@ -616,11 +616,11 @@ namespace DalleVex.Components
             {
                 if (Text != setting.Text)
                 {
-                    flag = true;
+                    validate = true;
                 }
             }
             // Return, and Tab with changed text, run validation, which queues the commit.
-            if (flag)
+            if (validate)
             {
                 OnValidating(new CancelEventArgs(false));
             }

@@ -84,16 +84,16 @@ namespace DalleVex.Components
         {
             // Enabled only while the setting is active and, for rule-based settings, also active
             // by external condition.
-            bool flag = false;
+            bool enabled = false;
             if (numericValue != null)
             {
-                flag = numericValue.Active;
+                enabled = numericValue.Active;
                 if (numericValue is FenmeVio.UserModelServices.IActiveRuleSetting activeCtrlSetting)
                 {
-                    flag &= activeCtrlSetting.IsActiveByExternalCondition;
+                    enabled &= activeCtrlSetting.IsActiveByExternalCondition;
                 }
             }
-            Enabled = flag;
+            Enabled = enabled;
         }
         protected override void OnLeave(EventArgs e)
         {
