@@ -240,21 +240,21 @@ namespace DalleVex.Components
         /// Last member. New members go after it so that existing values do not change.
         /// </summary>
         CheckboxFilled,
-        // The report's pass, fail and error marks (007's ReportController).
+        // The report's pass, fail and error marks (ReportController in DalleVex.FenmeVio.Reports).
         CheckBoxLightGreenLED,
         ExpertCheckFailLabelImage,
         ErrorIcon,
-        // The pass/fail prompts' button images (006's PassFailMeasurementSettings, PassFailPromptSettings).
+        // The pass/fail prompts' button images (the program's PassFailMeasurementSettings, PassFailPromptSettings).
         ImPassSmall,
         ImFailSmall,
         TestTimeCheck,
         TestTimeForbidden,
-        // The start/stop button's (006 StartStopButton) and the bench sweep panel's images.
+        // The start/stop button's (the program's StartStopButton) and the bench sweep panel's images.
         AnalyzerStarted,
         AnalyzerStopped,
         StartOpaque,
         StopOpaque,
-        // The project tree's sequence step images (006 ProjectTree's SequenceStepNode); Empty for a step without one.
+        // The project tree's sequence step images (the program's ProjectTree, its SequenceStepNode); Empty for a step without one.
         _065_Microphone_16x,
         _000_InputToDUT,
         _4_MessageBox_16x16,
@@ -286,7 +286,7 @@ namespace DalleVex.Components
         BluetoothCleared,
         set_windows_volume_16x,
         Empty,
-        // The graphs' axis menu and the monitor panel's toolbar (006 ContextMenuAxis, MonitorPanel).
+        // The graphs' axis menu and the monitor panel's toolbar (the program's ContextMenuAxis, MonitorPanel).
         DisplayDerivedResult,
         ToolProperties,
         TelviRixAdd,
