@@ -140,8 +140,8 @@ namespace DalleVex.FenmeVio.UiModel
 		{
 			ToolStripItem toolStripItem = ((ToolStripItem)sender);
 			// The tag holds the full path of the wave file, set in ShowWaveformPlaybackMenu.
-			string rootDirectory = (string)(toolStripItem).Tag;
-			ComponentUtility.PlayWaveformFileWithProgressDialog(toolStripItem.Owner.FindOwnerForm(), rootDirectory);
+			string waveFileName = (string)(toolStripItem).Tag;
+			ComponentUtility.PlayWaveformFileWithProgressDialog(toolStripItem.Owner.FindOwnerForm(), waveFileName);
 		}
 
 		private class WaveSampleDataFileInfo
