@@ -225,15 +225,15 @@ namespace DalleVex.FenmeVio.Reports
 		private static void AddLogoImage(OpenXmlElement element, ReportRenderOptions report, XmlNode node)
 		{
 			// Create the unit conversion values.
-			var verticalScaling = (report.LogoImage.Width * report.LogoImageScalePercent / 100.0F) / report.LogoImage.HorizontalResolution;
+			var widthInches = (report.LogoImage.Width * report.LogoImageScalePercent / 100.0F) / report.LogoImage.HorizontalResolution;
 			// The height goes through the same conversion against the vertical resolution, so
 			// images whose two dpi values differ still keep their physical aspect.
-			var horizScaling = (report.LogoImage.Height * (report.LogoImageScalePercent / 100.0F)) / report.LogoImage.VerticalResolution;
+			var heightInches = (report.LogoImage.Height * (report.LogoImageScalePercent / 100.0F)) / report.LogoImage.VerticalResolution;
 			// Word extents are in EMUs, 914400 per inch, and the scaled size divided by the image
 			// resolution gives inches. For example, a 300 px wide logo at 50 percent and 96 dpi is
 			// 150 / 96 = 1.5625 in, which is 1428750 EMUs.
-			long extentX = (long) (verticalScaling * 914400L);
-			long extentY = (long)(horizScaling * 914400L);
+			long extentX = (long) (widthInches * 914400L);
+			long extentY = (long)(heightInches * 914400L);
 
 			string xpath = GetXPath(node, "Image");
 			// The extent is given both on the inline and on the picture transform. Both use the
