@@ -23,10 +23,10 @@ namespace FenmeVio.UiModel
 	/// </summary>
 	public class BluetoothLeUiModel : ConnectorUiModel, IAcceptCancelUiModel
 	{
-		private const APError BluetoothDeviceCallFailed = (APError)409;
-		private const APError BluetoothScanEmpty = (APError)700;
-		private const APError PairingFailed = (APError)399;
-		private const APError UnpairingFailed = (APError)706;
+		private const APError BluetoothDeviceCallFailed = APError.BluetoothCommandFailed;
+		private const APError BluetoothScanEmpty = APError.NoBluetoothDevicesFound;
+		private const APError PairingFailed = APError.BluetoothPairDeviceFailed;
+		private const APError UnpairingFailed = APError.BluetoothUnpairDeviceFailed;
 
 		private BluetoothLeSettings _settings;
 		private readonly Subject<bool> _canExecuteSubject = new Subject<bool>() ;
