@@ -157,7 +157,7 @@ namespace DalleVex.FenmeVio.Forms
 					pictureBoxLed.Image = StaticResources.FailSmall;
 					pictureBoxLed.BackColor = SystemColors.Control;
 				}
-				toolTip1.SetToolTip(pictureBoxLed, ResourceService.GetString((Enum)result.Value));
+				toolTip1.SetToolTip(pictureBoxLed, ResourceService.GetString(result.Value));
 			}
 			// Pumps pending paint messages so the cleared LED appears before the blocking send in
 			// buttonPing_Click and the result appears right after.
@@ -395,7 +395,7 @@ namespace DalleVex.FenmeVio.Forms
 				{
 					sheet.RowCount++;
 				}
-				sheet.Cells[row, 0].Text = ResourceService.GetString((Enum)key);
+				sheet.Cells[row, 0].Text = ResourceService.GetString(key);
 				sheet.Cells[row, 0].ForeColor = SystemColors.GrayText;
 				sheet.Cells[row, 1].Text = "----";
 				sheet.Cells[row, 1].ForeColor = SystemColors.GrayText;
@@ -488,7 +488,7 @@ namespace DalleVex.FenmeVio.Forms
 					}
 					rowsFilled++;
 					sheetView.Cells[row, 0].ForeColor = Color.Empty;
-					sheetView.Cells[row, 0].Text = ResourceService.GetString((Enum)metadataField);
+					sheetView.Cells[row, 0].Text = ResourceService.GetString(metadataField);
 					sheetView.Cells[row, 1].ForeColor = Color.Empty;
 					sheetView.Cells[row, 1].Text = decodedValue;
 					if (metadataField != MetadataField.AudioCodingType)
