@@ -371,9 +371,9 @@ namespace DalleVex.FenmeVio.UserModel
         {
             if (xyValues != null)
                 return xyValues.GetXValues(ch, xUnit);
-            var xyyValues2 = GetXyyValues(dataType, dataIndex);
-            if (xyyValues2 != null)
-                return xyyValues2.GetXValues(ch, xUnit, axis);
+            var xyyValues = GetXyyValues(dataType, dataIndex);
+            if (xyyValues != null)
+                return xyyValues.GetXValues(ch, xUnit, axis);
             throw new APException(ResourceService.GetString(APError.SequenceResult_wrongResultType), APError.SequenceResult_wrongResultType);
         }
 
@@ -386,9 +386,9 @@ namespace DalleVex.FenmeVio.UserModel
         {
             if (xyValues != null)
                 return xyValues.GetXText(ch, xUnit);
-            var xyyValues2 = GetXyyValues(dataType, dataIndex);
-            if (xyyValues2 != null)
-                return xyyValues2.GetXText(ch, xUnit, axis);
+            var xyyValues = GetXyyValues(dataType, dataIndex);
+            if (xyyValues != null)
+                return xyyValues.GetXText(ch, xUnit, axis);
             throw new APException(ResourceService.GetString(APError.SequenceResult_wrongResultType), APError.SequenceResult_wrongResultType);
         }
 
@@ -401,9 +401,9 @@ namespace DalleVex.FenmeVio.UserModel
         {
             if (xyValues != null)
                 return xyValues.GetYValues(ch, yUnit);
-            var xyyValues2 = GetXyyValues(dataType, dataIndex);
-            if (xyyValues2 != null)
-                return xyyValues2.GetYValues(ch, GetUnitString(axis), axis);
+            var xyyValues = GetXyyValues(dataType, dataIndex);
+            if (xyyValues != null)
+                return xyyValues.GetYValues(ch, GetUnitString(axis), axis);
             throw new APException(ResourceService.GetString(APError.SequenceResult_wrongResultType), APError.SequenceResult_wrongResultType);
         }
 
@@ -416,9 +416,9 @@ namespace DalleVex.FenmeVio.UserModel
         {
             if (xyValues != null)
                 return xyValues.GetYText(ch, yUnit);
-            var xyyValues2 = GetXyyValues(dataType, dataIndex);
-            if (xyyValues2 != null)
-                return xyyValues2.GetYText(ch, GetUnitString(axis), axis);
+            var xyyValues = GetXyyValues(dataType, dataIndex);
+            if (xyyValues != null)
+                return xyyValues.GetYText(ch, GetUnitString(axis), axis);
             throw new APException(ResourceService.GetString(APError.SequenceResult_wrongResultType), APError.SequenceResult_wrongResultType);
         }
 
