@@ -45,9 +45,9 @@ namespace DalleVex.FenmeVio.UserModel.BluetoothLe
         /// Returns true only for Disconnected and the three source profiles; every other value,
         /// including ones added to the enum later, falls to false.
         /// </summary>
-        private bool IncludeProfile(Core.BleProfile arg)
+        private bool IncludeProfile(Core.BleProfile profile)
         {
-            switch (arg)
+            switch (profile)
             {
                 case Core.BleProfile.Disconnected:
                 case Core.BleProfile.BroadcastSource:

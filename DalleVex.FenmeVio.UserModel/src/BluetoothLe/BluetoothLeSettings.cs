@@ -70,9 +70,9 @@ namespace DalleVex.FenmeVio.UserModel.BluetoothLe
         /// <summary>
         /// Keeps only hex digits, so "00:1A-7d" becomes "001A7d". The length is not checked here.
         /// </summary>
-        private string ValidateMacAddress(string arg)
+        private string ValidateMacAddress(string macAddress)
         {
-            return System.Text.RegularExpressions.Regex.Replace(arg, "[^a-fA-F0-9]", "");
+            return System.Text.RegularExpressions.Regex.Replace(macAddress, "[^a-fA-F0-9]", "");
         }
 
         /// <summary>

@@ -27,9 +27,9 @@ namespace DalleVex.FenmeVio.UserModel.BluetoothLe
         /// Returns true only for F16000 and F32000; F24000, F48000 and any other value are
         /// rejected.
         /// </summary>
-        private bool IncludeSampleRateVoice(BleSampleRate obj)
+        private bool IncludeSampleRateVoice(BleSampleRate sampleRate)
         {
-            switch (obj)
+            switch (sampleRate)
             {
                 case BleSampleRate.F16000:
                 case BleSampleRate.F32000:

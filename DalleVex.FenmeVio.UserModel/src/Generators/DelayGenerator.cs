@@ -69,9 +69,9 @@ namespace DalleVex.FenmeVio.UserModel.Generators
         /// Returns true only for Flat and Psophometric; the brickwall shapes and any other value
         /// return false.
         /// </summary>
-        private bool IncludeShape(NoiseShape obj)
+        private bool IncludeShape(NoiseShape noiseShape)
         {
-            switch (obj)
+            switch (noiseShape)
             {
                 case NoiseShape.Flat:
                 case NoiseShape.Psophometric:

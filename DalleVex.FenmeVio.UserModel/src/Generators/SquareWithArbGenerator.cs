@@ -161,7 +161,7 @@ namespace DalleVex.FenmeVio.UserModel.Generators
         /// <summary>
         /// Default filter that allows every noise shape.
         /// </summary>
-        internal virtual bool IncludeNoiseShape(NoiseShape obj)
+        internal virtual bool IncludeNoiseShape(NoiseShape noiseShape)
         {
             return true;
         }

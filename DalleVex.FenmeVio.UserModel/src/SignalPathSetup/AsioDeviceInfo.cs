@@ -220,9 +220,9 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
             _sources = sources;
         }
 
-        private static IClockSourceInfo Validator(IClockSourceInfo arg)
+        private static IClockSourceInfo Validator(IClockSourceInfo clock)
         {
-            return arg;
+            return clock;
         }
 
         private static bool GetActive()
@@ -230,9 +230,9 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
             return true;
         }
 
-        private static void SetValue(IClockSourceInfo obj)
+        private static void SetValue(IClockSourceInfo clock)
         {
-            _clock = obj;
+            _clock = clock;
         }
 
         private static IClockSourceInfo GetValue()

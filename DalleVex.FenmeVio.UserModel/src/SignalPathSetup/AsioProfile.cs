@@ -240,9 +240,9 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         /// Falls back to the current rate rather than rejecting, so an unsupported request such as
         /// 44056.0 on a device that lacks it leaves the rate unchanged instead of raising an error.
         /// </summary>
-        private double ValidateSampleRate(double arg)
+        private double ValidateSampleRate(double sampleRate)
         {
-            return InvokeServices.DoInvoke(() => Profile.CanSamplerate(arg) ? arg : _sampleRateVar.Value);
+            return InvokeServices.DoInvoke(() => Profile.CanSamplerate(sampleRate) ? sampleRate : _sampleRateVar.Value);
         }
 
         private bool IsSampleRateActive()
@@ -250,15 +250,15 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
             return InvokeServices.DoInvoke(() => _sampleRateVar.IsActive(ActiveRuleType.UiIsActive));
         }
 
-        private void SetSampleRate(double obj)
+        private void SetSampleRate(double sampleRate)
         {
             InvokeServices.DoInvoke(() =>
             {
                 	// Writes only when the new rate differs by more than the 0.01 tolerance, so
                 	// 48000.004 after 48000.0 makes no write and raises no change event.
-                	if (!NumUtil.FuzzyIsSame(_sampleRateVar.Value, obj, 0.01))
+                	if (!NumUtil.FuzzyIsSame(_sampleRateVar.Value, sampleRate, 0.01))
 				    {
-                        _sampleRateVar.Value=obj;
+                        _sampleRateVar.Value=sampleRate;
 				    }
 			
             });

@@ -71,9 +71,9 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         /// Generator is always allowed; external sync and AES reference depend on hardware support;
         /// any other value is refused.
         /// </summary>
-        private bool filterRefInput(TimebaseReferenceType obj)
+        private bool filterRefInput(TimebaseReferenceType referenceType)
         {
-            switch (obj)
+            switch (referenceType)
             {
                 case TimebaseReferenceType.Generator:
                     return true;

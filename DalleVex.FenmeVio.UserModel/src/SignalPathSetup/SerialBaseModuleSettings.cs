@@ -216,9 +216,9 @@ namespace DalleVex.FenmeVio.UserModel.SignalPathSetup
         /// the constructor assigns only after ChannelsSetting, so it must not be evaluated before
         /// that point.
         /// </summary>
-        private bool IncludeNumChannels(SerialChannels arg)
+        private bool IncludeNumChannels(SerialChannels channels)
         {
-            return arg != SerialChannels.SixteenChannel || SingleDataLineSetting.Value;
+            return channels != SerialChannels.SixteenChannel || SingleDataLineSetting.Value;
         }
 
         public EdgeSync BitClkReceiveEdgeSync
