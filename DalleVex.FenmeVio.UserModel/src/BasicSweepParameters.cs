@@ -47,7 +47,7 @@ namespace DalleVex.FenmeVio.UserModel
             NumberOfPointsSetting = new IntSetting(sweepParams.Points);
             AddSettingToReport(ReportLabel.NumberOfPoints, new SettingWrapperWithActiveOverride(NumberOfPointsSetting, ComputeNumberOfPointsActive));
             // Unlike Start and Stop, the step size has no clipped counterpart.
-            StepSizeSetting = new DoubleSetting(sweepParams.Increment, unitReferences, (string)null);
+            StepSizeSetting = new DoubleSetting(sweepParams.Increment, unitReferences);
             AddSettingToReport(ReportLabel.StepSize, StepSizeSetting);
         }
 

@@ -28,13 +28,13 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		{
 			// Channel 0 is passed as the default index, and the generator is passed as a special
 			// input channel, so the phase reference can be a real input or the generator signal.
-			this.PhaseRefChannelSetting = new InputChannelSetting(context.PhaseRefChannel, new Func<int, ISignalPathSetupInputVars>(((MeasurementContextKind)context).SetupContext.GetInputVars), 0, SpecialInputChannel.LGenerator);
+			this.PhaseRefChannelSetting = new InputChannelSetting(context.PhaseRefChannel, new Func<int, ISignalPathSetupInputVars>(context.SetupContext.GetInputVars), 0, SpecialInputChannel.LGenerator);
 			// Registering the setting here puts the phase reference channel in reports. It has to
 			// happen before anything reads report settings.
 			base.AddSettingToReport(ReportLabel.TinyPhaseInputChannel, this.PhaseRefChannelSetting, false);
 			this._settling = new JitterFrequencySweepMeasurement.JitterFrequencySweepSettlingParametersCollection(context);
 			this.InternalGenerator = new JitterFrequencySweepGenerator(context);
-			this._nestedSweep = new NestedSweepSettings(((MeasurementContextKind)context).NestedSweepSettings, ((MeasurementContextKind)context).UnitReferences);
+			this._nestedSweep = new NestedSweepSettings(context.NestedSweepSettings, context.UnitReferences);
 		}
 
 		public override NestedSweepSettings NestedSweepSettings

@@ -36,9 +36,9 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 			base.AddSettingToReport(ReportLabel.MeasurementPath_NotchTuningMode, this.FilterTuningTypeSetting, false);
 			// The notch frequency takes its units from the setup context's unit references, not
 			// from the measurement context.
-			this._notchFilterFrequency = new DoubleSetting(context.FilterTuning.FixedTuningFrequency, ((MeasurementContextKind)((MeasurementContextKind)context).SetupContext).UnitReferences, (string)null);
+			this._notchFilterFrequency = new DoubleSetting(context.FilterTuning.FixedTuningFrequency, context.SetupContext.UnitReferences);
 			base.AddSettingToReport(ReportLabel.MeasurementPath_NotchFilterFrequency, this._notchFilterFrequency, false);
-			this._nestedSweep = new NestedSweepSettings(((MeasurementContextKind)context).NestedSweepSettings, ((MeasurementContextKind)context).UnitReferences);
+			this._nestedSweep = new NestedSweepSettings(context.NestedSweepSettings, context.UnitReferences);
 		}
 
 		public static MeasurementType MeasurementType

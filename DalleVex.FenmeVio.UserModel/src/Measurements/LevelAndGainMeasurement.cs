@@ -108,7 +108,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 				// directly.
 				return InvokeServices.DoInvoke<SquarewaveGeneratorType>(delegate
 				{
-					return ((SinusoidalMeasurementContextWithGenerator)this.ContextRecord).Generator.GeneratorType.Value;
+					return this.ContextRecord.Generator.GeneratorType.Value;
 				});
 			}
 		}
@@ -179,7 +179,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		private class LevelAndGainGenerator : SquareWithArbGenerator, DalleVex.API.ILevelAndGainGenerator, DalleVex.API.ISquareWithArbGenerator, DalleVex.API.ISineGenerator, DalleVex.API.IGenerator, DalleVex.API.IArbitraryGenerator, DalleVex.API.IWaveformGenerator, DalleVex.API.ISplitSineGenerator
 		{
 			public LevelAndGainGenerator(LevelAndGainContext context, IGeneratorOnOff parent)
-				: base(context, ((SinusoidalMeasurementContextWithGenerator)context).Generator, parent)
+				: base(context, context.Generator, parent)
 			{
 			}
 		}

@@ -32,7 +32,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 			// The generator is created before the reference channel and settling, and receives
 			// this measurement as its on/off parent.
 			this.generator = new LevelRatioGenerator(context, this);
-			this.refChannelSetting = new InputChannelSetting(context.Settings.RefChannel, new Func<int, ISignalPathSetupInputVars>(((MeasurementContextKind)context).SetupContext.GetInputVars), 0, SpecialInputChannel.LGenerator);
+			this.refChannelSetting = new InputChannelSetting(context.Settings.RefChannel, new Func<int, ISignalPathSetupInputVars>(context.SetupContext.GetInputVars), 0, SpecialInputChannel.LGenerator);
 			base.AddSettingToReport(ReportLabel.RefChn, this.refChannelSetting, false);
 			this.settling = new LevelRatioSettlingParametersCollection(context);
 		}
@@ -149,7 +149,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		public class LevelRatioGenerator : SquareWithArbGenerator, DalleVex.API.ILevelRatioGenerator, DalleVex.API.ISineWithArbGenerator, DalleVex.API.ISineGenerator, DalleVex.API.IGenerator, DalleVex.API.IArbitraryGenerator, DalleVex.API.IWaveformGenerator, DalleVex.API.ISplitSineGenerator
 		{
 			public LevelRatioGenerator(LevelRatioContext context, IGeneratorOnOff parent)
-				: base(context, ((SinusoidalMeasurementContextWithGenerator)context).Generator, parent)
+				: base(context, context.Generator, parent)
 			{
 			}
 		}
