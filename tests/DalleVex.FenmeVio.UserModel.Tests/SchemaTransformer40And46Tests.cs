@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Xml;
+using DalleVex.API;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Schema;
 using Xunit;
@@ -88,6 +89,17 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             foreach (XmlNode collection in doc.SelectNodes("//TimeDomainSettlingParamsCollection"))
                 Assert.Equal(names, collection.ChildNodes.Cast<XmlElement>().Select(e => e.GetAttribute("Name")));
             Assert.Equal(2, doc.SelectNodes("//TimeDomainSettlingParamsCollection").Count);
+        }
+
+        [Fact]
+        public void ARecorderWithItsNotchFrequencyFixedKeepsAFixedNotchAfterTheUpgrade()
+        {
+            const string project = "<MeasurementRecorder Name=\"MeasurementRecorder\"><FixNotchFreq>true</FixNotchFreq><NotchFreq>2000</NotchFreq></MeasurementRecorder>";
+
+            XmlDocument doc = Upgraded(new SchemaTransformer_Version_4_0(), project, 4148, 4148);
+
+            string mode = doc.SelectSingleNode("//MeasurementRecorder/FilterTuning[@Name='NotchFilterTuning']/FilterTuningMode").InnerText;
+            Assert.Equal(FilterTuningType.FixedFrequency, (FilterTuningType)Enum.Parse(typeof(FilterTuningType), mode));
         }
 
         [Fact]

@@ -29,12 +29,12 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                     XmlNode fixNotchFreqNode = parentElem.SelectSingleNode("FixNotchFreq");
                     if (fixNotchFreqNode != null)
                     {
-                        // A true FixNotchFreq maps to FundamentalTracking and false maps to
-                        // FixedFrequency. The new mode is taken from the old flag, not copied from
-                        // it.
+                        // A true FixNotchFreq maps to FixedFrequency and false maps to
+                        // FundamentalTracking. The new mode is taken from the old flag, not copied
+                        // from it.
                         notchTuneType = XmlProtectedDocument.ParseBool(fixNotchFreqNode.InnerText)
-                                            ? XmlProtectedDocument.EnumToXmlString(FilterTuningType.FundamentalTracking)
-                                            : XmlProtectedDocument.EnumToXmlString(FilterTuningType.FixedFrequency);
+                                            ? XmlProtectedDocument.EnumToXmlString(FilterTuningType.FixedFrequency)
+                                            : XmlProtectedDocument.EnumToXmlString(FilterTuningType.FundamentalTracking);
                         // Each legacy node is removed once read, so that only the new FilterTuning
                         // element carries these values.
                         parentElem.RemoveChild(fixNotchFreqNode);
