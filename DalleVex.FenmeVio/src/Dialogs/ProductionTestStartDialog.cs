@@ -176,7 +176,7 @@ namespace DalleVex.FenmeVio.Dialogs
 				{
 					DialogResult = DialogResult.Abort;
 				}
-				else
+				else if (_sequenceToRun == null)
 				{
 					e.Cancel = true;
 				}
