@@ -45,8 +45,9 @@ namespace DalleVex.FenmeVio.Dialogs
 			// Let's save the cached values for later use (like to revert the values when the window if cancelled)
 			_cachedValues = new List<StatebaseChange>(group.GetCurrentValues());
 
-			// Initialize the checkbox from the current start settings.
+			// Initialize the checkbox from the current start settings, and tie it to that setting.
 			this.settingCheckBoxStartSequenceOnGPI.Checked = group.StartSettings.StartSequenceOnAuxControlIn;
+			this.settingCheckBoxStartSequenceOnGPI.Setting = group.StartSettings.StartSequenceOnAuxControlInSetting;
 
 			// End Sequence - GPI
 			_auxOutSettingsAborted = new DialogAuxControlSettings(group.EndSettings.AuxAbortedSettings.AuxControl);
