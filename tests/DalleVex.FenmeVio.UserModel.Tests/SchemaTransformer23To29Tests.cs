@@ -41,6 +41,14 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void ANewNameSkipsTheNamesThatNodesAtTheSamePathAlreadyHave()
+        {
+            XmlDocument doc = Project("<Signals><Signal><Name>Sine</Name></Signal><Signal><Name>Sine1</Name></Signal></Signals>");
+
+            Assert.Equal("Sine2", SchemaTransformerHelper.GetUniqueNewName(doc, doc.SelectSingleNode("//Signal"), "Sine"));
+        }
+
+        [Fact]
         public void ARecorderThatRecordedLinearPcmStillRecordsLinearPcmAfterTheUpgrade()
         {
             XmlDocument doc = Project("<MeasurementRecorder Name=\"MeasurementRecorder\"><RecordToFile>false</RecordToFile><RecordToFileName></RecordToFileName><StreamTypeToRecord>LinearPCM</StreamTypeToRecord></MeasurementRecorder>");

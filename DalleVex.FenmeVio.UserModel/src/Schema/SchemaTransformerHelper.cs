@@ -467,8 +467,8 @@ namespace DalleVex.FenmeVio.UserModel.Schema
         }
 
         /// <summary>
-        /// Tries name, then name1, name2 and so on until no node with that Name child exists under
-        /// the xp.BaseURI path; the first free name wins.
+        /// Tries name, then name1, name2 and so on until no node with that Name child exists at
+        /// xp's element path from the root; the first free name wins.
         /// </summary>
         public static string GetUniqueNewName(XmlDocument doc, XmlNode xp, string name)
         {
@@ -478,7 +478,7 @@ namespace DalleVex.FenmeVio.UserModel.Schema
                 string currentName = newName + (i == 0 ? "" : i.ToString(CultureInfo.InvariantCulture));
                 // currentName goes into the XPath literal unescaped, so a name containing a single
                 // quote breaks the query.
-                XmlNode checkName = doc.SelectSingleNode(xp.BaseURI + "[Name='" + currentName + "']");
+                XmlNode checkName = doc.SelectSingleNode("/" + string.Join("/", xp.SelectNodes("ancestor-or-self::*").Cast<XmlNode>().Select(n => n.Name)) + "[Name='" + currentName + "']");
                 if(checkName == null)
                     return currentName;
             }
