@@ -61,11 +61,11 @@ namespace DalleVex.FenmeVio.Dialogs
         case OutputConnectorType.DigitalUnbalanced:
         case OutputConnectorType.DigitalBalanced:
         case OutputConnectorType.DigitalOptical:
+        case OutputConnectorType.DigitalUnbalancedAux:
           return setup.AdvancedDigitalOutputSettings;
         case OutputConnectorType.Hdmi:
         case OutputConnectorType.Hdmi2:
         // These connectors have no advanced settings, so the control gets null.
-        case OutputConnectorType.DigitalUnbalancedAux:
           return null;
         default:
           throw new ArgumentOutOfRangeException();
