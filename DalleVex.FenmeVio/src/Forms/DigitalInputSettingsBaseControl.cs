@@ -76,12 +76,12 @@ namespace DalleVex.FenmeVio.Forms
         {
             var realTimeStatusInfo = _realTimeStatusInfo.Value;
             var i = 0;
-            // Picks the last input domain that is ANALOG; i stays 0 when none is, or when no
+            // Picks the last input domain that is DIGITAL; i stays 0 when none is, or when no
             // status is available yet.
             for (var index = 0; realTimeStatusInfo != null && index < realTimeStatusInfo.InputDomains.Length; index++)
             {
                 var domain = realTimeStatusInfo.InputDomains[index];
-                if (domain == InputDomain.Analog)
+                if (domain == InputDomain.Digital)
                 {
                     i = index;
                 }
