@@ -869,12 +869,13 @@ namespace DalleVex.FenmeVio.Forms
             {
                 return;
             }
+            // Re-entrancy guard. The file browse and edit dialogs can raise selection changes
+            // that call back into SelectEq while the first call is still running. A nested call
+            // returns before the try, so only the running call's finally block resets the flag,
+            // on every exit path, including exceptions.
+            if (_editingEq) return;
             try
             {
-                // Re-entrancy guard. The file browse and edit dialogs can raise selection changes
-                // that call back into SelectEq while the first call is still running. The finally
-                // block resets the flag on every exit path, including exceptions.
-                if (_editingEq) return;
                 // The entry is matched against localized resource text, case-insensitively with
                 // the invariant culture, so the choices are recognised by their display strings
                 // and not by an id.
