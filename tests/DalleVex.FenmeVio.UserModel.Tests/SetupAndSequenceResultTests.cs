@@ -45,6 +45,16 @@ namespace DalleVex.FenmeVio.UserModel.Tests
         }
 
         [Fact]
+        public void TheUnbalancedOutputWithBiasIsTerminatedByTheUnbalancedImpedance()
+        {
+            SignalPathProxy path = MeterReadingTests.NewProjectPath();
+            var setup = (SignalPathSetupMeasurement)path.MeasurementContextItems.First().GetMeasurement(true);
+            ((SignalPathSetupContext)path.MeasurementContextItems.First().ContextRecord).OutputConnector.Value = OutputConnectorType.Analog_Unbal_Vbias;
+
+            Assert.Same(setup.AnalogUnbalSourceImpedanceSetting, setup.AnalogOutputTermSetting);
+        }
+
+        [Fact]
         public void ASerialFileOfSixteenChannelsOnSeveralLinesConvertsItsOtherSettings()
         {
             var document = new XmlDocument();

@@ -1966,7 +1966,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
         public EnumSetting<AnalogBalancedOutputConfigurationType> AnalogOutputConfigurationSetting { get; private set; }
 
         /// <summary>
-        /// Only meaningful on an analog output. Unbal_Vbias uses the balanced impedance setting,
+        /// Only meaningful on an analog output. Unbal_Vbias uses the unbalanced impedance setting,
         /// and any other connector throws InternalError.
         /// </summary>
         public IEnumSetting AnalogOutputTermSetting
@@ -1976,9 +1976,9 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                 switch (ContextRecord.OutputConnector.Value)
                 {
                     case OutputConnectorType.Analog_Unbal:
+                    case OutputConnectorType.Analog_Unbal_Vbias:
                         return AnalogUnbalSourceImpedanceSetting;
                     case OutputConnectorType.Analog_Bal:
-                    case OutputConnectorType.Analog_Unbal_Vbias:
                         return AnalogBalSourceImpedanceSetting;
                     default:
                         throw new InternalError("GetAnalogOutputTermSetting called when output not analog");
