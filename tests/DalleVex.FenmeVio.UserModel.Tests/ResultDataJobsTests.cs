@@ -94,5 +94,17 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal(new[] { 0.1, 0.3, 0.5 }, imported[0].YValues.ToArray());
             Assert.Equal(new[] { 0.2, 0.4, 0.6 }, imported[1].YValues.ToArray());
         }
+
+        [Fact]
+        public void TheCustomXyGraphsFileBrowserOffersTheDataFilesItImports()
+        {
+            var kind = new State.Statebase.Statevars.Concrete.Results.CustomXYResultKind(MeasurementResultType.CustomXYResult);
+            _context.ResultList.Add(kind);
+
+            string filter = _measurement.ResultCollection[kind].ImportFileSetting.FileFilter;
+
+            Assert.Contains("*.csv", filter);
+            Assert.Contains("*.xlsx", filter);
+        }
     }
 }

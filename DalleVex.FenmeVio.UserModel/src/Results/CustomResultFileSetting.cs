@@ -64,7 +64,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
 
         public string FileFilter
         {
-            get { return ResourceService.GetString(DalleVex.FenmeVio.State.FileFilter.MicrosoftWord); }
+            get { return ResourceService.GetString(DalleVex.FenmeVio.State.FileFilter.CsvOrXlsx); }
         }
     }
 }
