@@ -43,7 +43,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
             return base.GetInvisibleWhenInactive(setting);
         }
 
-        [TelvirixPublicProperty(132, InspectableByUserInterface = true, PublicInspectable = true)]
+        [TelvirixPublicProperty(130, InspectableByUserInterface = true, PublicInspectable = true)]
         public DoubleSetting RefValueSetting { get; private set; }
 
         [TelvirixPublicProperty(131, InspectableByUserInterface = true, PublicInspectable = true)]
