@@ -989,5 +989,6 @@ namespace DalleVex.FenmeVio.Reports
         TransmitterNegotiation_Label,
         RmsLevelAnalysis,
         DmmVolts,
+        TimeDomainSmoothingType,
     }
 }

@@ -24,9 +24,7 @@ namespace DalleVex.FenmeVio.UserModel.Results
             if (timeDomainSmoothingSv != null)
             {
                 TimeDomainSmoothingSetting = new EnumSetting<TimeDomainSmoothingType>(timeDomainSmoothingSv);
-                // The setting is registered under the octave smoothing label. Interface and report
-                // text will therefore show that label for time-domain smoothing.
-                AddParameter(ReportLabel.OctaveSmoothingType, TimeDomainSmoothingSetting, ResultParameterDisplayType.UserInterface | ResultParameterDisplayType.Report);
+                AddParameter(ReportLabel.TimeDomainSmoothingType, TimeDomainSmoothingSetting, ResultParameterDisplayType.UserInterface | ResultParameterDisplayType.Report);
             }
         }
 
