@@ -401,16 +401,15 @@ namespace DalleVex.FenmeVio.Graphs {
 					// is 8.25.
 					float newSize = (int)(Math.Max(OldSize * bestRatio, minFontSize) * 100) / 100.0f; //get two decimal point accuracy
 					// Changes of one point or less are ignored, so small resizes do not rebuild
-					// the font, re-measure or reset the axes.
+					// the font or reset the axes.
 					if (Math.Abs(newSize - OldSize)  > 1 )  {
 						UpdateMeterFont(FontName, newSize, style);
-
-						// _textHeight is only refreshed when the font changes; it stays 0 until
-						// the first resize, which gives zero-height value rectangles in
-						// DrawGridLines.
-						mostReferencedMetervalue = TextRenderer.MeasureText("W", MeterFont);
-						this._textHeight = (int)Math.Ceiling(mostReferencedMetervalue.Height);
 					}
+
+					// _textHeight follows the meter font whether or not it was rebuilt, so the
+					// value rectangles in DrawGridLines have the text's height.
+					mostReferencedMetervalue = TextRenderer.MeasureText("W", MeterFont);
+					this._textHeight = (int)Math.Ceiling(mostReferencedMetervalue.Height);
 				}
 #endregion
 			}
