@@ -2,6 +2,8 @@ using DalleVex.API;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.SignalPathSetup;
+using DalleVex.Om.Common;
+using DalleVex.Om.Csm;
 using Xunit;
 
 namespace DalleVex.FenmeVio.UserModel.Tests
@@ -38,6 +40,19 @@ namespace DalleVex.FenmeVio.UserModel.Tests
 
                 Assert.Throws<APException>(() => ranges.GetValue(OutputChannelIndex.Ch3));
             }
+        }
+
+        [Fact]
+        public void TheApplicationGivesTheOutputRangesTheInstrumentReportsApartFromTheInputRanges()
+        {
+            // The ranges are public properties of the application object that no API interface declares.
+            IApplication application = MeasurementRunTests.Started(() => (IAPxHostApplication)new MeasurementRunTests.WindowlessHost(typeof(IAPxHostApplication)).GetTransparentProxy()).TelviRix;
+            double[] Range(string name) => (double[])application.GetType().GetProperty(name).GetValue(application);
+            ((ICustomKind_ReadWrite<RealTimeStatusInfo>)OmManager.Instance.Statebase.RealTimeStatus).Value =
+                new RealTimeStatusInfo(null, null, null, 48000, new[] { 4.0, 4.0 }, new[] { 8.0, 8.0 });
+
+            Assert.Equal(new[] { 4.0, 4.0 }, Range("AnalogInputRange"));
+            Assert.Equal(new[] { 8.0, 8.0 }, Range("AnalogOutputRange"));
         }
 
         [Fact]

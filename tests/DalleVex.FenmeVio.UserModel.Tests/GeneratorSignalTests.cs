@@ -1,11 +1,16 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml;
 using DalleVex.API;
+using DalleVex.Core;
+using DalleVex.FenmeVio.Reports;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.UserModel.Application;
 using DalleVex.FenmeVio.UserModel.Generators;
 using DalleVex.FenmeVio.UserModel.Measurements;
+using DalleVex.FenmeVio.UserModel.Reports;
 using DalleVex.FenmeVio.UserModel.Results;
 using Xunit;
 
@@ -280,6 +285,36 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void ASquareGeneratorsReportNamesItsFrequencyAgainOnceItLeavesTheBurstTypes()
+        {
+            // A generator that offers the square and its burst, on a measurement's signal path setup.
+            MeasurementContextKind context = MeterReadingTests.Add(MeasurementType.SignalAnalyzer).ContextRecord;
+            var kind = new SquareGeneratorKind("Generator", new[] { SquarewaveGeneratorType.Square, SquarewaveGeneratorType.Square_Burst });
+            var generator = (SquareWithArbGenerator)Activator.CreateInstance(typeof(SquareWithArbGenerator),
+                BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { context, kind, null }, null);
+
+            kind.GeneratorType.Value = SquarewaveGeneratorType.Square_Burst;
+            Assert.Contains(nameof(ReportLabel.Period), ReportFields(generator));
+            kind.GeneratorType.Value = SquarewaveGeneratorType.Square;
+            string[] fields = ReportFields(generator);
+
+            Assert.Contains(nameof(ReportLabel.Frequency), fields);
+            Assert.DoesNotContain(nameof(ReportLabel.Period), fields);
+        }
+
+        /// <summary>The field names of the settings the generator writes to a report, in report order.</summary>
+        private static string[] ReportFields(GenericBaseGenerator generator)
+        {
+            var document = new XmlDocument();
+            XmlElement node = document.CreateElement("Generator");
+            document.AppendChild(node);
+            var section = new TextReportSection(string.Empty, "Generator", ReportSectionType.Measurement);
+            generator.SerializeReportSettings(section);
+            section.SerializeReportData(new XmlProtectedDocument(document), false, ReportContents.All, node);
+            return node.SelectNodes("Settings/Setting/@FieldName").Cast<XmlNode>().Select(field => field.Value).ToArray();
         }
     }
 }

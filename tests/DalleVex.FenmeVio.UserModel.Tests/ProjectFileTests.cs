@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using DalleVex.API;
@@ -53,6 +54,22 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.Equal("Round trip", read.Name);
             Assert.Equal(types, read.MeasurementContextItems.Select(i => i.ContextRecord.GetType().Name));
             Assert.Equal(0.125, ((LevelAndGainContext)read.MeasurementContextItems.Single(i => i.ContextRecord is LevelAndGainContext).ContextRecord).Generator.Ampl.Amplitude[0].Value);
+        }
+
+        [Fact]
+        public void ResettingACycleAddedPastTheDefaultsGivesItsOwnStylesBackAndLeavesTheOtherCycles()
+        {
+            var model = MeasurementRunTests.Started(() => new Host(Path.Combine(Path.GetTempPath(), "um-projectfile-preferences.xml")));
+            model.TelviRix.CreateNewProject();
+            IProjectSettings settings = model.TelviRix.ProjectSettings;
+            int cycle = DefaultStyleCycleCollection.Defaults.Count;
+            model.Project.Statebase.TraceStyleCollection.Add(new TraceStyleList(DefaultStyleCycleCollection.Defaults[2]));
+            settings.SetLineStyle(0, 0, DashStyle.DashDotDot);
+
+            settings.ResetStyles(cycle);
+
+            Assert.Equal(DashStyle.Solid, settings.GetLineStyle(cycle, 0));
+            Assert.Equal(DashStyle.DashDotDot, settings.GetLineStyle(0, 0));
         }
 
         /// <summary>The program's host as the model needs it here: preferences in a file, work run at once, no windows.</summary>

@@ -982,7 +982,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
             double[] result = null;
             if (OmManager.Instance.Statebase.RealTimeStatus.Value != null)
             {
-                result = OmManager.Instance.Statebase.RealTimeStatus.Value.AnalogRangeVoltages;
+                result = OmManager.Instance.Statebase.RealTimeStatus.Value.AnalogOutputRangeVoltages;
             }
             return result ?? new double[0];
         });

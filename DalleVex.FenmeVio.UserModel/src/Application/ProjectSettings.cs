@@ -155,10 +155,9 @@ namespace DalleVex.FenmeVio.UserModel.Application
             DoInvoke(() =>
             {
                 UserModelUtils.CheckRange(cycleIndex, _corona.TraceStyleCollection.Length);
-                // The modulo wraps the cycle onto the defaults list. With 4 defaults, cycle 5
+                // Reset wraps the cycle onto the defaults list. With 4 defaults, cycle 5
                 // resets from default 1.
-                int defIndex = cycleIndex%DefaultStyleCycleCollection.Defaults.Count;
-                _corona.TraceStyleCollection.Reset(defIndex, DefaultStyleCycleCollection.Defaults);
+                _corona.TraceStyleCollection.Reset(cycleIndex, DefaultStyleCycleCollection.Defaults);
             });
         }
 

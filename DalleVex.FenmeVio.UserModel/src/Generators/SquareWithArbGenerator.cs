@@ -53,8 +53,8 @@ namespace DalleVex.FenmeVio.UserModel.Generators
         /// <summary>
         /// The Frequency setting's report label is changed before base serialization, so the report
         /// names the value after what it means for the current type: PWM width for PWM bursts,
-        /// period for the other burst types. Linear_Ramp and any type not listed keep the label
-        /// they already have.
+        /// period for the other burst types. Linear_Ramp and any type not listed get the frequency
+        /// label back.
         /// </summary>
         public override void SerializeReportSettings(ReportSection section)
         {
@@ -72,6 +72,8 @@ namespace DalleVex.FenmeVio.UserModel.Generators
                     UpdateSettingLabel(this.Frequency, ReportLabel.Period);
                     break;
                 case SquarewaveGeneratorType.Linear_Ramp:
+                default:
+                    UpdateSettingLabel(this.Frequency, ReportLabel.Frequency);
                     break;
             }
             base.SerializeReportSettings(section);
