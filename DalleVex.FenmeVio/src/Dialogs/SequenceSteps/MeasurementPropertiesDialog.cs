@@ -85,8 +85,8 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 				_connectDeviceCommand = new BasicCommand(ConnectDevice, CanConnectDevice);
                 if (_setup.OutputConnector.Type == OutputConnectorType.Hdmi)
                 {
-                    // Stays null unless the output connector is HDMI, so VerifyDdcSetting and
-                    // Dispose must allow null.
+                    // Stays null unless the output connector is HDMI, so VerifyDdcSetting must
+                    // allow null. The setting belongs to the setup's HDMI settings, which dispose it.
                     _verifyDdcSetting = _setup.HdmiOutSettings.VerifyDdcInSequenceSetting;
                 }
             }
@@ -209,11 +209,8 @@ namespace DalleVex.FenmeVio.Dialogs.SequenceSteps
 					_failureBehaviorSetting = null;
 				}
 
-                if (_verifyDdcSetting != null)
-                {
-                    _verifyDdcSetting.Dispose();
-                    _verifyDdcSetting = null;
-                }
+                // Borrowed from the setup's HDMI settings, so it is released, not disposed.
+                _verifyDdcSetting = null;
 
 				if (_selectDeviceType != null)
 				{
