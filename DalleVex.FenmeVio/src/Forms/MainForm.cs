@@ -510,16 +510,13 @@ namespace DalleVex.FenmeVio.Forms
                 var sizeStr = windowSize.Split('x', 'X');
                 if (sizeStr.Length == 2)
                 {
-                    // A number that cannot be parsed returns from OnLoad at once. Then
-                    // base.OnLoad, the project load and add-in start are all skipped.
-                    if (!int.TryParse(sizeStr[0], out var width))
-                        return;
-                    if (!int.TryParse(sizeStr[1], out var height))
-                        return;
-                    MinimumSize = new Size(width, height);
-                    Size = new Size(width, height);
-                    MaximumSize = new Size(width, height);
-                    
+                    // A number that cannot be parsed leaves the size unchanged; the load goes on.
+                    if (int.TryParse(sizeStr[0], out var width) && int.TryParse(sizeStr[1], out var height))
+                    {
+                        MinimumSize = new Size(width, height);
+                        Size = new Size(width, height);
+                        MaximumSize = new Size(width, height);
+                    }
                 }
             }
 
