@@ -144,10 +144,11 @@ namespace APIBrowser {
     }
     /// <summary>
     /// Hashes the comment the node shows; a node without a comment or obsolete version hashes
-    /// them as empty.
+    /// them as empty. Each subclass adds its own name and type; hashing them here too would cancel
+    /// them out.
     /// </summary>
     public override int GetHashCode() {
-      return this.ObjectType.GetHashCode() ^ this.Name.GetHashCode() ^ (this.Comment ?? "").GetHashCode() ^
+      return (this.Comment ?? "").GetHashCode() ^
         this.isObsolete.GetHashCode() ^ (this.obsoleteVersion ?? "").GetHashCode();
     }
   }

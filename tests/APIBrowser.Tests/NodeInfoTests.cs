@@ -78,6 +78,9 @@ namespace APIBrowser.Tests
             Assert.Contains("Applies the TEDS data", loaded.Comment);
             Assert.Equal(node.Comment, loaded.Comment);
             Assert.True(loaded.Equals(node));
+            doc.LoadXml("<Nodes><Node><PropertyNodeInfo IsObsolete=\"False\" Comment=\"\" Name=\"Public Property Count\" Type=\"System.Int32\" /></Node>" +
+                "<Node><PropertyNodeInfo IsObsolete=\"False\" Comment=\"\" Name=\"Public Property Title\" Type=\"System.String\" /></Node></Nodes>");
+            Assert.False(NodeInfo.LoadFromXml(doc.DocumentElement.ChildNodes[0]).Equals(NodeInfo.LoadFromXml(doc.DocumentElement.ChildNodes[1])));
             Assert.Null(NodeInfo.LoadFromXml(doc.CreateElement("Empty")));
         }
     }
