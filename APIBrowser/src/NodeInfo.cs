@@ -526,7 +526,7 @@ namespace APIBrowser {
       get { return this.className; }
     }
     public override string GetMemberHelpPath() {
-      return string.Format("M:{0}#ctor", this.classType.FullName);
+      return string.Format("M:{0}.#ctor", this.classType.FullName);
     }
     public override Type ObjectType {
       get { return this.classType; }

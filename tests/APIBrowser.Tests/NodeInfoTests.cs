@@ -38,7 +38,7 @@ namespace APIBrowser.Tests
             var node = new ClassNodeInfo(typeof(ITedsCalibration), "ITedsCalibration");
 
             Assert.Contains("Inherits from ITedsConnectionSettings.", node.Comment);
-            Assert.Equal("M:DalleVex.API.ITedsCalibration#ctor", node.GetMemberHelpPath());
+            Assert.Equal("M:DalleVex.API.ITedsCalibration.#ctor", node.GetMemberHelpPath());
             Assert.False(node.IsObsolete);
         }
 
