@@ -38,11 +38,11 @@ namespace DalleVex.Components
                     // Display the drop down ListBox
                     wfeService.DropDownControl(m);
                     // update value with the item selected.
-                    value = m.SelectedItem.ToString();
+                    if (m.SelectedItem != null)
+                        value = m.SelectedItem.ToString();
                 }
             }
-            // If the list closes with nothing selected, SelectedItem is null and the ToString call
-            // above throws.
+            // If the list closes with nothing selected, the value is returned unchanged.
             return value;
         }
 
