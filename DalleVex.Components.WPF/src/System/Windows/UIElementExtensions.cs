@@ -19,9 +19,9 @@ namespace System.Windows
                 return overrideIsEnabledValue.Value;
 
             var parent = VisualTreeHelper.GetParent(element) as FrameworkElement;
-            // Only a parent that is a FrameworkElement counts; a locally set IsEnabled keeps the
-            // element's own value.
-            if (parent != null && !parent.IsEnabled && element.ReadLocalValue(UIElement.IsEnabledProperty) == DependencyProperty.UnsetValue)
+            // Only a parent that is a FrameworkElement counts; as in WPF's own inheritance, a
+            // disabled parent disables the element even where its IsEnabled is set locally.
+            if (parent != null && !parent.IsEnabled)
                 return false;
 
             return newIsEnabledValue;
