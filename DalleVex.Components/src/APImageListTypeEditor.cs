@@ -88,7 +88,7 @@ namespace DalleVex.Components
                         {
                             if (il == singleImageList)
                                 SelectedIndex = 1;
-                            else
+                            else if (il.Site != null)
                                 SelectedItem = il.Site.Name;
                         }
                         else

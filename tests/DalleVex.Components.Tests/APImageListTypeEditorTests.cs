@@ -29,6 +29,12 @@ namespace DalleVex.Components.Tests
 {
     public class APImageListTypeEditorTests
     {
+        /// <summary>A component that made its own image list, which no designer sited.</summary>
+        private class ComponentWithOwnImageList : Component
+        {
+            public ImageList ImageList { get; set; } = new ImageList();
+        }
+
         [Fact]
         public void ThePickedListIsTheNewValueAndClosingWithoutAPickKeepsTheValue()
         {
@@ -40,6 +46,9 @@ namespace DalleVex.Components.Tests
 
             entry.Pick = list => { };
             Assert.Equal("ImageManager", editor.EditValue(entry, entry, "ImageManager"));
+
+            entry.Instance = new ComponentWithOwnImageList();
+            Assert.Equal("", editor.EditValue(entry, entry, ""));
         }
     }
 }
