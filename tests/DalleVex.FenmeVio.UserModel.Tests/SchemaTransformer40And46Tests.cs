@@ -122,5 +122,37 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void AJitterSweepKeptFromTheUiSweepBecomesTheUiSweepWithUiResults()
+        {
+            const string project =
+                "<BenchMode><ResultsCollection Name=\"JitterLevel(UI)Sweep\"><ResultsListElements><DataResultConfig Name=\"LevelVsJitterUi\" /></ResultsListElements></ResultsCollection>" +
+                "<ResultsCollection Name=\"JitterLevel(Sec)Sweep\"><ResultsListElements><DataResultConfig Name=\"LevelVsJitterSec\" /></ResultsListElements></ResultsCollection></BenchMode>";
+
+            XmlDocument doc = Upgraded(new SchemaTransformer_Version_4_0(), project, 4100, 4111);
+
+            Assert.Equal(new[] { "JitterLevelUISweep" }, doc.SelectNodes("//ResultsCollection").Cast<XmlElement>().Select(e => e.GetAttribute("Name")));
+            Assert.Equal(new[] { "LevelVsJitterLevelUi" }, doc.SelectNodes("//DataResultConfig").Cast<XmlElement>().Select(e => e.GetAttribute("Name")));
+        }
+
+        [Fact]
+        public void ADigitalOutputRiseTimeInNanosecondsIsReadTheSameOnAMachineWithADecimalComma()
+        {
+            const string project = "<AdioTx><RiseTime>2.5</RiseTime></AdioTx><RiseTimeDisplayUnit>Nanoseconds</RiseTimeDisplayUnit>";
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                XmlDocument doc = Upgraded(new SchemaTransformer_Version_4_0(), project, 4135, 4135);
+
+                Assert.Equal(2.5e-9, double.Parse(doc.SelectSingleNode("//AdioTx/RiseTime").InnerText, CultureInfo.InvariantCulture), 15);
+                Assert.Equal("Seconds", doc.SelectSingleNode("//RiseTimeDisplayUnit").InnerText);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

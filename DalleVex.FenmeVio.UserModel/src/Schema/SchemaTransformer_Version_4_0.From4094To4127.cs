@@ -406,17 +406,17 @@ namespace DalleVex.FenmeVio.UserModel.Schema
 			// change Jitter level sweep to Jitter level rms sweep
 			foreach (XmlElement sweep in doc.SelectNodes("//ResultsCollection[@Name='JitterSweep']"))
 			{
-				// The old jitter sweep always measured seconds, so its results become the sec
-				// sweep. The 4111 to 4112 step then keeps this spelling.
-				sweep.SetAttribute("Name", "JitterLevelsecSweep");
+				// The old jitter sweep is the UI sweep that the 4100 to 4101 step kept, so its
+				// results become the UI sweep. The 4111 to 4112 step then keeps this spelling.
+				sweep.SetAttribute("Name", "JitterLevelUISweep");
 				foreach (XmlElement result in sweep.SelectNodes("ResultsListElements/DataResultConfig"))
 				{
 					string fullName = result.GetAttribute("Name");
 					// Only names ending in VsJitterLevel are changed, so a name that is already
-					// VsJitterLevelSec is not extended again.
+					// VsJitterLevelUi is not extended again.
 					if (fullName.EndsWith("VsJitterLevel"))
 					{
-						result.SetAttribute("Name", fullName.Replace("VsJitterLevel", "VsJitterLevelSec"));
+						result.SetAttribute("Name", fullName.Replace("VsJitterLevel", "VsJitterLevelUi"));
 					}
 				}
 			}
