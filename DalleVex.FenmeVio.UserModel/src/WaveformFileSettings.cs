@@ -52,9 +52,8 @@ namespace DalleVex.FenmeVio.UserModel
             AddSettingToReport(ReportLabel.DtsOutputRate, DtsTransmitRateSetting);
 
             DtsXTransmitModeSetting = new EnumSetting<DtsXPackMode>(settings.DtsXTransmitMode);
-            // DtsXTransmitModeSetting is not registered here; the DTS rate setting is registered a
-            // second time under the same label.
-            AddSettingToReport(ReportLabel.DtsOutputRate, DtsTransmitRateSetting);
+            // The DTS-X transmit mode is the DTS:X output rate, so it shares the rate's label.
+            AddSettingToReport(ReportLabel.DtsOutputRate, DtsXTransmitModeSetting);
         }
 
         /// <summary>

@@ -305,8 +305,28 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             Assert.DoesNotContain(nameof(ReportLabel.Period), fields);
         }
 
-        /// <summary>The field names of the settings the generator writes to a report, in report order.</summary>
-        private static string[] ReportFields(GenericBaseGenerator generator)
+        [Fact]
+        public void AWaveformFilesReportGivesItsDtsRateAndItsDtsXTransmitMode()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "generator-" + Guid.NewGuid() + ".wav");
+            try
+            {
+                MeterReadingTests.WriteWave(file, HalfScaleSine);
+                var generator = (BaseSineGenerator)MeterReadingTests.Add(MeasurementType.LevelAndGain).GetMeasurement(true).BaseGenerator;
+                generator.LoadWaveformFile(file);
+                generator.InternalWaveformSettings.DtsTransmitRate = DtsTransmitRate.FourX;
+                generator.InternalWaveformSettings.DtsXTransmitMode = DtsXPackMode.OneX_6Mbps;
+
+                Assert.Equal(new[] { "FourX", "OneX_6Mbps" }, ReportFields(generator, "Settings/Setting[@FieldName='DtsOutputRate']/@Value"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>The field names (or the attributes at <paramref name="path"/>) of the settings the generator writes to a report, in report order.</summary>
+        private static string[] ReportFields(GenericBaseGenerator generator, string path = "Settings/Setting/@FieldName")
         {
             var document = new XmlDocument();
             XmlElement node = document.CreateElement("Generator");
@@ -314,7 +334,7 @@ namespace DalleVex.FenmeVio.UserModel.Tests
             var section = new TextReportSection(string.Empty, "Generator", ReportSectionType.Measurement);
             generator.SerializeReportSettings(section);
             section.SerializeReportData(new XmlProtectedDocument(document), false, ReportContents.All, node);
-            return node.SelectNodes("Settings/Setting/@FieldName").Cast<XmlNode>().Select(field => field.Value).ToArray();
+            return node.SelectNodes(path).Cast<XmlNode>().Select(field => field.Value).ToArray();
         }
     }
 }
