@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using DalleVex.API;
+using DalleVex.Core;
 using DalleVex.CustomProcessing;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete.Results;
@@ -391,6 +392,33 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 File.WriteAllText(file, "BUSY");
                 item.Run();
                 Assert.False(item.SequenceResults.Cast<SequenceResult>().Single().PassedResult);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void APassFailImageLoadedAgainWithReplaceReplacesTheStoredImageForEveryStepThatShowsIt()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "passfail-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+            try
+            {
+                SignalPathProxy path = NewProject(out _);
+                var shown = (PassFailMeasurement)Add(path, MenuItem(MeasurementType.PassFail)).GetMeasurement(true);
+                var loading = (PassFailMeasurement)Add(path, MenuItem(MeasurementType.PassFail)).GetMeasurement(true);
+                shown.LoadImage(file, false);
+
+                // The picture changes on disk; a step without an image loads it again, replacing the stored one.
+                File.WriteAllBytes(file, new byte[] { 4, 5, 6 });
+                loading.LoadImage(file, true);
+
+                BlobHandle stored = BlobStore.Instance.GetAllBlobHandles().Single(h => h.MatchesName(Path.GetFileName(file)));
+                Assert.True(BlobStore.Instance.FileMatchesBlob(file, stored));
+                Assert.Equal(stored, loading.ContextRecord.Settings.ImageHandle.Value);
+                Assert.Equal(stored, shown.ContextRecord.Settings.ImageHandle.Value);
             }
             finally
             {

@@ -132,11 +132,15 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 				}
 				catch (BlobHandleExistsException bhee)
 				{
-					// The image blob already exists. With replaceIfExists the existing blob behind
-					// the current handle is replaced from the file; otherwise the clash is
-					// reported as a file-exists error.
+					// The image blob already exists. With replaceIfExists the blobs of its name take
+					// the file's content (every setting that shows them follows) and the image shows
+					// the file, or the stored blob of its content; otherwise the clash is reported as
+					// a file-exists error.
 					if (replaceIfExists)
-						OmManager.Instance.ReplaceBlob(ContextRecord.Settings.ImageHandle, fileName);
+					{
+						OmManager.Instance.ReplaceBlobs(bhee.BlobHandleMatchesByName, fileName);
+						ContextRecord.Settings.ImageHandle.Value = bhee.MatchesByName ? BlobStore.Instance.AddBlobFromFile(fileName, BlobType.Generic) : bhee.BlobHandleMatchesByContent[0];
+					}
 					else
 						throw APError.BlobFileExistsException.MakeException(bhee);
 				}
