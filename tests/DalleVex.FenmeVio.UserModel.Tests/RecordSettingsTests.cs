@@ -40,5 +40,21 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 Assert.Null(meter.RecordSettings);
             }
         }
+
+        [Fact]
+        public void TheOlderAnalogBitDepthOfANoiseRecorderAndAMultitoneAnalyzerReadsTheBitDepthTheySave()
+        {
+            var noise = AddContext<NoiseRecorderContext>(MeasurementType.NoiseRecorder);
+            var multitone = AddContext<MultitoneContext>(MeasurementType.MultitoneAnalyzer);
+            using (var recorder = NoiseRecorderMeasurement.Create(noise))
+            using (var analyzer = MultitoneAnalyzerMeasurement.Create(multitone))
+            {
+                recorder.SavedAcquisitionBitDepth = SavedAcquisitionBitDepthType.BitDepth16;
+                analyzer.SavedAcquisitionBitDepth = SavedAcquisitionBitDepthType.BitDepth24;
+
+                Assert.Equal(MeasurementRecorderBitDepthType.BitDepth16, recorder.SavedAcquisitionAnalogBitDepth);
+                Assert.Equal(MeasurementRecorderBitDepthType.BitDepth24, analyzer.SavedAcquisitionAnalogBitDepth);
+            }
+        }
     }
 }

@@ -273,10 +273,10 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 
         public MeasurementRecorderBitDepthType SavedAcquisitionAnalogBitDepth
         {
-            // The analog bit depth has no 24-bit choice, so a stored 24-bit depth is reported as
-            // 32-bit. The setter stores the value as given, so a later read may not return the
-            // value that was set.
-            get { return (RecordSettings.SavedAcquisitionBitDepth == SavedAcquisitionBitDepthType.Bits24) ? MeasurementRecorderBitDepthType.Bits32 : RecordSettings.SavedAcquisitionAnalogBitDepth; }
+            // The analog bit depth has no floating-point choice, so a stored floating-point depth
+            // is reported as 32-bit. The setter stores the value as given, so a later read may not
+            // return the value that was set.
+            get { return (RecordSettings.SavedAcquisitionBitDepth == SavedAcquisitionBitDepthType.FloatingPoint) ? MeasurementRecorderBitDepthType.Bits32 : RecordSettings.SavedAcquisitionAnalogBitDepth; }
             set { RecordSettings.SavedAcquisitionAnalogBitDepth = value; }
         }
 

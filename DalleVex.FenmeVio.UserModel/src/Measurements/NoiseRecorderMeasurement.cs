@@ -79,10 +79,10 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 		public bool ReplaceSavedFile { get { return RecordSettings.ReplaceSavedFile; } set { RecordSettings.ReplaceSavedFile = value; } }
 		public RecordedAudioType SavedAcquisitionAudioType { get { return RecordSettings.SavedAcquisitionAudioType; } set { RecordSettings.SavedAcquisitionAudioType = value; } }
 		/// <summary>
-		/// A stored 16-bit depth is reported as 24 bits here, so reading this property never gives
-		/// Bit16; the setter writes the value through unchanged.
+		/// A stored Max depth, which this older type cannot name, is reported as 24 bits here; the
+		/// setter writes the value through unchanged.
 		/// </summary>
-		public MeasurementRecorderBitDepthType SavedAcquisitionAnalogBitDepth { get { return RecordSettings.SavedAcquisitionBitDepth == SavedAcquisitionBitDepthType.Bit16 ? MeasurementRecorderBitDepthType.Bits24 : RecordSettings.SavedAcquisitionAnalogBitDepth; } set { RecordSettings.SavedAcquisitionAnalogBitDepth = value; } }
+		public MeasurementRecorderBitDepthType SavedAcquisitionAnalogBitDepth { get { return RecordSettings.SavedAcquisitionBitDepth == SavedAcquisitionBitDepthType.Max ? MeasurementRecorderBitDepthType.Bits24 : RecordSettings.SavedAcquisitionAnalogBitDepth; } set { RecordSettings.SavedAcquisitionAnalogBitDepth = value; } }
 		public SavedAcquisitionBitDepthType SavedAcquisitionBitDepth { get { return RecordSettings.SavedAcquisitionBitDepth; } set { RecordSettings.SavedAcquisitionBitDepth = value; } }
 		public string SavedAcquisitionFolderName { get { return RecordSettings.SavedAcquisitionFolderName; } set { RecordSettings.SavedAcquisitionFolderName = value; } }
 		public string SavedAcquisitionFileName { get { return RecordSettings.SavedAcquisitionFileName; } set { RecordSettings.SavedAcquisitionFileName = value; } }
