@@ -38,13 +38,13 @@ namespace DalleVex.FenmeVio.UserModel
                     // An empty or null file name clears the image instead of loading one.
                     Step.ImageHandle.Value = string.IsNullOrEmpty(fileName) ? null : BlobStore.Instance.AddBlobFromFile(fileName, BlobType.Binary, false, null);
                 }
-                catch (BlobHandleExistsException)
+                catch (BlobHandleExistsException e)
                 {
                     if (replaceIfExists)
                     {
-                        // Replaces the content of the blob the step already points to, not the one
-                        // the name collided with.
-                        OmManager.Instance.ReplaceBlob(Step.ImageHandle, fileName);
+                        // The stored image of the file's name takes its content, for every setting
+                        // that shows it, and the step shows the file (or the stored image of its content).
+                        OmManager.Instance.ReplaceBlob(Step.ImageHandle, fileName, e);
                     }
                     else
                     {

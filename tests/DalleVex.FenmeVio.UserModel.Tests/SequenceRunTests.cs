@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using DalleVex.API;
+using DalleVex.Core;
 using DalleVex.Core.Services;
 using DalleVex.FenmeVio.State.Facade;
 using DalleVex.FenmeVio.State.Statebase.Statevars.Concrete;
@@ -165,6 +166,31 @@ namespace DalleVex.FenmeVio.UserModel.Tests
                 settings.SelectedBannerImage = string.Empty;
 
                 Assert.Equal(string.Empty, settings.SelectedBannerImage);
+            }
+            finally
+            {
+                File.Delete(image);
+            }
+        }
+
+        [Fact]
+        public void ThePassAndFailImagesShowingOneStoredImageBothShowItsNewContentWhenItIsLoadedAgainWithReplace()
+        {
+            string image = Path.Combine(Path.GetTempPath(), "um-verdict-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(image, new byte[] { 1, 2, 3 });
+            try
+            {
+                _project.LoadPassImage(image, false);
+                _project.LoadFailImage(image, false);
+
+                // The picture changes on disk; loading it again as the fail image replaces the stored one.
+                File.WriteAllBytes(image, new byte[] { 4, 5, 6 });
+                _project.LoadFailImage(image, true);
+
+                BlobHandle stored = BlobStore.Instance.GetAllBlobHandles().Single(h => h.MatchesName(Path.GetFileName(image)));
+                Assert.True(BlobStore.Instance.FileMatchesBlob(image, stored));
+                Assert.Equal(stored, _project.PassImageHandle.Value);
+                Assert.Equal(stored, _project.FailImageHandle.Value);
             }
             finally
             {

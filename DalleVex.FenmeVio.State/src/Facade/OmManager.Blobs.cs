@@ -58,15 +58,19 @@ namespace DalleVex.FenmeVio.State.Facade
         }
 
         /// <summary>
-        /// Puts a file into the project's blob store (in place of a stored blob of its name) and
-        /// points the setting at it. The blob has the type of the one the setting held, or is an
-        /// image when it held none.
+        /// Puts a file that clashed with stored blobs (<paramref name="clash"/>) into the project's
+        /// blob store in place of the blobs of its name, of their type, and points the setting at it;
+        /// every setting that referred to those blobs refers to the new one (one transaction). On a
+        /// clash by content alone the setting refers to the stored blob of that content.
         /// </summary>
-        public void ReplaceBlob(ICustomKind_ReadWrite<BlobHandle> kind, string fileName)
+        public void ReplaceBlob(ICustomKind_ReadWrite<BlobHandle> kind, string fileName, BlobHandleExistsException clash)
         {
-            BlobHandle old = kind.Value;
-            BlobHandle added = RequireStore().AddBlobFromFile(fileName, old?.Type ?? BlobType.Image, true);
-            CommitMultipleChanges(new StatebaseChange[] { new ScalarChange(kind, added) });
+            BlobHandle added = clash.MatchesByName
+                ? RequireStore().AddBlobFromFile(fileName, clash.BlobHandleMatchesByName[0].Type, true)
+                : clash.BlobHandleMatchesByContent[0];
+            List<StatebaseChange> changes = clash.BlobHandleMatchesByName.SelectMany(old => MakeReplaceChanges(old, added)).ToList();
+            changes.Add(new ScalarChange(kind, added));
+            CommitMultipleChanges(changes);
         }
 
         /// <summary>

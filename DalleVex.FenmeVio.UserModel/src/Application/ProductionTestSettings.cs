@@ -90,13 +90,13 @@ namespace DalleVex.FenmeVio.UserModel.Application
                     // store.
                     _sequencer.ProductionTestBannerImageHandle.Value = !string.IsNullOrEmpty(fileName) ? Core.BlobStore.Instance.AddBlobFromFile(fileName) : null;
                 }
-                catch (Core.BlobHandleExistsException)
+                catch (Core.BlobHandleExistsException e)
                 {
                     // An image with the same name already in the store is replaced only if the
                     // caller asked for that. Otherwise the call fails with BlobHandleExists.
                     if (replaceIfExists)
                     {
-                        OmManager.Instance.ReplaceBlob(_sequencer.ProductionTestBannerImageHandle, fileName);
+                        OmManager.Instance.ReplaceBlob(_sequencer.ProductionTestBannerImageHandle, fileName, e);
                         return;
                     }
                     else

@@ -1628,7 +1628,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
             catch (BlobHandleExistsException ex)
             {
                if (replaceIfExists)
-                  OmManager.Instance.ReplaceBlob(Statebase.Sequencer.SequenceProperties.PassImageHandle, imgFileName);
+                  OmManager.Instance.ReplaceBlob(Statebase.Sequencer.SequenceProperties.PassImageHandle, imgFileName, ex);
                else
                   throw ApiExtensions.MakeException(APError.PassImageExists, ex);
             }
@@ -1651,7 +1651,7 @@ namespace DalleVex.FenmeVio.UserModel.Application
             catch (BlobHandleExistsException ex)
             {
                if (replaceIfExists)
-                  OmManager.Instance.ReplaceBlob(Statebase.Sequencer.SequenceProperties.FailImageHandle, imgFileName);
+                  OmManager.Instance.ReplaceBlob(Statebase.Sequencer.SequenceProperties.FailImageHandle, imgFileName, ex);
                else
                   throw ApiExtensions.MakeException(APError.PassImageExists, ex);
             }

@@ -445,9 +445,9 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
                     {
                         if (!replaceIfExists)
                             throw ApiExtensions.MakeException(APError.ImageAlreadyExists, e);
-                        // With replace, the blob in the current image handle is replaced, not the
-                        // blob that clashed.
-                        OmManager.Instance.ReplaceBlob(_context.Settings.PromptImageHandle, fileName);
+                        // With replace, the blob of the file's name takes its content (for every setting
+                        // that shows it) and the image shows the file, or the stored blob of its content.
+                        OmManager.Instance.ReplaceBlob(_context.Settings.PromptImageHandle, fileName, e);
                     }
                     catch (Exception e)
                     {

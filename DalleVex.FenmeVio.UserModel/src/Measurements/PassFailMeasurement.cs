@@ -137,10 +137,7 @@ namespace DalleVex.FenmeVio.UserModel.Measurements
 					// the file, or the stored blob of its content; otherwise the clash is reported as
 					// a file-exists error.
 					if (replaceIfExists)
-					{
-						OmManager.Instance.ReplaceBlobs(bhee.BlobHandleMatchesByName, fileName);
-						ContextRecord.Settings.ImageHandle.Value = bhee.MatchesByName ? BlobStore.Instance.AddBlobFromFile(fileName, BlobType.Generic) : bhee.BlobHandleMatchesByContent[0];
-					}
+						OmManager.Instance.ReplaceBlob(ContextRecord.Settings.ImageHandle, fileName, bhee);
 					else
 						throw APError.BlobFileExistsException.MakeException(bhee);
 				}

@@ -117,13 +117,13 @@ namespace DalleVex.FenmeVio.UserModel.Reports
                     ? BlobStore.Instance.AddBlobFromFile(fullFileName, BlobType.Image)
                     : null;
             }
-            catch (BlobHandleExistsException)
+            catch (BlobHandleExistsException e)
             {
                 if (replaceIfExists)
                 {
-                    // Replaces the blob behind the current logo handle instead of storing a new
-                    // handle.
-                    OmManager.Instance.ReplaceBlob(ReportInfoState.LogoImageHandle, fullFileName);
+                    // The stored image of the file's name takes its content, for every setting
+                    // that shows it, and the logo shows the file (or the stored image of its content).
+                    OmManager.Instance.ReplaceBlob(ReportInfoState.LogoImageHandle, fullFileName, e);
                 }
                 else
                 {
